@@ -1,0 +1,7 @@
+namespace GARMEVIO.Enterprise.Share
+{
+    public interface IBuild
+    {
+        string Channel { get; set; }
+    }
+}

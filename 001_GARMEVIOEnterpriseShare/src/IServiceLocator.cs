@@ -1,0 +1,8 @@
+namespace GARMEVIO.Enterprise.Share
+{
+    public interface IServiceLocator
+    {
+        T Get<T>();
+        T Get<T>(string name);
+    }
+}

@@ -1,0 +1,13 @@
+namespace GARMEVIO.Enterprise.Share.Utility
+{
+    public enum DatePrecision
+    {
+        Years,
+        Months,
+        Days,
+        Hours,
+        Minutes,
+        Seconds,
+        Milliseconds
+    }
+}

@@ -1,0 +1,34 @@
+using System;
+
+namespace GARMEVIO.Lists.Contracts
+{
+    /// <summary>
+    /// Item class list record; key is ItemClassId.
+    /// </summary>
+    public class ItemClassDto
+    {
+        public Guid ItemClassId { get; set; }
+
+        public string OrgId { get; set; }
+
+        public string ItemClassNumber { get; set; }
+
+        public string Description { get; set; }
+
+        public Guid CreatedById { get; set; }
+
+        public string CreatedBy { get; set; }
+
+        public DateTime CreatedOn { get; set; }
+
+        public Guid ModifiedById { get; set; }
+
+        public string ModifiedBy { get; set; }
+
+        public DateTime ModifiedOn { get; set; }
+
+        public bool Deleted { get; set; }
+
+        public bool Inactive { get; set; }
+    }
+}

@@ -1,0 +1,9 @@
+namespace GARMEVIO.Insights.Contracts
+{
+    /// <summary>
+    /// Holds no members yet, so recommendations carry no location data.
+    /// </summary>
+    public class Recommendation
+    {
+    }
+}

@@ -1,0 +1,21 @@
+using System;
+
+namespace GARMEVIO.Tasks.Contracts
+{
+    /// <summary>
+    /// Category lookup entry; Deleted marks removal while the row is kept.
+    /// </summary>
+    public class TasksCategoriesDto
+    {
+        public Guid CategoryId { get; set; }
+        public string OrgId { get; set; }
+        public string Number { get; set; }
+        public string Description { get; set; }
+        public bool Deleted { get; set; }
+        public Guid CreatedById { get; set; }
+        public DateTimeOffset CreatedOn { get; set; }
+        public Guid ModifiedById { get; set; }
+        public DateTimeOffset ModifiedOn { get; set; }
+        
+    }
+}

@@ -1,0 +1,10 @@
+namespace GARMEVIO.Integration.Contracts.Spectrum
+{
+    /// <summary>
+    /// Background worker for Spectrum export destinations.
+    /// </summary>
+    public interface ISpectrumExportDestinationsWorker
+    {
+        void Run();
+    }
+}

@@ -1,0 +1,10 @@
+namespace GARMEVIO.Integration.Contracts.Vista
+{
+    /// <summary>
+    /// Background worker for Vista export destinations.
+    /// </summary>
+    public interface IVistaExportDestinationsWorker
+    {
+        void Run();
+    }
+}

@@ -1,0 +1,76 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using GARMEVIO.Library.Share.Utility;
+
+namespace GARMEVIO.Library.Storage
+{
+    /// <summary>
+    /// Compresses on save and decompresses on read, storing each file under its path plus ".gz".
+    /// </summary>
+    public class GZipStorage : IStorageService
+    {
+        private readonly IStorageService _baseStorage;
+
+        public GZipStorage(IStorageService baseStorage)
+        {
+            _baseStorage = baseStorage;
+        }
+
+        public void SaveFile(string path, Stream stream)
+        {
+            var filepath = path + ".gz";
+            using (var gziped = stream.GZipTo(new MemoryStream()))
+            {
+                _baseStorage.SaveFile(filepath, gziped);
+            }
+        }
+
+        public Stream GetFile(string path)
+        {
+            var filepath = path + ".gz";
+            // The caller owns the returned stream.
+            return _baseStorage.GetFile(filepath).GUnZip();
+        }
+
+        /// <summary>
+        /// Copy, delete, link, listing and modification time pass the path unchanged, without
+        /// ".gz", so they act on a different name than save, read and exists use.
+        /// </summary>
+        public void CopyFile(string source, string destination)
+        {
+            _baseStorage.CopyFile(source, destination);
+        }
+
+        public void DeleteFile(string path)
+        {
+            _baseStorage.DeleteFile(path);
+        }
+
+        public Uri GetLink(string path, string contentType = null)
+        {
+            return _baseStorage.GetLink(path, contentType);
+        }
+
+        public bool FileExists(string path)
+        {
+            var filepath = path + ".gz";
+            return _baseStorage.FileExists(filepath);
+        }
+
+        public IEnumerable<string> GetFiles(string path)
+        {
+            return _baseStorage.GetFiles(path);
+        }
+
+        public IEnumerable<string> GetFolders(string path)
+        {
+            return _baseStorage.GetFolders(path);
+        }
+
+        public DateTime GetLastModified(string path)
+        {
+            return _baseStorage.GetLastModified(path);
+        }
+    }
+}

@@ -1,0 +1,9 @@
+using GARMEVIO.Enterprise.Models.DataSets.Views;
+
+namespace GARMEVIO.Enterprise.Data.Interfaces.Service
+{
+    public interface IServiceRequestStatusViewAdapter
+    {
+        dsServiceRequestStatusesView Fill();
+    }
+}

@@ -1,0 +1,10 @@
+using System;
+using GARMEVIO.Enterprise.Models.DataSets.Views;
+
+namespace GARMEVIO.Enterprise.Data.Interfaces.Service
+{
+    public interface IWorkOrderRequiredToolsViewAdapter
+    {
+        dsWorkOrderRequiredToolsView Fill(Guid workOrderId);
+    }
+}

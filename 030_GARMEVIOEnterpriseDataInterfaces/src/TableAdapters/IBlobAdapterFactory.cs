@@ -1,0 +1,10 @@
+namespace GARMEVIO.Enterprise.Data.Interfaces.TableAdapters
+{
+    public interface IBlobAdapterFactory
+    {
+        /// <summary>
+        /// Each call returns an adapter.
+        /// </summary>
+        IBlobAdapter Create();
+    }
+}

@@ -1,0 +1,11 @@
+using GARMEVIO.Enterprise.Models.GenDataSets.Client;
+
+namespace GARMEVIO.Enterprise.Data.Interfaces.TableAdapters
+{
+    // Interface for each Data Table Adapter
+    public interface IDaPriorityLevels
+    {
+        // Make this method for each table in the Data Table Adapter
+        void Fill(dsPriorityLevels.PriorityLevelsDataTable dataTable);
+    }
+}

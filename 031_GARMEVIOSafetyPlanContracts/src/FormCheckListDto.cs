@@ -1,0 +1,16 @@
+namespace GARMEVIO.SafetyPlan.Contracts
+{
+    using GARMEVIO.Libray.Export;
+
+    /// <summary>
+    /// Lookup pair of a checklist id and its name.
+    /// </summary>
+    public class FormCheckListDto
+    {
+        [TwItemInfo]
+        public int FormCheckListId { get; set; }
+
+        [TwItemInfo]
+        public string ChecklistName { get; set; }
+    }
+}

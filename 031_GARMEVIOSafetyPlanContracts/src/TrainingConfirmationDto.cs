@@ -1,0 +1,15 @@
+namespace GARMEVIO.SafetyPlan.Contracts
+{
+    using GARMEVIO.Libray.Export;
+
+    /// <summary>
+    /// Lookup pair of a review id and its name.
+    /// </summary>
+    public class TrainingConfirmationDto
+    {
+        [TwItemInfo]
+        public int TrainingReviewId { get; set; }
+        [TwItemInfo]
+        public string ReviewName { get; set; }
+    }
+}

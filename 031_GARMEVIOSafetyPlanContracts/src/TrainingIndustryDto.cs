@@ -1,0 +1,16 @@
+namespace GARMEVIO.SafetyPlan.Contracts
+{
+    using GARMEVIO.Libray.Export;
+
+    /// <summary>
+    /// Lookup pair of an industry id and its name.
+    /// </summary>
+    public class TrainingIndustryDto
+    {
+        [TwItemInfo]
+        public int IndustryId { get; set; }
+
+        [TwItemInfo]
+        public string IndustryName { get; set; }
+    }
+}

@@ -1,0 +1,16 @@
+namespace GARMEVIO.SafetyPlan.Contracts
+{
+    using GARMEVIO.Libray.Export;
+
+    /// <summary>
+    /// Lookup pair of a toolbox talk id and its title.
+    /// </summary>
+    public class TrainingToolBoxTalkDto
+    {
+        [TwItemInfo]
+        public int ToolBoxTalkId { get; set; }
+
+        [TwItemInfo]
+        public string Title { get; set; }
+    }
+}

@@ -1,0 +1,91 @@
+using System;
+
+namespace GARMEVIO.Tracking.Contracts
+{
+    /// <summary>
+    /// Values are stored as numbers, and the number comments give them. Add new members only at the
+    /// end so existing numbers keep their meaning.
+    /// </summary>
+    public enum TrackingSourceType
+    {
+        /// <summary>
+        /// 0
+        /// </summary>
+        ManualEntryDatabase,
+        /// <summary>
+        /// 1
+        /// </summary>
+        InventoryManager,
+        /// <summary>
+        /// 2
+        /// </summary>
+        MobileCameraScan,
+        /// <summary>
+        /// 3
+        /// </summary>
+        MobileBarcodeScan,
+        /// <summary>
+        /// 4
+        /// </summary>
+        MobileRfIdScan,
+        /// <summary>
+        /// 5
+        /// </summary>
+        IngicsGatewayScan,
+        /// <summary>
+        /// 6
+        /// </summary>
+        DigitalMattersScan,
+        /// <summary>
+        /// 7
+        /// </summary>
+        MobileWirelessScan
+    }
+
+    public static class TrackingSources
+    {
+        /// <summary>
+        /// Sources that come from wireless tags.
+        /// </summary>
+        public static TrackingSourceType[] BleScans = new TrackingSourceType[] { TrackingSourceType.IngicsGatewayScan, TrackingSourceType.MobileWirelessScan};
+        /// <summary>
+        /// Sources that come from wireless tags or trackers; includes InventoryManager, which
+        /// BleScans leaves out.
+        /// </summary>
+        public static TrackingSourceType[] WirelessTrackingScans = new TrackingSourceType[] { TrackingSourceType.InventoryManager, TrackingSourceType.IngicsGatewayScan, TrackingSourceType.DigitalMattersScan, TrackingSourceType.MobileWirelessScan};
+        /// <summary>
+        /// Every source except ManualEntryDatabase.
+        /// </summary>
+        public static TrackingSourceType[] AllTrackingScans = new TrackingSourceType[] { TrackingSourceType.InventoryManager, TrackingSourceType.MobileCameraScan,
+                TrackingSourceType.MobileBarcodeScan, TrackingSourceType.MobileRfIdScan, TrackingSourceType.IngicsGatewayScan, TrackingSourceType.DigitalMattersScan, TrackingSourceType.MobileWirelessScan };
+    }
+
+    public class ItemTrackingHistory
+    {
+        public Guid ItemTrackingHistoryId { get; set; }
+        public string OrgId { get; set; }
+        public Guid ItemId { get; set; }
+        public TrackingSourceType SourceType { get; set; }
+        public DateTimeOffset CreatedOn { get; set; }
+        public DateTimeOffset ScannedOn { get; set; }
+        public Guid? ScannedBy { get; set; }
+        public Guid? ScannedAt { get; set; }
+        public string ScannedAtDescription { get; set; }
+        public Guid? TransactionReference { get; set; }
+        public double? ScannedAtLatitude { get; set; }
+        public double? ScannedAtLongitude { get; set; }
+        public DateTimeOffset FirstScannedOn { get; set; }
+        public int ScanCount { get; set; }
+    }
+
+    /// <summary>
+    /// Adds display names and grouping of consecutive scans to a history row.
+    /// </summary>
+    public class ItemTrackingHistoryView : ItemTrackingHistory
+    {
+        public string ScannedByDescription { get; set; }
+        public int ConsecutiveScans { get; set; }
+        public DateTimeOffset? EarliestScan { get; set; }
+        public string ScannedAtArea { get; set; }
+    }
+}

@@ -1,0 +1,23 @@
+using System;
+using GARMEVIO.Files.Contracts.Enums;
+
+namespace GARMEVIO.Files.Contracts
+{
+    /// <summary>
+    /// One history entry for a document. RevisionType holds the DocumentRevisionType name as text.
+    /// </summary>
+    public class DocumentRevisionDto
+    {
+        public Guid DocumentId { get; set; }
+
+        public string OrgId { get; set; }
+
+        public string RevisionType { get; set; }
+
+        public DateTime RevisedOn { get; set; }
+        
+        public Guid RevisedById { get; set; }
+
+        public string RevisedBy { get; set; }
+    }
+}

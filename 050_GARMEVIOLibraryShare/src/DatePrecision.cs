@@ -1,0 +1,13 @@
+namespace GARMEVIO.Library.Share
+{
+  public enum DatePrecision
+  {
+    Years,
+    Months,
+    Days,
+    Hours,
+    Minutes,
+    Seconds,
+    Milliseconds
+  }
+}

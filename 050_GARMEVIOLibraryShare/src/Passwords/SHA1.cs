@@ -1,0 +1,47 @@
+using System;
+using System.Security.Cryptography;
+using System.Text;
+using GARMEVIO.Library.Share.Utility;
+
+namespace GARMEVIO.Library.Share.Passwords
+{
+  class SHA1 : IPasswordHashAlgorithm
+  {
+    public PasswordHashAlgorithm PasswordHashAlgorithm
+    {
+      get { return PasswordHashAlgorithm.SHA1; }
+    }
+
+    public string GenerateSalt()
+    {
+      var salt = RandomUtil.RandomBase64String(128);
+      return salt;
+    }
+
+    public string GeneratePasswordHash(string password, string salt)
+    {
+      var passwordBytes = Encoding.Unicode.GetBytes(password);
+
+      var saltBytes = Convert.FromBase64String(salt);
+      var hashBytes = BufferUtil.Combine(saltBytes, passwordBytes);
+
+      var hashAlgorithm = HashAlgorithm.Create("SHA1");
+      var hashOutputBytes = hashAlgorithm.ComputeHash(hashBytes);
+
+      var hash = Convert.ToBase64String(hashOutputBytes);
+      return hash;
+    }
+
+    public bool IsValid(
+      string password,
+      string passwordHash,
+      string salt
+    )
+    {
+      var testPasswordHash = GeneratePasswordHash(password, salt);
+
+      var isValid = passwordHash == testPasswordHash;
+      return isValid;
+    }
+  }
+}

@@ -1,0 +1,7 @@
+namespace GARMEVIO.Library.Share.Threading
+{
+  public interface IRunnable
+  {
+    void Run();
+  }
+}

@@ -1,0 +1,8 @@
+namespace GARMEVIO.Integration.Service
+{
+    public interface IService
+    {
+        void Start();
+        void Stop();
+    }
+}

@@ -1,0 +1,7 @@
+namespace GARMEVIO.Library.Database
+{
+    public enum DatabaseSortDirection
+    {
+        ASC,DESC
+    }
+}

@@ -1,0 +1,39 @@
+using System;
+using System.Data.SqlTypes;
+using System.Windows.Forms;
+using Infragistics.Win.UltraWinCalcManager;
+using Infragistics.Win.UltraWinDataSource;
+using Infragistics.Win.UltraWinGrid;
+using Microsoft.Practices.CompositeUI;
+using Microsoft.Practices.ObjectBuilder;
+using GARMEVIO.Contracts.Core;
+using GARMEVIO.Enterprise.Business;
+using GARMEVIO.Enterprise.Business.Processors;
+using GARMEVIO.Enterprise.Data.HelperProcs;
+using GARMEVIO.Enterprise.Data.Repositories;
+using GARMEVIO.Enterprise.Models.Common.E;
+using GARMEVIO.Enterprise.Models.DataSets.Views;
+using GARMEVIO.Enterprise.Practices.UI.Presentation;
+using GARMEVIO.Enterprise.Share;
+using GARMEVIO.Enterprise.Support;
+using GARMEVIO.Enterprise.Views.Reporting.Share;
+using GARMEVIO.Enterprise.Views.Share;
+using GARMEVIO.Library.Logging;
+
+namespace GARMEVIO.Enterprise.Views.Share
+{
+    /// <summary>
+    /// Callbacks that receive the items or master rows a chooser selected.
+    /// </summary>
+    public delegate void AddItems(Guid[] itemIds);
+
+    public delegate void AddMasters(dsMasterBrowserFill.MasterBrowserViewRow[] selectedRows);
+
+    /// <summary>
+    /// What the table chooser browses: assets or masters.
+    /// </summary>
+    public enum ChooserType
+    {
+        Assets, Masters
+    }
+}

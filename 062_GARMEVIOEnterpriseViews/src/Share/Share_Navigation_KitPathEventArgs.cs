@@ -1,0 +1,12 @@
+using GARMEVIO.Enterprise.Business.Processors;
+using GARMEVIO.Enterprise.Models.DataSets.Views;
+
+
+
+namespace GARMEVIO.Enterprise.Views.Share
+{
+    /// <summary>
+    /// Handler for kit path events.
+    /// </summary>
+    public delegate void KitPathEventHandler(object sender, KitPathEventArgs e);
+}

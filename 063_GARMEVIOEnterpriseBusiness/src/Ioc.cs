@@ -1,0 +1,30 @@
+using GARMEVIO.Enterprise.Share;
+using GARMEVIO.Enterprise.Share.Abstracts;
+
+namespace GARMEVIO.Enterprise.Business
+{
+    /// <summary>
+    /// Static service locator shared by the business layer.
+    /// </summary>
+    public static class Ioc
+    {
+        static IServiceLocator kernel;
+
+        public static void SetServiceLocator(IServiceLocator sl)
+        {
+            kernel = sl;
+        }
+
+        public static T Resolve<T>()
+        {
+            // SetServiceLocator must run first. Before that, kernel is null and every Resolve
+            // throws.
+            return kernel.Get<T>();
+        }
+
+        public static T Resolve<T>(string name)
+        {
+            return kernel.Get<T>(name);
+        }
+    }
+}
