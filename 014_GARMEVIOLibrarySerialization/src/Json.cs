@@ -165,6 +165,12 @@ namespace GARMEVIO.Library.Serialization
         {
             return ex is JsonReaderException;
         }
+
+        public static string Serialize(this object toSerialize) => Json.Serialize(toSerialize);
+
+        public static T Deserialize<T>(this string json) => Json.Deserialize<T>(json);
+
+        public static object Deserialize(this string json, Type t) => Json.Deserialize(json, t);
     }
 
     /// <summary>

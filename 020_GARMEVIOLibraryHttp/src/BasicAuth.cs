@@ -21,7 +21,7 @@ namespace GARMEVIO.Library.Http
             byte[] bytes = Convert.FromBase64String(encoding);
 
             string split = Encoding.GetEncoding("ISO-8859-1").GetString(bytes);
-            string[] tokens = split.Split(':');
+            string[] tokens = split.Split(new[] { ':' }, 2);
 
             return new Tuple<string, string> (tokens.Count() >= 1 ? tokens[0] : "", tokens.Count() >= 2 ? tokens[1] : "");
         }

@@ -33,6 +33,7 @@ namespace GARMEVIO.Library.Data {
                 throw new ObjectDisposedException(nameof(TWTransactionScope));
             }
             _inner.Dispose();
+            _disposed = true;
         }
     }
 }

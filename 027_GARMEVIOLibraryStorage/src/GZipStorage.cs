@@ -22,6 +22,7 @@ namespace GARMEVIO.Library.Storage
             var filepath = path + ".gz";
             using (var gziped = stream.GZipTo(new MemoryStream()))
             {
+                gziped.Position = 0;
                 _baseStorage.SaveFile(filepath, gziped);
             }
         }

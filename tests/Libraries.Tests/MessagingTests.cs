@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using GARMEVIO.Library.Messaging;
 using GARMEVIO.Library.Messaging.InMemoryBus;
+using GARMEVIO.Library.Messaging.InMemoryQueue;
 using Xunit;
 
 namespace Libraries.Tests
@@ -28,6 +29,23 @@ namespace Libraries.Tests
 
             Assert.Equal(new[] { "tools:saved" }, tools.Received);
             Assert.Empty(kits.Received);
+        }
+
+        [Fact]
+        public void QueuedMessagesWaitForAFlushAndForAListener()
+        {
+            var factory = new InMemoryQueueTopicFactory(new InMemoryQueue());
+            var bodies = new List<string>();
+            var reader = factory.GetReader("orders");
+            reader.MessageReceivedHandler = m => { bodies.Add(m.Body); return MessageResult.Success; };
+
+            factory.GetWriter("orders").Publish(new Message { Body = "first" });
+            factory.WaitForAllMessagesToBeDelivered();
+            reader.StartListening();
+            Assert.Empty(bodies);
+
+            factory.WaitForAllMessagesToBeDelivered();
+            Assert.Equal(new[] { "first" }, bodies);
         }
     }
 }

@@ -2,11 +2,8 @@ using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Data;
 using System.Data.SqlTypes;
-using GARMEVIO.Library.Accounting;
 using GARMEVIO.Library.Data;
-using GARMEVIO.Library.Data.Attributes;
 using GARMEVIO.Library.Database;
-using GARMEVIO.Library.Security;
 
 namespace GARMEVIO.Library.Data.StaticDataAdapter.Dashboard {
    /// <summary>

@@ -4,8 +4,6 @@ using System.Data.SqlClient;
 using GARMEVIO.Library.Data.Model;
 using GARMEVIO.Library.Database;
 using GARMEVIO.Library.Logging;
-using GARMEVIO.Library.Data.Services;
-using GARMEVIO.Library.Data.Interface;
 
 namespace GARMEVIO.Library.Data.StaticDataAdapter.Lists {
     #region Calendar
