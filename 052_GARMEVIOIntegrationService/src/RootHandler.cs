@@ -94,7 +94,7 @@ namespace GARMEVIO.Integration.Service
                         <body>
                             <p>Success!</p>
                             <p><strong>You must restart the ""Align Connector"" Windows Service for the change to take effect.</strong></p>
-                            <p><a href='/'>Home</home></p>
+                            <p><a href='/'>Home</a></p>
                         </body>
                         </html>");
                 }
@@ -149,7 +149,7 @@ namespace GARMEVIO.Integration.Service
                     var uri = new Uri(_apiUrl);
                     var responseInfo = GetResponseInformation(response);
                     var dnsInfo = GetDnsInformation(uri.Host);
-                    var secureConnectionInfo = GetSecureConnectionInformation(uri.Host, 443);
+                    var secureConnectionInfo = GetSecureConnectionInformation(uri.Host, uri.Port);
 
                     return context.Response.WriteAsync(@"
                         <html>
@@ -180,7 +180,7 @@ namespace GARMEVIO.Integration.Service
             return context.Response.WriteAsync("Not found");
         }
 
-        private string TryGetProductName()
+        internal static string TryGetProductName()
         {
             try
             {
@@ -229,7 +229,7 @@ namespace GARMEVIO.Integration.Service
             {
                 using (TcpClient client = new TcpClient(host, port))
                 {
-                    result = @"<p>Secure connection established<p>";
+                    result = @"<p>Secure connection established</p>";
                 }
             }
             catch(Exception ex)

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
+using GARMEVIO.Integration.Api.Contracts;
 
 namespace GARMEVIO.Connectors.Contracts
 {
