@@ -23,7 +23,7 @@ namespace GARMEVIO.Enterprise.Views.Browser
 
     public class DevToolsMenuHandler: IContextMenuHandler
     {
-        public void OnBeforeContextMenu(IWebBrowser chromiumWebBrowser, IBrowser browser, IFrame frame,
+        public void OnBeforeContextMenu(CefSharp.IWebBrowser chromiumWebBrowser, IBrowser browser, IFrame frame,
             IContextMenuParams parameters, IMenuModel model)
         {
             if (model.Count > 0)
@@ -35,7 +35,7 @@ namespace GARMEVIO.Enterprise.Views.Browser
             model.AddItem((CefMenuCommand)26502, "Close DevTools");
         }
 
-        public bool OnContextMenuCommand(IWebBrowser chromiumWebBrowser, IBrowser browser, IFrame frame, IContextMenuParams parameters, CefMenuCommand commandId, CefEventFlags eventFlags)
+        public bool OnContextMenuCommand(CefSharp.IWebBrowser chromiumWebBrowser, IBrowser browser, IFrame frame, IContextMenuParams parameters, CefMenuCommand commandId, CefEventFlags eventFlags)
         {
             if ((int)commandId == 26501)
             {
@@ -54,12 +54,12 @@ namespace GARMEVIO.Enterprise.Views.Browser
             return false;
         }
 
-        public void OnContextMenuDismissed(IWebBrowser chromiumWebBrowser, IBrowser browser, IFrame frame)
+        public void OnContextMenuDismissed(CefSharp.IWebBrowser chromiumWebBrowser, IBrowser browser, IFrame frame)
         {
             
         }
 
-        public bool RunContextMenu(IWebBrowser chromiumWebBrowser, IBrowser browser, IFrame frame, IContextMenuParams parameters,
+        public bool RunContextMenu(CefSharp.IWebBrowser chromiumWebBrowser, IBrowser browser, IFrame frame, IContextMenuParams parameters,
             IMenuModel model, IRunContextMenuCallback callback)
         {
             return false;
