@@ -1,3 +1,4 @@
+using Infragistics.Shared;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;

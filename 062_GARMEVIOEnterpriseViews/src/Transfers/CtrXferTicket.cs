@@ -1,3 +1,4 @@
+using Infragistics.Win.UltraWinSchedule;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

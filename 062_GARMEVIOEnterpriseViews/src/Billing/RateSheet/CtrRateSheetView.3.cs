@@ -16,7 +16,6 @@ using GARMEVIO.Service.Contracts.Models;
 
 namespace GARMEVIO.Enterprise.Views.Billing.RateSheet
 {
-    [SmartPart]
     public partial class CtrRateSheetView
         : TWUserControl, IRateSheetPublishExcelView, IRateSheetImportExcelView
     {

@@ -237,7 +237,7 @@ namespace GARMEVIO.Enterprise.Views.Browser.TWCloud
 
         private void ShowCatalogBrowser(IWorkspace workspace)
 		{
-			CabManager.ShowView(_catalogBrowser, this, workspace, "TWCloudCatalogBrowser", "Catalog", DockedLocation.DockedRight);
+			CabManager.ShowView<TWCloudWebBrowser>(_catalogBrowser, this, workspace, "TWCloudCatalogBrowser", "Catalog", DockedLocation.DockedRight);
         }
 
         private void CreateRequisitionsBrowserOrGoTo(IWorkspace workspace, string path)
@@ -264,7 +264,7 @@ namespace GARMEVIO.Enterprise.Views.Browser.TWCloud
 
         private void ShowRequisitionsBrowser(IWorkspace workspace)
         {
-            CabManager.ShowView(_requisitionsBrowser, this, workspace, "Requisitions", "Requisitions", DockedLocation.DockedRight);
+            CabManager.ShowView<TWCloudWebBrowser>(_requisitionsBrowser, this, workspace, "Requisitions", "Requisitions", DockedLocation.DockedRight);
         }
 
         public void Navigate(string navConstant)

@@ -1,4 +1,5 @@
 using System;
+using Microsoft.Practices.CompositeUI;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;

@@ -1,3 +1,4 @@
+using Infragistics.Win;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -1,0 +1,124 @@
+// Stand-in for the Composite UI Application Block: Microsoft.Practices.CompositeUI.WinForms.WindowWorkspace and
+// WindowSmartPartInfo, a workspace that shows each view in a window of its own, modal (Show waits until it is closed)
+// or not.
+using System;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.Drawing;
+using System.Windows.Forms;
+using Microsoft.Practices.CompositeUI.SmartParts;
+
+namespace Microsoft.Practices.CompositeUI.WinForms
+{
+    public class WindowSmartPartInfo : SmartPartInfo
+    {
+        public bool Modal { get; set; }
+
+        /// <summary>Height of the window; 0 keeps the size the view gives it.</summary>
+        public int Height { get; set; }
+
+        /// <summary>Width of the window; 0 keeps the size the view gives it.</summary>
+        public int Width { get; set; }
+
+        public Icon Icon { get; set; }
+    }
+
+    public class WindowWorkspace : IWorkspace
+    {
+        private readonly List<object> _smartParts = new List<object>();
+        private readonly Dictionary<object, Form> _windows = new Dictionary<object, Form>();
+
+        public event EventHandler<WorkspaceEventArgs> SmartPartActivated;
+
+        public ReadOnlyCollection<object> SmartParts => _smartParts.AsReadOnly();
+
+        public void Show(object smartPart)
+        {
+            Show(smartPart, new WindowSmartPartInfo());
+        }
+
+        /// <summary>
+        /// Opens the view in a window (brings it forward when it is already open). A modal window is shown as a
+        /// dialog, so this returns once it is closed. Closing a window gives the view back, undisposed.
+        /// </summary>
+        public void Show(object smartPart, ISmartPartInfo smartPartInfo)
+        {
+            if (_windows.TryGetValue(smartPart, out var open))
+            {
+                ApplySmartPartInfo(smartPart, smartPartInfo);
+                open.Activate();
+                return;
+            }
+
+            var control = (Control)smartPart;
+            var info = smartPartInfo as WindowSmartPartInfo ?? new WindowSmartPartInfo { Title = smartPartInfo?.Title };
+            var window = new Form();
+            if (info.Width <= 0 || info.Height <= 0)
+                window.ClientSize = control.Size;
+            control.Dock = DockStyle.Fill;
+            window.Controls.Add(control);
+            _windows.Add(smartPart, window);
+            _smartParts.Add(smartPart);
+            ApplySmartPartInfo(smartPart, info);
+
+            // The view is activated with its window; a window first shown without being activated (no window
+            // manager to activate it) counts as activated once.
+            var activated = false;
+            window.Activated += (s, e) =>
+            {
+                activated = true;
+                SmartPartActivated?.Invoke(this, new WorkspaceEventArgs(smartPart));
+            };
+            window.Shown += (s, e) =>
+            {
+                if (!activated)
+                    SmartPartActivated?.Invoke(this, new WorkspaceEventArgs(smartPart));
+            };
+            // The view leaves the window before the window is disposed (a modeless window disposes itself once closed).
+            window.FormClosed += (s, e) =>
+            {
+                window.Controls.Remove(control);
+                _windows.Remove(smartPart);
+                _smartParts.Remove(smartPart);
+            };
+
+            if (info.Modal)
+            {
+                window.StartPosition = FormStartPosition.CenterParent;
+                window.ShowInTaskbar = false;
+                window.ShowDialog();
+                window.Dispose();
+            }
+            else
+            {
+                window.Show();
+            }
+        }
+
+        public void Activate(object smartPart)
+        {
+            if (_windows.TryGetValue(smartPart, out var window))
+                window.Activate();
+        }
+
+        public void ApplySmartPartInfo(object smartPart, ISmartPartInfo smartPartInfo)
+        {
+            if (smartPartInfo == null || !_windows.TryGetValue(smartPart, out var window))
+                return;
+            window.Text = smartPartInfo.Title ?? string.Empty;
+            if (smartPartInfo is WindowSmartPartInfo info)
+            {
+                if (info.Icon != null)
+                    window.Icon = info.Icon;
+                if (info.Width > 0 && info.Height > 0)
+                    window.Size = new Size(info.Width, info.Height);
+            }
+        }
+
+        public void Close(object smartPart)
+        {
+            if (_windows.TryGetValue(smartPart, out var window))
+                window.Close();
+        }
+    }
+}

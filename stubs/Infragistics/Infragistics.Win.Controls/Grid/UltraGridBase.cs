@@ -1,0 +1,1793 @@
+// Stand-in for the Infragistics library (Infragistics.Win.UltraWinGrid): the grid, built on a DataGridView holding
+// one row per item of the data source (DataSource + DataMember: a DataSet, DataTable, DataView, BindingSource, list
+// or UltraDataSource). Band 0's columns (those the layout names, plus the source's other properties) become the
+// DataGridView's columns; rows, cells, selection and the events the views handle map onto the DataGridView's.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
+using System.Drawing;
+using System.Globalization;
+using System.IO;
+using System.Windows.Forms;
+using Infragistics.Win.UltraWinCalcManager;
+using Infragistics.Win.UltraWinEditors;
+
+namespace Infragistics.Win.UltraWinGrid
+{
+    public abstract class UltraGridBase : Control, ISupportInitialize
+    {
+        private readonly GridView _view;
+        private readonly Label _caption;
+        private readonly Dictionary<object, UltraGridRow> _rowsByKey = new Dictionary<object, UltraGridRow>();
+        private readonly Dictionary<UltraGridColumn, DataGridViewColumn> _viewColumns = new Dictionary<UltraGridColumn, DataGridViewColumn>();
+        private object _dataSource;
+        private string _dataMember = string.Empty;
+        private IList _list;
+        private IBindingList _bindingList;
+        private PropertyDescriptorCollection _properties;
+        private int _initCount, _updateCount;
+        private bool _syncing, _layoutPending, _sortPending;
+        private UltraGridCell _activationCanceledCell;
+        private UltraGridRow _pendingActiveRow;
+        private Control _hostedEditor;
+        private UltraGridCell _hostedEditorCell;
+        private UIElement _hoverElement;
+        private readonly HashSet<UltraGridRow> _dirtyRows = new HashSet<UltraGridRow>();
+
+        protected UltraGridBase()
+        {
+            DisplayLayout = new UltraGridLayout(this);
+            Rows = new RowsCollection(this);
+            Selected = new Selected(new SelectedRowsCollection(this, null));
+            KeyActionMappings = new GridKeyActionMappings();
+            _view = new GridView(this)
+            {
+                Dock = DockStyle.Fill,
+                AllowUserToAddRows = false,
+                AllowUserToDeleteRows = false,
+                AllowUserToResizeRows = false,
+                AutoGenerateColumns = false,
+                BackgroundColor = SystemColors.Window,
+                BorderStyle = BorderStyle.None,
+                SelectionMode = DataGridViewSelectionMode.FullRowSelect,
+                RowHeadersWidth = 24,
+                EditMode = DataGridViewEditMode.EditOnKeystrokeOrF2
+            };
+            _caption = new Label { Dock = DockStyle.Top, Height = 20, Visible = false, TextAlign = ContentAlignment.MiddleLeft, BackColor = SystemColors.ActiveCaption, ForeColor = SystemColors.ActiveCaptionText };
+            Controls.Add(_view);
+            Controls.Add(_caption);
+            WireView();
+        }
+
+        #region Public surface
+
+        public UltraGridLayout DisplayLayout { get; }
+        public RowsCollection Rows { get; }
+        public Selected Selected { get; }
+        public GridKeyActionMappings KeyActionMappings { get; }
+
+        /// <summary>Formulas of the columns are worked out only when a calc manager is set.</summary>
+        public UltraCalcManager CalcManager { get; set; }
+
+        /// <summary>Held: the grid builds elements only for hit testing (DisplayLayout.UIElement), none for a filter to change.</summary>
+        public IUIElementCreationFilter CreationFilter { get; set; }
+
+        /// <summary>OnCellChange commits each change of a cell at once; otherwise when the cell is left.</summary>
+        public UpdateMode UpdateMode { get; set; }
+
+        public DefaultableBoolean UseOsThemes { get; set; }
+
+        public object DataSource
+        {
+            get { return _dataSource; }
+            set
+            {
+                _dataSource = value;
+                if (_initCount == 0) Bind();
+            }
+        }
+
+        public string DataMember
+        {
+            get { return _dataMember; }
+            set
+            {
+                _dataMember = value ?? string.Empty;
+                if (_initCount == 0 && _dataSource != null) Bind();
+            }
+        }
+
+        /// <summary>The row of the current cell, or null.</summary>
+        public UltraGridRow ActiveRow
+        {
+            get
+            {
+                var current = _view.CurrentCell;
+                if (current != null) return RowAt(current.RowIndex);
+                return _pendingActiveRow != null && Rows.IndexOf(_pendingActiveRow) >= 0 ? _pendingActiveRow : null;
+            }
+            set
+            {
+                _pendingActiveRow = null;
+                if (value == null)
+                {
+                    _view.CurrentCell = null;
+                    return;
+                }
+                var index = Rows.IndexOf(value);
+                if (index < 0) return;
+                var column = _view.CurrentCell != null && _view.Columns[_view.CurrentCell.ColumnIndex].Visible
+                    ? _view.CurrentCell.ColumnIndex : FirstVisibleColumnIndex();
+                if (column >= 0 && _view.Rows[index].Visible)
+                    _view.CurrentCell = _view.Rows[index].Cells[column];
+                // Before the grid is shown the DataGridView keeps no current cell: remember the row until it is.
+                if (_view.CurrentCell == null || _view.CurrentCell.RowIndex != index)
+                    _pendingActiveRow = value;
+            }
+        }
+
+        /// <summary>The current cell, or null.</summary>
+        public UltraGridCell ActiveCell
+        {
+            get
+            {
+                var current = _view.CurrentCell;
+                if (current == null) return null;
+                var row = RowAt(current.RowIndex);
+                var column = ColumnOf(_view.Columns[current.ColumnIndex]);
+                return row == null || column == null ? null : row.Cells[column];
+            }
+            set
+            {
+                if (value == null)
+                {
+                    _view.CurrentCell = null;
+                    return;
+                }
+                DataGridViewColumn viewColumn;
+                var index = Rows.IndexOf(value.Row);
+                if (index >= 0 && _viewColumns.TryGetValue(value.Column, out viewColumn) && viewColumn.Visible && _view.Rows[index].Visible)
+                    _view.CurrentCell = _view.Rows[index].Cells[viewColumn.Index];
+            }
+        }
+
+        public event InitializeLayoutEventHandler InitializeLayout;
+        public event InitializeRowEventHandler InitializeRow;
+        public event DoubleClickRowEventHandler DoubleClickRow;
+        public event CellEventHandler AfterCellUpdate;
+        public event CellEventHandler CellChange;
+        public event CellEventHandler CellListSelect;
+        public event CellEventHandler ClickCellButton;
+        public event ClickCellEventHandler ClickCell;
+        public event CancelableCellEventHandler BeforeCellActivate;
+        public event CancelEventHandler BeforeCellDeactivate;
+        public event AfterSelectChangeEventHandler AfterSelectChange;
+        public event BeforeSelectChangeEventHandler BeforeSelectChange;
+        public event BeforeRowsDeletedEventHandler BeforeRowsDeleted;
+        public event CancelableRowEventHandler BeforeRowUpdate;
+        public event BeforeSortChangeEventHandler BeforeSortChange;
+        public event BandEventHandler AfterSortChange;
+        public event UIElementEventHandler MouseEnterElement;
+        public event UIElementEventHandler MouseLeaveElement;
+
+        protected virtual void OnInitializeLayout(InitializeLayoutEventArgs e)
+        {
+            InitializeLayout?.Invoke(this, e);
+        }
+
+        protected virtual void OnInitializeRow(InitializeRowEventArgs e)
+        {
+            InitializeRow?.Invoke(this, e);
+        }
+
+        protected virtual void OnBeforeCellActivate(CancelableCellEventArgs e)
+        {
+            BeforeCellActivate?.Invoke(this, e);
+        }
+
+        protected virtual void OnBeforeCellDeactivate(CancelEventArgs e)
+        {
+            BeforeCellDeactivate?.Invoke(this, e);
+        }
+
+        /// <summary>Reads the data source again.</summary>
+        public void DataBind()
+        {
+            Bind();
+        }
+
+        /// <summary>Commits the cell being edited and the rows' pending edits to the data source.</summary>
+        public void UpdateData()
+        {
+            CommitEdit();
+            foreach (var row in Rows.List)
+                (row.ListObject as IEditableObject)?.EndEdit();
+            (_dataSource as BindingSource)?.EndEdit();
+        }
+
+        public void BeginUpdate()
+        {
+            _updateCount++;
+            _view.SuspendLayout();
+        }
+
+        public void EndUpdate()
+        {
+            if (_updateCount == 0) return;
+            if (--_updateCount == 0)
+            {
+                _view.ResumeLayout();
+                if (_layoutPending) ApplyLayout();
+                _view.Invalidate();
+            }
+        }
+
+        public bool DeleteSelectedRows()
+        {
+            return DeleteSelectedRows(true);
+        }
+
+        /// <summary>Deletes the selected rows' items (after BeforeRowsDeleted and, if displayPrompt, the user's consent).</summary>
+        public bool DeleteSelectedRows(bool displayPrompt)
+        {
+            var rows = GetSelectedRows();
+            if (rows.Count == 0 && ActiveRow != null)
+                rows.Add(ActiveRow);
+            return rows.Count > 0 && DeleteRows(rows.ToArray(), displayPrompt);
+        }
+
+        /// <summary>Runs a grid action (edit mode, commit, move to another cell or row).</summary>
+        public bool PerformAction(UltraGridAction action)
+        {
+            var current = _view.CurrentCell;
+            switch (action)
+            {
+                case UltraGridAction.EnterEditMode:
+                    return current != null && _view.BeginEdit(true);
+                case UltraGridAction.CommitRow:
+                    CommitEdit();
+                    if (ActiveRow != null) CommitRow(ActiveRow);
+                    return true;
+                case UltraGridAction.AboveCell:
+                case UltraGridAction.PrevRow:
+                    return MoveCurrent(-1, 0);
+                case UltraGridAction.BelowCell:
+                    return MoveCurrent(1, 0);
+                case UltraGridAction.Prev:
+                    return MoveCurrent(0, -1);
+                case UltraGridAction.LastRowInBand:
+                    for (var i = _view.Rows.Count - 1; i >= 0; i--)
+                        if (_view.Rows[i].Visible)
+                        {
+                            ActiveRow = Rows[i];
+                            return true;
+                        }
+                    return false;
+            }
+            return false;
+        }
+
+        public void BeginInit()
+        {
+            _initCount++;
+        }
+
+        public void EndInit()
+        {
+            if (_initCount > 0 && --_initCount == 0)
+                Bind();
+        }
+
+        #endregion
+
+        #region Binding
+
+        /// <summary>Builds band 0's columns from the data source, raises InitializeLayout, then loads the rows.</summary>
+        private void Bind()
+        {
+            CloseHostedEditor(false);
+            if (_bindingList != null)
+                _bindingList.ListChanged -= OnListChanged;
+            _bindingList = null;
+            _list = null;
+            _properties = null;
+            if (_dataSource != null)
+            {
+                _list = ListHelper.GetList(_dataSource, _dataMember);
+                _properties = ListHelper.GetItemProperties(_list);
+            }
+            var band = DisplayLayout.Bands[0];
+            foreach (UltraGridColumn column in band.Columns)
+                column.Property = null;
+            if (_properties != null)
+                foreach (PropertyDescriptor property in _properties)
+                {
+                    if (typeof(IList).IsAssignableFrom(property.PropertyType) && !property.PropertyType.IsArray)
+                        continue; // a child list (relation) would be a child band
+                    var column = band.Columns.Find(property.Name);
+                    if (column == null)
+                    {
+                        column = new UltraGridColumn(property.Name);
+                        if (DisplayLayout.NewColumnLoadStyle == NewColumnLoadStyle.Hide)
+                            column.Hidden = true;
+                        band.Columns.Add(column);
+                    }
+                    column.Property = property;
+                }
+            _rowsByKey.Clear();
+            _dirtyRows.Clear();
+            _syncing = true;
+            try
+            {
+                _view.Rows.Clear();
+                Rows.List.Clear();
+                BuildColumns();
+            }
+            finally
+            {
+                _syncing = false;
+            }
+            if (_dataSource != null)
+                OnInitializeLayout(new InitializeLayoutEventArgs(DisplayLayout));
+            ApplyLayout();
+            _bindingList = _list as IBindingList;
+            if (_bindingList != null)
+                _bindingList.ListChanged += OnListChanged;
+            LoadRows(true);
+        }
+
+        /// <summary>(Re)creates the DataGridView's columns for band 0's columns.</summary>
+        private void BuildColumns()
+        {
+            _view.Columns.Clear();
+            _viewColumns.Clear();
+            foreach (UltraGridColumn column in DisplayLayout.Bands[0].Columns)
+            {
+                var viewColumn = CreateViewColumn(column);
+                viewColumn.Tag = column;
+                viewColumn.Name = column.Key;
+                viewColumn.SortMode = DataGridViewColumnSortMode.Programmatic;
+                _view.Columns.Add(viewColumn);
+                _viewColumns[column] = viewColumn;
+            }
+        }
+
+        private enum ViewColumnKind { Text, CheckBox, Button, Image, Combo }
+
+        private static ViewColumnKind KindOf(UltraGridColumn column)
+        {
+            var type = System.Nullable.GetUnderlyingType(column.DataType) ?? column.DataType;
+            if (column.Style == ColumnStyle.CheckBox || (type == typeof(bool) && column.ValueList == null))
+                return ViewColumnKind.CheckBox;
+            if (column.Style == ColumnStyle.Button)
+                return ViewColumnKind.Button;
+            if (column.Style == ColumnStyle.Image || typeof(Image).IsAssignableFrom(type) || type == typeof(byte[]))
+                return ViewColumnKind.Image;
+            if (column.ValueList != null)
+                return ViewColumnKind.Combo;
+            return ViewColumnKind.Text;
+        }
+
+        private DataGridViewColumn CreateViewColumn(UltraGridColumn column)
+        {
+            switch (KindOf(column))
+            {
+                case ViewColumnKind.CheckBox:
+                    return new DataGridViewCheckBoxColumn { ThreeState = false };
+                case ViewColumnKind.Button:
+                    return new DataGridViewButtonColumn();
+                case ViewColumnKind.Image:
+                    return new DataGridViewImageColumn { ImageLayout = DataGridViewImageCellLayout.Zoom, ValueType = typeof(Image) };
+                case ViewColumnKind.Combo:
+                    var combo = new DataGridViewComboBoxColumn
+                    {
+                        DisplayMember = "Text",
+                        ValueMember = "Value",
+                        DisplayStyle = DataGridViewComboBoxDisplayStyle.Nothing,
+                        FlatStyle = FlatStyle.Flat
+                    };
+                    FillCombo(combo, column);
+                    return combo;
+                default:
+                    return new DataGridViewTextBoxColumn();
+            }
+        }
+
+        /// <summary>Item of a value-list column's drop-down (the data value and its text).</summary>
+        private sealed class ComboItem
+        {
+            public object Value { get; set; }
+            public string Text { get; set; }
+        }
+
+        private static void FillCombo(DataGridViewComboBoxColumn combo, UltraGridColumn column)
+        {
+            var items = new List<ComboItem>();
+            var hasNull = false;
+            foreach (ValueListItem item in column.ValueList.ValueListItems)
+            {
+                var value = item.DataValue ?? DBNull.Value;
+                hasNull |= value == DBNull.Value;
+                items.Add(new ComboItem { Value = value, Text = item.DisplayText ?? Convert.ToString(item.DataValue) });
+            }
+            if (!hasNull)
+                items.Insert(0, new ComboItem { Value = DBNull.Value, Text = string.Empty });
+            combo.DataSource = items;
+            combo.ValueType = typeof(object);
+        }
+
+        internal void OnValueListChanged(UltraGridColumn column)
+        {
+            DataGridViewColumn viewColumn;
+            if (_viewColumns.TryGetValue(column, out viewColumn) && viewColumn is DataGridViewComboBoxColumn)
+            {
+                FillCombo((DataGridViewComboBoxColumn)viewColumn, column);
+                RefreshRows(false);
+            }
+            else
+                _view.Invalidate();
+        }
+
+        /// <summary>Loads one row per item of the list (keeping the rows of items already shown), sorted.</summary>
+        private void LoadRows(bool all)
+        {
+            var selected = GetSelectedRows();
+            var active = ActiveRow;
+            var rows = new List<UltraGridRow>();
+            var fresh = new List<UltraGridRow>();
+            var keys = new Dictionary<object, UltraGridRow>();
+            if (_list != null)
+                foreach (var item in _list)
+                {
+                    var key = KeyOf(item);
+                    if (key == null || keys.ContainsKey(key)) continue;
+                    UltraGridRow row;
+                    if (all || !_rowsByKey.TryGetValue(key, out row))
+                    {
+                        row = new UltraGridRow(this, item);
+                        fresh.Add(row);
+                    }
+                    keys[key] = row;
+                    rows.Add(row);
+                }
+            _rowsByKey.Clear();
+            foreach (var pair in keys)
+                _rowsByKey[pair.Key] = pair.Value;
+            SortList(rows);
+            FillView(rows);
+            foreach (var row in fresh)
+                RaiseInitializeRow(row, false);
+            RestoreSelection(selected, active);
+        }
+
+        private static object KeyOf(object item)
+        {
+            var view = item as DataRowView;
+            return view != null ? (object)view.Row : item;
+        }
+
+        private void FillView(List<UltraGridRow> rows)
+        {
+            _syncing = true;
+            try
+            {
+                _view.Rows.Clear();
+                Rows.List.Clear();
+                Rows.List.AddRange(rows);
+                if (rows.Count == 0) return;
+                var viewRows = new DataGridViewRow[rows.Count];
+                for (var i = 0; i < rows.Count; i++)
+                {
+                    var viewRow = new DataGridViewRow();
+                    viewRow.CreateCells(_view);
+                    viewRow.Tag = rows[i];
+                    viewRows[i] = viewRow;
+                }
+                _view.Rows.AddRange(viewRows);
+                for (var i = 0; i < rows.Count; i++)
+                    WriteRow(rows[i], _view.Rows[i]);
+            }
+            finally
+            {
+                _syncing = false;
+            }
+        }
+
+        /// <summary>Copies the row's values (and visibility, row style) into its DataGridView row.</summary>
+        private void WriteRow(UltraGridRow row, DataGridViewRow viewRow)
+        {
+            var was = _syncing;
+            _syncing = true;
+            try
+            {
+                foreach (DataGridViewColumn viewColumn in _view.Columns)
+                {
+                    var column = (UltraGridColumn)viewColumn.Tag;
+                    viewRow.Cells[viewColumn.Index].Value = ToViewValue(column, viewColumn, SafeValue(row.Cells[column]));
+                }
+                ApplyRowStyle(row, viewRow);
+                if (viewRow.Visible == row.Hidden && _view.CurrentRow != viewRow)
+                    viewRow.Visible = !row.Hidden;
+            }
+            finally
+            {
+                _syncing = was;
+            }
+        }
+
+        private object SafeValue(UltraGridCell cell)
+        {
+            try { return cell.Value; }
+            catch (Exception) { return null; }
+        }
+
+        private object ToViewValue(UltraGridColumn column, DataGridViewColumn viewColumn, object value)
+        {
+            if (viewColumn is DataGridViewCheckBoxColumn)
+            {
+                if (value is bool) return value;
+                if (value == null || value == DBNull.Value) return false;
+                try { return Convert.ToBoolean(value, CultureInfo.InvariantCulture); }
+                catch (Exception) { return false; }
+            }
+            if (viewColumn is DataGridViewImageColumn)
+            {
+                var bytes = value as byte[];
+                if (bytes != null && bytes.Length > 0)
+                {
+                    try { return Image.FromStream(new MemoryStream(bytes)); }
+                    catch (Exception) { return null; }
+                }
+                return value as Image;
+            }
+            if (viewColumn is DataGridViewComboBoxColumn)
+            {
+                var item = column.ValueList?.FindByDataValue(value);
+                return item == null ? (value ?? DBNull.Value) : (item.DataValue ?? DBNull.Value);
+            }
+            return value ?? DBNull.Value;
+        }
+
+        private void OnListChanged(object sender, ListChangedEventArgs e)
+        {
+            if (InvokeRequired)
+            {
+                BeginInvoke(new ListChangedEventHandler(OnListChanged), sender, e);
+                return;
+            }
+            switch (e.ListChangedType)
+            {
+                case ListChangedType.ItemAdded:
+                    if (e.NewIndex >= 0 && e.NewIndex < _list.Count)
+                        AddRowFor(_list[e.NewIndex]);
+                    break;
+                case ListChangedType.ItemChanged:
+                    if (e.NewIndex >= 0 && e.NewIndex < _list.Count)
+                    {
+                        UltraGridRow row;
+                        if (_rowsByKey.TryGetValue(KeyOf(_list[e.NewIndex]), out row))
+                        {
+                            RefreshRow(row);
+                            RaiseInitializeRow(row, true);
+                        }
+                        else
+                            AddRowFor(_list[e.NewIndex]);
+                    }
+                    break;
+                case ListChangedType.ItemDeleted:
+                    RemoveGoneRows();
+                    break;
+                case ListChangedType.PropertyDescriptorAdded:
+                case ListChangedType.PropertyDescriptorDeleted:
+                case ListChangedType.PropertyDescriptorChanged:
+                    Bind();
+                    break;
+                default:
+                    LoadRows(false);
+                    break;
+            }
+        }
+
+        /// <summary>A new item's row goes at the end (as added), until the rows are sorted again.</summary>
+        private void AddRowFor(object item)
+        {
+            var key = KeyOf(item);
+            if (key == null || _rowsByKey.ContainsKey(key)) return;
+            var row = new UltraGridRow(this, item);
+            _rowsByKey[key] = row;
+            _syncing = true;
+            try
+            {
+                Rows.List.Add(row);
+                var viewRow = new DataGridViewRow();
+                viewRow.CreateCells(_view);
+                viewRow.Tag = row;
+                _view.Rows.Add(viewRow);
+                WriteRow(row, _view.Rows[_view.Rows.Count - 1]);
+            }
+            finally
+            {
+                _syncing = false;
+            }
+            RaiseInitializeRow(row, false);
+        }
+
+        private void RemoveGoneRows()
+        {
+            var present = new HashSet<object>();
+            foreach (var item in _list)
+            {
+                var key = KeyOf(item);
+                if (key != null) present.Add(key);
+            }
+            _syncing = true;
+            try
+            {
+                for (var i = Rows.List.Count - 1; i >= 0; i--)
+                {
+                    var key = KeyOf(Rows.List[i].ListObject);
+                    var row = key as DataRow;
+                    if (present.Contains(key) && (row == null || row.RowState != DataRowState.Deleted && row.RowState != DataRowState.Detached))
+                        continue;
+                    _rowsByKey.Remove(key);
+                    _dirtyRows.Remove(Rows.List[i]);
+                    Rows.List.RemoveAt(i);
+                    _view.Rows.RemoveAt(i);
+                }
+            }
+            finally
+            {
+                _syncing = false;
+            }
+        }
+
+        private void RaiseInitializeRow(UltraGridRow row, bool reInitialize)
+        {
+            if (row.Initializing) return;
+            row.Initializing = true;
+            try
+            {
+                OnInitializeRow(new InitializeRowEventArgs(row, reInitialize && row.Initialized));
+                row.Initialized = true;
+            }
+            finally
+            {
+                row.Initializing = false;
+            }
+            RefreshRow(row);
+        }
+
+        /// <summary>Repaints the rows with their current values; fireInitializeRow raises InitializeRow for each again.</summary>
+        internal void RefreshRows(bool fireInitializeRow)
+        {
+            foreach (var row in Rows.List.ToArray())
+            {
+                RefreshRow(row);
+                if (fireInitializeRow)
+                    RaiseInitializeRow(row, true);
+            }
+        }
+
+        private void RefreshRow(UltraGridRow row)
+        {
+            var index = Rows.IndexOf(row);
+            if (index >= 0 && index < _view.Rows.Count)
+                WriteRow(row, _view.Rows[index]);
+        }
+
+        internal UltraGridRow AddNewRow()
+        {
+            if (_bindingList != null && _bindingList.AllowNew)
+            {
+                var item = _bindingList.AddNew();
+                (item as IEditableObject)?.EndEdit();
+                (_bindingList as ICancelAddNew)?.EndNew(_list.IndexOf(item));
+                AddRowFor(item);
+                UltraGridRow row;
+                if (!_rowsByKey.TryGetValue(KeyOf(item), out row)) return null;
+                foreach (UltraGridColumn column in DisplayLayout.Bands[0].Columns)
+                    if (column.DefaultCellValue != null)
+                        row.Cells[column].Value = column.DefaultCellValue;
+                ActiveRow = row;
+                return row;
+            }
+            return null;
+        }
+
+        internal int ListIndexOf(UltraGridRow row)
+        {
+            return _list == null ? -1 : _list.IndexOf(row.ListObject);
+        }
+
+        private UltraGridRow RowAt(int index)
+        {
+            return index >= 0 && index < Rows.List.Count ? Rows.List[index] : null;
+        }
+
+        private static UltraGridColumn ColumnOf(DataGridViewColumn viewColumn)
+        {
+            return viewColumn?.Tag as UltraGridColumn;
+        }
+
+        private UltraGridCell CellAt(int rowIndex, int columnIndex)
+        {
+            var row = RowAt(rowIndex);
+            if (row == null || columnIndex < 0 || columnIndex >= _view.Columns.Count) return null;
+            var column = ColumnOf(_view.Columns[columnIndex]);
+            return column == null ? null : row.Cells[column];
+        }
+
+        #endregion
+
+        #region Cell values
+
+        internal object GetCellValue(UltraGridCell cell)
+        {
+            var column = cell.Column;
+            if (!string.IsNullOrEmpty(column.Formula) && CalcManager != null)
+                return CalcManager.Evaluate(column.Formula, key => FormulaValue(cell.Row, key));
+            if (column.Property != null)
+            {
+                var view = cell.Row.ListObject as DataRowView;
+                if (view != null)
+                {
+                    var row = view.Row;
+                    if (row.RowState == DataRowState.Deleted || row.RowState == DataRowState.Detached)
+                        return DBNull.Value;
+                    return row.Table.Columns.Contains(column.Property.Name) ? row[column.Property.Name] : column.Property.GetValue(view);
+                }
+                return column.Property.GetValue(cell.Row.ListObject);
+            }
+            return cell.Row.GetUnbound(column);
+        }
+
+        private object FormulaValue(UltraGridRow row, string key)
+        {
+            var column = DisplayLayout.Bands[0].Columns.Find(key);
+            return column == null ? DBNull.Value : row.Cells[column].Value;
+        }
+
+        internal void SetCellValue(UltraGridCell cell, object value)
+        {
+            var column = cell.Column;
+            if (column.Property != null)
+            {
+                var view = cell.Row.ListObject as DataRowView;
+                if (view != null && view.Row.Table.Columns.Contains(column.Property.Name))
+                {
+                    var dataColumn = view.Row.Table.Columns[column.Property.Name];
+                    view.Row[dataColumn] = ConvertForColumn(value, dataColumn.DataType) ?? DBNull.Value;
+                }
+                else if (!column.Property.IsReadOnly)
+                    column.Property.SetValue(cell.Row.ListObject, ConvertForColumn(value, column.Property.PropertyType));
+            }
+            else
+                cell.Row.SetUnbound(column, value);
+            // Rewriting the row also recomputes its formula cells.
+            RefreshRow(cell.Row);
+            cell.OnValueChanged();
+        }
+
+        private static object ConvertForColumn(object value, Type type)
+        {
+            if (value == null || value == DBNull.Value)
+                return type.IsValueType && System.Nullable.GetUnderlyingType(type) == null && type != typeof(object) ? (object)DBNull.Value : null;
+            var target = System.Nullable.GetUnderlyingType(type) ?? type;
+            if (target.IsInstanceOfType(value) || target == typeof(object))
+                return value;
+            if (value is string && ((string)value).Length == 0 && target != typeof(string))
+                return null;
+            if (target == typeof(Guid))
+                return value is string ? new Guid((string)value) : value;
+            var converter = TypeDescriptor.GetConverter(target);
+            if (converter.CanConvertFrom(value.GetType()))
+                return converter.ConvertFrom(null, CultureInfo.CurrentCulture, value);
+            return Convert.ChangeType(value, target, CultureInfo.CurrentCulture);
+        }
+
+        internal string GetCellText(UltraGridCell cell)
+        {
+            if (cell.ShowsNothing) return string.Empty;
+            var value = cell.Value;
+            var item = cell.Column.ValueList?.FindByDataValue(value);
+            if (item != null) return item.ToString();
+            if (value == null || value == DBNull.Value) return cell.Column.NullText ?? string.Empty;
+            var formattable = value as IFormattable;
+            var format = FormatOf(cell.Column);
+            return formattable != null && !string.IsNullOrEmpty(format) ? formattable.ToString(format, CultureInfo.CurrentCulture) : Convert.ToString(value, CultureInfo.CurrentCulture);
+        }
+
+        private static string FormatOf(UltraGridColumn column)
+        {
+            if (!string.IsNullOrEmpty(column.Format)) return column.Format;
+            switch (column.Style)
+            {
+                case ColumnStyle.Currency:
+                case ColumnStyle.CurrencyNonNegative:
+                    return "c";
+                case ColumnStyle.Date:
+                case ColumnStyle.DropDownCalendar:
+                    return "d";
+                case ColumnStyle.DateTime:
+                    return "g";
+            }
+            return null;
+        }
+
+        #endregion
+
+        #region Layout and styles
+
+        internal void OnLayoutChanged()
+        {
+            if (_initCount > 0 || _updateCount > 0)
+            {
+                _layoutPending = true;
+                return;
+            }
+            ApplyLayout();
+        }
+
+        /// <summary>Applies the layout (columns, overrides, appearances) to the DataGridView.</summary>
+        private void ApplyLayout()
+        {
+            _layoutPending = false;
+            var band = DisplayLayout.Bands[0];
+            // Columns the designer or code added since the last binding, or whose editor kind changed, need a new view column.
+            var rebuild = false;
+            foreach (UltraGridColumn column in band.Columns)
+            {
+                DataGridViewColumn existing;
+                if (!_viewColumns.TryGetValue(column, out existing) || !Matches(existing, KindOf(column)))
+                    rebuild = true;
+            }
+            if (rebuild || _viewColumns.Count != band.Columns.Count)
+            {
+                var rows = new List<UltraGridRow>(Rows.List);
+                _syncing = true;
+                try
+                {
+                    _view.Rows.Clear();
+                    BuildColumns();
+                }
+                finally
+                {
+                    _syncing = false;
+                }
+                FillView(rows);
+            }
+            // A column added since binding is bound to the data source's property of its key.
+            foreach (UltraGridColumn column in band.Columns)
+                if (column.Property == null && _properties != null)
+                {
+                    var property = _properties.Find(column.Key, true);
+                    if (property != null && !(typeof(IList).IsAssignableFrom(property.PropertyType) && !property.PropertyType.IsArray))
+                        column.Property = property;
+                }
+            var layout = DisplayLayout;
+            var ordered = new List<UltraGridColumn>(band.Columns);
+            var byOrigin = band.RowLayoutStyle != RowLayoutStyle.None;
+            ordered.Sort((a, b) =>
+            {
+                var ka = byOrigin && a.RowLayoutColumnInfo.OriginX >= 0 ? a.RowLayoutColumnInfo.OriginX : a.Header.VisiblePosition;
+                var kb = byOrigin && b.RowLayoutColumnInfo.OriginX >= 0 ? b.RowLayoutColumnInfo.OriginX : b.Header.VisiblePosition;
+                var c = ka.CompareTo(kb);
+                return c != 0 ? c : a.Index.CompareTo(b.Index);
+            });
+            var defaultWidth = layout.Resolve(band, o => o.DefaultColWidth, 0);
+            var readOnlyGrid = layout.Resolve(band, o => o.AllowUpdate, DefaultableBoolean.True) == DefaultableBoolean.False;
+            var lastVisible = ordered.FindLast(c => !c.Hidden);
+            for (var i = 0; i < ordered.Count; i++)
+            {
+                var column = ordered[i];
+                var viewColumn = _viewColumns[column];
+                viewColumn.DisplayIndex = i;
+                viewColumn.HeaderText = column.Header.Caption;
+                viewColumn.ToolTipText = column.Header.ToolTipText ?? string.Empty;
+                viewColumn.Visible = !column.Hidden;
+                viewColumn.Frozen = false;
+                var width = column.Width > 0 ? column.Width : byOrigin && column.RowLayoutColumnInfo.PreferredCellSize.Width > 0 ? column.RowLayoutColumnInfo.PreferredCellSize.Width : defaultWidth;
+                if (width > 0) viewColumn.Width = width;
+                viewColumn.MinimumWidth = Math.Max(2, column.MinWidth);
+                viewColumn.ReadOnly = readOnlyGrid || column.CellActivation != Activation.AllowEdit || !string.IsNullOrEmpty(column.Formula)
+                    || (column.Property != null && column.Property.IsReadOnly && !(column.Property.ComponentType == typeof(DataRowView)));
+                var type = System.Nullable.GetUnderlyingType(column.DataType) ?? column.DataType;
+                if (viewColumn is DataGridViewTextBoxColumn)
+                {
+                    viewColumn.ValueType = type;
+                    ((DataGridViewTextBoxColumn)viewColumn).MaxInputLength = column.MaxLength > 0 ? column.MaxLength : 32767;
+                }
+                viewColumn.AutoSizeMode = layout.AutoFitStyle == AutoFitStyle.ResizeAllColumns || (layout.AutoFitStyle == AutoFitStyle.ExtendLastColumn && column == lastVisible)
+                    ? DataGridViewAutoSizeColumnMode.Fill : DataGridViewAutoSizeColumnMode.NotSet;
+                var style = new DataGridViewCellStyle();
+                ApplyAppearance(style, column.CellAppearanceIfSet);
+                style.Format = FormatOf(column) ?? string.Empty;
+                style.NullValue = viewColumn is DataGridViewImageColumn || viewColumn is DataGridViewCheckBoxColumn ? null : column.NullText ?? string.Empty;
+                if (column.CellActivation == Activation.Disabled)
+                    style.ForeColor = SystemColors.GrayText;
+                viewColumn.DefaultCellStyle = style;
+                var headerStyle = new DataGridViewCellStyle();
+                ApplyAppearance(headerStyle, column.Header.AppearanceIfSet);
+                viewColumn.HeaderCell.Style = headerStyle;
+            }
+            // A fixed column stays in view while scrolling sideways: freeze the columns up to the last fixed one.
+            var lastFixed = ordered.FindLastIndex(c => c.Header.Fixed && !c.Hidden);
+            for (var i = 0; i <= lastFixed; i++)
+                _viewColumns[ordered[i]].Frozen = true;
+
+            var cellClick = layout.Resolve(band, o => o.CellClickAction, CellClickAction.Edit);
+            var selectType = layout.Resolve(band, o => o.SelectTypeRow, SelectType.Extended);
+            // The edit mode is neutral while the selection mode changes, as some pairs of the two may not be combined.
+            _view.EditMode = DataGridViewEditMode.EditOnKeystrokeOrF2;
+            _view.SelectionMode = cellClick == CellClickAction.RowSelect ? DataGridViewSelectionMode.FullRowSelect : DataGridViewSelectionMode.RowHeaderSelect;
+            _view.MultiSelect = selectType == SelectType.Extended || selectType == SelectType.ExtendedAutoDrag || selectType == SelectType.Default;
+            if (cellClick == CellClickAction.Edit || cellClick == CellClickAction.EditAndSelectText)
+                _view.EditMode = DataGridViewEditMode.EditOnEnter;
+            _view.ReadOnly = readOnlyGrid;
+            _view.RowHeadersVisible = layout.Resolve(band, o => o.RowSelectors, DefaultableBoolean.True) != DefaultableBoolean.False;
+            _view.AllowUserToOrderColumns = layout.Resolve(band, o => o.AllowColMoving, AllowColMoving.WithinBand) != AllowColMoving.NotAllowed;
+            var rowSizing = layout.Resolve(band, o => o.RowSizing, RowSizing.Default);
+            _view.AllowUserToResizeRows = rowSizing == RowSizing.AutoFree;
+            var rowHeight = layout.Resolve(band, o => o.DefaultRowHeight, 0);
+            if (rowHeight > 0) _view.RowTemplate.Height = rowHeight;
+            var padding = layout.Resolve(band, o => o.CellPadding, 0);
+            var headerLines = Math.Max(1, band.ColHeaderLines);
+            _view.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
+            _view.ColumnHeadersHeight = Math.Max(20, headerLines * (Font.Height + 4));
+            switch (layout.Scrollbars)
+            {
+                case Scrollbars.Vertical: _view.ScrollBars = ScrollBars.Vertical; break;
+                default: _view.ScrollBars = ScrollBars.Both; break;
+            }
+
+            var cells = new DataGridViewCellStyle { Padding = new Padding(padding) };
+            ApplyAppearance(cells, layout.Override.Peek("CellAppearance"));
+            ApplyAppearance(cells, band.OverrideIfSet?.Peek("CellAppearance"));
+            var selectedRow = layout.Override.Peek("SelectedRowAppearance") ?? band.OverrideIfSet?.Peek("SelectedRowAppearance");
+            if (selectedRow != null)
+            {
+                if (!selectedRow.BackColor.IsEmpty) cells.SelectionBackColor = selectedRow.BackColor;
+                if (!selectedRow.ForeColor.IsEmpty) cells.SelectionForeColor = selectedRow.ForeColor;
+            }
+            _view.DefaultCellStyle = Merge(_view.DefaultCellStyle, cells);
+            var rowsStyle = new DataGridViewCellStyle();
+            ApplyAppearance(rowsStyle, layout.Override.Peek("RowAppearance"));
+            ApplyAppearance(rowsStyle, band.OverrideIfSet?.Peek("RowAppearance"));
+            _view.RowsDefaultCellStyle = rowsStyle;
+            var alternate = new DataGridViewCellStyle();
+            ApplyAppearance(alternate, layout.Override.Peek("RowAlternateAppearance"));
+            ApplyAppearance(alternate, band.OverrideIfSet?.Peek("RowAlternateAppearance"));
+            _view.AlternatingRowsDefaultCellStyle = alternate;
+            var headers = new DataGridViewCellStyle();
+            ApplyAppearance(headers, layout.Override.Peek("HeaderAppearance"));
+            ApplyAppearance(headers, band.OverrideIfSet?.Peek("HeaderAppearance"));
+            headers.WrapMode = layout.Resolve(band, o => o.WrapHeaderText, DefaultableBoolean.False) == DefaultableBoolean.True || headerLines > 1 ? DataGridViewTriState.True : DataGridViewTriState.False;
+            _view.ColumnHeadersDefaultCellStyle = Merge(_view.ColumnHeadersDefaultCellStyle, headers);
+            _view.EnableHeadersVisualStyles = headers.BackColor.IsEmpty;
+            var back = layout.AppearanceIfSet;
+            _view.BackgroundColor = back != null && !back.BackColor.IsEmpty ? back.BackColor : SystemColors.Window;
+            _caption.Visible = layout.CaptionVisible == DefaultableBoolean.True;
+            _caption.Text = Text;
+            if (_sortPending)
+            {
+                _sortPending = false;
+                ApplySort(band);
+            }
+            UpdateSortGlyphs(band);
+        }
+
+        private static bool Matches(DataGridViewColumn viewColumn, ViewColumnKind kind)
+        {
+            switch (kind)
+            {
+                case ViewColumnKind.CheckBox: return viewColumn is DataGridViewCheckBoxColumn;
+                case ViewColumnKind.Button: return viewColumn is DataGridViewButtonColumn;
+                case ViewColumnKind.Image: return viewColumn is DataGridViewImageColumn;
+                case ViewColumnKind.Combo: return viewColumn is DataGridViewComboBoxColumn;
+                default: return viewColumn is DataGridViewTextBoxColumn;
+            }
+        }
+
+        private static DataGridViewCellStyle Merge(DataGridViewCellStyle baseStyle, DataGridViewCellStyle over)
+        {
+            var result = new DataGridViewCellStyle(baseStyle);
+            if (!over.BackColor.IsEmpty) result.BackColor = over.BackColor;
+            if (!over.ForeColor.IsEmpty) result.ForeColor = over.ForeColor;
+            if (!over.SelectionBackColor.IsEmpty) result.SelectionBackColor = over.SelectionBackColor;
+            if (!over.SelectionForeColor.IsEmpty) result.SelectionForeColor = over.SelectionForeColor;
+            if (over.Font != null) result.Font = over.Font;
+            if (over.Alignment != DataGridViewContentAlignment.NotSet) result.Alignment = over.Alignment;
+            if (over.WrapMode != DataGridViewTriState.NotSet) result.WrapMode = over.WrapMode;
+            result.Padding = over.Padding;
+            return result;
+        }
+
+        /// <summary>Sets the colours, font and alignment an appearance asks for on a cell style.</summary>
+        private void ApplyAppearance(DataGridViewCellStyle style, Appearance appearance)
+        {
+            if (appearance == null) return;
+            var data = new AppearanceData();
+            appearance.MergeInto(ref data);
+            ApplyData(style, data);
+        }
+
+        private void ApplyData(DataGridViewCellStyle style, AppearanceData data)
+        {
+            if (!data.BackColor.IsEmpty) style.BackColor = data.BackColor;
+            if (!data.ForeColor.IsEmpty) style.ForeColor = data.ForeColor;
+            var font = data.CreateFont(Font);
+            if (font != null) style.Font = font;
+            if (data.TextHAlign != HAlign.Default || data.TextVAlign != VAlign.Default)
+                style.Alignment = ToAlignment(data.TextHAlign, data.TextVAlign);
+        }
+
+        private static DataGridViewContentAlignment ToAlignment(HAlign h, VAlign v)
+        {
+            var row = v == VAlign.Top ? 0 : v == VAlign.Bottom ? 2 : 1;
+            var col = h == HAlign.Center ? 1 : h == HAlign.Right ? 2 : 0;
+            var table = new[,]
+            {
+                { DataGridViewContentAlignment.TopLeft, DataGridViewContentAlignment.TopCenter, DataGridViewContentAlignment.TopRight },
+                { DataGridViewContentAlignment.MiddleLeft, DataGridViewContentAlignment.MiddleCenter, DataGridViewContentAlignment.MiddleRight },
+                { DataGridViewContentAlignment.BottomLeft, DataGridViewContentAlignment.BottomCenter, DataGridViewContentAlignment.BottomRight }
+            };
+            return table[row, col];
+        }
+
+        private void ApplyRowStyle(UltraGridRow row, DataGridViewRow viewRow)
+        {
+            var appearance = row.AppearanceIfSet;
+            if (appearance == null) return;
+            var style = new DataGridViewCellStyle();
+            ApplyAppearance(style, appearance);
+            viewRow.DefaultCellStyle = style;
+        }
+
+        /// <summary>What the cell, its row, its column and the layout's overrides set, nearest first, with the grid's colours last.</summary>
+        internal void ResolveCellAppearance(UltraGridCell cell, ref AppearanceData data)
+        {
+            var band = DisplayLayout.Bands[0];
+            foreach (var appearance in new[]
+            {
+                cell.AppearanceIfSet, cell.Row.AppearanceIfSet, cell.Column.CellAppearanceIfSet,
+                band.OverrideIfSet?.Peek("CellAppearance"), DisplayLayout.Override.Peek("CellAppearance"),
+                band.OverrideIfSet?.Peek("RowAppearance"), DisplayLayout.Override.Peek("RowAppearance")
+            })
+                appearance?.MergeInto(ref data);
+            if (data.BackColor.IsEmpty) data.BackColor = _view.DefaultCellStyle.BackColor.IsEmpty ? SystemColors.Window : _view.DefaultCellStyle.BackColor;
+            if (data.BackColor2.IsEmpty) data.BackColor2 = data.BackColor;
+            if (data.ForeColor.IsEmpty) data.ForeColor = _view.DefaultCellStyle.ForeColor.IsEmpty ? SystemColors.WindowText : _view.DefaultCellStyle.ForeColor;
+        }
+
+        internal void InvalidateRow(UltraGridRow row)
+        {
+            var index = Rows.IndexOf(row);
+            if (index < 0 || index >= _view.Rows.Count) return;
+            ApplyRowStyle(row, _view.Rows[index]);
+            _view.InvalidateRow(index);
+        }
+
+        internal void SyncRowVisibility(UltraGridRow row)
+        {
+            var index = Rows.IndexOf(row);
+            if (index < 0 || index >= _view.Rows.Count) return;
+            var viewRow = _view.Rows[index];
+            if (viewRow.Visible == !row.Hidden) return;
+            if (row.Hidden && _view.CurrentRow == viewRow)
+                _view.CurrentCell = null;
+            viewRow.Visible = !row.Hidden;
+        }
+
+        private int FirstVisibleColumnIndex()
+        {
+            var column = _view.Columns.GetFirstColumn(DataGridViewElementStates.Visible);
+            return column == null ? -1 : column.Index;
+        }
+
+        protected override void OnTextChanged(EventArgs e)
+        {
+            base.OnTextChanged(e);
+            _caption.Text = Text;
+        }
+
+        #endregion
+
+        #region Sorting
+
+        internal void OnSortChanged(UltraGridBand band)
+        {
+            if (_initCount > 0 || band.Index != 0)
+            {
+                _sortPending = true;
+                return;
+            }
+            ApplySort(band);
+            UpdateSortGlyphs(band);
+        }
+
+        private void ApplySort(UltraGridBand band)
+        {
+            if (Rows.List.Count == 0) return;
+            var selected = GetSelectedRows();
+            var active = ActiveRow;
+            var rows = new List<UltraGridRow>(Rows.List);
+            SortList(rows);
+            FillView(rows);
+            RestoreSelection(selected, active);
+        }
+
+        /// <summary>Orders rows by the band's sorted columns (stable; empty values first).</summary>
+        private void SortList(List<UltraGridRow> rows)
+        {
+            var sorted = DisplayLayout.Bands[0].SortedColumns;
+            if (sorted.Count == 0) return;
+            var keyed = new List<KeyValuePair<int, UltraGridRow>>();
+            for (var i = 0; i < rows.Count; i++)
+                keyed.Add(new KeyValuePair<int, UltraGridRow>(i, rows[i]));
+            keyed.Sort((a, b) =>
+            {
+                for (var s = 0; s < sorted.Count; s++)
+                {
+                    var column = sorted[s];
+                    int c;
+                    if (column.SortComparer != null)
+                        c = column.SortComparer.Compare(a.Value.Cells[column], b.Value.Cells[column]);
+                    else
+                        c = CompareValues(SafeValue(a.Value.Cells[column]), SafeValue(b.Value.Cells[column]));
+                    if (c != 0) return sorted.IsDescending(s) ? -c : c;
+                }
+                return a.Key.CompareTo(b.Key);
+            });
+            rows.Clear();
+            foreach (var pair in keyed)
+                rows.Add(pair.Value);
+        }
+
+        private static int CompareValues(object a, object b)
+        {
+            var aNull = a == null || a == DBNull.Value;
+            var bNull = b == null || b == DBNull.Value;
+            if (aNull || bNull) return aNull == bNull ? 0 : aNull ? -1 : 1;
+            if (a is string && b is string)
+                return string.Compare((string)a, (string)b, StringComparison.CurrentCultureIgnoreCase);
+            var comparable = a as IComparable;
+            if (comparable != null && a.GetType() == b.GetType())
+                return comparable.CompareTo(b);
+            return string.Compare(Convert.ToString(a, CultureInfo.CurrentCulture), Convert.ToString(b, CultureInfo.CurrentCulture), StringComparison.CurrentCultureIgnoreCase);
+        }
+
+        private void UpdateSortGlyphs(UltraGridBand band)
+        {
+            foreach (var pair in _viewColumns)
+            {
+                var indicator = pair.Key.SortIndicator;
+                pair.Value.HeaderCell.SortGlyphDirection = indicator == SortIndicator.Ascending ? System.Windows.Forms.SortOrder.Ascending
+                    : indicator == SortIndicator.Descending ? System.Windows.Forms.SortOrder.Descending : System.Windows.Forms.SortOrder.None;
+            }
+        }
+
+        /// <summary>A click on a header sorts by that column (toggling direction); with Ctrl (unless SortSingle) it adds to the sort.</summary>
+        private void HeaderClicked(int columnIndex)
+        {
+            var band = DisplayLayout.Bands[0];
+            var action = DisplayLayout.Resolve(band, o => o.HeaderClickAction, HeaderClickAction.Default);
+            var column = ColumnOf(_view.Columns[columnIndex]);
+            if (column == null) return;
+            var next = band.SortedColumns.Copy();
+            var descending = column.SortIndicator == SortIndicator.Ascending;
+            if (action == HeaderClickAction.SortSingle || (ModifierKeys & Keys.Control) == 0)
+                next.Clear();
+            next.Add(column, descending);
+            var before = new BeforeSortChangeEventArgs(band, next);
+            BeforeSortChange?.Invoke(this, before);
+            if (before.Cancel) return;
+            band.SortedColumns.Detached = true;
+            band.SortedColumns.CopyFrom(next);
+            band.SortedColumns.Detached = false;
+            OnSortChanged(band);
+            AfterSortChange?.Invoke(this, new BandEventArgs(band));
+        }
+
+        #endregion
+
+        #region Selection, activation, editing
+
+        internal List<UltraGridRow> GetSelectedRows()
+        {
+            var result = new List<UltraGridRow>();
+            for (var i = 0; i < _view.Rows.Count; i++)
+                if (_view.Rows[i].Selected && i < Rows.List.Count)
+                    result.Add(Rows.List[i]);
+            return result;
+        }
+
+        internal void ClearSelection()
+        {
+            _view.ClearSelection();
+        }
+
+        internal bool IsRowSelected(UltraGridRow row)
+        {
+            var index = Rows.IndexOf(row);
+            return index >= 0 && index < _view.Rows.Count && _view.Rows[index].Selected;
+        }
+
+        internal void SelectRow(UltraGridRow row, bool selected)
+        {
+            var index = Rows.IndexOf(row);
+            if (index < 0 || index >= _view.Rows.Count) return;
+            if (selected && !_view.MultiSelect)
+                _view.ClearSelection();
+            _view.Rows[index].Selected = selected;
+        }
+
+        internal bool IsCellSelected(UltraGridCell cell)
+        {
+            var viewCell = ViewCell(cell);
+            return viewCell != null && viewCell.Selected;
+        }
+
+        internal void SelectCell(UltraGridCell cell, bool selected)
+        {
+            var viewCell = ViewCell(cell);
+            if (viewCell != null) viewCell.Selected = selected;
+        }
+
+        private DataGridViewCell ViewCell(UltraGridCell cell)
+        {
+            DataGridViewColumn viewColumn;
+            var index = Rows.IndexOf(cell.Row);
+            if (index < 0 || index >= _view.Rows.Count || !_viewColumns.TryGetValue(cell.Column, out viewColumn)) return null;
+            return _view.Rows[index].Cells[viewColumn.Index];
+        }
+
+        private void RestoreSelection(List<UltraGridRow> selected, UltraGridRow active)
+        {
+            _view.ClearSelection();
+            if (active != null && Rows.IndexOf(active) >= 0)
+                ActiveRow = active;
+            else
+                _view.CurrentCell = null;
+            _view.ClearSelection();
+            foreach (var row in selected)
+                SelectRow(row, true);
+        }
+
+        internal bool IsEditing(UltraGridCell cell)
+        {
+            if (_hostedEditorCell == cell) return true;
+            var viewCell = ViewCell(cell);
+            return viewCell != null && viewCell.IsInEditMode;
+        }
+
+        internal void BeginEdit(UltraGridCell cell)
+        {
+            ActiveCell = cell;
+            if (ActiveCell == cell && !_view.IsCurrentCellInEditMode)
+                _view.BeginEdit(true);
+        }
+
+        internal void EndEdit()
+        {
+            CommitEdit();
+        }
+
+        internal void SelectAllText(UltraGridCell cell)
+        {
+            (_view.EditingControl as TextBox)?.SelectAll();
+        }
+
+        private void CommitEdit()
+        {
+            CloseHostedEditor(true);
+            if (_view.IsCurrentCellInEditMode)
+                _view.EndEdit();
+        }
+
+        internal void CommitRow(UltraGridRow row)
+        {
+            if (ActiveRow == row) CommitEdit();
+            (row.ListObject as IEditableObject)?.EndEdit();
+            _dirtyRows.Remove(row);
+        }
+
+        private bool MoveCurrent(int rowDelta, int columnDelta)
+        {
+            var current = _view.CurrentCell;
+            if (current == null) return false;
+            CommitEdit();
+            var rowIndex = current.RowIndex;
+            var columnIndex = current.ColumnIndex;
+            if (rowDelta != 0)
+            {
+                do rowIndex += rowDelta;
+                while (rowIndex >= 0 && rowIndex < _view.Rows.Count && !_view.Rows[rowIndex].Visible);
+                if (rowIndex < 0 || rowIndex >= _view.Rows.Count) return false;
+            }
+            if (columnDelta != 0)
+            {
+                var column = _view.Columns[columnIndex];
+                column = columnDelta < 0 ? _view.Columns.GetPreviousColumn(column, DataGridViewElementStates.Visible, DataGridViewElementStates.None)
+                                         : _view.Columns.GetNextColumn(column, DataGridViewElementStates.Visible, DataGridViewElementStates.None);
+                if (column == null) return false;
+                columnIndex = column.Index;
+            }
+            _view.CurrentCell = _view.Rows[rowIndex].Cells[columnIndex];
+            return true;
+        }
+
+        /// <summary>Raises BeforeRowsDeleted, asks the user if the handlers leave DisplayPromptMsg set, then deletes the items.</summary>
+        internal bool DeleteRows(UltraGridRow[] rows, bool displayPrompt)
+        {
+            var band = DisplayLayout.Bands[0];
+            if (DisplayLayout.Resolve(band, o => o.AllowDelete, DefaultableBoolean.True) == DefaultableBoolean.False && displayPrompt)
+                return false;
+            var e = new BeforeRowsDeletedEventArgs(rows, displayPrompt);
+            BeforeRowsDeleted?.Invoke(this, e);
+            if (e.Cancel) return false;
+            if (e.DisplayPromptMsg && MessageBox.Show(this, "You have selected " + rows.Length + " row(s) for deletion.\nChoose Yes to delete the rows or No to exit.",
+                    "Delete Rows", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
+                return false;
+            CommitEdit();
+            foreach (var row in rows)
+            {
+                var view = row.ListObject as DataRowView;
+                if (view != null)
+                {
+                    if (view.Row.RowState != DataRowState.Deleted && view.Row.RowState != DataRowState.Detached)
+                        view.Row.Delete();
+                }
+                else if (_list != null && !_list.IsReadOnly && !_list.IsFixedSize)
+                    _list.Remove(row.ListObject);
+            }
+            RemoveGoneRows();
+            return true;
+        }
+
+        internal void MoveRow(UltraGridRow row, int index)
+        {
+            var from = Rows.IndexOf(row);
+            if (from < 0) return;
+            index = Math.Max(0, Math.Min(Rows.List.Count - 1, index));
+            if (from == index) return;
+            var active = ActiveRow;
+            var selected = GetSelectedRows();
+            Rows.List.RemoveAt(from);
+            Rows.List.Insert(index, row);
+            FillView(new List<UltraGridRow>(Rows.List));
+            RestoreSelection(selected, active);
+        }
+
+        #endregion
+
+        #region Hosted cell editors (UltraControlContainerEditor)
+
+        private static UltraControlContainerEditor ContainerOf(UltraGridCell cell)
+        {
+            return cell?.EditorComponent as UltraControlContainerEditor;
+        }
+
+        private void OpenHostedEditor(UltraGridCell cell, Rectangle bounds)
+        {
+            var editor = ContainerOf(cell);
+            var control = editor?.EditingControl;
+            if (control == null) return;
+            CloseHostedEditor(true);
+            _hostedEditor = control;
+            _hostedEditorCell = cell;
+            editor.WriteEditingValue(cell.Value);
+            control.Bounds = bounds;
+            _view.Controls.Add(control);
+            control.Visible = true;
+            control.BringToFront();
+            control.Focus();
+            control.Leave += HostedEditorLeave;
+        }
+
+        private void HostedEditorLeave(object sender, EventArgs e)
+        {
+            CloseHostedEditor(true);
+        }
+
+        private void CloseHostedEditor(bool commit)
+        {
+            var control = _hostedEditor;
+            var cell = _hostedEditorCell;
+            if (control == null) return;
+            _hostedEditor = null;
+            _hostedEditorCell = null;
+            control.Leave -= HostedEditorLeave;
+            if (commit)
+            {
+                var value = ContainerOf(cell)?.ReadEditingValue();
+                if (!Equals(value, SafeValue(cell)))
+                {
+                    cell.Value = value ?? DBNull.Value;
+                    AfterCellUpdate?.Invoke(this, new CellEventArgs(cell));
+                }
+            }
+            _view.Controls.Remove(control);
+        }
+
+        #endregion
+
+        #region Hit testing
+
+        internal UIElement CreateGridElement()
+        {
+            return new GridElement(this);
+        }
+
+        /// <summary>The grid's element: ElementFromPoint builds the element of the cell, header or row under the point.</summary>
+        private sealed class GridElement : UIElement
+        {
+            private readonly UltraGridBase _grid;
+
+            public GridElement(UltraGridBase grid) : base(null, grid, grid.ClientRectangle, grid.DisplayLayout)
+            {
+                _grid = grid;
+            }
+
+            public override UIElement ElementFromPoint(Point point)
+            {
+                if (!Rect.Contains(point)) return null;
+                var view = _grid._view;
+                var local = new Point(point.X - view.Left, point.Y - view.Top);
+                var hit = view.HitTest(local.X, local.Y);
+                return _grid.ElementFor(this, hit.RowIndex, hit.ColumnIndex) ?? this;
+            }
+        }
+
+        private UIElement ElementFor(UIElement parent, int rowIndex, int columnIndex)
+        {
+            var row = RowAt(rowIndex);
+            var column = columnIndex >= 0 && columnIndex < _view.Columns.Count ? ColumnOf(_view.Columns[columnIndex]) : null;
+            if (row == null && column == null) return null;
+            var rect = _view.GetCellDisplayRectangle(columnIndex, rowIndex, false);
+            rect.Offset(_view.Left, _view.Top);
+            if (row == null)
+                return new UIElement(parent, this, rect, column.Header, column);
+            var rowElement = new UIElement(parent, this, rect, row);
+            if (column == null) return rowElement;
+            return new UIElement(rowElement, this, rect, row.Cells[column], column);
+        }
+
+        #endregion
+
+        #region DataGridView events
+
+        private void WireView()
+        {
+            _view.CellValueChanged += (s, e) =>
+            {
+                if (_syncing || e.RowIndex < 0) return;
+                var cell = CellAt(e.RowIndex, e.ColumnIndex);
+                if (cell == null) return;
+                var value = _view.Rows[e.RowIndex].Cells[e.ColumnIndex].Value;
+                try
+                {
+                    cell.Value = value;
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(this, ex.Message, "Data Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    RefreshRow(cell.Row);
+                    return;
+                }
+                _dirtyRows.Add(cell.Row);
+                AfterCellUpdate?.Invoke(this, new CellEventArgs(cell));
+            };
+            _view.CurrentCellDirtyStateChanged += (s, e) =>
+            {
+                var current = _view.CurrentCell;
+                if (current == null || !_view.IsCurrentCellDirty) return;
+                var cell = CellAt(current.RowIndex, current.ColumnIndex);
+                if (current is DataGridViewCheckBoxCell || current is DataGridViewComboBoxCell || UpdateMode == UpdateMode.OnCellChange)
+                    _view.CommitEdit(DataGridViewDataErrorContexts.Commit);
+                if (cell != null)
+                    CellChange?.Invoke(this, new CellEventArgs(cell));
+            };
+            _view.EditingControlShowing += (s, e) =>
+            {
+                var current = _view.CurrentCell;
+                var cell = current == null ? null : CellAt(current.RowIndex, current.ColumnIndex);
+                if (cell == null) return;
+                var text = e.Control as TextBox;
+                if (text != null)
+                {
+                    text.TextChanged -= EditingTextChanged;
+                    text.TextChanged += EditingTextChanged;
+                    if (cell.Column.CellClickAction == CellClickAction.EditAndSelectText
+                        || DisplayLayout.Resolve(cell.Column.Band, o => o.CellClickAction, CellClickAction.Edit) == CellClickAction.EditAndSelectText)
+                        text.SelectAll();
+                }
+                var combo = e.Control as ComboBox;
+                if (combo != null)
+                {
+                    combo.SelectionChangeCommitted -= EditingListSelected;
+                    combo.SelectionChangeCommitted += EditingListSelected;
+                }
+            };
+            _view.CellBeginEdit += (s, e) =>
+            {
+                var cell = CellAt(e.RowIndex, e.ColumnIndex);
+                if (cell == null) return;
+                if (cell == _activationCanceledCell || cell.ShowsNothing || cell.Activation != Activation.AllowEdit)
+                {
+                    e.Cancel = true;
+                    return;
+                }
+                if (ContainerOf(cell)?.EditingControl != null)
+                {
+                    e.Cancel = true;
+                    OpenHostedEditor(cell, _view.GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, false));
+                }
+            };
+            _view.CellEnter += (s, e) =>
+            {
+                var cell = CellAt(e.RowIndex, e.ColumnIndex);
+                if (cell == null) return;
+                var args = new CancelableCellEventArgs(cell);
+                OnBeforeCellActivate(args);
+                _activationCanceledCell = args.Cancel ? cell : null;
+            };
+            _view.CellValidating += (s, e) =>
+            {
+                if (_syncing || e.RowIndex < 0) return;
+                CloseHostedEditor(true);
+                var args = new CancelEventArgs();
+                OnBeforeCellDeactivate(args);
+                if (args.Cancel) e.Cancel = true;
+            };
+            _view.RowValidating += (s, e) =>
+            {
+                var row = RowAt(e.RowIndex);
+                if (_syncing || row == null || !_dirtyRows.Contains(row)) return;
+                var args = new CancelableRowEventArgs(row);
+                BeforeRowUpdate?.Invoke(this, args);
+                if (args.Cancel) e.Cancel = true;
+                else _dirtyRows.Remove(row);
+            };
+            _view.CellClick += (s, e) =>
+            {
+                var cell = CellAt(e.RowIndex, e.ColumnIndex);
+                if (cell == null) return;
+                if (cell.Column.CellClickAction == CellClickAction.RowSelect && _view.SelectionMode != DataGridViewSelectionMode.FullRowSelect)
+                {
+                    if ((ModifierKeys & Keys.Control) == 0) _view.ClearSelection();
+                    _view.Rows[e.RowIndex].Selected = true;
+                }
+                ClickCell?.Invoke(this, new ClickCellEventArgs(cell));
+            };
+            _view.CellContentClick += (s, e) =>
+            {
+                if (e.RowIndex < 0 || !(_view.Columns[e.ColumnIndex] is DataGridViewButtonColumn)) return;
+                var cell = CellAt(e.RowIndex, e.ColumnIndex);
+                if (cell != null && !cell.ShowsNothing && cell.Activation != Activation.Disabled)
+                    ClickCellButton?.Invoke(this, new CellEventArgs(cell));
+            };
+            _view.CellDoubleClick += (s, e) =>
+            {
+                var row = RowAt(e.RowIndex);
+                if (row != null)
+                    DoubleClickRow?.Invoke(this, new DoubleClickRowEventArgs(row));
+            };
+            _view.ColumnHeaderMouseClick += (s, e) =>
+            {
+                if (e.Button == MouseButtons.Left) HeaderClicked(e.ColumnIndex);
+            };
+            _view.SelectionChanged += (s, e) =>
+            {
+                if (!_syncing)
+                    AfterSelectChange?.Invoke(this, new AfterSelectChangeEventArgs(typeof(UltraGridRow)));
+            };
+            _view.CellFormatting += (s, e) =>
+            {
+                var cell = CellAt(e.RowIndex, e.ColumnIndex);
+                if (cell == null) return;
+                if (cell.ShowsNothing)
+                {
+                    e.Value = _view.Columns[e.ColumnIndex] is DataGridViewImageColumn ? null : (object)string.Empty;
+                    e.FormattingApplied = true;
+                    return;
+                }
+                var editor = ContainerOf(cell);
+                if (editor?.RenderingControl != null)
+                {
+                    e.Value = editor.ReadRenderingText(cell.Value);
+                    e.FormattingApplied = true;
+                }
+                else if (cell.Column.ValueList != null && !(_view.Columns[e.ColumnIndex] is DataGridViewComboBoxColumn))
+                {
+                    var item = cell.Column.ValueList.FindByDataValue(e.Value);
+                    if (item != null)
+                    {
+                        e.Value = item.ToString();
+                        e.FormattingApplied = true;
+                    }
+                }
+                var appearance = cell.AppearanceIfSet;
+                if (appearance != null)
+                {
+                    var data = new AppearanceData();
+                    appearance.MergeInto(ref data);
+                    ApplyData(e.CellStyle, data);
+                }
+                if (cell.Activation == Activation.Disabled)
+                    e.CellStyle.ForeColor = SystemColors.GrayText;
+            };
+            _view.CellPainting += (s, e) =>
+            {
+                var cell = CellAt(e.RowIndex, e.ColumnIndex);
+                var background = cell?.AppearanceIfSet?.ImageBackground;
+                if (background == null || cell.ShowsNothing) return;
+                e.PaintBackground(e.ClipBounds, (e.State & DataGridViewElementStates.Selected) != 0);
+                var bounds = e.CellBounds;
+                bounds.Inflate(-1, -1);
+                if (cell.AppearanceIfSet.ImageBackgroundStyle == ImageBackgroundStyle.Stretched)
+                    e.Graphics.DrawImage(background, bounds);
+                else
+                {
+                    var size = new Size(Math.Min(background.Width, bounds.Width), Math.Min(background.Height, bounds.Height));
+                    e.Graphics.DrawImage(background, new Rectangle(bounds.X + (bounds.Width - size.Width) / 2, bounds.Y + (bounds.Height - size.Height) / 2, size.Width, size.Height));
+                }
+                e.PaintContent(e.ClipBounds);
+                e.Handled = true;
+            };
+            _view.CellToolTipTextNeeded += (s, e) =>
+            {
+                var cell = CellAt(e.RowIndex, e.ColumnIndex);
+                if (cell != null && !string.IsNullOrEmpty(cell.ToolTipText))
+                    e.ToolTipText = cell.ToolTipText;
+            };
+            _view.CellMouseEnter += (s, e) =>
+            {
+                var element = ElementFor(CreateGridElement(), e.RowIndex, e.ColumnIndex);
+                if (element == null) return;
+                _hoverElement = element;
+                MouseEnterElement?.Invoke(this, new UIElementEventArgs(element));
+            };
+            _view.CellMouseLeave += (s, e) =>
+            {
+                var element = _hoverElement;
+                _hoverElement = null;
+                if (element != null)
+                    MouseLeaveElement?.Invoke(this, new UIElementEventArgs(element));
+            };
+            _view.DataError += (s, e) =>
+            {
+                e.ThrowException = false;
+                e.Cancel = false;
+            };
+            _view.Scroll += (s, e) => CloseHostedEditor(true);
+            _view.CurrentCellChanged += (s, e) =>
+            {
+                if (_hostedEditorCell != null && _hostedEditorCell != ActiveCell)
+                    CloseHostedEditor(true);
+            };
+            // Mouse and keyboard events of the DataGridView are the grid's own (in grid coordinates).
+            _view.MouseDown += (s, e) => OnMouseDown(Translate(e));
+            _view.MouseUp += (s, e) => OnMouseUp(Translate(e));
+            _view.MouseMove += (s, e) => OnMouseMove(Translate(e));
+            _view.MouseClick += (s, e) => OnMouseClick(Translate(e));
+            _view.MouseDoubleClick += (s, e) => OnMouseDoubleClick(Translate(e));
+            _view.Click += (s, e) => OnClick(e);
+            _view.DoubleClick += (s, e) => OnDoubleClick(e);
+            _view.KeyDown += (s, e) => OnKeyDown(e);
+            _view.KeyUp += (s, e) => OnKeyUp(e);
+            _view.KeyPress += (s, e) => OnKeyPress(e);
+        }
+
+        private void EditingTextChanged(object sender, EventArgs e)
+        {
+            var current = _view.CurrentCell;
+            var cell = current == null ? null : CellAt(current.RowIndex, current.ColumnIndex);
+            if (cell != null)
+                CellChange?.Invoke(this, new CellEventArgs(cell));
+        }
+
+        private void EditingListSelected(object sender, EventArgs e)
+        {
+            var current = _view.CurrentCell;
+            var cell = current == null ? null : CellAt(current.RowIndex, current.ColumnIndex);
+            if (cell != null)
+                CellListSelect?.Invoke(this, new CellEventArgs(cell));
+        }
+
+        private MouseEventArgs Translate(MouseEventArgs e)
+        {
+            return new MouseEventArgs(e.Button, e.Clicks, e.X + _view.Left, e.Y + _view.Top, e.Delta);
+        }
+
+        protected override void OnContextMenuStripChanged(EventArgs e)
+        {
+            base.OnContextMenuStripChanged(e);
+            _view.ContextMenuStrip = ContextMenuStrip;
+        }
+
+        protected override void OnVisibleChanged(EventArgs e)
+        {
+            base.OnVisibleChanged(e);
+            if (Visible && _pendingActiveRow != null && _view.CurrentCell == null && Rows.IndexOf(_pendingActiveRow) >= 0)
+                ActiveRow = _pendingActiveRow;
+        }
+
+        protected override void OnGotFocus(EventArgs e)
+        {
+            base.OnGotFocus(e);
+            _view.Focus();
+        }
+
+        /// <summary>Keys: the key action mappings first, then Delete deletes the selected rows.</summary>
+        internal bool HandleKey(Keys keyData)
+        {
+            if (_view.IsCurrentCellInEditMode && (keyData == Keys.Left || keyData == Keys.Right))
+                return false;
+            var action = KeyActionMappings.Find(keyData);
+            if (action.HasValue && _view.CurrentCell != null)
+                return PerformAction(action.Value) || true;
+            if (keyData == Keys.Delete && !_view.IsCurrentCellInEditMode && GetSelectedRows().Count > 0)
+            {
+                DeleteSelectedRows(true);
+                return true;
+            }
+            return false;
+        }
+
+        /// <summary>A mouse press on a row header or, with row selection, on a cell: BeforeSelectChange may cancel the selection.</summary>
+        internal bool AllowSelectAt(Point location)
+        {
+            var handler = BeforeSelectChange;
+            if (handler == null) return true;
+            var hit = _view.HitTest(location.X, location.Y);
+            var row = RowAt(hit.RowIndex);
+            if (row == null) return true;
+            if (hit.Type != DataGridViewHitTestType.RowHeader && _view.SelectionMode != DataGridViewSelectionMode.FullRowSelect) return true;
+            var rows = new List<UltraGridRow>();
+            if ((ModifierKeys & Keys.Control) != 0) rows.AddRange(GetSelectedRows());
+            if (!rows.Contains(row)) rows.Add(row);
+            var args = new BeforeSelectChangeEventArgs(typeof(UltraGridRow), new Selected(new SelectedRowsCollection(this, rows)));
+            handler(this, args);
+            return !args.Cancel;
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && _bindingList != null)
+                _bindingList.ListChanged -= OnListChanged;
+            base.Dispose(disposing);
+        }
+
+        /// <summary>The DataGridView inside the grid.</summary>
+        private sealed class GridView : DataGridView
+        {
+            private readonly UltraGridBase _owner;
+
+            public GridView(UltraGridBase owner)
+            {
+                _owner = owner;
+                DoubleBuffered = true;
+            }
+
+            protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+            {
+                return _owner.HandleKey(keyData) || base.ProcessCmdKey(ref msg, keyData);
+            }
+
+            protected override void OnMouseDown(MouseEventArgs e)
+            {
+                if (_owner.AllowSelectAt(e.Location))
+                    base.OnMouseDown(e);
+            }
+        }
+
+        #endregion
+    }
+
+    /// <summary>The grid control.</summary>
+    public class UltraGrid : UltraGridBase
+    {
+    }
+}
