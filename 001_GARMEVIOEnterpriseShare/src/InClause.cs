@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Text;
 using GARMEVIO.Enterprise.Models;
 using GARMEVIO.Enterprise.Models.Common;
+using E = GARMEVIO.Enterprise.Models.Common.E;
 
 namespace GARMEVIO.Enterprise.Share
 {
@@ -55,7 +56,7 @@ namespace GARMEVIO.Enterprise.Share
 		/// <param name="values">Values for the In Clause</param>
 		/// <param name="joinTableName">Table to perform the join on</param>
 		/// <param name="joinFieldName">Field to perform the join on</param>
-		public InClause(List<string> values, string joinTableName, string joinFieldName) :this(values, joinTableName, joinFieldName, E.CriteriaJunctionType.OR)
+		public InClause(List<string> values, string joinTableName, string joinFieldName) :this(values, joinTableName, joinFieldName, E.CriteriaJunctionType.Or)
 		{	
 		}
 

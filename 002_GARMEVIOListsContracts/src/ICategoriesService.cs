@@ -48,7 +48,7 @@ namespace GARMEVIO.Lists.Contracts
     /// Most operations come in pairs: a Principal overload marked for export and an orgId overload
     /// without the attribute.
     /// </summary>
-    [TWExport(restricted: true)]
+    [TWExport(requireAuthentication: true)]
     public interface ICategoriesService
     {
         /// <summary>
@@ -57,7 +57,7 @@ namespace GARMEVIO.Lists.Contracts
         void InsertCategory(Guid masterCategoryId, string categoryNumber, string type, string description,
             string createdBy, Guid createdById, string orgId);
 
-        [TWExport(restricted: true)]
+        [TWExport(requireAuthentication: true)]
         List<CategoryDto> GetCategories(Principal p, List<Guid> ids = null, string number = null,
             string description = null, bool includeDeleted = false);
 
@@ -69,7 +69,7 @@ namespace GARMEVIO.Lists.Contracts
         /// <summary>
         /// Export on this method lists the add and edit roles, unlike the plain restricted reads.
         /// </summary>
-        [TWExport(restricted: true, roles: new[] { "AddCategories", "EditCategories" })]
+        [TWExport(requireAuthentication: true, orPermissions: new[] { "AddCategories", "EditCategories" })]
         void SaveCategory(Principal principal, CategoryDto dto);
 
         /// <summary>

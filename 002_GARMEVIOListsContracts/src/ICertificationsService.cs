@@ -10,23 +10,23 @@ namespace GARMEVIO.Lists.Contracts
     /// The Principal overloads are exported; the orgId overloads and the remaining members carry no
     /// export attribute.
     /// </summary>
-    [TWExport(restricted: true)]
+    [TWExport(requireAuthentication: true)]
     public interface ICertificationsService
     {
         /// <summary>
         /// With params, passing no ids compiles to an empty array.
         /// </summary>
-        [TWExport(restricted: true)]
+        [TWExport(requireAuthentication: true)]
         List<CertificationDto> Get(Principal p, params Guid[] ids);
 
         List<CertificationDto> Get(string orgId, params Guid[] ids);
 
-        [TWExport(restricted: true)]
+        [TWExport(requireAuthentication: true)]
         List<EmployeeCertViewDto> GetEmployeeCertificationViews(Principal p, Guid? employeeId);
 
         List<EmployeeCertViewDto> GetEmployeeCertificationViews(string orgId, Guid? employeeId);
 
-        [TWExport(restricted: true)]
+        [TWExport(requireAuthentication: true)]
         List<EmployeeCertDto> GetEmployeeCertifications(Principal p, Guid employeeId);
 
         List<EmployeeCertDto> GetEmployeeCertifications(string orgId, Guid employeeId);
@@ -44,7 +44,7 @@ namespace GARMEVIO.Lists.Contracts
             string createdBy, DateTime createdOn, int? renewValue = null, string renewUnitOfTime = null,
             string notes = null);
 
-        [TWExport(restricted: true, roles: new[] { "AddCertifications", "EditCertifications" })]
+        [TWExport(requireAuthentication: true, orPermissions: new[] { "AddCertifications", "EditCertifications" })]
         void Save(Principal principal, CertificationDto certification);
 
         void SetDeleted(string orgId, Guid certId, Guid userId, string userName, DateTime modifiedOn, bool deleted);
@@ -52,7 +52,7 @@ namespace GARMEVIO.Lists.Contracts
         /// <summary>
         /// SetActive takes both a Principal and an explicit user id and name.
         /// </summary>
-        [TWExport(restricted: true)]
+        [TWExport(requireAuthentication: true)]
         void SetActive(Principal p, Guid certId, Guid userId, string userName, DateTime modifiedOn, bool active);
 
         void SetActive(string orgId, Guid certId, Guid userId, string userName, DateTime modifiedOn, bool active);
@@ -66,12 +66,12 @@ namespace GARMEVIO.Lists.Contracts
             string descriptionColumnName = "certification", string renewValueColumnName = "renewValue",
             string renewUnitOfTimeColumnName = "renewUnitOfTime", string certificationIdKey = "certificationId");
 
-        [TWExport(restricted: true)]
+        [TWExport(requireAuthentication: true)]
         void Update(Principal p, DataSet ds);
 
         void Update(DataSet ds);
 
-        [TWExport(restricted: true)]
+        [TWExport(requireAuthentication: true)]
         List<MissingCertificationDto> GetMissingCertifications(Principal p, Guid employeeId, List<Guid> masterIds);
 
         List<MissingCertificationDto> GetMissingCertifications(string orgId, Guid employeeId, List<Guid> masterIds);
@@ -85,7 +85,7 @@ namespace GARMEVIO.Lists.Contracts
         /// Takes the full set of certifications for one employee in a single call, guarded by the
         /// add and edit roles.
         /// </summary>
-        [TWExport(restricted: true, roles: new[] { "AddCertifications", "EditCertifications" })]
+        [TWExport(requireAuthentication: true, orPermissions: new[] { "AddCertifications", "EditCertifications" })]
         void SaveAllEmployeeCertifications(Principal p, Guid employeeId, List<EmployeeCertDto> allCerts);
     }
 }

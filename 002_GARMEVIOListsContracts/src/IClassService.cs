@@ -9,10 +9,10 @@ namespace GARMEVIO.Lists.Contracts
     /// <summary>
     /// Item class list; only Get and Save are exported, the other members are orgId based.
     /// </summary>
-    [TWExport(restricted: true)]
+    [TWExport(requireAuthentication: true)]
     public interface IClassService
     {
-        [TWExport(restricted: true)]
+        [TWExport(requireAuthentication: true)]
         List<ItemClassDto> Get(Principal p, params Guid[] ids);
 
         List<ItemClassDto> Get(string orgId, params Guid[] ids);
@@ -30,7 +30,7 @@ namespace GARMEVIO.Lists.Contracts
         void Insert(string orgId, Guid itemClassId, string itemClassNumber, string description,
             Guid createdById, string createdBy, DateTime createdOn);
 
-        [TWExport(restricted: true, roles: new[] { "AddClasses", "EditClasses" })]
+        [TWExport(requireAuthentication: true, orPermissions: new[] { "AddClasses", "EditClasses" })]
         void Save(Principal principal, ItemClassDto itemClass);
 
         void SetDeleted(string orgId, Guid itemClassId, Guid userId, string userName, DateTime modifiedOn, bool deleted);

@@ -8,7 +8,7 @@ namespace GARMEVIO.Lists.Contracts
     /// <summary>
     /// Contractor list with the usual Principal and orgId pair for reads.
     /// </summary>
-    [TWExport(restricted: true)]
+    [TWExport(requireAuthentication: true)]
     public interface IContractorsService
     {
         /// <summary>
@@ -21,12 +21,12 @@ namespace GARMEVIO.Lists.Contracts
             string phone = null, string phone2 = null, string fax = null, string url = null,
             string accountNumber = null, string contact = null, string email = null, string notes = null);
 
-        [TWExport(restricted: true)]
+        [TWExport(requireAuthentication: true)]
         List<ContractorDto> Get(Principal p, params Guid[] ids);
 
         List<ContractorDto> Get(string orgId, params Guid[] ids);
 
-        [TWExport(restricted: true, roles: new[] { "AddContractors", "EditContractors" })]
+        [TWExport(requireAuthentication: true, orPermissions: new[] { "AddContractors", "EditContractors" })]
         void Save(Principal principal, ContractorDto contractor);
 
         void SetDeleted(string orgId, Guid contractorId, Guid userId, string userName, DateTime modifiedOn,

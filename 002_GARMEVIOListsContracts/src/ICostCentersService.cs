@@ -8,12 +8,12 @@ namespace GARMEVIO.Lists.Contracts
     /// <summary>
     /// Only the Principal overloads, Save and the role-guarded saves are exported.
     /// </summary>
-    [TWExport(restricted: true)]
+    [TWExport(requireAuthentication: true)]
     public interface ICostCentersService
     {
         Guid[] FindCostCenterIds(string orgId, string description = null, string number = null);
 
-        [TWExport(restricted: true)]
+        [TWExport(requireAuthentication: true)]
         string GetCostCenterDescription(Principal p, Guid id);
 
         string GetCostCenterDescription(string orgId, Guid id);
@@ -28,14 +28,14 @@ namespace GARMEVIO.Lists.Contracts
         /// <summary>
         /// Returns the saved id. now is nullable with a null default.
         /// </summary>
-        [TWExport(restricted: true)]
+        [TWExport(requireAuthentication: true)]
         Guid Save(CostCenterDto cc, Guid userId, DateTime? now = null, bool makeListVisOnInsert = false,
             List<Guid> listVisibilityLocationIds = null, bool truncateInputs = true, string externalIdType = null,
             string externalId = null, bool insertActiveOnly = false);
 
         bool Exists(Guid costCenterId, string orgId);
 
-        [TWExport(restricted: true)]
+        [TWExport(requireAuthentication: true)]
         CostCenterDto Get(Principal p, Guid costCenterId);
 
         CostCenterDto Get(Guid costCenterId, string orgId);
@@ -55,10 +55,10 @@ namespace GARMEVIO.Lists.Contracts
         /// </summary>
         Dictionary<string, int> CountCostCenters();
 
-        [TWExport(restricted: true, roles: new[] { "AddCostCenters", "EditCostCenters" })]
+        [TWExport(requireAuthentication: true, orPermissions: new[] { "AddCostCenters", "EditCostCenters" })]
         void SaveCostCenter(Principal principal, CostCenterDto costCenter);
 
-        [TWExport(restricted: true, roles: new[] { "AddCostCenters", "EditCostCenters" })]
+        [TWExport(requireAuthentication: true, orPermissions: new[] { "AddCostCenters", "EditCostCenters" })]
         void SaveList(Principal principal, List<CostCenterDto> costCenters);
 
         List<CostCenterDto> GetAll(string orgId);

@@ -9,24 +9,24 @@ namespace GARMEVIO.Lists.Contracts
     /// <summary>
     /// Cost code list; many reads exist in Principal and orgId pairs that take the same filters.
     /// </summary>
-    [TWExport(restricted: true)]
+    [TWExport(requireAuthentication: true)]
     public interface ICostCodesService
     {
         Guid[] FindCostCodeIds(string orgId, string description = null, string number = null);
 
         bool Exists(Guid costCodeId, string orgId);
 
-        [TWExport(restricted: true)]
+        [TWExport(requireAuthentication: true)]
         CostCodeDto Get(Principal p, Guid costCodeId);
 
         CostCodeDto Get(Guid costCodeId, string orgId);
 
-        [TWExport(restricted: true)]
+        [TWExport(requireAuthentication: true)]
         CostCodeDto GetById(Principal p, Guid costCodeId);
 
         string GetCostCodeDescription(string orgId, Guid id);
 
-        [TWExport(restricted: true)]
+        [TWExport(requireAuthentication: true)]
         string GetCostCodeDescription(Principal p, Guid id);
 
         void DeleteCostCode(string orgId, Guid costCodeId, Guid userId, string username, DateTime modifiedDateTime);
@@ -44,22 +44,22 @@ namespace GARMEVIO.Lists.Contracts
         /// <summary>
         /// costCenterId is nullable while stockpointId is required.
         /// </summary>
-        [TWExport(restricted: true)]
+        [TWExport(requireAuthentication: true)]
         List<CostCodeDto> GetByCostCenterIdAndStockpointId(Principal p, Guid? costCenterId, Guid stockpointId);
 
         List<CostCodeDto> GetByCostCenterIdAndStockpointId(string orgId, Guid? costCenterId, Guid stockpointId);
 
-        [TWExport(restricted: true)]
+        [TWExport(requireAuthentication: true)]
         List<CostCodeDto> GetByCostCenterIdAndStockpointIdAndDefaultCostCodeId(Principal p, Guid? costCenterId, Guid stockpointId, Guid? defaultCostCodeId);
 
         List<CostCodeDto> GetByCostCenterIdAndStockpointIdAndDefaultCostCodeId(string orgId, Guid? costCenterId, Guid stockpointId, Guid? defaultCostCodeId);
 
-        [TWExport(restricted: true)]
+        [TWExport(requireAuthentication: true)]
         List<CostCodeDto> GetByStockpointIdAndDefaultCostCodeId(Principal p, Guid stockpointId, Guid? defaultCostCodeId);
 
         List<CostCodeDto> GetByStockpointIdAndDefaultCostCodeId(string orgId, Guid stockpointId, Guid? defaultCostCodeId);
 
-        [TWExport(restricted: true)]
+        [TWExport(requireAuthentication: true)]
         int GetCountOfCostCodesPerCostCenter(Principal p, Guid costCenterId);
 
         int GetCountOfCostCodesPerCostCenter(string orgId, Guid costCenterId);
@@ -86,15 +86,15 @@ namespace GARMEVIO.Lists.Contracts
             bool truncateInputs = true, string externalIdType = null, string externalId = null,
             Guid? rootId = null);
 
-        [TWExport(restricted: true)]
+        [TWExport(requireAuthentication: true)]
         void Update(Principal p, DataSet ds);
 
         void Update(DataSet ds);
 
-        [TWExport(restricted: true, roles: new[] { "AddCostCodes", "EditCostCodes" })]
+        [TWExport(requireAuthentication: true, orPermissions: new[] { "AddCostCodes", "EditCostCodes" })]
         void SaveList(Principal p, List<CostCodeDto> costCodes);
 
-        [TWExport(restricted: true, roles: new[] { "AddCostCodes", "EditCostCodes" })]
+        [TWExport(requireAuthentication: true, orPermissions: new[] { "AddCostCodes", "EditCostCodes" })]
         void Save(Principal p, CostCodeDto costCode);
         /// <summary>
         /// Takes the dto with a replication id and the last change time but no user arguments.

@@ -9,7 +9,7 @@ namespace GARMEVIO.Lists.Contracts
     /// <summary>
     /// Customer list with separate insert, update and save entry points.
     /// </summary>
-    [TWExport(restricted: true)]
+    [TWExport(requireAuthentication: true)]
     public interface ICustomersService
     {
         /// <summary>
@@ -29,15 +29,15 @@ namespace GARMEVIO.Lists.Contracts
         /// Save is the role-guarded entry point; InsertCustomer and UpdateCustomer carry no export
         /// attribute.
         /// </summary>
-        [TWExport(restricted: true, roles: new[] { "AddCustomers", "EditCustomers" })]
+        [TWExport(requireAuthentication: true, orPermissions: new[] { "AddCustomers", "EditCustomers" })]
         void SaveCustomer(Principal principal, CustomerDto customer);
 
-        [TWExport(restricted: true)]
+        [TWExport(requireAuthentication: true)]
         List<CustomerDto> GetCustomers(Principal p, params Guid[] ids);
 
         List<CustomerDto> GetCustomers(string orgId, params Guid[] ids);
 
-        [TWExport(restricted: true)]
+        [TWExport(requireAuthentication: true)]
         void Update(Principal p, DataSet ds);
 
         void Update(DataSet ds);

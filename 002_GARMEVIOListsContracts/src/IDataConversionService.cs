@@ -8,7 +8,7 @@ namespace GARMEVIO.Lists.Contracts
     /// Merge operations take a table and column name together with the id to replace and the id
     /// that replaces it.
     /// </summary>
-    [TWExport(restricted: true)]
+    [TWExport(requireAuthentication: true)]
     public interface IDataConversionService
     {
 
@@ -21,10 +21,10 @@ namespace GARMEVIO.Lists.Contracts
         /// <summary>
         /// Starts a merge job and returns a Guid.
         /// </summary>
-        [TWExport(restricted: true)]
+        [TWExport(requireAuthentication: true)]
         Guid BeginMergeByPrimaryKeyJob(Principal p, DataConversionMergeCriteria criteria);
         
-        [TWExport(restricted: true)]
+        [TWExport(requireAuthentication: true)]
         Guid BeginMergeRowsJob(Principal p, string orgId, string tableName, string idColumnName,
             System.Collections.Generic.List<Guid> replaceThese, Guid replaceWith, Guid requestedById);
     }

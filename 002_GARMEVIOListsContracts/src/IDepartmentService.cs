@@ -9,10 +9,10 @@ namespace GARMEVIO.Lists.Contracts
     /// <summary>
     /// Department list; Update(DataSet) is exported while Update(orgId, dto) is not.
     /// </summary>
-    [TWExport(restricted: true)]
+    [TWExport(requireAuthentication: true)]
     public interface IDepartmentService
     {
-        [TWExport(restricted: true)]
+        [TWExport(requireAuthentication: true)]
         List<DepartmentDto> GetDepartments(Principal p, params Guid[] ids);
 
         List<DepartmentDto> GetDepartments(string orgId, params Guid[] ids);
@@ -34,15 +34,15 @@ namespace GARMEVIO.Lists.Contracts
             string descriptionColumnName = "department", string numberColumnName = "departmentNumber",
             string departmentIdKey = "departmentId");
 
-        [TWExport(restricted: true)]
+        [TWExport(requireAuthentication: true)]
         void Update(DataSet ds);
 
         void Update(string orgId, DepartmentDto department);
 
-        [TWExport(restricted: true, roles: new[] { "AddDepartments", "EditDepartments" })]
+        [TWExport(requireAuthentication: true, orPermissions: new[] { "AddDepartments", "EditDepartments" })]
         void Save(Principal principal, DepartmentDto department);
 
-        [TWExport(restricted: true, roles: new[] { "AddDepartments", "EditDepartments" })]
+        [TWExport(requireAuthentication: true, orPermissions: new[] { "AddDepartments", "EditDepartments" })]
         void SaveList(Principal principal, List<DepartmentDto> departments);
         void SaveReplicated(string orgId, DepartmentDto department, Guid replicationId, DateTimeOffset lastChangedOn);
     }

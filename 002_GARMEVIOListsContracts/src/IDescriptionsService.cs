@@ -11,10 +11,10 @@ namespace GARMEVIO.Lists.Contracts
     /// Description entries carry a type string; DescriptionType members give the codes through
     /// their Description attribute.
     /// </summary>
-    [TWExport(restricted: true)]
+    [TWExport(requireAuthentication: true)]
     public interface IDescriptionsService
     {
-        [TWExport(restricted: true)]
+        [TWExport(requireAuthentication: true)]
         string GetDescription(Principal p, Guid descriptionId);
 
         string GetDescription(string orgId, Guid descriptionId);
@@ -23,7 +23,7 @@ namespace GARMEVIO.Lists.Contracts
         /// excludeDeleted is the opposite sense of the includeDeleted flag used by other services;
         /// false returns deleted entries too.
         /// </summary>
-        [TWExport(restricted: true)]
+        [TWExport(requireAuthentication: true)]
         List<DescriptionDto> Get(Principal p, string desc = null, Guid[] ids = null, bool excludeDeleted = false);
 
         List<DescriptionDto> Get(string orgId, string desc = null, Guid[] ids = null, bool excludeDeleted = false);
@@ -42,7 +42,7 @@ namespace GARMEVIO.Lists.Contracts
 
         bool Delete(Guid userId, DescriptionDto descriptionDto);
 
-        [TWExport(restricted: true)]
+        [TWExport(requireAuthentication: true)]
         void DeleteList(Principal p, IEnumerable<DescriptionDto> descriptions);
 
 
@@ -56,15 +56,15 @@ namespace GARMEVIO.Lists.Contracts
             string descriptionColumnName = "description", string descriptionIdKey = "descriptionId");
 
         void Update(DataSet ds);
-        [TWExport(restricted: true)]
+        [TWExport(requireAuthentication: true)]
         void UpdateDescriptions(Principal p, DataTable table);
 
         void UpdateDescriptions(DataTable table);
 
-        [TWExport(restricted: true, roles: new[] { "AddDescriptions", "EditDescriptions" })]
+        [TWExport(requireAuthentication: true, orPermissions: new[] { "AddDescriptions", "EditDescriptions" })]
         void Save(Principal principal, DescriptionDto description);
 
-        [TWExport(restricted: true, roles: new[] { "AddDescriptions", "EditDescriptions" })]
+        [TWExport(requireAuthentication: true, orPermissions: new[] { "AddDescriptions", "EditDescriptions" })]
         void SaveList(Principal principal, List<DescriptionDto> descriptions);
 
         /// <summary>
@@ -75,10 +75,10 @@ namespace GARMEVIO.Lists.Contracts
         /// <summary>
         /// Nullable return.
         /// </summary>
-        [TWExport(restricted: true)]
+        [TWExport(requireAuthentication: true)]
         Guid? GetDescriptionIdByString(Principal p, string description, string type);
 
-        [TWExport(restricted: true)]
+        [TWExport(requireAuthentication: true)]
         bool DeleteDesciptionById(Principal p, Guid Id);
 
     }

@@ -9,10 +9,10 @@ namespace GARMEVIO.Lists.Contracts
     /// <summary>
     /// Employee type list; most mutators take a Principal instead of user id and name arguments.
     /// </summary>
-    [TWExport(restricted: true)]
+    [TWExport(requireAuthentication: true)]
     public interface IEmployeeTypesService
     {
-        [TWExport(restricted: true)]
+        [TWExport(requireAuthentication: true)]
         List<EmployeeTypeDto> Get(Principal p, params Guid[] ids);
 
         List<EmployeeTypeDto> Get(string orgId, params Guid[] ids);
@@ -20,7 +20,7 @@ namespace GARMEVIO.Lists.Contracts
         void Insert(Principal principal, Guid employeeTypeId, string number, string description,
             DateTime createdOn);
 
-        [TWExport(restricted: true, roles: new[] { "AddEmployeeTypes", "EditEmployeeTypes" })]
+        [TWExport(requireAuthentication: true, orPermissions: new[] { "AddEmployeeTypes", "EditEmployeeTypes" })]
         void Save(Principal principal, EmployeeTypeDto employeeType);
 
         /// <summary>
@@ -30,7 +30,7 @@ namespace GARMEVIO.Lists.Contracts
 
         void SetActive(Principal principal, Guid employeeTypeId, DateTime modifiedOn, bool active);
 
-        [TWExport(restricted: true)]
+        [TWExport(requireAuthentication: true)]
         void Update(Principal p, DataSet ds);
 
         void Update(DataSet ds);

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using GARMEVIO.Purchasing.Contracts;
 using GARMEVIO.Users.Client;
 
 namespace GARMEVIO.Lists.Contracts

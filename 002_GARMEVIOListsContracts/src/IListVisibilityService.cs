@@ -8,7 +8,7 @@ namespace GARMEVIO.Lists.Contracts
     /// <summary>
     /// Controls which stockpoints can see each list entry.
     /// </summary>
-    [TWExport(restricted: true)]
+    [TWExport(requireAuthentication: true)]
     public interface IListVisibilityService
     {
         /// <summary>
@@ -24,13 +24,13 @@ namespace GARMEVIO.Lists.Contracts
         /// </summary>
         void RemoveListVis(Guid stockpointId, Guid listItemId, string orgId);
 
-        [TWExport(restricted: true)]
+        [TWExport(requireAuthentication: true)]
         void InsertListVis(Principal p, Guid stockpointId, Guid listItemId);
 
         /// <summary>
         /// Each update is a pair of Guids applied for a single stockpoint and list type.
         /// </summary>
-        [TWExport(restricted: true)]
+        [TWExport(requireAuthentication: true)]
         void UpdateListVisibility(Principal p, Guid stockpointId, List<KeyValuePair<Guid, Guid>> updates, ListTypes listType);
     }
 }

@@ -20,10 +20,10 @@ namespace GARMEVIO.Workforce.Contracts
         /// </summary>
         void DeleteUserToken(string base64Token);
 
-        [TWExport(SessionHandle.CreateSessionFromJwt)]
+        [TWExport(permissions: UserPermissions.CreateSessionFromJwt)]
         CreateWorkforceTokenResponse CreateWorkforceTokenFromJwt(Principal p, string jwt);
 
-        [TWExport(SessionHandle.DeleteSessionToken)]
+        [TWExport(permissions: UserPermissions.DeleteSessionToken)]
         void DeleteWorkforceUserToken(Principal p, string base64Token);
     }
 }

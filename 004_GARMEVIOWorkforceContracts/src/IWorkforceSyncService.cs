@@ -10,7 +10,7 @@ namespace GARMEVIO.Workforce.Contracts
     [TWExport]
     public interface IWorkforceSyncService
     {
-        [TWExport(AccessPriv.ReadAllAccounts)]
+        [TWExport(permissions: UserPermissions.ReadAllAccounts)]
         void SyncExistingWorkforceUser(Principal p, Guid workforceUserId,
                                    Guid workforceOrgId, string email,
                                    string firstName, string lastName,
@@ -19,7 +19,7 @@ namespace GARMEVIO.Workforce.Contracts
         /// <summary>
         /// ExpirationDate is nullable, so an organization may be synced with no expiration.
         /// </summary>
-        [TWExport(AccessPriv.ReadAllAccounts)]
+        [TWExport(permissions: UserPermissions.ReadAllAccounts)]
         void SyncExistingWorkforceOrg(Principal p, Guid workforceUserId,
                                       Guid workforceOrgId, string orgName,
                                       DateTime? expirationDate, string email,

@@ -15,7 +15,7 @@ namespace GARMEVIO.Library.Export
 	/// <summary>
 	/// Omitting nameForApi leaves NameForApi null, which means the plain function name is used.
 	/// </summary>
-	public class TWExport : Attribute
+	public partial class TWExport : Attribute
 	{
 		//nameForApi===null => use non-qualified function name (without type/namespace)
 		public readonly string NameForApi;

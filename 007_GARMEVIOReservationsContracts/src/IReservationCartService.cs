@@ -18,13 +18,13 @@ namespace GARMEVIO.Reservations.Contracts
 		/// <summary>
 		/// SaveCart, CheckOut and EmptyCart each accept either the add or the edit permission.
 		/// </summary>
-		[TWExport(new string[] { "AddReservations", "EditReservations" })]
+		[TWExport(orPermissions: new string[] { "AddReservations", "EditReservations" })]
 		void SaveCart(Principal p, ReservationCartDto cart);
 
-		[TWExport(new string[] { "AddReservations", "EditReservations" })]
+		[TWExport(orPermissions: new string[] { "AddReservations", "EditReservations" })]
 		void CheckOut(Principal p, ReservationCartDto cart);
 
-		[TWExport(new string[] { "AddReservations", "EditReservations" })]
+		[TWExport(orPermissions: new string[] { "AddReservations", "EditReservations" })]
 		void EmptyCart(Principal p, Guid cartId);
 
 		/// <summary>
@@ -34,7 +34,7 @@ namespace GARMEVIO.Reservations.Contracts
 		/// <param name="pageNumber">The page number to retrieve.</param>
 		/// <param name="pageSize">The number of models to retrieve per page.</param>
 		/// <returns>Search Results containing a list of Models, totalCount and the current pageNumber.</returns>
-		[TWExport(new string[] { "ViewReservations" })]
+		[TWExport(orPermissions: new string[] { "ViewReservations" })]
 		ReservationSearchResults GetReservationSearchResults(Principal p, int pageNumber, int pageSize, string assetKind, string category = null, string manufacturer = null, string searchTerm = null, Guid? modelId = null);
 
 		/// <summary>

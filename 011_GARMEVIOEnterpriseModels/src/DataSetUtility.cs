@@ -3,7 +3,7 @@ using System.Data;
 
 namespace GARMEVIO.Enterprise.Models
 {
-	public class DataSetUtility
+	public static class DataSetUtility
 	{
 		/// <summary>
 		/// Compares two tables cell by cell in row order, so the same rows in a different order
@@ -38,7 +38,7 @@ namespace GARMEVIO.Enterprise.Models
 			return true;
 		}
 
-		public static void SetAccessFields(DataRow dr)
+		public static void SetAccessFields(this DataRow dr)
 		{
 			SetAccessFields(dr, true, true);
 		}

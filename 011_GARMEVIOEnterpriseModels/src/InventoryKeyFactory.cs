@@ -4,6 +4,7 @@ using GARMEVIO.Enterprise.Models.Common.Dto;
 using GARMEVIO.Enterprise.Models.DataSets;
 using GARMEVIO.Enterprise.Models.DataSets.Views;
 using GARMEVIO.Enterprise.Models.GenDataSets.Client;
+using InventoryKey = GARMEVIO.Enterprise.Models.Common.InventoryKey;
 
 namespace GARMEVIO.Enterprise.Models
 {
@@ -141,9 +142,9 @@ namespace GARMEVIO.Enterprise.Models
 			// overload never throws on nulls.
 			var key = new InventoryKey()
 			{
-				EntityId = from.entityId ?? Guid.Empty,
-				ItemId = from.itemId ?? Guid.Empty,
-				PersonalIssue = from.personalIssue.HasValue && from.personalIssue.Value
+				EntityId = from.IsentityIdNull() ? Guid.Empty : from.entityId,
+				ItemId = from.IsitemIdNull() ? Guid.Empty : from.itemId,
+				PersonalIssue = !from.IspersonalIssueNull() && from.personalIssue
 			};
 
 			// The column name is spelled itemStatueId in this dataset.
@@ -165,7 +166,7 @@ namespace GARMEVIO.Enterprise.Models
 				key.KitId = from.kitId;
 			}
 
-			key.OwnerId = from.ownerId ?? Guid.Empty;
+			key.OwnerId = from.IsownerIdNull() ? Guid.Empty : from.ownerId;
 			return key;
 		}
 

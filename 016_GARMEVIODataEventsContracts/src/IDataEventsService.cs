@@ -4,10 +4,10 @@ using GARMEVIO.Library.Export;
 namespace GARMEVIO.DataEvents.Contracts
 {
     /// <summary>
-    /// Contract of the service; members flagged isExported false are kept off the exported
+    /// Contract of the service; members marked ignoreClient are kept off the client
     /// interface.
     /// </summary>
-    [TWExport(isApplicationInterface: true)]
+    [TWExport(requireAuthentication: true)]
     public interface IDataEventsService
     {
         /// <summary>
@@ -29,19 +29,19 @@ namespace GARMEVIO.DataEvents.Contracts
         /// </summary>
         bool CanProcess();
 
-        [TWExport(isExported: false)]
+        [TWExport(ignoreClient: true)]
         List<TopicStatus> GetCdcStatus(string[] instanceNames = null);
 
         /// <summary>
         /// Compares the current capture delay against maxDelayInSeconds.
         /// </summary>
-        [TWExport(isExported: false)]
+        [TWExport(ignoreClient: true)]
         bool IsCdcRunning(double maxDelayInSeconds);
 
-        [TWExport(isExported: false)]
+        [TWExport(ignoreClient: true)]
         CdcMonitorStatus GetCdcMonitorStatus();
 
-        [TWExport(isExported: false)]
+        [TWExport(ignoreClient: true)]
         double? GetCdcMonitorDelay();
     }
 }

@@ -8,7 +8,7 @@ namespace GARMEVIO.Integration.Contracts
     /// <summary>
     /// Contains operations for managing External Id -GARMEVIO Id mappings for integrations.
     /// </summary>
-    [TWExport(includeDefault: true)]
+    [TWExport(requireAuthentication: true)]
     public interface IExternalIdsService
     {
         /// <summary>

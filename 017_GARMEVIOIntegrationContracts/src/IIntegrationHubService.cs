@@ -6,7 +6,7 @@ namespace GARMEVIO.Integration.Contracts
     /// <summary>
     /// Every member is exported by default. AddIntegration also carries its own attribute.
     /// </summary>
-    [TWExport(includeDefault: true)]
+    [TWExport(requireAuthentication: true)]
     public interface IIntegrationHubService
     {
         /// <summary>

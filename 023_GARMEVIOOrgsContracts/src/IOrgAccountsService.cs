@@ -8,7 +8,7 @@ namespace GARMEVIO.Orgs.Contracts
     /// Exported for view and modify access; only members marked TWExport are listed with their own
     /// export settings.
     /// </summary>
-    [TWExport(view: true, modify: true)]
+    [TWExport(requireAuthentication: true, recursivelyValidateOrgId: true)]
     public interface IOrgAccountsService
     {
         OrgAccountDto GetOrgAccount(string orgId);
@@ -19,7 +19,7 @@ namespace GARMEVIO.Orgs.Contracts
         /// </summary>
         [TWExport]
         OrgAccountDto GetOrgAccountByAccountId(int accountId);
-        [TWExport(view: true, modify: true)]
+        [TWExport(requireAuthentication: true, recursivelyValidateOrgId: true)]
         OrgAccountDto GetOrgAccount(Principal p);
         List<OrgAccountDto> GetAll();
         void DeleteOrgAccount(OrgAccountDto orgAccountDto);

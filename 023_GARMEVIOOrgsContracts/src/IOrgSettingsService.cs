@@ -7,23 +7,23 @@ namespace GARMEVIO.Orgs.Contracts
     /// <summary>
     /// Each member takes a Principal, so the org is resolved from the caller instead of passed in.
     /// </summary>
-    [TWExport(view:true,modify:true)]
+    [TWExport(requireAuthentication: true, recursivelyValidateOrgId: true)]
     public interface IOrgSettingsService
     {
-        [TWExport(view: true, modify: true)]
+        [TWExport(requireAuthentication: true, recursivelyValidateOrgId: true)]
         void SaveOrgSettings(Principal p, OrgSettingDto orgSettings);
-        [TWExport(view: true, modify: true)]
+        [TWExport(requireAuthentication: true, recursivelyValidateOrgId: true)]
         OrgSettingDto GetOrgSettings(Principal p);
-        [TWExport(view: true, modify: true)]
+        [TWExport(requireAuthentication: true, recursivelyValidateOrgId: true)]
         void SaveCompanyLogo(Principal p, byte[] image);
-        [TWExport(view: true, modify: true)]
+        [TWExport(requireAuthentication: true, recursivelyValidateOrgId: true)]
         byte[] GetCompanyLogo(Principal p);
         /// <summary>
         /// Width and height are uint, so negative sizes cannot be requested.
         /// </summary>
-        [TWExport(view: true, modify: true)]
+        [TWExport(requireAuthentication: true, recursivelyValidateOrgId: true)]
         Uri GetCompanyLogoUri(Principal p, uint width, uint height);
-        [TWExport(view: true, modify: true)]
+        [TWExport(requireAuthentication: true, recursivelyValidateOrgId: true)]
         OrgSettingsViewDto GetOrgSettingsView(Principal p);
     }
 }

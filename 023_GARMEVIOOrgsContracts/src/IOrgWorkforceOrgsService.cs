@@ -5,7 +5,7 @@ using GARMEVIO.Users.Client;
 
 namespace GARMEVIO.Orgs.Contracts
 {
-    [TWExport(view:true,modify:true)]
+    [TWExport(requireAuthentication: true, recursivelyValidateOrgId: true)]
     public interface IOrgWorkforceOrgsService
     {
         OrgWorkforceOrgDto GetOrgWorkforceOrg(string orgId);

@@ -5,7 +5,7 @@ using GARMEVIO.Users.Client;
 
 namespace GARMEVIO.Orgs.Contracts
 {
-    [TWExport(view:true, modify:true)]
+    [TWExport(requireAuthentication: true, recursivelyValidateOrgId: true)]
     public interface IOrgsService
     {
         /// <summary>
@@ -22,7 +22,7 @@ namespace GARMEVIO.Orgs.Contracts
 
         List<Org> FindSystemOrgs();
 
-        [TWExport(view: true, modify: true)]
+        [TWExport(requireAuthentication: true, recursivelyValidateOrgId: true)]
         Org FindOrgById(Principal p);
 
         Org FindOrgById(string orgId);

@@ -5,13 +5,13 @@ using GARMEVIO.Users.Client;
 
 namespace GARMEVIO.Orgs.Contracts
 {
-    [TWExport(view: true, modify: true)]
+    [TWExport(requireAuthentication: true, recursivelyValidateOrgId: true)]
     public interface IPlatformOrgsService
     {
         /// <summary>
         /// This member adds a ReadAllAccounts responsibility on top of the view and modify flags.
         /// </summary>
-        [TWExport(view: true, modify: true, responsibilities: new[] { "ReadAllAccounts" })]
+        [TWExport(requireAuthentication: true, recursivelyValidateOrgId: true, permissions: new[] { "ReadAllAccounts" })]
         PlatformOrgDto GetPlatformOrgByWorkforceOrgId(Principal p, Guid workforceOrgId);
 
         List<PlatformOrgDto> GetAll();

@@ -20,7 +20,7 @@ namespace GARMEVIO.MessageCenter.Contracts
         [TWExport]
         int GetUnreadMessageCount(Principal p);
 
-        void SaveTaskMessageCenterMessage(GARMEVIO.Users.Client.Principal p, Tasks.TasksDto messageDto);
+        void SaveTaskMessageCenterMessage(GARMEVIO.Users.Client.Principal p, Tasks::TasksDto messageDto);
         void SaveCollaborateMessageCenterMessage(GARMEVIO.Users.Client.Principal p, Collab.MessagesDto messageDto);
 
         /// <summary>

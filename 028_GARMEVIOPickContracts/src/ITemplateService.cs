@@ -12,28 +12,28 @@ namespace GARMEVIO.Pick.Contracts
 	/// Every operation appears twice: the Principal overloads serve a signed-in user, and the
 	/// string overloads take an organisation id directly.
 	/// </summary>
-	[TWExport(Advanced: true)]
+	[TWExport(requireAuthentication: true)]
 	public interface ITemplateService
 	{
-		[TWExport(Advanced: true)]
+		[TWExport(requireAuthentication: true)]
 		List<TemplateDetailReportDto> GetReportDetail(Principal p, Guid templateHeaderId);
 
 		List<TemplateDetailReportDto> GetReportDetail(string orgId, Guid templateHeaderId);
 
-		[TWExport(Advanced: true)]
+		[TWExport(requireAuthentication: true)]
 		TemplateHeaderDto GetHeader(Principal p, Guid headerId);
 
 		TemplateHeaderDto GetHeader(string orgId, Guid headerId);
 
-		[TWExport(Advanced: true)]
+		[TWExport(requireAuthentication: true)]
 		List<TemplateLineDto> GetLines(Principal p, Guid headerId);
 
-		[TWExport(Advanced: true)]
+		[TWExport(requireAuthentication: true)]
 		List<TemplateLineDetailDto> GetDetailLines(Principal p, Guid headerId);
 
 		List<TemplateLineDto> GetLines(string orgId, Guid headerId);
 
-		[TWExport(Advanced: true)]
+		[TWExport(requireAuthentication: true)]
 		List<TemplateTypeDto> GetTypes(Principal p);
 
 		List<TemplateTypeDto> GetTypes(string orgId);
@@ -42,19 +42,19 @@ namespace GARMEVIO.Pick.Contracts
 		/// Marked as depending on DeletePickTicket, so exporting this member also requires that
 		/// one.
 		/// </summary>
-		[TWExport(Advanced: true, DependsOn: new string[] { "DeletePickTicket" })]
+		[TWExport(requireAuthentication: true, permissions: new string[] { "DeletePickTicket" })]
 		bool DeleteHeader(Principal p, Guid headerId);
 
 		bool DeleteHeader(string orgId, Guid headerId);
 
 		/// <summary>
-		/// AddPickTicket and EditPickTicket are listed as dependents, since they rely on line
-		/// deletion.
+		/// Requires either the AddPickTicket or the EditPickTicket permission, since both rely on
+		/// line deletion.
 		/// </summary>
-		[TWExport(Advanced: true, HasDependents: new string[] { "AddPickTicket", "EditPickTicket" })]
+		[TWExport(requireAuthentication: true, orPermissions: new string[] { "AddPickTicket", "EditPickTicket" })]
 		int DeleteLines(Principal p, Guid headerId);
 
-		[TWExport(Advanced: true, HasDependents: new string[] { "AddPickTicket", "EditPickTicket" })]
+		[TWExport(requireAuthentication: true, orPermissions: new string[] { "AddPickTicket", "EditPickTicket" })]
 		void DeleteLinesById(Principal p, List<Guid> lineIds);
 
 		int DeleteLines(string orgId, Guid headerId);
@@ -63,7 +63,7 @@ namespace GARMEVIO.Pick.Contracts
 		/// A null type or category id presumably leaves that filter off, though the shown code does
 		/// not say so.
 		/// </summary>
-		[TWExport(Advanced: true)]
+		[TWExport(requireAuthentication: true)]
 		List<TemplateHeaderDto> Find(Principal p, Guid? templateTypeId, Guid? categoryId);
 
 		List<TemplateHeaderDto> Find(string orgId, Guid? templateTypeId, Guid? categoryId);
@@ -72,7 +72,7 @@ namespace GARMEVIO.Pick.Contracts
 		/// The DataSet carries the template rows to persist; AddPickTicket and EditPickTicket rely
 		/// on this member.
 		/// </summary>
-		[TWExport(Advanced: true, HasDependents: new string[] { "AddPickTicket", "EditPickTicket" })]
+		[TWExport(requireAuthentication: true, orPermissions: new string[] { "AddPickTicket", "EditPickTicket" })]
 		void Update(Principal p, DataSet ds);
 
 		/// <summary>
@@ -81,7 +81,7 @@ namespace GARMEVIO.Pick.Contracts
 		/// </summary>
 		void Update(DataSet ds);
 
-		[TWExport(Advanced: true, HasDependents: new string[] { "AddPickTicket", "EditPickTicket" })]
+		[TWExport(requireAuthentication: true, orPermissions: new string[] { "AddPickTicket", "EditPickTicket" })]
 		void Save(Principal p, TemplateDto template);
 
 		void SaveHeader(Principal p, TemplateHeaderDto templateHeader);

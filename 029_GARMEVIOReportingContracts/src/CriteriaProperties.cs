@@ -1,6 +1,6 @@
 using System;
 using System.Text;
-using GARMEVIO.Library.Share;
+using GARMEVIO.Enterprise.Share;
 namespace GARMEVIO.Reporting.Contracts
 {
     public class CriteriaProperties

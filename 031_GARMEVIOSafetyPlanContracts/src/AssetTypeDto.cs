@@ -1,6 +1,6 @@
 namespace GARMEVIO.SafetyPlan.Contracts
 {
-    using GARMEVIO.Libray.Export;
+    using GARMEVIO.Library.Export;
 
     /// <summary>
     /// Lookup pair of an asset type id and its description.

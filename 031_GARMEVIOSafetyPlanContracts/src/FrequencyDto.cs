@@ -2,7 +2,7 @@ namespace GARMEVIO.SafetyPlan.Contracts
 {
     using System;
 
-    using GARMEVIO.Libray.Export;
+    using GARMEVIO.Library.Export;
 
     /// <summary>
     /// Recurrence definition. The Pattern* and Range* fields are stored as ints and dates as given,

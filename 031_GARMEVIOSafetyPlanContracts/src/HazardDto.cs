@@ -2,7 +2,7 @@ namespace GARMEVIO.SafetyPlan.Contracts
 {
     using System;
 
-    using GARMEVIO.Libray.Export;
+    using GARMEVIO.Library.Export;
 
     /// <summary>
     /// Hazard entry for a plan. Selected marks whether the hazard is chosen for the plan. Deleted

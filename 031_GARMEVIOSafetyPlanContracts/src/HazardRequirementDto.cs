@@ -2,7 +2,7 @@ namespace GARMEVIO.SafetyPlan.Contracts
 {
     using System;
 
-    using GARMEVIO.Libray.Export;
+    using GARMEVIO.Library.Export;
 
     /// <summary>
     /// Links a hazard to a plan header.

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using GARMEVIO.Library.Export;
-using GARMEVIO.SafetyPlan.Contracts.Core;
 using GARMEVIO.SafetyPlan.Contracts.EHSReports;
 using GARMEVIO.Users.Client;
 

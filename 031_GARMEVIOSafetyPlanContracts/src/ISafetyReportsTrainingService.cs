@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using GARMEVIO.SafetyPlan.Contracts.Core;
 using GARMEVIO.Users.Client;
 using GARMEVIO.Library.Export;
 using GARMEVIO.SafetyPlan.Contracts.EHSReports;

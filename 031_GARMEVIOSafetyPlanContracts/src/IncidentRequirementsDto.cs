@@ -1,5 +1,5 @@
 using System;
-using GARMEVIO.Libray.Export;
+using GARMEVIO.Library.Export;
 
 namespace GARMEVIO.SafetyPlan.Contracts
 {

@@ -2,7 +2,7 @@ namespace GARMEVIO.SafetyPlan.Contracts
 {
     using System;
 
-    using GARMEVIO.Libray.Export;
+    using GARMEVIO.Library.Export;
 
     /// <summary>
     /// A certification on a plan. The plan-level id and header id are nullable, so the entry can

@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using GARMEVIO.Libray.Export;
+using GARMEVIO.Library.Export;
 
 namespace GARMEVIO.SafetyPlan.Contracts
 {

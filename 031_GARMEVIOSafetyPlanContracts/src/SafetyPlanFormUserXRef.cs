@@ -1,7 +1,7 @@
 namespace GARMEVIO.SafetyPlan.Contracts
 {
     using System;
-    using GARMEVIO.Libray.Export;
+    using GARMEVIO.Library.Export;
 
     /// <summary>
     /// Cross-reference row between a form and an assigned user.

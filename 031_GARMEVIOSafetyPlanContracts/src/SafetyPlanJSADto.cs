@@ -2,7 +2,7 @@ namespace GARMEVIO.SafetyPlan.Contracts
 {
     using System;
     using System.Collections.Generic;
-    using GARMEVIO.Libray.Export;
+    using GARMEVIO.Library.Export;
 
     /// <summary>
     /// A job hazard analysis requirement of a plan, with its frequency schedule and assigned users.

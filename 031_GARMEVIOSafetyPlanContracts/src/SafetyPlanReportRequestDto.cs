@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using GARMEVIO.Libray.Export;
+using GARMEVIO.Library.Export;
 
 namespace GARMEVIO.SafetyPlan.Contracts
 {

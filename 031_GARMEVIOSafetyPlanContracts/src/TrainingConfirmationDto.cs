@@ -1,6 +1,6 @@
 namespace GARMEVIO.SafetyPlan.Contracts
 {
-    using GARMEVIO.Libray.Export;
+    using GARMEVIO.Library.Export;
 
     /// <summary>
     /// Lookup pair of a review id and its name.

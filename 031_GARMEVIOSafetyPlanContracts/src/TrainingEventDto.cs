@@ -2,7 +2,7 @@ namespace GARMEVIO.SafetyPlan.Contracts
 {
     using System;
 
-    using GARMEVIO.Libray.Export;
+    using GARMEVIO.Library.Export;
 
     /// <summary>
     /// One event of a safety plan training.

@@ -3,7 +3,7 @@ namespace GARMEVIO.SafetyPlan.Contracts
     using System;
     using System.Collections.Generic;
 
-    using GARMEVIO.Libray.Export;
+    using GARMEVIO.Library.Export;
 
     /// <summary>
     /// Schedule view of one training. The nested lists are marked with TwItemInfo like the other

@@ -1,6 +1,6 @@
 namespace GARMEVIO.SafetyPlan.Contracts
 {
-    using GARMEVIO.Libray.Export;
+    using GARMEVIO.Library.Export;
 
     /// <summary>
     /// A trainer's id and contact details.

@@ -1,7 +1,7 @@
 namespace GARMEVIO.SafetyPlan.Contracts
 {
     using System;
-    using GARMEVIO.Libray.Export;
+    using GARMEVIO.Library.Export;
 
     /// <summary>
     /// A user assigned to a form. Some members use lowercase names, and any name-based mapping

@@ -2,46 +2,6 @@ using System;
 
 namespace GARMEVIO.Tracking.Contracts
 {
-    /// <summary>
-    /// Values are stored as numbers, and the number comments give them. Add new members only at the
-    /// end so existing numbers keep their meaning.
-    /// </summary>
-    public enum TrackingSourceType
-    {
-        /// <summary>
-        /// 0
-        /// </summary>
-        ManualEntryDatabase,
-        /// <summary>
-        /// 1
-        /// </summary>
-        InventoryManager,
-        /// <summary>
-        /// 2
-        /// </summary>
-        MobileCameraScan,
-        /// <summary>
-        /// 3
-        /// </summary>
-        MobileBarcodeScan,
-        /// <summary>
-        /// 4
-        /// </summary>
-        MobileRfIdScan,
-        /// <summary>
-        /// 5
-        /// </summary>
-        IngicsGatewayScan,
-        /// <summary>
-        /// 6
-        /// </summary>
-        DigitalMattersScan,
-        /// <summary>
-        /// 7
-        /// </summary>
-        MobileWirelessScan
-    }
-
     public static class TrackingSources
     {
         /// <summary>
@@ -54,7 +14,7 @@ namespace GARMEVIO.Tracking.Contracts
         /// </summary>
         public static TrackingSourceType[] WirelessTrackingScans = new TrackingSourceType[] { TrackingSourceType.InventoryManager, TrackingSourceType.IngicsGatewayScan, TrackingSourceType.DigitalMattersScan, TrackingSourceType.MobileWirelessScan};
         /// <summary>
-        /// Every source except ManualEntryDatabase.
+        /// The sources of device and site manager scans.
         /// </summary>
         public static TrackingSourceType[] AllTrackingScans = new TrackingSourceType[] { TrackingSourceType.InventoryManager, TrackingSourceType.MobileCameraScan,
                 TrackingSourceType.MobileBarcodeScan, TrackingSourceType.MobileRfIdScan, TrackingSourceType.IngicsGatewayScan, TrackingSourceType.DigitalMattersScan, TrackingSourceType.MobileWirelessScan };

@@ -10,14 +10,14 @@ namespace GARMEVIO.Dashboards.Contracts
     /// and an organisation overload taking explicit ids.
     /// </summary>
     [TWExport(
-        exportCode: true,
-        exportPayload: true
+        requireAuthentication: true,
+        recursivelyValidateOrgId: true
     )]
     public interface IChartsCloudService
     {
         [TWExport(
-            exportCode: true,
-            exportPayload: true
+            requireAuthentication: true,
+            recursivelyValidateOrgId: true
         )]
         IEnumerable<ChartDto> AssetValueByAssignment(Principal p, AssetType assetType,
             CostType? costType = default(CostType?));
@@ -30,8 +30,8 @@ namespace GARMEVIO.Dashboards.Contracts
             CostType? costType = default(CostType?));
 
         [TWExport(
-            exportCode: true,
-            exportPayload: true
+            requireAuthentication: true,
+            recursivelyValidateOrgId: true
         )]
         IEnumerable<ChartDto> AssetValueByCategory(Principal p, AssetType assetType, Scope scope, CostType costType);
 
@@ -44,45 +44,45 @@ namespace GARMEVIO.Dashboards.Contracts
 
 
         [TWExport(
-            exportCode: true,
-            exportPayload: true
+            requireAuthentication: true,
+            recursivelyValidateOrgId: true
         )]
         IEnumerable<ChartDto> LostValueByStockPoint(Principal p);
 
         [TWExport(
-            exportCode: true,
-            exportPayload: true
+            requireAuthentication: true,
+            recursivelyValidateOrgId: true
         )]
         IEnumerable<ChartDto> LostValueByCategory(Principal p);
 
 
         [TWExport(
-            exportCode: true,
-            exportPayload: true
+            requireAuthentication: true,
+            recursivelyValidateOrgId: true
         )]
         IEnumerable<ChartDto> PercentOfPickTicketLinesFilled(Principal p);
 
         IEnumerable<ChartDto> PercentOfPickTicketLinesFilled(string orgId);
 
         [TWExport(
-            exportCode: true,
-            exportPayload: true
+            requireAuthentication: true,
+            recursivelyValidateOrgId: true
         )]
         IEnumerable<ChartDto> ValueOfAssetsLost(Principal p, AssetType assetType);
 
         IEnumerable<ChartDto> ValueOfAssetsLost(string orgId, System.Guid stockpointId, AssetType assetType);
 
         [TWExport(
-            exportCode: true,
-            exportPayload: true
+            requireAuthentication: true,
+            recursivelyValidateOrgId: true
         )]
         IEnumerable<ChartDto> TransferCountByAssignee(Principal p, List<System.Guid> visibleStockpointIds);
 
         IEnumerable<ChartDto> TransferCountByAssignee(string orgId, List<System.Guid> visibleStockpointIds);
 
         [TWExport(
-            exportCode: true,
-            exportPayload: true
+            requireAuthentication: true,
+            recursivelyValidateOrgId: true
         )]
         IEnumerable<ChartDto> TransferCountByCategory(Principal p, List<System.Guid> visibleStockpointIds);
 
@@ -90,8 +90,8 @@ namespace GARMEVIO.Dashboards.Contracts
 
 
         [TWExport(
-            exportCode: true,
-            exportPayload: true
+            requireAuthentication: true,
+            recursivelyValidateOrgId: true
         )]
         IEnumerable<ChartDto> AvgHoursForHandlingServiceRequests(Principal p);
 
@@ -99,8 +99,8 @@ namespace GARMEVIO.Dashboards.Contracts
 
 
         [TWExport(
-            exportCode: true,
-            exportPayload: true
+            requireAuthentication: true,
+            recursivelyValidateOrgId: true
         )]
         IEnumerable<ChartDto> OverdueWorkOrdersByCategory(Principal p);
 
@@ -108,8 +108,8 @@ namespace GARMEVIO.Dashboards.Contracts
 
 
         [TWExport(
-            exportCode: true,
-            exportPayload: true
+            requireAuthentication: true,
+            recursivelyValidateOrgId: true
         )]
         IEnumerable<ChartDto> TotalValueOfPOsByVendor(Principal p);
 
@@ -117,8 +117,8 @@ namespace GARMEVIO.Dashboards.Contracts
 
 
         [TWExport(
-            exportCode: true,
-            exportPayload: true
+            requireAuthentication: true,
+            recursivelyValidateOrgId: true
         )]
         IEnumerable<ChartDto> UniquePOsByVendor(Principal p);
 
@@ -126,8 +126,8 @@ namespace GARMEVIO.Dashboards.Contracts
 
 
         [TWExport(
-            exportCode: true,
-            exportPayload: true
+            requireAuthentication: true,
+            recursivelyValidateOrgId: true
         )]
         IEnumerable<PickTicketTransferDashboardStatusDto> PickTicketTransferDashboardStatus(Principal p,
             System.Guid stockpointId);

@@ -12,21 +12,21 @@ namespace GARMEVIO.Dashboards.Contracts
     /// IChartsCloudService.
     /// </summary>
     [TWExport(
-        exportCode: true,
-        exportPayload: true
+        requireAuthentication: true,
+        recursivelyValidateOrgId: true
     )]
     public interface IChartsService
     {
         [TWExport(
-            exportCode: true,
-            exportPayload: true
+            requireAuthentication: true,
+            recursivelyValidateOrgId: true
         )]
         DataSet TotalValueOfPOsByVendor(Principal p);
         DataSet TotalValueOfPOsByVendor(string orgId);
 
         [TWExport(
-            exportCode: true,
-            exportPayload: true
+            requireAuthentication: true,
+            recursivelyValidateOrgId: true
         )]
         DataSet OverdueWorkOrdersByCategory(Principal p);
         DataSet OverdueWorkOrdersByCategory(string orgId);
@@ -34,8 +34,8 @@ namespace GARMEVIO.Dashboards.Contracts
 
 
         [TWExport(
-            exportCode: true,
-            exportPayload: true
+            requireAuthentication: true,
+            recursivelyValidateOrgId: true
         )]
         DataSet AssetValueByAssignment(Principal p, AssetType assetType, CostType? costType = default(CostType?));
 
@@ -43,8 +43,8 @@ namespace GARMEVIO.Dashboards.Contracts
             CostType? costType = default(CostType?));
 
         [TWExport(
-            exportCode: true,
-            exportPayload: true
+            requireAuthentication: true,
+            recursivelyValidateOrgId: true
         )]
         DataSet AssetValueByCategory(Principal p, AssetType assetType, Scope scope, CostType costType);
 
@@ -52,43 +52,43 @@ namespace GARMEVIO.Dashboards.Contracts
             CostType costType);
 
         [TWExport(
-            exportCode: true,
-            exportPayload: true
+            requireAuthentication: true,
+            recursivelyValidateOrgId: true
         )]
         DataSet PercentOfPickTicketLinesFilled(Principal p);
         DataSet PercentOfPickTicketLinesFilled(string orgId);
 
         [TWExport(
-            exportCode: true,
-            exportPayload: true
+            requireAuthentication: true,
+            recursivelyValidateOrgId: true
         )]
         object GetPercentFilledAllTime(Principal p);
         object GetPercentFilledAllTime(string orgId);
 
         [TWExport(
-            exportCode: true,
-            exportPayload: true
+            requireAuthentication: true,
+            recursivelyValidateOrgId: true
         )]
         DataSet TransferCountByAssignee(Principal p, List<Guid> visibleStockpointIds);
         DataSet TransferCountByAssignee(string orgId, List<Guid> visibleStockpointIds);
 
         [TWExport(
-            exportCode: true,
-            exportPayload: true
+            requireAuthentication: true,
+            recursivelyValidateOrgId: true
         )]
         DataSet TransferCountByCategory(Principal p, List<Guid> visibleStockpointIds);
         DataSet TransferCountByCategory(string orgId, List<Guid> visibleStockpointIds);
 
         [TWExport(
-            exportCode: true,
-            exportPayload: true
+            requireAuthentication: true,
+            recursivelyValidateOrgId: true
         )]
         DataSet UniquePOsByVendor(Principal p);
         DataSet UniquePOsByVendor(string orgId);
 
         [TWExport(
-            exportCode: true,
-            exportPayload: true
+            requireAuthentication: true,
+            recursivelyValidateOrgId: true
         )]
         DataSet ValueOfAssetsLost(Principal p, AssetType assetType);
         DataSet ValueOfAssetsLost(string orgId, Guid stockpointId, AssetType assetType);
@@ -97,8 +97,8 @@ namespace GARMEVIO.Dashboards.Contracts
         /// Returns a single decimal for one month, identified by the monthYear value.
         /// </summary>
         [TWExport(
-            exportCode: true,
-            exportPayload: true
+            requireAuthentication: true,
+            recursivelyValidateOrgId: true
         )]
         decimal GetValueLost(Principal p, DateTime monthYear);
         /// <summary>
@@ -107,8 +107,8 @@ namespace GARMEVIO.Dashboards.Contracts
         decimal GetValueLost(string orgId, Guid stockpointId, DateTime monthYear);
 
         [TWExport(
-            exportCode: true,
-            exportPayload: true
+            requireAuthentication: true,
+            recursivelyValidateOrgId: true
         )]
         DataSet AvgHoursForHandlingServiceRequests(Principal p);
         DataSet AvgHoursForHandlingServiceRequests(string orgId);

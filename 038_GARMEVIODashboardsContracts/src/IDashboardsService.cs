@@ -9,8 +9,8 @@ namespace GARMEVIO.Dashboards.Contracts
     /// Dashboard data and user message contracts.
     /// </summary>
     [TWExport(
-        exportCode: true,
-        exportPayload: true
+        requireAuthentication: true,
+        recursivelyValidateOrgId: true
     )]
     public interface IDashboardsService
     {
@@ -35,14 +35,14 @@ namespace GARMEVIO.Dashboards.Contracts
         /// Principal form.
         /// </summary>
         [TWExport(
-            exportCode: true,
-            exportPayload: true
+            requireAuthentication: true,
+            recursivelyValidateOrgId: true
         )]
         List<MessageViewDto> GetMessages(Principal p);
         List<MessageViewDto> GetMessages(string orgId);
         [TWExport(
-            exportCode: true,
-            exportPayload: true
+            requireAuthentication: true,
+            recursivelyValidateOrgId: true
         )]
         MessageSummaryDto GetMessageSummary(Principal p);
     }

@@ -11,20 +11,20 @@ namespace GARMEVIO.Dashboards.Contracts
     /// Contracts for saved favourites. There are DataTable, DTO and ChangeSet variants.
     /// </summary>
     [TWExport(
-        exportCode: true,
-        exportPayload: true
+        requireAuthentication: true,
+        recursivelyValidateOrgId: true
     )]
     public interface IFavoritesService
     {
         [TWExport(
-            exportCode: true,
-            exportPayload: true
+            requireAuthentication: true,
+            recursivelyValidateOrgId: true
         )]
         DataTable GetFavoritesBySearchCriteria(Principal p, Guid? userId, byte? moduleId);
 
         [TWExport(
-            exportCode: true,
-            exportPayload: true
+            requireAuthentication: true,
+            recursivelyValidateOrgId: true
         )]
         void UpdateFavorite(Principal p, DataTable table);
 
@@ -36,14 +36,14 @@ namespace GARMEVIO.Dashboards.Contracts
         IEnumerable<FavoriteDto> Get(Principal p, FavoritesModule module);
 
         [TWExport(
-            exportCode: true,
-            exportPayload: true
+            requireAuthentication: true,
+            recursivelyValidateOrgId: true
         )]
         List<GetFavoriteDto> GetFavorites(Principal p, FavoritesModule module);
 
         [TWExport(
-            exportCode: true,
-            exportPayload: true
+            requireAuthentication: true,
+            recursivelyValidateOrgId: true
         )]
         List<GetFavoriteDto> GetOptions(Principal p, FavoritesModule module);
 
@@ -51,8 +51,8 @@ namespace GARMEVIO.Dashboards.Contracts
         /// Returns a string after posting the nav keys for one module.
         /// </summary>
         [TWExport(
-            exportCode: true,
-            exportPayload: true
+            requireAuthentication: true,
+            recursivelyValidateOrgId: true
         )]
         string PostFavorites(Principal p, FavoritesModule module, List<FavoritesNavKey> navkeys);
 
@@ -65,8 +65,8 @@ namespace GARMEVIO.Dashboards.Contracts
         IEnumerable<FavoriteDto> GetPossibilities(Principal p, FavoritesModule module);
 
         [TWExport(
-            exportCode: true,
-            exportPayload: true
+            requireAuthentication: true,
+            recursivelyValidateOrgId: true
         )]
         void Save(Principal p, ChangeSet<FavoritesEntity> changeSet);
 

@@ -8,14 +8,14 @@ namespace GARMEVIO.Dashboards.Contracts
     /// Returns KPI lists for the signed-in user.
     /// </summary>
     [TWExport(
-        exportCode: true,
-        exportPayload: true
+        requireAuthentication: true,
+        recursivelyValidateOrgId: true
     )]
     public interface IKpiCloudService
     {
         [TWExport(
-            exportCode: true,
-            exportPayload: true
+            requireAuthentication: true,
+            recursivelyValidateOrgId: true
         )]
         List<KpiDto> GetKpis(Principal p, KpiListName kpiListName);
     }

@@ -10,46 +10,46 @@ namespace GARMEVIO.Dashboards.Contracts
     /// KPI contracts. Principal overloads are exported; organisation overloads take explicit ids.
     /// </summary>
     [TWExport(
-        exportCode: true,
-        exportPayload: true
+        requireAuthentication: true,
+        recursivelyValidateOrgId: true
     )]
     public interface IKpisService
     {
         [TWExport(
-            exportCode: true,
-            exportPayload: true
+            requireAuthentication: true,
+            recursivelyValidateOrgId: true
         )]
         object AverageAgeOfOverduePOs(Principal p, DateTime? upperBound = default(DateTime?));
 
         object AverageAgeOfOverduePOs(string orgId, DateTime? upperBound = default(DateTime?));
 
         [TWExport(
-            exportCode: true,
-            exportPayload: true
+            requireAuthentication: true,
+            recursivelyValidateOrgId: true
         )]
         object AverageAgeOfOverdueWOs(Principal p, DateTime? upperBound = default(DateTime?));
 
         object AverageAgeOfOverdueWOs(string orgId, DateTime? upperBound = default(DateTime?));
 
         [TWExport(
-            exportCode: true,
-            exportPayload: true
+            requireAuthentication: true,
+            recursivelyValidateOrgId: true
         )]
         DataSet MaterialsShrinkage(Principal p);
 
         DataSet MaterialsShrinkage(string orgId);
 
         [TWExport(
-            exportCode: true,
-            exportPayload: true
+            requireAuthentication: true,
+            recursivelyValidateOrgId: true
         )]
         DataSet NumberOfPendingServiceRequests(Principal p);
 
         DataSet NumberOfPendingServiceRequests(string orgId);
 
         [TWExport(
-            exportCode: true,
-            exportPayload: true
+            requireAuthentication: true,
+            recursivelyValidateOrgId: true
         )]
         DataSet NumberOfWorkOrdersCreated(Principal p);
 
@@ -62,16 +62,16 @@ namespace GARMEVIO.Dashboards.Contracts
         DataSet ToolsByReturnDate(string orgId, Guid stockpointId, AssetType assetType);
 
         [TWExport(
-            exportCode: true,
-            exportPayload: true
+            requireAuthentication: true,
+            recursivelyValidateOrgId: true
         )]
         decimal ToolsByReturnDate_Get(Principal p);
 
         decimal ToolsByReturnDate_Get(string orgId, Guid stockpointId);
 
         [TWExport(
-            exportCode: true,
-            exportPayload: true
+            requireAuthentication: true,
+            recursivelyValidateOrgId: true
         )]
         DataSet ToolsRetired(Principal p, AssetKind assetKind);
 
@@ -84,8 +84,8 @@ namespace GARMEVIO.Dashboards.Contracts
             CostType costType);
 
         [TWExport(
-            exportCode: true,
-            exportPayload: true
+            requireAuthentication: true,
+            recursivelyValidateOrgId: true
         )]
         decimal TotalAssetValueTypeInOut_Get(Principal p, AssetType assetType, Scope scope, CostType costType);
 
@@ -93,8 +93,8 @@ namespace GARMEVIO.Dashboards.Contracts
             CostType costType);
 
         [TWExport(
-            exportCode: true,
-            exportPayload: true
+            requireAuthentication: true,
+            recursivelyValidateOrgId: true
         )]
         DataSet TotalValueOfTransfers(Principal p, AssetKind assetKind);
 
@@ -106,8 +106,8 @@ namespace GARMEVIO.Dashboards.Contracts
         DataSet TransferCount(string orgId, Guid stockpointId);
 
         [TWExport(
-            exportCode: true,
-            exportPayload: true
+            requireAuthentication: true,
+            recursivelyValidateOrgId: true
         )]
         DataSet ValueOfItemsReceivedInPeriod(Principal p);
 

@@ -72,7 +72,7 @@ namespace GARMEVIO.Files.Contracts
         /// Exported under a separate import name so it does not clash with the obsolete Delete
         /// overload.
         /// </summary>
-        [TWExport(importName: "DeleteByIds")]
+        [TWExport("DeleteByIds")]
         void Delete(Principal p, HashSet<Guid> attachmentIds);
 
         /// <summary>

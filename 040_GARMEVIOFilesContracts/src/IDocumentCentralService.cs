@@ -12,7 +12,7 @@ namespace GARMEVIO.Files.Contracts
         /// <summary>
         /// Set skipSafetyDocsSync to leave out the follow-up sync step.
         /// </summary>
-        [TWExport(usePrivileges: new[] { "AddDocumentCentral", "AddDocumentCentral" })]
+        [TWExport(orPermissions: new[] { "AddDocumentCentral", "AddDocumentCentral" })]
         void AddDocument(Principal p, DocumentDto document, Stream fileStream, bool skipSafetyDocsSync = false);
 
         [TWExport]
@@ -24,28 +24,28 @@ namespace GARMEVIO.Files.Contracts
         [TWExport]
         List<DocumentDto> GetDocumentsDetailsByFolderId(Principal p, Guid folderId);
 
-        [TWExport(usePrivileges: new[] { "AddDocumentCentral", "AddDocumentCentral" })]
+        [TWExport(orPermissions: new[] { "AddDocumentCentral", "AddDocumentCentral" })]
         void UpdateDocument(Principal p, DocumentDto document);
 
         [TWExport]
         void RecycleDocuments(Principal p, List<Guid> documentIds);
 
         /// <summary>
-        /// Excludes the delete privilege, unlike RecycleDocuments, which has no privilege setting.
+        /// Requires the delete privilege, unlike RecycleDocuments, which has no privilege setting.
         /// </summary>
-        [TWExport(excludedPrivileges: new[] { "DeleteDocumentCentral" })]
+        [TWExport(permissions: new[] { "DeleteDocumentCentral" })]
         void RecycleDocument(Principal p, Guid documentId);
 
         [TWExport]
         Stream GetDocument(Principal p, Guid documentId);
 
-        [TWExport(usePrivileges: new[] { "AddDocumentCentral", "AddDocumentCentral" })]
+        [TWExport(orPermissions: new[] { "AddDocumentCentral", "AddDocumentCentral" })]
         void CopyDocument(Principal p, Guid fromDocumentId, DocumentDto toDocument);
 
-        [TWExport(usePrivileges: new[] { "AddDocumentCentral", "AddDocumentCentral" })]
+        [TWExport(orPermissions: new[] { "AddDocumentCentral", "AddDocumentCentral" })]
         void AddFolder(Principal p, DocumentFolderDto folder, bool skipSafetyDocsSync = false);
 
-        [TWExport(usePrivileges: new[] { "AddDocumentCentral", "AddDocumentCentral" })]
+        [TWExport(orPermissions: new[] { "AddDocumentCentral", "AddDocumentCentral" })]
         void UpdateFolder(Principal p, DocumentFolderDto folder);
 
         /// <summary>
@@ -64,7 +64,7 @@ namespace GARMEVIO.Files.Contracts
         List<DocumentDto> SearchOrgDocuments(Principal p, DocumentSearchParamsDto searchParams);
 
         // Sets fields on the folder, no actual delete (File Manager does actual deletes).
-        [TWExport(excludedPrivileges: new[] { "DeleteDocumentCentral" })]
+        [TWExport(permissions: new[] { "DeleteDocumentCentral" })]
         void RecycleFolder(Principal p, Guid folderId);
 
         /// <summary>
@@ -73,22 +73,22 @@ namespace GARMEVIO.Files.Contracts
         [TWExport]
         bool CheckFolderForChildren(Principal p, Guid folderId);
 
-        [TWExport(excludedPrivileges: new[] { "DeleteDocumentCentral" })]
+        [TWExport(permissions: new[] { "DeleteDocumentCentral" })]
         void RestoreFolder(Principal p, DocumentFolderDto folder);
 
-        [TWExport(excludedPrivileges: new[] { "DeleteDocumentCentral" })]
+        [TWExport(permissions: new[] { "DeleteDocumentCentral" })]
         void RestoreFolders(Principal p, List<Guid> guids);
 
-        [TWExport(excludedPrivileges: new[] { "DeleteDocumentCentral" })]
+        [TWExport(permissions: new[] { "DeleteDocumentCentral" })]
         void RestoreDocument(Principal p, DocumentDto document);
 
-        [TWExport(excludedPrivileges: new[] { "DeleteDocumentCentral" })]
+        [TWExport(permissions: new[] { "DeleteDocumentCentral" })]
         void RestoreDocuments(Principal p, List<Guid> guids);
 		
         /// <summary>
         /// Swaps in a new file for an existing document while keeping the same document record.
         /// </summary>
-        [TWExport(excludedPrivileges: new[] { "DeleteDocumentCentral" })]
+        [TWExport(permissions: new[] { "DeleteDocumentCentral" })]
         void ReplaceDocument(Principal p, DocumentDto document, Stream fileStream);
 
         [TWExport]
@@ -97,10 +97,10 @@ namespace GARMEVIO.Files.Contracts
         /// <summary>
         /// Moving is controlled by the edit privilege, not the delete one.
         /// </summary>
-        [TWExport(excludedPrivileges: new[] { "EditDocumentCentral" })]
+        [TWExport(permissions: new[] { "EditDocumentCentral" })]
         void MoveFolders(Principal p, MoveDocumentFoldersDto moveFolders);
 
-        [TWExport(excludedPrivileges: new[] { "EditDocumentCentral" })]
+        [TWExport(permissions: new[] { "EditDocumentCentral" })]
         void MoveDocuments(Principal p, MoveDocumentsDto moveDocuments);
 
         /// <summary>

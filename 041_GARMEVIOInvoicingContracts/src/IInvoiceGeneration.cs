@@ -1,6 +1,6 @@
 using System.Collections.Generic;
-using GARMEVIO.Billing.Criteria;
-using GARMEVIO.Billing.Dto;
+using GARMEVIO.Enterprise.Models.Common.Criteria;
+using GARMEVIO.Enterprise.Models.Common.Dto;
 
 namespace GARMEVIO.Invoicing.Contracts
 {

@@ -1,5 +1,5 @@
 using System;
-using GARMEVIO.Billing.Dto;
+using GARMEVIO.Enterprise.Models.Common.Dto;
 using GARMEVIO.Users.Client;
 
 namespace GARMEVIO.Invoicing.Contracts

@@ -25,9 +25,9 @@ namespace GARMEVIO.Invoicing.Contracts
         BasicInvoiceDataEnvelope UpdateInvoiceOptions(string invoiceOptionsEnvelope);
 
         /// <summary>
-        /// The named pre-action runs before each save, so job cost billing is calculated first.
+        /// Saving requires the ExecuteCalculateJobCostBilling permission.
         /// </summary>
-        [TWExport(operationPreActions: "ExecuteCalculateJobCostBilling")]
+        [TWExport(permissions: "ExecuteCalculateJobCostBilling")]
         void SaveInvoiceOptions(Principal p, InvoiceOptionsDto options);
 
         #endregion InvoiceOptions

@@ -1,4 +1,4 @@
-using GARMEVIO.Billing.Attributes;
+using GARMEVIO.Enterprise.Models.Common.Attributes;
 
 namespace GARMEVIO.Invoicing.Contracts
 {

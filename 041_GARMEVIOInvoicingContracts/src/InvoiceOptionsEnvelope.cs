@@ -1,4 +1,4 @@
-using GARMEVIO.Billing.Dto;
+using GARMEVIO.Enterprise.Models.Common.Dto;
 
 namespace GARMEVIO.Invoicing.Contracts
 {

@@ -8,18 +8,18 @@ namespace GARMEVIO.Erp.Contracts
   /// <summary>
   /// The export attribute sits on the interface and on the Principal overloads only.
   /// </summary>
-  [TWExport(cStudio: true, cDataServices: true)]
+  [TWExport(requireAuthentication: true, recursivelyValidateOrgId: true)]
   public interface IReleaseNotesService
   {
     void SaveReleaseNote(ReleaseNotesDto releaseNotesRepo);
-    [TWExport(cStudio: true, cDataServices: true)]
+    [TWExport(requireAuthentication: true, recursivelyValidateOrgId: true)]
     List<ReleaseNotesDto> GetAllReleaseNotes(Principal p, int? top = null);
     /// <summary>
     /// Top is optional; null sets no limit on the count.
     /// </summary>
     List<ReleaseNotesDto> GetAllReleaseNotes(int? top = null);
 
-    [TWExport(cStudio: true, cDataServices: true)]
+    [TWExport(requireAuthentication: true, recursivelyValidateOrgId: true)]
     ReleaseNotesDto GetReleaseNote(Principal p, Guid id);
     ReleaseNotesDto GetReleaseNote(Guid id);
   }

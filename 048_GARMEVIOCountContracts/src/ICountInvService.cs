@@ -11,7 +11,7 @@ namespace GARMEVIO.Count.Contracts
     /// The attribute publishes the whole service as a remote endpoint. Methods without their own
     /// attribute also appear on the interface.
     /// </summary>
-    [TWExport(exportEndpoint: true)]
+    [TWExport(requireAuthentication: true)]
     public interface ICountInvService
     {
         /// <summary>
@@ -41,7 +41,7 @@ namespace GARMEVIO.Count.Contracts
         /// <param name="summaryLike">Summary contains.</param>
         /// <param name="includeDeleted">Conditionally remove deleted count tickets.</param>
         /// <returns>A list of count tickets matching the criteria.</returns>
-        [TWExport(exportEndpoint: true)]
+        [TWExport(requireAuthentication: true)]
         List<CountTicketDto> SearchCountTickets(string orgId, List<Guid> ticketIds = null, bool? isOpen = null, Guid? locationId = null, DateTime? createdAfter = null, DateTime? createdBefore = null, string ticketNumberLike = null, string summaryLike = null, bool includeDeleted = false);
 
         /// <summary>
@@ -57,7 +57,7 @@ namespace GARMEVIO.Count.Contracts
         /// <param name="countTicketid"></param>
         /// <param name="orgId"></param>
         /// <returns>A Count Ticket.</returns>
-        [TWExport(exportEndpoint: true)]
+        [TWExport(requireAuthentication: true)]
         CountTicketDto GetCountTicket(string orgId, Guid countTicketid);
 
         /// <summary>
@@ -66,7 +66,7 @@ namespace GARMEVIO.Count.Contracts
         /// <param name="p">The users principal object.</param>
         /// <param name="countTicketId">The id of the count ticket.</param>
         /// <returns>Count Ticket domain object.</returns>
-        [TWExport(exportEndpoint: true)]
+        [TWExport(requireAuthentication: true)]
         CountTicket GetTicket(Principal p, Guid countTicketId);
 
         /// <summary>
@@ -103,7 +103,7 @@ namespace GARMEVIO.Count.Contracts
         /// <param name="lineViews">An array of Counts Tickets Counted to add to the Count Ticket.</param>
         /// <param name="deletedInvKeys">List of Inventory Keys that are target of the delete</param>
         /// <param name="deletedLineIds">The deleted count ticket count line ids</param>
-        [TWExport("SaveCountTicketForDesktop", exportEndpoint: true)]
+        [TWExport("SaveCountTicketForDesktop", requireAuthentication: true)]
         void Save(string orgId, Guid userId, string userDescription, CountTicket ticket = null, IEnumerable<ToCountViewDto> toCountViews = null, IEnumerable<CountLineViewDto> lineViews = null, IEnumerable<InventoryKey> deletedInvKeys = null, IEnumerable<Guid> deletedLineIds = null);
 
         /// <summary>
@@ -127,7 +127,7 @@ namespace GARMEVIO.Count.Contracts
         /// <param name="orgId">The org id.</param>
         /// <param name="views">List of count tickets to process containing ticket id, count, and inventory key.</param>
         /// <param name="createdOn"></param>
-        [TWExport(exportEndpoint: true)]
+        [TWExport(requireAuthentication: true)]
         void ProcessCounts(string orgId, List<CountsToProcess> views, DateTime? createdOn);
 
         /// <summary>
@@ -162,7 +162,7 @@ namespace GARMEVIO.Count.Contracts
         /// <param name="countTicketId">The id of the count ticket that this line is on.</param>
         /// <param name="inventoryKeyHash">The inventory key hash</param>
         /// <returns>Number of rows deleted. Should be one, but code is not aware of underlying structures</returns>
-        [TWExport(exportEndpoint: true)]
+        [TWExport(requireAuthentication: true)]
         int DeleteLines(string orgId, Guid countTicketId, string inventoryKeyHash);
 
         /// <summary>
@@ -214,7 +214,7 @@ namespace GARMEVIO.Count.Contracts
         /// <param name="includeLastAdjustmentDate">[Optional] true to include CountAdjustments</param>
         /// <param name="includeLostFound">Optional include LF Items.</param>
         /// <returns>A Count Ticket View Dto for the Summary View.</returns>
-        [TWExport("GetCountSummaryViewsForTicket", exportEndpoint: true)]
+        [TWExport("GetCountSummaryViewsForTicket", requireAuthentication: true)]
         CountTicketSummaryResultSet GetCountSummaryViews(string orgId, Guid countTicketId, int page, int pageSize, AssetType? assetType = null, Guid? itemId = null, string inventoryKeyHash = null, bool includeCountLines = false, CountSummariesOrderBy orderBy = CountSummariesOrderBy.Category, string sortOrder = "asc", bool includeLastAdjustmentDate = false, bool includeLostFound = true);
 
         /// <summary>
@@ -234,7 +234,7 @@ namespace GARMEVIO.Count.Contracts
         /// <param name="includeClosedTickets">Optional.</param>
         /// <param name="includeLostFound">Optional.</param>
         /// <returns></returns>
-        [TWExport("GetCountSummaryViewByCategoryAndLocation", exportEndpoint: true)]
+        [TWExport("GetCountSummaryViewByCategoryAndLocation", requireAuthentication: true)]
         CountTicketSummaryResultSet GetCountSummaryViews(string orgId, Guid? categoryId, Guid? locationId, AssetType? assetType = null, int? page = null, int? pageSize = null, CountSummariesOrderBy orderBy = CountSummariesOrderBy.Category, string sortOrder = "asc", bool excludeProcessed = true, bool includeDeletedTickets = false, bool includeClosedTickets = true, bool includeLostFound = false);
 
         /// <summary>
@@ -253,7 +253,7 @@ namespace GARMEVIO.Count.Contracts
         /// <param name="includeClosedTickets">if set to <c>true</c> [include closed tickets].</param>
         /// <param name="includeLostFound">if set to <c>true</c> [include lost found].</param>
         /// <returns></returns>
-        [TWExport(exportEndpoint: true)]
+        [TWExport(requireAuthentication: true)]
         Guid BeginGetCountSummaryViews(Principal p, Guid? categoryId, Guid? locationId, AssetType? assetType = null, int? page = null, int? pageSize = null, CountSummariesOrderBy orderBy = CountSummariesOrderBy.Category, string sortOrder = "asc", bool excludeProcessed = true, bool includeDeletedTickets = false, bool includeClosedTickets = true, bool includeLostFound = true);
 
         /// <summary>
@@ -263,7 +263,7 @@ namespace GARMEVIO.Count.Contracts
         /// <param name="keys">List of inventory keys to return summaries for.</param>
         /// <param name="includeLastAdjustmentDate">[Optional] true to include CountAdjustments</param>
         /// <returns>A Count Ticket View Dto for the Summary View.</returns>
-        [TWExport(exportEndpoint: true)]
+        [TWExport(requireAuthentication: true)]
         List<CountTicketSummaryViewDto> GetSummaryViews(string orgId, List<InventoryKey> keys, bool includeLastAdjustmentDate = false);
 
         /// <summary>
@@ -272,7 +272,7 @@ namespace GARMEVIO.Count.Contracts
         /// <param name="p">The principal object.</param>
         /// <param name="countTicketLineId">The count line id.</param>
         /// <returns>Count Line View.</returns>
-        [TWExport(exportEndpoint: true)]
+        [TWExport(requireAuthentication: true)]
         CountLineViewDto FindLineView(Principal p, Guid countTicketLineId);
 
         /// <summary>
@@ -290,7 +290,7 @@ namespace GARMEVIO.Count.Contracts
         /// <param name="newLine">The new line count.</param>
         /// <param name="invKey">The inventory key that should be on the new line.</param>
         /// <returns>Count Line View.</returns>
-        [TWExport(exportEndpoint: true)]
+        [TWExport(requireAuthentication: true)]
         CountLineViewDto PopulateLineView(string orgId, CountLine newLine, InventoryKey invKey);
 
         /// <summary>
@@ -317,7 +317,7 @@ namespace GARMEVIO.Count.Contracts
         /// <param name="category">[Optional] Select only Count Lines with this category.</param>
         /// <param name="type">[Optional] Select only Count Lines of this inventory type.</param>
         /// <returns>List of Count Line Views</returns>
-        [TWExport(exportEndpoint: true)]
+        [TWExport(requireAuthentication: true)]
         List<CountLineViewDto> FindLinesView(string orgId, int page, int pageSize, Guid? ticketId = null, Guid? countLineId = null, string inventoryKeyHash = null, Guid? category = null, AssetType? type = null);
 
         /// <summary>
@@ -338,7 +338,7 @@ namespace GARMEVIO.Count.Contracts
         /// <param name="category">[Optional] Select only To Counts with this category.</param>
         /// <param name="type">[Optional] Select only To Counts of this inventory type.</param>
         /// <returns>List of ToCountViews</returns>
-        [TWExport(exportEndpoint: true)]
+        [TWExport(requireAuthentication: true)]
         List<ToCountViewDto> FindToCountView(string orgId, Guid ticketId, Guid? toCountId = null, Guid? category = null, AssetType? type = null);
 
         /// <summary>
@@ -358,7 +358,7 @@ namespace GARMEVIO.Count.Contracts
         /// <summary>
         /// Returns location totals as formatted strings.
         /// </summary>
-        [TWExport(exportEndpoint: true)]
+        [TWExport(requireAuthentication: true)]
         List<InvntorySummary> InventorySummaryByLocation(Guid entityId, string orgId);
         /// <summary>
         /// The include flag decides whether lost and found entries are kept in the result.

@@ -7,16 +7,16 @@ namespace GARMEVIO.Entities.Contracts {
     [TWExport()]
     public interface IPlatformEmployeesService {
         /// <summary>
-        /// Exported with query interception prevented and anonymous access refused; callers need
-        /// the ReadAllAccounts functional area.
+        /// Exported with org validation on and anonymous access refused; callers need the
+        /// ReadAllAccounts permission.
         /// </summary>
         [TWExport(
-            preventQueryInterception: true,
-            allowAnonymous: false,
-            requireUnsafe: false,
-            usePostUnauthorized: false,
-            returnString: false,
-            functionalAreas: "ReadAllAccounts")]
+            recursivelyValidateOrgId: true,
+            requireAuthentication: true,
+            useBasicAuth: false,
+            useBodyAsParameter: false,
+            ignoreClient: false,
+            permissions: "ReadAllAccounts")]
         PlatformEmployeeDto GetPlatformEmployeeByWorkforceUserId(GARMEVIO.Users.Client.Principal p, System.Guid workforceUserId);
 
     }

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using GARMEVIO.Library.Export;
-using GARMEVIO.Service;
 
 namespace GARMEVIO.Stock.Contracts
 {

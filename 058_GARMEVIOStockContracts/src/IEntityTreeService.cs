@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using GARMEVIO.Library.Export;
-using GARMEVIO.Service;
 
 namespace GARMEVIO.Stock.Contracts
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using GARMEVIO.Library.Export;
 using GARMEVIO.Users;
-using static GARMEVIO.Entities.InventoryTransaction;
 
 namespace GARMEVIO.Stock.Contracts
 {

@@ -554,7 +554,7 @@ namespace GARMEVIO.Stock.Contracts
         /// Performs a copy of a model and its equivalent.
         /// </summary>
         /// <param name="masterId">The model masterId to copy.</param>
-        [TWExport(Scopes = new[] 
+        [TWExport(orPermissions: new[] 
         { 
             Scopes.AddToolModel, 
             Scopes.EditToolModel, 
@@ -567,7 +567,7 @@ namespace GARMEVIO.Stock.Contracts
         /// Permanently deletes a master and its equivalent.
         /// </summary>
         /// <param name="masterId">The model masterId to delete.</param>
-        [TWExport(Scopes = 
+        [TWExport(orPermissions: 
             new[] { 
                 Scopes.DeleteToolModel, 
                 Scopes.DeleteMaterialModel 

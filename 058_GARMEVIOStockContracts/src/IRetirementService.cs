@@ -20,7 +20,7 @@ namespace GARMEVIO.Stock.Contracts
         /// Requires the ExecuteRetireTool scope. Returns a nullable job id, so a null result can
         /// mean no job was started.
         /// </summary>
-        [TWExport(Scopes = new[]
+        [TWExport(orPermissions: new[]
             {
                 Scopes.ExecuteRetireTool
             }
@@ -30,7 +30,7 @@ namespace GARMEVIO.Stock.Contracts
         /// <summary>
         /// Needs the same scope as BeginRetireToolsJob but returns a bool instead of a job id.
         /// </summary>
-        [TWExport(Scopes = new[]
+        [TWExport(orPermissions: new[]
             {
                 Scopes.ExecuteRetireTool
             }

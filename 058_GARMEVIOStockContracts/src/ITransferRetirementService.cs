@@ -14,7 +14,7 @@ namespace GARMEVIO.Stock.Contracts
         /// <summary>
         /// Requires the same ExecuteTransfers right as ITransfersService.ProcessTransfer.
         /// </summary>
-        [TWExport(RequiredRights = "ExecuteTransfers")]
+        [TWExport(permissions: "ExecuteTransfers")]
         void Process(Principal p, HeaderDto header, IList<LineViewDto> lines, ItemsToRetireDto itemsToRetire);
     }
 }

@@ -185,14 +185,14 @@ namespace GARMEVIO.Stock.Contracts
         /// <summary>
         /// The caller's Principal must hold ExecuteTransfers; the signature is optional.
         /// </summary>
-        [TWExport(RequiredRights = "ExecuteTransfers")]
+        [TWExport(permissions: "ExecuteTransfers")]
         void ProcessTransfer(Principal p, HeaderDto header, IList<LineViewDto> lines, Signature signature = null);
 
         /// <summary>
         /// Edits a transfer that has already been processed; it needs the same right as processing
         /// one.
         /// </summary>
-        [TWExport(RequiredRights = "ExecuteTransfers")]
+        [TWExport(permissions: "ExecuteTransfers")]
         void UpdateProcessedTransfer(Principal p, HeaderDto header, List<LineDto> lines);
 
         /// <summary>

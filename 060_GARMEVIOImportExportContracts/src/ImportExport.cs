@@ -8,20 +8,20 @@ using GARMEVIO.Users.Client;
 namespace GARMEVIO.ImportExport.Contracts
 {
     /// <summary>
-    /// Only members marked with TWExport carry the isTASService flag; the overloads taking readers,
+    /// Only members marked with TWExport are exported; the overloads taking readers,
     /// streams or callbacks are left unmarked.
     /// </summary>
-    [TWExport(isTASService: true)]
+    [TWExport(requireAuthentication: true)]
     public interface IImportExportService
     {
-        [TWExport(isTASService:true)] ExportResult Export(Principal p, ImportExportObject obj);
-        [TWExport(isTASService: true)] ExportResult ExportAll(Principal p, ImportExportObject obj);
+        [TWExport(requireAuthentication: true)] ExportResult Export(Principal p, ImportExportObject obj);
+        [TWExport(requireAuthentication: true)] ExportResult ExportAll(Principal p, ImportExportObject obj);
         /// <summary>
         /// The Begin methods return a Guid instead of a result, so the outcome is looked up later
         /// rather than returned here.
         /// </summary>
-        [TWExport(isTASService: true)] Guid BeginExport(Principal p, ImportExportObject obj);
-        [TWExport(isTASService: true)] Guid BeginExportAll(Principal p, ImportExportObject obj);
+        [TWExport(requireAuthentication: true)] Guid BeginExport(Principal p, ImportExportObject obj);
+        [TWExport(requireAuthentication: true)] Guid BeginExportAll(Principal p, ImportExportObject obj);
         ImportResult Update(Principal p, ImportExportObject obj, List<string> csvRows);
         /// <summary>
         /// lineCount and the status callback's Int32 let the caller report progress while rows are
@@ -30,12 +30,12 @@ namespace GARMEVIO.ImportExport.Contracts
         ImportResult Update(Principal p, ImportExportObject obj, TextReader reader, Int32 lineCount, Action<String, Int32> updateStatus);
         ExportResult Export(Principal p, ImportExportObject obj, Boolean filterDeleted, Action<String, Int32, Stream> updateStatus);
         ExportResult ExportAll(Principal p, ImportExportObject obj, Action<String, Int32, Stream> updateStatus);
-        [TWExport(isTASService: true)] List<ImportExportRun> GetImportExportHistory(Principal p);
-        [TWExport(isTASService: true)] Uri GetCsvFileLink(Principal p, String path);
-        [TWExport(isTASService: true)] Guid BeginUpdate(Principal p, ImportExportObject obj, List<string> csvRows);
+        [TWExport(requireAuthentication: true)] List<ImportExportRun> GetImportExportHistory(Principal p);
+        [TWExport(requireAuthentication: true)] Uri GetCsvFileLink(Principal p, String path);
+        [TWExport(requireAuthentication: true)] Guid BeginUpdate(Principal p, ImportExportObject obj, List<string> csvRows);
         ImportResult Create(Principal p, ImportExportObject obj, List<string> csvData);
-        [TWExport(isTASService: true)] Guid BeginCreate(Principal p, ImportExportObject obj, List<string> csvRows);
-        [TWExport(isTASService: true)] IEnumerable<string> GetCreateTemplate(Principal p, ImportExportObject obj);
+        [TWExport(requireAuthentication: true)] Guid BeginCreate(Principal p, ImportExportObject obj, List<string> csvRows);
+        [TWExport(requireAuthentication: true)] IEnumerable<string> GetCreateTemplate(Principal p, ImportExportObject obj);
         /// <summary>
         /// A null runType places no filter on run type; the result maps a string key to a count for
         /// runs between the two dates.

@@ -9,7 +9,7 @@ using GARMEVIO.Users.Client;
 namespace GARMEVIO.Billing.Contracts
 {
 	/// <summary>
-	/// Calculation queue contract. Methods marked TWExport with Links are exposed behind the named
+	/// Calculation queue contract. Methods marked TWExport with permissions are exposed behind the named
 	/// permission; the unmarked overloads are only for in-process callers.
 	/// </summary>
 	[TWExport]
@@ -25,25 +25,25 @@ namespace GARMEVIO.Billing.Contracts
         /// <summary>
         /// Just submits the request.  Will be handled by an async job launcher later.
         /// </summary>
-        [TWExport( Links="ExecutePostJobCostBilling")]
+        [TWExport(permissions: "ExecutePostJobCostBilling")]
         void SubmitPostRequest(Principal p, Guid[] costCenterIds, int itemGroupId,DateTime? postTime=null );
 
         /// <summary>
         /// Adds tools and materials from transactions for the given cost centers.  Does only those not already locked.
         /// </summary>
-        [TWExport(Links = "ExecuteCalculateJobCostBilling")]
+        [TWExport(permissions: "ExecuteCalculateJobCostBilling")]
         void AddToolsAndMaterials(Principal p, DateTime cutOffDate, Guid[] costCenters, bool locking, Guid batchId, DateTime? calcDate = null);
 
         /// <summary>
         /// Adds Materials from transactions for the given cost centers.  Does only those not already locked.
         /// </summary>
-        [TWExport(Links = "ExecuteCalculateJobCostBilling")]
+        [TWExport(permissions: "ExecuteCalculateJobCostBilling")]
         void AddMaterials(Principal p, DateTime cutOffDate, Guid[] costCenters, bool locking, Guid batchId, DateTime? calcDate = null);
 
         /// <summary>
         /// Adds Tools from transactions for the given cost centers.  Does only those not already locked.
         /// </summary>
-        [TWExport(Links = "ExecuteCalculateJobCostBilling")]
+        [TWExport(permissions: "ExecuteCalculateJobCostBilling")]
         void AddTools(Principal p, DateTime cutOffDate, Guid[] costCenters, bool locking, Guid batchId, DateTime? calcDate = null);
 
         /// <summary>

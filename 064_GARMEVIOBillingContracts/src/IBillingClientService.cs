@@ -17,7 +17,7 @@ namespace GARMEVIO.Billing.Contracts
         /// <summary>
         /// Kicks off an PIRexport Billing Job for the specified criteria.
         /// </summary>
-        [TWExport(Links = "ExecuteExportJobCostBilling")]
+        [TWExport(permissions: "ExecuteExportJobCostBilling")]
         Guid BeginRunExportJob(Principal p, BillingExportCriteria c);
         /// <summary>
         /// Overload without a Principal; the criteria carry OrgId and RequestedById themselves.
@@ -37,7 +37,7 @@ namespace GARMEVIO.Billing.Contracts
         /// <summary>
         /// gets a table of browseable posting detail and header records
         /// </summary>
-        [TWExport(Links = "ViewBillingBrowser")]
+        [TWExport(permissions: "ViewBillingBrowser")]
         Guid GetBillingBrowserList(Principal p);
 
         /// <summary>

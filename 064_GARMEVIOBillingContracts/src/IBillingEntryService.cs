@@ -62,7 +62,7 @@ namespace GARMEVIO.Billing.Contracts
 		/// By default the cost code change also reaches the postings linked through the transfer;
 		/// pass false to update only this entry.
 		/// </summary>
-		[TWExport(Links = "ExecuteCalculateJobCostBilling")]
+		[TWExport(permissions: "ExecuteCalculateJobCostBilling")]
 		void UpdateCostCode(Principal p, Guid billingEntryId, Guid costCodeId, bool updateTransfer = true);
 
 		[TWExport]

@@ -23,7 +23,7 @@ namespace GARMEVIO.Billing.Contracts
         /// <summary>
         /// Returns whether a layout was actually deleted.
         /// </summary>
-        [TWExport(Links = "ExecuteExportJobCostBilling")]
+        [TWExport(permissions: "ExecuteExportJobCostBilling")]
         bool Delete(Principal p, Guid layoutId);
 
         [TWExport]
@@ -37,7 +37,7 @@ namespace GARMEVIO.Billing.Contracts
         /// <summary>
         /// Saves each layout in the list together with its child collections.
         /// </summary>
-        [TWExport(Links = "ExecuteExportJobCostBilling")]
+        [TWExport(permissions: "ExecuteExportJobCostBilling")]
         void SaveList(Principal p, List<ExportLayoutDto> exportLayoutDtos);
 
         [TWExport]

@@ -14,10 +14,10 @@ namespace GARMEVIO.Billing.Contracts
     [TWExport]
     public interface IBillingHoldService
     {
-        [TWExport(Links = "ExecuteCalculateJobCostBilling")]
+        [TWExport(permissions: "ExecuteCalculateJobCostBilling")]
         void HoldTransaction(Principal p, Guid transactionId, Guid costCenterId, Guid placedById);
 
-        [TWExport(Links = "ExecuteCalculateJobCostBilling")]
+        [TWExport(permissions: "ExecuteCalculateJobCostBilling")]
         void UnholdTransaction(Principal p, Guid transactionId);
 
         /// <summary>

@@ -41,10 +41,10 @@ namespace GARMEVIO.Billing.Contracts
         /// A single permission covers both adding and editing, since the list can hold new and
         /// existing rows together.
         /// </summary>
-        [TWExport(Links = new[] { "AddHourlyUsageLog", "EditHourlyUsageLog" })]
+        [TWExport(orPermissions: new[] { "AddHourlyUsageLog", "EditHourlyUsageLog" })]
         void SaveList(Principal p, List<BillingHourlyUsageDto> billingHourlyUsageDto);
 
-        [TWExport(Links = "DeleteHourlyUsageLog")]
+        [TWExport(permissions: "DeleteHourlyUsageLog")]
         void DeleteBillingHourlyUsage(Principal p, Guid recordId);
 
         /// <summary>

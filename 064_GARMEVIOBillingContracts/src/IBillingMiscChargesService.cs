@@ -30,7 +30,7 @@ namespace GARMEVIO.Billing.Contracts
         /// <summary>
         /// Removing a charge needs the misc charge delete permission.
         /// </summary>
-        [TWExport(Links = "DeleteMiscChargeCredit")]
+        [TWExport(permissions: "DeleteMiscChargeCredit")]
         void DeleteMiscCharge(Principal p, Guid miscChargeId);
 
         [TWExport]
@@ -79,7 +79,7 @@ namespace GARMEVIO.Billing.Contracts
         /// A single permission covers both adding and editing, since the list can hold new and
         /// existing charges together.
         /// </summary>
-        [TWExport(Links = new[] { "EditMiscChargeCredit", "AddMiscChargeCredit" })]
+        [TWExport(orPermissions: new[] { "EditMiscChargeCredit", "AddMiscChargeCredit" })]
         void SaveList(Principal p, List<MiscChargeDto> miscCharges);
 
     }

@@ -31,18 +31,18 @@ namespace GARMEVIO.Billing.Contracts
         /// A single permission covers both adding and editing, since the same call saves new and
         /// existing headers.
         /// </summary>
-        [TWExport(Links = new[] { "AddRateSheets", "EditRateSheets" })]
+        [TWExport(orPermissions: new[] { "AddRateSheets", "EditRateSheets" })]
         void SaveRateSheetHeader(Principal p, RateSheetHeaderDto header);
 
         void SaveRateSheetHeader(RateSheetHeaderDto header);
 
-        [TWExport(Links = new[] { "AddRateSheets", "EditRateSheets" })]
+        [TWExport(orPermissions: new[] { "AddRateSheets", "EditRateSheets" })]
         void SaveRateSheetLines(Principal p, IEnumerable<RateSheetLineDto> lines);
 
-		[TWExport(Links = new[] { "AddRateSheets", "EditRateSheets" })]
+		[TWExport(orPermissions: new[] { "AddRateSheets", "EditRateSheets" })]
 		void SaveRateSheetViews(Principal p, IEnumerable<RateSheetViewDto> views);
 
-        [TWExport(Links = new[] { "AddRateSheets", "EditRateSheets" })]
+        [TWExport(orPermissions: new[] { "AddRateSheets", "EditRateSheets" })]
         void SaveRateSheetLine(Principal p, RateSheetLineDto line);
 
         void SaveRateSheetLine(RateSheetLineDto line);
@@ -57,7 +57,7 @@ namespace GARMEVIO.Billing.Contracts
         /// <summary>
         /// newRateSheetId is chosen by the caller, so it must not already be in use.
         /// </summary>
-        [TWExport(Links = new[] { "AddRateSheets", "EditRateSheets" })]
+        [TWExport(orPermissions: new[] { "AddRateSheets", "EditRateSheets" })]
         void CopyRateSheet(Principal p, Guid existingRateSheetId, Guid newRateSheetId);
 
         [TWExport]

@@ -9,7 +9,7 @@ namespace GARMEVIO.Users.Contracts
     /// Channels group orgs onto a release. Each org belongs to at most one channel, since the org
     /// calls take only an org id.
     /// </summary>
-    [TWExport(GenerateProxy = true, GenerateModel = true, GenerateBL = false)]
+    [TWExport(requireAuthentication: true)]
     public interface IChannelsService
     {
         List<ChannelDto> GetAll();
@@ -34,7 +34,7 @@ namespace GARMEVIO.Users.Contracts
         /// Resolves the caller's own channel from the principal, unlike the overload that takes an
         /// org id.
         /// </summary>
-        [TWExport(GenerateProxy = true, GenerateModel = true, GenerateBL = false)]
+        [TWExport(requireAuthentication: true)]
         ChannelOrgDto GetChannelOrg(Principal p);
     }
 }

@@ -8,10 +8,10 @@ namespace GARMEVIO.Users.Contracts
     /// <summary>
     /// Cloud redirect paths, readable per org by the principal and editable globally.
     /// </summary>
-    [TWExport(GenerateProxy = true, GenerateModel = true, GenerateBL = false)]
+    [TWExport(requireAuthentication: true)]
     public interface ICloudRedirectService
     {
-        [TWExport(GenerateProxy = true, GenerateModel = true, GenerateBL = false)]
+        [TWExport(requireAuthentication: true)]
         List<OrgCloudRedirect> GetOrgCloudRedirects(Principal principal);
         List<CloudRedirect> GetCloudRedirects();
         void UpdateCloudRedirect(Guid cloudRedirectId, string cloudPath);

@@ -6,19 +6,19 @@ namespace GARMEVIO.Login.Contracts
     [TWExport()]
     public interface ILoginService
     {
-        [TWExport(tags: new[] { "AccessLoginService" })]
+        [TWExport(requireAuthentication: true)]
         string CreateAuthorizationCode(Principal p, string codeChallenge, string token, string tokenMessage, int expiryMinutes = 5);
 
-        [TWExport(tags: new[] { "AccessLoginService" })]
+        [TWExport(requireAuthentication: true)]
         AuthorizationCodeDto ValidateAuthorizationCode(Principal p, string authorizationCode, string codeVerifier);
 
-        [TWExport(tags: new[] { "AccessLoginService" })]
+        [TWExport(requireAuthentication: true)]
         void InsertPlatformToken(Principal p, System.Guid platformTokenId, string payload);
 
-        [TWExport(tags: new[] { "AccessLoginService" })]
+        [TWExport(requireAuthentication: true)]
         PlatformTokenDto ValidateToken(Principal p, System.Guid platformTokenId);
 
-        [TWExport(tags: new[] { "AccessLoginService" })]
+        [TWExport(requireAuthentication: true)]
         void ExpireToken(Principal p, System.Guid platformTokenId);
 
         /// <summary>

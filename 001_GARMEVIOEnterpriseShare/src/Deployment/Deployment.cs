@@ -117,7 +117,7 @@ namespace GARMEVIO.Enterprise.Share.Deployment
                 case Location.Localhost:
                     newEnvironment = "localhost";
                     break;
-                case Location.Staging:
+                case Location.Test:
                     newEnvironment = "test";
                     break;
                 case Location.Sandbox:

@@ -18,7 +18,7 @@ namespace GARMEVIO.Enterprise.Share.Deployment
 
         public string BaseDataPath => Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "ValvoTo", "test");
 
-        public Location Is => GARMEVIO.Enterprise.Models.Common.E.Location.Staging;
+        public Location Is => GARMEVIO.Enterprise.Models.Common.E.Location.Test;
 
         public string ApplicationStageName => "ValvoTo Staging";
 

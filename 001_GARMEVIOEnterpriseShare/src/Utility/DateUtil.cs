@@ -17,12 +17,12 @@ namespace GARMEVIO.Enterprise.Share.Utility
 		{
 			return new DateTime(
 				date.Year,
-				(int)precision >= (int)DatePrecision.Month ? date.Month : 1,
-				(int)precision >= (int)DatePrecision.Day ? date.Day : 1,
-				(int)precision >= (int)DatePrecision.Hour ? date.Hour : 0,
-				(int)precision >= (int)DatePrecision.Minute ? date.Minute : 0,
-				(int)precision >= (int)DatePrecision.Second ? date.Second : 0,
-				(int)precision >= (int)DatePrecision.Millisecond ? date.Millisecond : 0);
+				(int)precision >= (int)DatePrecision.Months ? date.Month : 1,
+				(int)precision >= (int)DatePrecision.Days ? date.Day : 1,
+				(int)precision >= (int)DatePrecision.Hours ? date.Hour : 0,
+				(int)precision >= (int)DatePrecision.Minutes ? date.Minute : 0,
+				(int)precision >= (int)DatePrecision.Seconds ? date.Second : 0,
+				(int)precision >= (int)DatePrecision.Milliseconds ? date.Millisecond : 0);
 		}
 
 		public static DateTime? ToStartOfDay(DateTime? dateTime)

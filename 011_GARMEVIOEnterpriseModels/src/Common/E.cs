@@ -2,19 +2,14 @@ using System;
 using System.Collections;
 using System.ComponentModel;
 
-namespace GARMEVIO.Enterprise.Models.Common
+namespace GARMEVIO.Enterprise.Models.Common.E
 {
     /// <summary>
     /// Enumerations and lookup helpers. Many members carry a [Description] text, and any stored or
     /// exchanged number is fixed by its member value.
     /// </summary>
-    public class E
+    public static class Lookup
     {
-        public enum BlobType : byte
-        {
-            Image = 0
-        }
-
         /// <summary>
         /// Index 0 is an empty entry, so a state can be left unselected; the state names follow
         /// from index 1 in alphabetical order.
@@ -25,13 +20,6 @@ namespace GARMEVIO.Enterprise.Models.Common
                 "Mississippi", "Missouri", "Montana", "Nebraska", "Nevada", "New Hampshire", "New Jersey", "New Mexico",
                 "New York", "North Carolina", "North Dakota", "Ohio", "Oklahoma", "Oregon", "Pennsylvania", "Rhode Island",
                 "South Carolina", "South Dakota", "Tennessee", "Texas", "Utah", "Vermont", "Virginia", "Washington", "West Virginia", "Wisconsin", "Wyoming" };
-
-        public enum SpecificAssetType
-        {
-            UniqueTool,
-            QuanityTool,
-            Material
-        }
 
         /// <summary>
         /// Only "m" in any case maps to Materials; every other string, including an empty one, maps
@@ -57,6 +45,19 @@ namespace GARMEVIO.Enterprise.Models.Common
             if (input == "m") return SpecificAssetType.Material;
 
             throw new ArgumentException(string.Format("Input does not represent a specific asset type: {0}", input));
+        }
+    }
+
+        public enum BlobType : byte
+        {
+            Image = 0
+        }
+
+        public enum SpecificAssetType
+        {
+            UniqueTool,
+            QuanityTool,
+            Material
         }
 
         public enum AssetKind : byte
@@ -843,7 +844,38 @@ namespace GARMEVIO.Enterprise.Models.Common
             VehicleInformationReport = 179,
             ToolsByEmployeeReportWithLists = 182,
             ToolsByLocationReportWithLists = 183,
-            ToolsByLocationDetailWithLists = 184
+            ToolsByLocationDetailWithLists = 184,
+            // Reports that EnumUtil tells apart as billing and portrait reports.
+            ReportDriverPayInvoiceByClient,
+            ReportFinancialScheduleTemplate,
+            ReportClientInvoiceByCompanyInDetail,
+            ReportClientInvoiceByCompanyInSummary,
+            ReportClientInvoiceByCustomerCostCenterInDetail,
+            ReportClientInvoiceByCustomerCostCenterInSummary,
+            ReportClientInvoiceByDriverInDetail,
+            ReportClientInvoiceByDriverInSummary,
+            ReportClientInvoiceByFlightDateInDetail,
+            ReportClientInvoiceByFlightDateInSummary,
+            ReportClientInvoiceByRevenueCustomerInDetail,
+            ReportClientInvoiceByRevenueCustomerInSummary,
+            ReportClientInvoiceByRevenueCustomerListInDetail,
+            ReportClientInvoiceByRevenueCustomerListInSummary,
+            ReportClientInvoiceByRevenueCostCenterInDetail,
+            ReportClientInvoiceByRevenueCostCenterInSummary,
+            ReportClientInvoiceByRevenueCustomerForSingleCostCenterInDetail,
+            ReportClientInvoiceByRevenueCustomerForSingleCostCenterInSummary,
+            ReportClientInvoiceByDistanceCharge,
+            ReportClientInvoiceByVehicleTypeInSummary,
+            ReportClientInvoiceByVehicleTypeInDetail,
+            ReportTransportationCompanyPayByCompany,
+            ReportVendorInvoiceForFBO,
+            ReportDriverPayForInvoice,
+            ReportDriverPayForInvoiceSummary,
+            ReportDriverAddOnPayForInvoice,
+            ReportRefundWorkOrderByFBO,
+            ReportDriverPayByTransportationCompany,
+            ReportDriverPayByTransportationCompanyGroupedByCompanyType,
+            ReportSummaryMailLabel
 
 
         }
@@ -871,5 +903,4 @@ namespace GARMEVIO.Enterprise.Models.Common
             Open,
             All
         }
-    }
 }

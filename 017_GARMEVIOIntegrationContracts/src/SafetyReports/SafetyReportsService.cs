@@ -97,11 +97,11 @@ namespace GARMEVIO.Integration.Contracts.SafetyReports {
         List<SafetyDocDto> GetSafetyDocs(Principal p, int accountId);
         byte[] GetSafetyDoc(Principal p, int accountId, int ownerDocId, string filename);
         /// <summary>
-        /// This is exported under a different method name than the one declared here.
+        /// Each of these two requires the session permission named in its attribute.
         /// </summary>
-        [TWExport(null, true, true, visualStudioMethodSignature: "CreateSessionFromJwt")]
+        [TWExport(null, true, true, permissions: "CreateSessionFromJwt")]
         CreateSessionResponse CreateSafetySession(string jwt);
-        [TWExport(null, true, true, visualStudioMethodSignature: "DeleteSessionToken")]
+        [TWExport(null, true, true, permissions: "DeleteSessionToken")]
         void DeleteSafetySession(string token);
         void EnableDataReplication(int accountId);
         GetPlatformUserDetailsResponse GetPlatformUserDetailsByReplicationId(Guid replicationId);

@@ -15,17 +15,6 @@ namespace GARMEVIO.Billing.Contracts.Dtos
         public byte[] CalendarInfo { get; set; }
     }
 
-    /// <summary>
-    /// Contents held in the CalendarInfo blob.
-    /// </summary>
-    public class CalendarInfoDto
-    {
-        public System.Collections.Generic.List<CalendarWorkDayDto> WorkDays { get; set; }
-        public System.Collections.Generic.List<CalendarAppointmentDto> Appointments { get; set; }
-        public System.Collections.Generic.List<CalendarHolidayDto> Holidays { get; set; }
-        public System.Collections.Generic.List<CalendarNoteDto> Notes { get; set; }
-    }
-
     public class CalendarWorkDayDto
     {
         /// <summary>

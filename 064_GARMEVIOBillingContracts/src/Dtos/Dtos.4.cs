@@ -166,43 +166,6 @@ namespace GARMEVIO.Billing.Contracts.Dtos
 		OneLine1 = 1
 	}
 
-	/// <summary>
-	/// One row per cost center and item group in the calculation status list.
-	/// </summary>
-	[TWExport()]
-    public class BillingCalcCostCenterDto
-    {
-        public string OrgId;
-
-        public Guid RecordId;
-        public Guid? UpdatedBy;
-        public DateTime? UpdatedOn;
-        /// <summary>
-        /// Set by UpdateCostCenterLocks; the Add* calculations skip locked rows.
-        /// </summary>
-        public bool Locking;
-        /// <summary>
-        /// Holds an ItemGroup value, Tools 1 or Materials 2.
-        /// </summary>
-        public int ItemGroup;
-        public Guid? BillingCalcBatchId;
-        public DateTime? BillingCalcStarted;
-        /// <summary>
-        /// Calculating is true while a run is in progress, between BillingCalcStarted and
-        /// BillingCalcCompleted.
-        /// </summary>
-        public bool Calculating;
-        public DateTime? BillingCalcCompleted;
-        public DateTime? BillingCalcDate;
-        public Guid? StockpointId;
-        public string CostCenterName;
-        public byte? QueueItemPriority;
-
-        public int? CostCenterCode { get; set; }
-        public string CostCenterReference { get; set; }
-        public byte ClassificationId { get; set; }
-    }
-
     /// <summary>
     /// Contains the records details with all the information
     /// </summary>

@@ -1,7 +1,5 @@
 using System;
-using Export.Map.Attributes;
 using GARMEVIO.Billing.Contracts.Enums;
-using GARMEVIO.Billing.Contracts.ExportPaths;
 
 namespace GARMEVIO.Billing.Contracts.Dtos
 {

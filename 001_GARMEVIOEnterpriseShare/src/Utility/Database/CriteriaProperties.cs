@@ -28,7 +28,7 @@ namespace GARMEVIO.Enterprise.Share.Utility.Database
 			RightOperand = string.Empty;
 			PrefixJunction = CriteriaJunctionType.None;
 			LeftOperand = string.Empty;
-			OperatorType = CriteriaOperatorType.NoOperator;
+			OperatorType = CriteriaOperatorType.None;
 		}
 
 		public override string ToString()

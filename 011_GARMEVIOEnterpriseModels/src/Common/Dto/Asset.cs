@@ -1,6 +1,6 @@
 using System;
-using E = GARMEVIO.Enterprise.Models.Common.Enums;
-using GARMEVIO.Stock.Contracts.Inventory;
+using E = GARMEVIO.Enterprise.Models.Common.E;
+using GARMEVIO.Stock.Contracts;
 
 namespace GARMEVIO.Enterprise.Models.Common.Dto
 {

@@ -1,6 +1,6 @@
 using System;
 using GARMEVIO.Enterprise.Models.Common.Attributes;
-using E = GARMEVIO.Enterprise.Models.Common.Enums;
+using E = GARMEVIO.Enterprise.Models.Common.E;
 
 namespace GARMEVIO.Enterprise.Models.Common.Dto
 {

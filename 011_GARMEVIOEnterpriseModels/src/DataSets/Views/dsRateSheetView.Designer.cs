@@ -246,7 +246,7 @@ namespace GARMEVIO.Enterprise.Models.DataSets.Views {
         [global::System.Serializable()]
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Data.Design.TypedDataSetGenerator", "2.0.0.0")]
         [global::System.Xml.Serialization.XmlSchemaProviderAttribute("GetTypedTableSchema")]
-        public class RateSheetViewDataTable : global::System.Data.DataTable, global::System.Collections.IEnumerable {
+        public class RateSheetViewDataTable : global::System.Data.TypedTableBase<RateSheetViewRow> {
             
             private global::System.Data.DataColumn columnrateSheetId;
             
@@ -873,11 +873,6 @@ namespace GARMEVIO.Enterprise.Models.DataSets.Views {
                 rowRateSheetViewRow.ItemArray = columnValuesArray;
                 this.Rows.Add(rowRateSheetViewRow);
                 return rowRateSheetViewRow;
-            }
-            
-            [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-            public virtual global::System.Collections.IEnumerator GetEnumerator() {
-                return this.Rows.GetEnumerator();
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]

@@ -1,0 +1,37 @@
+using System;
+
+namespace GARMEVIO.Lists.Contracts
+{
+    /// <summary>
+    /// Contractor list record; key is Id and the contractor number is Number.
+    /// </summary>
+    public class ContractorDto
+    {
+        public Guid Id { get; set; }
+        public string OrgId { get; set; }
+        public string Number { get; set; }
+        public string Name { get; set; }
+        public string Address { get; set; }
+        public string Address2 { get; set; }
+        public string City { get; set; }
+        public string State { get; set; }
+        public string Zip { get; set; }
+        public string Country { get; set; }
+        public string Phone { get; set; }
+        public string Phone2 { get; set; }
+        public string Fax { get; set; }
+        public string Url { get; set; }
+        public string AccountNumber { get; set; }
+        public string Contact { get; set; }
+        public string Email { get; set; }
+        public string Notes { get; set; }
+        public Guid CreatedById { get; set; }
+        public string CreatedBy { get; set; }
+        public DateTime CreatedOn { get; set; }
+        public Guid ModifiedById { get; set; }
+        public string ModifiedBy { get; set; }
+        public DateTime ModifiedOn { get; set; }
+        public bool Deleted { get; set; }
+        public bool Inactive { get; set; }
+    }
+}

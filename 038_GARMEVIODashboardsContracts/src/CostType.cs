@@ -1,0 +1,12 @@
+namespace GARMEVIO.Dashboards.Contracts
+{
+    /// <summary>
+    /// Which cost values an asset is valued at in the asset value charts and KPIs.
+    /// </summary>
+    public enum CostType
+    {
+        Purchase = 0,
+        Replacement = 1,
+        Avg = 2
+    }
+}
