@@ -7,6 +7,7 @@ using GARMEVIO.Enterprise.Models.Common;
 using GARMEVIO.Stock.Contracts;
 using Asset = GARMEVIO.Enterprise.Models.Common.Asset;
 using InventoryKey = GARMEVIO.Enterprise.Models.Common.InventoryKey;
+using AssetInfo = GARMEVIO.Enterprise.Models.Common.AssetInfo;
 
 namespace GARMEVIO.Enterprise.Data
 {

@@ -4,7 +4,6 @@ using System.Data;
 using GARMEVIO.Billing.Contracts;
 using GARMEVIO.Billing.Contracts.Dtos;
 using GARMEVIO.Billing.Contracts.Enums;
-using GARMEVIO.Billing.Contracts.Reports;
 using GARMEVIO.Enterprise.Data.Interfaces;
 using GARMEVIO.Enterprise.Models;
 using GARMEVIO.Enterprise.Models.Common.Dto;
@@ -12,7 +11,6 @@ using GARMEVIO.Enterprise.Models.Common.E;
 using GARMEVIO.Enterprise.Models.DataSets.Views;
 using GARMEVIO.Enterprise.Models.GenDataSets.Client;
 using GARMEVIO.Enterprise.Share;
-using GARMEVIO.Reporting.Contracts.DataSets;
 using GARMEVIO.Users.Client;
 
 namespace GARMEVIO.Enterprise.Data
@@ -231,7 +229,7 @@ namespace GARMEVIO.Enterprise.Data
         }
     
         public DataSet GetRateSheetsDDL(string orgId, Enterprise.Models.Common.E.RateSheetType type) =>
-            _rateSheets.GetRateSheetsDDL(orgId, type);
+            _rateSheets.GetRateSheetsDDL(orgId, (GARMEVIO.Billing.Contracts.Enums.RateSheetType)type);
 
         public Guid GetRateSheetView(string orgid, Guid rateSheetId, byte entryType, Enterprise.Models.Common.E.RateSheetType rsType, Guid requestedBy) =>
             _billingClient.GetRateSheetView(orgid, rateSheetId, entryType, (byte)rsType, requestedBy);

@@ -1,12 +1,9 @@
 using System;
 using System.Data;
 using System.Linq;
-using GARMEVIO.Common.Configuration;
-using GARMEVIO.Common.Library.Metrics.Interfaces;
-using GARMEVIO.Common.Library.Serialization;
-using GARMEVIO.Enterprise.Data.Exceptions;
+using GARMEVIO.Library.Metrics;
+using GARMEVIO.Library.Serialization;
 using GARMEVIO.Enterprise.Data.Interfaces;
-using GARMEVIO.Enterprise.Data.Utilities.NotificationService;
 using GARMEVIO.Enterprise.Models;
 using GARMEVIO.Enterprise.Models.GenDataSets.Client;
 using GARMEVIO.Lists.Contracts;

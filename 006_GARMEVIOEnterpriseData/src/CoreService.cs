@@ -114,6 +114,14 @@ namespace GARMEVIO.Enterprise.Data
             return CreateNewUser(dr, username, password, emailAddress, null, null);
         }
 
+        /// <summary>
+        /// The credentials service keeps no security question and offers no call to change one.
+        /// </summary>
+        public bool ChangeQuestionAnswer(string username, string password, string question, string answer)
+        {
+            throw new NotSupportedException("The credentials service does not keep a security question.");
+        }
+
         public void DeactivateUser(Guid userId, string username)
         {
             _credentials.DeactivateUser(UserInfo.OrgId, userId, username, null);
@@ -348,7 +356,7 @@ namespace GARMEVIO.Enterprise.Data
         /// </summary>
         public string MeterImportJson(string orgId, string rowsJson)
         {
-            var taskResult = new TaskResult { StatusCode = E.TaskStatusCode.Ok200 };
+            var taskResult = new TaskResult { StatusCode = E.TaskStatusCode.Ok };
             try
             {
                 var dtos = Share.Json.Deserialize<List<MeterImportDto>>(rowsJson);
@@ -356,7 +364,7 @@ namespace GARMEVIO.Enterprise.Data
             }
             catch (Exception e)
             {
-                taskResult.StatusCode = E.TaskStatusCode.ServerError990;
+                taskResult.StatusCode = E.TaskStatusCode.Failed;
                 taskResult.Response = e.Message;
             }
             return Share.Json.Serialize(taskResult);

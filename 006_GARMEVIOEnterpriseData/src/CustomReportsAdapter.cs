@@ -9,6 +9,7 @@ using GARMEVIO.Enterprise.Models.CustomReports;
 using GARMEVIO.Library.Share;
 using OrderByColumn = GARMEVIO.Enterprise.Models.CustomReports.OrderByColumn;
 using GroupOptions = GARMEVIO.Enterprise.Models.CustomReports.GroupOptions;
+using ReportTemplate = GARMEVIO.Enterprise.Models.CustomReports.ReportTemplate;
 
 namespace GARMEVIO.Enterprise.Data
 {
@@ -108,7 +109,7 @@ namespace GARMEVIO.Enterprise.Data
 	            Name = column.Name,
                 Text = column.Name.FormatFieldText(),
                 Include = column.Include,
-                FilterType = column.FilterType,
+                FilterType = (GARMEVIO.Enterprise.Models.CustomReports.FilterType)column.FilterType,
                 CustomFieldDefinitionId = column.CustomFieldDefinitionId
             };
 	    }
@@ -180,7 +181,7 @@ namespace GARMEVIO.Enterprise.Data
 			{
 				Name = column.Name,
 				Include = column.Include,
-				FilterType = column.FilterType,
+				FilterType = (GARMEVIO.CustomReports.Contracts.FilterType)column.FilterType,
 				CustomFieldDefinitionId = column.CustomFieldDefinitionId
 			};
 		}
@@ -191,9 +192,9 @@ namespace GARMEVIO.Enterprise.Data
 	        {
 	            Label = filter.Label,
 	            Column = ModelColumnToCore(filter.Column),
-	            Operator = filter.Operator,
+	            Operator = (GARMEVIO.CustomReports.Contracts.Operator)filter.Operator,
 	            Value = filter.Value,
-	            FilterValueType = filter.FilterValueType
+	            FilterValueType = (GARMEVIO.CustomReports.Contracts.FilterValueType)filter.FilterValueType
 	        };
 	    }
 
@@ -203,9 +204,9 @@ namespace GARMEVIO.Enterprise.Data
 	        {
 	            Label = filter.Label,
 	            Column = CoreColumnToModel(filter.Column),
-	            Operator = filter.Operator,
+	            Operator = (GARMEVIO.Enterprise.Models.CustomReports.Operator)filter.Operator,
 	            Value = filter.Value,
-	            FilterValueType = filter.FilterValueType
+	            FilterValueType = (GARMEVIO.Enterprise.Models.CustomReports.FilterValueType)filter.FilterValueType
 	        };
 	    }
 

@@ -8,7 +8,7 @@ namespace GARMEVIO.Enterprise.Data
 		/// Chooses between the two callbacks so a caller can write either the value or its null
 		/// marker in one line.
 		/// </summary>
-		public static void SetNullable<T>(T? prop, Action<T> setValue, Action setNull)
+		public static void SetNullable<T>(this T? prop, Action<T> setValue, Action setNull)
 			where T : struct
 		{
 			if (prop.HasValue)

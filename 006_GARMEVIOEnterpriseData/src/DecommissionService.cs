@@ -6,6 +6,7 @@ using GARMEVIO.Enterprise.Models;
 using GARMEVIO.Enterprise.Models.Common;
 using GARMEVIO.Enterprise.Models.Common.Dto;
 using GARMEVIO.Enterprise.Models.Common.E;
+using UserInfo = GARMEVIO.Enterprise.Models.UserInfo;
 
 namespace GARMEVIO.Enterprise.Data
 {

@@ -9,9 +9,9 @@ namespace GARMEVIO.Enterprise.Data
 	/// </summary>
 	public class InventoryAdjustmentAdapter : IInventoryAdjustmentAdapter
 	{
-		private readonly Stock.IInventoryTransactionService _inventoryTransaction;
+		private readonly Stock.Contracts.IInventoryTransactionService _inventoryTransaction;
 
-		public InventoryAdjustmentAdapter(Stock.IInventoryTransactionService inventoryTransaction) => _inventoryTransaction = inventoryTransaction;
+		public InventoryAdjustmentAdapter(Stock.Contracts.IInventoryTransactionService inventoryTransaction) => _inventoryTransaction = inventoryTransaction;
 
 		public void Update(dsInventoryAdjustment.InventoryAdjustmentsDataTable table)
 		{

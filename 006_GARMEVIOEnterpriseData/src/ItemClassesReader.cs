@@ -1,11 +1,8 @@
 using System;
 using System.Data;
 using System.Linq;
-using GARMEVIO.Common.Configuration;
-using GARMEVIO.Common.Library.Metrics.Interfaces;
-using GARMEVIO.Common.Library.Serialization;
-using GARMEVIO.Enterprise.Data.Exceptions;
-using GARMEVIO.Enterprise.Data.Utilities.NotificationService;
+using GARMEVIO.Library.Metrics;
+using GARMEVIO.Library.Serialization;
 using GARMEVIO.Enterprise.Models;
 using GARMEVIO.Enterprise.Models.GenDataSets.Client;
 using GARMEVIO.Enterprise.Share.Data;

@@ -7,6 +7,8 @@ using GARMEVIO.Enterprise.Models.Common.E;
 using GARMEVIO.Enterprise.Share.Deployment;
 using GARMEVIO.Metrics.Contracts;
 using Timer = System.Threading.Timer;
+using ErrorCode = GARMEVIO.Enterprise.Models.Common.E.ErrorCode;
+using SessionEventType = GARMEVIO.Enterprise.Models.Common.E.SessionEventType;
 
 namespace GARMEVIO.Enterprise.Data
 {
@@ -71,7 +73,7 @@ namespace GARMEVIO.Enterprise.Data
 
 		public void RecordSessionEvent(Guid sessionId, Guid installId, SessionEventType sessionEventType, string productName)
         {
-            _sessions.BeginSave(Guid.NewGuid(), UserInfo.OrgId, sessionId, installId, UserInfo.EntityId, DateTime.Now, sessionEventType, GARMEVIO.Metrics.Contracts.Source.WebBrowser, Deployment.Instance.CurrentVersion,
+            _sessions.BeginSave(Guid.NewGuid(), UserInfo.OrgId, sessionId, installId, UserInfo.EntityId, DateTime.Now, (GARMEVIO.Metrics.Contracts.SessionEventType)sessionEventType, GARMEVIO.Metrics.Contracts.Source.WebBrowser, Deployment.Instance.CurrentVersion,
                 Deployment.Instance.Platform, Environment.OSVersion.VersionString, productName, Environment.MachineName);
         }
 

@@ -3,8 +3,9 @@ using System.Linq;
 using GARMEVIO.Entities.Contracts;
 using GARMEVIO.Enterprise.Data.Interfaces.Purchasing;
 using GARMEVIO.Enterprise.Models;
-using GARMEVIO.Enterprise.Models.GenDataSets.Client.dsPurchaseOrder;
+using static GARMEVIO.Enterprise.Models.GenDataSets.Client.dsPurchaseOrder;
 using GARMEVIO.Purchasing.Contracts;
+using UserInfo = GARMEVIO.Enterprise.Models.UserInfo;
 
 namespace GARMEVIO.Enterprise.Data
 {

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using GARMEVIO.Enterprise.Data.Interfaces.Purchasing;
 using GARMEVIO.Enterprise.Models;
-using GARMEVIO.Enterprise.Models.DataSets.Views.dsPurchaseOrderLinesView;
+using static GARMEVIO.Enterprise.Models.DataSets.Views.dsPurchaseOrderLinesView;
 using GARMEVIO.Purchasing.Contracts;
 using GARMEVIO.Stock.Contracts;
 

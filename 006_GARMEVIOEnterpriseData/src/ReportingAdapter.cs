@@ -9,6 +9,7 @@ using GARMEVIO.Enterprise.Models.Reporting;
 using GARMEVIO.Enterprise.Share;
 using GARMEVIO.Reporting.Contracts;
 using GARMEVIO.Users.Client;
+using ReportGroupType = GARMEVIO.Enterprise.Models.Common.E.ReportGroupType;
 
 namespace GARMEVIO.Enterprise.Data
 {
@@ -76,7 +77,7 @@ namespace GARMEVIO.Enterprise.Data
 
         public List<Reportable> GetReportsByGroup(ReportGroupType group)
         {
-            var response = _service.GetReportsByGroup(group, true, true, true);
+            var response = _service.GetReportsByGroup((GARMEVIO.Reporting.Contracts.ReportGroupType)group, true, true, true);
             return Map(response);
         }
 
@@ -143,7 +144,7 @@ namespace GARMEVIO.Enterprise.Data
                 else if (parameter is InClause)
                 {
                     InClause parameterInClause = parameter as InClause;
-                    InClauseViewParameter item = new InClauseViewParameter { FieldName = parameterInClause.FieldName, FullFieldName = parameterInClause.FullFieldName, JunctionType = parameterInClause.ConditionalOperator, TableName = parameterInClause.TableName,Values = parameterInClause.Values };
+                    InClauseViewParameter item = new InClauseViewParameter { FieldName = parameterInClause.FieldName, FullFieldName = parameterInClause.FullFieldName, JunctionType = (GARMEVIO.Reporting.Contracts.CriteriaJunctionType)parameterInClause.ConditionalOperator, TableName = parameterInClause.TableName,Values = parameterInClause.Values };
                     InClauseParameters.Add(item);
                 }
                 else if(parameter is KeyValuePair<string, object> valuePairParameter)
@@ -189,7 +190,7 @@ namespace GARMEVIO.Enterprise.Data
                 }
             }
 
-            response = _service.BeginGetReportData(principal, view, ViewParameters, InClauseParameters, viewSortOptions, keyValueParameters);
+            response = _service.BeginGetReportData(principal, (GARMEVIO.Reporting.Contracts.ReportType)view, ViewParameters, InClauseParameters, viewSortOptions, keyValueParameters);
             
             return response;
         }
@@ -222,11 +223,11 @@ namespace GARMEVIO.Enterprise.Data
         {
             var cProps = new GARMEVIO.Reporting.Contracts.CriteriaProperties
             {
-                PrefixJunction = props.PrefixJunction,
+                PrefixJunction = (GARMEVIO.Reporting.Contracts.CriteriaJunctionType)props.PrefixJunction,
                 LeftOperand = props.LeftOperand,
-                OperatorType = props.OperatorType,
+                OperatorType = (GARMEVIO.Reporting.Contracts.CriteriaOperatorType)props.OperatorType,
                 RightOperand = props.RightOperand,
-                SuffixJunction = props.SuffixJuction,
+                SuffixJunction = (GARMEVIO.Reporting.Contracts.CriteriaJunctionType)props.SuffixJuction,
                 EnclosingParenthesis = props.EnclosingParenthesis,
                 RightOperandInSingleQuotes = props.RightOperandInSingleQuotes
             };
@@ -246,7 +247,7 @@ namespace GARMEVIO.Enterprise.Data
                 DefaultReportName = from.DefaultReportName,
                 Description = from.Description,
                 DisplayOrder = from.DisplayOrder,
-                Group = from.Group,
+                Group = (GARMEVIO.Enterprise.Models.Common.E.ReportGroupType)from.Group,
                 GroupId = from.GroupId,
                 Parameters = from.Parameters.Select(Map).ToList(),
                 PreviewImageName = from.PreviewImageName,
@@ -254,7 +255,7 @@ namespace GARMEVIO.Enterprise.Data
                 SortOptions = from.SortOptions.Select(Map).ToList(),
                 Title = from.Title,
                 UserControl = from.UserControl,
-                ViewEnum = from.ViewEnum,
+                ViewEnum = (GARMEVIO.Enterprise.Models.Common.E.View)from.ViewEnum,
             };
             return to;
         }
@@ -276,14 +277,14 @@ namespace GARMEVIO.Enterprise.Data
             var to = new Enterprise.Models.Reporting.ReportParameter
             {
                 DataProviderClass = from.DataProviderClass,
-                DisplayControl = from.DisplayControl,
+                DisplayControl = (GARMEVIO.Enterprise.Models.Common.E.ReportDisplayControl)from.DisplayControl,
                 DisplayOrder = from.DisplayOrder,
                 DisplayPrompt = from.DisplayPrompt,
                 IsDefaultParameter = from.IsDefaultParameter,
                 ParameterId = from.ParameterId,
                 SqlColumnName = from.SqlColumnName,
-                SqlOperator = from.SqlOperator,
-                Type = from.Type,
+                SqlOperator = (GARMEVIO.Enterprise.Models.Common.E.CriteriaOperatorType)from.SqlOperator,
+                Type = (GARMEVIO.Enterprise.Models.Common.E.ReportParameterType)from.Type,
                 Value = from.Value,
                 ListType = Map(from.ListType),
                 ListDefaultAllItems = from.ListDefaultAllItems

@@ -6,6 +6,8 @@ using GARMEVIO.Enterprise.Models.DataSets.Views;
 using GARMEVIO.Enterprise.Models.GenDataSets.Client;
 using GARMEVIO.Stock.Contracts;
 using static GARMEVIO.Enterprise.Models.GenDataSets.Client.dsStockCore;
+using E = GARMEVIO.Enterprise.Models.Common.E;
+using InventoryKey = GARMEVIO.Stock.Contracts.InventoryKey;
 
 namespace GARMEVIO.Enterprise.Data
 {

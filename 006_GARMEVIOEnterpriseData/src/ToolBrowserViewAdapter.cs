@@ -58,7 +58,7 @@ namespace GARMEVIO.Enterprise.Data
             // Zero means no item type filter, so the core criteria keep their own default in that
             // case.
             if (criteria.ItemTypeId != 0)
-                coreCriteria.ItemTypeId = criteria.ItemTypeId;
+                coreCriteria.ItemTypeId = (GARMEVIO.Stock.Contracts.ItemType)criteria.ItemTypeId;
 
             coreCriteria.MasterId = criteria.MasterId;
 

@@ -40,7 +40,7 @@ namespace GARMEVIO.Enterprise.Data
             view.Columns.Add("meterInterval", typeof(int));
             view.Columns.Add("daysOverdue", typeof(int));
 
-            foreach( var row in view )
+            foreach( GARMEVIO.Enterprise.Models.DataSets.Views.dsToolBrowserFill.ToolBrowserViewRow row in view )
             {
                 // Throws KeyNotFoundException if the browser returns an item that is not in the
                 // report.

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using GARMEVIO.Enterprise.Data.Interfaces;
 using GARMEVIO.Enterprise.Models;
+using GARMEVIO.Enterprise.Share;
 using GARMEVIO.Library.Share;
 using GARMEVIO.Tracking.Contracts;
 

@@ -8,6 +8,7 @@ using GARMEVIO.Stock.Contracts;
 using System.Data;
 using System.Linq;
 using static GARMEVIO.Enterprise.Models.GenDataSets.Client.dsTransfer;
+using AssetInfo = GARMEVIO.Enterprise.Models.Common.AssetInfo;
 
 namespace GARMEVIO.Enterprise.Data
 {
@@ -84,7 +85,7 @@ namespace GARMEVIO.Enterprise.Data
 				lines.Add(new LineViewDto
 				{
 					Id = Guid.NewGuid(),
-					Amount = tranferLinesRow.IsamountNull() ? (decimal?)null : tranferLinesRow.amount,
+					Amount = tranferLinesRow.IsamountNull() ? (string)null : tranferLinesRow.amount,
 					Charge = tranferLinesRow.IschargeNull() ? 0 : tranferLinesRow.charge,
 					Description = tranferLinesRow.description,
 					FromCenterId = tranferLinesRow.IscostCenterIdFromNull() ? (Guid?)null : tranferLinesRow.costCenterIdFrom,
@@ -93,7 +94,7 @@ namespace GARMEVIO.Enterprise.Data
 					ItemType = tranferLinesRow.type[0],
 					LostAndFound = tranferLinesRow.lostAndFound,
 					OrgId = tranferLinesRow.organizationId,
-					Meter = tranferLinesRow.IsmeterNull() ? (decimal?) null : tranferLinesRow.meter,
+					Meter = tranferLinesRow.IsmeterNull() ? (string) null : tranferLinesRow.meter,
 					Quantity = tranferLinesRow.quantity,
 					ReturnDate = tranferLinesRow.returnDate,
 					ReturnToId = tranferLinesRow.IsreturnToIdNull() ? (Guid?)null : tranferLinesRow.returnToId,

@@ -1,12 +1,8 @@
 using System;
-using GARMEVIO.Common.Configuration;
-using GARMEVIO.Common.Library.Metrics.Interfaces;
-using GARMEVIO.Enterprise.Data.Exceptions;
-using GARMEVIO.Enterprise.Data.Utilities.NotificationService;
+using GARMEVIO.Library.Metrics;
 using GARMEVIO.Enterprise.Models;
-using GARMEVIO.Enterprise.Models.DataSets.Transactions;
 using GARMEVIO.Library.Share;
-using GARMEVIO.Library.Shared;
+using GARMEVIO.Library.Share;
 using GARMEVIO.Enterprise.Data.Interfaces.Readers;
 using GARMEVIO.Stock.Contracts;
 
@@ -35,7 +31,7 @@ namespace GARMEVIO.Enterprise.Data
         /// </summary>
         public void UpdateReturnDate(Guid transferId, DateTime? returnDate)
         {
-            _transfersService.UpdateReturnDate(transferId, UserInfo.OrgId, returnDate);
+            _transfersService.UpdateReturnDate(transferId, UserInfo.OrgId, returnDate, null);
         }
     }
 }

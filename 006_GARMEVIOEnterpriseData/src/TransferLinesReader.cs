@@ -1,11 +1,7 @@
 using System;
-using GARMEVIO.Common.Configuration;
-using GARMEVIO.Common.Library.Metrics.Interfaces;
-using GARMEVIO.Enterprise.Data.Exceptions;
-using GARMEVIO.Enterprise.Data.Utilities.NotificationService;
+using GARMEVIO.Library.Metrics;
 using GARMEVIO.Enterprise.Models;
-using GARMEVIO.Enterprise.Models.DataSets.Transactions;
-using GARMEVIO.Library.Shared;
+using GARMEVIO.Library.Share;
 using GARMEVIO.Stock.Contracts;
 using GARMEVIO.Enterprise.Data.Interfaces;
 

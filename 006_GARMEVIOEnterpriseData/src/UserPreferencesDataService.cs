@@ -36,12 +36,12 @@ namespace GARMEVIO.Enterprise.Data
 		/// </summary>
 		public Preferences GetUserPreferences(string orgId, Guid userId)
 		{
-			AssertNotNullOrWhitespace(orgId);
-			AssertNotEmpty(userId);
+			orgId.AssertNotNullOrWhitespace();
+			userId.AssertNotEmpty();
 			var notificationPreferences = _notificationsService.GetNotificationPreferences(orgId, userId);
-			AssertNotNull(notificationPreferences);
+			notificationPreferences.AssertNotNull();
 			var userPreferences = _userPreferencesService.Get(null);
-			AssertNotNull(userPreferences);
+			userPreferences.AssertNotNull();
 			return Map(notificationPreferences, userPreferences);
 		}
 
@@ -51,8 +51,8 @@ namespace GARMEVIO.Enterprise.Data
 		/// </summary>
 		public void SaveUserPreferences(string orgId, Preferences preferences)
 		{
-			AssertNotNullOrWhitespace(orgId);
-			AssertNotNull(preferences);
+			orgId.AssertNotNullOrWhitespace();
+			preferences.AssertNotNull();
 			// Notification and User are passed to Map without their own null check, so a
 			// Preferences with either part null fails inside the mapping.
 			_notificationsService.SaveNotificationPreferences(orgId, Map(preferences.Notification));

@@ -35,7 +35,7 @@ namespace GARMEVIO.Enterprise.Data
         /// </summary>
         public List<Guid> VisibleStockpoints(bool includeCurrentStockpoint)
         {
-            return _entityTreeService.VisibleStockpoints(UserInfo.OrgId, UserInfo.CurrentStockpointId, visibleOnly: true);
+            return _entityTreeService.VisibleStockpoints(UserInfo.OrgId, UserInfo.CurrentStockpointId, includeCurrentStockpoint: true);
         }
 
         public List<ActiveSessionView> GetActiveSessions()

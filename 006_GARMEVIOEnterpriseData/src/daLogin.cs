@@ -15,6 +15,7 @@ using GARMEVIO.Users.Contracts;
 using GARMEVIO.Users.Contracts.Enums;
 using GARMEVIO.Users.Contracts.Sso;
 using GARMEVIO.Library.Share;
+using UserInfo = GARMEVIO.Enterprise.Models.UserInfo;
 
 
 namespace GARMEVIO.Enterprise.Data

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using GARMEVIO.Common.Configuration;
-using GARMEVIO.Enterprise.Data.Interfaces.Helpers;
 using GARMEVIO.Enterprise.Data.Interfaces;
 using GARMEVIO.Enterprise.Models;
 using common = GARMEVIO.Enterprise.Models.Common;

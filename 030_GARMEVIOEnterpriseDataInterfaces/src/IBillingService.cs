@@ -6,6 +6,7 @@ using GARMEVIO.Enterprise.Models.Common.Dto;
 using GARMEVIO.Enterprise.Models.Common.E;
 using GARMEVIO.Enterprise.Models.DataSets.Views;
 using GARMEVIO.Enterprise.Models.GenDataSets.Client;
+using BillingExportCriteria = GARMEVIO.Enterprise.Models.Common.Dto.BillingExportCriteria;
 
 namespace GARMEVIO.Enterprise.Data.Interfaces
 {

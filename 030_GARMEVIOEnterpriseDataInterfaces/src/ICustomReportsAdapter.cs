@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using GARMEVIO.CustomReports.Contracts;
 using GARMEVIO.Enterprise.Models.CustomReports;
+using ReportTemplate = GARMEVIO.Enterprise.Models.CustomReports.ReportTemplate;
 
 namespace GARMEVIO.Enterprise.Data.Interfaces
 {

@@ -4,6 +4,7 @@ using System.Data;
 using GARMEVIO.Enterprise.Models.Common;
 using GARMEVIO.Enterprise.Models.GenDataSets.Client;
 using GARMEVIO.Stock.Contracts;
+using InventoryKey = GARMEVIO.Enterprise.Models.Common.InventoryKey;
 
 namespace GARMEVIO.Enterprise.Data.Interfaces
 {

@@ -484,6 +484,8 @@ namespace GARMEVIO.Service.Contracts
     {
         None = 0,
         TransferLine = 1,
-        AddKit = 2
+        AddKit = 2,
+        Check,
+        Regular
     }
 }

@@ -7,6 +7,9 @@ namespace GARMEVIO.Dashboards.Contracts
     {
         In = 0,
         Out = 1,
-        All = 2
+        All = 2,
+        Available,
+        InProgress,
+        InStock
     }
 }

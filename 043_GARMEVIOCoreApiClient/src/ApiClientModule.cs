@@ -94,6 +94,7 @@ namespace GARMEVIO.CoreApi.Client {
                 Bind<GARMEVIO.Lists.Contracts.ICostCentersService>().To<CostCentersServiceRemote>();
                 Bind<GARMEVIO.Lists.Contracts.ICostCodesService>().To<CostCodesServiceRemote>();
                 Bind<GARMEVIO.Lists.Contracts.ICustomersService>().To<CustomersServiceRemote>();
+                Bind<GARMEVIO.Lists.Contracts.ICycleCountService>().To<CycleCountServiceRemote>();
                 Bind<GARMEVIO.Lists.Contracts.IDataConversionService>().To<DataConversionServiceRemote>();
                 Bind<GARMEVIO.Lists.Contracts.IDepartmentService>().To<DepartmentServiceRemote>();
                 Bind<GARMEVIO.Lists.Contracts.IDescriptionsService>().To<DescriptionsServiceRemote>();
@@ -181,6 +182,11 @@ namespace GARMEVIO.CoreApi.Client {
                 // Contracts root used by the other modules.
                 Bind<GARMEVIO.VendorPricing.Contracts.Interfaces.IModelMatchWorker>().To<ModelMatchWorkerRemote>();
                 Bind<GARMEVIO.VendorPricing.Contracts.Interfaces.IPriceImportItemService>().To<PriceImportItemServiceRemote>();
+                Bind<GARMEVIO.VendorPricing.Contracts.Interfaces.IPriceCategoryService>().To<PriceCategoryServiceRemote>();
+                Bind<GARMEVIO.VendorPricing.Contracts.Interfaces.IPriceImportService>().To<PriceImportServiceRemote>();
+                Bind<GARMEVIO.VendorPricing.Contracts.Interfaces.IPriceIntegrationService>().To<PriceIntegrationServiceRemote>();
+                Bind<GARMEVIO.VendorPricing.Contracts.Interfaces.IPriceService>().To<PriceServiceRemote>();
+                Bind<GARMEVIO.VendorPricing.Contracts.Interfaces.IPricingFileProcessor>().To<PricingFileProcessorRemote>();
                 Bind<GARMEVIO.Tracking.Contracts.ITrackedItemService>().To<TrackedItemServiceRemote>();
                 Bind<GARMEVIO.Tracking.Contracts.IBleGatewayService>().To<BleGatewayServiceRemote>();
                 Bind<GARMEVIO.Tracking.Contracts.IGeofenceService>().To<GeofenceServiceRemote>();

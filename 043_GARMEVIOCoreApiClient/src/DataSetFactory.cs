@@ -47,6 +47,7 @@ using GARMEVIO.Returns.Contracts;
 using GARMEVIO.Erp.Contracts;
 using GARMEVIO.CustomReports.Contracts;
 using GARMEVIO.ImportExport.Contracts;
+using GARMEVIO.Enterprise.Models.DataSets;
 
 namespace GARMEVIO.CoreApi.Client
 {

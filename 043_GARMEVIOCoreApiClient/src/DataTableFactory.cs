@@ -23,6 +23,7 @@ using GARMEVIO.Catalog.Contracts;
 using GARMEVIO.Search.Contracts;
 using GARMEVIO.Lists.Contracts;
 using GARMEVIO.Numbering.Contracts;
+using GARMEVIO.Enterprise.Models.DataSets;
 
 namespace GARMEVIO.CoreApi.Client
 {

@@ -5,6 +5,7 @@ using GARMEVIO.Users.Client; // for Principal
 using GARMEVIO.Files.Contracts;
 using GARMEVIO.Library.Http;
 using GARMEVIO.Tracking.Contracts;
+using Enums = GARMEVIO.Files.Contracts.Enums;
 
 namespace GARMEVIO.CoreApi.Client
 {

@@ -97,7 +97,7 @@ namespace GARMEVIO.CoreApi.Client
             }
         }
 
-        public T SendRequest<T>(string method, Dictionary<string, string> contents, bool includeAuthToken = false)
+        public T SendRequest<T>(string method, Dictionary<string, string> contents, bool includeAuthToken = false, bool retryOnError = false)
         {
             Func<HttpResponseMessage, T> getValue = httpResponse =>
                                                {
@@ -105,7 +105,7 @@ namespace GARMEVIO.CoreApi.Client
                                                    return response.Body;
                                                };
 
-            return SendRequest(method, contents, includeAuthToken, getValue);
+            return SendRequest(method, contents, includeAuthToken, getValue, retryOnError);
         }
 
         public DataSet SendRequestReturnDataSet(string method, Dictionary<string, string> contents, bool includeAuthToken = false)
@@ -172,6 +172,19 @@ namespace GARMEVIO.CoreApi.Client
                                                };
 
             return SendRequest(method, contents, includeAuthToken, getValue);
+        }
+
+        private T SendRequest<T>(string method, Dictionary<string, string> contents, bool includeAuthToken, Func<HttpResponseMessage, T> getValue, bool retryOnError)
+        {
+            try
+            {
+                return SendRequest(method, contents, includeAuthToken, getValue);
+            }
+            catch (Exception) when (retryOnError)
+            {
+                // A request that failed is sent once more.
+                return SendRequest(method, contents, includeAuthToken, getValue);
+            }
         }
 
         private T SendRequest<T>(string method, Dictionary<string, string> contents, bool includeAuthToken, Func<HttpResponseMessage, T> getValue)
@@ -241,7 +254,7 @@ namespace GARMEVIO.CoreApi.Client
                 var stream = taskStream.Result;
                 var zipStream = new System.IO.Compression.GZipStream(stream, System.IO.Compression.CompressionMode.Decompress);
 
-                var bytes = zipStream.ToBytes();
+                var bytes = StreamUtility.ToBytes(zipStream);
                 var value = Encoding.UTF8.GetString(bytes);
 
                 return value.Deserialize<ResponseObject<T>>();
@@ -286,9 +299,17 @@ namespace GARMEVIO.CoreApi.Client
             return client;
         }
 
-        public void SendRequest(string method, Dictionary<string, string> contents, bool includeAuthToken = false)
+        public int SendRequest(string method, Dictionary<string, string> contents, bool includeAuthToken = false, bool retryOnError = false)
         {
-            SendRequest<int>(method, contents, includeAuthToken, r => 0);
+            return SendRequest<int>(method, contents, includeAuthToken, r => 0, retryOnError);
+        }
+
+        /// <summary>
+        /// The name of the calling method, which is the remote command name.
+        /// </summary>
+        protected string GetMethodName([System.Runtime.CompilerServices.CallerMemberName] string methodName = null)
+        {
+            return methodName;
         }
 
         private object FromBase64String(string base64)

@@ -505,7 +505,7 @@ AppendContent(content, "itemNumber", itemNumber);
 			/// For each entity id, the server reports two flags: whether the item had an item
 			/// number and whether an item was added.
 			/// </summary>
-			public Dictionary<Guid, (bool hadItemNumber, bool itemWasAdded)> CheckForExistingItems(List<Guid> entityIds,string orgId)
+			public Dictionary<Guid, (bool HasNumber, bool HasSerial)> CheckForExistingItems(List<Guid> entityIds,string orgId)
 
 			{
 				Dictionary<string, string> content = GetContents();

@@ -6,6 +6,8 @@ using GARMEVIO.Users.Client;
 
 namespace GARMEVIO.CoreApi.Client
 {
+    using Org = GARMEVIO.Orgs.Contracts.Org;
+
     /// <summary>
     /// Client proxy for the "OrgsService" web service. Each method packs its arguments into a fresh
     /// content set under the same names as the parameters, then sends it with an action name that

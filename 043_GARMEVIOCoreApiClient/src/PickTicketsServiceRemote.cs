@@ -40,6 +40,7 @@ using GARMEVIO.Requisitions.Contracts;
 using GARMEVIO.Returns.Contracts;
 using GARMEVIO.Pick.Contracts;
 using GARMEVIO.Search.Contracts;
+using HeaderDto = GARMEVIO.Pick.Contracts.HeaderDto;
 
 namespace GARMEVIO.CoreApi.Client
 {

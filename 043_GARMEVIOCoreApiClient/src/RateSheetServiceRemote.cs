@@ -7,7 +7,6 @@ using System.Data;
 using GARMEVIO.Billing.Contracts.DataSets;
 using GARMEVIO.Billing.Contracts.Dtos;
 using GARMEVIO.Billing.Contracts.Enums;
-using GARMEVIO.Billing.Contracts.Extensions;
 using GARMEVIO.Library.Logging;
 using GARMEVIO.Billing.Contracts;
 

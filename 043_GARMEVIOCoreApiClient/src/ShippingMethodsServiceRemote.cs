@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using GARMEVIO.Lists.Contracts;
+using GARMEVIO.Purchasing.Contracts;
 using GARMEVIO.Users.Client;
 
 namespace GARMEVIO.CoreApi.Client

@@ -58,8 +58,8 @@ namespace GARMEVIO.CoreApi.Client
             // shares a name with the list-returning Get.
             const string serviceName = "GetDictionary";
 
-            // isSecure: true is the same flag that other calls pass positionally as true.
-            return SendRequest<Dictionary<Guid, StockpointData>>(serviceName, c, isSecure: true);
+            // includeAuthToken: true is the same flag that other calls pass positionally as true.
+            return SendRequest<Dictionary<Guid, StockpointData>>(serviceName, c, includeAuthToken: true);
         }
         [Obsolete]
         public List<StockpointData> Get(string orgId, List<Guid> stockpointIds)
@@ -205,8 +205,8 @@ namespace GARMEVIO.CoreApi.Client
 
             const string serviceName = "GetByStockpoint";
 
-            // isSecure: true is the same flag that other calls pass positionally as true.
-            return SendRequest<List<StockpointData>>(serviceName, c, isSecure: true);
+            // includeAuthToken: true is the same flag that other calls pass positionally as true.
+            return SendRequest<List<StockpointData>>(serviceName, c, includeAuthToken: true);
         }
 
         [Obsolete]
@@ -218,7 +218,7 @@ namespace GARMEVIO.CoreApi.Client
 
             const string serviceName = "GetAll";
 
-            return SendRequest<List<StockpointData>>(serviceName, c, isSecure: true);
+            return SendRequest<List<StockpointData>>(serviceName, c, includeAuthToken: true);
         }
 
         /// <summary>

@@ -209,10 +209,10 @@ namespace GARMEVIO.CoreApi.Client
             // The remote method name differs from this method's name, so renaming here does not
             // change the endpoint.
             var urlMethod = "Ingest";
-            // The only calls here sent with needsAuth false, so this request goes out without the
+            // The only calls here sent with includeAuthToken false, so this request goes out without the
             // client's auth token; the BasicAuth value travels as an ordinary request field
             // instead.
-            SendRequest(urlMethod, content, needsAuth: false);
+            SendRequest(urlMethod, content, includeAuthToken: false);
         }
 
         [Obsolete]
@@ -224,7 +224,7 @@ namespace GARMEVIO.CoreApi.Client
             // As with the other gateway post, the endpoint name is a fixed string unrelated to the
             // method name and the request skips the auth token.
             var urlMethod = "DMData";
-            SendRequest(urlMethod, content, needsAuth: false);
+            SendRequest(urlMethod, content, includeAuthToken: false);
         }
 
         public void AddNewBleTags(Principal p, List<UnmappedBleTagDto> tags)

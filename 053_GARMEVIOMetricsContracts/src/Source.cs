@@ -29,6 +29,8 @@ namespace GARMEVIO.Metrics.Contracts
 		[Description("ApiPublic")]
 		ApiPublic,
 		[Description("Integration")]
-		Integration
+		Integration,
+		WebBrowser,
+		None
 	}
 }

@@ -17,7 +17,22 @@ namespace GARMEVIO.Stock.Contracts {
         /// </summary>
         Tools = UniqueTools | QuantityTools | Kits,
         AllToolsAndMaterials = Tools | Materials,
-        All = AllToolsAndMaterials
+        All = AllToolsAndMaterials,
+        Both = 32,
+        Instance = 64,
+        Tool = 128,
+        KitParent = 256,
+        Material = 512,
+        UsingToolRequest = 1024,
+        Consumable = 2048,
+        Equipment = 4096,
+        Instrument = 8192,
+        Kit = 16384,
+        Machine = 32768,
+        Miscellaneous = 65536,
+        Vehicle = 131072,
+        Part = 262144,
+        Bulk = 524288
     }
 
     /// <summary>
@@ -30,6 +45,10 @@ namespace GARMEVIO.Stock.Contracts {
         /// </summary>
         All,
         Tool,
-        Materials
+        Materials,
+        Equipment,
+        Asset,
+        Item,
+        FixedAsset
     }
 }

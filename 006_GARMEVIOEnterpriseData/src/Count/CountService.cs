@@ -5,15 +5,14 @@ using System.Linq;
 using GARMEVIO.Enterprise.Data.Interfaces.Count;
 using GARMEVIO.Enterprise.Models;
 using GARMEVIO.Enterprise.Models.Common;
-using GARMEVIO.Enterprise.Models.Common.Structs;
 using GARMEVIO.Enterprise.Models.CountInventory;
-using GARMEVIO.Enterprise.Models.Entities;
 using GARMEVIO.Count.Contracts;
 using GARMEVIO.Entities.Contracts;
 using CountTicket = GARMEVIO.Count.Contracts.CountTicket;
 using CountTicketEnt = GARMEVIO.Enterprise.Models.Common.CountTicket;
 using CountLine = GARMEVIO.Enterprise.Models.Common.CountLine;
 using E = GARMEVIO.Enterprise.Models.Common.E;
+using UserInfo = GARMEVIO.Enterprise.Models.UserInfo;
 
 namespace GARMEVIO.Enterprise.Data.Count
 {
@@ -465,7 +464,7 @@ namespace GARMEVIO.Enterprise.Data.Count
         /// </summary>
         private AssetInfo Convert(GARMEVIO.Stock.Contracts.AssetInfo assetInfo)
         {
-            return new AssetInfo(assetInfo.ItemType);
+            return new AssetInfo((E.ItemType)assetInfo.ItemType);
         }
 
         private LineViewToProcess Convert(CountLineViewDto line, CountTicketDto ticket)

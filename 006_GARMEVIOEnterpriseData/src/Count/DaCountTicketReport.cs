@@ -9,6 +9,7 @@ using GARMEVIO.Enterprise.Models;
 using GARMEVIO.Enterprise.Models.CountInventory;
 using GARMEVIO.Enterprise.Models.Reporting;
 using GARMEVIO.Orgs.Contracts;
+using UserInfo = GARMEVIO.Enterprise.Models.UserInfo;
 
 namespace GARMEVIO.Enterprise.Data.Count
 {

@@ -4,6 +4,7 @@ using GARMEVIO.Enterprise.Data.Interfaces.TableAdapters;
 using GARMEVIO.Enterprise.Models;
 using GARMEVIO.Entities.Contracts;
 using GARMEVIO.Users.Contracts;
+using UserInfo = GARMEVIO.Enterprise.Models.UserInfo;
 
 namespace GARMEVIO.Enterprise.Data.TableAdapters
 {

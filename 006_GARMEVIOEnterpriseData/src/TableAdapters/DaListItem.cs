@@ -9,6 +9,7 @@ using GARMEVIO.Enterprise.Models;
 using GARMEVIO.Enterprise.Models.Common.E;
 using GARMEVIO.Enterprise.Share;
 using GARMEVIO.Lists.Contracts;
+using ListCriteria = GARMEVIO.Enterprise.Data.TableAdapters.Utility.ListCriteria;
 
 namespace GARMEVIO.Enterprise.Data.TableAdapters
 {

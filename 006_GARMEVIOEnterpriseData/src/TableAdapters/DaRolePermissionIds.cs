@@ -26,7 +26,7 @@ namespace GARMEVIO.Enterprise.Data.TableAdapters
         /// </summary>
         public void Fill(dsRolePermissionIds.RolePermissionIdsDataTable dataTable)
         {
-            var results = _userPerms.GetRolePermissions();
+            var results = _userPerms.GetRolePermissions(null);
 
             dataTable.Clear();
             foreach (RolePermissionDto dto in results)
@@ -39,7 +39,7 @@ namespace GARMEVIO.Enterprise.Data.TableAdapters
         {
             // The module filter runs on the client over the full permission list, so the service
             // always returns every permission.
-            var results = from perm in _userPerms.GetRolePermissions()
+            var results = from perm in _userPerms.GetRolePermissions(null)
                           where perm.ModuleId == moduleId
                           select perm;
 

@@ -4,7 +4,6 @@ namespace GARMEVIO.Enterprise.Data.TableAdapters
 
     using GARMEVIO.Enterprise.Data.Interfaces.TableAdapters;
     using GARMEVIO.Enterprise.Models.GenDataSets.Client;
-    using GARMEVIO.Enterprise.Models.GenDataSets.Client.dsServiceTasksTableAdapters;
     using GARMEVIO.Service.Contracts;
 
     public class DaServiceTasks : IDaServiceTasks

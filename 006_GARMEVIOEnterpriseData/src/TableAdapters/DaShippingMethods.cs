@@ -5,7 +5,6 @@ namespace GARMEVIO.Enterprise.Data.TableAdapters
 
     using GARMEVIO.Enterprise.Data.Interfaces.TableAdapters;
     using GARMEVIO.Enterprise.Models.GenDataSets.Client;
-    using GARMEVIO.Enterprise.Models.GenDataSets.Client.dsShippingMethodTableAdapters;
     using GARMEVIO.Purchasing.Contracts;
 
     public class DaShippingMethods : IDaShippingMethods

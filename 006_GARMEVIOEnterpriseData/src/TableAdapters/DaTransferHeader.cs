@@ -2,11 +2,11 @@ using System;
 using System.Collections.Generic;
 using GARMEVIO.Enterprise.Data.Interfaces.TableAdapters;
 using GARMEVIO.Enterprise.Models;
-using GARMEVIO.Enterprise.Models.Entities;
 using GARMEVIO.Enterprise.Models.GenDataSets.Client;
 using GARMEVIO.Entities.Contracts;
 using GARMEVIO.Lists.Contracts;
 using GARMEVIO.Stock.Contracts;
+using UserInfo = GARMEVIO.Enterprise.Models.UserInfo;
 
 
 namespace GARMEVIO.Enterprise.Data.TableAdapters
@@ -62,20 +62,20 @@ namespace GARMEVIO.Enterprise.Data.TableAdapters
             row.twEntityFrom = descriptions[dto.FromId];
             row.twEntityIdTo = dto.ToId;
             row.twEntityTo = descriptions[dto.ToId];
-            row.costCenterIdFrom = dto.FromCenterId;
+            DataRowUtility.SetNullable(dto.FromCenterId, value => row.costCenterIdFrom = value, row.SetcostCenterIdFromNull);
             row.costCenterFrom = dto.FromCenterId.HasValue
                                      ? _centers.GetCostCenterDescription(UserInfo.OrgId,
                                                                                                  dto.FromCenterId.Value)
                                      : string.Empty;
-            row.costCenterIdTo = dto.ToCenterId;
+            DataRowUtility.SetNullable(dto.ToCenterId, value => row.costCenterIdTo = value, row.SetcostCenterIdToNull);
             row.costCenterTo = dto.ToCenterId.HasValue
                                    ? _centers.GetCostCenterDescription(UserInfo.OrgId,
                                                                                                dto.ToCenterId.Value)
                                    : string.Empty;
             // The source cost code id is stored, but no description is looked up for it; only the
             // destination code gets one.
-            row.costCodeIdFrom = dto.FromCodeId;
-            row.costCodeIdTo = dto.ToCodeId;
+            DataRowUtility.SetNullable(dto.FromCodeId, value => row.costCodeIdFrom = value, row.SetcostCodeIdFromNull);
+            DataRowUtility.SetNullable(dto.ToCodeId, value => row.costCodeIdTo = value, row.SetcostCodeIdToNull);
             row.costCodeTo = dto.ToCodeId.HasValue
                                  ? _codes.GetCostCodeDescription(
                                      UserInfo.OrgId,

@@ -70,17 +70,17 @@ namespace GARMEVIO.Enterprise.Data.TableAdapters
             row.twEntityCreditId = line.FromKey.EntityId;
             row.twEntityCredit = line.TwEntityCredit;
             row.amount = line.Amount;
-            row.statusId = line.FromKey.StatusCodeId;
+            DataRowUtility.SetNullable(line.FromKey.StatusCodeId, value => row.statusId = value, row.SetstatusIdNull);
             row.meter = line.Meter;
-            row.returnDate = line.ReturnDate;
+            DataRowUtility.SetNullable(line.ReturnDate, value => row.returnDate = value, row.SetreturnDateNull);
             DataRowUtility.SetNullable(line.FromKey.KitId, value => row.kitId = value, row.SetkitIdNull);
             row.personalIssue = line.ToPersonalIssue;
             row.lostAndFound = line.LostAndFound;
             row.ownerId = line.FromKey.OwnerId;
             DataRowUtility.SetNullable(line.ReturnToId, value =>row.returnToId = value, row.SetreturnToIdNull);
-            row.costCenterId = line.ToCenterId;
-            row.costCodeId = line.ToCodeId;
-            row.costCenterIdFrom = line.FromCenterId;
+            DataRowUtility.SetNullable(line.ToCenterId, value => row.costCenterId = value, row.SetcostCenterIdNull);
+            DataRowUtility.SetNullable(line.ToCodeId, value => row.costCodeId = value, row.SetcostCodeIdNull);
+            DataRowUtility.SetNullable(line.FromCenterId, value => row.costCenterIdFrom = value, row.SetcostCenterIdFromNull);
             return row;
         }
     }

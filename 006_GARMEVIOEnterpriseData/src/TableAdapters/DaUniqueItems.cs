@@ -6,6 +6,7 @@ using GARMEVIO.Enterprise.Models;
 using GARMEVIO.Enterprise.Models.Common;
 using GARMEVIO.Enterprise.Share.Utility;
 using GARMEVIO.Stock.Contracts;
+using Asset = GARMEVIO.Enterprise.Models.Common.Asset;
 
 namespace GARMEVIO.Enterprise.Data.TableAdapters
 {

@@ -3,7 +3,6 @@ using GARMEVIO.Enterprise.Data.Interfaces.Service;
 using GARMEVIO.Enterprise.Models;
 using GARMEVIO.Enterprise.Models.GenDataSets.Client;
 using GARMEVIO.Service.Contracts;
-using GARMEVIO.Service.Contracts.MasterModels.EventTriggerModels;
 
 namespace GARMEVIO.Enterprise.Data.TableAdapters
 {

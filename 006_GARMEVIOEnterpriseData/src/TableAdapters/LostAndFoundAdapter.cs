@@ -7,6 +7,7 @@ using GARMEVIO.Enterprise.Models.Common;
 using GARMEVIO.Entities.Contracts;
 using GARMEVIO.Users.Client;
 using GARMEVIO.Stock.Contracts;
+using UserInfo = GARMEVIO.Enterprise.Models.UserInfo;
 
 namespace GARMEVIO.Enterprise.Data.TableAdapters
 {

@@ -9,6 +9,7 @@ using GARMEVIO.Stock.Contracts;
 using GARMEVIO.Enterprise.Models;
 using GARMEVIO.Enterprise.Models.Common;
 using System.Net.Http;
+using E = GARMEVIO.Enterprise.Models.Common.E;
 
 namespace GARMEVIO.Enterprise.Data.TableAdapters
 {

@@ -5,7 +5,6 @@ namespace GARMEVIO.Enterprise.Data.TableAdapters
 
     using GARMEVIO.Enterprise.Data.Interfaces.TableAdapters;
     using GARMEVIO.Enterprise.Models.GenDataSets.Client;
-    using GARMEVIO.Enterprise.Models.GenDataSets.Client.dsPickTicketHeadersTableAdapters;
     using GARMEVIO.Library.Entities;
     using GARMEVIO.Pick.Contracts;
 

@@ -3,7 +3,6 @@ using GARMEVIO.Enterprise.Data.Interfaces.Service;
 using GARMEVIO.Enterprise.Models;
 using GARMEVIO.Enterprise.Models.GenDataSets.Client;
 using GARMEVIO.Service.Contracts;
-using GARMEVIO.Service.Contracts.Jobs.JobWorkSessionMapModels;
 using GARMEVIO.Users.Client;
 
 namespace GARMEVIO.Enterprise.Data.TableAdapters

@@ -3,6 +3,7 @@ using GARMEVIO.Enterprise.Models;
 using GARMEVIO.Enterprise.Models.DataSets.Views;
 using GARMEVIO.Service.Contracts.DataSets;
 using GARMEVIO.Users.Client;
+using dsServiceRequestStatusesView = GARMEVIO.Enterprise.Models.DataSets.Views.dsServiceRequestStatusesView;
 
 namespace GARMEVIO.Enterprise.Data.TableAdapters
 {

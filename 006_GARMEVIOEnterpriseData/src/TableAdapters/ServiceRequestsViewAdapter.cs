@@ -1,4 +1,3 @@
-using GARMEVIO.Dto.Dtos;
 using GARMEVIO.Enterprise.Data.Interfaces.Service;
 using GARMEVIO.Enterprise.Models;
 using GARMEVIO.Enterprise.Models.DataSets.Views;

@@ -64,7 +64,13 @@ namespace GARMEVIO.Enterprise.Models.Common.E
         {
             All = 0,
             Tool = 1,
-            Materials = 2
+            Materials = 2,
+            Equipment,
+            Asset,
+            Part,
+            Vehicle,
+            Subassembly,
+            FixedAsset
         }
 
         /// <summary>
@@ -275,7 +281,19 @@ namespace GARMEVIO.Enterprise.Models.Common.E
             [Description("Unstock")]
             Unstock,
             [Description("Count")]
-            Count            
+            Count,
+            Batch,
+            Checkin,
+            Checkout,
+            Installation,
+            Invenadjust,
+            Invencycount,
+            Invensnapshot,
+            Invensnapshotall,
+            Kitting,
+            New,
+            Receiving,
+            Repair
         }
 
         /// <summary>
@@ -382,7 +400,65 @@ namespace GARMEVIO.Enterprise.Models.Common.E
             [Description("Descriptions")]
             Descriptions,
             [Description("Retirement Types")]
-            RetirementTypes
+            RetirementTypes,
+            ACLReportingPeriod,
+            ACLVolatility,
+            AclCustomer,
+            AclCustomerAggregatorDealer,
+            AclCustomerAggregatorParent,
+            AclCustomerAggregatorSubDealer,
+            AclDocumentTypes,
+            AclStockpoint,
+            AclSupplier,
+            AdhocJob,
+            AdmCodeType,
+            BadgeDocumentPreferenceTypes,
+            BadgeDocumentTypes,
+            BadgeReportingPeriod,
+            BadgeShipmentNumberAll,
+            Bin,
+            Building,
+            BuildingFacility,
+            Categories,
+            Customer,
+            CustomerService,
+            Document,
+            DocumentNumberWithoutVoid,
+            DocumentPreferenceTypes,
+            DocumentPreferenceTypesOnlySystemNonAdjustment,
+            Employee,
+            EmployeeType,
+            EquipType,
+            Equipment,
+            EquipmentPart,
+            Events,
+            FacilityType,
+            FacilityZone,
+            ItemTypes,
+            Job,
+            Manufacturer,
+            Packaging,
+            Part,
+            PartAccount,
+            PartClass,
+            PartJob,
+            PartLocation,
+            PartType,
+            PartsAndServices,
+            PickOrders,
+            PriceLevel,
+            ShipVia,
+            ShipmentNumberFilled,
+            ShipmentNumberUnbilled,
+            ShipmentNumberUncompleted,
+            ShipmentNumberUnfilled,
+            ShipmentNumberUnreleased,
+            Supplier,
+            UnitOfMeasure,
+            VendorProductNetworkList,
+            WorkCategory,
+            WorkType,
+            Zone
         }
 
         public enum Location
@@ -412,7 +488,10 @@ namespace GARMEVIO.Enterprise.Models.Common.E
         public enum MeterTransactionType : byte
         {
             None,
-            TransferLine
+            TransferLine,
+            MeterChange,
+            Regular,
+            Check
         }
 
         public enum Module
@@ -726,6 +805,17 @@ namespace GARMEVIO.Enterprise.Models.Common.E
             , Tools = UniqueTools | QuantityTools | Kits //14
             , AllToolsAndMaterials = Materials | Tools //15
             , All = AllToolsAndMaterials | Masters //31
+            , All_Assets = 32
+            , Material = 64
+            , Miscellaneous = 128
+            , Kit = 256
+            , Consumable = 512
+            , Equipment = 1024
+            , Instrument = 2048
+            , Machine = 4096
+            , Tool = 8192
+            , Measurement = 16384
+            , WarehouseTool = 32768
         }
 
         /// <summary>
@@ -875,9 +965,8 @@ namespace GARMEVIO.Enterprise.Models.Common.E
             ReportRefundWorkOrderByFBO,
             ReportDriverPayByTransportationCompany,
             ReportDriverPayByTransportationCompanyGroupedByCompanyType,
-            ReportSummaryMailLabel
-
-
+            ReportSummaryMailLabel,
+            ToolBrowserDetailKit
         }
 
         /// <summary>

@@ -14,7 +14,7 @@ namespace GARMEVIO.Enterprise.Data.Interfaces.TableAdapters
         /// required.
         /// </summary>
         void AssignResponsibleParty(string orgId, Guid itemId, Guid? responsiblePartyId, Guid assignedById);
-        void AssignResponsibleParties(string orgId, List<Stock.Contracts.ResponsibilityDto> dto);
+        void AssignResponsibleParties(string orgId, List<GARMEVIO.Stock.Contracts.ResponsibilityDto> dto);
         bool CheckResponsibility(string orgId, Guid itemId);
         bool GetIsStockpoint(string orgId, Guid entityId);
         /// <summary>

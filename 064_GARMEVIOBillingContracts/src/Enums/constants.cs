@@ -34,7 +34,8 @@ namespace GARMEVIO.Billing.Contracts.Enums
         [Description("Calendar Hourly")]
         Calendar_Hourly = 3,
         [Description("Calendar Date")]
-        Calendar_Date = 4
+        Calendar_Date = 4,
+        Hours
     }
 
     /// <summary>

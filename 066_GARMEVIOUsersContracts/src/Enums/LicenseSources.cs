@@ -14,6 +14,7 @@ namespace GARMEVIO.Users.Contracts.Enums
         Cloud = 11,
         ApiOData = 13,
         LoginService = 12,
-        Partner = 14
+        Partner = 14,
+        CurrentOrg
 	}
 }

@@ -23,7 +23,7 @@ namespace GARMEVIO.Enterprise.Data.Dashboards.Chart
         
         public object Execute(AssetType assetType, Scope scope, ValueType valueType)
         {
-            return _charts.AssetValueByCategory(UserInfo.OrgId, UserInfo.CurrentStockpointId, assetType, Convert(scope), Convert(valueType));
+            return _charts.AssetValueByCategory(UserInfo.OrgId, UserInfo.CurrentStockpointId, (GARMEVIO.Stock.Contracts.AssetType)assetType, Convert(scope), Convert(valueType));
         }
          
         /// <summary>

@@ -19,7 +19,7 @@ namespace GARMEVIO.Enterprise.Data.Dashboards.Kpi
 
         public object Execute(AssetKind kind)
         {
-            return _kpis.ToolsRetired(UserInfo.OrgId, UserInfo.CurrentStockpointId, kind);
+            return _kpis.ToolsRetired(UserInfo.OrgId, UserInfo.CurrentStockpointId, (GARMEVIO.Stock.Contracts.AssetKind)kind);
         }
     }
 }

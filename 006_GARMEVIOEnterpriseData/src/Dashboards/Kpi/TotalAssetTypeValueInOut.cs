@@ -22,12 +22,12 @@ namespace GARMEVIO.Enterprise.Data.Dashboards.Kpi
 
         public object Execute(AssetType assetType, Mode mode, ValueType valueType)
         {
-            return _kpis.TotalAssetValueTypeInOut(UserInfo.OrgId, UserInfo.CurrentStockpointId, assetType, Convert(mode), Convert(valueType));
+            return _kpis.TotalAssetValueTypeInOut(UserInfo.OrgId, UserInfo.CurrentStockpointId, (GARMEVIO.Stock.Contracts.AssetType)assetType, Convert(mode), Convert(valueType));
         }
 
         public decimal Get(AssetType assetType, Mode mode, ValueType valueType)
         {
-            return _kpis.TotalAssetValueTypeInOut_Get(UserInfo.OrgId, UserInfo.CurrentStockpointId, assetType, Convert(mode), Convert(valueType));
+            return _kpis.TotalAssetValueTypeInOut_Get(UserInfo.OrgId, UserInfo.CurrentStockpointId, (GARMEVIO.Stock.Contracts.AssetType)assetType, Convert(mode), Convert(valueType));
         }
 
         /// <summary>

@@ -20,7 +20,7 @@ namespace GARMEVIO.Enterprise.Data.Dashboards.Kpi
 
         public DataSet Execute(AssetKind kind)
         {
-            return _kpis.TotalValueOfTransfers(UserInfo.OrgId, UserInfo.CurrentStockpointId, kind);
+            return _kpis.TotalValueOfTransfers(UserInfo.OrgId, UserInfo.CurrentStockpointId, (GARMEVIO.Stock.Contracts.AssetKind)kind);
         }
     }
 }

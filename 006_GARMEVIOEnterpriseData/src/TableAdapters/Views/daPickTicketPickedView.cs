@@ -6,6 +6,7 @@ using GARMEVIO.Enterprise.Models;
 using GARMEVIO.Enterprise.Models.DataSets.Views;
 using GARMEVIO.Pick.Contracts;
 using GARMEVIO.Stock.Contracts;
+using UserInfo = GARMEVIO.Enterprise.Models.UserInfo;
 
 namespace GARMEVIO.Enterprise.Data.TableAdapters.Views
 {

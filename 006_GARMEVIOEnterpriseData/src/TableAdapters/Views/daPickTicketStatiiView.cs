@@ -1,6 +1,6 @@
 using System;
 using System.Data.SqlClient;
-using GARMEVIO.Libraries.Caching;
+using GARMEVIO.Library.Caching;
 using GARMEVIO.Enterprise.Data.Interfaces.TableAdapters.Views;
 using GARMEVIO.Enterprise.Models;
 using GARMEVIO.Pick.Contracts;

@@ -6,9 +6,10 @@ using GARMEVIO.Entities.Contracts;
 using GARMEVIO.Enterprise.Data.Interfaces.TableAdapters.Views;
 using GARMEVIO.Enterprise.Models;
 using GARMEVIO.Enterprise.Models.DataSets.Views;
-using GARMEVIO.Libraries.Caching;
+using GARMEVIO.Library.Caching;
 using GARMEVIO.Pick.Contracts;
 using GARMEVIO.Stock.Contracts;
+using UserInfo = GARMEVIO.Enterprise.Models.UserInfo;
 
 namespace GARMEVIO.Enterprise.Data.TableAdapters.Views
 {
@@ -52,7 +53,7 @@ namespace GARMEVIO.Enterprise.Data.TableAdapters.Views
 
             // Each lookup is one batched call over distinct ids, rather than one call per line.
             var items = _items.GetItemNumber(UserInfo.OrgId, toPick.Where(line => line.ItemId.HasValue).Select(line => line.ItemId.Value).Distinct().ToList());
-            var modelsDto = _models.FindAll(UserInfo.OrgId, masterIds: toPick.Where(line => line.MasterId.HasValue).Select(line => line.MasterId.Value).Distinct().ToList());
+            var modelsDto = _models.FindAll(UserInfo.OrgId, modelIds: toPick.Where(line => line.MasterId.HasValue).Select(line => line.MasterId.Value).Distinct().ToList());
             // ToDictionary throws on duplicate model ids from FindAll.
             var modelsDict = modelsDto.ToDictionary(model => model.Id);
             // Bins are keyed by model id for the header's stockpoint only; a model without

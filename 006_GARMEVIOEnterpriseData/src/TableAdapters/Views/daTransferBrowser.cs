@@ -81,7 +81,7 @@ namespace GARMEVIO.Enterprise.Data.TableAdapters.Views
         /// </summary>
         private void TryFilterOnTransferNumbers(TransferBrowserCriteria criteria, System.Collections.Generic.List<TransferBrowser> transfers)
         {
-            var range = new Utility.Searching.IntegerRangeSearchInfo(criteria.FromNumber, criteria.ToNumber);
+            var range = new GARMEVIO.Enterprise.Share.Utility.Searching.IntegerRangeSearchInfo(criteria.FromNumber, criteria.ToNumber);
 
             if (!range.IsValidSearch)
                 return;
