@@ -107,18 +107,18 @@ namespace GARMEVIO.Enterprise.Data
 		{
 			switch (transactionType)
 			{
-				case InventoryTransactionType.Batch: return (Stock.InventoryTransactionType?)InventoryTransactionType.Batch;
-				case InventoryTransactionType.Checkin: return (Stock.InventoryTransactionType?)InventoryTransactionType.Checkin;
-				case InventoryTransactionType.Checkout: return (Stock.InventoryTransactionType?)InventoryTransactionType.Checkout;
-				case InventoryTransactionType.Installation: return (Stock.InventoryTransactionType?)InventoryTransactionType.Installation;
-				case InventoryTransactionType.Invenadjust: return (Stock.InventoryTransactionType?)InventoryTransactionType.Invenadjust;
-				case InventoryTransactionType.Invencycount: return (Stock.InventoryTransactionType?)InventoryTransactionType.Invencycount;
-				case InventoryTransactionType.Invensnapshot: return (Stock.InventoryTransactionType?)InventoryTransactionType.Invensnapshot;
-				case InventoryTransactionType.Invensnapshotall: return (Stock.InventoryTransactionType?)InventoryTransactionType.Invensnapshotall;
-				case InventoryTransactionType.Kitting: return (Stock.InventoryTransactionType?)InventoryTransactionType.Kitting;
-				case InventoryTransactionType.New: return (Stock.InventoryTransactionType?)InventoryTransactionType.New;
-				case InventoryTransactionType.Receiving: return (Stock.InventoryTransactionType?)InventoryTransactionType.Receiving;
-				case InventoryTransactionType.Repair: return (Stock.InventoryTransactionType?)InventoryTransactionType.Repair;
+				case InventoryTransactionType.Transfer: return (Stock.InventoryTransactionType?)InventoryTransactionType.Transfer;
+				case InventoryTransactionType.InventoryAdjustment: return (Stock.InventoryTransactionType?)InventoryTransactionType.InventoryAdjustment;
+				case InventoryTransactionType.InitialFill: return (Stock.InventoryTransactionType?)InventoryTransactionType.InitialFill;
+				case InventoryTransactionType.ReceivingTicket: return (Stock.InventoryTransactionType?)InventoryTransactionType.ReceivingTicket;
+				case InventoryTransactionType.Retirement: return (Stock.InventoryTransactionType?)InventoryTransactionType.Retirement;
+				case InventoryTransactionType.Reinstatement: return (Stock.InventoryTransactionType?)InventoryTransactionType.Reinstatement;
+				case InventoryTransactionType.ItemDeleted: return (Stock.InventoryTransactionType?)InventoryTransactionType.ItemDeleted;
+				case InventoryTransactionType.WorkOrderPart: return (Stock.InventoryTransactionType?)InventoryTransactionType.WorkOrderPart;
+				case InventoryTransactionType.ToFromKit: return (Stock.InventoryTransactionType?)InventoryTransactionType.ToFromKit;
+				case InventoryTransactionType.Restack: return (Stock.InventoryTransactionType?)InventoryTransactionType.Restack;
+				case InventoryTransactionType.Unstock: return (Stock.InventoryTransactionType?)InventoryTransactionType.Unstock;
+				case InventoryTransactionType.Count: return (Stock.InventoryTransactionType?)InventoryTransactionType.Count;
 				default: return default;
 			}
 		}

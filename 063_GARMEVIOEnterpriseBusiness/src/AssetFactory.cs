@@ -1,7 +1,6 @@
 using GARMEVIO.Enterprise.Data.Interfaces;
 using GARMEVIO.Enterprise.Models;
 using GARMEVIO.Enterprise.Models.Common;
-using GARMEVIO.Enterprise.Models.DataSets.Views.dsScanBoxViewTableAdapters;
 using System.Collections.Generic;
 using E = GARMEVIO.Enterprise.Models.Common.E;
 

@@ -89,7 +89,7 @@ namespace GARMEVIO.Enterprise.Business
             // prompt, the method ends without a message.
             if (fileSaved)
             {
-                MessageBox.Show(result.Rows.Count() + " " + objType.GetDescription() + " exported successfully.");
+                MessageBox.Show(result.Rows.Count() + " " + EnumUtil.GetDescription(objType) + " exported successfully.");
             }
         }
 
@@ -122,9 +122,9 @@ namespace GARMEVIO.Enterprise.Business
             { return; }
 
             IDeployment deployment = Ioc.Resolve<IDeployment>();
-            // Local and Remote deployments fetch the file over HTTP from the returned link. Every
+            // Localhost and Production deployments fetch the file over HTTP from the returned link. Every
             // other location gets a data URI that carries the bytes inline.
-            if (deployment.Is == Location.Local || deployment.Is == Location.Remote)
+            if (deployment.Is == Location.Localhost || deployment.Is == Location.Production)
             {
                 DownloadRemoteFile(path, dlg.FileName);
             }
@@ -153,7 +153,7 @@ namespace GARMEVIO.Enterprise.Business
             if (dlg.ShowDialog() != DialogResult.OK)
             { return null; }
 
-            IEnumerable<string> csvLines = _importExport.GetCreateTemplate(templateObject);
+            IEnumerable<string> csvLines = _importExport.GetCreateTemplate(MakePrincipal(), templateObject);
 
             bool fileSaved = TryFileActionWithRetryPrompt(() => File.WriteAllText(dlg.FileName, string.Join(Environment.NewLine, csvLines)), "Cannot Access File For Create Template");
 

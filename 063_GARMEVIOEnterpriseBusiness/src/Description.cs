@@ -62,7 +62,7 @@ namespace GARMEVIO.Enterprise.Business
             // out.
             string filterString = $@"
                 (
-                    (type = '{_type.GetDescription()}' OR type = '')
+                    (type = '{EnumUtil.GetDescription(_type)}' OR type = '')
                     AND description <> '' 
                     {deletedFilter}
                 )";
@@ -100,7 +100,7 @@ namespace GARMEVIO.Enterprise.Business
             }
 
             // Single quotes are doubled so the text stays a valid RowFilter string literal.
-            dt.RowFilter = $"((description = '{description.Replace("'", "''")}') AND (type ='{_type.GetDescription()}' OR type = ''))";
+            dt.RowFilter = $"((description = '{description.Replace("'", "''")}') AND (type ='{EnumUtil.GetDescription(_type)}' OR type = ''))";
             dt.Sort = "description";
             return dt;
         }
@@ -119,7 +119,7 @@ namespace GARMEVIO.Enterprise.Business
 
         public DataView GetTemplateDescriptions()
         {
-            _type = DescriptionType.Asset;
+            _type = DescriptionType.Template;
             return GetByType(_type);
         }
 
@@ -142,7 +142,7 @@ namespace GARMEVIO.Enterprise.Business
             dataRow.descriptionId = new Guid();
             dataRow.modifiedOn = DateTime.Now;
             dataRow.createdOn = DateTime.Now;
-            dataRow.type = _type.GetDescription();
+            dataRow.type = EnumUtil.GetDescription(_type);
 
             Data.Descriptions.Rows.InsertAt(dataRow, 0);
         }
@@ -190,7 +190,7 @@ namespace GARMEVIO.Enterprise.Business
             row.orgId = TWUser.Instance.OrgId;
             row.createdOn = DateTime.Now;
             row.modifiedOn = DateTime.Now;
-            row.type = type.GetDescription();
+            row.type = EnumUtil.GetDescription(type);
             // Added here so the new row also shows in this instance's table.
             DataTable.AddDescriptionsRow(row);
 

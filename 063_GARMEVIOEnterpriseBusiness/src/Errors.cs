@@ -7,7 +7,7 @@ using GARMEVIO.Library.Logging;
 namespace GARMEVIO.Enterprise.Business
 {
     /// <summary>
-    /// Error reporting entry points. Every error is logged, but only the HushHush priority is also
+    /// Error reporting entry points. Every error is logged, but only the VeryLowPriority priority is also
     /// passed to the metrics adapter.
     /// </summary>
     public class Errors
@@ -15,7 +15,7 @@ namespace GARMEVIO.Enterprise.Business
         /// <summary>
         /// delegates to submit(string message, ...) for all the right params
         /// </summary>
-        public static void Submit(Exception ex, ErrorCode errorCode = ErrorCode.Attention)
+        public static void Submit(Exception ex, ErrorCode errorCode = ErrorCode.Unexpected)
         {
             // A missing inner exception becomes an empty string rather than null, so notes always
             // carry a value for exception-based submissions.
@@ -33,15 +33,15 @@ namespace GARMEVIO.Enterprise.Business
         /// </summary>
         public static void Submit(
             string message,
-            ErrorCode priority = ErrorCode.Attention,
+            ErrorCode priority = ErrorCode.Unexpected,
             string objectName = null,
             string stackTrace = null,
             string notes = null)
         {
-            log.Error("Submiting Error:\n\nMessage: {0}\n\nStackTrace: {1}".ToFormat(message, stackTrace));
-            // Every priority except HushHush returns here after logging, so those errors are never
+            log.Error(string.Format("Submiting Error:\n\nMessage: {0}\n\nStackTrace: {1}", message, stackTrace));
+            // Every priority except VeryLowPriority returns here after logging, so those errors are never
             // recorded through the metrics adapter.
-            if (priority != ErrorCode.HushHush)
+            if (priority != ErrorCode.VeryLowPriority)
                 return;
             IMetricsAdapter ma = Ioc.Resolve<IMetricsAdapter>();
             ma.RecordError(priority, ToMaxVarChar(message), objectName, ToMaxVarChar(stackTrace), ToMaxVarChar(notes));

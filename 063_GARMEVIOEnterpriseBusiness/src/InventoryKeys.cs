@@ -13,8 +13,8 @@ namespace GARMEVIO.Enterprise.Business
         public static Guid LazyLookupKey_Material(Guid itemId, Guid entityId, Guid? kitId)
         {
             return LazyLookupKey(new InventoryKey(
-                entityId: entityId, itemId: itemId, needsOwner: false,
-                ownerId: null, kitId: kitId, targetLocation: entityId));
+                entityId: entityId, itemId: itemId, personalIssue: false,
+                statusCodeId: null, kitId: kitId, ownerId: entityId));
         }
 
         public static Guid LazyLookupKey(InventoryKey key)

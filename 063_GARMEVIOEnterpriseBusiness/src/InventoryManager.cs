@@ -3,9 +3,7 @@ using System.Windows.Forms;
 using GARMEVIO.Enterprise.Data.Interfaces;
 using GARMEVIO.Enterprise.Models.Common;
 using GARMEVIO.Enterprise.Models.GenDataSets.Client;
-using GARMEVIO.Enterprise.Models.GenDataSets.Client.dsSrTableAdapters;
 using GARMEVIO.Enterprise.Share;
-using GARMEVIO.Enterprise.Share.Abstracts;
 using System;
 
 namespace GARMEVIO.Enterprise.Business

@@ -69,20 +69,20 @@ namespace GARMEVIO.Enterprise.Business
         {
             Models.Common.InventoryKey to = from.Clone() as Models.Common.InventoryKey;
             to.KitId = kitId;
-            // Kit moves use AdjustKit, while status and owner changes are recorded as Adjustment.
-            DoRestack(from, to, quantity, InventoryTransactionType.AdjustKit);
+            // Kit moves use ToFromKit, while status and owner changes are recorded as Restack.
+            DoRestack(from, to, quantity, InventoryTransactionType.ToFromKit);
         }
 
         public void FromKit(InventoryKey from, int quantity)
         {
             Models.Common.InventoryKey to = from.Clone() as Models.Common.InventoryKey;
             to.KitId = null;
-            DoRestack(from, to, quantity, InventoryTransactionType.AdjustKit);
+            DoRestack(from, to, quantity, InventoryTransactionType.ToFromKit);
         }
 
         private void Restack(InventoryKey from, InventoryKey to, int quantity) 
         {
-            DoRestack(from, to, quantity, InventoryTransactionType.Adjustment);
+            DoRestack(from, to, quantity, InventoryTransactionType.Restack);
         }
 
         private void DoRestack(InventoryKey from, InventoryKey to, int quantity, 

@@ -1,5 +1,4 @@
 using GARMEVIO.Enterprise.Share;
-using GARMEVIO.Enterprise.Share.Abstracts;
 
 namespace GARMEVIO.Enterprise.Business
 {

@@ -27,7 +27,7 @@ namespace GARMEVIO.Enterprise.Business
             // Failures are reported through Errors.Submit and an empty list is returned, so
             // callers see the same result as an item with no lease records.
             try { return _service.GetLeaseInfo(itemId).ToList(); }
-            catch (Exception ex) { Errors.Submit(ex, ErrorCode.TaskError); return new List<LeaseInfo>(); }
+            catch (Exception ex) { Errors.Submit(ex, ErrorCode.Unexpected); return new List<LeaseInfo>(); }
         }
     }
 }

@@ -33,14 +33,14 @@ namespace GARMEVIO.Enterprise.Business
         #region Public Procedures
 
         /// <summary>
-        /// Preset results get the master rows merged in. Master looks up masters only. Any other
+        /// All results get the master rows merged in. Masters looks up masters only. Any other
         /// type uses the type-specific lookup.
         /// </summary>
         public void ReturnScanBoxView(AssetType type, string input)
         {
             switch (type)
             {
-                case AssetType.Preset:
+                case AssetType.All:
 
                     Data = _adapter.ReturnScanBoxView(type, input);
                     // Because preserveChanges is false, incoming master rows overwrite preset rows
@@ -49,7 +49,7 @@ namespace GARMEVIO.Enterprise.Business
                     Data.ScanBoxView.Merge(_adapter.ReturnScanBoxViewMasters(input).ScanBoxView, false, MissingSchemaAction.Ignore);
                     break;
 
-                case AssetType.Master:
+                case AssetType.Masters:
 
                     Data = _adapter.ReturnScanBoxViewMasters(input);
                     break;

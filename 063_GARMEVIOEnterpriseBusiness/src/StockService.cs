@@ -60,7 +60,7 @@ namespace GARMEVIO.Enterprise.Business
 			InventoryTransaction it = new InventoryTransaction();
 			// A receipt of quantity 0 creates the stock record under the key. new Guid() passes
 			// Guid.Empty as the transaction id.
-			it.CreateInventoryTransaction(InventoryKeys.LazyLookupKey(ik), 0, new Guid(), InventoryTransactionType.Receipt);
+			it.CreateInventoryTransaction(InventoryKeys.LazyLookupKey(ik), 0, new Guid(), InventoryTransactionType.InitialFill);
 		}
 
 		/// <summary>
@@ -71,7 +71,7 @@ namespace GARMEVIO.Enterprise.Business
 			Guid transactionId = Guid.NewGuid();
 			Guid inventoryKeyId = InventoryKeys.LazyLookupKey(quantityTrackedAsset);
 			InventoryTransaction invTrans = new InventoryTransaction();
-			invTrans.CreateInventoryTransaction(inventoryKeyId, 0, transactionId, InventoryTransactionType.AdjustmentToZero);
+			invTrans.CreateInventoryTransaction(inventoryKeyId, 0, transactionId, InventoryTransactionType.Unstock);
 		}
 
 		/// <summary>

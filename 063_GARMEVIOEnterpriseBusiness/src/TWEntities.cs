@@ -2,7 +2,7 @@ using GARMEVIO.Enterprise.Data.Interfaces;
 using GARMEVIO.Enterprise.Data.Interfaces.TableAdapters;
 using GARMEVIO.Enterprise.Models.GenDataSets.Client;
 using GARMEVIO.Enterprise.Models.Lists;
-using GARMEVIO.Enterprise.Share.Abstracts;
+using GARMEVIO.Enterprise.Share;
 using System;
 
 namespace GARMEVIO.Enterprise.Business

@@ -219,7 +219,7 @@ namespace GARMEVIO.Enterprise.Business
             var idaLogin = Ioc.Resolve<IdaLogin>();
             idaLogin.SetSessionToken(token);
 
-            var self = Ioc.Resolve<ISessionsService>().Self();
+            var self = Ioc.Resolve<ISessionsService>().Self(Principal);
 
             // Rejects a callback whose user id does not match the session's own user, before any
             // session state is written.
@@ -292,7 +292,7 @@ namespace GARMEVIO.Enterprise.Business
             }
             catch (Exception ex)
             {
-                ex.Submit();
+                Errors.Submit(ex);
                 result = new PasswordValidationDto
                 {
                     IsValid = false,
@@ -485,7 +485,7 @@ namespace GARMEVIO.Enterprise.Business
         private void SetupAfterLoginSuccess()
         {
             var service = Ioc.Resolve<IThemeService>();
-            Theme theme = service.Get(licenseSource: LicenseSources.TwEnterprise);
+            Theme theme = service.Get(Principal, licenseSource: LicenseSources.Desktop);
             DesktopToolBarTitle = theme.DesktopTitleBarProductDescription;
             DesktopHomepageUrl = theme.DesktopHomepageUrl;
             BrandPalette = theme.ColorPalette;

@@ -15,6 +15,7 @@ using GARMEVIO.Enterprise.Share;
 using GARMEVIO.Enterprise.Business.Utilities;
 using GARMEVIO.Lists.Contracts;
 using GARMEVIO.Stock.Contracts;
+using InventoryKey = GARMEVIO.Enterprise.Models.Common.InventoryKey;
 
 namespace GARMEVIO.Enterprise.Business
 {
@@ -142,7 +143,7 @@ namespace GARMEVIO.Enterprise.Business
             headerRow.organizationId = TWUser.Instance.OrgId;
             headerRow.stockpointId = TWUser.Instance.CurrentStockpointId;
             headerRow.transferId = Guid.NewGuid();
-            headerRow.transferNumber = Ioc.Resolve<INumbers>().GetNextNumber(NumberType.Transfer).ToString();
+            headerRow.transferNumber = Ioc.Resolve<INumbers>().GetNextNumber(Models.Common.E.NumberType.TransferNumber).ToString();
             headerRow.createdOn = date;
             headerRow.deleted = false;
             headerRow.inactive = false;
@@ -405,7 +406,7 @@ namespace GARMEVIO.Enterprise.Business
 			if (row.IsentityIdNull() == false)
 			{
 				lineRow.twEntityCreditId = row.entityId;
-			    var entity = Entities.GetDirectById(lineRow.twEntityCreditId);
+			    var entity = Lists.Entities.GetDirectById(lineRow.twEntityCreditId);
                 // For "T" lines the source cost center is only set when the header has a valid
                 // from-entity and the credited entity differs from it. Other types always take the
                 // entity's cost center when it has one.

@@ -26,7 +26,7 @@ namespace GARMEVIO.Enterprise.Business
                 // a fresh record rather than overwriting an existing one.
                 result = new Preferences
                 {
-                    Notification = new NotificationPreferences
+                    Notification = new Models.Preferences.NotificationPreferences
                     {
                         NotificationPreferencesId = Guid.NewGuid(),
                         OrgId = user.OrgId,

@@ -1,8 +1,6 @@
 using System;
 using GARMEVIO.Enterprise.Data.Interfaces;
 using GARMEVIO.Enterprise.Models.Common;
-using GARMEVIO.Enterprise.Models.Vendor;
-using GARMEVIO.ImportExport.Contracts.Dtos;
 using GARMEVIO.Library.Share;
 
 namespace GARMEVIO.Enterprise.Business

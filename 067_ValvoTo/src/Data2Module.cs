@@ -51,6 +51,8 @@ namespace ValvoTo
             // These are the purchase order and receiving adapters.
             LoadPurchasingAdapters();
             Bind<ICategoriesAdapter>().To<CategoriesAdapter>();
+            Bind<IDaCycleCounts>().To<DaCycleCounts>();
+            Bind<IPricingService>().To<PricingService>();
             Bind<IItemClassesReader>().To<ItemClassesReader>();
             Bind<ITransferHeadersReader>().To<TransferHeadersReader>();
             Bind<ITransferLinesReader>().To<TransferLinesReader>();

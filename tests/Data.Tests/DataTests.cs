@@ -25,7 +25,7 @@ using Xunit;
 namespace Data.Tests
 {
     /// <summary>
-    /// The data layer as the program joins it: Data2Module and ApiClientModule in one kernel, the API URL pointed at a
+    /// The data layer as the program joins it: LibrariesModule, Data2Module and ApiClientModule in one kernel, the API URL pointed at a
     /// FakeApi on 127.0.0.1.
     /// </summary>
     public class DataTests : IDisposable
@@ -35,7 +35,7 @@ namespace Data.Tests
 
         public DataTests()
         {
-            _kernel = new StandardKernel(new Data2Module(), new ApiClientModule());
+            _kernel = new StandardKernel(new LibrariesModule(), new Data2Module(), new ApiClientModule());
             _kernel.Get<IApiUrl>().UpdateUrl(_api.Url);
             UserInfo.OrgId = "org-1";
             UserInfo.EntityId = Guid.NewGuid();

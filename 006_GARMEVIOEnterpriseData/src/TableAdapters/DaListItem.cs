@@ -76,6 +76,9 @@ namespace GARMEVIO.Enterprise.Data.TableAdapters
                 case ListType.Job:
                 case ListType.AdhocJob:
                 case ListType.PartJob:
+                case ListType.EntitiesLite:
+                case ListType.CostCentersLite:
+                case ListType.CostCodesLite:
                     return _lists.GetListLiteItems(UserInfo.OrgId, Convert(listType), listVisStockpoint, inactive, deleted);
             }
             return _lists.GetListItems(UserInfo.OrgId, Convert(listType), listVisStockpoint, inactive, deleted);
@@ -206,7 +209,7 @@ namespace GARMEVIO.Enterprise.Data.TableAdapters
                 case ListType.PartAccount:
                     return ListTypes.PartAccount;
                 case ListType.UnitsOfMeasure:
-                    return ListTypes.Number;
+                    return ListTypes.Uom;
                 case ListType.Job:
                     return ListTypes.Job;
                 case ListType.Zone:
@@ -247,6 +250,62 @@ namespace GARMEVIO.Enterprise.Data.TableAdapters
                     return ListTypes.PriceLevel;
                 case ListType.Supplier:
                     return ListTypes.Supplier;
+                case ListType.CategoriesTools:
+                    return ListTypes.CategoryTools;
+                case ListType.CategoriesMaterials:
+                    return ListTypes.CategoryMaterial;
+                case ListType.CategoriesTemplates:
+                    return ListTypes.CategoryTemplates;
+                case ListType.Certifications:
+                    return ListTypes.Certification;
+                case ListType.Contractors:
+                    return ListTypes.Contractors;
+                case ListType.CostCenters:
+                    return ListTypes.CostCenter;
+                case ListType.CostCodes:
+                    return ListTypes.CostCode;
+                case ListType.Customers:
+                    return ListTypes.Customers;
+                case ListType.CycleCounts:
+                    return ListTypes.CycleCounts;
+                case ListType.Departments:
+                    return ListTypes.Departments;
+                case ListType.EmployeeTypes:
+                    return ListTypes.EmployeeTypes;
+                case ListType.Employees:
+                    return ListTypes.Employee;
+                case ListType.ItemClasses:
+                    return ListTypes.Class;
+                case ListType.Manufacturers:
+                    return ListTypes.Manufacturer;
+                case ListType.ShippingMethods:
+                    return ListTypes.ShippingMethods;
+                case ListType.StatusCodes:
+                    return ListTypes.StatusCode;
+                case ListType.Vendors:
+                    return ListTypes.Vendor;
+                case ListType.Locations:
+                    return ListTypes.Locations;
+                case ListType.Entities:
+                    return ListTypes.Entities;
+                case ListType.ServiceClasses:
+                    return ListTypes.ServiceClasses;
+                case ListType.TransferrableEntities:
+                    return ListTypes.TransferrableEntities;
+                case ListType.EntitiesLite:
+                    return ListTypes.EntitiesLite;
+                case ListType.CostCentersLite:
+                    return ListTypes.CostCentersLite;
+                case ListType.CostCodesLite:
+                    return ListTypes.CostCodesLite;
+                case ListType.TransferrableEmployees:
+                    return ListTypes.TransferrableEmployees;
+                case ListType.TransferrableLocations:
+                    return ListTypes.TransferrableLocations;
+                case ListType.TransferrableStockLocations:
+                    return ListTypes.TransferrableStockLocations;
+                case ListType.RetirementTypes:
+                    return ListTypes.RetirementTypes;
             }
             throw new ArgumentException("listType");
         }

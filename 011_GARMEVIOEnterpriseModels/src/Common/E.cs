@@ -281,19 +281,7 @@ namespace GARMEVIO.Enterprise.Models.Common.E
             [Description("Unstock")]
             Unstock,
             [Description("Count")]
-            Count,
-            Batch,
-            Checkin,
-            Checkout,
-            Installation,
-            Invenadjust,
-            Invencycount,
-            Invensnapshot,
-            Invensnapshotall,
-            Kitting,
-            New,
-            Receiving,
-            Repair
+            Count            
         }
 
         /// <summary>
@@ -966,7 +954,11 @@ namespace GARMEVIO.Enterprise.Models.Common.E
             ReportDriverPayByTransportationCompany,
             ReportDriverPayByTransportationCompanyGroupedByCompanyType,
             ReportSummaryMailLabel,
-            ToolBrowserDetailKit
+            ToolBrowserDetailKit,
+            SignatureImageReport,
+            ToolIndex,
+            ToolIndexDetail,
+            ActivityDetail
         }
 
         /// <summary>

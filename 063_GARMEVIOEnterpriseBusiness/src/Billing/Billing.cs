@@ -8,6 +8,7 @@ using GARMEVIO.Enterprise.Models.GenDataSets.Client;
 using GARMEVIO.Enterprise.Models.Common.E;
 using GARMEVIO.Enterprise.Share;
 using GARMEVIO.Library.Logging;
+using E = GARMEVIO.Enterprise.Models.Common.E;
 
 namespace GARMEVIO.Enterprise.Business.Billing
 {
@@ -149,7 +150,7 @@ namespace GARMEVIO.Enterprise.Business.Billing
 				{
 					#region Populate Group Row Fields
 					// Rows for any item group other than Tool are treated as materials.
-					if (cc.itemGroupId == (byte)E.AssetType.Tool)
+					if (cc.itemGroupId == (byte)E.AssetKind.Tool)
 					{
 						if (cc.IsratesheetToolsNull())
 						{
@@ -158,9 +159,9 @@ namespace GARMEVIO.Enterprise.Business.Billing
 						else
 						{
 							ccRow.ratesheetTools = cc.ratesheetTools;
-							// In postable mode, every status except PendingApproval shows as Ready
+							// In postable mode, every status except Requested shows as Ready
 							// to Post.
-							ccRow.statusTools = (postableOnly && (cc.status != (byte)E.CalculationStatus.PendingApproval)) ? "Ready to Post" : cc.details;
+							ccRow.statusTools = (postableOnly && (cc.status != (byte)E.BillingQueStatus.Requested)) ? "Ready to Post" : cc.details;
 						}
 						ccRow["statusToolsCode"] = cc.status;
 					}
@@ -173,7 +174,7 @@ namespace GARMEVIO.Enterprise.Business.Billing
 						else
 						{
 							ccRow.ratesheetMaterials = cc.ratesheetMaterials;
-							ccRow.statusMaterials = (postableOnly && (cc.status != (byte)E.CalculationStatus.PendingApproval)) ? "Ready to Post" : cc.details;
+							ccRow.statusMaterials = (postableOnly && (cc.status != (byte)E.BillingQueStatus.Requested)) ? "Ready to Post" : cc.details;
 						}
 						ccRow["statusMaterialsCode"] = cc.status;
 					}
@@ -184,12 +185,12 @@ namespace GARMEVIO.Enterprise.Business.Billing
 						ccRow.busy = true;
 					}
 
-					// A calculation still queued, running, locking or awaiting approval also marks
+					// A calculation still queued, running, posting or requested also marks
 					// the row busy.
-					if ((cc.status == (byte) CalculationStatus.Queued) ||
-						(cc.status == (byte) CalculationStatus.InProcess) ||
-						(cc.status == (byte) CalculationStatus.Locking) ||
-						(cc.status == (byte) CalculationStatus.PendingApproval))
+					if ((cc.status == (byte) BillingQueStatus.Queued) ||
+						(cc.status == (byte) BillingQueStatus.Processing) ||
+						(cc.status == (byte) BillingQueStatus.Posting) ||
+						(cc.status == (byte) BillingQueStatus.Requested))
 					{
 						ccRow.busy = true;
 					}

@@ -139,7 +139,7 @@ namespace GARMEVIO.Enterprise.Business.Billing
         /// </summary>
         public void DeleteRelatedCharge(Guid recordId, string description)
         {
-            new RecycleBin().Recycle(recordId, String.Empty, description, RecordType.HourlyRateSheets);
+            new RecycleBin().Recycle(recordId, String.Empty, description, RecordType.RateSheets);
         }
     }
 }

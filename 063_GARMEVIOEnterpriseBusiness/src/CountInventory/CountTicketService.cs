@@ -57,7 +57,7 @@ namespace GARMEVIO.Enterprise.Business.CountInventory
 		{
 			var ticket = _repo.CreateTicket();
 			var numbering = Ioc.Resolve<INumbers>();
-			ticket.TicketNumber = numbering.GetNextNumber(NumberType.CountTicket).ToString();
+			ticket.TicketNumber = numbering.GetNextNumber(NumberType.CountTicketNumber).ToString();
 			return ticket;
 		}
 

@@ -21,7 +21,7 @@ namespace GARMEVIO.Enterprise.Business.CustomReports
 			_reportsAdapter = Ioc.Resolve<ICustomReportsAdapter>();
 		}
 
-		public List<ReportTemplate> GetReportTemplates()
+		public List<Models.CustomReports.ReportTemplate> GetReportTemplates()
 		{
 			return _reportsAdapter.ListReportTemplates();
 		}

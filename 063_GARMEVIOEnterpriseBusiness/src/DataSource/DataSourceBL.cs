@@ -8,7 +8,6 @@ using GARMEVIO.Enterprise.Models.Common.E;
 using GARMEVIO.Enterprise.Models.DataSets;
 using GARMEVIO.Enterprise.Models.DataSets.Views;
 using GARMEVIO.Enterprise.Models.GenDataSets.Client;
-using GARMEVIO.Enterprise.Models.Organization;
 
 
 namespace GARMEVIO.Enterprise.Business.DataSource
@@ -102,7 +101,7 @@ namespace GARMEVIO.Enterprise.Business.DataSource
 				var manufacturerRow =
 					myDSDataSourceManufactures.Manufacturers.FindBymanufacturerId(manufacturerId);
 				var manufacturerRowNew = (dsManufacturer.ManufacturersRow) ctlManufacturer.GetNewRow();
-				manufacturerRowNew.manufacturerNumber = Ioc.Resolve<INumbers>().GetNextNumber(NumberType.Manufacturer).ToString();
+				manufacturerRowNew.manufacturerNumber = Ioc.Resolve<INumbers>().GetNextNumber(NumberType.ManufacturerNumber).ToString();
 				manufacturerRowNew.manufacturerId = Guid.NewGuid();
 				// The link back to the source manufacturer is kept in DataSourceId, while the new
 				// row gets its own id.
@@ -219,7 +218,7 @@ namespace GARMEVIO.Enterprise.Business.DataSource
             ctlMasterNewRow.itemType = Type;
             ctlMasterNewRow.manufacturerDescription = myRowToConvert.description;
             ctlMasterNewRow.masterId = Guid.NewGuid();
-            ctlMasterNewRow.masterNumber = Ioc.Resolve<INumbers>().GetNextNumber(NumberType.Master).ToString();
+            ctlMasterNewRow.masterNumber = Ioc.Resolve<INumbers>().GetNextNumber(NumberType.MasterNumber).ToString();
             if (!myRowToConvert.IsmodelNull())
                 ctlMasterNewRow.model = myRowToConvert.model;
             if (!myRowToConvert.IsmsrpNull())
@@ -272,7 +271,7 @@ namespace GARMEVIO.Enterprise.Business.DataSource
 				ctlMasterNewRow.masterId = Guid.NewGuid();
 				// Each row takes a number from the master sequence even if the final update fails,
 				// which leaves gaps in the numbers.
-				ctlMasterNewRow.masterNumber = Ioc.Resolve<INumbers>().GetNextNumber(NumberType.Master).ToString();
+				ctlMasterNewRow.masterNumber = Ioc.Resolve<INumbers>().GetNextNumber(NumberType.MasterNumber).ToString();
 				if (!myDataSourceMasterRow.IsmodelNull())
 					ctlMasterNewRow.model = myDataSourceMasterRow.model;
 				if (!myDataSourceMasterRow.IsmsrpNull())

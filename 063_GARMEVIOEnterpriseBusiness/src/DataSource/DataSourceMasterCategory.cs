@@ -8,6 +8,7 @@ namespace GARMEVIO.Enterprise.Business.DataSource
     using GARMEVIO.Enterprise.Data.Interfaces;
     using GARMEVIO.Enterprise.Business.Lists.Share;
     using GARMEVIO.Entities.Contracts;
+    using E = GARMEVIO.Enterprise.Models.Common.E;
 
     /// <summary>
     /// Wraps the master-category dataset for one manufacturer and adds categories by description,
@@ -49,11 +50,11 @@ namespace GARMEVIO.Enterprise.Business.DataSource
         public Guid FindOrAddCategory(string category, string type)
         {
             // find
-            var masterCategories = ListItemFactory.GetListItem(ListType.MasterCategories);
+            var masterCategories = ListItemFactory.GetListItem(ListType.CategoriesMasters);
             // Pending, global, active and non-deleted categories all count, so a category visible
             // anywhere to the user is reused instead of duplicated.
-            masterCategories.Fill(orgId: null, getPending: true, options: ListOptions.Active | ListOptions.NonDeleted,
-                    includeGlobal: true);
+            masterCategories.Fill(criteria: null, clearData: true, options: ListOptions.Active | ListOptions.NonDeleted,
+                    useCache: true);
 
             var cats = new Dictionary<string, Guid>();
             foreach (var cat in (GARMEVIO.Enterprise.Models.GenDataSets.Client.dsMasterCategories.MasterCategoriesDataTable)masterCategories.DataTable)
@@ -75,7 +76,7 @@ namespace GARMEVIO.Enterprise.Business.DataSource
             var row = (Models.GenDataSets.Client.dsMasterCategories.MasterCategoriesRow)masterCategories.GetNewRow();
             row.masterCategoryId = Guid.NewGuid();
 
-            row.categoryNumber = Ioc.Resolve<INumbers>().GetNextNumber(Models.Common.E.NumberType.MasterCategories).ToString();
+            row.categoryNumber = Ioc.Resolve<INumbers>().GetNextNumber(Models.Common.E.NumberType.MasterCategoryNumber).ToString();
 
             row.createdBy = TWUser.Instance.Description;
             row.createdById = TWUser.Instance.EntityId;

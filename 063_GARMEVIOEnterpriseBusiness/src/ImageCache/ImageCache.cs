@@ -664,7 +664,7 @@ namespace GARMEVIO.Enterprise.Business.ImageCache
                     {
                         // When the database lookup throws, bytes stays null, so a ".noimage"
                         // marker is written for this id as well.
-                        Errors.Submit(e, ErrorCode.ImageCacheBadBlobId);
+                        Errors.Submit(e, ErrorCode.Unexpected);
                         e.Source += $"Bad BlobId = '{request.ImageId}'";
                     }
 

@@ -7,6 +7,7 @@ namespace GARMEVIO.Enterprise.Business.Lists
     using GARMEVIO.Enterprise.Data.Interfaces;
     using GARMEVIO.Enterprise.Models.Common;
     using GARMEVIO.Enterprise.Models.GenDataSets.Client;
+    using E = GARMEVIO.Enterprise.Models.Common.E;
 
     #region Classes
 
@@ -116,7 +117,7 @@ namespace GARMEVIO.Enterprise.Business.Lists
                 ds.MasterCategories[0].masterCategoryId,
                 ds.MasterCategories[0].categoryNumber,
                 ds.MasterCategories[0].description,
-                E.RecordType.Category);
+                E.RecordType.Categories);
 
             //Refill the list
             this.Fill(

@@ -68,9 +68,9 @@ namespace GARMEVIO.Enterprise.Business.Lists
 
             RecycleBin bin = new RecycleBin();
             // Recycling records the category's id, number and description under
-            // RecordType.InvCategory, instead of deleting the row outright.
+            // RecordType.Categories, instead of deleting the row outright.
             bin.Recycle(data.MasterCategories[0].masterCategoryId, data.MasterCategories[0].categoryNumber,
-                            data.MasterCategories[0].description, RecordType.InvCategory);
+                            data.MasterCategories[0].description, RecordType.Categories);
 
             // Refills the list after recycling so the removed category no longer appears among
             // active, non-deleted, visible items.

@@ -13,6 +13,7 @@ namespace GARMEVIO.Enterprise.Business.Lists
     using GARMEVIO.Enterprise.Models.Common;
     using GARMEVIO.Enterprise.Models.DataSets.Views;
     using GARMEVIO.Enterprise.Models.GenDataSets.Client;
+    using E = GARMEVIO.Enterprise.Models.Common.E;
 
     #region Classes
 
@@ -46,7 +47,7 @@ namespace GARMEVIO.Enterprise.Business.Lists
         #endregion
 
         public Certifications()
-            : base(E.ListType.Certfication)
+            : base(E.ListType.Certifications)
         {
             this._data = new dsCertification();
             this._adapter = Ioc.Resolve<ICertificationsAdapter>();
@@ -143,7 +144,7 @@ namespace GARMEVIO.Enterprise.Business.Lists
                 ds.Certifications[0].certificationId, 
                 ds.Certifications[0].certificationNumber, 
                 ds.Certifications[0].description, 
-                E.RecordType.Certification);
+                E.RecordType.Certifications);
 
             //Refill the list
             this.Fill(

@@ -8,6 +8,7 @@ namespace GARMEVIO.Enterprise.Business.Lists
     using GARMEVIO.Enterprise.Data.Interfaces.TableAdapters;
     using GARMEVIO.Enterprise.Models.Common;
     using GARMEVIO.Enterprise.Models.GenDataSets.Client;
+    using E = GARMEVIO.Enterprise.Models.Common.E;
 
     #region Classes
 
@@ -159,7 +160,7 @@ namespace GARMEVIO.Enterprise.Business.Lists
                 ds.Contractors[0].contractorId, 
                 ds.Contractors[0].contractorNumber, 
                 ds.Contractors[0].name, 
-                E.RecordType.Contractor);
+                E.RecordType.Contractors);
 
             //Refill the list
             this.Fill(

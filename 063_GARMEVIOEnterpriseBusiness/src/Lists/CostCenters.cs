@@ -36,7 +36,7 @@ namespace GARMEVIO.Enterprise.Business.Lists
 		protected override string SortBy { get { return CostCenterDescriptionName; } }
         
 		internal CostCenters()
-            : base(ListType.CostCenter)
+            : base(ListType.CostCenters)
         {
             // set data
             _data = new dsCostCenter();
@@ -69,7 +69,7 @@ namespace GARMEVIO.Enterprise.Business.Lists
 	        bin.Recycle(delDs.CostCenters[0].costCenterId,
 	                    delDs.CostCenters[0].costCenterNumber,
 	                    delDs.CostCenters[0].description,
-	                    RecordType.CostCenter);
+	                    RecordType.CostCenters);
 
 			// re-fill collection without deleted items
 			Fill(null, true,ListOptions.Active|ListOptions.NonDeleted|ListOptions.RespectVisibility,true);
@@ -101,7 +101,7 @@ namespace GARMEVIO.Enterprise.Business.Lists
             }
             else
             {
-                Errors.Submit(new Exception("List Item " + id + " cannot be found"), ErrorCode.ProblemEncountered);
+                Errors.Submit(new Exception("List Item " + id + " cannot be found"), ErrorCode.Unexpected);
                 return string.Empty;
             }
         }

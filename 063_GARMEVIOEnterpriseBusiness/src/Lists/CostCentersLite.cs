@@ -47,7 +47,7 @@ namespace GARMEVIO.Enterprise.Business.Lists
         /// Constructor
         /// </summary>
         internal CostCentersLite()
-            : base(ListType.CostCenter)
+            : base(ListType.CostCenters)
         {
             // The table schema is built before StockpointId is set, so the base list has a table
             // to fill.

@@ -63,7 +63,7 @@ namespace GARMEVIO.Enterprise.Business.Lists
                 throw new Exception("CostCodes can not be found.");
 
             RecycleBin recyc = new RecycleBin();
-            recyc.Recycle(ds.CostCodes[0].costCodeId, ds.CostCodes[0].costCodeNumber, ds.CostCodes[0].description, RecordType.CostCode);
+            recyc.Recycle(ds.CostCodes[0].costCodeId, ds.CostCodes[0].costCodeNumber, ds.CostCodes[0].description, RecordType.CostCodes);
             Fill(null, true, ListOptions.Active | ListOptions.NonDeleted | ListOptions.RespectVisibility, true);
         }
 

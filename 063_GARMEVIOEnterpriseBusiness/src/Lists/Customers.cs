@@ -56,7 +56,7 @@ namespace GARMEVIO.Enterprise.Business.Lists
                 throw new Exception("Customers can not be found.");
 
             RecycleBin recyc = new RecycleBin();
-            recyc.Recycle(ds.Customers[0].customerId, ds.Customers[0].customerNumber, ds.Customers[0].name, RecordType.Customer);
+            recyc.Recycle(ds.Customers[0].customerId, ds.Customers[0].customerNumber, ds.Customers[0].name, RecordType.Customers);
             Fill(null, true, ListOptions.Active | ListOptions.NonDeleted | ListOptions.RespectVisibility, true);
         }
 

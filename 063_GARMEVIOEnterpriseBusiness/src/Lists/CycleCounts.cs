@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using GARMEVIO.Enterprise.Business.Lists.Share;
-using GARMEVIO.Enterprise.Business.Product;
 using GARMEVIO.Enterprise.Data.Interfaces.TableAdapters;
 using GARMEVIO.Enterprise.Models.Common.E;
 using GARMEVIO.Enterprise.Models.GenDataSets.Client;
@@ -25,7 +24,7 @@ namespace GARMEVIO.Enterprise.Business.Lists
         protected override string SortBy { get { return "description"; } }
 
         internal CycleCounts()
-            : base(ListType.CycleCount)
+            : base(ListType.CycleCounts)
         {
             // set data
             _data = new dsCycleCount();

@@ -24,7 +24,7 @@ namespace GARMEVIO.Enterprise.Business.Lists
         protected override string SortBy { get { return "description"; } }
 
 		internal Departments()
-            : base(ListType.Department)
+            : base(ListType.Departments)
         {
             // set data
             _data = new dsDepartment();
@@ -47,7 +47,7 @@ namespace GARMEVIO.Enterprise.Business.Lists
 	        bin.Recycle(delDs.Departments[0].departmentId,
 	                    delDs.Departments[0].departmentNumber,
 	                    delDs.Departments[0].description,
-	                    RecordType.Department);
+	                    RecordType.Departments);
 
             // re-fill collection without deleted items
             Fill(null, true,ListOptions.Active|ListOptions.NonDeleted|ListOptions.RespectVisibility,true);

@@ -20,7 +20,7 @@ namespace GARMEVIO.Enterprise.Business.Lists
         protected override string SortBy { get { return "description"; } }
 
         internal EmployeeTypes()
-            : base(ListType.EmployeeType)
+            : base(ListType.EmployeeTypes)
         {
             // set data
             _data = new dsEmployeeTypes();
@@ -44,7 +44,7 @@ namespace GARMEVIO.Enterprise.Business.Lists
 	        bin.Recycle(delDs.EmployeeTypes[0].employeeTypeId,
 	                    delDs.EmployeeTypes[0].employeeTypeNumber,
 	                    delDs.EmployeeTypes[0].description,
-	                    RecordType.EmployeeType);
+	                    RecordType.EmployeeTypes);
 
             // re-fill collection without deleted items
             Fill(null, true,ListOptions.Active|ListOptions.NonDeleted|ListOptions.RespectVisibility,true);

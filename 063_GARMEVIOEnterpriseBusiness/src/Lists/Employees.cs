@@ -27,7 +27,7 @@ namespace GARMEVIO.Enterprise.Business.Lists
         private dsEntityView.TWEntitiesRow _newRow; // row for next add
 
         internal Employees()
-            : base(ListType.Employee)
+            : base(ListType.Employees)
         {
             // set data
             _data = new dsEntityView();
@@ -74,7 +74,7 @@ namespace GARMEVIO.Enterprise.Business.Lists
 	        bin.Recycle(delDs.TWEntities[0].twEntityId,
 	                    delDs.TWEntities[0].entityNumber,
 	                    delDs.TWEntities[0].description,
-	                    RecordType.Employee);
+	                    RecordType.Employees);
 
             //If employee has a username it will be deactivated in UserManagement
             if (!delDs.TWEntities[0].IsusernameNull())

@@ -25,7 +25,7 @@ namespace GARMEVIO.Enterprise.Business.Lists
         private dsEntityView.TWEntitiesRow _newRow; // row for next add
 
         internal Entities()
-            : base(ListType.Entity)
+            : base(ListType.Entities)
         {
             // set data
             _data = new dsEntityView();
@@ -38,7 +38,7 @@ namespace GARMEVIO.Enterprise.Business.Lists
         /// Wraps a caller's dsEntityView without copying; any other DataSet type throws.
         /// </summary>
         public Entities(DataSet myDS)
-            : base(ListType.Entity)
+            : base(ListType.Entities)
         {
             _adapter = Ioc.Resolve<IDaTWEntities>();
             var ds = myDS as dsEntityView;
@@ -214,7 +214,7 @@ namespace GARMEVIO.Enterprise.Business.Lists
             bin.Recycle(entityId,
                 dr.entityNumber,
                 dr.description,
-                RecordType.Employee);
+                RecordType.Employees);
 
             return true;
         }

@@ -7,6 +7,7 @@ namespace GARMEVIO.Enterprise.Business.Lists
     using GARMEVIO.Enterprise.Data.Interfaces;
     using GARMEVIO.Enterprise.Models.Common;
     using GARMEVIO.Enterprise.Models.GenDataSets.Client;
+    using E = GARMEVIO.Enterprise.Models.Common.E;
 
     #region Classes
 
@@ -79,7 +80,7 @@ namespace GARMEVIO.Enterprise.Business.Lists
                 ds.ItemClasses[0].itemClassId, 
                 ds.ItemClasses[0].classNumber, 
                 ds.ItemClasses[0].description, 
-                E.RecordType.ItemClass);
+                E.RecordType.Classes);
 
             //Refill the list
             this.Fill(

@@ -7,6 +7,7 @@ using GARMEVIO.Enterprise.Data.Interfaces.TableAdapters;
 using GARMEVIO.Enterprise.Models.Common;
 using GARMEVIO.Enterprise.Share;
 using Infragistics.Win;
+using E = GARMEVIO.Enterprise.Models.Common.E;
 
 namespace GARMEVIO.Enterprise.Business.Lists
 {

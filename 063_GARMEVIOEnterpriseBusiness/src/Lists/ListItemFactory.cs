@@ -25,8 +25,9 @@ using T = GARMEVIO.Enterprise.Business.Lists.CategoriesTools;
 using M = GARMEVIO.Enterprise.Business.Lists.CategoriesMaterials;
 
 using GARMEVIO.Enterprise.Models.Common;
+using E = GARMEVIO.Enterprise.Models.Common.E;
 
-namespace GARMEVIO.Enterprise.Business.Lists
+namespace GARMEVIO.Enterprise.Business.Lists.Share
 {
     public static class ListItemFactory
     {
@@ -41,91 +42,91 @@ namespace GARMEVIO.Enterprise.Business.Lists
             switch (type)
             {
                 // Two category types use the one-letter aliases above.
-                case E.ListType.CATAGORIES_TOOLS:
+                case E.ListType.CategoriesTools:
                     li = new T();
                     break;
-                case E.ListType.CATEGORIES_MATERIALS:
+                case E.ListType.CategoriesMaterials:
                     li = new M();
                     break;
-                case E.ListType.CERTIFICATION:
+                case E.ListType.Certifications:
                     li = new Certification();
                     break;
-                case E.ListType.CONTRACTOR:
+                case E.ListType.Contractors:
                     li = new Contractor();
                     break;
-                case E.ListType.COST_CENTER:
+                case E.ListType.CostCenters:
                     li = new CostCenter();
                     break;
                 // The lite variants and the master and transferrable types use classes resolved by
                 // their plain names, not the aliases.
-                case E.ListType.COST_CENTERS_LITE:
+                case E.ListType.CostCentersLite:
                     li = new CostCentersLite();
                     break;
-                case E.ListType.CUSTOMER:
+                case E.ListType.Customers:
                     li = new Customer();
                     break;
-                case E.ListType.CYCLE_COUNT:
+                case E.ListType.CycleCounts:
                     li = new CycleCount();
                     break;
-                case E.ListType.DEPARTMENT:
+                case E.ListType.Departments:
                     li = new Department();
                     break;
-                case E.ListType.EMPLOYEE_TYPE:
+                case E.ListType.EmployeeTypes:
                     li = new EmployeeType();
                     break;
-                case E.ListType.ITEM_CLASS:
+                case E.ListType.ItemClasses:
                     li = new ItemClass();
                     break;
-                case E.ListType.MANUFACTURER:
+                case E.ListType.Manufacturers:
                     li = new Manufacturer();
                     break;
-                case E.ListType.SHIPPING_METHOD:
+                case E.ListType.ShippingMethods:
                     li = new ShippingMethod();
                     break;
-                case E.ListType.STATUS_CODE:
+                case E.ListType.StatusCodes:
                     li = new StatusCode();
                     break;
-                case E.ListType.UOM:
+                case E.ListType.UnitsOfMeasure:
                     li = new UnitOfMeasure();
                     break;
-                case E.ListType.VENDOR:
+                case E.ListType.Vendors:
                     li = new Vendor();
                     break;
-                case E.ListType.COST_CODE:
+                case E.ListType.CostCodes:
                     li = new CostCode();
                     break;
-                case E.ListType.COST_CODES_LITE:
+                case E.ListType.CostCodesLite:
                     li = new CostCodesLite();
                     break;
-                case E.ListType.CATEGORY:
+                case E.ListType.CategoriesTemplates:
                     li = new Category();
                     break;
-                case E.ListType.EMPLOYEE:
+                case E.ListType.Employees:
                     li = new Employee();
                     break;
-                case E.ListType.LOCATION:
+                case E.ListType.Locations:
                     li = new Location();
                     break;
-                case E.ListType.ENTITIES:
+                case E.ListType.Entities:
                     li = new Entities();
                     break;
-                case E.ListType.ENTITIES_LITE:
+                case E.ListType.EntitiesLite:
                     li = new EntitiesLite();
                     break;
-                case E.ListType.SERVICE_CLASS:
+                case E.ListType.ServiceClasses:
                     li = new ServiceClass();
                     break;
-                case E.ListType.STOCKLOCATION:
+                case E.ListType.StockLocations:
                     li = new StockLocation();
                     break;
-                case E.ListType.CATEGORIES_MASTER:
+                case E.ListType.CategoriesMasters:
                     li = new CatergoriesMasters();
                     break;
-                case E.ListType.TRANSFERRABLE_ENTITIES:
+                case E.ListType.TransferrableEntities:
                     li = new TransferrableEntities();
                     break;
                 default:
-                    // Types not covered include, for example, TRANSFERRABLE_ENTITIES handled
+                    // Types not covered include, for example, TransferrableEntities handled
                     // above, but any other enum value ends here.
                     throw new Exception("List Item type can not be found.  List Item can not be created.");
             }

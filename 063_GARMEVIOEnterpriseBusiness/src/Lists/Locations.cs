@@ -10,6 +10,7 @@ namespace GARMEVIO.Enterprise.Business.Lists
     using GARMEVIO.Enterprise.Data.Interfaces.TableAdapters;
     using GARMEVIO.Enterprise.Models.Common;
     using GARMEVIO.Enterprise.Models.GenDataSets.Client;
+    using E = GARMEVIO.Enterprise.Models.Common.E;
 
 
     /// <summary>
@@ -218,7 +219,7 @@ namespace GARMEVIO.Enterprise.Business.Lists
                 ds.TWEntities[0].twEntityId,
                 ds.TWEntities[0].entityNumber,
                 ds.TWEntities[0].description,
-                E.RecordType.Location);
+                E.RecordType.Locations);
 
             //Refill the list
             this.Fill(

@@ -53,7 +53,7 @@ namespace GARMEVIO.Enterprise.Business.Lists
                 throw new Exception("Manufacturers can not be found.");
 
             RecycleBin recyc = new RecycleBin();
-            recyc.Recycle(ds.Manufacturers[0].manufacturerId, ds.Manufacturers[0].manufacturerNumber, ds.Manufacturers[0].name, RecordType.Manufacturer);
+            recyc.Recycle(ds.Manufacturers[0].manufacturerId, ds.Manufacturers[0].manufacturerNumber, ds.Manufacturers[0].name, RecordType.Manufacturers);
             Fill(null, true, ListOptions.Active | ListOptions.NonDeleted | ListOptions.RespectVisibility, true);
         }
         public System.Guid? GetDataSourceId(System.Guid manufacturerId)

@@ -7,6 +7,7 @@ namespace GARMEVIO.Enterprise.Business.Lists
     using GARMEVIO.Enterprise.Data.Interfaces.TableAdapters;
     using GARMEVIO.Enterprise.Models.Common;
     using GARMEVIO.Enterprise.Models.GenDataSets.Client;
+    using E = GARMEVIO.Enterprise.Models.Common.E;
 
     #region Classes
 
@@ -40,7 +41,7 @@ namespace GARMEVIO.Enterprise.Business.Lists
         #endregion
 
         internal ServiceClasses()
-            : base(E.ListType.ServiceClass)
+            : base(E.ListType.ServiceClasses)
         {
             this._data = new dsServiceClasses();
             this._adapter = Ioc.Resolve<IDaServiceClasses>();
@@ -80,7 +81,7 @@ namespace GARMEVIO.Enterprise.Business.Lists
                 ds.ServiceClasses[0].serviceClassId, 
                 ds.ServiceClasses[0].serviceClassNumber, 
                 ds.ServiceClasses[0].description, 
-                E.RecordType.ServiceClass);
+                E.RecordType.ServiceClasses);
 
             //Refill the list
             this.Fill(

@@ -65,7 +65,7 @@ namespace GARMEVIO.Enterprise.Business.Lists
                 throw new Exception("StatusCodes can not be found.");
 
             RecycleBin recyc = new RecycleBin();
-            recyc.Recycle(ds.StatusCodes[0].statusCodeId, ds.StatusCodes[0].statusCodeNumber, ds.StatusCodes[0].description, RecordType.StatusCode);
+            recyc.Recycle(ds.StatusCodes[0].statusCodeId, ds.StatusCodes[0].statusCodeNumber, ds.StatusCodes[0].description, RecordType.StatusCodes);
             Fill(null, true, ListOptions.Active | ListOptions.NonDeleted | ListOptions.RespectVisibility, true);
         }
 

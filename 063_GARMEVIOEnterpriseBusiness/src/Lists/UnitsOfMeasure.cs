@@ -56,7 +56,7 @@ namespace GARMEVIO.Enterprise.Business.Lists
                 throw new Exception("UOM can not be found.");
 
             RecycleBin recyc = new RecycleBin();
-            recyc.Recycle(ds.Uom[0].uomId, ds.Uom[0].uomNumber, ds.Uom[0].description, RecordType.Uom);
+            recyc.Recycle(ds.Uom[0].uomId, ds.Uom[0].uomNumber, ds.Uom[0].description, RecordType.UnitsOfMeasure);
             Fill(null, true, ListOptions.Active | ListOptions.NonDeleted | ListOptions.RespectVisibility, true);
         }
 

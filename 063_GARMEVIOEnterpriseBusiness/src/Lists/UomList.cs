@@ -1,6 +1,5 @@
 using System;
 using GARMEVIO.Enterprise.Data.Interfaces.TableAdapters;
-using GARMEVIO.Enterprise.Models.DataSets.Views.dsUomView;
 using GARMEVIO.Enterprise.Models.Lists;
 
 namespace GARMEVIO.Enterprise.Business.Lists

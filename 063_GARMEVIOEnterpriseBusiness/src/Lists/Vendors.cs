@@ -8,6 +8,7 @@ namespace GARMEVIO.Enterprise.Business.Lists
     using GARMEVIO.Enterprise.Data.Interfaces.TableAdapters;
     using GARMEVIO.Enterprise.Models.Common;
     using GARMEVIO.Enterprise.Models.GenDataSets.Client;
+    using E = GARMEVIO.Enterprise.Models.Common.E;
 
     #region Classes
 
@@ -79,7 +80,7 @@ namespace GARMEVIO.Enterprise.Business.Lists
                 ds.Vendors[0].vendorId, 
                 ds.Vendors[0].vendorNumber, 
                 ds.Vendors[0].name, 
-                E.RecordType.Vendor);
+                E.RecordType.Vendors);
 
             //Refill the list
             this.Fill(

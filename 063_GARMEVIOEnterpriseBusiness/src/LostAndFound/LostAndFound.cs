@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using GARMEVIO.Enterprise.Business.Share;
 using GARMEVIO.Enterprise.Data.Interfaces;
 using GARMEVIO.Enterprise.Data.Interfaces.TableAdapters;
 using GARMEVIO.Enterprise.Data.Interfaces.TableAdapters.Views;
@@ -9,11 +8,9 @@ using GARMEVIO.Enterprise.Models.DataSets;
 using GARMEVIO.Enterprise.Models.DataSets.Views;
 using GARMEVIO.ImportExport.Contracts;
 using GARMEVIO.Stock.Contracts;
-using GARMEVIO.Stock.Contracts.FaultHandler;
 using GARMEVIO.Enterprise.Models;
 using GARMEVIO.Entities.Contracts;
 using GARMEVIO.Lists.Contracts;
-using GARMEVIO.ImportExport.Contracts.FaultHandler;
 using GARMEVIO.Library.Storage;
 
 namespace GARMEVIO.Enterprise.Business.LostAndFound

@@ -197,7 +197,7 @@ namespace GARMEVIO.Enterprise.Business.LostAndFound
         private void UpdateEntityCostCenterAndCostCode( List<Stock.Contracts.Asset> assets )
         {
             // Tracking assets in list. Get the asset guid for these so we can get the last transfer details
-            var items = _browserService.GetAssets( _p.ActingAs.OrgId, assets, null, AssetType.Tracking );
+            var items = _browserService.GetAssets( _p.ActingAs.OrgId, assets, null, Stock.Contracts.AssetType.UniqueTools );
 
             // Empty and null ids are dropped and duplicates merged so each transfer line is
             // requested once.

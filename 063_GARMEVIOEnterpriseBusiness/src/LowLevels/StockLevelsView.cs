@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Diagnostics;
 using GARMEVIO.Enterprise.Business;
-using GARMEVIO.Enterprise.Data.AutoMapper;
 using GARMEVIO.Enterprise.Models.Common.E;
 using GARMEVIO.Stock.Contracts;
 
@@ -43,7 +42,7 @@ namespace GARMEVIO.Enterprise.Business.LowLevels
             catch( System.Exception ex )
             {
                 Debug.Fail( ex.ToString() );
-                Errors.Submit( ex, ErrorCode.LowLevels );
+                Errors.Submit( ex, ErrorCode.Unexpected );
             }
             return false;
         }
@@ -67,7 +66,7 @@ namespace GARMEVIO.Enterprise.Business.LowLevels
             catch( System.Exception ex )
             {
                 Debug.Fail( ex.ToString() );
-                Errors.Submit( ex, ErrorCode.LowLevels );
+                Errors.Submit( ex, ErrorCode.Unexpected );
             }
         }
     }

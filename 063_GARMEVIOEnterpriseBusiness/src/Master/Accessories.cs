@@ -1,6 +1,6 @@
 using System;
 using GARMEVIO.Enterprise.Data.Interfaces.TableAdapters.Views;
-using GARMEVIO.Enterprise.Business.business.Share;
+using GARMEVIO.Enterprise.Business.Lists.Share;
 
 namespace GARMEVIO.Enterprise.Business.Master
 {

@@ -1,7 +1,7 @@
 using GARMEVIO.Enterprise.Data.Interfaces.TableAdapters.Views;
 using GARMEVIO.Enterprise.Models.Common.E;
 using GARMEVIO.Enterprise.Models.DataSets.Views;
-using GARMEVIO.Enterprise.Business.business.Share;
+using GARMEVIO.Enterprise.Business.Lists.Share;
 using System;
 
 namespace GARMEVIO.Enterprise.Business.Master

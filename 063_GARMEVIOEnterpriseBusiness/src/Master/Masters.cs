@@ -87,7 +87,7 @@ namespace GARMEVIO.Enterprise.Business.Master
         {
             foreach( dsMasters.MastersRow dr in DataTable )
             {
-                dr.itemTypeId = ItemTypes.ToByte( dr.itemType );
+                dr.itemTypeId = new Models.Common.AssetInfo( dr.itemType ).ItemTypeId;
             }
 
             //strip the image column before updating the database
@@ -132,7 +132,7 @@ namespace GARMEVIO.Enterprise.Business.Master
                 throw new Exception( "The description for this model can not found." );
             }
 
-            rBin.Recycle( myDSMasters.Masters[ 0 ].masterId, myDSMasters.Masters[ 0 ].masterNumber, decription, RecordType.Model );
+            rBin.Recycle( myDSMasters.Masters[ 0 ].masterId, myDSMasters.Masters[ 0 ].masterNumber, decription, RecordType.Masters );
         }
 
         public void GetMasterByKeyCriteria( AssetKind assetType, Guid? manufacturerId, string model, Guid? categoryId, string upc, Guid? dataSourceId, string masterNumber = "" )

@@ -6,7 +6,6 @@ using Newtonsoft.Json;
 using GARMEVIO.Enterprise.Data.Interfaces;
 using GARMEVIO.Enterprise.Models.Common;
 using GARMEVIO.Enterprise.Models.Common.E;
-using GARMEVIO.Enterprise.Share.ExceptionHandler;
 using GARMEVIO.Enterprise.Share.Utility;
 using GARMEVIO.Enterprise.Share.Utility.Services;
 using GARMEVIO.Library.Logging;
@@ -64,7 +63,7 @@ namespace GARMEVIO.Enterprise.Business.Meter
             var json = Service.MeterValidateJson(TWUser.Instance.OrgId, fileData);
             var response = JsonConvert.DeserializeObject<TaskResult>(json);
             _log.Trace(response.StatusCode.ToString());
-            if (response.StatusCode != TaskStatusCode.OK)
+            if (response.StatusCode != TaskStatusCode.Ok)
             {
                 _log.Debug(response.Response);
             }
@@ -82,16 +81,16 @@ namespace GARMEVIO.Enterprise.Business.Meter
             var obj = JsonConvert.DeserializeObject<GARMEVIO.Enterprise.Share.Dtos.MeterImportRows>(validatedData);
             var json = Service.MeterImportJson(TWUser.Instance.OrgId,  validatedData);
             var returned = JsonConvert.DeserializeObject<TaskResult>(json);
-            // A failed import comes back as InvalidStepStatus with the server's text after a
+            // A failed import comes back as Failed with the server's text after a
             // prefix line; success returns a bare OK.
-            if (returned.StatusCode != TaskStatusCode.OK)
+            if (returned.StatusCode != TaskStatusCode.Ok)
             {
                 _log.Debug(returned.Response);
-                return new TaskResult {StatusCode = TaskStatusCode.InvalidStepStatus,
+                return new TaskResult {StatusCode = TaskStatusCode.Failed,
                                        Response = "Server side import failed\r\n" +
                                                    returned.Response};
             }
-            return new TaskResult {StatusCode = TaskStatusCode.OK};
+            return new TaskResult {StatusCode = TaskStatusCode.Ok};
         }
 
         /// <summary>

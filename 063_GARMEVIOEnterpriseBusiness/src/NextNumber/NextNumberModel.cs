@@ -66,7 +66,7 @@ namespace GARMEVIO.Enterprise.Business.NextNumber
 
         public void GetNextNumber(NumberSource? source = null)
         {
-            if (Type == NumberType.Unknown)
+            if (Type == default(NumberType))
             {
                 throw new ArgumentException("NextNumber control's NextNumberType not set.");
             }
@@ -108,7 +108,7 @@ namespace GARMEVIO.Enterprise.Business.NextNumber
 
         public void LoadNextNumberMetadata(string number)
         {
-            if (Type == NumberType.Unknown)
+            if (Type == default(NumberType))
             {
                 throw new ArgumentException("NextNumber control's NextNumberType not set.");
             }

@@ -2,7 +2,7 @@ using System;
 using GARMEVIO.Enterprise.Data.Interfaces.TableAdapters.Views;
 using GARMEVIO.Enterprise.Models.DataSets.Views;
 using GARMEVIO.Enterprise.Share.Utility;
-using GARMEVIO.Enterprise.Business.business.Share;
+using GARMEVIO.Enterprise.Business.Lists.Share;
 
 namespace GARMEVIO.Enterprise.Business.PickTickets
 {

@@ -1,7 +1,7 @@
 using System;
 using GARMEVIO.Enterprise.Data.Interfaces.TableAdapters;
 using GARMEVIO.Enterprise.Models.GenDataSets.Client;
-using GARMEVIO.Enterprise.Business.business.Share;
+using GARMEVIO.Enterprise.Business.Lists.Share;
 using GARMEVIO.Pick.Contracts;
 using GARMEVIO.Users.Client;
 using GARMEVIO.Users.Contracts;

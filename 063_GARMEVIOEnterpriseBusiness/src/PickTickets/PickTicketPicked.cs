@@ -2,7 +2,7 @@ using System;
 using System.Collections;
 using GARMEVIO.Enterprise.Data.Interfaces.TableAdapters;
 using GARMEVIO.Enterprise.Models.GenDataSets.Client;
-using GARMEVIO.Enterprise.Business.business.Share;
+using GARMEVIO.Enterprise.Business.Lists.Share;
 
 namespace GARMEVIO.Enterprise.Business.PickTickets
 {

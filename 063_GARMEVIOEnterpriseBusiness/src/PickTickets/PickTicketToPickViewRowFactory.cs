@@ -4,7 +4,6 @@ using GARMEVIO.Enterprise.Business.Lists.Share;
 using GARMEVIO.Enterprise.Business.Master;
 using GARMEVIO.Enterprise.Models.Common.E;
 using GARMEVIO.Enterprise.Models.DataSets.Views;
-using GARMEVIO.Enterprise.Business.business.Share;
 
 
 namespace GARMEVIO.Enterprise.Business.PickTickets
@@ -34,11 +33,11 @@ namespace GARMEVIO.Enterprise.Business.PickTickets
         /// <returns></returns>
         public static dsPickTicketToPickView.PickTicketToPickViewRow Create(Guid masterId, Guid pickFromId, Guid pickTicketId)
         {
-            var categoryList = (CatergoriesMasters)ListItemFactory.GetListItem(ListType.Categories);
+            var categoryList = (CatergoriesMasters)ListItemFactory.GetListItem(ListType.CategoriesMasters);
             var descrip = new Description();
             var mstrInfo = new Masters();
-            var manufList = (Manufacturer)ListItemFactory.GetListItem(ListType.Manufacturer);
-            var entityList = (Entities)ListItemFactory.GetListItem(ListType.Entities);
+            var manufList = (Manufacturer)ListItemFactory.GetListItem(ListType.Manufacturers);
+            var entityList = (Lists.Entities)ListItemFactory.GetListItem(ListType.Entities);
             var dataSet = new dsPickTicketToPickView();
             var row = dataSet.PickTicketToPickView.NewPickTicketToPickViewRow();
             var catId = mstrInfo.GetCategoryId(masterId);

@@ -1,6 +1,6 @@
 using System;
 using GARMEVIO.Enterprise.Data.Interfaces.Purchasing;
-using GARMEVIO.Enterprise.Models.DataSets.Views.dsPOBrowserView;
+using static GARMEVIO.Enterprise.Models.DataSets.Views.dsPOBrowserView;
 
 namespace GARMEVIO.Enterprise.Business.Purchasing
 {

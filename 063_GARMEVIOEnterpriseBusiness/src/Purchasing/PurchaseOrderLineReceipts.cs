@@ -1,6 +1,6 @@
 using System;
 using GARMEVIO.Enterprise.Data.Interfaces.Purchasing;
-using GARMEVIO.Enterprise.Models.DataSets.Views.dsPurchaseOrderLineReceiptsView;
+using static GARMEVIO.Enterprise.Models.DataSets.Views.dsPurchaseOrderLineReceiptsView;
 
 namespace GARMEVIO.Enterprise.Business.Purchasing
 {

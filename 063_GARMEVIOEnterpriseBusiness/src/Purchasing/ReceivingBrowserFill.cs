@@ -1,6 +1,6 @@
 using System;
 using GARMEVIO.Enterprise.Data.Interfaces.Purchasing;
-using GARMEVIO.Enterprise.Models.DataSets.Views.dsReceivingBrowserView;
+using static GARMEVIO.Enterprise.Models.DataSets.Views.dsReceivingBrowserView;
 
 namespace GARMEVIO.Enterprise.Business.Purchasing
 {

@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using GARMEVIO.Enterprise.Business.business.Share;
+using GARMEVIO.Enterprise.Business.Lists.Share;
 using GARMEVIO.Enterprise.Data.Interfaces;
 using GARMEVIO.Enterprise.Models;
 using GARMEVIO.Enterprise.Models.Reporting;

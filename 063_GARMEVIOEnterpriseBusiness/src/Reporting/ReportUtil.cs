@@ -1,9 +1,8 @@
 using System;
 using System.Data;
-using GARMEVIO.Enterprise.Business.business.Share;
+using GARMEVIO.Enterprise.Business.Lists.Share;
 using GARMEVIO.Enterprise.Data.Interfaces;
 using GARMEVIO.Enterprise.Models;
-using GARMEVIO.Enterprise.Models.Business.Stockpoint;
 
 namespace GARMEVIO.Enterprise.Business.Reporting
 {

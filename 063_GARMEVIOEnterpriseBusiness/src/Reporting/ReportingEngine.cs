@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Diagnostics;
-using GARMEVIO.Enterprise.Business.business.Share;
+using GARMEVIO.Enterprise.Business.Lists.Share;
 using GARMEVIO.Enterprise.Data.Interfaces;
 using GARMEVIO.Enterprise.Data.Interfaces.Reporting;
 using GARMEVIO.Enterprise.Models;
@@ -11,6 +11,7 @@ using GARMEVIO.Enterprise.Models.Reporting;
 using GARMEVIO.Enterprise.Share;
 using CriteriaPropertiesFactory = GARMEVIO.Enterprise.Share.Utility.Database.CriteriaPropertiesFactory;
 using Enum = System.Enum;
+using E = GARMEVIO.Enterprise.Models.Common.E;
 
 namespace GARMEVIO.Enterprise.Business.Reporting
 {
@@ -125,11 +126,11 @@ namespace GARMEVIO.Enterprise.Business.Reporting
                     var critPropsWSObj = new CriteriaProperties();
                     critPropsWSObj.EnclosingParenthesis = critProps.EnclosingParenthesis;
                     critPropsWSObj.LeftOperand = critProps.LeftOperand;
-                    critPropsWSObj.OperatorType = critProps.OperatorType;
-                    critPropsWSObj.PrefixJunction = critProps.PrefixJunction;
+                    critPropsWSObj.OperatorType = (CriteriaOperatorType)critProps.OperatorType;
+                    critPropsWSObj.PrefixJunction = (CriteriaJunctionType)critProps.PrefixJunction;
                     critPropsWSObj.RightOperand = critProps.RightOperand;
                     critPropsWSObj.RightOperandInSingleQuotes = critProps.RightOperandInSingleQuotes;
-                    critPropsWSObj.SuffixJuction = critProps.SuffixJuction;
+                    critPropsWSObj.SuffixJuction = (CriteriaJunctionType)critProps.SuffixJuction;
 
                     critPropsList.Add(critPropsWSObj);
                 }
@@ -144,7 +145,7 @@ namespace GARMEVIO.Enterprise.Business.Reporting
                     Enum eOperator = null;
                     // The operator text must match a description attribute on the criteria
                     // operator type; a parameter with no match is skipped.
-                    if (!EnumUtil.MatchingEnumValueDescriptionAttributeValue(viewParameter.Operator, typeof(E.CriteriaOperatorType), ref eOperator))
+                    if (!EnumUtil.MatchingEnumValueDescriptionAttributeValue(viewParameter.Operator, typeof(E.CriteriaOperatorType), out eOperator))
                     {
                         Debug.Fail("Could not find a matching description attribute for view parameter operator.");
                         continue;
@@ -246,7 +247,7 @@ namespace GARMEVIO.Enterprise.Business.Reporting
         {
             // Billing reports and the three views listed are built on the server; all other views
             // are not.
-            return EnumUtil.IsBillingReport(view) || view == E.View.ToolMeterExceptionReport || view == E.View.ActivityDetail || view == E.View.ReceivingDetailsReport;
+            return EnumUtil.IsBillingReport(view) || view == E.View.ToolMeterExceptionReport || view == E.View.ActivityDetail || view == E.View.ReceivingTicketDetail;
         }
 
         public static Guid GetReportJobId(E.View view, List<object> parameters, List<object> sortOption, Dictionary<string, object> keyValueParameters)

@@ -68,7 +68,7 @@ namespace GARMEVIO.Enterprise.Business.Service
                 // ignored.
                 var twRecurrence = new TwRecurrence(recurrencesBusiness.DataTable[0]);
 
-                if (twRecurrence.Type == RecurrenceType.None)
+                if (twRecurrence.Type == RecurrenceType.Disabled)
                 {
                     row.recurring = "N";
                     row.recurrenceMethod = "";

@@ -67,7 +67,7 @@ namespace GARMEVIO.Enterprise.Business.Service
         public bool Delete(Guid serviceRequestId, int number, string description)
         {
             var recycle = new RecycleBin();
-            recycle.Recycle(serviceRequestId, number.ToString(), description, RecordType.ServiceRequest);
+            recycle.Recycle(serviceRequestId, number.ToString(), description, RecordType.ServiceRequests);
             return true;
         }
 

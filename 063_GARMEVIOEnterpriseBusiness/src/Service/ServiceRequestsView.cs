@@ -47,11 +47,11 @@ namespace GARMEVIO.Enterprise.Business.Service
             // whole day.
             if (dateCreatedStart != null)
             {
-                dateCreatedStart = dateCreatedStart.ToStartOfDay();
+                dateCreatedStart = DateUtil.ToStartOfDay(dateCreatedStart);
             }
             if (dateCreatedEnd != null)
             {
-                dateCreatedEnd = dateCreatedEnd.ToEndOfDay();
+                dateCreatedEnd = DateUtil.ToEndOfDay(dateCreatedEnd);
             }
             // Replaces the whole data set with the adapter's result rather than adding to it.
             _data = _adapter.FillBySearchCriteria(TWUser.Instance.OrgId,

@@ -8,7 +8,7 @@ namespace GARMEVIO.Enterprise.Business.Service
     using GARMEVIO.Enterprise.Models.GenDataSets.Client;
 
     /// <summary>
-    /// One recurrence rule: by calendar schedule, meter, turns, or Master, which combines all
+    /// One recurrence rule: by calendar schedule, meter, turns, or ByWhicheverComesFirst, which combines all
     /// three, and works out trigger values from it.
     /// </summary>
     public class TwRecurrence
@@ -23,7 +23,7 @@ namespace GARMEVIO.Enterprise.Business.Service
 
         public TwRecurrence()
         {
-            this.Type = RecurrenceType.None;
+            this.Type = RecurrenceType.Disabled;
         }
 
         public TwRecurrence(dsRecurrences.RecurrencesRow recurrence)
@@ -226,7 +226,7 @@ namespace GARMEVIO.Enterprise.Business.Service
         /// </summary>
         public void Save(dsRecurrences.RecurrencesRow row)
         {
-            if (this.Type == RecurrenceType.Master || this.Type == RecurrenceType.Date)
+            if (this.Type == RecurrenceType.ByWhicheverComesFirst || this.Type == RecurrenceType.ByDate)
             {
                 if (this.Schedule != null)
                 {
@@ -242,7 +242,7 @@ namespace GARMEVIO.Enterprise.Business.Service
                 row.SetappointmentRecurrenceNull();
             }
 
-            if (this.Type == RecurrenceType.Master || this.Type == RecurrenceType.Meter)
+            if (this.Type == RecurrenceType.ByWhicheverComesFirst || this.Type == RecurrenceType.ByMeter)
             {
                 // Blank or whitespace meters are stored as null.
                 if (this.Meter != null && this.Meter.Trim() != "")
@@ -274,7 +274,7 @@ namespace GARMEVIO.Enterprise.Business.Service
 
             row.recurrenceTypeId = (byte)this.Type;
 
-            if (this.Type == RecurrenceType.Master || this.Type == RecurrenceType.Turns)
+            if (this.Type == RecurrenceType.ByWhicheverComesFirst || this.Type == RecurrenceType.ByTurns)
             {
                 if (this.Turns.HasValue)
                 {
@@ -300,7 +300,7 @@ namespace GARMEVIO.Enterprise.Business.Service
             string itemMeter = null;
             var item = new Items();
             item.GetItemsByItem(itemId);
-            if (!item.DataTable[0].IsmeterLevelNull())
+            if (!item.DataTable[0].IsMeterLevelNull())
             {
                 itemMeter = item.DataTable[0].MeterLevel;
             }
@@ -316,7 +316,7 @@ namespace GARMEVIO.Enterprise.Business.Service
             string itemMeter = null;
             var item = new Items();
             item.GetItemsByItem(itemId);
-            if (!item.DataTable[0].IsmeterLevelNull())
+            if (!item.DataTable[0].IsMeterLevelNull())
             {
                 itemMeter = item.DataTable[0].MeterLevel;
             }
@@ -331,7 +331,7 @@ namespace GARMEVIO.Enterprise.Business.Service
             {
                 this.SetTrigger(trigger, itemMeter);
             }
-            else if ((this.Type == RecurrenceType.Date || this.Type == RecurrenceType.Master))
+            else if ((this.Type == RecurrenceType.ByDate || this.Type == RecurrenceType.ByWhicheverComesFirst))
             {
                 var oldSchedule = AppointmentRecurrence.FromBytes(recurrence.appointmentRecurrence);
                 var newSchedule = this.Schedule;
@@ -347,17 +347,17 @@ namespace GARMEVIO.Enterprise.Business.Service
         }
 
         /// <summary>
-        /// Fills trigger fields from this rule; type None deletes the trigger row instead.
+        /// Fills trigger fields from this rule; type Disabled deletes the trigger row instead.
         /// </summary>
         public void SetTrigger(dsEventTriggers.EventTriggersRow trigger, string currentMeter, DateTime? basisDate = null)
         {
-            if (this.Type == RecurrenceType.None)
+            if (this.Type == RecurrenceType.Disabled)
             {
                 trigger.Delete();
                 return;
             }
 
-            if (this.Type == RecurrenceType.Master || this.Type == RecurrenceType.Meter)
+            if (this.Type == RecurrenceType.ByWhicheverComesFirst || this.Type == RecurrenceType.ByMeter)
             {
                 if (this.Meter == null)
                 {
@@ -377,7 +377,7 @@ namespace GARMEVIO.Enterprise.Business.Service
                 trigger.SetonMeterNull();
             }
 
-            if (this.Type == RecurrenceType.Master || this.Type == RecurrenceType.Turns)
+            if (this.Type == RecurrenceType.ByWhicheverComesFirst || this.Type == RecurrenceType.ByTurns)
             {
                 if (!this.Turns.HasValue)
                 {
@@ -393,7 +393,7 @@ namespace GARMEVIO.Enterprise.Business.Service
                 trigger.SetonTurnNull();
             }
 
-            if (this.Type == RecurrenceType.Master || this.Type == RecurrenceType.Date)
+            if (this.Type == RecurrenceType.ByWhicheverComesFirst || this.Type == RecurrenceType.ByDate)
             {
                 if (this.Schedule == null)
                 {
@@ -451,21 +451,21 @@ namespace GARMEVIO.Enterprise.Business.Service
             string turns = null;
             string meter = null;
             string date = null;
-            if ((this.Type == RecurrenceType.Meter || this.Type == RecurrenceType.Master)
+            if ((this.Type == RecurrenceType.ByMeter || this.Type == RecurrenceType.ByWhicheverComesFirst)
                 && this.Meter != null && this.Meter.Trim() != "")
             {
                 meter = "Every " + this.Meter + " " + _UnitName(itemId);
             }
-            if ((this.Type == RecurrenceType.Turns || this.Type == RecurrenceType.Master) && this.Turns.HasValue)
+            if ((this.Type == RecurrenceType.ByTurns || this.Type == RecurrenceType.ByWhicheverComesFirst) && this.Turns.HasValue)
             {
                 turns = "Every " + this.Turns + " turns";
             }
-            if ((this.Type == RecurrenceType.Date || this.Type == RecurrenceType.Master) && this.Schedule != null)
+            if ((this.Type == RecurrenceType.ByDate || this.Type == RecurrenceType.ByWhicheverComesFirst) && this.Schedule != null)
             {
                 date = _DeVerbosify(this.Schedule.Description);
             }
 
-            if (this.Type == RecurrenceType.Master)
+            if (this.Type == RecurrenceType.ByWhicheverComesFirst)
             {
                 var rtnVal = "";
                 foreach (var s in new[] { meter, turns, date })

@@ -210,8 +210,8 @@ namespace GARMEVIO.Enterprise.Business.Service
         newRow.serviceRequestId = Guid.NewGuid ();
         newRow.serviceRequestNumber = -1;
         newRow.requestedById = TWUser.Instance.EntityId;
-        newRow.priorityLevel = GARMEVIO.Enterprise.Models.Common.PriorityLevels.Instance [ PriorityLevel.Default ].name;
-        newRow.priorityLevelId = GARMEVIO.Enterprise.Models.Common.PriorityLevels.Instance [ PriorityLevel.Default ].priorityLevelId;
+        newRow.priorityLevel = GARMEVIO.Enterprise.Models.Common.PriorityLevels.Instance [ PriorityLevel.Normal ].name;
+        newRow.priorityLevelId = GARMEVIO.Enterprise.Models.Common.PriorityLevels.Instance [ PriorityLevel.Normal ].priorityLevelId;
         newRow.stateId = ServiceRequestStatusesView.Instance [ ServiceRequestStatus.Pending ].parentId;
         newRow.state = ServiceRequestStatusesView.Instance [ ServiceRequestStatus.Pending ].parentName;
         newRow.statusId = ServiceRequestStatusesView.Instance [ ServiceRequestStatus.Pending ].statusId;
@@ -231,7 +231,7 @@ namespace GARMEVIO.Enterprise.Business.Service
       // standalone work order
       newRow.isServiceRequestStandalone = serviceRequestId != null;
       DataSetUtility.SetAccessFields ( newRow );
-      newRow.number = _numbers.GetNextNumber ( NumberType.ServiceRequest );
+      newRow.number = _numbers.GetNextNumber ( NumberType.ServiceRequestNumber );
       newRow.organizationId = TWUser.Instance.OrgId;
       newRow.meterLevel = string.Empty;
       // set all required workorder fields.
@@ -301,11 +301,11 @@ namespace GARMEVIO.Enterprise.Business.Service
 
         // default case if blank is technician stockpointid
         var fromStockpointId = !row.IsfromIdNull () ? row.fromId : TWUser.Instance.CurrentStockpointId;
-        var lazyMaterialKey = InventoryKeys.LazyLookupKey_Material ( items.DataTable [ 0].ItemId, fromStockpointId );
+        var lazyMaterialKey = InventoryKeys.LazyLookupKey_Material ( items.DataTable [ 0].ItemId, fromStockpointId, null );
         var inventory = new InventoryTransaction ();
         // The quantity is negated so consumption lowers stock. It is posted against this work
-        // order as a Consumption transaction.
-        inventory.CreateInventoryTransaction ( lazyMaterialKey, actualQty * -1, WorkOrderRow.workOrderId, InventoryTransactionType.Consumption );
+        // order as a WorkOrderPart transaction.
+        inventory.CreateInventoryTransaction ( lazyMaterialKey, actualQty * -1, WorkOrderRow.workOrderId, InventoryTransactionType.WorkOrderPart );
       }
     }
 

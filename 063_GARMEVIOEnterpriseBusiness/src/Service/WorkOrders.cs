@@ -51,7 +51,7 @@ namespace GARMEVIO.Enterprise.Business.Service
         public bool Delete(Guid workOrderId, int number, string description)
         {
             var recycle = new RecycleBin();
-            recycle.Recycle(workOrderId, number.ToString(), description, RecordType.WorkOrder);
+            recycle.Recycle(workOrderId, number.ToString(), description, RecordType.WorkOrders);
             _adapter.UpdateServiceRequestStatus(TWUser.Instance.OrgId,
                                                 workOrderId,
                                                 ServiceRequestStatusesView.Instance[ServiceRequestStatus.Pending].statusId);

@@ -7,6 +7,23 @@ namespace GARMEVIO.Enterprise.Business.Utilities
 {
     public class ControlFormatter
     {
+        /// <summary>
+        /// Applies the house format to every grid among the controls and their children.
+        /// </summary>
+        public static void FormatControls(Control.ControlCollection controls)
+        {
+            foreach (Control control in controls)
+            {
+                var grid = control as UltraGridBase;
+                if (grid != null)
+                {
+                    FormatUltraGrid(grid);
+                }
+
+                FormatControls(control.Controls);
+            }
+        }
+
         private static void FormatUltraGrid(UltraGridBase grid)
         {
             // One scroll region each way stops users splitting the grid.

@@ -1,8 +1,7 @@
 using System;
 using System.Collections.Generic;
 using GARMEVIO.Enterprise.Models.DataSets.Views;
-using GARMEVIO.Enterprise.Business.business.Share;
-using GARMEVIO.Enterprise.Business.Trans;
+using GARMEVIO.Enterprise.Business.Lists.Share;
 using GARMEVIO.Enterprise.Data.Interfaces;
 using GARMEVIO.Enterprise.Data.Interfaces.TableAdapters;
 using GARMEVIO.Enterprise.Models;

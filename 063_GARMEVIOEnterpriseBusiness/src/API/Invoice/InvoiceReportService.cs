@@ -50,28 +50,28 @@ namespace GARMEVIO.Enterprise.Business.API.Invoice
 
                     return new TaskResult
                     {
-                        StatusCode = TaskStatusCode.ServerError,
+                        StatusCode = TaskStatusCode.Failed,
                         Data = errorMsg
                     };
                 }
                 else
                 {
-                    // "NoContent" is reported as ServerError with Response set and Data left
+                    // "NoContent" is reported as Failed with Response set and Data left
                     // empty.
                     if (dataResponse.Message == "NoContent")
                     {
                         return new TaskResult
                         {
-                            StatusCode = TaskStatusCode.ServerError,
+                            StatusCode = TaskStatusCode.Failed,
                             Response = "NoContent"
                         };
                     }
-                    // An empty list also yields ServerError; a null JsonObject makes responsedata
+                    // An empty list also yields Failed; a null JsonObject makes responsedata
                     // null and Count throws.
                     var responsedata = JsonConvert.DeserializeObject<List<InvoiceDetail>>(dataResponse.JsonObject);
                     return new TaskResult
                     {
-                        StatusCode = responsedata.Count > 0 ? TaskStatusCode.Ok : TaskStatusCode.ServerError,
+                        StatusCode = responsedata.Count > 0 ? TaskStatusCode.Ok : TaskStatusCode.Failed,
                         Data = responsedata
                     };
                 }
@@ -102,7 +102,7 @@ namespace GARMEVIO.Enterprise.Business.API.Invoice
 
                     return new TaskResult
                     {
-                        StatusCode = TaskStatusCode.ServerError,
+                        StatusCode = TaskStatusCode.Failed,
                         Data = errorMsg
                     };
                 }
@@ -113,15 +113,15 @@ namespace GARMEVIO.Enterprise.Business.API.Invoice
                     {
                         return new TaskResult
                         {
-                            StatusCode = TaskStatusCode.ServerError,
+                            StatusCode = TaskStatusCode.Failed,
                             Response = "NoContent"
                         };
                     }
                     var responsedata = JsonConvert.DeserializeObject<List<InvoiceDetail>>(dataResponse.JsonObject);
-                    // An empty result is reported as ServerError.
+                    // An empty result is reported as Failed.
                     return new TaskResult
                     {
-                        StatusCode = responsedata.Count > 0 ? TaskStatusCode.Ok : TaskStatusCode.ServerError,
+                        StatusCode = responsedata.Count > 0 ? TaskStatusCode.Ok : TaskStatusCode.Failed,
                         Data = responsedata
                     };
                 }

@@ -61,19 +61,19 @@ namespace GARMEVIO.Enterprise.Business.API.Invoice
 
                     return new TaskResult
                     {
-                        StatusCode = TaskStatusCode.ServerError,
+                        StatusCode = TaskStatusCode.Failed,
                         Data = errorMsg
                     };
                 }
                 else
                 {
-                    // An empty JsonObject returns ServerError with errorMsg, which is still empty
+                    // An empty JsonObject returns Failed with errorMsg, which is still empty
                     // on this path.
                     if (string.IsNullOrEmpty(dataResponse.JsonObject))
                     {
                         return new TaskResult
                         {
-                            StatusCode = TaskStatusCode.ServerError,
+                            StatusCode = TaskStatusCode.Failed,
                             Data = errorMsg
                         };
                     }
@@ -81,12 +81,12 @@ namespace GARMEVIO.Enterprise.Business.API.Invoice
                     logger.Trace("Ok");
                     return new TaskResult
                     {
-                        StatusCode = responsedata.Count > 0 ? TaskStatusCode.Ok : TaskStatusCode.ServerError,
+                        StatusCode = responsedata.Count > 0 ? TaskStatusCode.Ok : TaskStatusCode.Failed,
                         Data = responsedata
                     };
                 }
             }
-            return new TaskResult { StatusCode = TaskStatusCode.ServerError, Response = errorMsg };
+            return new TaskResult { StatusCode = TaskStatusCode.Failed, Response = errorMsg };
         }
 
         /// <summary>
@@ -130,7 +130,7 @@ namespace GARMEVIO.Enterprise.Business.API.Invoice
 
             return new TaskResult
             {
-                StatusCode = TaskStatusCode.ServerError,
+                StatusCode = TaskStatusCode.Failed,
                 Data = errorMsg
             };
         }
@@ -190,7 +190,7 @@ namespace GARMEVIO.Enterprise.Business.API.Invoice
                     logger.Debug("Server Error: " + errorMsg);
             }
 
-            return new TaskResult { StatusCode = TaskStatusCode.ServerError, Response = errorMsg };
+            return new TaskResult { StatusCode = TaskStatusCode.Failed, Response = errorMsg };
         }
 
         /// <summary>
@@ -244,7 +244,7 @@ namespace GARMEVIO.Enterprise.Business.API.Invoice
                     logger.Debug("Server Error: " + errorMsg);
             }
 
-            return new TaskResult { StatusCode = TaskStatusCode.ServerError, Response = errorMsg };
+            return new TaskResult { StatusCode = TaskStatusCode.Failed, Response = errorMsg };
         }
 
         /// <summary>
@@ -293,7 +293,7 @@ namespace GARMEVIO.Enterprise.Business.API.Invoice
                 else
                     logger.Debug("Server Error: " + errorMsg);
             }
-            return new TaskResult { StatusCode = TaskStatusCode.ServerError, Response = errorMsg };
+            return new TaskResult { StatusCode = TaskStatusCode.Failed, Response = errorMsg };
         }
 
         /// <summary>

@@ -14,7 +14,7 @@ namespace GARMEVIO.Enterprise.Business.Dashboards.Chart
         public override object Execute()
         {
             // Uses average cost for materials, while the tool chart uses replacement cost.
-            return Ioc.Resolve<IAssetValueByAssignment>().Execute(AssetType.Material, GARMEVIO.Dashboards.Contracts.CostType.Avg);
+            return Ioc.Resolve<IAssetValueByAssignment>().Execute(AssetType.Materials, GARMEVIO.Dashboards.Contracts.CostType.Avg);
         }
     }
 }

@@ -14,8 +14,8 @@ namespace GARMEVIO.Enterprise.Business.Dashboards.Chart
 
         public override object Execute()
         {
-            // Uses Scope.Root, while the tool category chart uses Scope.New.
-            return Ioc.Resolve<IAssetValueByCategory>().Execute(AssetType.Material, Scope.Root, ValueType.Cost);
+            // Uses Scope.In, while the tool category chart uses Scope.All.
+            return Ioc.Resolve<IAssetValueByCategory>().Execute(AssetType.Materials, Scope.In, ValueType.AverageCost);
         }
     }
 }

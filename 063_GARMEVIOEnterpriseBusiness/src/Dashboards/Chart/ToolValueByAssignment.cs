@@ -16,7 +16,7 @@ namespace GARMEVIO.Enterprise.Business.Dashboards.Chart
         {
             // Valued at replacement cost; CostType comes from a different namespace than the
             // materials chart.
-            return Ioc.Resolve<IAssetValueByAssignment>().Execute(AssetType.ToolAndEquipment, CostType.Replacement);
+            return Ioc.Resolve<IAssetValueByAssignment>().Execute(AssetType.Tools, CostType.Replacement);
         }
     }
 }

@@ -14,8 +14,8 @@ namespace GARMEVIO.Enterprise.Business.Dashboards.Chart
 
         public override object Execute()
         {
-            // Uses Scope.New and replacement cost, unlike the materials chart.
-            return Ioc.Resolve<IAssetValueByCategory>().Execute(AssetType.ToolAndEquipment, Scope.New, ValueType.ReplacementCost);
+            // Uses Scope.All and replacement cost, unlike the materials chart.
+            return Ioc.Resolve<IAssetValueByCategory>().Execute(AssetType.Tools, Scope.All, ValueType.ReplacementCost);
         }
     }
 }

@@ -14,7 +14,7 @@ namespace GARMEVIO.Enterprise.Business.Dashboards.Chart
         public override object Execute()
         {
             // Loss values for tools and equipment only.
-            return Ioc.Resolve<IValueOfAssetsLost>().Execute(AssetType.ToolAndEquipment);
+            return Ioc.Resolve<IValueOfAssetsLost>().Execute(AssetType.Tools);
         }
     }
 }

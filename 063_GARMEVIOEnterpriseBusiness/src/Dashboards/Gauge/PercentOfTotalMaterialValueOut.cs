@@ -18,8 +18,8 @@ namespace GARMEVIO.Enterprise.Business.Dashboards.Gauge
         /// </summary>
         public override object Execute()
         {
-            var total = Ioc.Resolve<ITotalAssetTypeValueInOut>().Get(AssetType.Material, Mode.OutIn, ValueType.Cost);
-            var inStock = Ioc.Resolve<ITotalAssetTypeValueInOut>().Get(AssetType.Material, Mode.In, ValueType.Cost);
+            var total = Ioc.Resolve<ITotalAssetTypeValueInOut>().Get(AssetType.Materials, Mode.All, ValueType.AverageCost);
+            var inStock = Ioc.Resolve<ITotalAssetTypeValueInOut>().Get(AssetType.Materials, Mode.In, ValueType.AverageCost);
             decimal total_InStock_ratio = decimal.Zero;
             if (total != decimal.Zero)
             {

@@ -18,8 +18,8 @@ namespace GARMEVIO.Enterprise.Business.Dashboards.Gauge
         /// </summary>
         public override object Execute()
         {
-            var total = Ioc.Resolve<ITotalAssetTypeValueInOut>().Get(AssetType.ToolAndEquipment, Mode.OutIn, ValueType.ReplacementCost);
-            var inStock = Ioc.Resolve<ITotalAssetTypeValueInOut>().Get(AssetType.ToolAndEquipment, Mode.In, ValueType.ReplacementCost);
+            var total = Ioc.Resolve<ITotalAssetTypeValueInOut>().Get(AssetType.Tools, Mode.All, ValueType.ReplacementCost);
+            var inStock = Ioc.Resolve<ITotalAssetTypeValueInOut>().Get(AssetType.Tools, Mode.In, ValueType.ReplacementCost);
             decimal total_InStock_ratio = decimal.Zero == total ? decimal.Zero : inStock / total;
             return (decimal.One - total_InStock_ratio) * 100;
         }

@@ -29,7 +29,7 @@ namespace GARMEVIO.Enterprise.Business.Dashboards.Gauge
             valueLost += Ioc.Resolve<IValueOfAssetsLost>().GetValueLost(monthStart);
             valueLost += Ioc.Resolve<IValueOfAssetsLost>().GetValueLost(monthStart.AddMonths(-1));
             valueLost += Ioc.Resolve<IValueOfAssetsLost>().GetValueLost(monthStart.AddMonths(-2));
-            decimal total = Ioc.Resolve<ITotalAssetTypeValueInOut>().Get(AssetType.ToolAndEquipment, Mode.OutIn, ValueType.ReplacementCost);
+            decimal total = Ioc.Resolve<ITotalAssetTypeValueInOut>().Get(AssetType.Tools, Mode.All, ValueType.ReplacementCost);
             if (total == decimal.Zero)
             {
                 return 0;

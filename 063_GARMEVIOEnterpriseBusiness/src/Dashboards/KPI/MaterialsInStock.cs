@@ -18,7 +18,7 @@ namespace GARMEVIO.Enterprise.Business.Dashboards.KPI
         /// </summary>
         public override object Execute()
         {
-            return Ioc.Resolve<ITotalAssetTypeValueInOut>().Get(AssetType.Material, Mode.In, ValueType.Cost);
+            return Ioc.Resolve<ITotalAssetTypeValueInOut>().Get(AssetType.Materials, Mode.In, ValueType.AverageCost);
         }
     }
 }

@@ -18,7 +18,7 @@ namespace GARMEVIO.Enterprise.Business.Dashboards.KPI
         /// </summary>
         public override object Execute()
         {
-            return Ioc.Resolve<ITotalAssetTypeValueInOut>().Get(AssetType.Material, Mode.Out, ValueType.Cost);
+            return Ioc.Resolve<ITotalAssetTypeValueInOut>().Get(AssetType.Materials, Mode.Out, ValueType.AverageCost);
         }
     }
 }

@@ -19,7 +19,7 @@ namespace GARMEVIO.Enterprise.Business.Dashboards.KPI
         public override object Execute()
         {
             return Ioc.Resolve<ITotalAssetTypeValueInOut>().Get
-                (AssetType.ToolAndEquipment, Mode.In, ValueType.ReplacementCost);
+                (AssetType.Tools, Mode.In, ValueType.ReplacementCost);
         }
     }
 }

@@ -17,7 +17,7 @@ namespace GARMEVIO.Enterprise.Business.Dashboards.KPI
         /// </summary>
         public override object Execute()
         {
-            return Ioc.Resolve<IToolsRetired>().Execute(AssetKind.ToolAndEquipment);
+            return Ioc.Resolve<IToolsRetired>().Execute(AssetKind.Tool);
         }
     }
 }

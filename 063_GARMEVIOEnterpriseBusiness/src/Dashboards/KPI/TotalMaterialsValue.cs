@@ -19,7 +19,7 @@ namespace GARMEVIO.Enterprise.Business.Dashboards.KPI
         /// </summary>
         public override object Execute()
         {
-            return Ioc.Resolve<ITotalAssetTypeValueInOut>().Get(AssetType.Material, Mode.OutIn, ValueType.Cost);
+            return Ioc.Resolve<ITotalAssetTypeValueInOut>().Get(AssetType.Materials, Mode.All, ValueType.AverageCost);
         }
     }
 }

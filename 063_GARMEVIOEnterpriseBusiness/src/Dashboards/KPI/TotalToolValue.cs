@@ -18,7 +18,7 @@ namespace GARMEVIO.Enterprise.Business.Dashboards.KPI
         public override object Execute()
         {
             return Ioc.Resolve<ITotalAssetTypeValueInOut>().Get
-                (AssetType.ToolAndEquipment, Mode.OutIn, ValueType.ReplacementCost);
+                (AssetType.Tools, Mode.All, ValueType.ReplacementCost);
         }
     }
 }

@@ -18,7 +18,7 @@ namespace GARMEVIO.Enterprise.Business.Dashboards.KPI
         /// </summary>
         public override object Execute()
         {
-            return Ioc.Resolve<ITotalValueOfTransfers>().Execute(AssetKind.MaterialAndConsumable);
+            return Ioc.Resolve<ITotalValueOfTransfers>().Execute(AssetKind.Materials);
         }
     }
 }

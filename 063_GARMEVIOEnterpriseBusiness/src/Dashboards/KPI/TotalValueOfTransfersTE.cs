@@ -19,7 +19,7 @@ namespace GARMEVIO.Enterprise.Business.Dashboards.KPI
         /// </summary>
         public override object Execute()
         {
-            return Ioc.Resolve<ITotalValueOfTransfers>().Execute(AssetKind.ToolAndEquipment);
+            return Ioc.Resolve<ITotalValueOfTransfers>().Execute(AssetKind.Tool);
         }
     }
 }

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using GARMEVIO.Enterprise.Share;
+using E = GARMEVIO.Enterprise.Models.Common.E;
 
 namespace GARMEVIO.Enterprise.Business.Lists.Share
 {
@@ -20,7 +21,7 @@ namespace GARMEVIO.Enterprise.Business.Lists.Share
         /// <param name="costCenterId">Cost Center ID</param>
         /// <param name="useCache">True will create a local cache that is used to pull data from instead of hitting the list services.  New values will be pulled from the Service Layer and updated into the cache if one is not found localy</param>
         /// <param name="initialKeyValuePair">Used when user is editing a cost center value, and there are null values in the database (no ID for this cost center), ensures that the view is pre-populated with the ID used in the view</param>
-        public CodesByCenterSearchProvider(Guid? costCenterId, bool useCache = false, TWKeyValuePair initialKeyValuePair = null) : base(Models.Common.E.ListType.COST_CODE)
+        public CodesByCenterSearchProvider(Guid? costCenterId, bool useCache = false, TWKeyValuePair initialKeyValuePair = null) : base(Models.Common.E.ListType.CostCodes)
         {
             CostCenterId = costCenterId;
 

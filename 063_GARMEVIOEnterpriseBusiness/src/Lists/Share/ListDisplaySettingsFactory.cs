@@ -18,11 +18,11 @@ namespace GARMEVIO.Enterprise.Business.Lists.Share
         {
             switch (listType)
             {
-                case ListType.ToolCategories:
+                case ListType.CategoriesTools:
                     // The constructor takes the list item, the source table name, the key field
                     // and the display field. Tool and material categories both read
                     // "MasterCategories" and differ only in their list item and title.
-                    var listDisplaySettings1 = new ListDisplaySettings(ListItemFactory.GetListItem(ListType.ToolCategories), "MasterCategories", "masterCategoryId", "description");
+                    var listDisplaySettings1 = new ListDisplaySettings(ListItemFactory.GetListItem(ListType.CategoriesTools), "MasterCategories", "masterCategoryId", "description");
                     // Columns are added as caption and field pairs, and the grid shows them in the
                     // order they are added here.
                     listDisplaySettings1.DisplayColumns.Add("Number", "categoryNumber");
@@ -30,8 +30,8 @@ namespace GARMEVIO.Enterprise.Business.Lists.Share
                     listDisplaySettings1.DisplayColumns.Add("Description", "description");
                     listDisplaySettings1.DisplayName = "Tool Categories";
                     return listDisplaySettings1;
-                case ListType.MaterialCategories:
-                    var listDisplaySettings2 = new ListDisplaySettings(ListItemFactory.GetListItem(ListType.MaterialCategories), "MasterCategories", "masterCategoryId", "description");
+                case ListType.CategoriesMaterials:
+                    var listDisplaySettings2 = new ListDisplaySettings(ListItemFactory.GetListItem(ListType.CategoriesMaterials), "MasterCategories", "masterCategoryId", "description");
                     listDisplaySettings2.DisplayColumns.Add("Number", "categoryNumber");
                     listDisplaySettings2.DisplayColumns.Add("Type", "type");
                     listDisplaySettings2.DisplayColumns.Add("Description", "description");
@@ -43,8 +43,8 @@ namespace GARMEVIO.Enterprise.Business.Lists.Share
                     var listDisplaySettings3 = new ListDisplaySettings(ListItemFactory.GetListItem(ListType.Contractors), "Contractors", "contractorId", "name", "Name");
                     listDisplaySettings3.DisplayName = "Contractors";
                     return listDisplaySettings3;
-                case ListType.CertificationMaster:
-                    var listDisplaySettings4 = new ListDisplaySettings(ListItemFactory.GetListItem(ListType.CertificationMaster), "Certifications", "certificationId", "description");
+                case ListType.Certifications:
+                    var listDisplaySettings4 = new ListDisplaySettings(ListItemFactory.GetListItem(ListType.Certifications), "Certifications", "certificationId", "description");
                     listDisplaySettings4.DisplayColumns.Add("Number", "certificationNumber");
                     listDisplaySettings4.DisplayColumns.Add("Description", "description");
                     listDisplaySettings4.DisplayName = "Certifications";
@@ -57,8 +57,8 @@ namespace GARMEVIO.Enterprise.Business.Lists.Share
                     return listDisplaySettings5;
                 // Same table and key as CostCenters, but without the number column. Only the list
                 // type and the columns tell the two apart.
-                case ListType.CostCentersNoNumber:
-                    var listDisplaySettings6 = new ListDisplaySettings(ListItemFactory.GetListItem(ListType.CostCentersNoNumber), "CostCenters", "costCenterId", "description");
+                case ListType.CostCentersLite:
+                    var listDisplaySettings6 = new ListDisplaySettings(ListItemFactory.GetListItem(ListType.CostCentersLite), "CostCenters", "costCenterId", "description");
                     listDisplaySettings6.DisplayColumns.Add("Description", "description");
                     listDisplaySettings6.DisplayName = "Cost Centers";
                     return listDisplaySettings6;
@@ -108,8 +108,8 @@ namespace GARMEVIO.Enterprise.Business.Lists.Share
                     listDisplaySettings14.DisplayColumns.Add("Description", "description");
                     listDisplaySettings14.DisplayName = "Status Codes";
                     return listDisplaySettings14;
-                case ListType.Uoms:
-                    var listDisplaySettings15 = new ListDisplaySettings(ListItemFactory.GetListItem(ListType.Uoms), "Uom", "uomId", "description");
+                case ListType.UnitsOfMeasure:
+                    var listDisplaySettings15 = new ListDisplaySettings(ListItemFactory.GetListItem(ListType.UnitsOfMeasure), "Uom", "uomId", "description");
                     listDisplaySettings15.DisplayColumns.Add("Number", "uomNumber");
                     listDisplaySettings15.DisplayColumns.Add("Description", "description");
                     listDisplaySettings15.DisplayName = "Units of Measure";
@@ -129,8 +129,8 @@ namespace GARMEVIO.Enterprise.Business.Lists.Share
                     listDisplaySettings17.DisplayColumns.Add("Name", "description");
                     listDisplaySettings17.DisplayName = "Employees";
                     return listDisplaySettings17;
-                case ListType.DepartmentLocations:
-                    var listDisplaySettings18 = new ListDisplaySettings(ListItemFactory.GetListItem(ListType.DepartmentLocations), "TWEntities", "twEntityId", "description");
+                case ListType.Locations:
+                    var listDisplaySettings18 = new ListDisplaySettings(ListItemFactory.GetListItem(ListType.Locations), "TWEntities", "twEntityId", "description");
                     listDisplaySettings18.DisplayColumns.Add("Number", "entityNumber");
                     listDisplaySettings18.DisplayColumns.Add("Name", "description");
                     listDisplaySettings18.DisplayName = "Locations";
@@ -142,40 +142,40 @@ namespace GARMEVIO.Enterprise.Business.Lists.Share
                     listDisplaySettings19.DisplayName = "Cost Codes";
                     return listDisplaySettings19;
                 // Same table as CostCodes, with only the description column.
-                case ListType.CostCodesNoNumber:
-                    var listDisplaySettings20 = new ListDisplaySettings(ListItemFactory.GetListItem(ListType.CostCodesNoNumber), "CostCodes", "costCodeId", "description");
+                case ListType.CostCodesLite:
+                    var listDisplaySettings20 = new ListDisplaySettings(ListItemFactory.GetListItem(ListType.CostCodesLite), "CostCodes", "costCodeId", "description");
                     listDisplaySettings20.DisplayColumns.Add("Description", "description");
                     listDisplaySettings20.DisplayName = "Cost Codes";
                     return listDisplaySettings20;
-                case ListType.TemplateCategory:
+                case ListType.CategoriesTemplates:
                     // The table name here has a space in it, unlike the other cases. The key is
                     // "masterCategoryId", the same as the category lists above.
-                    var listDisplaySettings21 = new ListDisplaySettings(ListItemFactory.GetListItem(ListType.TemplateCategory), "Template Categories", "masterCategoryId", "description");
+                    var listDisplaySettings21 = new ListDisplaySettings(ListItemFactory.GetListItem(ListType.CategoriesTemplates), "Template Categories", "masterCategoryId", "description");
                     listDisplaySettings21.DisplayColumns.Add("Number", "categoryNumber");
                     listDisplaySettings21.DisplayColumns.Add("Type", "type");
                     listDisplaySettings21.DisplayColumns.Add("Description", "description");
                     listDisplaySettings21.DisplayName = "Template Categories";
                     return listDisplaySettings21;
-                case ListType.CatalogCategory:
-                    var listDisplaySettings22 = new ListDisplaySettings(ListItemFactory.GetListItem(ListType.CatalogCategory), "Master Categories", "masterCategoryId", "description");
+                case ListType.CategoriesMasters:
+                    var listDisplaySettings22 = new ListDisplaySettings(ListItemFactory.GetListItem(ListType.CategoriesMasters), "Master Categories", "masterCategoryId", "description");
                     listDisplaySettings22.DisplayColumns.Add("Number", "categoryNumber");
                     listDisplaySettings22.DisplayColumns.Add("Type", "type");
                     listDisplaySettings22.DisplayColumns.Add("Description", "description");
                     // Built from CatalogCategory, but the title shown is "Model Categories".
                     listDisplaySettings22.DisplayName = "Model Categories";
                     return listDisplaySettings22;
-                case ListType.AssetLocations:
+                case ListType.Entities:
                     ListDisplaySettings listDisplaySettings;
-                    listDisplaySettings = new ListDisplaySettings(ListItemFactory.GetListItem(ListType.AssetLocations), "TWEntities", "twEntityId", "description");
+                    listDisplaySettings = new ListDisplaySettings(ListItemFactory.GetListItem(ListType.Entities), "TWEntities", "twEntityId", "description");
                     listDisplaySettings.DisplayColumns.Add("Number", "entityNumber");
                     listDisplaySettings.DisplayColumns.Add("Name", "description");
                     // The title "Entities" is shared with AssetLocationsDisabled below.
                     listDisplaySettings.DisplayName = "Entities";
                     return listDisplaySettings;
-                case ListType.AssetLocationsDisabled:
+                case ListType.EntitiesLite:
                     ListDisplaySettings listDisplaySettings23;
                     // Same as AssetLocations but without the number column.
-                    listDisplaySettings23 = new ListDisplaySettings(ListItemFactory.GetListItem(ListType.AssetLocationsDisabled), "TWEntities", "twEntityId", "description");
+                    listDisplaySettings23 = new ListDisplaySettings(ListItemFactory.GetListItem(ListType.EntitiesLite), "TWEntities", "twEntityId", "description");
                     listDisplaySettings23.DisplayColumns.Add("Name", "description");
                     listDisplaySettings23.DisplayName = "Entities";
                     return listDisplaySettings23;

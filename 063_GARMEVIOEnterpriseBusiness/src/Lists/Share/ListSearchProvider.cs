@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using GARMEVIO.Enterprise.Data.Interfaces.TableAdapters;
 using GARMEVIO.Enterprise.Models.Common;
 using GARMEVIO.Enterprise.Share;
+using E = GARMEVIO.Enterprise.Models.Common.E;
 
 namespace GARMEVIO.Enterprise.Business.Lists.Share
 {

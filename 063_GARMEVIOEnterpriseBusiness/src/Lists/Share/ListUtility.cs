@@ -1,26 +1,27 @@
 using GARMEVIO.Enterprise.Data.Interfaces.TableAdapters;
 using GARMEVIO.Enterprise.Models.Common;
+using E = GARMEVIO.Enterprise.Models.Common.E;
 
 namespace GARMEVIO.Enterprise.Business.Lists.Share
 {
     public static class ListUtility
     {
         /// <summary>
-        /// True only when listType1 is EMPLOYEE or LOCATION and listType2 is one of the four
+        /// True only when listType1 is Employees or Locations and listType2 is one of the four
         /// entity-style types. Every other pairing, including a type with itself, returns false.
         /// </summary>
         public static bool IsSubset(E.ListType listType1, E.ListType listType2)
         {
             switch (listType2)
             {
-                case E.ListType.ENTITIES:
-                case E.ListType.TRANSFERRABLE_ENTITIES:
-                case E.ListType.STOCKLOCATION:
-                case E.ListType.ENTITIES_LITE:
+                case E.ListType.Entities:
+                case E.ListType.TransferrableEntities:
+                case E.ListType.StockLocations:
+                case E.ListType.EntitiesLite:
                     switch (listType1)
                     {
-                        case E.ListType.EMPLOYEE:
-                        case E.ListType.LOCATION:
+                        case E.ListType.Employees:
+                        case E.ListType.Locations:
                             return true;
                         default:
                             return false;
@@ -32,16 +33,16 @@ namespace GARMEVIO.Enterprise.Business.Lists.Share
 
 
         /// <summary>
-        /// ENTITIES_LITE and STOCKLOCATION are not included here, even though IsSubset treats them
+        /// EntitiesLite and StockLocations are not included here, even though IsSubset treats them
         /// as containers.
         /// </summary>
         public static bool IsTypeOrSubTypeLocationEntities(E.ListType listType)
         {
             switch (listType)
             {
-                case E.ListType.ENTITIES:
-                case E.ListType.LOCATION:
-                case E.ListType.TRANSFERRABLE_ENTITIES:
+                case E.ListType.Entities:
+                case E.ListType.Locations:
+                case E.ListType.TransferrableEntities:
                     return true;
                 default:
                     return false;

@@ -38,8 +38,8 @@ namespace GARMEVIO.Enterprise.Business.AsyncJobs.Service.Poll
                         ProgressChanged(row.Value.PercentComplete, row.Value.Status);
                         switch ((AsyncJobState) row.Value.AsyncJobStateId)
                         {
-                            case AsyncJobState.Complete:
-                            case AsyncJobState.Error:
+                            case AsyncJobState.Completed:
+                            case AsyncJobState.Aborted:
                                 return;
                         }
                     }

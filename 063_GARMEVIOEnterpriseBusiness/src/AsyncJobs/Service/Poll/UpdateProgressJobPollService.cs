@@ -1,5 +1,5 @@
 using System;
-using GARMEVIO.Enterprise.Share.D;
+using static GARMEVIO.Enterprise.Share.D;
 
 namespace GARMEVIO.Enterprise.Business.AsyncJobs.Service.Poll
 {
