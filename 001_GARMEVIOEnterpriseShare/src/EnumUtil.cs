@@ -17,7 +17,7 @@ namespace GARMEVIO.Enterprise.Share
 		/// </summary>
 		/// <param name="value">The enum value for which the string is desired.</param>
 		/// <returns></returns>
-		public static string GetDescription(Enum value)
+		public static string GetDescription(this Enum value)
 		{
 			return GetDescriptionAttributeValue(value) ?? value.ToString();
 		}

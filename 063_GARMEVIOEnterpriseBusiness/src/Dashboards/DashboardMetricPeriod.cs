@@ -13,6 +13,10 @@ namespace GARMEVIO.Enterprise.Business.Dashboards
         [Description("Today vs. Yesterday")]
         TodayVsYesterday,
         [Description("Today vs. 30-Day Average")]
-        TodayVs30DayAverage
+        TodayVs30DayAverage,
+        [Description("All Time")]
+        AllTime,
+        [Description("Recent")]
+        Recent
     }
 }

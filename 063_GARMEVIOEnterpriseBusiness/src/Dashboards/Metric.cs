@@ -6,6 +6,8 @@ namespace GARMEVIO.Enterprise.Business.Dashboards
 	/// </summary>
 	public enum Metric
 	{
+		None = 0,
+
 		//Work order
 		AvgAgeOfOverdueWOs = 1000,
 		AvgAgeOfOverduePOs = 1001,

@@ -35,6 +35,7 @@ namespace Infragistics.Win.UltraWinGrid
     }
 
     public delegate void DoubleClickRowEventHandler(object sender, DoubleClickRowEventArgs e);
+    public delegate void RowEventHandler(object sender, RowEventArgs e);
 
     public class CancelableRowEventArgs : CancelEventArgs
     {

@@ -167,6 +167,7 @@ namespace Infragistics.Win.UltraWinGrid
         public event BeforeSelectChangeEventHandler BeforeSelectChange;
         public event BeforeRowsDeletedEventHandler BeforeRowsDeleted;
         public event CancelableRowEventHandler BeforeRowUpdate;
+        public event RowEventHandler AfterRowUpdate;
         public event BeforeSortChangeEventHandler BeforeSortChange;
         public event BandEventHandler AfterSortChange;
         public event UIElementEventHandler MouseEnterElement;
@@ -1548,7 +1549,11 @@ namespace Infragistics.Win.UltraWinGrid
                 var args = new CancelableRowEventArgs(row);
                 BeforeRowUpdate?.Invoke(this, args);
                 if (args.Cancel) e.Cancel = true;
-                else _dirtyRows.Remove(row);
+                else
+                {
+                    _dirtyRows.Remove(row);
+                    AfterRowUpdate?.Invoke(this, new RowEventArgs(row));
+                }
             };
             _view.CellClick += (s, e) =>
             {

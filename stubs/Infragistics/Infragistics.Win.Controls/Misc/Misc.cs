@@ -195,6 +195,13 @@ namespace Infragistics.Win.Misc
 
         /// <summary>Colours, font, text alignment and image of the label.</summary>
         public Appearance Appearance { get { return _appearance.Get(); } set { _appearance.Set(value); } }
+
+        /// <summary>Space between the border and the text, the same on both sides of each axis.</summary>
+        public new Size Padding
+        {
+            get { return new Size(base.Padding.Left, base.Padding.Top); }
+            set { base.Padding = new System.Windows.Forms.Padding(value.Width, value.Height, value.Width, value.Height); }
+        }
         public DefaultableBoolean UseHotTracking { get; set; }
 
         private void ApplyAppearance()

@@ -48,6 +48,11 @@ namespace Infragistics.Win.UltraWinTabControl
             Key = key;
         }
 
+        /// <summary>Every tab here has its page, so the flag changes nothing.</summary>
+        public UltraTab(bool createTabPage) : this()
+        {
+        }
+
         internal TabPage Page { get; }
 
         public string Key { get; set; }
