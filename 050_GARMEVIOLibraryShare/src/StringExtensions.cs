@@ -23,6 +23,11 @@ namespace GARMEVIO.Library.Share
       return string.IsNullOrWhiteSpace(value);
     }
 
+    public static bool HasValue(this string value)
+    {
+      return !string.IsNullOrWhiteSpace(value);
+    }
+
     /// <summary>
     /// Keeps only the letters and digits of the text, in order; null stays null.
     /// </summary>

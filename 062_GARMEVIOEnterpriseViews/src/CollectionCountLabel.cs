@@ -116,7 +116,7 @@ namespace GARMEVIO.Enterprise.Views
             catch (IndexOutOfRangeException)
             {
                 // Sometimes 0-based is out of range
-                Errors.Submit("Can not count collection", ErrorCode.WinFormsError, null, null, null);
+                Errors.Submit("Can not count collection", ErrorCode.Unexpected, null, null, null);
             }
 
             return count;

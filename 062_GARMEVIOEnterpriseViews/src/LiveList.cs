@@ -1,5 +1,6 @@
 #region Namespace Dependencies
 
+using GARMEVIO.Enterprise.Business.Lists;
 using GARMEVIO.Enterprise.Business.Lists.Share;
 using GARMEVIO.Enterprise.Models.Common.E;
 using GARMEVIO.Enterprise.Views.Interfaces;

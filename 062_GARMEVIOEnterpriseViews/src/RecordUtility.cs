@@ -38,7 +38,7 @@ namespace GARMEVIO.Enterprise.Views
                 case RecordType.ItemRecord:
                     return ListType.Item;
                 case RecordType.LocationRecord:
-                    return ListType.Location;
+                    return ListType.Locations;
                 case RecordType.MotivationRecord:
                     return ListType.Motivation;
                 case RecordType.MaterialRecord:

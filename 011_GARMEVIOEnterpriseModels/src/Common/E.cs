@@ -223,7 +223,8 @@ namespace GARMEVIO.Enterprise.Models.Common.E
             [Description("sreq")]
             ServiceRequest,
             [Description("chrge")]
-            Charge
+            Charge,
+            LocationDescription
         }
 
         /// <summary>
@@ -446,7 +447,38 @@ namespace GARMEVIO.Enterprise.Models.Common.E
             VendorProductNetworkList,
             WorkCategory,
             WorkType,
-            Zone
+            Zone,
+            AccountingFormat,
+            AdjustmentCodes,
+            BillingCenters,
+            Budgets,
+            ChemicalAdditive,
+            CountryJurisdictions,
+            CriticalSchedules,
+            Custom2,
+            EquipmentCategory,
+            EquipmentType,
+            GetJobsForStatus,
+            GetJobsForStatusEmployee,
+            GetJobsForStatusLocation,
+            GetJobsForStatusStockLocation,
+            JobCosts,
+            JobEmployees,
+            JobStockLocations,
+            Jobs,
+            MillLocations,
+            ModelFileUnit,
+            PaymentClass,
+            PositionCostCenters,
+            ProductCategory,
+            ProjectLocations,
+            Projects,
+            Receiver,
+            SalesType,
+            Schedules,
+            SourceWarehouseLocations,
+            TruckingCompanies,
+            ZoneTypes
         }
 
         public enum Location

@@ -71,7 +71,7 @@ namespace GARMEVIO.Enterprise.Views.AdjustInventory
             }
             catch (Exception fail)
             {
-                Errors.Submit(asset.Key.ToString() + fail.Message, Models.Common.E.ErrorCode.ERROR_IN_CODE, null, null, null);
+                Errors.Submit(asset.Key.ToString() + fail.Message, Models.Common.E.ErrorCode.Unexpected, null, null, null);
                 return 0;
             }
         }
@@ -129,7 +129,7 @@ namespace GARMEVIO.Enterprise.Views.AdjustInventory
                 InventoryTransaction invTran = new InventoryTransaction();
                 // Each InventoryAdjustment holds exactly one row, so index 0 is the row inserted
                 // above.
-                invTran.CreateInventoryTransaction(InventoryKeys.LazyLookupKey(asset.Key), difference, invAdj.Data.InventoryAdjustments[0].inventoryAdjustmentId, InventoryTransactionType.ADJUSTMENT);
+                invTran.CreateInventoryTransaction(InventoryKeys.LazyLookupKey(asset.Key), difference, invAdj.Data.InventoryAdjustments[0].inventoryAdjustmentId, InventoryTransactionType.InventoryAdjustment);
             }
         }
 

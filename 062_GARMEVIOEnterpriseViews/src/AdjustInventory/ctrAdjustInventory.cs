@@ -192,7 +192,7 @@ namespace GARMEVIO.Enterprise.Views.AdjustInventory
             catch (Exception err)
             {
                 Errors.Submit(this._asset.Key + err.Message,
-                              Models.Common.E.ErrorCode.UNKNOWN_ERROR);
+                              Models.Common.E.ErrorCode.Unexpected);
                 // A failed lookup is reported and the dialog shows zero stock rather than
                 // aborting.
                 this.tbxCurrentQuantity.Text = "0";

@@ -134,7 +134,7 @@ namespace GARMEVIO.Enterprise.Views.AsyncJob
                         case AsyncJobState.Completed:
                             _jobCompleted = true;
                             return job;
-                        case AsyncJobState.Failed:
+                        case AsyncJobState.Aborted:
                             return job;
                         default:
                             _onProgress(job.Status, job.PercentComplete);

@@ -102,14 +102,14 @@ namespace GARMEVIO.Enterprise.Views.Attachments
       var attId = Guid.NewGuid();
 
       attRow.attachmentId = attId;
-      attRow.organizationId = Library.Share.MyUser.OrgId;
+      attRow.organizationId = MyUser.OrgId;
       attRow.RecordId = _recordId;
       attRow.description = txtSummary.Text;
-      attRow.createdById = Library.Share.MyUser.EntityId;
+      attRow.createdById = MyUser.EntityId;
       attRow.createdBy = TWUser.Instance.Description;
       attRow.createdOn = DateTime.Now;
       attRow.modifiedBy = TWUser.Instance.Description;
-      attRow.modifiedById = Library.Share.MyUser.EntityId;
+      attRow.modifiedById = MyUser.EntityId;
       attRow.modifiedOn = DateTime.Now;
 
       if(rdoFile.Checked)

@@ -29,7 +29,6 @@ using GARMEVIO.Enterprise.Views.Reporting;
 using GARMEVIO.Enterprise.Views.Retirement;
 using GARMEVIO.Enterprise.Views.Sensors;
 using GARMEVIO.Enterprise.Views.Service;
-using GARMEVIO.Enterprise.Views.Share.Sync;
 using GARMEVIO.Enterprise.Views.Templates;
 using GARMEVIO.Enterprise.Views.Tools.MasterBrowser;
 using GARMEVIO.Enterprise.Views.Tools.ToolBrowser;

@@ -22,7 +22,6 @@ using GARMEVIO.Enterprise.Views.ListMaintenance;
 using GARMEVIO.Enterprise.Views.ListMaintenance.UserAdminControl;
 using GARMEVIO.Enterprise.Views.Share;
 using GARMEVIO.Enterprise.Views.Share.PresentationHelpers;
-using GARMEVIO.Enterprise.Views.Share.Sync;
 using GARMEVIO.Enterprise.Views.Tools.MasterBrowser;
 using GARMEVIO.Enterprise.Views.Tools.ToolBrowser;
 using GARMEVIO.Enterprise.Views.Transfers;
@@ -32,63 +31,44 @@ using GARMEVIO.Enterprise.Models.Common.E;
 using GARMEVIO.Enterprise.Business.Lists;
 using GARMEVIO.Enterprise.Business.Lists.Share;
 using GARMEVIO.Enterprise.Business.Sessions;
-using GARMEVIO.Enterprise.Business.Share;
+using GARMEVIO.Enterprise.Share;
 using GARMEVIO.Enterprise.Business.Tools;
-using GARMEVIO.Enterprise.Models.Tools;
-using GARMEVIO.Enterprise.Business.Materials;
 using GARMEVIO.Enterprise.Data;
-using GARMEVIO.Enterprise.Data.Materials;
-using GARMEVIO.Enterprise.Data.Tools;
-using GARMEVIO.Enterprise.Data.Transfers;
-using GARMEVIO.Enterprise.Data.Purchasing;
+using GARMEVIO.Enterprise.Data.Interfaces.Purchasing;
 using GARMEVIO.Enterprise.Views.Materials.MaterialBrowser;
 using GARMEVIO.Enterprise.Views.Materials.MasterMaterialBrowser;
-using GARMEVIO.Enterprise.Views.Item.Managers;
 using GARMEVIO.Enterprise.Views.Purchasing;
 using GARMEVIO.Enterprise.Views.Retirement;
 using GARMEVIO.Enterprise.Views.PickTickets;
 using GARMEVIO.Enterprise.Views.Service;
-using GARMEVIO.Enterprise.Models.Service;
-using GARMEVIO.Enterprise.Views.Service.Managers;
 using GARMEVIO.Enterprise.Business.Service;
-using GARMEVIO.Enterprise.Views.Share.Sync.Synchronization;
 using GARMEVIO.Enterprise.Views.Administration.ActiveSessions;
-using GARMEVIO.Enterprise.Views.SyncSettings;
 using GARMEVIO.Enterprise.Views.OrgTree;
 using GARMEVIO.Enterprise.Views.Administration.DataLoader;
 using GARMEVIO.Enterprise.Views.CustomReports;
 using GARMEVIO.Enterprise.Views.KitDetail;
-using GARMEVIO.Enterprise.Views.Billing.Rates;
 using GARMEVIO.Enterprise.Views.Billing.InvoiceBrowser;
 using GARMEVIO.Enterprise.Views.Templates;
 using GARMEVIO.Enterprise.Views.Billing.RateSheet.Browser;
 using GARMEVIO.Enterprise.Views.LowLevelBrowser;
 using GARMEVIO.Enterprise.Views.Dashboards;
 using GARMEVIO.Enterprise.Views.Administration.CompanySettings;
-using GARMEVIO.Enterprise.Views.Counting.CountBrowser;
-using GARMEVIO.Enterprise.Presentation.ValvoTo.Inventory;
-using GARMEVIO.Enterprise.Presentation.Inventory.WorkItems;
-using DataIE;
 using GARMEVIO.Enterprise.Views.DataSource;
 using GARMEVIO.Enterprise.Views.Integrations;
 using GARMEVIO.Enterprise.Views.Billing.Calendar;
 using GARMEVIO.Enterprise.Views.Administration.UserPreferences;
 using GARMEVIO.Enterprise.Views.Administration.Users;
 using GARMEVIO.Enterprise.Views.Administration.Roles;
-using GARMEVIO.Enterprise.Views.Dashboards.Reporting.SetupDialog;
 using GARMEVIO.Enterprise.Views.Reporting;
 using GARMEVIO.Enterprise.Views.Sensors;
 using GARMEVIO.Enterprise.Views.Requisitions;
-using GARMEVIO.CoreApi.Core;
 using GARMEVIO.Enterprise.Models;
-using GARMEVIO.Enterprise.Presentation.Catalog.Presenters;
 using GARMEVIO.Users.Client;
 using GARMEVIO.Users.Contracts;
 using GARMEVIO.Users.Contracts.Enums;
-using GARMEVIO.Enterprise.Presentation.ValvoTo.Reports;
 using GARMEVIO.Enterprise.Views.Properties;
-using GARMEVIO.Enterprise.Data.Ble;
 using GARMEVIO.Enterprise.Views.Billing.Browser;
+using GARMEVIO.Enterprise.Views.Browser.TWCloud;
 
 namespace GARMEVIO.Enterprise.Views.CAB
 {
@@ -312,7 +292,7 @@ namespace GARMEVIO.Enterprise.Views.CAB
 			}
 
 			var ss = new SessionService();
-			ss.StateChange(SessionEventType.Logout);
+			ss.StateChange(SessionEventType.LogOut);
 			ss.BeginDeleteSession(TWUser.Instance.SessionId);
 		}
 
@@ -348,7 +328,7 @@ namespace GARMEVIO.Enterprise.Views.CAB
 						string addOnTitleString = null;
 						fthBgWorker.DoWork += (o, args) =>
 						{
-							Entities owners = (Entities)ListItemFactory.GetListItem(ListType.Operators);
+							Business.Lists.Entities owners = (Business.Lists.Entities)ListItemFactory.GetListItem(ListType.Entities);
 							string owner = ((ListItemBase)owners).GetDescription(TWUser.Instance.CurrentStockpointId);
 							addOnTitleString = string.Format("{0} - {1} {2}", owner, TWUser.Instance.FirstName, TWUser.Instance.LastName);
 						};
@@ -381,7 +361,7 @@ namespace GARMEVIO.Enterprise.Views.CAB
 		private void SessionEnded(object sender, DataEventArgs<string> e)
 		{
 			var sessionService = new SessionService();
-			sessionService.StateChange(SessionEventType.Logout);
+			sessionService.StateChange(SessionEventType.LogOut);
 
 			// Set by the login handler when the attempt must not close the dialog, meaning a
 			// failed login or an admin at the licence limit. The FormClosing handler reads it
@@ -393,7 +373,7 @@ namespace GARMEVIO.Enterprise.Views.CAB
 			{
 				// Login state is recorded before the result is checked, including for failed
 				// attempts.
-				sessionService.StateChange(SessionEventType.Login);
+				sessionService.StateChange(SessionEventType.LogIn);
 
 				if (lre.Authenticated && lre.LicenseExceeded && TWUser.Instance.IsAdmin)
 				{
@@ -1530,7 +1510,7 @@ namespace GARMEVIO.Enterprise.Views.CAB
 		{
 			InitializeObjects();
 
-			return _flagsService.GetFlag(UserInfo.OrgId, LicenseSources.Default, "DesktopCloudRedirect", false);
+			return _flagsService.GetFlag(UserInfo.OrgId, LicenseSources.Desktop, "DesktopCloudRedirect", false);
 		}
 
 		/// <summary>
@@ -1789,6 +1769,13 @@ namespace GARMEVIO.Enterprise.Views.CAB
 			Registry.ToolMasterWI.Show(_workspace);
 			Registry.ToolMasterWI.CreateNewToolMaster();
 
+		}
+		/// <summary>
+		/// A tool is made from a new tool model, as the tool browser's create button does.
+		/// </summary>
+		private void CreateTool()
+		{
+			CreateToolMaster();
 		}
 		private void CatalogViewToolMaster(Guid masterId, string tabName, string secondaryId = null)
 		{

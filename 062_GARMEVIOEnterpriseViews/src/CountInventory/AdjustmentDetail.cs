@@ -1,8 +1,6 @@
 using System.Windows.Forms;
 using System.Collections.Generic;
 using GARMEVIO.Enterprise.Models.CountInventory;
-using GARMEVIO.Enterprise.Models.Purchasing;
-using GARMEVIO.Enterprise.Models.Stock;
 using GARMEVIO.Enterprise.Views.Properties;
 
 namespace GARMEVIO.Enterprise.Views.CountInventory

@@ -6,6 +6,7 @@ using GARMEVIO.Enterprise.Models.CountInventory;
 using GARMEVIO.Enterprise.Business.CountInventory;
 using GARMEVIO.Enterprise.Models.Common;
 using GARMEVIO.Enterprise.Models.Common.E;
+using E = GARMEVIO.Enterprise.Models.Common.E;
 
 namespace GARMEVIO.Enterprise.Views.CountInventory
 {

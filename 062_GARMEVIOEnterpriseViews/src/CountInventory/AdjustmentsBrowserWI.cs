@@ -1,7 +1,6 @@
 namespace GARMEVIO.Enterprise.Views.CountInventory
 {
     using Infragistics.Win.UltraWinDock;
-    using common.Log;
     using Microsoft.Practices.CompositeUI.SmartParts;
     using System;
     using System.Data;

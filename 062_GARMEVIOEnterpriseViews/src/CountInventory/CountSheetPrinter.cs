@@ -33,7 +33,7 @@ namespace GARMEVIO.Enterprise.Views.CountInventory
 
         private C1Report CreateReport()
         {
-            return new ReportRenderer().CreateBasicReport("Count_Reports.xml", "rptCountSheet", "Physical Inventory Count Sheet");
+            return new ReportRenderer().CreateBasicReport("Count_Reports.xml", "rptCountSheet", "Physical Inventory Count Sheet", string.Empty, string.Empty, null);
         }
 
         private void SetOptions(C1Report report, bool includePhotos, bool includeBarcodes)

@@ -132,7 +132,7 @@ namespace GARMEVIO.Enterprise.Views.CountInventory
             {
                 svc.Delete(ticketView);
                 _model.Remove(ticketView);
-                bin.Recycle(ticketView.Id, ticketView.TicketNumber, ticketView.Summary, Enterprise.Models.Common.E.RecordType.CountTicket);
+                bin.Recycle(ticketView.Id, ticketView.TicketNumber, ticketView.Summary, Enterprise.Models.Common.E.RecordType.CountTickets);
             }
         }
 

@@ -4,6 +4,7 @@ using GARMEVIO.Enterprise.Business;
 using GARMEVIO.Enterprise.Business.CountInventory;
 using GARMEVIO.Enterprise.Business.Lists;
 using GARMEVIO.Enterprise.Models.Common;
+using E = GARMEVIO.Enterprise.Models.Common.E;
 using GARMEVIO.Enterprise.Models.CountInventory;
 using GARMEVIO.Enterprise.Share.Utility;
 using GARMEVIO.Enterprise.Views.Item.WorkItems;
@@ -156,7 +157,7 @@ namespace GARMEVIO.Enterprise.Views.CountInventory
                 var item = AssetFactory.Create(key);
                 // Only tools may be added from another location, after the user agrees; any other
                 // item type from a different location is rejected by the next check.
-                if (item.Info.ItemType == E.ItemType.Tool && key.EntityId != _control.LocationId.Value)
+                if (item.Info.ItemType == E.ItemType.UniqueTool && key.EntityId != _control.LocationId.Value)
                 {
                     var dialogResult = MessageBox.Show("This item is not assigned to the location being counted. Would you like to add it anyway?", "Wrong Assignment", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk);
                     if (dialogResult == DialogResult.Yes)
@@ -173,13 +174,13 @@ namespace GARMEVIO.Enterprise.Views.CountInventory
             }
 
             // check location type here - cannot have materials on a non-stockpoint ticket
-            var loc = Entities.GetDirectById(_control.LocationId.Value);
+            var loc = Business.Lists.Entities.GetDirectById(_control.LocationId.Value);
             if (!loc.stockpoint)
             {
                 foreach (var key in toAdd)
                 {
                     var item = AssetFactory.Create(key);
-                    if (item.Info.Kind == E.AssetKind.Material)
+                    if (item.Info.Kind == E.AssetKind.Materials)
                     {
                         MessageBox.Show("You cannot add materials to a count ticket where the count location is an employee. Employees do not have material stock levels that can be counted."
                              , "Cannot add to ticket", MessageBoxButtons.OK, MessageBoxIcon.Hand);

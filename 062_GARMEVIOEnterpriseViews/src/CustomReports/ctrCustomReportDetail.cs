@@ -945,11 +945,11 @@ namespace GARMEVIO.Enterprise.Views.CustomReports
             Form filterDialog = null;
             switch (column.FilterType)
             {
-                case FilterType.Boolean:
+                case FilterType.Bool:
                     filterDialog = new frmBooleanFilter(column.Name);
                     break;
 
-                // Date, DateTime and DateYear share one range dialog, which receives the type so
+                // Date, DateTime and DateRange share one range dialog, which receives the type so
                 // it can adjust itself.
                 case FilterType.Date:
                     filterDialog = new frmDateRangeFilter(column.Name, column.FilterType);
@@ -959,7 +959,7 @@ namespace GARMEVIO.Enterprise.Views.CustomReports
                     filterDialog = new frmDateRangeFilter(column.Name, column.FilterType);
                     break;
 
-                case FilterType.DateYear:
+                case FilterType.DateRange:
                     filterDialog = new frmDateRangeFilter(column.Name, column.FilterType);
                     break;
 

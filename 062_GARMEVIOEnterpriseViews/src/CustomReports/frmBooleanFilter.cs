@@ -7,8 +7,8 @@ using GARMEVIO.Enterprise.Models.CustomReports;
 namespace GARMEVIO.Enterprise.Views.CustomReports
 {
     /// <summary>
-    /// Dialog that picks true or false for a column filter. The operator is always EqualTo, the
-    /// value type always Raw and the filter type List. Their setters ignore input.
+    /// Dialog that picks true or false for a column filter. The operator is always Equals, the
+    /// value type always Constant and the filter type Bool. Their setters ignore input.
     /// </summary>
     public class frmBooleanFilter : Form, IFilterValuesProvider
     {
@@ -32,7 +32,7 @@ namespace GARMEVIO.Enterprise.Views.CustomReports
         /// </summary>
         public bool Value => this.btnTrue.Checked == true;
         public string FilterLabel => null;
-        public Operator Operator { get => GARMEVIO.Enterprise.Models.CustomReports.Operator.EqualTo; set { } }
+        public Operator Operator { get => GARMEVIO.Enterprise.Models.CustomReports.Operator.Equals; set { } }
         public string FilterValue
         {
             get => this.btnTrue.Checked.ToString();
@@ -40,8 +40,8 @@ namespace GARMEVIO.Enterprise.Views.CustomReports
             // null. Setting false only unchecks True; it does not check False.
             set { this.btnTrue.Checked = Boolean.Parse(value); }
         }
-        public FilterType FilterType => FilterType.List;
-        public FilterValueType FilterValueType { get => FilterValueType.Raw; set { } }
+        public FilterType FilterType => FilterType.Bool;
+        public FilterValueType FilterValueType { get => FilterValueType.Constant; set { } }
 
         protected override void Dispose(bool disposing)
         {

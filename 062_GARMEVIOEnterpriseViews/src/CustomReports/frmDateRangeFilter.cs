@@ -7,6 +7,7 @@ using GARMEVIO.Enterprise.Models.CustomReports;
 using GARMEVIO.Enterprise.Share;
 using GARMEVIO.Library.Share;
 using GARMEVIO.Library.Share.RelativeDates;
+using Day = GARMEVIO.Library.Share.RelativeDates.Day;
 
 namespace GARMEVIO.Enterprise.Views.CustomReports
 {
@@ -53,7 +54,7 @@ namespace GARMEVIO.Enterprise.Views.CustomReports
 			InitializeComponent();
 			CenterToParent();
 
-			rbExact.Checked = filterType == FilterType.Exact;
+			rbExact.Checked = filterType == FilterType.Date;
 			rbRange.Checked = !rbExact.Checked;    // both cannot both be checked
 
 			// Both panels sit at almost the same spot on the form, so only the panel for the
@@ -62,12 +63,12 @@ namespace GARMEVIO.Enterprise.Views.CustomReports
 
 			_operators = new List<Operator>
 			{
-				Operator.Equal,
+				Operator.Equals,
 				Operator.LessThan,
-				Operator.MoreThan,
-				Operator.MoreThanEqual,
-				Operator.LessThanEqualTo,
-				Operator.NotEqual,
+				Operator.GreaterThan,
+				Operator.GreaterOrEqual,
+				Operator.LessOrEqual,
+				Operator.NotEqualTo,
 			};
 
 			// Items are added in _operators order, so combo index i always means _operators[i].
@@ -130,7 +131,7 @@ namespace GARMEVIO.Enterprise.Views.CustomReports
 			// A range carries its bounds in FilterValue, so Range mode always reports Equal and
 			// ignores cbxOperator.
 			get => rbRange.Checked
-				? Operator.Equal
+				? Operator.Equals
 				: _operators[cbxOperator.SelectedIndex];
 			set
 			{
@@ -141,12 +142,12 @@ namespace GARMEVIO.Enterprise.Views.CustomReports
 		}
 
 		public FilterType FilterType => rbRange.Checked
-			? FilterType.Range
-			: FilterType.Exact;
+			? FilterType.DateRange
+			: FilterType.Date;
 
 		public FilterValueType FilterValueType
 		{
-			get => FilterValueType.Date;
+			get => FilterValueType.Constant;
 			set { }
 		}
 

@@ -33,34 +33,34 @@ namespace GARMEVIO.Enterprise.Views.Dashboards
 
             //First Row
             this.DashboardSectionFavorites.Title = "Favorites";
-            this.DashboardSectionFavorites.Content = new ctrFavoritesContent(GARMEVIO.Enterprise.Business.Module.MTL);
+            this.DashboardSectionFavorites.Content = new ctrFavoritesContent(GARMEVIO.Enterprise.Business.Module.MaterialsAndConsumables);
             // Only the favorites section is made configurable; the gauge, KPI and chart sections
             // keep their defaults.
             DashboardSectionFavorites.Configurable = true;
 
             this.DashboardSectionTopRight.Title = "% of Total Material Value Out";
-            metric = Business.Dashboards.Metric.PEUAssignedMtlGauge;
+            metric = Business.Dashboards.Metric.PercentOfTotalMaterialValueOut;
             ctrGaugeContent topRightContent = new ctrGaugeContent(metric);
             this.DashboardSectionTopRight.Content = topRightContent;
 
             //Second Row
-            ctrKpiContent kpiContent = new ctrKpiContent(Models.Common.E.Module.MTL);
+            ctrKpiContent kpiContent = new ctrKpiContent(Models.Common.E.Module.MaterialsAndConsumables);
             // The KPI row shows these metrics in the order they are added.
-            kpiContent.LocalMetrics.Add(Business.Dashboards.Metric.RFOTOverdueMtl);
-            kpiContent.LocalMetrics.Add(Business.Dashboards.Metric.ReadyForOutMtl);
-            kpiContent.LocalMetrics.Add(Business.Dashboards.Metric.PickTicketOutstandingMtl);
-            kpiContent.LocalMetrics.Add(Business.Dashboards.Metric.EstimateOutstandingMtl);
+            kpiContent.LocalMetrics.Add(Business.Dashboards.Metric.TotalMaterialValue);
+            kpiContent.LocalMetrics.Add(Business.Dashboards.Metric.MaterialsInStock);
+            kpiContent.LocalMetrics.Add(Business.Dashboards.Metric.MaterialsOut);
+            kpiContent.LocalMetrics.Add(Business.Dashboards.Metric.MaterialsShrinkage);
             this.DashboardSectionKpi.Content = kpiContent;
 
             //Third Row
-            metric = Business.Dashboards.Metric.MtlAvailByTransfer;
+            metric = Business.Dashboards.Metric.MaterialValueInStockByAssignment;
             // The title is set separately, so it must be kept in step by hand with the metric
             // assigned just above.
             this.DashboardSectionLeft.Title = "Materials In Stock By Assignment - Average Cost";
             CtrChartContent leftContent = new CtrChartContent(metric);
             this.DashboardSectionLeft.Content = leftContent;
 
-            metric = Business.Dashboards.Metric.MtlAvailByCategory;
+            metric = Business.Dashboards.Metric.MaterialValueInStockByCategory;
             this.DashboardSectionRight.Title = "Materials In Stock By Category - Average Cost";
             CtrChartContent rightContent = new CtrChartContent(metric);
             this.DashboardSectionRight.Content = rightContent;

@@ -31,28 +31,28 @@ namespace GARMEVIO.Enterprise.Views.Dashboards
 
             //First Row
             this.DashboardSectionFavorites.Title = "Favorites";
-            this.DashboardSectionFavorites.Content = new ctrFavoritesContent(GARMEVIO.Enterprise.Business.Module.PUR);
+            this.DashboardSectionFavorites.Content = new ctrFavoritesContent(GARMEVIO.Enterprise.Business.Module.PurchasingAndReceiving);
             DashboardSectionFavorites.Configurable = true;
 
             this.DashboardSectionTopRight.Title = "Avg Age of Overdue POs";
-            metric = Business.Dashboards.Metric.AvgOverduePODays;
+            metric = Business.Dashboards.Metric.AvgAgeOfOverduePOs;
             ctrGaugeContent topRightContent = new ctrGaugeContent(metric);
             this.DashboardSectionTopRight.Content = topRightContent;
 
             //Second Row
-            ctrKpiContent kpiContent = new ctrKpiContent(Models.Common.E.Module.PUR);
+            ctrKpiContent kpiContent = new ctrKpiContent(Models.Common.E.Module.PurchasingAndReceiving);
             // Purchasing adds a single local metric, so the KPI row holds just one indicator.
-            kpiContent.LocalMetrics.Add(Business.Dashboards.Metric.OldestOpenPO);
+            kpiContent.LocalMetrics.Add(Business.Dashboards.Metric.ValueOfItemsReceivedInPeriod);
             this.DashboardSectionKpi.Content = kpiContent;
 
             //Third Row
-            metric = Business.Dashboards.Metric.POsByVendor;
+            metric = Business.Dashboards.Metric.TotalValueOfPOsByVendor;
             // The chart title has to be kept matched by hand to the metric assigned just above.
             this.DashboardSectionLeft.Title = "Total Value of POs By Vendor";
             CtrChartContent leftContent = new CtrChartContent(metric);
             this.DashboardSectionLeft.Content = leftContent;
 
-            metric = Business.Dashboards.Metric.OpenPOCountByVendor;
+            metric = Business.Dashboards.Metric.UniquePOsByVendor;
             // Both bottom charts are split by vendor. This one counts purchase orders while the
             // left one totals their value.
             this.DashboardSectionRight.Title = "Unique POs By Vendor";

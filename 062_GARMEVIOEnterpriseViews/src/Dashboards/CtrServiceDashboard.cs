@@ -30,31 +30,31 @@ namespace GARMEVIO.Enterprise.Views.Dashboards
 
             //First Row
             this.DashboardSectionFavorites.Title = "Favorites";
-            this.DashboardSectionFavorites.Content = new ctrFavoritesContent(GARMEVIO.Enterprise.Business.Module.SVC);
+            this.DashboardSectionFavorites.Content = new ctrFavoritesContent(GARMEVIO.Enterprise.Business.Module.ServiceAndCalibration);
             DashboardSectionFavorites.Configurable = true;
 
             this.DashboardSectionTopRight.Title = "Avg. Age of Overdue WOs";
-            metric = Business.Dashboards.Metric.AvgOverdueWOAge;
+            metric = Business.Dashboards.Metric.AvgAgeOfOverdueWOs;
             ctrGaugeContent topRightContent = new ctrGaugeContent(metric);
             this.DashboardSectionTopRight.Content = topRightContent;
 
             //Second Row
-            ctrKpiContent kpiContent = new ctrKpiContent(Models.Common.E.Module.SVC);
+            ctrKpiContent kpiContent = new ctrKpiContent(Models.Common.E.Module.ServiceAndCalibration);
             // These two indicators appear in the order they are added.
-            kpiContent.LocalMetrics.Add(Business.Dashboards.Metric.ServicePastDueMtl);
-            kpiContent.LocalMetrics.Add(Business.Dashboards.Metric.ServiceOutstandingMtl);
+            kpiContent.LocalMetrics.Add(Business.Dashboards.Metric.NumberOfPendingServiceRequests);
+            kpiContent.LocalMetrics.Add(Business.Dashboards.Metric.NumberOfWorkOrdersCreated);
             this.DashboardSectionKpi.Content = kpiContent;
 
             //Third Row
             this.DashboardSectionLeft.Title = "Avg. Hours to Complete Service Request By Month";
             // Here the metric is passed in directly, so the metric variable still holds the gauge
             // metric until line 605.
-            CtrChartContent leftContent = new CtrChartContent(Business.Dashboards.Metric.AvgSR2WOHoursByMonth);
+            CtrChartContent leftContent = new CtrChartContent(Business.Dashboards.Metric.AverageTimeForHandlingServiceRequests);
             this.DashboardSectionLeft.Content = leftContent;
 
             // The metric is reassigned before the right chart uses it; dropping this line would
             // make the chart show the gauge metric.
-            metric = Business.Dashboards.Metric.OverdueWOsByCategory;
+            metric = Business.Dashboards.Metric.OverdueWorkOrdersByCategory;
             this.DashboardSectionRight.Title = "Overdue Work Orders By Category";
             CtrChartContent rightContent = new CtrChartContent(metric);
             this.DashboardSectionRight.Content = rightContent;

@@ -29,35 +29,35 @@ namespace GARMEVIO.Enterprise.Views.Dashboards
 
             //First Row
             this.DashboardSectionFavorites.Title = "Favorites";
-            this.DashboardSectionFavorites.Content = new ctrFavoritesContent(GARMEVIO.Enterprise.Business.Module.TLS);
+            this.DashboardSectionFavorites.Content = new ctrFavoritesContent(GARMEVIO.Enterprise.Business.Module.ToolsAndEquipment);
             this.DashboardSectionFavorites.Configurable = true; ;
 
             this.DashboardSectionTopRight.Title = "Tool Loss % over 90 Days";
-            metric = Business.Dashboards.Metric.PctOfToolsLost;
+            metric = Business.Dashboards.Metric.ToolLossPercentOver90Days;
             ctrGaugeContent topRightContent = new ctrGaugeContent(metric);
             this.DashboardSectionTopRight.Content = topRightContent;
 
             //Second Row
-            ctrKpiContent kpiContent = new ctrKpiContent(Models.Common.E.Module.TLS);
+            ctrKpiContent kpiContent = new ctrKpiContent(Models.Common.E.Module.ToolsAndEquipment);
             // Five indicators are shown, the most of any area, and they appear in the order they
             // are added.
-            kpiContent.LocalMetrics.Add(Business.Dashboards.Metric.TotalToolCount);
+            kpiContent.LocalMetrics.Add(Business.Dashboards.Metric.ToolsInStock);
             kpiContent.LocalMetrics.Add(Business.Dashboards.Metric.TotalToolValue);
-            kpiContent.LocalMetrics.Add(Business.Dashboards.Metric.PctOpenToolPOs);
-            kpiContent.LocalMetrics.Add(Business.Dashboards.Metric.PctOverduePurchaseOrders);
-            kpiContent.LocalMetrics.Add(Business.Dashboards.Metric.PctOfToolsOut);
+            kpiContent.LocalMetrics.Add(Business.Dashboards.Metric.ToolsRetired);
+            kpiContent.LocalMetrics.Add(Business.Dashboards.Metric.ToolsBeyondReturnDate);
+            kpiContent.LocalMetrics.Add(Business.Dashboards.Metric.ToolsOutOfStock);
             this.DashboardSectionKpi.Content = kpiContent;
 
             //Third Row
             this.DashboardSectionLeft.Title = "Tools && Equipment By Category - Top 10";
             // The "Top 10" limit in the title is not applied in this class, so it must come from
             // the metric itself.
-            CtrChartContent leftContent = new CtrChartContent(Business.Dashboards.Metric.ToolsByCat);
+            CtrChartContent leftContent = new CtrChartContent(Business.Dashboards.Metric.ToolAndEquipmentByCategoryTop10);
             this.DashboardSectionLeft.Content = leftContent;
 
             // The metric is reassigned before use because the left chart was passed its metric
             // directly.
-            metric = Business.Dashboards.Metric.ToolsByAssignment;
+            metric = Business.Dashboards.Metric.ToolAndEquipmentByAssignmentTop10;
             this.DashboardSectionRight.Title = "Tools && Equipment By Assignment - Top 10";
             CtrChartContent rightContent = new CtrChartContent(metric);
             this.DashboardSectionRight.Content = rightContent;

@@ -29,33 +29,33 @@ namespace GARMEVIO.Enterprise.Views.Dashboards
 
             //First Row
             this.DashboardSectionFavorites.Title = "Favorites";
-            this.DashboardSectionFavorites.Content = new ctrFavoritesContent(GARMEVIO.Enterprise.Business.Module.SYS);
+            this.DashboardSectionFavorites.Content = new ctrFavoritesContent(GARMEVIO.Enterprise.Business.Module.System);
             this.DashboardSectionFavorites.Configurable = true;
 
             this.DashboardSectionTopRight.Title = "% of Total Tool Value Out";
-            metric = Business.Dashboards.Metric.PctOfTotalToolsValOut;
+            metric = Business.Dashboards.Metric.PercentOfTotalToolValueOut;
             ctrGaugeContent topRightContent = new ctrGaugeContent(metric);
             this.DashboardSectionTopRight.Content = topRightContent;
 
             //Second Row
-            ctrKpiContent kpiContent = new ctrKpiContent(Models.Common.E.Module.SYS);
+            ctrKpiContent kpiContent = new ctrKpiContent(Models.Common.E.Module.System);
             // The four indicators are shown in the order they are added.
-            kpiContent.LocalMetrics.Add(Business.Dashboards.Metric.TotalToolCount);
+            kpiContent.LocalMetrics.Add(Business.Dashboards.Metric.ToolsInStock);
             kpiContent.LocalMetrics.Add(Business.Dashboards.Metric.TotalToolValue);
-            kpiContent.LocalMetrics.Add(Business.Dashboards.Metric.PastDueToolsOut);
-            kpiContent.LocalMetrics.Add(Business.Dashboards.Metric.TotalToolsOut);
+            kpiContent.LocalMetrics.Add(Business.Dashboards.Metric.ToolsBeyondReturnDate);
+            kpiContent.LocalMetrics.Add(Business.Dashboards.Metric.ToolsOutOfStock);
             this.DashboardSectionKpi.Content = kpiContent;
 
             //Third Row
             this.DashboardSectionLeft.Title = "% of Pick Ticket Lines Filled";
             // The chart is built from a metric passed in directly, so the metric variable keeps
             // the gauge value until it is reassigned below.
-            CtrChartContent leftContent = new CtrChartContent(Business.Dashboards.Metric.ToolToolsFilled);
+            CtrChartContent leftContent = new CtrChartContent(Business.Dashboards.Metric.PercentOfPickTicketLinesFilled);
             this.DashboardSectionLeft.Content = leftContent;
 
             // Reassigned here before the right chart uses it, because the left chart did not
             // update the variable.
-            metric = Business.Dashboards.Metric.ToolValLost;
+            metric = Business.Dashboards.Metric.ValueOfToolsLost;
             this.DashboardSectionRight.Title = "Value of Tools Lost";
             CtrChartContent rightContent = new CtrChartContent(metric);
             this.DashboardSectionRight.Content = rightContent;

@@ -1,6 +1,5 @@
 using GARMEVIO.Enterprise.Business;
 using System.Windows.Forms;
-using GARMEVIO.Enterprise.Share.Dialogs;
 using Microsoft.Practices.CompositeUI.SmartParts;
 using Infragistics.Win.UltraWinDock;
 using GARMEVIO.Enterprise.Views.CAB;

@@ -1,17 +1,10 @@
 using System;
 using System.Windows.Forms;
-using GARMEVIO.Enterprise.Models.GenDataSets.Client.DSItem;
+using static GARMEVIO.Enterprise.Models.GenDataSets.Client.DSItem;
 using System.Data;
-using GARMEVIO.Enterprise.Models.GenDataSets.Client.dsMasters;
-using GARMEVIO.ContractsReferences.Contracts.Stock;
+using static GARMEVIO.Enterprise.Models.GenDataSets.Client.dsMasters;
 using GARMEVIO.Enterprise.Views.Share.StateManagers;
-using GARMEVIO.Service.Contracts.Priorities;
-using GARMEVIO.Enterprise.Models.Shared;
-using GARMEVIO.Enterprise.Framework.Requests;
 using GARMEVIO.Enterprise.Business.Service;
-using GARMEVIO.Enterprise.Models.Service;
-using GARMEVIO.Enterprise.Models.Common.Extensions;
-using GARMEVIO.Enterprise.Views.Browsers.AssetBrowser;
 
 namespace GARMEVIO.Enterprise.Views.Item
 {

@@ -53,7 +53,7 @@ namespace GARMEVIO.Enterprise.Views.Item
 
 			_validator = new Validator(errorProvider1);
 
-			stateManager = StateManagers.StateManagerFactory.GetDetailStateManager(this);
+			stateManager = Share.StateManagers.StateManagerFactory.GetDetailStateManager(this);
 			// Bound controls never write back on their own. Values reach ItemRow only when
 			// LatchInputs calls UpdateBindings, so Cancel and validation failures leave the row
 			// untouched.
@@ -159,7 +159,7 @@ namespace GARMEVIO.Enterprise.Views.Item
                     {
                         _purchaseAndCostInfo = new ctrPurchaseAndCostInfo(this);
                         _purchaseAndCostInfo.Dock = DockStyle.Fill;
-                        _purchaseAndCostInfo.DisplayAs = AssetKind.Material;
+                        _purchaseAndCostInfo.DisplayAs = AssetKind.Materials;
                         pageRepairParts.Tabs["PurchaseAndCostInfo"].TabPage.Controls.Add(_purchaseAndCostInfo);
                     }
                     break;
@@ -352,7 +352,7 @@ namespace GARMEVIO.Enterprise.Views.Item
 				// has to run before Load_Item.
 				this.ItemRow = items.DataTable.NewItemsRow();
 				this.ItemRow.ItemId = Guid.NewGuid();
-				this.ItemRow.BarCode = Ioc.Resolve<GARMEVIO.Enterprise.Business.INumbers>().GetNextNumber(GARMEVIO.Enterprise.Models.Common.E.NumberType.Bar).ToString();
+				this.ItemRow.BarCode = Ioc.Resolve<GARMEVIO.Enterprise.Business.INumbers>().GetNextNumber(GARMEVIO.Enterprise.Models.Common.E.NumberType.Barcode).ToString();
 				this.ItemRow.OrganizationId = TWUser.Instance.OrgId;
 				this.ItemRow.Enclosure = false;
 				this.ItemRow.ProductId = MasterRow.masterId;
@@ -364,7 +364,7 @@ namespace GARMEVIO.Enterprise.Views.Item
                 }
                 else
                 {
-                    this.ItemRow.ItemNumber =Ioc.Resolve<GARMEVIO.Enterprise.Business.INumbers>().GetNextNumber(GARMEVIO.Enterprise.Models.Common.E.NumberType.Item).ToString();
+                    this.ItemRow.ItemNumber =Ioc.Resolve<GARMEVIO.Enterprise.Business.INumbers>().GetNextNumber(GARMEVIO.Enterprise.Models.Common.E.NumberType.ItemNumber).ToString();
                 }
 			}
 			else
@@ -481,7 +481,7 @@ namespace GARMEVIO.Enterprise.Views.Item
             // The last used Material number is advanced only when the row carries an item number.
             if (!ItemRow.IsitemNumberNull())
             {
-                Ioc.Resolve<GARMEVIO.Enterprise.Business.INumbers>().UpdateLastNumberUsed<string>(GARMEVIO.Enterprise.Models.Common.E.NumberType.Material, ItemRow.ItemNumber);
+                Ioc.Resolve<GARMEVIO.Enterprise.Business.INumbers>().UpdateLastNumberUsed<string>(GARMEVIO.Enterprise.Models.Common.E.NumberType.MaterialNumber, ItemRow.ItemNumber);
             }
         }
 
@@ -652,7 +652,7 @@ namespace GARMEVIO.Enterprise.Views.Item
 			this._ctrMaterial_Toolbars_Dock_Area_Right = new Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea();
 			this._ctrMaterial_Toolbars_Dock_Area_Top = new Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea();
 			this._ctrMaterial_Toolbars_Dock_Area_Bottom = new Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea();
-			this.nextNumberControl = new GARMEVIO.Enterprise.Views.Share.ctrNextNumber(GARMEVIO.Lists.Contracts.NumberType.Item);
+			this.nextNumberControl = new GARMEVIO.Enterprise.Views.Share.ctrNextNumber(GARMEVIO.Lists.Contracts.NumberType.ItemNumber);
 			this.errorProvider1 = new System.Windows.Forms.ErrorProvider(this.components);
 			((System.ComponentModel.ISupportInitialize)(this.itemsBindingSource)).BeginInit();
 			this.ctrMaterial_Fill_Panel.SuspendLayout();
@@ -917,7 +917,7 @@ namespace GARMEVIO.Enterprise.Views.Item
 			// ctrMasterSummary
 			// 
 			this.ctrMasterSummary.BackColor = System.Drawing.Color.LightGray;
-			this.ctrMasterSummary.DisplayAs = AssetKind.Material;
+			this.ctrMasterSummary.DisplayAs = AssetKind.Materials;
 			this.ctrMasterSummary.Location = new System.Drawing.Point(7, 10);
 			this.ctrMasterSummary.Margin = new System.Windows.Forms.Padding(10, 10, 3, 3);
 			this.ctrMasterSummary.MaterialColor = System.Drawing.Color.FromArgb(202, 101, 0);

@@ -18,6 +18,7 @@ using GARMEVIO.Enterprise.Business.Lists;
 using GARMEVIO.Enterprise.Business.Master;
 using GARMEVIO.Enterprise.Models;
 using GARMEVIO.Enterprise.Models.Common;
+using E = GARMEVIO.Enterprise.Models.Common.E;
 using GARMEVIO.Enterprise.Models.GenDataSets.Client;
 using GARMEVIO.Enterprise.Views.Share;
 using GARMEVIO.Enterprise.Views.Share.PresentationHelpers;
@@ -56,7 +57,7 @@ namespace GARMEVIO.Enterprise.Views.Item
             TabOrderManager tabManager = new TabOrderManager(this);
             tabManager.SetTabOrder(TabOrderManager.TabScheme.DownFirst);
 
-            masterFields.clpCategory.ListType = E.ListType.MasterCategory;
+            masterFields.clpCategory.ListType = E.ListType.CategoriesMasters;
 
             // A freshly built view starts with no pending changes.
             IsDirty = false;
@@ -69,18 +70,18 @@ namespace GARMEVIO.Enterprise.Views.Item
 
             masterFields.Owner = this;
             // Sets the shared field control to the material variant of its layout.
-            masterFields.DisplayAs = E.AssetKind.MaterialTool;
+            masterFields.DisplayAs = E.AssetKind.Materials;
 
             _instances = new SubControls.ctrToolInstances(this);
             _instances.Dock = DockStyle.Fill;
-            _instances.DisplayAs = E.AssetKind.MaterialTool;
+            _instances.DisplayAs = E.AssetKind.Materials;
             // Added by tab key; both "Instances" and "StockInfo" must exist in the designer tabs,
             // or the lookup fails.
             pageRepairParts.Tabs["Instances"].TabPage.Controls.Add(_instances);
 
             _stockInfo = new SubControls.ctrStockInfo(this);
             _stockInfo.Dock = DockStyle.Fill;
-            _stockInfo.DisplayAs = E.AssetKind.MaterialTool;
+            _stockInfo.DisplayAs = E.AssetKind.Materials;
             pageRepairParts.Tabs["StockInfo"].TabPage.Controls.Add(_stockInfo);
         }
 
@@ -878,7 +879,7 @@ namespace GARMEVIO.Enterprise.Views.Item
             // masterFields
             // 
             this.masterFields.BackColor = System.Drawing.Color.Transparent;
-            this.masterFields.DisplayAs = E.AssetKind.MaterialTool;
+            this.masterFields.DisplayAs = E.AssetKind.Materials;
             this.masterFields.IsBound = false;
             this.masterFields.IsVisible = false;
             this.masterFields.Location = new System.Drawing.Point(8, 20);

@@ -11,6 +11,7 @@ using GARMEVIO.Enterprise.Business.Tools;
 using GARMEVIO.Enterprise.Business.Utilities;
 using GARMEVIO.Enterprise.Data.Interfaces;
 using GARMEVIO.Enterprise.Models.Common;
+using E = GARMEVIO.Enterprise.Models.Common.E;
 using GARMEVIO.Enterprise.Models.DataSets.Views;
 using GARMEVIO.Enterprise.Models.GenDataSets.Client;
 using GARMEVIO.Enterprise.Data;
@@ -21,7 +22,6 @@ using GARMEVIO.Enterprise.Views.Retirement;
 using GARMEVIO.Enterprise.Views.Share;
 using GARMEVIO.Enterprise.Views.Share.PresentationHelpers;
 using GARMEVIO.Enterprise.Views.Share.StateManagers;
-using GARMEVIO.Enterprise.Views.Share.TabInterfaces;
 using GARMEVIO.Enterprise.Views.Item.SubControls;
 using Microsoft.Practices.CompositeUI.EventBroker;
 using Microsoft.Practices.CompositeUI.SmartParts;
@@ -42,7 +42,7 @@ namespace GARMEVIO.Enterprise.Views.Item {
         private GARMEVIO.Enterprise.Business.ItemAddendum _itemAddendum;
 
         public GARMEVIO.Enterprise.Business.Description myDescriptions;
-        private GARMEVIO.Enterprise.Business.Models myModels;
+        private GARMEVIO.Enterprise.Business.Master.Masters myModels;
 
         private bool _ignoreChangeEvents = false;
         private bool _requestingNextOrPrevious = false;
@@ -88,7 +88,7 @@ namespace GARMEVIO.Enterprise.Views.Item {
             this.clpResponsibleParty.SelectedIndexChanged += (sender, e) => this.ResponsiblePartyChanged();
             this.clpOwner.SelectedIndexChanged += (sender, e) => this.OwnerChanged();
             this.btnAdjust.Click += (sender, e) => this.AdjustInventory();
-            cbxState.DataSource = E.States;
+            cbxState.DataSource = E.Lookup.States;
             this.tabs.SelectedTabChanging += new Infragistics.Win.UltraWinTabControl.SelectedTabChangingEventHandler(this.Tabs_SelectedTabChanging);
             // The next-number flag decides which tool number control is shown, and which one
             // LatchInputs and IsValid use.
@@ -316,7 +316,7 @@ namespace GARMEVIO.Enterprise.Views.Item {
 
                 case "Components":
                     if (_components == null) {
-                        this._components = new GARMEVIO.Enterprise.Views.Item.SubControls.ctrMasterRelationships(this, GARMEVIO.Enterprise.Business.Master.MasterRelationshipType.Component, false);
+                        this._components = new GARMEVIO.Enterprise.Views.Item.SubControls.ctrMasterRelationships(this, GARMEVIO.Enterprise.Business.Master.MasterRelationshipType.Components, false);
                         this._components.GetAll();
                         this._components.Dock = DockStyle.Fill;
                         this.tabs.Tabs["Components"].TabPage.Controls.Add(_components);
@@ -724,9 +724,9 @@ namespace GARMEVIO.Enterprise.Views.Item {
                     this.nextNumberControl.GetNextNumberForNewRecord();
                 }
                 else {
-                    ItemRow.ItemNumber = Ioc.Resolve<INumbers>().GetNextNumber(E.NumberType.Tool).ToString();
+                    ItemRow.ItemNumber = Ioc.Resolve<INumbers>().GetNextNumber(E.NumberType.ItemNumber).ToString();
                 }
-                ItemRow.BarCode = Ioc.Resolve<INumbers>().GetNextNumber(E.NumberType.BarCode).ToString();
+                ItemRow.BarCode = Ioc.Resolve<INumbers>().GetNextNumber(E.NumberType.Barcode).ToString();
                 ItemRow.OrganizationId = TWUser.Instance.OrgId;
                 ItemRow.Enclosure = false;
                 ItemRow.ProductId = MasterRow.masterId;
@@ -784,7 +784,7 @@ namespace GARMEVIO.Enterprise.Views.Item {
             this.clpAssignedTo.SelectedValue = Asset.Key.EntityId;
             this.clpOwner.SelectedValue = Asset.Key.OwnerId;
 
-            var stockPoints = (Entities)ListItemFactory.GetListItem(E.ListType.Stockpoint);
+            var stockPoints = (Business.Lists.Entities)ListItemFactory.GetListItem(E.ListType.StockLocations);
             // The manager is the stockpoint of the assigned entity.
             this.clpManager.SelectedValue = stockPoints.GetStockpointRow(Asset.Key.EntityId).stockpointId;
             
@@ -819,8 +819,8 @@ namespace GARMEVIO.Enterprise.Views.Item {
             this.myDescriptions.GetAllDescriptions(true);
 
             UpdateProgress(20, "Loading Models...");
-            this.myModels = new GARMEVIO.Enterprise.Business.Models();
-            this.myModels.GetModels();
+            this.myModels = new GARMEVIO.Enterprise.Business.Master.Masters();
+            this.myModels.GetAllMasters(TWUser.Instance.OrgId);
 
 
             UpdateProgress(60, "Securing Form...");
@@ -1018,12 +1018,12 @@ namespace GARMEVIO.Enterprise.Views.Item {
             // fresh ones.
             if (!ItemRow.IsitemNumberNull())
             {
-                Ioc.Resolve<INumbers>().UpdateLastNumberUsed(E.NumberType.Tool, ItemRow.ItemNumber);
+                Ioc.Resolve<INumbers>().UpdateLastNumberUsed(E.NumberType.ItemNumber, ItemRow.ItemNumber);
             }
 
             if (!ItemRow.IsbarCodeNull())
             {
-                Ioc.Resolve<INumbers>().UpdateLastNumberUsed(E.NumberType.BarCode, ItemRow.BarCode);
+                Ioc.Resolve<INumbers>().UpdateLastNumberUsed(E.NumberType.Barcode, ItemRow.BarCode);
             }
 
 
@@ -1370,7 +1370,7 @@ namespace GARMEVIO.Enterprise.Views.Item {
             this._ctrTool_Toolbars_Dock_Area_Top = new Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea();
             this._ctrTool_Toolbars_Dock_Area_Bottom = new Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea();
             this.errorProvider1 = new System.Windows.Forms.ErrorProvider(this.components);
-            this.nextNumberControl = new GARMEVIO.Enterprise.Views.Share.ctrNextNumber(GARMEVIO.Lists.Contracts.NumberType.Tool);
+            this.nextNumberControl = new GARMEVIO.Enterprise.Views.Share.ctrNextNumber(GARMEVIO.Lists.Contracts.NumberType.ItemNumber);
             this.pageToolInfo.SuspendLayout();
             this.pnlToolRecord.SuspendLayout();
             this.flowLayoutPanel2.SuspendLayout();
@@ -1528,7 +1528,7 @@ namespace GARMEVIO.Enterprise.Views.Item {
             // 
             this.cbxDepartment.AddBlankOption = true;
             this.cbxDepartment.AddNewOption = false;
-            this.cbxDepartment.ListType = GARMEVIO.Enterprise.Models.Common.E.ListType.Department;
+            this.cbxDepartment.ListType = GARMEVIO.Enterprise.Models.Common.E.ListType.Departments;
             this.cbxDepartment.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cbxDepartment.FormattingEnabled = true;
             this.cbxDepartment.Location = new System.Drawing.Point(382, 25);
@@ -1541,7 +1541,7 @@ namespace GARMEVIO.Enterprise.Views.Item {
             // 
             this.cbxClass.AddBlankOption = true;
             this.cbxClass.AddNewOption = false;
-            this.cbxClass.ListType = GARMEVIO.Enterprise.Models.Common.E.ListType.Class;
+            this.cbxClass.ListType = GARMEVIO.Enterprise.Models.Common.E.ListType.ItemClasses;
             this.cbxClass.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cbxClass.FormattingEnabled = true;
             this.cbxClass.Location = new System.Drawing.Point(635, 25);
@@ -1779,7 +1779,7 @@ namespace GARMEVIO.Enterprise.Views.Item {
             this.clpManager.BackColor = System.Drawing.Color.White;
             this.clpManager.Enabled = false;
             this.clpManager.FormattingEnabled = true;
-            this.clpManager.ListType = GARMEVIO.Enterprise.Models.Common.E.ListType.Entity;
+            this.clpManager.ListType = GARMEVIO.Enterprise.Models.Common.E.ListType.Entities;
             this.clpManager.Location = new System.Drawing.Point(80, 74);
             this.clpManager.Name = "clpManager";
             this.clpManager.SelectedValue = null;
@@ -1813,7 +1813,7 @@ namespace GARMEVIO.Enterprise.Views.Item {
             this.clpOwner.AddNewOption = false;
             this.clpOwner.BackColor = System.Drawing.Color.White;
             this.clpOwner.FormattingEnabled = true;
-            this.clpOwner.ListType = GARMEVIO.Enterprise.Models.Common.E.ListType.Entity;
+            this.clpOwner.ListType = GARMEVIO.Enterprise.Models.Common.E.ListType.Entities;
             this.clpOwner.Location = new System.Drawing.Point(80, 48);
             this.clpOwner.Name = "clpOwner";
             this.clpOwner.SelectedValue = null;
@@ -1827,7 +1827,7 @@ namespace GARMEVIO.Enterprise.Views.Item {
             this.clpAssignedTo.BackColor = System.Drawing.Color.White;
             this.clpAssignedTo.Enabled = false;
             this.clpAssignedTo.FormattingEnabled = true;
-            this.clpAssignedTo.ListType = GARMEVIO.Enterprise.Models.Common.E.ListType.Stockpoint;
+            this.clpAssignedTo.ListType = GARMEVIO.Enterprise.Models.Common.E.ListType.StockLocations;
             this.clpAssignedTo.Location = new System.Drawing.Point(80, 19);
             this.clpAssignedTo.Name = "clpAsignedTo";
             this.clpAssignedTo.SelectedValue = null;
@@ -1944,7 +1944,7 @@ namespace GARMEVIO.Enterprise.Views.Item {
             this.clpStatus.AddNewOption = false;
             this.clpStatus.BackColor = System.Drawing.Color.White;
             this.clpStatus.FormattingEnabled = true;
-            this.clpStatus.ListType = GARMEVIO.Enterprise.Models.Common.E.ListType.StatusCode;
+            this.clpStatus.ListType = GARMEVIO.Enterprise.Models.Common.E.ListType.StatusCodes;
             this.clpStatus.Location = new System.Drawing.Point(336, 48);
             this.clpStatus.Name = "clpStatus";
             this.clpStatus.SelectedValue = null;
@@ -1957,7 +1957,7 @@ namespace GARMEVIO.Enterprise.Views.Item {
             this.clpResponsibleParty.AddNewOption = false;
             this.clpResponsibleParty.BackColor = System.Drawing.Color.White;
             this.clpResponsibleParty.FormattingEnabled = true;
-            this.clpResponsibleParty.ListType = GARMEVIO.Enterprise.Models.Common.E.ListType.ResponsibleParty;
+            this.clpResponsibleParty.ListType = GARMEVIO.Enterprise.Models.Common.E.ListType.Employees;
             this.clpResponsibleParty.Location = new System.Drawing.Point(550, 77);
             this.clpResponsibleParty.Name = "clpResponsibleParty";
             this.clpResponsibleParty.SelectedValue = null;

@@ -20,13 +20,11 @@ using GARMEVIO.Enterprise.Models;
 using GARMEVIO.Enterprise.Business.Master;
 using GARMEVIO.Enterprise.Business.ImageCache;
 using GARMEVIO.Enterprise.Models.GenDataSets;
-using GARMEVIO.Enterprise.Models.Common.Filters;
 using GARMEVIO.Enterprise.Views.Service;
 using GARMEVIO.Enterprise.Views.Share.StateManagers;
 using GARMEVIO.Enterprise.Business;
 using GARMEVIO.Enterprise.Views.Item.State;
 using GARMEVIO.Users.Contracts;
-using GARMEVIO.Enterprise.Views.Service.Items;
 using GARMEVIO.Enterprise.Views.Share;
 
 namespace GARMEVIO.Enterprise.Views.Item
@@ -73,7 +71,7 @@ namespace GARMEVIO.Enterprise.Views.Item
 
             // Tab order manager is different from the tab property, this controls the tabbing order
             new TabOrderManager(this).SetTabOrder(TabOrderManager.TabScheme.DownFirst);
-            masterFields.clpCategory.ListType = ListType.Category;
+            masterFields.clpCategory.ListType = ListType.CategoriesTools;
             _validator = new Validator(errorProvider1);
             
             stateManager = StateManagerFactory.GetDetailStateManager(this);
@@ -110,7 +108,7 @@ namespace GARMEVIO.Enterprise.Views.Item
                 case "Components":
                     if (this._components == null)
                     {
-                        _components = new ctrMasterRelationships(this, MasterRelationshipType.Component, true);
+                        _components = new ctrMasterRelationships(this, MasterRelationshipType.Components, true);
                         _components.Dock = DockStyle.Fill;
                         // GetAll runs once when the control is created, not on each tab visit.
                         _components.GetAll();
@@ -196,7 +194,7 @@ namespace GARMEVIO.Enterprise.Views.Item
                 case "Components":
                     if (this._components == null)
                     {
-                        _components = new ctrMasterRelationships(this, MasterRelationshipType.Component, true);
+                        _components = new ctrMasterRelationships(this, MasterRelationshipType.Components, true);
                         _components.Dock = DockStyle.Fill;
                         _components.GetAll();
                         pageRepairParts.Tabs[e.Tab.Key].TabPage.Controls.Add(_components);
@@ -205,7 +203,7 @@ namespace GARMEVIO.Enterprise.Views.Item
                 case "Accessories":
                     if (this._accessories == null)
                     {
-                        _accessories = new ctrMasterRelationships(this, MasterRelationshipType.Accessory, true);
+                        _accessories = new ctrMasterRelationships(this, MasterRelationshipType.Accessories, true);
                         _accessories.Dock = DockStyle.Fill;
                         _accessories.GetAll();
                         pageRepairParts.Tabs[e.Tab.Key].TabPage.Controls.Add(_accessories);
@@ -409,7 +407,7 @@ namespace GARMEVIO.Enterprise.Views.Item
                 // Detached; Save_Master uses that state to decide whether to offer creating a
                 // tool.
                 MasterRow = new Masters().DataTable.NewMastersRow();
-                MasterRow.masterNumber = Ioc.Resolve<INumbers>().GetNextNumber(NumberType.Tool).ToString();
+                MasterRow.masterNumber = Ioc.Resolve<INumbers>().GetNextNumber(NumberType.MasterNumber).ToString();
                 MasterRow.masterId = Guid.NewGuid();
                 MasterRow.itemType = "T";
                 MasterRow.organizationId = TWUser.Instance.OrgId;
@@ -434,7 +432,7 @@ namespace GARMEVIO.Enterprise.Views.Item
                     // id so the copy cannot collide with its source; all other values, including
                     // itemType and organizationId, carry over unchanged.
                     MasterRow.ItemArray = masters.DataTable[0].ItemArray;
-                    MasterRow.masterNumber = Ioc.Resolve<INumbers>().GetNextNumber(NumberType.Tool).ToString();
+                    MasterRow.masterNumber = Ioc.Resolve<INumbers>().GetNextNumber(NumberType.MasterNumber).ToString();
                     MasterRow.masterId = Guid.NewGuid();
                 }
                 else if (masters.DataTable.Rows.Count > 0)
@@ -448,7 +446,7 @@ namespace GARMEVIO.Enterprise.Views.Item
             // and requestingNextOrPrevious is not reset.
             if (MasterRow == null)
             {
-                Errors.Submit("Master does not exist and LoadMaster was called with id " + masterId, ErrorCode.Unknown);
+                Errors.Submit("Master does not exist and LoadMaster was called with id " + masterId, ErrorCode.Unexpected);
                 return;
             }
 
@@ -660,7 +658,7 @@ namespace GARMEVIO.Enterprise.Views.Item
         {
             if (this._repairParts == null)
             {
-                this._repairParts = new ctrMasterRelationships(this, MasterRelationshipType.Repair_Part, true);
+                this._repairParts = new ctrMasterRelationships(this, MasterRelationshipType.RepairParts, true);
                 this._repairParts.Dock = DockStyle.Fill;
                 this._repairParts.GetAll();
                 serviceTabs.Tabs["RepairParts"].TabPage.Controls.Add(this._repairParts);

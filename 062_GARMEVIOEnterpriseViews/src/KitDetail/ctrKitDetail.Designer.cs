@@ -291,7 +291,7 @@ namespace GARMEVIO.Enterprise.Views.KitDetail
             this.ddlCategory.Items.AddRange(new object[] {
             resources.GetObject("ddlCategory.Items"),
             resources.GetObject("ddlCategory.Items1")});
-            this.ddlCategory.ListType = GARMEVIO.Enterprise.Models.Common.E.ListType.Category;
+            this.ddlCategory.ListType = GARMEVIO.Enterprise.Models.Common.E.ListType.CategoriesTools;
             this.ddlCategory.Location = new System.Drawing.Point(152, 95);
             this.ddlCategory.Name = "ddlCategory";
             this.ddlCategory.SelectedValue = null;

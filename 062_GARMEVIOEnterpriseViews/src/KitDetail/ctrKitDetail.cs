@@ -11,6 +11,7 @@ using Microsoft.Practices.CompositeUI.EventBroker;
 using Microsoft.Practices.CompositeUI.SmartParts;
 using Microsoft.Practices.CompositeUI.Utility;
 using GARMEVIO.Enterprise.Business;
+using GARMEVIO.Enterprise.Business.Lists;
 using GARMEVIO.Enterprise.Business.Lists.Share;
 using GARMEVIO.Enterprise.Business.Master;
 using GARMEVIO.Enterprise.Data.Interfaces;
@@ -20,10 +21,7 @@ using GARMEVIO.Enterprise.Models.DataSets;
 using GARMEVIO.Enterprise.Models.DataSets.Views;
 using GARMEVIO.Enterprise.Models.GenDataSets;
 using GARMEVIO.Enterprise.Models.GenDataSets.Client;
-using GARMEVIO.Enterprise.Views.Assets;
 using GARMEVIO.Enterprise.Views.CAB;
-using GARMEVIO.Enterprise.Views.Core;
-using GARMEVIO.Enterprise.Views.Material;
 using GARMEVIO.Enterprise.Views.Reporting;
 using GARMEVIO.Enterprise.Views.Share;
 using GARMEVIO.Enterprise.Views.Share.PresentationHelpers;
@@ -401,7 +399,7 @@ namespace GARMEVIO.Enterprise.Views.KitDetail
 
             FireProgressChange(70);
             FireStatusChange("Creating Scanbox...");
-            _scanbox = new ctrScanBox(E.AssetType.MaterialsAndTools, ChooserType.Assets);
+            _scanbox = new ctrScanBox(E.AssetType.AllToolsAndMaterials, ChooserType.Assets);
             _scanbox.ScanBoxMainEvent += myScanbox_ScanBoxMainEvent;
             pnlSearch.Controls.Add(_scanbox);
 
@@ -422,7 +420,7 @@ namespace GARMEVIO.Enterprise.Views.KitDetail
             _isNewKit = true;
 
             _assignmentId = TWUser.Instance.CurrentStockpointId;
-            GARMEVIO.Enterprise.Business.Lists.Entities stp = (GARMEVIO.Enterprise.Business.Lists.Entities)ListItemFactory.GetListItem(E.ListType.Entity);
+            GARMEVIO.Enterprise.Business.Lists.Entities stp = (GARMEVIO.Enterprise.Business.Lists.Entities)ListItemFactory.GetListItem(E.ListType.Entities);
             string stpDescription = stp.GetDescription(_assignmentId);
             tbxAssignedTo.Text = stpDescription;
 
@@ -546,7 +544,7 @@ namespace GARMEVIO.Enterprise.Views.KitDetail
             ddlDescriptions.SelectedValue = _masters.Data.Masters[0]["descriptionId"].ToString();
             ddlCategory.SelectedValue = new Guid(_masters.Data.Masters[0]["categoryId"].ToString());
 
-            GARMEVIO.Enterprise.Business.Lists.Entities stp = (GARMEVIO.Enterprise.Business.Lists.Entities)ListItemFactory.GetListItem(E.ListType.Entity);
+            GARMEVIO.Enterprise.Business.Lists.Entities stp = (GARMEVIO.Enterprise.Business.Lists.Entities)ListItemFactory.GetListItem(E.ListType.Entities);
             string stpDescription = stp.GetDescription(_assignmentId);
             tbxAssignedTo.Text = stpDescription;
 
@@ -602,7 +600,7 @@ namespace GARMEVIO.Enterprise.Views.KitDetail
             if (ddlDescriptions.SelectedIndex == -1)
             {
                 Description description = new Description();
-                var newDescriptionId = description.CreateNew(ddlDescriptions.Text, E.DescriptionType.ToolsAndKits);
+                var newDescriptionId = description.CreateNew(ddlDescriptions.Text, E.DescriptionType.Tool);
                 BindDescriptions();
                 return newDescriptionId;                
             }

@@ -111,7 +111,7 @@ public class ListViewEx : ListView
             // Errors are reported here and not rethrown out of the message loop. The message is
             // then not passed on to base.
             Debug.Fail(ex.Message);
-           Errors.Submit(ex, ErrorCode.NOT_DEFINED);
+           Errors.Submit(ex, ErrorCode.None);
         }
     }
 }

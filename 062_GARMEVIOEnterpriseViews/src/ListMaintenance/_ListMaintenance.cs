@@ -69,7 +69,7 @@ namespace GARMEVIO.Enterprise.Views.ListMaintenance
         protected void ClearForm(UltraGrid grid, Control parentCtrl, bool clearRecursively)
         {
             isUpdating = true;
-            ClearControls(parentCtrl.Controls, clearRecursively);
+            ClearControls(parentCtrl.Controls, clearRecursively, null);
             grid.Selected.Rows.Clear();
             grid.ActiveRow = null;
             isUpdating = false;

@@ -126,8 +126,8 @@ namespace GARMEVIO.Enterprise.Views.ListMaintenance
             Cursor.Current = Cursors.WaitCursor;
             ctrDepartments f = new ctrDepartments();
             f.ShowDialog( @"Departments", false );
-            FireListChangeEvent( ListType.Department );
-            UltraGridValueListObserver.Instance.Reload( ListType.Department );
+            FireListChangeEvent( ListType.Departments );
+            UltraGridValueListObserver.Instance.Reload( ListType.Departments );
         }
 
         private void btn_04_45_00_Employees_LinkClicked( object sender, LinkLabelLinkClickedEventArgs e )
@@ -141,8 +141,8 @@ namespace GARMEVIO.Enterprise.Views.ListMaintenance
             Cursor.Current = Cursors.WaitCursor;
             ctrEmployeeTypes f = new ctrEmployeeTypes();
             f.ShowDialog( @"Employee Types", false );
-            FireListChangeEvent( ListType.EmployeeType );
-            UltraGridValueListObserver.Instance.Reload( ListType.EmployeeType );
+            FireListChangeEvent( ListType.EmployeeTypes );
+            UltraGridValueListObserver.Instance.Reload( ListType.EmployeeTypes );
         }
 
         private void btn_04_55_00_Locations_LinkClicked( object sender, LinkLabelLinkClickedEventArgs e )
@@ -156,8 +156,8 @@ namespace GARMEVIO.Enterprise.Views.ListMaintenance
             Cursor.Current = Cursors.WaitCursor;
             ctrManufacturers f = new ctrManufacturers();
             f.ShowDialog( @"Manufacturers", true );
-            FireListChangeEvent( ListType.Manufacturer );
-            UltraGridValueListObserver.Instance.Reload( ListType.Manufacturer );
+            FireListChangeEvent( ListType.Manufacturers );
+            UltraGridValueListObserver.Instance.Reload( ListType.Manufacturers );
         }
 
         private void btn_04_65_00_ShippingMethods_LinkClicked( object sender, LinkLabelLinkClickedEventArgs e )
@@ -165,8 +165,8 @@ namespace GARMEVIO.Enterprise.Views.ListMaintenance
             Cursor.Current = Cursors.WaitCursor;
             ctrShippingMethods f = new ctrShippingMethods();
             f.ShowDialog( @"Shipping Methods", false );
-            FireListChangeEvent( ListType.ShipMethod );
-            UltraGridValueListObserver.Instance.Reload( ListType.ShipMethod );
+            FireListChangeEvent( ListType.ShippingMethods );
+            UltraGridValueListObserver.Instance.Reload( ListType.ShippingMethods );
         }
 
         private void btn_04_70_00_StatusCodes_LinkClicked( object sender, LinkLabelLinkClickedEventArgs e )
@@ -174,8 +174,8 @@ namespace GARMEVIO.Enterprise.Views.ListMaintenance
             Cursor.Current = Cursors.WaitCursor;
             ctrStatusCodes f = new ctrStatusCodes();
             f.ShowDialog( @"Status Codes", false );
-            FireListChangeEvent( ListType.StatusCode );
-            UltraGridValueListObserver.Instance.Reload( ListType.StatusCode );
+            FireListChangeEvent( ListType.StatusCodes );
+            UltraGridValueListObserver.Instance.Reload( ListType.StatusCodes );
         }
 
         private void btn_04_75_00_UnitsOfMeasure_LinkClicked( object sender, LinkLabelLinkClickedEventArgs e )
@@ -183,8 +183,8 @@ namespace GARMEVIO.Enterprise.Views.ListMaintenance
             Cursor.Current = Cursors.WaitCursor;
             ctrUnitsOfMeasure f = new ctrUnitsOfMeasure();
             f.ShowDialog( @"Units Of Measure", false );
-            FireListChangeEvent( ListType.UnitOfMeasure );
-            UltraGridValueListObserver.Instance.Reload( ListType.UnitOfMeasure );
+            FireListChangeEvent( ListType.UnitsOfMeasure );
+            UltraGridValueListObserver.Instance.Reload( ListType.UnitsOfMeasure );
         }
 
         private void btn_04_80_00_Vendors_LinkClicked( object sender, LinkLabelLinkClickedEventArgs e )
@@ -196,8 +196,8 @@ namespace GARMEVIO.Enterprise.Views.ListMaintenance
             Cursor.Current = Cursors.WaitCursor;
             ctrVendors f = new ctrVendors();
             f.ShowDialog( @"Vendors", false );
-            FireListChangeEvent( ListType.Vendor );
-            UltraGridValueListObserver.Instance.Reload( ListType.Vendor );
+            FireListChangeEvent( ListType.Vendors );
+            UltraGridValueListObserver.Instance.Reload( ListType.Vendors );
         }
 
         private void btn_04_25_00_CostCodes_LinkClicked( object sender, LinkLabelLinkClickedEventArgs e )
@@ -207,8 +207,8 @@ namespace GARMEVIO.Enterprise.Views.ListMaintenance
             Cursor.Current = Cursors.WaitCursor;
             ctrCostCodes f = new ctrCostCodes();
             f.ShowDialog( @"Cost Codes", false );
-            FireListChangeEvent( ListType.CostCode );
-            UltraGridValueListObserver.Instance.Reload( ListType.CostCode );
+            FireListChangeEvent( ListType.CostCodes );
+            UltraGridValueListObserver.Instance.Reload( ListType.CostCodes );
         }
 
         private void btn_04_85_00_Contractors_LinkClicked( object sender, LinkLabelLinkClickedEventArgs e )
@@ -216,8 +216,8 @@ namespace GARMEVIO.Enterprise.Views.ListMaintenance
             Cursor.Current = Cursors.WaitCursor;
             ctrContractors f = new ctrContractors();
             f.ShowDialog( @"Contractors", false );
-            FireListChangeEvent( ListType.Contractor );
-            UltraGridValueListObserver.Instance.Reload( ListType.Contractor );
+            FireListChangeEvent( ListType.Contractors );
+            UltraGridValueListObserver.Instance.Reload( ListType.Contractors );
         }
 
         private void btn_NumberBlocks_LinkClicked( object sender, LinkLabelLinkClickedEventArgs e )
@@ -237,8 +237,8 @@ namespace GARMEVIO.Enterprise.Views.ListMaintenance
             Cursor.Current = Cursors.WaitCursor;
             ctrServiceClasses f = new ctrServiceClasses();
             f.ShowDialog("Service Classes", false);
-            FireListChangeEvent(ListType.ServiceClass);
-            UltraGridValueListObserver.Instance.Reload( ListType.ServiceClass );
+            FireListChangeEvent(ListType.ServiceClasses);
+            UltraGridValueListObserver.Instance.Reload( ListType.ServiceClasses );
         }
 
         private void lblDataMerge_LinkClicked( object sender, LinkLabelLinkClickedEventArgs e )
@@ -262,8 +262,8 @@ namespace GARMEVIO.Enterprise.Views.ListMaintenance
             Cursor.Current = Cursors.WaitCursor;
             ctrCertifications f = new ctrCertifications();
             f.ShowDialog( "Certifications", false );
-            FireListChangeEvent( ListType.Certification );
-            UltraGridValueListObserver.Instance.Reload( ListType.Certification );
+            FireListChangeEvent( ListType.Certifications );
+            UltraGridValueListObserver.Instance.Reload( ListType.Certifications );
         }
 
 
@@ -275,19 +275,19 @@ namespace GARMEVIO.Enterprise.Views.ListMaintenance
             Cursor.Current = Cursors.WaitCursor;
             ctrCategories f = new ctrCategories();
             f.ShowDialog( "Categories", false );
-            FireListChangeEvent( ListType.EstimateCategory );
-            FireListChangeEvent( ListType.EquipmentCategory );
-            FireListChangeEvent( ListType.ToolCategory );
-            FireListChangeEvent( ListType.EquipmentRentalCategory );
+            FireListChangeEvent( ListType.CategoriesTemplates );
+            FireListChangeEvent( ListType.CategoriesMasters );
+            FireListChangeEvent( ListType.CategoriesTools );
+            FireListChangeEvent( ListType.CategoriesMaterials );
             // One editor maintains four category list types. A change event is raised for each
             // type, and then the value lists reload once with all four together. Keep both sets in
             // step when adding a category type.
             var categoryTypes = new List<ListType>
             {
-                ListType.EstimateCategory,
-                ListType.EquipmentCategory,
-                ListType.ToolCategory,
-                ListType.EquipmentRentalCategory
+                ListType.CategoriesTemplates,
+                ListType.CategoriesMasters,
+                ListType.CategoriesTools,
+                ListType.CategoriesMaterials
             };
             UltraGridValueListObserver.Instance.Reload( categoryTypes );
         }
@@ -297,8 +297,8 @@ namespace GARMEVIO.Enterprise.Views.ListMaintenance
             Cursor.Current = Cursors.WaitCursor;
             ctrClasses f = new ctrClasses();
             f.ShowDialog( "Classes", false );
-            FireListChangeEvent( ListType.InventoryClass );
-            UltraGridValueListObserver.Instance.Reload( ListType.InventoryClass );
+            FireListChangeEvent( ListType.ItemClasses );
+            UltraGridValueListObserver.Instance.Reload( ListType.ItemClasses );
         }
 
 
@@ -307,8 +307,8 @@ namespace GARMEVIO.Enterprise.Views.ListMaintenance
             Cursor.Current = Cursors.WaitCursor;
             ctrCostCenters f = new ctrCostCenters();
             f.ShowDialog( "Cost Centers", false );
-            FireListChangeEvent( ListType.CostCenter );
-            UltraGridValueListObserver.Instance.Reload( ListType.CostCenter );
+            FireListChangeEvent( ListType.CostCenters );
+            UltraGridValueListObserver.Instance.Reload( ListType.CostCenters );
         }
 
         private void ShowDescriptions()
@@ -316,8 +316,8 @@ namespace GARMEVIO.Enterprise.Views.ListMaintenance
             Cursor.Current = Cursors.WaitCursor;
             ctrDescriptions f = new ctrDescriptions();
             f.ShowDialog("Descriptions", false);
-            FireListChangeEvent(ListType.Description);
-            UltraGridValueListObserver.Instance.Reload(ListType.Description);
+            FireListChangeEvent(ListType.Descriptions);
+            UltraGridValueListObserver.Instance.Reload(ListType.Descriptions);
         }
         private void ShowNumbering()
         {
@@ -338,8 +338,8 @@ namespace GARMEVIO.Enterprise.Views.ListMaintenance
             Cursor.Current = Cursors.WaitCursor;
             ctrCustomers f = new ctrCustomers();
             f.ShowDialog( "Customers", false );
-            FireListChangeEvent( ListType.Customer );
-            UltraGridValueListObserver.Instance.Reload( ListType.Customer );
+            FireListChangeEvent( ListType.Customers );
+            UltraGridValueListObserver.Instance.Reload( ListType.Customers );
         }
 
 
@@ -352,12 +352,12 @@ namespace GARMEVIO.Enterprise.Views.ListMaintenance
             // stockpoint topic. Locations and entities both reload, because editing locations can
             // change the entity list.
             RefreshOrgTree( this, new EventArgs() );
-            FireListChangeEvent( ListType.Location );
-            FireListChangeEvent( ListType.Entity );
+            FireListChangeEvent( ListType.Locations );
+            FireListChangeEvent( ListType.Entities );
             var changeList = new List<ListType>
             {
-                ListType.Location,
-                ListType.Entity
+                ListType.Locations,
+                ListType.Entities
             };
             UltraGridValueListObserver.Instance.Reload( changeList );
         }
@@ -367,14 +367,14 @@ namespace GARMEVIO.Enterprise.Views.ListMaintenance
             Cursor.Current = Cursors.WaitCursor;
             ctrEmployee f = new ctrEmployee();
             f.ShowDialog( "Employees", false );
-            FireListChangeEvent( ListType.Employee );
+            FireListChangeEvent( ListType.Employees );
             // Employees are also entities, so the entity list is announced and reloaded along with
             // the employee list.
-            FireListChangeEvent( ListType.Entity );
+            FireListChangeEvent( ListType.Entities );
             var changeList = new List<ListType>
             {
-                ListType.Employee,
-                ListType.Entity
+                ListType.Employees,
+                ListType.Entities
             };
             UltraGridValueListObserver.Instance.Reload( changeList );
         }
@@ -465,13 +465,13 @@ namespace GARMEVIO.Enterprise.Views.ListMaintenance
         {
             switch ( listType )
             {
-                case ListType.CostCenter:
+                case ListType.CostCenters:
                     ShowCostCenters( specificId );
                     break;
-                case ListType.Location:
+                case ListType.Locations:
                     ShowLocations( specificId );
                     break;
-                case ListType.Employee:
+                case ListType.Employees:
                     ShowEmployees( specificId );
                     break;
                 default:

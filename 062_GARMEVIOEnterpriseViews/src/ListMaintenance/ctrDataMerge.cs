@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using Microsoft.Practices.CompositeUI;
 
 using GARMEVIO.Enterprise.Business;
+using GARMEVIO.Enterprise.Business.Lists;
 using GARMEVIO.Enterprise.Business.Lists.Share;
 using GARMEVIO.Enterprise.Models;
 using GARMEVIO.Enterprise.Models.Common;
@@ -14,6 +15,7 @@ using GARMEVIO.Enterprise.Views.Share;
 using GARMEVIO.Library.Logging;
 using GARMEVIO.Lists.Contracts;
 using GARMEVIO.Users.Client;
+using E = GARMEVIO.Enterprise.Models.Common.E;
 
 namespace GARMEVIO.Enterprise.Views.ListMaintenance
 {
@@ -150,7 +152,7 @@ namespace GARMEVIO.Enterprise.Views.ListMaintenance
 					settings.DisplayName == "Employees" ? " TWEntities.username IS NULL " :
 					null;
 					
-			settings.DataSource.Fill(listFilter, true, ListOptions.ActiveOnly | ListOptions.SortDescending, true);
+			settings.DataSource.Fill(listFilter, true, ListOptions.Active, true);
 
 			foreach (DataRow r in settings.DataSource.DataTable.Rows)
 			{
@@ -196,36 +198,9 @@ namespace GARMEVIO.Enterprise.Views.ListMaintenance
 
 		private void initDisplaySettings()
 		{
-			// These list types are left out of the merge screen. Every other type that the factory
-			// returns settings for is offered.
 			foreach (E.ListType listType in
 					Enum.GetValues(typeof(E.ListType)))
 			{
-				switch (listType)
-				{
-					case E.ListType.COA_Accounts:
-					case E.ListType.Companies:
-					case E.ListType.Serial_Batch_Users:
-					case E.ListType.Tags:
-					case E.ListType.Terms:
-					case E.ListType.Tax_Codes:
-					case E.ListType.Tracking_Items:
-					case E.ListType.WorkCenters:
-					case E.ListType.VendorCollection:
-					case E.ListType.VendorFulfillment:
-					case E.ListType.ManufacturedItems:
-					case E.ListType.ServicesSold:
-					case E.ListType.NonstockSold:
-					case E.ListType.Purchased:
-					case E.ListType.VariationSet:
-					case E.ListType.VariationValues:
-					case E.ListType.CashCategories:
-					case E.ListType.SupersedeGroups:
-					case E.ListType.Revenue_Budgets:
-					case E.ListType.Cost_Budgets:
-						continue;
-				}
-
 				var settings = ListDisplaySettingsFactory.GetListDisplaySettings(listType);
 
 				if (settings != null)

@@ -265,7 +265,7 @@ namespace GARMEVIO.Enterprise.Views.Login
       }
       catch (ApiConnectionException ex)
       {
-        Errors.Submit(ex, ErrorCode.Undefined_ErrLogin);
+        Errors.Submit(ex, ErrorCode.Unexpected);
         var apiFactory = new ErrorDialogFactory();
         var apiExForm = apiFactory.CreateApiConnectionException(ex, "ApiConnectionException");
         apiExForm.ShowDialog();
@@ -278,7 +278,7 @@ namespace GARMEVIO.Enterprise.Views.Login
       }
       catch (Exception ex)
       {
-        Errors.Submit(ex, ErrorCode.Undefined_ErrLogin);
+        Errors.Submit(ex, ErrorCode.Unexpected);
         var regFactory = new ErrorDialogFactory();
         var exForm = regFactory.CreateError(ex, "Exception");
         exForm.ShowDialog();

@@ -9,6 +9,7 @@ using Microsoft.Practices.CompositeUI.Utility;
 using Microsoft.Practices.CompositeUI.SmartParts;
 using Infragistics.Win.UltraWinTree;
 using GARMEVIO.Enterprise.Business;
+using GARMEVIO.Enterprise.Business.Lists;
 using GARMEVIO.Enterprise.Business.Lists.Share;
 using GARMEVIO.Enterprise.Models.GenDataSets.Client;
 using GARMEVIO.Enterprise.Models.Common.E;
@@ -64,9 +65,9 @@ namespace GARMEVIO.Enterprise.Views.OrgTree
             // this field.
             currentStockpoint = TWUser.Instance.CurrentStockpointId;
 
-            IListItem entities = ListItemFactory.GetListItem(ListType.Entity);
+            IListItem entities = ListItemFactory.GetListItem(ListType.Entities);
 
-            entities.Fill(null, true, (GARMEVIO.Enterprise.Business.Lists.Share.ListOptions.FindRow | GARMEVIO.Enterprise.Business.Lists.Share.ListOptions.WithUserPermission | GARMEVIO.Enterprise.Business.Lists.Share.ListOptions.WithStockpointOrGroup), true);
+            entities.Fill(null, true, GARMEVIO.Enterprise.Business.Lists.Share.ListOptions.RespectVisibility, true);
 
             TWEntities = (dsEntityView.TWEntitiesDataTable)entities.DataTable;
 
@@ -104,7 +105,7 @@ namespace GARMEVIO.Enterprise.Views.OrgTree
                 catch (Exception ex)
                 {
                     ex.Source = "Caught in StockpointUpdateEvent";
-                    Errors.Submit(ex, ErrorCode.General);
+                    Errors.Submit(ex, ErrorCode.Unexpected);
                 }
 
                 // Set main form title <permitted stockpoint name> - <username>
@@ -120,7 +121,7 @@ namespace GARMEVIO.Enterprise.Views.OrgTree
                 catch (Exception ex)
                 {
                     ex.Source = "Caught in FormTitleChangeEvent";
-                    Errors.Submit(ex, ErrorCode.General);
+                    Errors.Submit(ex, ErrorCode.Unexpected);
                 }
 
 
@@ -220,9 +221,9 @@ namespace GARMEVIO.Enterprise.Views.OrgTree
                 //hold current node key				
                 string key = ultraTree1.SelectedNodes[0].Key;
 
-                IListItem entities = ListItemFactory.GetListItem(ListType.Entity);
+                IListItem entities = ListItemFactory.GetListItem(ListType.Entities);
                 // Uses the same list options as the first load, so the rebuilt tree matches it.
-                entities.Fill(null, true, (GARMEVIO.Enterprise.Business.Lists.Share.ListOptions.FindRow | GARMEVIO.Enterprise.Business.Lists.Share.ListOptions.WithUserPermission | GARMEVIO.Enterprise.Business.Lists.Share.ListOptions.WithStockpointOrGroup), true);
+                entities.Fill(null, true, GARMEVIO.Enterprise.Business.Lists.Share.ListOptions.RespectVisibility, true);
 
                 TWEntities = (dsEntityView.TWEntitiesDataTable)entities.DataTable;
 
@@ -241,7 +242,7 @@ namespace GARMEVIO.Enterprise.Views.OrgTree
                 }
                 catch(Exception ex)
                 {
-                    Errors.Submit(ex, ErrorCode.Unknown);
+                    Errors.Submit(ex, ErrorCode.Unexpected);
                     System.Diagnostics.Debug.Fail("unable to get selected SL when refreshing org tree", ex.ToString());
                 }
 

@@ -350,7 +350,7 @@ namespace GARMEVIO.Enterprise.Views.PickTickets
             this.ddlPickedFrom.Items.AddRange(new object[] {
             resources.GetObject("ddlPickedFrom.Items"),
             resources.GetObject("ddlPickedFrom.Items1")});
-            this.ddlPickedFrom.ListType = GARMEVIO.Enterprise.Models.Common.E.ListType.TwEntities;
+            this.ddlPickedFrom.ListType = GARMEVIO.Enterprise.Models.Common.E.ListType.Entities;
             this.ddlPickedFrom.Location = new System.Drawing.Point(104, 194);
             this.ddlPickedFrom.Name = "ddlPickedFrom";
             this.ddlPickedFrom.SelectedValue = null;
@@ -367,7 +367,7 @@ namespace GARMEVIO.Enterprise.Views.PickTickets
             this.ddlPickedFromCostCenter.Items.AddRange(new object[] {
             resources.GetObject("ddlPickedFromCostCenter.Items"),
             resources.GetObject("ddlPickedFromCostCenter.Items1")});
-            this.ddlPickedFromCostCenter.ListType = GARMEVIO.Enterprise.Models.Common.E.ListType.CostCenterCostCode;
+            this.ddlPickedFromCostCenter.ListType = GARMEVIO.Enterprise.Models.Common.E.ListType.CostCenters;
             this.ddlPickedFromCostCenter.Location = new System.Drawing.Point(104, 221);
             this.ddlPickedFromCostCenter.Name = "ddlPickedFromCostCenter";
             this.ddlPickedFromCostCenter.SelectedValue = null;
@@ -384,7 +384,7 @@ namespace GARMEVIO.Enterprise.Views.PickTickets
             this.ddlPickedFromCostCode.Items.AddRange(new object[] {
             resources.GetObject("ddlPickedFromCostCode.Items"),
             resources.GetObject("ddlPickedFromCostCode.Items1")});
-            this.ddlPickedFromCostCode.ListType = GARMEVIO.Enterprise.Models.Common.E.ListType.CostCode;
+            this.ddlPickedFromCostCode.ListType = GARMEVIO.Enterprise.Models.Common.E.ListType.CostCodes;
             this.ddlPickedFromCostCode.Location = new System.Drawing.Point(104, 248);
             this.ddlPickedFromCostCode.Name = "ddlPickedFromCostCode";
             this.ddlPickedFromCostCode.SelectedValue = null;
@@ -448,7 +448,7 @@ namespace GARMEVIO.Enterprise.Views.PickTickets
             this.ddlPickedFor.Items.AddRange(new object[] {
             resources.GetObject("ddlPickedFor.Items"),
             resources.GetObject("ddlPickedFor.Items1")});
-            this.ddlPickedFor.ListType = GARMEVIO.Enterprise.Models.Common.E.ListType.TwEntities;
+            this.ddlPickedFor.ListType = GARMEVIO.Enterprise.Models.Common.E.ListType.Entities;
             this.ddlPickedFor.Location = new System.Drawing.Point(389, 194);
             this.ddlPickedFor.Name = "ddlPickedFor";
             this.ddlPickedFor.SelectedValue = null;
@@ -465,7 +465,7 @@ namespace GARMEVIO.Enterprise.Views.PickTickets
             this.ddlPickedForCostCenter.Items.AddRange(new object[] {
             resources.GetObject("ddlPickedForCostCenter.Items"),
             resources.GetObject("ddlPickedForCostCenter.Items1")});
-            this.ddlPickedForCostCenter.ListType = GARMEVIO.Enterprise.Models.Common.E.ListType.CostCenterCostCode;
+            this.ddlPickedForCostCenter.ListType = GARMEVIO.Enterprise.Models.Common.E.ListType.CostCenters;
             this.ddlPickedForCostCenter.Location = new System.Drawing.Point(389, 221);
             this.ddlPickedForCostCenter.Name = "ddlPickedForCostCenter";
             this.ddlPickedForCostCenter.SelectedValue = null;
@@ -482,7 +482,7 @@ namespace GARMEVIO.Enterprise.Views.PickTickets
             this.ddlPickedForCostCode.Items.AddRange(new object[] {
             resources.GetObject("ddlPickedForCostCode.Items"),
             resources.GetObject("ddlPickedForCostCode.Items1")});
-            this.ddlPickedForCostCode.ListType = GARMEVIO.Enterprise.Models.Common.E.ListType.CostCode;
+            this.ddlPickedForCostCode.ListType = GARMEVIO.Enterprise.Models.Common.E.ListType.CostCodes;
             this.ddlPickedForCostCode.Location = new System.Drawing.Point(389, 248);
             this.ddlPickedForCostCode.Name = "ddlPickedForCostCode";
             this.ddlPickedForCostCode.SelectedValue = null;

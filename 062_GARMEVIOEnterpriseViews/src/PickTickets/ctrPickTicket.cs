@@ -32,6 +32,8 @@ using GARMEVIO.Enterprise.Views.Share.PresentationHelpers;
 using GARMEVIO.Enterprise.Views.Share.StateManagers;
 using GARMEVIO.Stock.Contracts;
 using InventoryKey = GARMEVIO.Enterprise.Models.Common.InventoryKey;
+using Asset = GARMEVIO.Enterprise.Models.Common.Asset;
+using AssetType = GARMEVIO.Enterprise.Models.Common.E.AssetType;
 
 namespace GARMEVIO.Enterprise.Views.PickTickets
 {
@@ -212,7 +214,7 @@ namespace GARMEVIO.Enterprise.Views.PickTickets
                 _forEntityController = new TWEntityCentersCodesController(clpPickFor, ddlForCostCenter, ddlForCostCode);
                 // Entity names are read from the cached entity list. Transfer uses this to fill in
                 // the assignedTo name.
-                _entitiesSearchProvider = new CacheByIdListSearchProvider(ListType.TWCacheEntities);
+                _entitiesSearchProvider = new CacheByIdListSearchProvider(ListType.Entities);
             }
         }
 
@@ -975,7 +977,7 @@ namespace GARMEVIO.Enterprise.Views.PickTickets
             Header.orgId = MyUser.OrgId;
             // The number is taken when the ticket is created, not when it is saved, so a ticket
             // that is abandoned still uses up a number.
-            Header.number = Ioc.Resolve<INumbers>().GetNextNumber(NumberType.PickTicket);
+            Header.number = Ioc.Resolve<INumbers>().GetNextNumber(NumberType.PickTicketNumber);
             Header.createdById = MyUser.EntityId;
             Header.createdOn = DateTime.Now;
             Header.modifiedOn = DateTime.Now;
@@ -1896,7 +1898,7 @@ namespace GARMEVIO.Enterprise.Views.PickTickets
             // 
             // scanBox
             // 
-            this.scanBox.AssetType = AssetType.UniqueAndGenericAssets;
+            this.scanBox.AssetType = AssetType.AllToolsAndMaterials;
             this.scanBox.BackColor = System.Drawing.Color.Transparent;
             this.scanBox.ChooserType = ChooserType.Masters;
             this.scanBox.Location = new System.Drawing.Point(150, 18);
@@ -2536,7 +2538,7 @@ namespace GARMEVIO.Enterprise.Views.PickTickets
             this.clpPickFrom.FormattingEnabled = true;
             this.clpPickFrom.IntegralHeight = false;
             this.clpPickFrom.IsTWEntitiesSearch = true;
-            this.clpPickFrom.ListType = GARMEVIO.Enterprise.Models.Common.E.ListType.TWCacheEntities;
+            this.clpPickFrom.ListType = GARMEVIO.Enterprise.Models.Common.E.ListType.Entities;
             this.clpPickFrom.Location = new System.Drawing.Point(103, 6);
             this.clpPickFrom.Name = "clpPickFrom";
             this.clpPickFrom.SelectedValue = null;
@@ -2552,7 +2554,7 @@ namespace GARMEVIO.Enterprise.Views.PickTickets
             this.ddlFromCostCenter.FormattingEnabled = true;
             this.ddlFromCostCenter.IntegralHeight = false;
             this.ddlFromCostCenter.IsTWEntitiesSearch = false;
-            this.ddlFromCostCenter.ListType = GARMEVIO.Enterprise.Models.Common.E.ListType.TWCostCenters;
+            this.ddlFromCostCenter.ListType = GARMEVIO.Enterprise.Models.Common.E.ListType.CostCenters;
             this.ddlFromCostCenter.Location = new System.Drawing.Point(103, 33);
             this.ddlFromCostCenter.Name = "ddlFromCostCenter";
             this.ddlFromCostCenter.SelectedValue = null;
@@ -2578,7 +2580,7 @@ namespace GARMEVIO.Enterprise.Views.PickTickets
             this.ddlFromCostCode.FormattingEnabled = true;
             this.ddlFromCostCode.IntegralHeight = false;
             this.ddlFromCostCode.IsTWEntitiesSearch = false;
-            this.ddlFromCostCode.ListType = GARMEVIO.Enterprise.Models.Common.E.ListType.TWCostCodes;
+            this.ddlFromCostCode.ListType = GARMEVIO.Enterprise.Models.Common.E.ListType.CostCodes;
             this.ddlFromCostCode.Location = new System.Drawing.Point(103, 59);
             this.ddlFromCostCode.Name = "ddlFromCostCode";
             this.ddlFromCostCode.SelectedValue = null;
@@ -2659,7 +2661,7 @@ namespace GARMEVIO.Enterprise.Views.PickTickets
             this.ddlForCostCenter.FormattingEnabled = true;
             this.ddlForCostCenter.IntegralHeight = false;
             this.ddlForCostCenter.IsTWEntitiesSearch = false;
-            this.ddlForCostCenter.ListType = GARMEVIO.Enterprise.Models.Common.E.ListType.TWCostCenters;
+            this.ddlForCostCenter.ListType = GARMEVIO.Enterprise.Models.Common.E.ListType.CostCenters;
             this.ddlForCostCenter.Location = new System.Drawing.Point(103, 32);
             this.ddlForCostCenter.Name = "ddlForCostCenter";
             this.ddlForCostCenter.SelectedValue = null;
@@ -2674,7 +2676,7 @@ namespace GARMEVIO.Enterprise.Views.PickTickets
             this.clpPickFor.FormattingEnabled = true;
             this.clpPickFor.IntegralHeight = false;
             this.clpPickFor.IsTWEntitiesSearch = true;
-            this.clpPickFor.ListType = GARMEVIO.Enterprise.Models.Common.E.ListType.TWCacheLocationEntities;
+            this.clpPickFor.ListType = GARMEVIO.Enterprise.Models.Common.E.ListType.Locations;
             this.clpPickFor.Location = new System.Drawing.Point(103, 6);
             this.clpPickFor.Name = "clpPickFor";
             this.clpPickFor.SelectedValue = null;
@@ -2690,7 +2692,7 @@ namespace GARMEVIO.Enterprise.Views.PickTickets
             this.ddlForCostCode.FormattingEnabled = true;
             this.ddlForCostCode.IntegralHeight = false;
             this.ddlForCostCode.IsTWEntitiesSearch = false;
-            this.ddlForCostCode.ListType = GARMEVIO.Enterprise.Models.Common.E.ListType.TWCostCodes;
+            this.ddlForCostCode.ListType = GARMEVIO.Enterprise.Models.Common.E.ListType.CostCodes;
             this.ddlForCostCode.Location = new System.Drawing.Point(103, 59);
             this.ddlForCostCode.Name = "ddlForCostCode";
             this.ddlForCostCode.SelectedValue = null;
@@ -2849,7 +2851,7 @@ namespace GARMEVIO.Enterprise.Views.PickTickets
             this.ddlRequestedBy.AddNewOption = false;
             this.ddlRequestedBy.FormattingEnabled = true;
             this.ddlRequestedBy.IsTWEntitiesSearch = false;
-            this.ddlRequestedBy.ListType = GARMEVIO.Enterprise.Models.Common.E.ListType.TWUsers;
+            this.ddlRequestedBy.ListType = GARMEVIO.Enterprise.Models.Common.E.ListType.Employees;
             this.ddlRequestedBy.Location = new System.Drawing.Point(137, 165);
             this.ddlRequestedBy.Name = "ddlRequestedBy";
             this.ddlRequestedBy.SelectedValue = null;
@@ -2884,7 +2886,7 @@ namespace GARMEVIO.Enterprise.Views.PickTickets
             this.ddlAssignedTo.AddNewOption = false;
             this.ddlAssignedTo.FormattingEnabled = true;
             this.ddlAssignedTo.IsTWEntitiesSearch = false;
-            this.ddlAssignedTo.ListType = GARMEVIO.Enterprise.Models.Common.E.ListType.TWUsers;
+            this.ddlAssignedTo.ListType = GARMEVIO.Enterprise.Models.Common.E.ListType.Employees;
             this.ddlAssignedTo.Location = new System.Drawing.Point(425, 165);
             this.ddlAssignedTo.Name = "ddlAssignedTo";
             this.ddlAssignedTo.SelectedValue = null;

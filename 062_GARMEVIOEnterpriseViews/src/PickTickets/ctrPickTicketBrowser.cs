@@ -307,6 +307,15 @@ namespace GARMEVIO.Enterprise.Views.PickTickets
             }
             myWorkItem.View(this.SelectedPickTicketId.Value);
         }
+
+        /// <summary>
+        /// Previews the selected ticket, as the pick ticket screen does.
+        /// </summary>
+        private void Print()
+        {
+            if (this.ultraGrid.Selected.Rows.Count != 1 )               { return; }
+            GARMEVIO.Enterprise.Views.Reporting.ReportingWorkItem.DisplayPickTicket(this.SelectedPickTicketId.Value);
+        }
         #region VALIDATING EVENTS
         private void tbxPickTicketNumberFrom_TextChanged(object sender, EventArgs e)
         {

@@ -38,7 +38,7 @@ namespace GARMEVIO.Enterprise.Views.Purchasing
             get {
                     // False while no control has been loaded, so AddItem then starts a new order.
                     return (_poDetail != null 
-                        && _poDetail.Status == PurchaseOrderStatus.DRAFT);
+                        && _poDetail.Status == PurchaseOrderStatus.Draft);
                 }
         }
 

@@ -120,7 +120,7 @@ namespace GARMEVIO.Enterprise.Views.Purchasing
         private void AddAssignmentsNodes(ref UltraTreeNode categoryNode)
         {
             IListItem li = ListItemFactory.GetListItem(ListType.Manufacturers);
-            li.Fill(null, true, ListOptions.IncludeChoose | ListOptions.SortByDescription, true);
+            li.Fill(null, true, ListOptions.Active | ListOptions.NonDeleted, true);
 
             UltraTreeNode nManufacturers = default(UltraTreeNode);
 
@@ -181,14 +181,14 @@ namespace GARMEVIO.Enterprise.Views.Purchasing
         {
             IListItem li;
 
-            if (assetType == AssetKind.TechnologyAttribute)
-                li = ListItemFactory.GetListItem(ListType.BusinessAttributeCategory);
-            else if (assetType == AssetKind.Product)
-                li = ListItemFactory.GetListItem(ListType.ProductCategories);
+            if (assetType == AssetKind.Tool)
+                li = ListItemFactory.GetListItem(ListType.CategoriesTools);
+            else if (assetType == AssetKind.Materials)
+                li = ListItemFactory.GetListItem(ListType.CategoriesMaterials);
             else
-                li = ListItemFactory.GetListItem(ListType.MasterCategories);
+                li = ListItemFactory.GetListItem(ListType.CategoriesMasters);
 
-            li.Fill(null, true, ListOptions.IncludeChoose | ListOptions.SortByDescription, true);
+            li.Fill(null, true, ListOptions.Active | ListOptions.NonDeleted, true);
 
 
             try

@@ -14,6 +14,7 @@ using GARMEVIO.Enterprise.Models.DataSets.Views;
 using GARMEVIO.Enterprise.Business;
 using GARMEVIO.Enterprise.Business.Purchasing;
 using GARMEVIO.Enterprise.Models.Common;
+using E = GARMEVIO.Enterprise.Models.Common.E;
 using GARMEVIO.Enterprise.Views.Share.PresentationHelpers;
 using GARMEVIO.Library.Logging;
 
@@ -744,7 +745,7 @@ namespace GARMEVIO.Enterprise.Views.Purchasing
             this.cboChargeTo.Items.AddRange(new object[] {
             resources.GetObject("cboChargeTo.Items"),
             resources.GetObject("cboChargeTo.Items1")});
-            this.cboChargeTo.ListType = GARMEVIO.Enterprise.Models.Common.E.ListType.CostCenter;
+            this.cboChargeTo.ListType = GARMEVIO.Enterprise.Models.Common.E.ListType.CostCenters;
             this.cboChargeTo.Location = new System.Drawing.Point(95, 2);
             this.cboChargeTo.Name = "cboChargeTo";
             this.cboChargeTo.SelectedValue = null;
@@ -775,7 +776,7 @@ namespace GARMEVIO.Enterprise.Views.Purchasing
             this.cboShipTo.Items.AddRange(new object[] {
             resources.GetObject("cboShipTo.Items"),
             resources.GetObject("cboShipTo.Items1")});
-            this.cboShipTo.ListType = GARMEVIO.Enterprise.Models.Common.E.ListType.ShipTo;
+            this.cboShipTo.ListType = GARMEVIO.Enterprise.Models.Common.E.ListType.StockLocations;
             this.cboShipTo.Location = new System.Drawing.Point(72, 84);
             this.cboShipTo.Name = "cboShipTo";
             this.cboShipTo.SelectedValue = null;
@@ -801,7 +802,7 @@ namespace GARMEVIO.Enterprise.Views.Purchasing
             this.cboVendor.Items.AddRange(new object[] {
             resources.GetObject("cboVendor.Items"),
             resources.GetObject("cboVendor.Items1")});
-            this.cboVendor.ListType = GARMEVIO.Enterprise.Models.Common.E.ListType.Vendor;
+            this.cboVendor.ListType = GARMEVIO.Enterprise.Models.Common.E.ListType.Vendors;
             this.cboVendor.Location = new System.Drawing.Point(72, 57);
             this.cboVendor.Name = "cboVendor";
             this.cboVendor.SelectedValue = null;

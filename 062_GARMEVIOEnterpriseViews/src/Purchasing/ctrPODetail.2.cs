@@ -9,27 +9,19 @@ using Microsoft.Practices.CompositeUI.Utility;
 using GARMEVIO.Enterprise.Business.Lists;
 using GARMEVIO.Enterprise.Business.Master;
 using GARMEVIO.Enterprise.Business.Purchasing;
-using GARMEVIO.Enterprise.Business.Security;
 using GARMEVIO.Enterprise.Business.Templates;
 using GARMEVIO.Enterprise.Data;
 using GARMEVIO.Enterprise.Models.Common.E;
 using GARMEVIO.Enterprise.Models.DataSets.Views;
 using GARMEVIO.Enterprise.Share;
-using GARMEVIO.Enterprise.Views.Master;
 using GARMEVIO.Enterprise.Views.Share;
 using GARMEVIO.Enterprise.Views.Share.PresentationHelpers;
 using GARMEVIO.Enterprise.Views.Share.StateManagers;
-using GARMEVIO.Enterprise.Views.Share.Utility;
 using GARMEVIO.Library.Share;
-using GARMEVIO.Enterprise.Share.Reporting;
 using GARMEVIO.Enterprise.Views.Reporting;
 using GARMEVIO.Enterprise.Business;
 using GARMEVIO.Enterprise.Share.Utility;
-using GARMEVIO.Enterprise.Models.DataSets.Lists;
 using GARMEVIO.Enterprise.Models.Lists;
-using GARMEVIO.Enterprise.Business.Templates.Cleaning;
-using GARMEVIO.Enterprise.Models.Enums;
-using GARMEVIO.Enterprise.Models.DataSets.Client;
 using System.Globalization;
 using GARMEVIO.Enterprise.Models.GenDataSets;
 
@@ -218,7 +210,7 @@ namespace GARMEVIO.Enterprise.Views.Purchasing
             lblStatus.Text = PurchaseOrderStatus.Open.ToString();
             // The PO number is taken from the number service as soon as the form is created,
             // before anything is saved.
-            txtPONumber.Text = Ioc.Resolve<INumbers>().GetNextNumber(NumberType.PO).ToString();
+            txtPONumber.Text = Ioc.Resolve<INumbers>().GetNextNumber(NumberType.PurchaseOrderNumber).ToString();
 
             SetAccessFields(Header.Row, true, true);
 
@@ -351,12 +343,12 @@ namespace GARMEVIO.Enterprise.Views.Purchasing
             decimal dTemp = 0, dTemp2 = 0;
             // A blank or unparseable value stores DBNull instead of 0. Currency style lets input
             // such as "$12.50" parse.
-            if (txtShipping.Text.Trim().Length > 0 && ConvertUtility.GetDecimalValue(txtShipping.Text, NumberStyles.Currency, ref dTemp))
+            if (txtShipping.Text.Trim().Length > 0 && ConvertUtility.GetDecimalValue(txtShipping.Text, NumberStyles.Currency, out dTemp))
                 Header[ShippingChargesColumnName] = dTemp;
             else
                 Header[ShippingChargesColumnName] = DBNull.Value;
 
-            if (txtTax.Text.Trim().Length > 0 && ConvertUtility.GetDecimalValue(txtTax.Text, NumberStyles.Currency, ref dTemp2))
+            if (txtTax.Text.Trim().Length > 0 && ConvertUtility.GetDecimalValue(txtTax.Text, NumberStyles.Currency, out dTemp2))
                 Header[TaxChargesColumnName] = dTemp2;
             else
                 Header[TaxChargesColumnName] = DBNull.Value;
@@ -390,18 +382,16 @@ namespace GARMEVIO.Enterprise.Views.Purchasing
             {
                 case PurchaseOrderStatus.Open:
                     question = "Is this order ready for purchase?";
-                    newStatus = PurchaseOrderStatus.Purchased;
-                    s.Add(new KeyValuePair<SummaryType, bool>(SummaryType.Variables, true));
+                    newStatus = PurchaseOrderStatus.WaitingForReceipts;
+                    s.Add(new KeyValuePair<SummaryType, bool>(SummaryType.QuantityPurchased, true));
                     break;
-                case PurchaseOrderStatus.Purchased:
+                case PurchaseOrderStatus.WaitingForReceipts:
                     break;
                 case PurchaseOrderStatus.Complete:
                     break;
                 case PurchaseOrderStatus.Closed:
                     break;
                 case PurchaseOrderStatus.Cancelled:
-                    break;
-                case PurchaseOrderStatus.CreditHeld:
                     break;
             }
 
@@ -411,7 +401,7 @@ namespace GARMEVIO.Enterprise.Views.Purchasing
 
             // Analytics are recorded only for the Open to Purchased step, and only when the user
             // answers Yes.
-            bool isTWAnalyticsRequired = prevStatus == PurchaseOrderStatus.Open && newStatus == PurchaseOrderStatus.Purchased;
+            bool isTWAnalyticsRequired = prevStatus == PurchaseOrderStatus.Open && newStatus == PurchaseOrderStatus.WaitingForReceipts;
 
             // prompt the user to change the status of the order.
             if (question != string.Empty)
@@ -556,6 +546,16 @@ namespace GARMEVIO.Enterprise.Views.Purchasing
                 var dtl = new ctrItemDetail((dsPurchaseOrderLinesView.PurchaseOrderLinesViewRow)view.Row, readOnly);
                 dtl.ShowDialog(ItemTitleStr, true);
             }
+        }
+
+        /// <summary>
+        /// The shipping and tax cost codes of the charges tab are offered from the codes of the
+        /// order's cost center.
+        /// </summary>
+        private void ApplyNewCostCenter()
+        {
+            charges_cboShippingCostCode.SearchProvider = new Business.Lists.Share.CodesByCenterSearchProvider(cboCostCenter.SelectedValue);
+            charges_cboTaxCostCode.SearchProvider = new Business.Lists.Share.CodesByCenterSearchProvider(cboCostCenter.SelectedValue);
         }
 
         private void Init(string tabName)

@@ -1482,7 +1482,7 @@ namespace GARMEVIO.Enterprise.Views.Purchasing
             this.cboShipToEntity.Items.AddRange(new object[] {
                         resources.GetObject("cboShipToEntity.Items"),
                         resources.GetObject("cboShipToEntity.Items1")});
-            this.cboShipToEntity.ListType = GARMEVIO.Enterprise.Models.Common.E.ListType.TWSearchLocation;
+            this.cboShipToEntity.ListType = GARMEVIO.Enterprise.Models.Common.E.ListType.StockLocations;
             this.cboShipToEntity.Location = new System.Drawing.Point(334, 54);
             this.cboShipToEntity.Name = "cboShipToEntity";
             this.cboShipToEntity.SelectedId = null;
@@ -1616,7 +1616,7 @@ namespace GARMEVIO.Enterprise.Views.Purchasing
             this.cbxOrderdBy.Items.AddRange(new object[] {
                         resources.GetObject("cbxOrderdBy.Items"),
                         resources.GetObject("cbxOrderdBy.Items1")});
-            this.cbxOrderdBy.ListType = GARMEVIO.Enterprise.Models.Common.E.ListType.UserEntities;
+            this.cbxOrderdBy.ListType = GARMEVIO.Enterprise.Models.Common.E.ListType.Employees;
             this.cbxOrderdBy.Location = new System.Drawing.Point(9, 28);
             this.cbxOrderdBy.Name = "cbxOrderdBy";
             this.cbxOrderdBy.SelectedId = null;

@@ -22,12 +22,7 @@ using Microsoft.Practices.CompositeUI.Utility;
 using GARMEVIO.Enterprise.Business;
 using GARMEVIO.Enterprise.Business.Purchasing;
 using GARMEVIO.Enterprise.Share;
-using GARMEVIO.Enterprise.Share.Argument_Packs;
-using GARMEVIO.Enterprise.Share.General_Filters;
-using GARMEVIO.Enterprise.Share.Library;
-using GARMEVIO.Enterprise.Share.Printing;
 using GARMEVIO.Enterprise.Views.Billing.CentersCodesControllers;
-using GARMEVIO.Enterprise.Views.Print;
 using GARMEVIO.Enterprise.Views.Share;
 using GARMEVIO.Enterprise.Views.Share.PresentationHelpers;
 using GARMEVIO.Enterprise.Views.Share.StateManagers;
@@ -318,7 +313,7 @@ namespace GARMEVIO.Enterprise.Views.Purchasing
                 case "sec_02_10_02_AddMaterialToPurchaseOrder":
                     if (CanAddItem())
                     {
-                        ShowMasterChooser(AssetKind.Material);
+                        ShowMasterChooser(AssetKind.Materials);
                         _isDirty = true;
                     }
                     break;
@@ -377,16 +372,12 @@ namespace GARMEVIO.Enterprise.Views.Purchasing
             if (_pOrder.Header.Rows.Count > 0)
                 status = (PurchaseOrderStatus)_pOrder.Header[0].StatusId;
             else
-                status = PurchaseOrderStatus.Created;
+                status = PurchaseOrderStatus.Draft;
             switch (status)
             {
-                case PurchaseOrderStatus.Saved:
+                case PurchaseOrderStatus.Draft:
                     break;
-                case PurchaseOrderStatus.Approved:
-                    break;
-                case PurchaseOrderStatus.Created:
-                    break;
-                case PurchaseOrderStatus.Received:
+                case PurchaseOrderStatus.DoneReceiving:
                     // On a received order a non-stock ("N") line keeps its description, and the
                     // ordered quantity and cost center or code are fixed because goods have been
                     // booked against them.
@@ -395,19 +386,11 @@ namespace GARMEVIO.Enterprise.Views.Purchasing
                     else if (column == "QuantityOrdered" || column == CostCenterIdColumnName || column == CostCodeIdColumnName)
                         allowEdit = false;
                     break;
-                case PurchaseOrderStatus.Completed:
+                case PurchaseOrderStatus.Complete:
                     // A completed order cannot have further cancellations or changes to the closed
                     // flag.
                     if (column == "QuantityCancelled" || column == "ubClosed")
                         allowEdit = false;
-                    break;
-                case PurchaseOrderStatus.Paid:
-                    break;
-                case PurchaseOrderStatus.Bill:
-                    break;
-                case PurchaseOrderStatus.Charges:
-                    break;
-                case PurchaseOrderStatus.PartialReceived:
                     break;
                 default:
                     break;
@@ -807,7 +790,7 @@ namespace GARMEVIO.Enterprise.Views.Purchasing
 
         public void AddItem(dsMasterBrowserFill.MasterBrowserViewRow[] selectedRows)
         {
-            this.AddItem(this._ToScanBoxView(selectedRows));
+            this.AddItem(_ToScanBoxView(selectedRows));
 
             this.CalculateTotals();
         }

@@ -14,6 +14,7 @@ using GARMEVIO.Enterprise.Models.GenDataSets.Client;
 using GARMEVIO.Enterprise.Models;
 using GARMEVIO.Enterprise.Views.Share;
 using GARMEVIO.Purchasing.Contracts;
+using PurchaseOrder = GARMEVIO.Enterprise.Business.Purchasing.PurchaseOrder;
 
 namespace GARMEVIO.Enterprise.Views.Purchasing {
     public partial class ctrPendingTools : TWUserControl {
@@ -34,8 +35,8 @@ namespace GARMEVIO.Enterprise.Views.Purchasing {
             _receiptHeaderId = receiptHeaderId;
             this.LoadGrid(pendingTools);
 
-            var locations = ListItemFactory.GetListItem(ListType.Entity);
-            locations.Fill(null, true, ListOptions.Active | ListOptions.AuthorizedOnly | ListOptions.WarehouseOnly, true);
+            var locations = ListItemFactory.GetListItem(ListType.Entities);
+            locations.Fill(null, true, ListOptions.Active | ListOptions.RespectVisibility, true);
             // The destination is looked up among active, authorized warehouse entities.
             // CreateAsset takes its entity and stockpoint ids from this row.
             this.drDestinationEntity = (dsEntityView.TWEntitiesRow)locations.GetById(destinationEntityId);
@@ -181,7 +182,7 @@ namespace GARMEVIO.Enterprise.Views.Purchasing {
                 row.Cells["masterId"].Value = masterRow.masterId;
                 row.Cells["description"].Value = new Description().GetDescription(masterRow.descriptionId);
                 if (!masterRow.IsmanufacturerIdNull()) {
-                   var mnftRow = (dsManufacturer.ManufacturersRow)ListItemFactory.GetListItem(ListType.Manufacturer).GetById(masterRow.manufacturerId);
+                   var mnftRow = (dsManufacturer.ManufacturersRow)ListItemFactory.GetListItem(ListType.Manufacturers).GetById(masterRow.manufacturerId);
                     if (mnftRow != null) {
                         row.Cells["manufacturer"].Value = mnftRow.name;
                     }

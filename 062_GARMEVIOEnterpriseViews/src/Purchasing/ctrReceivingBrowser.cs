@@ -309,7 +309,7 @@ namespace GARMEVIO.Enterprise.Views.Purchasing
 			this._ctrPOBrowser_Toolbars_Dock_Area_Right = new Infragistics.Win.UltraWinToolbars.UltraToolbarsDockArea();
 			this.ctrReceivingBrowser_Fill_Panel = new System.Windows.Forms.Panel();
 			this.GrpGradientFill = new Infragistics.Win.Misc.UltraGroupBox();
-			this.cclSearchResults = new GARMEVIO.Enterprise.Views.Purchasing.CollectionCountLabel();
+			this.cclSearchResults = new GARMEVIO.Enterprise.Views.CollectionCountLabel();
 			this.ultraGroupBox1 = new Infragistics.Win.Misc.UltraGroupBox();
 			this.dtpEndReceived = new Infragistics.Win.UltraWinSchedule.UltraCalendarCombo();
 			this.dtpBeginReceived = new Infragistics.Win.UltraWinSchedule.UltraCalendarCombo();
@@ -576,7 +576,7 @@ namespace GARMEVIO.Enterprise.Views.Purchasing
 			this.cboChargeTo.Items.AddRange(new object[] {
             resources.GetObject("cboChargeTo.Items"),
             resources.GetObject("cboChargeTo.Items1")});
-			this.cboChargeTo.ListType = GARMEVIO.Enterprise.Models.Common.E.ListType.ChargeTo;
+			this.cboChargeTo.ListType = GARMEVIO.Enterprise.Models.Common.E.ListType.CostCenters;
 			this.cboChargeTo.Location = new System.Drawing.Point(104, 0);
 			this.cboChargeTo.Name = "cboChargeTo";
 			this.cboChargeTo.SelectedValue = null;
@@ -593,7 +593,7 @@ namespace GARMEVIO.Enterprise.Views.Purchasing
 			this.cboReceivedAt.Items.AddRange(new object[] {
             resources.GetObject("cboReceivedAt.Items"),
             resources.GetObject("cboReceivedAt.Items1")});
-			this.cboReceivedAt.ListType = GARMEVIO.Enterprise.Models.Common.E.ListType.InventoryLocation;
+			this.cboReceivedAt.ListType = GARMEVIO.Enterprise.Models.Common.E.ListType.StockLocations;
 			this.cboReceivedAt.Location = new System.Drawing.Point(115, 119);
 			this.cboReceivedAt.Name = "cboReceivedAt";
 			this.cboReceivedAt.SelectedValue = null;
@@ -610,7 +610,7 @@ namespace GARMEVIO.Enterprise.Views.Purchasing
 			this.cboVendor.Items.AddRange(new object[] {
             resources.GetObject("cboVendor.Items"),
             resources.GetObject("cboVendor.Items1")});
-			this.cboVendor.ListType = GARMEVIO.Enterprise.Models.Common.E.ListType.Vendor;
+			this.cboVendor.ListType = GARMEVIO.Enterprise.Models.Common.E.ListType.Vendors;
 			this.cboVendor.Location = new System.Drawing.Point(115, 92);
 			this.cboVendor.Name = "cboVendor";
 			this.cboVendor.SelectedValue = null;

@@ -376,7 +376,7 @@ namespace GARMEVIO.Enterprise.Views.Purchasing
             this.cboReceivedByEntity.Items.AddRange(new object[] {
             resources.GetObject("cboReceivedByEntity.Items"),
             resources.GetObject("cboReceivedByEntity.Items1")});
-            this.cboReceivedByEntity.ListType = GARMEVIO.Enterprise.Models.Common.E.ListType.All_ACTIVE_Entity;
+            this.cboReceivedByEntity.ListType = GARMEVIO.Enterprise.Models.Common.E.ListType.Entities;
             this.cboReceivedByEntity.Location = new System.Drawing.Point(134, 19);
             this.cboReceivedByEntity.Name = "cboReceivedByEntity";
             this.cboReceivedByEntity.SelectedId = null;
@@ -437,7 +437,7 @@ namespace GARMEVIO.Enterprise.Views.Purchasing
             this.cboDestinationEntity.Items.AddRange(new object[] {
             resources.GetObject("cboDestinationEntity.Items"),
             resources.GetObject("cboDestinationEntity.Items1")});
-            this.cboDestinationEntity.ListType = GARMEVIO.Enterprise.Models.Common.E.ListType.Business_Production_Type_of_Entity;
+            this.cboDestinationEntity.ListType = GARMEVIO.Enterprise.Models.Common.E.ListType.StockLocations;
             this.cboDestinationEntity.Location = new System.Drawing.Point(134, 92);
             this.cboDestinationEntity.Name = "cboDestinationEntity";
             this.cboDestinationEntity.SelectedId = null;

@@ -14,6 +14,7 @@ using GARMEVIO.Enterprise.Models.Common;
 using GARMEVIO.Enterprise.Views.Share;
 using GARMEVIO.Enterprise.Business;
 using GARMEVIO.Purchasing.Contracts;
+using PurchaseOrder = GARMEVIO.Enterprise.Business.Purchasing.PurchaseOrder;
 
 namespace GARMEVIO.Enterprise.Views.Purchasing
 {
@@ -703,7 +704,7 @@ namespace GARMEVIO.Enterprise.Views.Purchasing
                 // just getting numbers at this point.
                 INumbers num = Ioc.Resolve<INumbers>();
 
-                itemNumber = itemType == "Q" ? num.GetNextNumber(GARMEVIO.Enterprise.Models.Common.E.NumberType.Consumable).ToString() : num.GetNextNumber(GARMEVIO.Enterprise.Models.Common.E.NumberType.Unique).ToString();
+                itemNumber = itemType == "Q" ? num.GetNextNumber(GARMEVIO.Enterprise.Models.Common.E.NumberType.MaterialNumber).ToString() : num.GetNextNumber(GARMEVIO.Enterprise.Models.Common.E.NumberType.ItemNumber).ToString();
                 barcode = num.GetNextNumber(GARMEVIO.Enterprise.Models.Common.E.NumberType.Barcode).ToString();
             }
             else
@@ -984,7 +985,7 @@ namespace GARMEVIO.Enterprise.Views.Purchasing
             // ReceiveAgainstPO.
             po.SetPrimaryReceivingEntity(drPurchaseOrder.PurchaseOrderId, MyUser.EntityId);
              // Draws a new receipt number each time, even if the ticket is never saved.
-             txtReceiptNum.Text = Ioc.Resolve<INumbers>().GetNextNumber(GARMEVIO.Enterprise.Models.Common.E.NumberType.ReceiptHeaderNumber).ToString();
+             txtReceiptNum.Text = Ioc.Resolve<INumbers>().GetNextNumber(GARMEVIO.Enterprise.Models.Common.E.NumberType.ReceivingTicketNumber).ToString();
 
             // Those fields are initialized from the PO(drPurchaseOrder) as the user or admin may have changed the values.
 

@@ -35,7 +35,7 @@ namespace GARMEVIO.Enterprise.Views.Purchasing
 
             _masters = new Masters();
             _service = new VendorPricingService();
-            _manufacturers = ListItemFactory.GetListItem(ListType.Manufacturer) as Manufacturer;
+            _manufacturers = ListItemFactory.GetListItem(ListType.Manufacturers) as Manufacturer;
             LoadIntegration(TWUser.Instance.OrgId);
         }
 

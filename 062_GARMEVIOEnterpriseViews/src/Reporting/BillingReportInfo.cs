@@ -1,6 +1,7 @@
 using System;
 
 using GARMEVIO.Enterprise.Models.Common;
+using E = GARMEVIO.Enterprise.Models.Common.E;
 
 namespace GARMEVIO.Enterprise.Views.Reporting
 {

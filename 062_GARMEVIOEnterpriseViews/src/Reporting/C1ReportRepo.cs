@@ -10,6 +10,7 @@ using GARMEVIO.Enterprise.Business;
 using GARMEVIO.Enterprise.Views.Share;
 
 using C1.C1Report;
+using Module = System.Reflection.Module;
 
 namespace GARMEVIO.Enterprise.Views.Reporting
 {

@@ -5,6 +5,7 @@ using System.Diagnostics;
 using System.Collections.Generic;
 
 using C1.C1Report;
+using E = GARMEVIO.Enterprise.Models.Common.E;
 
 namespace GARMEVIO.Enterprise.Views.Reporting
 {

@@ -4,6 +4,7 @@ using C1.C1Report;
 
 using GARMEVIO.Enterprise.Views.Reporting.ReportOptions;
 using GARMEVIO.Enterprise.Models.Common;
+using E = GARMEVIO.Enterprise.Models.Common.E;
 
 namespace GARMEVIO.Enterprise.Views.Reporting
 {

@@ -31,6 +31,7 @@ using ProgressCanceled = GARMEVIO.Enterprise.Share.D.ProgressCanceled;
 using ReportGroupType = GARMEVIO.Enterprise.Models.Common.E.ReportGroupType;
 using ReportParameterType = GARMEVIO.Enterprise.Models.Common.E.ReportParameterType;
 using View = GARMEVIO.Enterprise.Models.Common.E.View;
+using Module = System.Reflection.Module;
 
 namespace GARMEVIO.Enterprise.Views.Reporting
 {
@@ -60,7 +61,7 @@ namespace GARMEVIO.Enterprise.Views.Reporting
             {
                 // Failures are submitted, not rethrown, so a broken view never stops the caller's
                 // workspace.
-                Errors.Submit(ex, ErrorCode.BAD_UPDATE);
+                Errors.Submit(ex, ErrorCode.Unexpected);
             }
         }
 
@@ -165,7 +166,7 @@ namespace GARMEVIO.Enterprise.Views.Reporting
                         "transferId");
                     // GetReportData opens a modal progress dialog. Here that call runs on the
                     // worker thread, not the UI thread.
-                    DataView transfers = GetReportData(View.Transfer_Lookup, inClause);
+                    DataView transfers = GetReportData(View.TransferBrowserDetailReport, inClause);
 
                     c1Report.DataSource.Recordset = transfers;
                     // If the view has a sort, it is turned into a report group and the view sort
@@ -219,7 +220,7 @@ namespace GARMEVIO.Enterprise.Views.Reporting
                 new List<string>(new[] { pickTicketId.ToString() }),
                 "pickTicketHeaders",
                 "pickTicketId");
-            DataView pickTickets = GetReportData(View.PickTicket_Lookup, inClause);
+            DataView pickTickets = GetReportData(View.PickTicketBrowserDetailReport, inClause);
 
             c1Report.DataSource.Recordset = pickTickets;
             if (pickTickets.Sort != string.Empty)
@@ -395,7 +396,7 @@ namespace GARMEVIO.Enterprise.Views.Reporting
 
             ReportEventHandling(spec);
 
-            foreach (object obj in spec.Options.GetValues(ReportParameterType.ViewParameter))
+            foreach (object obj in spec.Options.GetValues(ReportParameterType.ReportOption))
             {
                 if (obj.GetType() == typeof(ViewParameter))
                 {
@@ -496,7 +497,7 @@ namespace GARMEVIO.Enterprise.Views.Reporting
 
         private static bool IsDetailBillingReport(View viewType)
         {
-            return viewType.IsBillingReport() && BillingReportInfo.IsDetailReport(viewType);
+            return EnumUtil.IsBillingReport(viewType) && BillingReportInfo.IsDetailReport(viewType);
         }
 
         private static void ReportEventHandling(ReportSpecification spec)
@@ -633,8 +634,8 @@ namespace GARMEVIO.Enterprise.Views.Reporting
 
 
                 rptHeaderSubReport.Fields[TitleCtl].Value = title;
-                rptHeaderSubReport.Fields[SubTitleCtl].Value = subtitle.ProperName();
-                rptHeaderSubReport.Fields[DatesCtl].Value = reportDates.ProperName();
+                rptHeaderSubReport.Fields[SubTitleCtl].Value = Util.ProperName(subtitle);
+                rptHeaderSubReport.Fields[DatesCtl].Value = Util.ProperName(reportDates);
 
                 reportLayout.Fields[RptHeader].Subreport = rptHeaderSubReport;
             }
@@ -697,7 +698,7 @@ namespace GARMEVIO.Enterprise.Views.Reporting
             /// </summary>
             private C1Report GetReportHeader(View? viewType)
             {
-                if (viewType.HasValue && viewType.Value.IsBillingReport())
+                if (viewType.HasValue && EnumUtil.IsBillingReport(viewType.Value))
                 {
                     return BillingReportsUtility.GetReportHeader(viewType.Value);
                 }
@@ -787,7 +788,7 @@ namespace GARMEVIO.Enterprise.Views.Reporting
 
             private static bool IsDetailBillingReport(View viewType)
             {
-                return viewType.IsBillingReport() && BillingReportInfo.IsDetailReport(viewType);
+                return EnumUtil.IsBillingReport(viewType) && BillingReportInfo.IsDetailReport(viewType);
             }
 
             #endregion
@@ -859,7 +860,7 @@ namespace GARMEVIO.Enterprise.Views.Reporting
                         // In the third group header, fee entries show usage fields instead of hour
                         // fields.
                         isTotalStart = (_header.Fields["total_entryType"].Value.ToString() ==
-                                        BillingEntryType.FEE.ToString());
+                                        BillingEntryType.MiscCharge.ToString());
 
                         foreach (Field f in _header.Fields)
                         {
@@ -902,7 +903,7 @@ namespace GARMEVIO.Enterprise.Views.Reporting
                         if (reportGroup.Name.ToLower() == reportPageBreakInfo.ReportGroupName.ToLower())
                         {
                             if (IsViewParameterCheckedOption(reportPageBreakInfo.ReportOptionName,
-                                ReportParameterType.ViewParameter, options))
+                                ReportParameterType.ReportOption, options))
                             {
                                 reportGroup.SectionFooter.ForcePageBreak = ForcePageBreakEnum.After;
                             }

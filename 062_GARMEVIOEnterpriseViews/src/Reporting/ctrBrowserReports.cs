@@ -251,7 +251,7 @@ namespace GARMEVIO.Enterprise.Views.Reporting
          else
             paramsList = DataViewReportParameterFactory.GetParamsList(GetIds(tableName, fieldName));
 
-         List<object> viewParams = options.GetValues(ReportParameterType.View);
+         List<object> viewParams = options.GetValues(ReportParameterType.ReportOption);
          foreach (ViewParameter item in viewParams)
          {
             // Only the "images" view parameter is copied into the shared name/value parameters;

@@ -6,6 +6,7 @@ using System.Linq;
 using System.Windows.Forms;
 
 using GARMEVIO.Enterprise.Models.Common;
+using E = GARMEVIO.Enterprise.Models.Common.E;
 using GARMEVIO.Enterprise.Models.DataSets.Views;
 using GARMEVIO.Enterprise.Business;
 
@@ -105,7 +106,7 @@ namespace GARMEVIO.Enterprise.Views.ResponsibleParty
                 _itemDtos.Add(new ResponsibilityDto() { ItemId = id, 
                     OrgId = TWUser.Instance.OrgId,
                     ModifiedById = TWUser.Instance.EntityId,
-                    ResponsibilityEventId = (int)E.ResponsibilityEventType.SetByGeneralAdjustmentOrTransfer,
+                    ResponsibilityEventId = (int)ResponsiblePartyEvents.Assigned,
                     ResponsiblePartyId = clpSetResponsibleParty.SelectedValue,
                     ModifiedOn = DateTime.Now
                 });
@@ -183,7 +184,7 @@ namespace GARMEVIO.Enterprise.Views.ResponsibleParty
             this.clpSetResponsibleParty.Items.AddRange(new object[] {
             resources.GetObject("clpAssignResponsibleParty.Items"),
             resources.GetObject("clpAssignResponsibleParty.Items1")});
-            this.clpSetResponsibleParty.ListType = GARMEVIO.Enterprise.Models.Common.E.ListType.ResponsibleParties;
+            this.clpSetResponsibleParty.ListType = GARMEVIO.Enterprise.Models.Common.E.ListType.Employees;
             this.clpSetResponsibleParty.Location = new System.Drawing.Point(104, 111);
             this.clpSetResponsibleParty.Name = "clpAssignResponsibleParty";
             this.clpSetResponsibleParty.SelectedValue = null;

@@ -7,7 +7,6 @@ using GARMEVIO.Library.Logging;
 using GARMEVIO.Enterprise.Business;
 using GARMEVIO.Enterprise.Views.CAB;
 using GARMEVIO.Enterprise.Views.Item.WorkItems;
-using GARMEVIO.Enterprise.Models.DataSets.Items;
 using GARMEVIO.Enterprise.Models.Common;
 
 namespace GARMEVIO.Enterprise.Views.Retirement

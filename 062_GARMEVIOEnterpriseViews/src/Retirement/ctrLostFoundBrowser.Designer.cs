@@ -366,7 +366,7 @@ namespace GARMEVIO.Enterprise.Views.Retirement
             this.ddlAssignment.Items.AddRange(new object[] {
             resources.GetObject("ddlAssignment.Items"),
             resources.GetObject("ddlAssignment.Items1")});
-            this.ddlAssignment.ListType = GARMEVIO.Enterprise.Models.Common.E.ListType.AssignmentOf_All;
+            this.ddlAssignment.ListType = GARMEVIO.Enterprise.Models.Common.E.ListType.Entities;
             this.ddlAssignment.Location = new System.Drawing.Point(503, 66);
             this.ddlAssignment.Name = "ddlAssignment";
             this.ddlAssignment.SelectedId = null;
@@ -386,7 +386,7 @@ namespace GARMEVIO.Enterprise.Views.Retirement
             this.cbxSupervisor.Items.AddRange(new object[] {
             resources.GetObject("cbxSupervisor.Items"),
             resources.GetObject("cbxSupervisor.Items1")});
-            this.cbxSupervisor.ListType = GARMEVIO.Enterprise.Models.Common.E.ListType.SupervisorList;
+            this.cbxSupervisor.ListType = GARMEVIO.Enterprise.Models.Common.E.ListType.Employees;
             this.cbxSupervisor.Location = new System.Drawing.Point(503, 40);
             this.cbxSupervisor.Name = "cbxSupervisor";
             this.cbxSupervisor.SelectedId = null;
@@ -452,7 +452,7 @@ namespace GARMEVIO.Enterprise.Views.Retirement
             this.ddlCategory.Items.AddRange(new object[] {
             resources.GetObject("ddlCategory.Items"),
             resources.GetObject("ddlCategory.Items1")});
-            this.ddlCategory.ListType = GARMEVIO.Enterprise.Models.Common.E.ListType.Category;
+            this.ddlCategory.ListType = GARMEVIO.Enterprise.Models.Common.E.ListType.CategoriesTools;
             this.ddlCategory.Location = new System.Drawing.Point(115, 121);
             this.ddlCategory.Name = "ddlCategory";
             this.ddlCategory.SelectedId = null;

@@ -19,13 +19,14 @@ using GARMEVIO.Enterprise.Models.DataSets.Views;
 using GARMEVIO.Enterprise.Views.Share;
 using GARMEVIO.Enterprise.Views.Share.PresentationHelpers;
 using System.Windows.Forms.VisualStyles;
-using GARMEVIO.Enterprise.Views.Items;
 using GARMEVIO.Stock.Contracts;
 using GARMEVIO.Users.Contracts;
 using GARMEVIO.Enterprise.Business.LostAndFound;
 using GARMEVIO.Enterprise.Views.Tools.ToolBrowser;
 using GARMEVIO.Enterprise.Business.Master;
 using GARMEVIO.Enterprise.Models;
+using InventoryKey = GARMEVIO.Enterprise.Models.Common.InventoryKey;
+using ItemType = GARMEVIO.Enterprise.Models.Common.E.ItemType;
 
 namespace GARMEVIO.Enterprise.Views.Retirement
 {
@@ -283,18 +284,18 @@ namespace GARMEVIO.Enterprise.Views.Retirement
                 return;
             }
 
-            // Maps the single-letter item type code to ItemType. Any other code stays NotSet.
-            var itemType = ItemType.NotSet;
+            // Maps the single-letter item type code to ItemType. Any other code stays None.
+            var itemType = ItemType.None;
             switch (selected.ItemType)
             {
                 case "T":
-                    itemType = ItemType.Tool;
+                    itemType = ItemType.UniqueTool;
                     break;
                 case "K":
                     itemType = ItemType.Kit;
                     break;
                 case "Q":
-                    itemType = ItemType.Quantity;
+                    itemType = ItemType.QuantityTool;
                     break;
                 case "M":
                     itemType = ItemType.Material;

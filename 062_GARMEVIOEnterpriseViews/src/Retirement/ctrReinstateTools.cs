@@ -8,25 +8,17 @@ using Infragistics.Win;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
 using GARMEVIO.Enterprise.Business;
-using GARMEVIO.Enterprise.Business.ListSearch;
 using GARMEVIO.Enterprise.Business.Lists.Share;
 using GARMEVIO.Enterprise.Business.LostAndFound;
-using GARMEVIO.Enterprise.Business.Retirement;
-using GARMEVIO.Enterprise.Business.RetirementLocations;
 using GARMEVIO.Enterprise.Models.Common.E;
 using GARMEVIO.Enterprise.Models.GenDataSets.Client;
 using GARMEVIO.Enterprise.Share;
 using GARMEVIO.Enterprise.Views.Share;
-using GARMEVIO.Enterprise.Views.Share.Dialogs;
-using GARMEVIO.Enterprise.Views.Share.Docking;
 using GARMEVIO.Enterprise.Views.Share.PresentationHelpers;
-using GARMEVIO.Enterprise.Views.Share.RetirementPresenters;
-using GARMEVIO.Enterprise.Views.Share.Utility;
 using GARMEVIO.Library.Logging;
 using GARMEVIO.Numbering.Contracts;
 using GARMEVIO.Pick.Contracts;
 using GARMEVIO.Users.Contracts;
-using IItemService = GARMEVIO.Purchasing.Contracts.IItemService;
 using CompositeUI = Microsoft.Practices.CompositeUI;
 using DialogResult = System.Windows.Forms.DialogResult;
 
@@ -79,13 +71,13 @@ namespace GARMEVIO.Enterprise.Views.Retirement
 			// The provider is seeded per row so that a reinstate-to person already on the row
 			// shows up without a search.
 			CacheByIdListSearchProvider lsp = GetReinstateToListSearchProvider(e.Row);
-			ultraGrid1.BindListSearch(e.Row, "reinstateToId", ListType.Personnel, true, lsp);
+			ultraGrid1.BindListSearch(e.Row, "reinstateToId", ListType.Employees, true, lsp);
 		}
 
 		private void ultraGrid1_InitializeLayout(object sender, InitializeLayoutEventArgs e)
 		{
-			IListItem itemList = ListItemFactory.GetListItem(ListType.HomeLocation);
-			itemList.Fill(null, true, ListOptions.SelectOne | ListOptions.IncludeNew, true);
+			IListItem itemList = ListItemFactory.GetListItem(ListType.Entities);
+			itemList.Fill(null, true, ListOptions.Active | ListOptions.NonDeleted, true);
 			// The layout can be initialized more than once. Adding a value list whose key already
 			// exists would collide, so each list is created only once.
 			if (!e.Layout.ValueLists.Exists("MyEntityList"))
@@ -104,8 +96,8 @@ namespace GARMEVIO.Enterprise.Views.Retirement
 			e.Layout.Bands[0].Columns["assignedTo"].ValueList =
 				e.Layout.ValueLists["MyEntityList"];
 
-			IListItem itemList2 = ListItemFactory.GetListItem(ListType.StatusCode);
-			itemList2.Fill(null, true, ListOptions.SelectOne | ListOptions.IncludeNew, true);
+			IListItem itemList2 = ListItemFactory.GetListItem(ListType.StatusCodes);
+			itemList2.Fill(null, true, ListOptions.Active | ListOptions.NonDeleted, true);
 			if (!e.Layout.ValueLists.Exists("MyStatusCodeList"))
 			{
 				var uvlMyStatusCodeList = e.Layout.ValueLists.Add("MyStatusCodeList");
@@ -229,7 +221,7 @@ namespace GARMEVIO.Enterprise.Views.Retirement
 
 		private CacheByIdListSearchProvider GetReinstateToListSearchProvider(UltraGridRow row)
 		{
-			CacheByIdListSearchProvider lsp = new CacheByIdListSearchProvider(ListType.Personnel);
+			CacheByIdListSearchProvider lsp = new CacheByIdListSearchProvider(ListType.Employees);
 			// The cache is keyed by the hidden description and holds the id as its value. An empty
 			// id leaves the cache empty, so the cell starts blank.
 			Guid? reinstateToId = (Guid?)row.Cells["reinstateToId"].Value;
@@ -580,7 +572,7 @@ namespace GARMEVIO.Enterprise.Views.Retirement
 			cbxReinstateToEntity.BackColor = Color.White;
 			cbxReinstateToEntity.Enabled = true;
 			cbxReinstateToEntity.FormattingEnabled = true;
-			cbxReinstateToEntity.ListType = ListType.Personnel;
+			cbxReinstateToEntity.ListType = ListType.Employees;
 			cbxReinstateToEntity.Location = new Point(456, 45);
 			cbxReinstateToEntity.Name = "cbxReinstateToEntity";
 			cbxReinstateToEntity.SelectedValue = null;

@@ -431,7 +431,7 @@ namespace GARMEVIO.Enterprise.Views.Retirement
             this.cbxRetiredAtResponsibleParty.BackColor = System.Drawing.Color.White;
             this.cbxRetiredAtResponsibleParty.Enabled = false;
             this.cbxRetiredAtResponsibleParty.FormattingEnabled = true;
-            this.cbxRetiredAtResponsibleParty.ListType = GARMEVIO.Enterprise.Models.Common.E.ListType.OrganizationResponsible;
+            this.cbxRetiredAtResponsibleParty.ListType = GARMEVIO.Enterprise.Models.Common.E.ListType.Entities;
             this.cbxRetiredAtResponsibleParty.Location = new System.Drawing.Point(653, 87);
             this.cbxRetiredAtResponsibleParty.Name = "cbxRetiredAtResponsibleParty";
             this.cbxRetiredAtResponsibleParty.SelectedValue = null;
@@ -455,7 +455,7 @@ namespace GARMEVIO.Enterprise.Views.Retirement
             this.cbxReason.AddNewOption = false;
             this.cbxReason.BackColor = System.Drawing.Color.White;
             this.cbxReason.Enabled = true;
-            this.cbxReason.ListType = GARMEVIO.Enterprise.Models.Common.E.ListType.ToolRetirementTypes;
+            this.cbxReason.ListType = GARMEVIO.Enterprise.Models.Common.E.ListType.RetirementTypes;
             this.cbxReason.Location = new System.Drawing.Point(860, 87);
             this.cbxReason.Name = "cbxReason";
             this.cbxReason.Size = new System.Drawing.Size(121, 21);

@@ -72,12 +72,12 @@ namespace GARMEVIO.Enterprise.Views.Retirement
         // Create cost center list search provider and bind it to the grid
         var costCenterController = GetCostCenterListSearchProvider(e.Row);
         ListSearchGridCellBinding costCenterBinding =
-            this.ultraGrid.BindListSearch(e.Row, "costCenterIdFrom", ListType.ActiveCostCenters, canOverride, costCenterController);
+            this.ultraGrid.BindListSearch(e.Row, "costCenterIdFrom", ListType.CostCenters, canOverride, costCenterController);
 
         // Create cost code list search provider and bind it to the grid
         var costCodeController = GetCostCodeListSearchProvider(e.Row);
         ListSearchGridCellBinding costCodeBinding =
-            this.ultraGrid.BindListSearch(e.Row, "costCodeIdFrom", ListType.ActiveCcids, canOverride, costCodeController);
+            this.ultraGrid.BindListSearch(e.Row, "costCodeIdFrom", ListType.CostCodes, canOverride, costCodeController);
 
         // Create retired at entity list search provider and bind it to the grid
         var retiredAtEntityController = GetRetiredAtListSearchProvider(e.Row);
@@ -90,17 +90,17 @@ namespace GARMEVIO.Enterprise.Views.Retirement
 
         this.ultraGrid.BindListSearch(
             e.Row, "retiredAtResponsiblePartyId", 
-            ListType.OrganizationResponsible,
+            ListType.Entities,
             true,
-            new CacheByIdListSearchProvider(ListType.OrganizationResponsible)
+            new CacheByIdListSearchProvider(ListType.Entities)
         );
         // This sets the starting state of the Responsible Party cell from the row's loaded Retired
         // At value. With no value, or with a stockpoint, the cell is disabled and cleared.
         UpdateResponsiblePartyCell(e.Row, retiredAtEntityBinding.Cell);
 
         // Create retirement type list search provider and bind it to the grid
-        this.ultraGrid.BindListSearch(e.Row, "retirementTypeId", ListType.ToolRetirementTypes, true,
-            new CacheByIdListSearchProvider(ListType.ToolRetirementTypes)
+        this.ultraGrid.BindListSearch(e.Row, "retirementTypeId", ListType.RetirementTypes, true,
+            new CacheByIdListSearchProvider(ListType.RetirementTypes)
         );
 
         // Give Cost Center/Cost Code combo controllers each other's references
@@ -371,7 +371,7 @@ namespace GARMEVIO.Enterprise.Views.Retirement
 
         // Gets a list search retired at entity provider
         private CacheByIdListSearchProvider GetRetiredAtListSearchProvider(UltraGridRow row) {
-            var provider = new CacheByIdListSearchProvider(ListType.OrganizationResponsible);
+            var provider = new CacheByIdListSearchProvider(ListType.Entities);
             // An empty cell casts to a null Guid?, and in that case nothing is cached, so the
             // provider starts out empty.
             var id = (Guid?)row.Cells["RetiredAtEntityId"].Value;
@@ -384,7 +384,7 @@ namespace GARMEVIO.Enterprise.Views.Retirement
 
         // Gets a list search cost center id provider
         private CacheByIdListSearchProvider GetCostCenterListSearchProvider(UltraGridRow row) {
-            var provider = new CacheByIdListSearchProvider(ListType.ActiveCostCenters);
+            var provider = new CacheByIdListSearchProvider(ListType.CostCenters);
             var id = (Guid?)row.Cells["CostCenterIdFrom"].Value;
             if(id != null) {
                 var desc = row.Cells["CostCenterFrom"].Value.ToString();
@@ -395,7 +395,7 @@ namespace GARMEVIO.Enterprise.Views.Retirement
 
         // Gets a list search cost code id provider
         private CacheByIdListSearchProvider GetCostCodeListSearchProvider(UltraGridRow row) {
-            var provider = new CacheByIdListSearchProvider(ListType.ActiveCcids);
+            var provider = new CacheByIdListSearchProvider(ListType.CostCodes);
             var id = (Guid?)row.Cells["CostCodeIdFrom"].Value;
             if (id != null) {
                 var desc = row.Cells["CostCodeFrom"].Value.ToString();

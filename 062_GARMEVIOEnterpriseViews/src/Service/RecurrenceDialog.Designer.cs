@@ -336,15 +336,15 @@ namespace GARMEVIO.Enterprise.Views.Service
             get
             {
                 if (Result == Infragistics.Win.UltraWinSchedule.RecurrenceDialogResult.Remove)
-                    return GARMEVIO.Enterprise.Models.Common.E.RecurrenceType.None;
+                    return GARMEVIO.Enterprise.Models.Common.E.RecurrenceType.Disabled;
                 else if (rbnByDate.Checked)
-                    return GARMEVIO.Enterprise.Models.Common.E.RecurrenceType.Calendar;
+                    return GARMEVIO.Enterprise.Models.Common.E.RecurrenceType.ByDate;
                 else if (rbnByMeter.Checked)
-                    return GARMEVIO.Enterprise.Models.Common.E.RecurrenceType.Meter;
+                    return GARMEVIO.Enterprise.Models.Common.E.RecurrenceType.ByMeter;
                 else if (rbnByTurns.Checked)
-                    return GARMEVIO.Enterprise.Models.Common.E.RecurrenceType.Turns;
+                    return GARMEVIO.Enterprise.Models.Common.E.RecurrenceType.ByTurns;
                 else if (rbnWhicheverOccursFirst.Checked)
-                    return GARMEVIO.Enterprise.Models.Common.E.RecurrenceType.Both;
+                    return GARMEVIO.Enterprise.Models.Common.E.RecurrenceType.ByWhicheverComesFirst;
                 else
                     throw new System.Exception("Recurrence type not set.");
             }
@@ -352,16 +352,16 @@ namespace GARMEVIO.Enterprise.Views.Service
             {
                 switch(value)
                 {
-                    case GARMEVIO.Enterprise.Models.Common.E.RecurrenceType.Calendar:
+                    case GARMEVIO.Enterprise.Models.Common.E.RecurrenceType.ByDate:
                         rbnByDate.Checked = true;
                         break;
-                    case GARMEVIO.Enterprise.Models.Common.E.RecurrenceType.Meter:
+                    case GARMEVIO.Enterprise.Models.Common.E.RecurrenceType.ByMeter:
                         rbnByMeter.Checked = true;
                         break;
-                    case GARMEVIO.Enterprise.Models.Common.E.RecurrenceType.Turns:
+                    case GARMEVIO.Enterprise.Models.Common.E.RecurrenceType.ByTurns:
                         rbnByTurns.Checked = true;
                         break;
-                    case GARMEVIO.Enterprise.Models.Common.E.RecurrenceType.Both:
+                    case GARMEVIO.Enterprise.Models.Common.E.RecurrenceType.ByWhicheverComesFirst:
                         rbnWhicheverOccursFirst.Checked = true;
                         break;
                 }
@@ -372,7 +372,7 @@ namespace GARMEVIO.Enterprise.Views.Service
         {
             get
             {
-                return _recurrence.WorkOrderStatusId == GARMEVIO.Enterprise.Business.Service.ServiceRequestStatusesView.Instance[GARMEVIO.Enterprise.Business.Service.ServiceRequestStatus.New].statusId;
+                return _recurrence.WorkOrderStatusId == GARMEVIO.Enterprise.Business.Service.ServiceRequestStatusesView.Instance[GARMEVIO.Enterprise.Business.Service.ServiceRequestStatus.Pending].statusId;
             }
         }
     }

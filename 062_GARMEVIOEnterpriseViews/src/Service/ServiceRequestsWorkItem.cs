@@ -9,6 +9,7 @@ using Microsoft.Practices.CompositeUI.WinForms;
 using GARMEVIO.Enterprise.Business;
 using GARMEVIO.Enterprise.Business.Service;
 using GARMEVIO.Enterprise.Models.Common;
+using E = GARMEVIO.Enterprise.Models.Common.E;
 using GARMEVIO.Enterprise.Models.DataSets.Views;
 using GARMEVIO.Enterprise.Views;
 using GARMEVIO.Enterprise.Views.CAB;
@@ -125,7 +126,7 @@ namespace GARMEVIO.Enterprise.Views.Service
                 WorkItemRegistry.Instance.ToolBrowserWI = this.WorkItems.AddNew<ToolBrowserWorkItem>("ToolBrowserWorkItem");
             }
             // A null first argument is passed on as is, and only tools can be picked.
-            WorkItemRegistry.Instance.ToolBrowserWI.ShowPopup(null, addItemsRecipient, E.ItemType.Tool);
+            WorkItemRegistry.Instance.ToolBrowserWI.ShowPopup(null, addItemsRecipient, E.ItemType.UniqueTool);
         }
 
         public void ViewServiceRequest(Guid serviceRequestId)

@@ -192,7 +192,7 @@ namespace GARMEVIO.Enterprise.Views.Service
 
                 if (!se.IsrecurrenceIdNull())
                 {
-                    Save_EventTrigger(se.recurrenceId, RecordType.ServiceEvent, se.serviceEventId);
+                    Save_EventTrigger(se.recurrenceId, RecordType.ServiceEvents, se.serviceEventId);
                 }
 
                 _CopyAttachments(r.workOrderId, se.workOrderId);
@@ -226,7 +226,7 @@ namespace GARMEVIO.Enterprise.Views.Service
         {
             try
             {
-                var att = new Attachments();
+                var att = new Business.Attachments();
 
                 return att.CopyAttachments(fromRecordId, toRecordId);
             }
@@ -301,7 +301,7 @@ namespace GARMEVIO.Enterprise.Views.Service
             var recurrence = Save_Recurrence(wo);
             var eventId = Save_ServiceEvent(wo, recurrence.recurrenceId);
 
-            Save_EventTrigger(recurrence.recurrenceId, RecordType.ServiceEvent, eventId, origSchedule, origRecurrence);
+            Save_EventTrigger(recurrence.recurrenceId, RecordType.ServiceEvents, eventId, origSchedule, origRecurrence);
 
             LoadDisplay();
         }

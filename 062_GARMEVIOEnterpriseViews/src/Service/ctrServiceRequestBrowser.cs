@@ -247,7 +247,7 @@ namespace GARMEVIO.Enterprise.Views.Service
 
             // Only requests still in the NotConverted status can be converted. The same check in
             // DeleteServiceRequest keeps converted requests from being deleted.
-            if (this.SelectedServiceRequest.statusId != ServiceRequestStatusesView.Instance[ServiceRequestStatus.NotConverted].statusId)
+            if (this.SelectedServiceRequest.statusId != ServiceRequestStatusesView.Instance[ServiceRequestStatus.Pending].statusId)
             {
                 MessageBox.Show("This service request has already been converted.");
                 return;
@@ -264,7 +264,7 @@ namespace GARMEVIO.Enterprise.Views.Service
                 return;
             }
 
-            var isNotConverted = this.SelectedServiceRequest.statusId == ServiceRequestStatusesView.Instance[ServiceRequestStatus.NotConverted].statusId;
+            var isNotConverted = this.SelectedServiceRequest.statusId == ServiceRequestStatusesView.Instance[ServiceRequestStatus.Pending].statusId;
 
             var ctrAttachments = new Attachments.ctrAttachments();
 
@@ -333,7 +333,7 @@ namespace GARMEVIO.Enterprise.Views.Service
                 return;
             }
 
-            if (this.SelectedServiceRequest.statusId != ServiceRequestStatusesView.Instance[ServiceRequestStatus.NotConverted].statusId)
+            if (this.SelectedServiceRequest.statusId != ServiceRequestStatusesView.Instance[ServiceRequestStatus.Pending].statusId)
             {
                 MessageBox.Show("You cannot delete a service request once it has been converted to a work order.");
                 return;
@@ -623,7 +623,7 @@ namespace GARMEVIO.Enterprise.Views.Service
             this.ddlRequestedBy.Items.AddRange(new object[] {
             resources.GetObject("ddlRequestedBy.Items"),
             resources.GetObject("ddlRequestedBy.Items1")});
-            this.ddlRequestedBy.ListType = GARMEVIO.Enterprise.Models.Common.E.ListType.EmployeesOneNotInInstance;
+            this.ddlRequestedBy.ListType = GARMEVIO.Enterprise.Models.Common.E.ListType.Employees;
             this.ddlRequestedBy.Location = new System.Drawing.Point(115, 67);
             this.ddlRequestedBy.Name = "ddlRequestedBy";
             this.ddlRequestedBy.SelectedId = null;

@@ -482,7 +482,7 @@ namespace GARMEVIO.Enterprise.Views.Service
             Guid tranRowId = bllInvTran.CreateInventoryTransaction(InventoryKeys.LazyLookupKey(invKey),
                                                                   _partDialog.Quantity*-1,
                                                                   Model.WorkOrderRow.workOrderId,
-                                                                  InventoryTransactionType.WorkOrderPartUsed);
+                                                                  InventoryTransactionType.WorkOrderPart);
             _partDialog.Result.transactionRowId = tranRowId;
 
             //notify materials that they need to refresh their qty-on-hand values
@@ -724,8 +724,8 @@ namespace GARMEVIO.Enterprise.Views.Service
             // that asks for it.
             if (!e.Layout.ValueLists.Exists("serviceClassValues"))
             {
-                var bllServiceClass = ListItemFactory.GetListItem(ListType.ServiceClass);
-                bllServiceClass.Fill(null, true, ListOptions.GridValueList, true);
+                var bllServiceClass = ListItemFactory.GetListItem(ListType.ServiceClasses);
+                bllServiceClass.Fill(null, true, ListOptions.Active | ListOptions.NonDeleted, true);
 
                 var vl = new ValueList();
                 vl.Key = "serviceClassValues";
@@ -798,9 +798,9 @@ namespace GARMEVIO.Enterprise.Views.Service
 
         private void HandleNewWorkOrderStatus()
         {
-            // Only new orders are forced to the Opened status. Existing orders keep theirs.
+            // Only new orders are forced to the Pending status. Existing orders keep theirs.
             if (Model.IsNew)
-                Model.WorkOrderRow.statusId = ServiceRequestStatusesView.Instance[ServiceRequestStatus.Opened].statusId;
+                Model.WorkOrderRow.statusId = ServiceRequestStatusesView.Instance[ServiceRequestStatus.Pending].statusId;
 
         }
         private bool HandlePromptForUpdateMeterAndStatus()

@@ -14,27 +14,17 @@ using Infragistics.Win.UltraWinTabControl;
 using GARMEVIO.Enterprise.Business;
 using GARMEVIO.Enterprise.Business.Service;
 using GARMEVIO.Enterprise.Models.Common.E;
-using GARMEVIO.Enterprise.Models.DataSets.Tables;
-using GARMEVIO.Enterprise.Models.DataSets.Tables.Enterprise;
 using GARMEVIO.Enterprise.Models.DataSets.Views;
 using GARMEVIO.Enterprise.Views.Share;
+using GARMEVIO.Enterprise.Views.Reporting;
 using GARMEVIO.Enterprise.Views.CAB;
-using GARMEVIO.Enterprise.Views.Util;
 using GARMEVIO.Enterprise.Views.Attachments;
-using GARMEVIO.Users.Contracts.Interfaces;
-using GARMEVIO.Users.Contracts.Attributes;
 using GARMEVIO.Users.Client;
 using GARMEVIO.Library.Logging;
-using GARMEVIO.Users.Contracts.Models;
 using Infragistics.Win.UltraWinToolbars.UltraTreeSettingsCustomizationUI;
 using GARMEVIO.Enterprise.Views.Service.Task_Dialogs;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinEditors;
-using GARMEVIO.Enterprise.Views.PO;
-using GARMEVIO.Pick.Contracts.E;
-using GARMEVIO.Library.Share.Collection.Enums;
-using GARMEVIO.Enterprise.Business.Analytics_and_Data_Retrieval;
-using GARMEVIO.Enterprise.Models.DataSets.Views.Service;
 
 namespace GARMEVIO.Enterprise.Views.Service
 {
@@ -59,7 +49,7 @@ namespace GARMEVIO.Enterprise.Views.Service
                 if (Model.IsComplete)
                 {
                     // Complete orders are closed; incomplete ones end up cancelled instead.
-                    Model.WorkOrderRow.statusId = ServiceRequestStatusesView.Instance[ServiceRequestStatus.Closed].statusId;
+                    Model.WorkOrderRow.statusId = ServiceRequestStatusesView.Instance[ServiceRequestStatus.Complete].statusId;
                 }
                 else // not complete
                 {
@@ -67,7 +57,7 @@ namespace GARMEVIO.Enterprise.Views.Service
                 }
 
                 // regardless of the status set the parent status
-                Model.WorkOrderRow.stateId = ServiceRequestStatusesView.Instance[ServiceRequestStatus.Closed].parentId;
+                Model.WorkOrderRow.stateId = ServiceRequestStatusesView.Instance[ServiceRequestStatus.Complete].parentId;
 
                 // if the completed on date is already set then don't worry about it
                 // else set it to now
@@ -417,7 +407,7 @@ namespace GARMEVIO.Enterprise.Views.Service
             {
                 var newId = new Description().Ensure(cbxSRequestDescription.Text, GARMEVIO.Enterprise.Models.Common.E.DescriptionType.ServiceRequest);
 
-                PresentationHelpers.ListItemAddedSubject.Instance.NotifyListChanged(this, ListType.ServiceRequestDescriptions);
+                Share.PresentationHelpers.ListItemAddedSubject.Instance.NotifyListChanged(this, ListType.Descriptions);
                 return newId;
             }
         }
@@ -592,7 +582,7 @@ namespace GARMEVIO.Enterprise.Views.Service
         private void LoadPartsScanBox()
         {
             // Get a scanbox
-            var scanBox = new ctrScanBox(AssetType.Model,
+            var scanBox = new ctrScanBox(AssetType.Masters,
                 ChooserType.Assets);
 
             // Attach the event handler

@@ -3,7 +3,6 @@ using System.Data.Sql;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using GARMEVIO.Enterprise.Business;
-using GARMEVIO.Enterprise.Models.Service;
 using GARMEVIO.Enterprise.Views.Share;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinTabControl;
@@ -18,14 +17,7 @@ using Microsoft.Practices.CompositeUI.SmartParts;
 using GARMEVIO.Enterprise.Business.Service;
 using GARMEVIO.Enterprise.Data;
 
-using GARMEVIO.Users.Logic;
 using GARMEVIO.Enterprise.Business.Purchasing;
-using GARMEVIO.Enterprise.Models.Service.Custom;
-using GARMEVIO.Enterprise.Models.Display;
-using GARMEVIO.Enterprise.Models.Service.V;
-using GARMEVIO.Lists.Logic.List;
-using GARMEVIO.Lists.Logic;
-using GARMEVIO.Numbering.Logic;
 using C1.Win.C1Report;
 using Microsoft.Practices.CompositeUI;
 
@@ -94,7 +86,7 @@ namespace GARMEVIO.Enterprise.Views.Service {
                 Model.CreateNew(null);
                 // A template order starts in the work-order-in-progress status rather than the
                 // default that CreateNew(null) sets, since it has no service request behind it.
-                Model.WorkOrderRow.statusId = ServiceRequestStatusesView.Instance[ServiceRequestStatus.WorkOrderInProgress].statusId;
+                Model.WorkOrderRow.statusId = ServiceRequestStatusesView.Instance[ServiceRequestStatus.In_Progress].statusId;
                 Model.WorkOrderRow.masterId = masterId;
                 // When itemId is null the row keeps whatever item value CreateNew gave it.
                 if(itemId.HasValue)

@@ -13,32 +13,21 @@ using Microsoft.Practices.CompositeUI.SmartParts;
 using Microsoft.Practices.CompositeUI.Utility;
 
 using GARMEVIO.Enterprise.Models.Common;
+using E = GARMEVIO.Enterprise.Models.Common.E;
 using GARMEVIO.Enterprise.Models.DataSets.Views;
 using GARMEVIO.Enterprise.Views.CAB;
 using GARMEVIO.Enterprise.Views.Billing.CentersCodesControllers;
-using GARMEVIO.Enterprise.Views.Service.Commands;
 using GARMEVIO.Enterprise.Views.Share;
-using GARMEVIO.Enterprise.Views.Share.Commands;
-using GARMEVIO.Enterprise.Views.Share.Converters;
-using GARMEVIO.Enterprise.Views.Share.Menus;
 using GARMEVIO.Enterprise.Views.Share.PresentationHelpers;
-using GARMEVIO.Enterprise.Views.Share.States;
 using GARMEVIO.Enterprise.Views.Share.StateManagers;
-using GARMEVIO.Enterprise.Views.Share.TreeNodeKeys;
 using GARMEVIO.Enterprise.Share;
-using GARMEVIO.Enterprise.Share.Commands;
-using GARMEVIO.Enterprise.Share.Helpers;
-using GARMEVIO.Enterprise.Share.Permissions;
 using GARMEVIO.Users.Contracts;
-using GARMEVIO.Lists.Contracts.ListContents;
 
 using Infragistics.Win.UltraWinToolbars;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinCalcManager;
 using Infragistics.Win;
 using GARMEVIO.Library.Logging;
-using GARMEVIO.Enterprise.Share.Entities.Common;
-using GARMEVIO.Enterprise.Share.Entities.Views.Service;
 using GARMEVIO.Service.Contracts;
 
 namespace GARMEVIO.Enterprise.Views.Service
@@ -56,6 +45,40 @@ namespace GARMEVIO.Enterprise.Views.Service
         private const string DeleteChargesTitle = "Confirm Charges Delete";
         private const string DeleteToolTitle = "Confirm Tool Delete";
         private const string PartsScanBoxNonMaterialSelectedErrorMsg = "You can only create parts for materials and consumables.";
+
+        #endregion
+
+        #region nested types
+
+        /// <summary>
+        /// Normal shows a work order; Template shows a service event (a recurring work order
+        /// template), see DisplayAs.
+        /// </summary>
+        public enum DisplayMode
+        {
+            Normal,
+            Template
+        }
+
+        /// <summary>
+        /// What the control does once loaded (see OnActivateExecute).
+        /// </summary>
+        public enum OnActivateCommand
+        {
+            ViewExisting,
+            ViewNew
+        }
+
+        /// <summary>
+        /// What items returned by a popup browser are used for.
+        /// </summary>
+        private enum PopupAction
+        {
+            SelectItemToService,
+            UsePart
+        }
+
+        private delegate void AddItemsDelegate(dsScanBoxView data);
 
         #endregion
 
@@ -191,8 +214,6 @@ namespace GARMEVIO.Enterprise.Views.Service
                 return result;
             }
         }
-
-        private string _notes { get; set; }
 
         #endregion
 
@@ -493,7 +514,7 @@ namespace GARMEVIO.Enterprise.Views.Service
                 // The item scan box is created in code and kept hidden. It is driven only from
                 // tbxItemNumber through StartSearch, and its results arrive through
                 // scanBox_ScanBoxMainEvent.
-                scanBox = new ctrScanBox(E.AssetType.WorkOrder, ChooserType.Assets);
+                scanBox = new ctrScanBox(E.AssetType.Tools, ChooserType.Assets);
                 scanBox.ScanBoxMainEvent += new ctrScanBox.ScanBoxHandler(scanBox_ScanBoxMainEvent);
                 scanBox.Visible = false;
                 Controls.Add(scanBox);

@@ -70,7 +70,7 @@ namespace GARMEVIO.Enterprise.Views.Share
                 else
                 {
                     // Other failures are logged and rethrown, so the caller still sees them.
-                    Errors.Submit(ex, ErrorCode.E0098);
+                    Errors.Submit(ex, ErrorCode.Unexpected);
                     throw;
                 }
             }

@@ -6,17 +6,11 @@ using Infragistics.Win.UltraWinDataSource;
 using Infragistics.Win.UltraWinGrid;
 using Microsoft.Practices.CompositeUI;
 using Microsoft.Practices.ObjectBuilder;
-using GARMEVIO.Contracts.Core;
 using GARMEVIO.Enterprise.Business;
-using GARMEVIO.Enterprise.Business.Processors;
-using GARMEVIO.Enterprise.Data.HelperProcs;
-using GARMEVIO.Enterprise.Data.Repositories;
 using GARMEVIO.Enterprise.Models.Common.E;
 using GARMEVIO.Enterprise.Models.DataSets.Views;
-using GARMEVIO.Enterprise.Practices.UI.Presentation;
 using GARMEVIO.Enterprise.Share;
-using GARMEVIO.Enterprise.Support;
-using GARMEVIO.Enterprise.Views.Reporting.Share;
+using GARMEVIO.Enterprise.Views.Share;
 using GARMEVIO.Enterprise.Views.Share;
 using GARMEVIO.Library.Logging;
 

@@ -1,4 +1,3 @@
-using GARMEVIO.Enterprise.Business.Processors;
 using GARMEVIO.Enterprise.Models.DataSets.Views;
 
 

@@ -6,7 +6,6 @@ using System.Diagnostics;
 using GARMEVIO.Enterprise.Business.Lists.Share;
 using GARMEVIO.Enterprise.Business;
 using GARMEVIO.Enterprise.Views.Share.PresentationHelpers;
-using GARMEVIO.Enterprise.Views.Windows.Forms;
 
 namespace GARMEVIO.Enterprise.Views.Share
 {

@@ -312,19 +312,19 @@ namespace GARMEVIO.Enterprise.Views.Share
 			switch (item.Tag.ToString())
 			{
 				case NavToolReports:
-					rtnGroup = ReportGroupType.Tools;
+					rtnGroup = ReportGroupType.ToolReports;
 					break;
 				case NavConsumableReports:
-					rtnGroup = ReportGroupType.Consumables;
+					rtnGroup = ReportGroupType.ConsumableReports;
 					break;
 				case NavTransferReports:
-					rtnGroup = ReportGroupType.Transfers;
+					rtnGroup = ReportGroupType.TransferReports;
 					break;
 				case NavPurchasingReports:
-					rtnGroup = ReportGroupType.Purchasing;
+					rtnGroup = ReportGroupType.PurchasingReports;
 					break;
 				case NavServiceReports:
-					rtnGroup = ReportGroupType.ServiceCalibration;
+					rtnGroup = ReportGroupType.ServiceReports;
 					break;
 				case NavBillingReports:
 					rtnGroup = ReportGroupType.Billing;
@@ -342,19 +342,19 @@ namespace GARMEVIO.Enterprise.Views.Share
 		{
 			switch (reportGroup)
 			{
-				case ReportGroupType.Tools:
+				case ReportGroupType.ToolReports:
 					return UIUtility.HasPermissionExplainIfNot("sec_05_40_00", "view Tool Reports", "Reports & Graphs > Tool Reports > View");
 
-				case ReportGroupType.Consumables:
+				case ReportGroupType.ConsumableReports:
 					return UIUtility.HasPermissionExplainIfNot("sec_05_15_00", "view Consumable Reports", "Reports & Graphs > Consumable Reports > View");
 
-				case ReportGroupType.Transfers:
+				case ReportGroupType.TransferReports:
 					return UIUtility.HasPermissionExplainIfNot("sec_05_45_00", "view Transfer Reports", "Reports & Graphs > Assignment Reports > View");
 
-				case ReportGroupType.Purchasing:
+				case ReportGroupType.PurchasingReports:
 					return UIUtility.HasPermissionExplainIfNot("sec_05_30_00", "view Purchasing Reports", "Reports & Graphs > Purchasing Reports > View");
 
-				case ReportGroupType.ServiceCalibration:
+				case ReportGroupType.ServiceReports:
 					return UIUtility.HasPermissionExplainIfNot("sec_05_35_00", "view Service Reports", "Reports & Graphs > Service Reports > View");
 
 				case ReportGroupType.Billing:

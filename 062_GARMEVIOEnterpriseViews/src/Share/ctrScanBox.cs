@@ -107,7 +107,7 @@ namespace GARMEVIO.Enterprise.Views.Share
         public ctrScanBox()
         {
             InitializeComponent();
-            AssetType = Models.Common.E.AssetType.AnyItem;
+            AssetType = Models.Common.E.AssetType.All;
             ChooserType = ChooserType.Assets;
             _scanBoxView = new ScanBoxView();
             _chooser = new ctrChooseItem();
@@ -331,7 +331,7 @@ namespace GARMEVIO.Enterprise.Views.Share
             if (ScanBoxMainEvent == null)
                 return;
             //remove non-essential fields from scanbox data
-            if(AssetType == Models.Common.E.AssetType.FacilityModel)
+            if(AssetType == Models.Common.E.AssetType.Masters)
                 e.ScanBoxRow = _NullNonMasterFields(e.ScanBoxRow);
             ScanBoxMainEvent(this, e);
         }

@@ -17,7 +17,6 @@ namespace GARMEVIO.Enterprise.Views.Templates
     using Microsoft.Practices.CompositeUI.Utility;
     using GARMEVIO.Enterprise.Business;
     using GARMEVIO.Enterprise.Business.Lists;
-    using GARMEVIO.Enterprise.Business.Reports;
     using GARMEVIO.Enterprise.Business.Templates;
     using GARMEVIO.Enterprise.Models.Common.E;
     using GARMEVIO.Enterprise.Models.GenDataSets.Client;
@@ -188,10 +187,10 @@ namespace GARMEVIO.Enterprise.Views.Templates
             ToolBarFactory myTBF = new ToolBarFactory();
             this.ultraToolbarsManager1.Toolbars.AddRange(new UltraToolbar[] { myTBF.GetTemplateBrowser(this.IsPopUp) });
 
-            this.bolCategories = GARMEVIO.Enterprise.Business.Lists.Share.ListItemFactory.GetListItem(ListType.TemplateCategory);
+            this.bolCategories = GARMEVIO.Enterprise.Business.Lists.Share.ListItemFactory.GetListItem(ListType.CategoriesTemplates);
             // Deleted categories are included and sorted by list order, so they also get tree
             // nodes.
-            this.bolCategories.Fill(null, true, GARMEVIO.Enterprise.Business.Lists.Share.ListOptions.DeletedInclude | GARMEVIO.Enterprise.Business.Lists.Share.ListOptions.SortByListOrder, true);
+            this.bolCategories.Fill(null, true, GARMEVIO.Enterprise.Business.Lists.Share.ListOptions.All, true);
 
             this.bolTemplateTypes = new TemplateTypes();
             this.bolTemplateTypes.GetAllTemplateTypes();

@@ -612,7 +612,7 @@ namespace GARMEVIO.Enterprise.Views.Templates
             this.cbxCategory.Items.AddRange(new object[] {
             resources.GetObject("cbxCategory.Items"),
             resources.GetObject("cbxCategory.Items1")});
-            this.cbxCategory.ListType = GARMEVIO.Enterprise.Models.Common.E.ListType.MasterCategory;
+            this.cbxCategory.ListType = GARMEVIO.Enterprise.Models.Common.E.ListType.CategoriesMasters;
             this.cbxCategory.Location = new System.Drawing.Point(141, 67);
             this.cbxCategory.Name = "cbxCategory";
             this.cbxCategory.SelectedValue = null;

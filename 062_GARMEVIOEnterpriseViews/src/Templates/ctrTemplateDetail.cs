@@ -9,6 +9,7 @@ using Microsoft.Practices.CompositeUI;
 using Microsoft.Practices.CompositeUI.EventBroker;
 using Microsoft.Practices.CompositeUI.Utility;
 using GARMEVIO.Enterprise.Business;
+using GARMEVIO.Enterprise.Business.Lists;
 using GARMEVIO.Enterprise.Business.Lists.Share;
 using GARMEVIO.Enterprise.Business.Master;
 using GARMEVIO.Enterprise.Business.Templates;
@@ -22,7 +23,6 @@ using GARMEVIO.Enterprise.Views.Attachments;
 using GARMEVIO.Enterprise.Views.Reporting;
 using GARMEVIO.Enterprise.Views.Share;
 using GARMEVIO.Enterprise.Views.Share.StateManagers;
-using GARMEVIO.Enterprise.Views.Templates.TemplateDetailEvents;
 
 namespace GARMEVIO.Enterprise.Views.Templates
 {
@@ -35,7 +35,7 @@ namespace GARMEVIO.Enterprise.Views.Templates
         private dsTemplateDetail _myTemplate;
         private Guid _headerId;
         private String _shortTemplateType;
-        private readonly GARMEVIO.Enterprise.Business.Lists.Share.IListItem _bolCat = GARMEVIO.Enterprise.Business.Lists.Share.ListItemFactory.GetListItem(ListType.MasterCategory);
+        private readonly GARMEVIO.Enterprise.Business.Lists.Share.IListItem _bolCat = GARMEVIO.Enterprise.Business.Lists.Share.ListItemFactory.GetListItem(ListType.CategoriesMasters);
         private readonly bool hasPermissionToEdit = TWUser.Instance.Permitted("sec_00_75_02");
         private readonly IStateManager _stateMgr;
         private Boolean _isDirty;
@@ -67,7 +67,7 @@ namespace GARMEVIO.Enterprise.Views.Templates
 
             _myTemplate = new dsTemplateDetail();
 
-            ctrScanBox scan = new ctrScanBox(AssetType.Master, ChooserType.Masters);
+            ctrScanBox scan = new ctrScanBox(AssetType.Masters, ChooserType.Masters);
             scan.ScanBoxMainEvent += scan_ScanBoxMainEvent;
             scan.OnClickEvent += scan_OnClickEvent;
             scan.Dock = DockStyle.Fill;
@@ -76,7 +76,7 @@ namespace GARMEVIO.Enterprise.Views.Templates
             this.BindDescriptions();
             // The category list must be filled before _bolCat.GetById is used when lines are
             // added.
-            _bolCat.Fill(null, true, ListOptions.PrioritizeUserLevel, true);
+            _bolCat.Fill(null, true, ListOptions.All, true);
 
             // Setup the List of Available Toolbars in the Toolbar Manager
             ToolBarFactory tbf = new ToolBarFactory();
@@ -187,7 +187,7 @@ namespace GARMEVIO.Enterprise.Views.Templates
         {
             // A new number is taken even when copying, so the copy never reuses the source number.
             // The old type values are copied with it.
-            txtTemplateNumber.Text = Ioc.Resolve<INumbers>().GetNextNumber(NumberType.Template).ToString();
+            txtTemplateNumber.Text = Ioc.Resolve<INumbers>().GetNextNumber(NumberType.TemplateNumber).ToString();
             txtType.Text = drTemplateType.Description;
             txtType.Tag = drTemplateType.TemplateTypeId;
             _shortTemplateType = drTemplateType.ShortDescription;

@@ -1,11 +1,8 @@
 using System;
 using System.Windows.Forms;
 using System.Collections.Generic;
-using GARMEVIO.Enterprise.Models.DataSets.Views.dsToolBrowserFill;
-using GARMEVIO.Enterprise.Views.Share.ExportTools;
-using GARMEVIO.Lists.Parameters;
+using static GARMEVIO.Enterprise.Models.DataSets.Views.dsToolBrowserFill;
 using GARMEVIO.Lists.Contracts;
-using GARMEVIO.Lists.Contracts.Data;
 using GARMEVIO.Enterprise.Data.Interfaces;
 using GARMEVIO.Enterprise.Share;
 using GARMEVIO.Enterprise.Models.Common;

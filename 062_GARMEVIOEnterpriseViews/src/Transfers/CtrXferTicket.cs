@@ -20,24 +20,17 @@ using Microsoft.Practices.CompositeUI.SmartParts;
 using Microsoft.Practices.CompositeUI.Utility;
 using GARMEVIO.Enterprise.Business;
 using GARMEVIO.Enterprise.Business.ImageCache;
-using GARMEVIO.Enterprise.Business.Inquiry.Queries;
 using GARMEVIO.Enterprise.Business.Lists.Share;
 using GARMEVIO.Enterprise.Business.LostAndFound;
-using GARMEVIO.Enterprise.Business.Printing.Labels;
 using GARMEVIO.Enterprise.Business.Service;
 using GARMEVIO.Enterprise.Business.Tools;
 using GARMEVIO.Enterprise.Data.Interfaces;
 using GARMEVIO.Enterprise.Data.Interfaces.TableAdapters;
 using GARMEVIO.Enterprise.Models;
-using GARMEVIO.Enterprise.Models.Attachments;
 using GARMEVIO.Enterprise.Models.Common;
 using GARMEVIO.Enterprise.Models.DataSets;
-using GARMEVIO.Enterprise.Models.DataSets.Printing;
 using GARMEVIO.Enterprise.Models.DataSets.Views;
 using GARMEVIO.Enterprise.Models.GenDataSets.Client;
-using GARMEVIO.Enterprise.Models.Printing;
-using GARMEVIO.Enterprise.Models.Wrapper;
-using GARMEVIO.Enterprise.Models.Wrapper.Browser;
 using GARMEVIO.Enterprise.Views.Reporting;
 using GARMEVIO.Enterprise.Views.Retirement;
 using GARMEVIO.Enterprise.Views.Share;
@@ -47,6 +40,7 @@ using GARMEVIO.Stock.Contracts;
 using ListType = GARMEVIO.Enterprise.Models.Common.E.ListType;
 using AssetType = GARMEVIO.Enterprise.Models.Common.E.AssetType;
 using ErrorCode = GARMEVIO.Enterprise.Models.Common.E.ErrorCode;
+using InventoryKey = GARMEVIO.Enterprise.Models.Common.InventoryKey;
 
 namespace GARMEVIO.Enterprise.Views.Transfers
 {
@@ -71,7 +65,7 @@ namespace GARMEVIO.Enterprise.Views.Transfers
         private readonly IItemsService _itemsService = Ioc.Resolve<IItemsService>();
         private readonly IModelsService _modelsService = Ioc.Resolve<IModelsService>();
         private readonly IDaEntities _daEntities = Ioc.Resolve<IDaEntities>();
-        private readonly LiveList _entities = new LiveList(ListType.twEntities);
+        private readonly LiveList _entities = new LiveList(ListType.Entities);
         private readonly Validator _validator;
         private readonly TWEntityCentersCodesController _fromEntityController;
         private readonly TWEntityCentersCodesController _toEntityController;
@@ -207,7 +201,7 @@ namespace GARMEVIO.Enterprise.Views.Transfers
 
         private void CreateListSearchProviders()
         {
-            _gridLoadEntitiesProvider = new CacheByIdListSearchProvider(ListType.twEntities);
+            _gridLoadEntitiesProvider = new CacheByIdListSearchProvider(ListType.Entities);
             _gridLoadCostCentersProvider = new CacheByIdListSearchProvider(ListType.CostCenters);
             _gridLoadCostCodesProvider = new CacheByIdListSearchProvider(ListType.CostCodes);
             _gridLoadStatusCodesProvider = new CacheByIdListSearchProvider(ListType.StatusCodes);
@@ -215,7 +209,7 @@ namespace GARMEVIO.Enterprise.Views.Transfers
 
         private void BindListSearchColumns()
         {
-            transferLinesGrid.BindListSearchColumn("twEntityCreditId", "twEntityCredit", ListType.twEntities);
+            transferLinesGrid.BindListSearchColumn("twEntityCreditId", "twEntityCredit", ListType.Entities);
             transferLinesGrid.BindListSearchColumn("costCenterIdFrom", "costCenterFrom", ListType.CostCenters);
             transferLinesGrid.BindListSearchColumn("statusId", "status", ListType.StatusCodes);
             transferLinesGrid.BindListSearchColumn("costCenterId", "costCenter", ListType.CostCenters);
@@ -295,25 +289,25 @@ namespace GARMEVIO.Enterprise.Views.Transfers
         {
             if(!line.IscostCenterIdFromNull())
             {
-                var desc = _gridLoadCostCentersProvider.GetKvpById(line.costCenterIdFrom.Value).Key;
+                var desc = _gridLoadCostCentersProvider.GetKvpById(line.costCenterIdFrom).Key;
                 e.Row.Cells["costCenterFrom"].SetValue(desc, false);
             }
 
             if (!line.IsstatusIdNull())
             {
-                var desc = _gridLoadStatusCodesProvider.GetKvpById(line.statusId.Value).Key;
+                var desc = _gridLoadStatusCodesProvider.GetKvpById(line.statusId).Key;
                 e.Row.Cells["status"].SetValue(desc, false);
             }
 
             if (!line.IscostCenterIdNull())
             {
-                var desc = _gridLoadCostCentersProvider.GetKvpById(line.costCenterId.Value).Key;
+                var desc = _gridLoadCostCentersProvider.GetKvpById(line.costCenterId).Key;
                 e.Row.Cells["costCenter"].SetValue(desc, false);
             }
 
             if (!line.IscostCodeIdNull())
             {
-                var desc = _gridLoadCostCodesProvider.GetKvpById(line.costCodeId.Value).Key;
+                var desc = _gridLoadCostCodesProvider.GetKvpById(line.costCodeId).Key;
                 e.Row.Cells["costCode"].SetValue(desc, false);
             }
         }
@@ -1525,7 +1519,7 @@ namespace GARMEVIO.Enterprise.Views.Transfers
         private void CheckRowStatus()
         {
             var statusCodes = ListItemFactory.GetListItem(ListType.StatusCodes);
-            statusCodes.Fill(null, true, ListOptions.ShowAllOrgCodes | ListOptions.CustomOnly | ListOptions.ShowInactiveCodes, true);
+            statusCodes.Fill(null, true, ListOptions.All, true);
 
             var retireItems = new dsScanBoxView();
             foreach (var row in _transfer.Data.TransferLines)
@@ -1533,10 +1527,10 @@ namespace GARMEVIO.Enterprise.Views.Transfers
                 if (row.RowState == DataRowState.Deleted)
                     continue;
 
-                if (!row.statusId.HasValue)
+                if (row.IsstatusIdNull())
                     continue;
 
-                var sc = (dsStatusCodes.StatusCodesRow)statusCodes.GetById(row.statusId.Value);
+                var sc = (dsStatusCodes.StatusCodesRow)statusCodes.GetById(row.statusId);
                 if (sc == null)
                     continue;
 
@@ -1549,7 +1543,7 @@ namespace GARMEVIO.Enterprise.Views.Transfers
                     newrow.entityId = row.twEntityCreditId;
                     newrow.itemId = row.itemId;
                     newrow.itemNumber = row.itemNumber;
-                    newrow.itemStatusId = row.statusId.Value;
+                    newrow.itemStatusId = row.statusId;
                     newrow.itemType = row.type;
                     if (!row.IskitIdNull())
                     {
@@ -1815,7 +1809,7 @@ namespace GARMEVIO.Enterprise.Views.Transfers
             }
             catch (Exception ex)
             {
-                Errors.Submit(ex, ErrorCode.Unknown);
+                Errors.Submit(ex, ErrorCode.Unexpected);
                 throw;
             }
         }
@@ -1893,7 +1887,7 @@ namespace GARMEVIO.Enterprise.Views.Transfers
             }
             catch (Exception ex)
             {
-                Errors.Submit(ex, ErrorCode.Unknown);
+                Errors.Submit(ex, ErrorCode.Unexpected);
                 throw;
             }
             finally
@@ -1935,7 +1929,7 @@ namespace GARMEVIO.Enterprise.Views.Transfers
             }
             catch (Exception ex)
             {
-                Errors.Submit(ex, ErrorCode.Unknown);
+                Errors.Submit(ex, ErrorCode.Unexpected);
                 throw;
             }
         }
@@ -2153,7 +2147,7 @@ namespace GARMEVIO.Enterprise.Views.Transfers
                 }
                 catch (Exception exc)
                 {
-                    Errors.Submit(inventoryKey + exc.Message, ErrorCode.IndexOutOfRange);
+                    Errors.Submit(inventoryKey + exc.Message, ErrorCode.Unexpected);
                     return 0;
                 }
             }
@@ -2510,7 +2504,7 @@ namespace GARMEVIO.Enterprise.Views.Transfers
             this.cbxDeliveredBy.FormattingEnabled = true;
             this.cbxDeliveredBy.IntegralHeight = false;
             this.cbxDeliveredBy.IsTWEntitiesSearch = false;
-            this.cbxDeliveredBy.ListType = GARMEVIO.Enterprise.Models.Common.E.ListType.TransferDeliveredBy;
+            this.cbxDeliveredBy.ListType = GARMEVIO.Enterprise.Models.Common.E.ListType.Employees;
             this.cbxDeliveredBy.Location = new System.Drawing.Point(281, 18);
             this.cbxDeliveredBy.Name = "cbxDeliveredBy";
             this.cbxDeliveredBy.SelectedValue = null;
@@ -2611,7 +2605,7 @@ namespace GARMEVIO.Enterprise.Views.Transfers
             this.clpTransferFrom.FormattingEnabled = true;
             this.clpTransferFrom.IntegralHeight = false;
             this.clpTransferFrom.IsTWEntitiesSearch = true;
-            this.clpTransferFrom.ListType = GARMEVIO.Enterprise.Models.Common.E.ListType.twEntities;
+            this.clpTransferFrom.ListType = GARMEVIO.Enterprise.Models.Common.E.ListType.Entities;
             this.clpTransferFrom.Location = new System.Drawing.Point(3, 5);
             this.clpTransferFrom.Name = "clpTransferFrom";
             this.clpTransferFrom.SelectedValue = null;
@@ -2724,7 +2718,7 @@ namespace GARMEVIO.Enterprise.Views.Transfers
             this.clpTransferTo.FormattingEnabled = true;
             this.clpTransferTo.IntegralHeight = false;
             this.clpTransferTo.IsTWEntitiesSearch = true;
-            this.clpTransferTo.ListType = GARMEVIO.Enterprise.Models.Common.E.ListType.EntitiesCostCentersCodes;
+            this.clpTransferTo.ListType = GARMEVIO.Enterprise.Models.Common.E.ListType.TransferrableEntities;
             this.clpTransferTo.Location = new System.Drawing.Point(3, 3);
             this.clpTransferTo.Name = "clpTransferTo";
             this.clpTransferTo.SelectedValue = null;
@@ -2781,7 +2775,7 @@ namespace GARMEVIO.Enterprise.Views.Transfers
             this.clpResponsibleParty.Enabled = false;
             this.clpResponsibleParty.FormattingEnabled = true;
             this.clpResponsibleParty.IsTWEntitiesSearch = false;
-            this.clpResponsibleParty.ListType = GARMEVIO.Enterprise.Models.Common.E.ListType.twResponsiblePartyEntities;
+            this.clpResponsibleParty.ListType = GARMEVIO.Enterprise.Models.Common.E.ListType.Employees;
             this.clpResponsibleParty.Location = new System.Drawing.Point(3, 82);
             this.clpResponsibleParty.Name = "clpResponsibleParty";
             this.clpResponsibleParty.SelectedValue = null;

@@ -8,20 +8,16 @@ using Infragistics.Win.UltraWinSchedule;
 using Infragistics.Win.UltraWinTree;
 using Infragistics.Win.UltraWinMaskedEdit;
 using Infragistics.Win.UltraWinEditors; 
-using GARMEVIO.Common;
 using GARMEVIO.Enterprise.Views.Share;
 using NPOI.HSSF.Util;
 using NPOI.SS.UserModel;
-using GARMEVIO.Enterprise.Lib.Appointments;
 using GARMEVIO.Enterprise.Models.Common;
 using GARMEVIO.Enterprise.Business.Tools;
-using GARMEVIO.Enterprise.Models.Global;
-using GARMEVIO.Interfaces.Service;
 using Microsoft.Win32;
 using GARMEVIO.Enterprise.Business;
 using GARMEVIO.Library.Logging;
 using GARMEVIO.Enterprise.Share;
-using GARMEVIO.Enterprise.Models.DataSets.Views.dsScanBoxView;
+using static GARMEVIO.Enterprise.Models.DataSets.Views.dsScanBoxView;
 
 namespace GARMEVIO.Enterprise.Views.Transfers
 {

@@ -12,17 +12,14 @@ using Microsoft.Practices.CompositeUI.Utility;
 using Microsoft.Practices.CompositeUI.Commands;
 using Infragistics.Win.UltraWinDock;
 using GARMEVIO.Enterprise.Views.CAB;
-using GARMEVIO.Enterprise.M3;
 using System.Windows.Forms;
 
 using C1.Win.C1Report;
 using GARMEVIO.Enterprise.Views.Share;
-using GARMEVIO.Enterprise.Models.Global;
 using GARMEVIO.Enterprise.Business;
 using GARMEVIO.Library.Logging;
 using GARMEVIO.Enterprise.Share;
 using GARMEVIO.Enterprise.Models.Common;
-using GARMEVIO.Enterprise.Models.DataSets.Views.dsPickView;
 
 namespace GARMEVIO.Enterprise.Views.Transfers
 {

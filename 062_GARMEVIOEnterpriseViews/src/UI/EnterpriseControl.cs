@@ -6,13 +6,12 @@ using Infragistics.Win.UltraWinGrid;
 using GARMEVIO.Enterprise.Business;
 using System.Collections.Generic;
 using Infragistics.Win.UltraWinTree;
-using GARMEVIO.Enterprise.Business.UltraWin;
 using System.Drawing;
 using System.ComponentModel;
 using GARMEVIO.Enterprise.Models.Common;
+using GARMEVIO.Enterprise.Business.Lists;
 using GARMEVIO.Enterprise.Business.Lists.Share;
 using GARMEVIO.Enterprise.Models.GenDataSets.Client;
-using GARMEVIO.Enterprise.Data.UI;
 
 namespace GARMEVIO.Enterprise.Views.UI
 {
@@ -139,7 +138,7 @@ namespace GARMEVIO.Enterprise.Views.UI
                 {
                     return null;
                 }
-                else if (SelectedNode.Type == GARMEVIO.Enterprise.Models.Common.E.ListType.Category || SelectedNode.Type == GARMEVIO.Enterprise.Models.Common.E.ListType.MasterCategory || SelectedNode.Type == GARMEVIO.Enterprise.Models.Common.E.ListType.InventoryCategory)
+                else if (SelectedNode.Type == GARMEVIO.Enterprise.Models.Common.E.ListType.CategoriesTools || SelectedNode.Type == GARMEVIO.Enterprise.Models.Common.E.ListType.CategoriesMasters || SelectedNode.Type == GARMEVIO.Enterprise.Models.Common.E.ListType.CategoriesMaterials)
                 {
                     return SelectedNode.Id;
                 }
@@ -150,7 +149,7 @@ namespace GARMEVIO.Enterprise.Views.UI
                         EnterpriseTreeNode parent = 
                             (EnterpriseTreeNode)SelectedNodes[0].Parent.Parent.Tag;
 
-                        if (parent.Type == GARMEVIO.Enterprise.Models.Common.E.ListType.Category || parent.Type == GARMEVIO.Enterprise.Models.Common.E.ListType.MasterCategory || parent.Type == GARMEVIO.Enterprise.Models.Common.E.ListType.InventoryCategory)
+                        if (parent.Type == GARMEVIO.Enterprise.Models.Common.E.ListType.CategoriesTools || parent.Type == GARMEVIO.Enterprise.Models.Common.E.ListType.CategoriesMasters || parent.Type == GARMEVIO.Enterprise.Models.Common.E.ListType.CategoriesMaterials)
                         {
                             return parent.Id;
                         }
@@ -174,7 +173,7 @@ namespace GARMEVIO.Enterprise.Views.UI
                 {
                     return null;
                 }
-                else if (node.Type == GARMEVIO.Enterprise.Models.Common.E.ListType.Employee || node.Type == GARMEVIO.Enterprise.Models.Common.E.ListType.Location || node.Type == GARMEVIO.Enterprise.Models.Common.E.ListType.Supplier)
+                else if (node.Type == GARMEVIO.Enterprise.Models.Common.E.ListType.Employee || node.Type == GARMEVIO.Enterprise.Models.Common.E.ListType.Locations || node.Type == GARMEVIO.Enterprise.Models.Common.E.ListType.Supplier)
                 {
                     return SelectedNode.Id;
                 }
@@ -185,7 +184,7 @@ namespace GARMEVIO.Enterprise.Views.UI
                         EnterpriseTreeNode parent =
                             (EnterpriseTreeNode)SelectedNodes[0].Parent.Parent.Tag;
 
-                        if (parent.Type == GARMEVIO.Enterprise.Models.Common.E.ListType.Employee || parent.Type == GARMEVIO.Enterprise.Models.Common.E.ListType.Location || parent.Type == GARMEVIO.Enterprise.Models.Common.E.ListType.Supplier)
+                        if (parent.Type == GARMEVIO.Enterprise.Models.Common.E.ListType.Employee || parent.Type == GARMEVIO.Enterprise.Models.Common.E.ListType.Locations || parent.Type == GARMEVIO.Enterprise.Models.Common.E.ListType.Supplier)
                         {
                             return parent.Id;
                         }
@@ -240,10 +239,10 @@ namespace GARMEVIO.Enterprise.Views.UI
         {
             Nodes.Clear();
 
-            _employees = ListItemFactory.GetListItem(GARMEVIO.Enterprise.Models.Common.E.ListType.Employee);
+            _employees = ListItemFactory.GetListItem(GARMEVIO.Enterprise.Models.Common.E.ListType.Employees);
             _employees.Fill(null, true, ListOptions.All, true);
 
-            _locations = ListItemFactory.GetListItem(GARMEVIO.Enterprise.Models.Common.E.ListType.Location);
+            _locations = ListItemFactory.GetListItem(GARMEVIO.Enterprise.Models.Common.E.ListType.Locations);
             _locations.Fill(null, true, ListOptions.All, true);
 
             // Init runs on every search flag change, so each call adds another BeforeExpand
@@ -251,7 +250,7 @@ namespace GARMEVIO.Enterprise.Views.UI
             BeforeExpand += new BeforeNodeChangedEventHandler(Tree_BeforeExpand);
 
             EnterpriseTreeNode parentNode =
-                new EnterpriseTreeNode(null, "Categories", false, true, GARMEVIO.Enterprise.Models.Common.E.ListType.MasterCategory);
+                new EnterpriseTreeNode(null, "Categories", false, true, GARMEVIO.Enterprise.Models.Common.E.ListType.CategoriesMasters);
             Nodes.Add(AddNode(null, parentNode));
 
             Nodes[0].Expanded = true;            
@@ -276,9 +275,9 @@ namespace GARMEVIO.Enterprise.Views.UI
 
                 switch (node.Type)
                 {
-                    case GARMEVIO.Enterprise.Models.Common.E.ListType.MasterCategory:
-                    case GARMEVIO.Enterprise.Models.Common.E.ListType.InventoryCategory:
-                    case GARMEVIO.Enterprise.Models.Common.E.ListType.Category:
+                    case GARMEVIO.Enterprise.Models.Common.E.ListType.CategoriesMasters:
+                    case GARMEVIO.Enterprise.Models.Common.E.ListType.CategoriesMaterials:
+                    case GARMEVIO.Enterprise.Models.Common.E.ListType.CategoriesTools:
                         // The All Categories node already has its All Items or All Materials
                         // child, so it gets no All-prefixed entry of its own.
                         if (e.TreeNode != _allCategoriesNode)
@@ -287,10 +286,10 @@ namespace GARMEVIO.Enterprise.Views.UI
                         }
                         if (SearchingTools)
                         {
-                            AddNode(e.TreeNode, new EnterpriseTreeNode(null, "Employees", false, true, GARMEVIO.Enterprise.Models.Common.E.ListType.Employee));
+                            AddNode(e.TreeNode, new EnterpriseTreeNode(null, "Employees", false, true, GARMEVIO.Enterprise.Models.Common.E.ListType.Employees));
                         }
                         // Locations appear for both tools and materials; Employees only for tools.
-                        AddNode(e.TreeNode, new EnterpriseTreeNode(null, "Locations", false, true, GARMEVIO.Enterprise.Models.Common.E.ListType.Location));
+                        AddNode(e.TreeNode, new EnterpriseTreeNode(null, "Locations", false, true, GARMEVIO.Enterprise.Models.Common.E.ListType.Locations));
                         
                         break;
                     case GARMEVIO.Enterprise.Models.Common.E.ListType.Employee:
@@ -298,16 +297,16 @@ namespace GARMEVIO.Enterprise.Views.UI
                         
                         foreach (dsEntityView.TWEntitiesRow row in employees.Rows)
                         {
-                            AddNode(e.TreeNode, new EnterpriseTreeNode(row.twEntityId, row.description, true, false, GARMEVIO.Enterprise.Models.Common.E.ListType.Employee));
+                            AddNode(e.TreeNode, new EnterpriseTreeNode(row.twEntityId, row.description, true, false, GARMEVIO.Enterprise.Models.Common.E.ListType.Employees));
                         }
 
                         break;
-                    case GARMEVIO.Enterprise.Models.Common.E.ListType.Location:
+                    case GARMEVIO.Enterprise.Models.Common.E.ListType.Locations:
                         dsEntityView.TWEntitiesDataTable locations = (dsEntityView.TWEntitiesDataTable)_locations.DataTable;
 
                         foreach (dsEntityView.TWEntitiesRow row in locations.Rows)
                         {
-                            AddNode(e.TreeNode, new EnterpriseTreeNode(row.twEntityId, row.description, true, false, GARMEVIO.Enterprise.Models.Common.E.ListType.Location));
+                            AddNode(e.TreeNode, new EnterpriseTreeNode(row.twEntityId, row.description, true, false, GARMEVIO.Enterprise.Models.Common.E.ListType.Locations));
                         }
 
                         break;
@@ -317,26 +316,26 @@ namespace GARMEVIO.Enterprise.Views.UI
             {
                 //this is the root Category
                 EnterpriseTreeNode enterpriseNode =
-                    new EnterpriseTreeNode(null, "All Categories", false, true, GARMEVIO.Enterprise.Models.Common.E.ListType.MasterCategory);
+                    new EnterpriseTreeNode(null, "All Categories", false, true, GARMEVIO.Enterprise.Models.Common.E.ListType.CategoriesMasters);
 
                 // The root expands to All Categories followed by one node per master or inventory
                 // category.
                 _allCategoriesNode = AddNode(e.TreeNode, enterpriseNode);
 
                 _allCategoriesNode.Nodes.Clear();
-                AddNode(_allCategoriesNode, new EnterpriseTreeNode(null, SearchingTools ? "All Items" : "All Materials", true, false, GARMEVIO.Enterprise.Models.Common.E.ListType.MasterCategory));
+                AddNode(_allCategoriesNode, new EnterpriseTreeNode(null, SearchingTools ? "All Items" : "All Materials", true, false, GARMEVIO.Enterprise.Models.Common.E.ListType.CategoriesMasters));
 
                 // For materials the location list is replaced by the vendor list, so the Location
                 // branch then lists vendors until Init reloads locations.
                 if (SearchingTools)
                 {
-                    _categories = ListItemFactory.GetListItem(GARMEVIO.Enterprise.Models.Common.E.ListType.MasterCategory);
-                    _locations = ListItemFactory.GetListItem(GARMEVIO.Enterprise.Models.Common.E.ListType.Location);
+                    _categories = ListItemFactory.GetListItem(GARMEVIO.Enterprise.Models.Common.E.ListType.CategoriesMasters);
+                    _locations = ListItemFactory.GetListItem(GARMEVIO.Enterprise.Models.Common.E.ListType.Locations);
                 }
                 else
                 {
-                    _categories = ListItemFactory.GetListItem(GARMEVIO.Enterprise.Models.Common.E.ListType.InventoryCategory);
-                    _locations = ListItemFactory.GetListItem(GARMEVIO.Enterprise.Models.Common.E.ListType.Vendor);
+                    _categories = ListItemFactory.GetListItem(GARMEVIO.Enterprise.Models.Common.E.ListType.CategoriesMaterials);
+                    _locations = ListItemFactory.GetListItem(GARMEVIO.Enterprise.Models.Common.E.ListType.Vendors);
                 }
 
                 _categories.Fill(null, true, ListOptions.All, true);
@@ -345,7 +344,7 @@ namespace GARMEVIO.Enterprise.Views.UI
                 dsMasterCategories.MasterCategoriesDataTable categories = (dsMasterCategories.MasterCategoriesDataTable)_categories.DataTable;
                 foreach (dsMasterCategories.MasterCategoriesRow row in categories.Rows)
                 {
-                    AddNode(e.TreeNode, new EnterpriseTreeNode(row.masterCategoryId, row.description, false, true, GARMEVIO.Enterprise.Models.Common.E.ListType.MasterCategory));
+                    AddNode(e.TreeNode, new EnterpriseTreeNode(row.masterCategoryId, row.description, false, true, GARMEVIO.Enterprise.Models.Common.E.ListType.CategoriesMasters));
                 }
             }
         }

@@ -27,13 +27,13 @@ namespace GARMEVIO.Enterprise.Views.Administration.DataLoader
             cbTable.DropDownStyle = ComboBoxStyle.DropDownList;
             foreach (ImportExportObject v in Enum.GetValues(typeof(ImportExportObject)))
             {
-                cbTable.Items.Add(v.GetDescription());
+                cbTable.Items.Add(EnumUtil.GetDescription(v));
             }
 
             // The combo box holds enum descriptions, not enum names, and it is sorted. Setting the
             // selection here raises SelectedIndexChanged, which sets which buttons are visible for
             // the initial type.
-            cbTable.SelectedItem = ImportExportObject.ResourceRate.GetDescription();
+            cbTable.SelectedItem = EnumUtil.GetDescription(ImportExportObject.ResourceRate);
 
             btnUpdate.Visible = true;
 
@@ -94,7 +94,7 @@ namespace GARMEVIO.Enterprise.Views.Administration.DataLoader
             // 101 lines reports 100 records, and an empty file reports -1.
             int countRows = lines.Count - MinimumRowsForRetrieveCsv;
 
-            if (MessageBox.Show($"{countRows} " + SelectedTable.GetDescription() + " will be updated.  Proceed?", @"Confirm Update", MessageBoxButtons.YesNo) == DialogResult.No)
+            if (MessageBox.Show($"{countRows} " + EnumUtil.GetDescription(SelectedTable) + " will be updated.  Proceed?", @"Confirm Update", MessageBoxButtons.YesNo) == DialogResult.No)
                 return;
 
             // When the background job completes, RunWorkerCompleted runs the import
@@ -250,7 +250,7 @@ namespace GARMEVIO.Enterprise.Views.Administration.DataLoader
             int MinimumRowsForRetrieveCsv = 1;
             int countRows = lines.Count - MinimumRowsForRetrieveCsv;
 
-            if (MessageBox.Show($"{countRows} " + SelectedTable.GetDescription() + " will be created.  Proceed?", @"Confirm Create", MessageBoxButtons.YesNo) == DialogResult.No)
+            if (MessageBox.Show($"{countRows} " + EnumUtil.GetDescription(SelectedTable) + " will be created.  Proceed?", @"Confirm Create", MessageBoxButtons.YesNo) == DialogResult.No)
                 return;
 
             var dialog = new AsyncJobProgressDialog(_dataLoader.BeginCreate(SelectedTable, lines).Value, SelectedTable.ToString(), true, (p, s) => { }, s => RunWorkerCompleted(), true);

@@ -210,14 +210,14 @@ namespace GARMEVIO.Enterprise.Views.Administration.Roles
         /// </summary>
         private void BuildGrids()
         {
-            ultraGridBilliing.DataSource = _role.GetRolePermissionIds(Module.BillingReports);
-            ultraGridListMaintenance.DataSource = _role.GetRolePermissionIds(Module.ListsMaint);
-            ultraGridMaterials.DataSource = _role.GetRolePermissionIds(Module.Materials);
-            ultraGridPickTicketTransfers.DataSource = _role.GetRolePermissionIds(Module.PickTicketTransfers);
-            ultraGridPurchasingReceiving.DataSource = _role.GetRolePermissionIds(Module.PurchasingReceiving);
-            ultraGridReportsGraphs.DataSource = _role.GetRolePermissionIds(Module.ReportsGraphs);
-            ultraGridServiceCalibration.DataSource = _role.GetRolePermissionIds(Module.ServiceCalibration);
-            ultraGridTools.DataSource = _role.GetRolePermissionIds(Module.Tools);
+            ultraGridBilliing.DataSource = _role.GetRolePermissionIds(Module.BillingAndJobCosting);
+            ultraGridListMaintenance.DataSource = _role.GetRolePermissionIds(Module.ListMaintenance);
+            ultraGridMaterials.DataSource = _role.GetRolePermissionIds(Module.MaterialsAndConsumables);
+            ultraGridPickTicketTransfers.DataSource = _role.GetRolePermissionIds(Module.PickTicketsAndTransfers);
+            ultraGridPurchasingReceiving.DataSource = _role.GetRolePermissionIds(Module.PurchasingAndReceiving);
+            ultraGridReportsGraphs.DataSource = _role.GetRolePermissionIds(Module.ReportsAndGraphs);
+            ultraGridServiceCalibration.DataSource = _role.GetRolePermissionIds(Module.ServiceAndCalibration);
+            ultraGridTools.DataSource = _role.GetRolePermissionIds(Module.ToolsAndEquipment);
             ultraGridSystem.DataSource = _role.GetRolePermissionIds(Module.System);
 
             DisableCells(ultraGridBilliing.Rows);
@@ -326,15 +326,15 @@ namespace GARMEVIO.Enterprise.Views.Administration.Roles
                     btndeleteRole.Enabled = false;
                 }
 
-                LoadGridPermissions(roleRow.RoleId, Module.BillingReports, ultraGridBilliing);
-                LoadGridPermissions(roleRow.RoleId, Module.ListsMaint, ultraGridListMaintenance);
-                LoadGridPermissions(roleRow.RoleId, Module.Materials, ultraGridMaterials);
-                LoadGridPermissions(roleRow.RoleId, Module.PickTicketTransfers, ultraGridPickTicketTransfers);
-                LoadGridPermissions(roleRow.RoleId, Module.PurchasingReceiving, ultraGridPurchasingReceiving);
-                LoadGridPermissions(roleRow.RoleId, Module.ReportsGraphs, ultraGridReportsGraphs);
-                LoadGridPermissions(roleRow.RoleId, Module.ServiceCalibration, ultraGridServiceCalibration);
+                LoadGridPermissions(roleRow.RoleId, Module.BillingAndJobCosting, ultraGridBilliing);
+                LoadGridPermissions(roleRow.RoleId, Module.ListMaintenance, ultraGridListMaintenance);
+                LoadGridPermissions(roleRow.RoleId, Module.MaterialsAndConsumables, ultraGridMaterials);
+                LoadGridPermissions(roleRow.RoleId, Module.PickTicketsAndTransfers, ultraGridPickTicketTransfers);
+                LoadGridPermissions(roleRow.RoleId, Module.PurchasingAndReceiving, ultraGridPurchasingReceiving);
+                LoadGridPermissions(roleRow.RoleId, Module.ReportsAndGraphs, ultraGridReportsGraphs);
+                LoadGridPermissions(roleRow.RoleId, Module.ServiceAndCalibration, ultraGridServiceCalibration);
                 LoadGridPermissions(roleRow.RoleId, Module.System, ultraGridSystem);
-                LoadGridPermissions(roleRow.RoleId, Module.Tools, ultraGridTools);
+                LoadGridPermissions(roleRow.RoleId, Module.ToolsAndEquipment, ultraGridTools);
             }
         }
 

@@ -10,7 +10,6 @@ namespace GARMEVIO.Enterprise.Views.Billing.Browser
     using GARMEVIO.Enterprise.Business.Billing;
     using GARMEVIO.Enterprise.Models.Common.E;
     using GARMEVIO.Enterprise.Models.DataSets.Views;
-    using GARMEVIO.Enterprise.Share.Helpers;
     using GARMEVIO.Enterprise.Share.Utility;
     using GARMEVIO.Enterprise.Views.AsyncJob;
     using GARMEVIO.Enterprise.Views.Billing.Calculate;
@@ -52,9 +51,9 @@ namespace GARMEVIO.Enterprise.Views.Billing.Browser
                     // Guid columns are converted to strings so they can be compared with the
                     // quoted id values in the DataView filter. With two centers checked the result
                     // reads " CONVERT(costCenterId, 'System.String') IN ( 'id1' , 'id2' )".
-                    sb.AppendStringWithSpaces(String.Format(CovertGuidToStr, CostCenterIdColumnName), StringUtility.AddSpaceType.Both);
-                    sb.AppendStringWithSpaces("IN", StringUtility.AddSpaceType.Both);
-                    sb.AppendStringWithSpaces("(", StringUtility.AddSpaceType.Both);
+                    StringUtility.AppendStringWithSpaces(sb, String.Format(CovertGuidToStr, CostCenterIdColumnName), StringUtility.AddSpaceType.Both);
+                    StringUtility.AppendStringWithSpaces(sb, "IN", StringUtility.AddSpaceType.Both);
+                    StringUtility.AppendStringWithSpaces(sb, "(", StringUtility.AddSpaceType.Both);
                     for (int i = 0; i < this.cblCostCenters.CheckedItems.Count; i++)
                     {
                         string strCostCenterId = ((GARMEVIO.Enterprise.Models.GenDataSets.Client.dsCostCenter.CostCentersRow)((DataRowView)this.cblCostCenters.CheckedItems[i]).Row).costCenterId.ToString();
@@ -62,10 +61,10 @@ namespace GARMEVIO.Enterprise.Views.Billing.Browser
                         sb.Append(criteriaValue);
                         if (i < this.cblCostCenters.CheckedItems.Count - 1)
                         {
-                            sb.AppendStringWithSpaces(",", StringUtility.AddSpaceType.Both);
+                            StringUtility.AppendStringWithSpaces(sb, ",", StringUtility.AddSpaceType.Both);
                         }
                     }
-                    sb.AppendStringWithSpaces(")", StringUtility.AddSpaceType.Left);//We do not want a space after the closing parenthesis
+                    StringUtility.AppendStringWithSpaces(sb, ")", StringUtility.AddSpaceType.Prefix);//We do not want a space after the closing parenthesis
                 }
                 else
                 {
@@ -89,7 +88,7 @@ namespace GARMEVIO.Enterprise.Views.Billing.Browser
                     this.SetFilter();
                     break;
 
-                case ListType.Category:
+                case ListType.CategoriesTools:
                     break;
             }
         }
@@ -188,7 +187,7 @@ namespace GARMEVIO.Enterprise.Views.Billing.Browser
         public void BindCostCenters()
         {
             CostCenters costCenters = (CostCenters)ListItemFactory.GetListItem(ListType.CostCenters);
-            costCenters.Fill(null, true, ListOptions.Visible, true);
+            costCenters.Fill(null, true, ListOptions.RespectVisibility, true);
             costCenters.UpdateDictionaryLookUp(this._costCentersLookUp);
 
             this.cblCostCenters.DataSource = costCenters.DataTable;

@@ -3,9 +3,6 @@ using Infragistics.Win.UltraWinMaskedEdit;
 using Infragistics.Win.UltraWinSchedule;
 using GARMEVIO.Enterprise.Models.DataSets;
 using GARMEVIO.Enterprise.Business;
-using GARMEVIO.Enterprise.Models.DataSets.Billing.dsCalendarDurationTableAdapters;
-using GARMEVIO.Billing.Contracts.BusinessRules;
-using GARMEVIO.Billing.Contracts.Service;
 
 namespace GARMEVIO.Enterprise.Views.Billing.Calendar
 {

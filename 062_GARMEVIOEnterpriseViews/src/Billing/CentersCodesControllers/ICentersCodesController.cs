@@ -2,12 +2,7 @@ using System;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
-using GARMEVIO.Contracts.Core.DataLists;
 using GARMEVIO.Enterprise.Business;
-using GARMEVIO.Enterprise.Business.Processors;
-using GARMEVIO.Enterprise.Business.Repositories;
-using GARMEVIO.Enterprise.Data.Repositories;
-using GARMEVIO.Enterprise.Models.DataLists.Client;
 using GARMEVIO.Enterprise.Models.DataSets;
 
 

@@ -241,7 +241,7 @@ namespace GARMEVIO.Enterprise.Views.Billing.Export
             IListItem listItem = ListItemFactory.GetListItem(Models.Common.E.ListType.CostCenters);
             // Cost centers are added once on load. Each item keeps the display text for ToString
             // and the key value for CostCenters.
-            listItem.Fill(null);
+            listItem.Fill(null, true, ListOptions.Active | ListOptions.NonDeleted);
             foreach (DataRow row in listItem.DataTable.Rows)
             {
                 NameValuePair pair = new NameValuePair(row[listItem.DisplayMember], row[listItem.ValueMember]);

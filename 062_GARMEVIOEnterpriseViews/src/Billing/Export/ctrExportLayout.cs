@@ -8,6 +8,7 @@ using GARMEVIO.Enterprise.Models.Billing.Export;
 using GARMEVIO.Enterprise.Models.Common.E;
 using GARMEVIO.Enterprise.Views.Billing.Export;
 using GARMEVIO.Enterprise.Views.Share;
+using View = System.Windows.Forms.View;
 
 
 namespace GARMEVIO.Enterprise.Views.Billing.Export
@@ -165,7 +166,7 @@ namespace GARMEVIO.Enterprise.Views.Billing.Export
             }
             else if (rbnJobCost.Checked)
             {
-                Result.LayoutType = BillingExportLayoutType.JobCosting;
+                Result.LayoutType = BillingExportLayoutType.JobCost;
             }
         }
         void LayoutChanged()
@@ -231,7 +232,7 @@ namespace GARMEVIO.Enterprise.Views.Billing.Export
                 }
             }
             // Any layout type other than JobCosting is shown as Accounting.
-            if (Result.LayoutType == BillingExportLayoutType.JobCosting)
+            if (Result.LayoutType == BillingExportLayoutType.JobCost)
             {
                 rbnJobCost.Checked = true;
             }

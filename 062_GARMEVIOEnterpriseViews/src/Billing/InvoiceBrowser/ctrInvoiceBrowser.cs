@@ -7,14 +7,13 @@ using System.Windows.Forms;
 using Microsoft.Practices.CompositeUI;
 using Microsoft.Practices.CompositeUI.SmartParts;
 using GARMEVIO.Enterprise.Business;
-using GARMEVIO.Enterprise.Business.API.Billing;
+using GARMEVIO.Enterprise.Business.Billing;
 using GARMEVIO.Enterprise.Business.API.Invoice;
 using GARMEVIO.Enterprise.Data.Interfaces;
 using GARMEVIO.Enterprise.Models.Common;
 using GARMEVIO.Enterprise.Models.Common.Criteria;
 using GARMEVIO.Enterprise.Models.Common.Dto;
 using GARMEVIO.Enterprise.Models.Common.E;
-using GARMEVIO.Enterprise.Models.Common.System;
 using GARMEVIO.Enterprise.Views.Reporting;
 using GARMEVIO.Enterprise.Views.Share;
 using GARMEVIO.Enterprise.Views.Share.PresentationHelpers;
@@ -142,7 +141,7 @@ namespace GARMEVIO.Enterprise.Views.Billing.InvoiceBrowser
                     result = invoiceService.GetReportData(criteria);
                 }
 
-                if (result.StatusCode != ResponseCode.Success)
+                if (result.StatusCode != TaskStatusCode.Ok)
                 {
                     MessageBox.Show(result.Response);
                     return;
@@ -214,7 +213,7 @@ namespace GARMEVIO.Enterprise.Views.Billing.InvoiceBrowser
 
                 TaskResult result = invoiceService.GetReportDataWithRates(criteria);
 
-                if (result.StatusCode != ResponseCode.Success)
+                if (result.StatusCode != TaskStatusCode.Ok)
                 {
                     MessageBox.Show(result.Response);
                     return;
@@ -304,19 +303,19 @@ namespace GARMEVIO.Enterprise.Views.Billing.InvoiceBrowser
             var invoiceService =
                 new InvoiceService();
             TaskResult result = invoiceService.GetInvoices(criteria);
-            if (result.StatusCode == ResponseCode.Success)
+            if (result.StatusCode == TaskStatusCode.Ok)
             {
                 ugInvoices.DataSource = result.Data;
             }
 
             // NoData is treated as an empty result rather than an error; any other failure shows
             // the message and leaves the previous rows bound.
-            if (result.StatusCode != ResponseCode.Success && result.StatusCode != ResponseCode.NoData)
+            if (result.StatusCode != TaskStatusCode.Ok && result.StatusCode != TaskStatusCode.NoData)
             {
                 MessageBox.Show(result.Response);
             }
 
-            if (result.StatusCode == ResponseCode.NoData)
+            if (result.StatusCode == TaskStatusCode.NoData)
             {
                 // Binding an empty list clears stale rows when a search returns nothing.
                 ugInvoices.DataSource = new List<InvoiceBrowserDto>();
@@ -489,7 +488,7 @@ namespace GARMEVIO.Enterprise.Views.Billing.InvoiceBrowser
             this.GrpGradientFill = new Infragistics.Win.Misc.UltraGroupBox();
             this.ugInvoices = new Infragistics.Win.UltraWinGrid.UltraGrid();
             this.ultraDataSource1 = new Infragistics.Win.UltraWinDataSource.UltraDataSource(this.components);
-            this.cclInvoices = new GARMEVIO.Enterprise.Views.Share.CollectionCountLabel();
+            this.cclInvoices = new GARMEVIO.Enterprise.Views.CollectionCountLabel();
             this.ultraGroupBox1 = new Infragistics.Win.Misc.UltraGroupBox();
             this.rdChargeTypeBilling = new System.Windows.Forms.RadioButton();
             this.rdChargeTypeJobCost = new System.Windows.Forms.RadioButton();
@@ -951,7 +950,7 @@ namespace GARMEVIO.Enterprise.Views.Billing.InvoiceBrowser
             this.ddlCostCenters.Items.AddRange(new object[] {
             resources.GetObject("ddlCostCenters.Items"),
             resources.GetObject("ddlCostCenters.Items1")});
-            this.ddlCostCenters.ListType = GARMEVIO.Enterprise.Models.Common.E.ListType.TWCustomers;
+            this.ddlCostCenters.ListType = GARMEVIO.Enterprise.Models.Common.E.ListType.Customers;
             this.ddlCostCenters.Location = new System.Drawing.Point(127, 67);
             this.ddlCostCenters.Name = "ddlCostCenters";
             this.ddlCostCenters.SelectedId = new System.Nullable<System.Guid>();

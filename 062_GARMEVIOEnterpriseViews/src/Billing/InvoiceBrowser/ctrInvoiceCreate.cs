@@ -33,7 +33,7 @@ namespace GARMEVIO.Enterprise.Views.Billing.InvoiceBrowser
         private InvoiceOptionsDto _options;
         CheckBoxOnHeader_CreationFilter _creationFilter = new CheckBoxOnHeader_CreationFilter();
 
-        readonly Entities entities = (Entities)ListItemFactory.GetListItem(ListType.entities);
+        readonly Business.Lists.Entities entities = (Business.Lists.Entities)ListItemFactory.GetListItem(ListType.Entities);
 
         public ctrInvoiceCreate()
         {
@@ -67,12 +67,12 @@ namespace GARMEVIO.Enterprise.Views.Billing.InvoiceBrowser
         {
             // The stockpoint id is sent as its string form.
             var result = service.GetInvoiceOptions(stockPointId.ToString(), true);
-            if (result.StatusCode == HttpStatusCode.NotFound)
+            if (result.StatusCode == TaskStatusCode.NotFound)
             {
                 _options = new InvoiceOptionsDto();
                 ClearInvoiceOptions();
             }
-            else if(result.StatusCode != HttpStatusCode.OK)
+            else if(result.StatusCode != TaskStatusCode.Ok)
             {
                 MessageBox.Show("Error loading invoice options");
             }
@@ -153,7 +153,7 @@ namespace GARMEVIO.Enterprise.Views.Billing.InvoiceBrowser
             {
                 currentStockpointId = TWUser.Instance.CurrentStockpointId
             });
-            if (result.StatusCode == HttpStatusCode.OK)
+            if (result.StatusCode == TaskStatusCode.Ok)
             {
                 ugCostCenters.DataSource = result.Data;
             }
@@ -201,11 +201,11 @@ namespace GARMEVIO.Enterprise.Views.Billing.InvoiceBrowser
 
                 var result = service.GenerateInvoices(invoiceCriteria);
 
-                if (result.StatusCode == HttpStatusCode.NoContent)
+                if (result.StatusCode == TaskStatusCode.NoContent)
                 {
                     MessageBox.Show("No invoices generated");
                 }
-                else if (result.StatusCode != HttpStatusCode.OK)
+                else if (result.StatusCode != TaskStatusCode.Ok)
                 {
                     // A failure may carry its message in Data. When Data is not a non-empty
                     // string, the raw Response text is shown instead.

@@ -3,28 +3,16 @@ using System.Windows.Forms;
 using Microsoft.Practices.CompositeUI;
 using Microsoft.Practices.CompositeUI.SmartParts;
 using GARMEVIO.Enterprise.Views.Share;
-using GARMEVIO.Enterprise.Infrastructure;
 using GARMEVIO.Enterprise.Models.Common.E;
-using GARMEVIO.Lists.Contracts.Data.T.MD;
-using GARMEVIO.Lists.Contracts.Data.T.MD.BillingCalculationMethodsMD;
-using GARMEVIO.Lists.Contracts.MD.Service;
 using Infragistics.Win.UltraWinGrid;
-using GARMEVIO.Enterprise.Contracts;
 using C1.C1Report;
 using C1.Win.C1Report;
-using GARMEVIO.Enterprise.Models.Common.Document.E;
-using GARMEVIO.Enterprise.Models.Common.Document.Xls;
 using GARMEVIO.Library.Share;
-using GARMEVIO.Enterprise.Utils;
 using GARMEVIO.Service.Contracts;
 using GARMEVIO.Users.Client;
-using GARMEVIO.Enterprise.Business.Share;
 using GARMEVIO.Enterprise.Models.Common;
 using GARMEVIO.Lists.Contracts;
 using GARMEVIO.Notifications.Contracts;
-using GARMEVIO.Notifications.Contracts.Data.T;
-using ClearImportXLSFile = GARMEVIO.Enterprise.Presenters.Billing.RateSheet.ClearImportXLSFile;
-using ClearPublishExcel = GARMEVIO.Enterprise.Presenters.Billing.RateSheet.ClearPublishExcel;
 
 namespace GARMEVIO.Enterprise.Views.Billing.RateSheet
 {
@@ -41,8 +29,8 @@ namespace GARMEVIO.Enterprise.Views.Billing.RateSheet
         {
             switch (type)
             {
-                // Daily shows the full set of rate, charge, account and total columns.
-                case RateSheetType.Daily:
+                // Tools and equipment show the full set of rate, charge, account and total columns.
+                case RateSheetType.ToolsEquipment:
                     grid.DisplayLayout.Bands[0].Columns["baseCost"].Hidden = false;
                     grid.DisplayLayout.Bands[0].Columns["billingCalculationMethodsId"].Hidden = false;
                     grid.DisplayLayout.Bands[0].Columns["category"].Hidden = false;
@@ -88,10 +76,10 @@ namespace GARMEVIO.Enterprise.Views.Billing.RateSheet
                     grid.DisplayLayout.Bands[0].Columns["maintenanceRatePromoteAtPercent"].Hidden = false;
                     grid.DisplayLayout.Bands[0].Columns["maxPeriodEnabled"].Hidden = false;
                     break;
-                // Weekly keeps the account, category, cost, initial charge and return charge
+                // Materials and consumables keep the account, category, cost, initial charge and return charge
                 // columns visible. It hides the daily, hourly, idle, loss, maintenance, max, min,
                 // monthly and weekly columns.
-                case RateSheetType.Weekly:
+                case RateSheetType.MaterialsConsumables:
                     grid.DisplayLayout.Bands[0].Columns["baseCost"].Hidden = false;
                     grid.DisplayLayout.Bands[0].Columns["billingCalculationMethodsId"].Hidden = false;
                     grid.DisplayLayout.Bands[0].Columns["category"].Hidden = false;
@@ -137,10 +125,10 @@ namespace GARMEVIO.Enterprise.Views.Billing.RateSheet
                     grid.DisplayLayout.Bands[0].Columns["maintenanceRatePromoteAtPercent"].Hidden = true;
                     grid.DisplayLayout.Bands[0].Columns["maxPeriodEnabled"].Hidden = true;
                     break;
-                // Miscellaneous hides base cost and category. It shows the hourly rate and hides
+                // Labor hides base cost and category. It shows the hourly rate and hides
                 // its percentage. It keeps the calculation method, account numbers, cost code,
                 // description and do-not-bill columns.
-                case RateSheetType.Miscellaneous:
+                case RateSheetType.Labor:
                     grid.DisplayLayout.Bands[0].Columns["baseCost"].Hidden = true;
                     grid.DisplayLayout.Bands[0].Columns["billingCalculationMethodsId"].Hidden = false;
                     grid.DisplayLayout.Bands[0].Columns["category"].Hidden = true;

@@ -2,17 +2,11 @@ using Infragistics.Win.UltraWinGrid;
 using Microsoft.Practices.CompositeUI.SmartParts;
 using Newtonsoft.Json;
 using System.Collections.Generic;
-using GARMEVIO.Enterprise.Business.Billing.RateSheet.Events;
-using GARMEVIO.Enterprise.Business.Share;
 using GARMEVIO.Enterprise.Models;
-using GARMEVIO.Enterprise.Models.Billing.RateSheet;
 using GARMEVIO.Enterprise.Models.Lists;
 using GARMEVIO.Enterprise.Share;
-using GARMEVIO.Enterprise.Share.Interfaces;
 using GARMEVIO.Enterprise.Views.Share;
 using GARMEVIO.Lists.Contracts;
-using GARMEVIO.Library.Share.Forms;
-using GARMEVIO.Service.Contracts.Models;
 
 namespace GARMEVIO.Enterprise.Views.Billing.RateSheet
 {

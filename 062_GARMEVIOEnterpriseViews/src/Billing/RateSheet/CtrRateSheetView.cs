@@ -5,15 +5,9 @@ using Infragistics.Win;
 using Infragistics.Win.UltraWinDataSource;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinToolbars;
-using GARMEVIO.Enterprise.Billing;
 using GARMEVIO.Enterprise.Business;
 using GARMEVIO.Enterprise.Business.Billing;
-using GARMEVIO.Enterprise.Business.Data.GenFunctionsTableAdapters;
 using GARMEVIO.Enterprise.Business.Lists.Share;
-using GARMEVIO.Enterprise.Business.Lists.Share.Exceptions;
-using GARMEVIO.Enterprise.Business.Share.Extensions;
-using GARMEVIO.Enterprise.Common;
-using GARMEVIO.Enterprise.Common.UI;
 using GARMEVIO.Enterprise.Models.Common.E;
 using GARMEVIO.Enterprise.Models.GenDataSets.Client;
 using GARMEVIO.Enterprise.Views.Billing.RateSheet.PublishExcel;
@@ -21,7 +15,6 @@ using GARMEVIO.Enterprise.Share;
 using GARMEVIO.Enterprise.Views.Share;
 using System.ComponentModel;
 using Microsoft.Practices.CompositeUI.SmartParts;
-using GARMEVIO.Enterprise.Share.ContentTypes;
 using GARMEVIO.Enterprise.Views.Billing.RateSheet.PublishExcel.Mappings;
 using GARMEVIO.Enterprise.Views.Share.PresentationHelpers;
 using CyriVel;
@@ -247,7 +240,7 @@ namespace GARMEVIO.Enterprise.Views.Billing.RateSheet
             ImportExcelPath = saveFileDialog.FileName;
 
             var costCodeList = ListItemFactory.GetListItem(ListType.CostCodes);
-            costCodeList.Fill("", true);
+            costCodeList.Fill("", true, ListOptions.NonDeleted);
 
             var resultSuccess = importController.ImportRateSheets(costCodeList);
 
@@ -301,19 +294,19 @@ namespace GARMEVIO.Enterprise.Views.Billing.RateSheet
         }
 
         /// <summary>
-        /// Returns Close when there is nothing to save, the user has no edit permission, or the
+        /// Returns Continue when there is nothing to save, the user has no edit permission, or the
         /// user declines to save. Declining discards pending changes by accepting them, so the same
-        /// changes are not prompted for again. Saving can return ErrorInForm.
+        /// changes are not prompted for again. Saving can return Stop.
         /// </summary>
         public NextAction PromptSave()
         {
             if (!TWUser.Instance.Permitted("sec_08_05_02_EditRateSheet")) 
-                return NextAction.Close;
+                return NextAction.Continue;
             if (Equals(null, _ds) || Equals(null, CurrentBillingSheet) || Equals(null, CurrentJobCostSheet)) 
-                return NextAction.Close;
+                return NextAction.Continue;
             // Changes are checked in three places: the header dataset and each sheet's own view.
             if ((_ds.HasChanges() || CurrentJobCostSheet.DSRSView.HasChanges() || CurrentBillingSheet.DSRSView.HasChanges()) == false)
-                return NextAction.Close;
+                return NextAction.Continue;
 
             if (MessageBox.Show(@"Would you like to save your rate sheet changes before closing?", @"Save?",
                         MessageBoxButtons.YesNo) == DialogResult.Yes)
@@ -326,7 +319,7 @@ namespace GARMEVIO.Enterprise.Views.Billing.RateSheet
                 CurrentBillingSheet.DSRSView.AcceptChanges();
                 CurrentJobCostSheet.DSRSView.AcceptChanges();
             }
-            return NextAction.Close;
+            return NextAction.Continue;
         }
 
         public void PublishToExcel(string filePath)
@@ -334,7 +327,7 @@ namespace GARMEVIO.Enterprise.Views.Billing.RateSheet
             var publishController = new RateSheetPublishExcelController(this, ultraGridJobCost, ultraGridBilling, null, null);
 
             var costCodeList = ListItemFactory.GetListItem(ListType.CostCodes);
-            costCodeList.Fill("", true);
+            costCodeList.Fill("", true, ListOptions.NonDeleted);
 
             publishController.PublishToExcel(filePath, costCodeList);
         }
@@ -352,7 +345,7 @@ namespace GARMEVIO.Enterprise.Views.Billing.RateSheet
         }
 
         /// <summary>
-        /// Always returns Close unless validation fails, including when a save fails. The caller
+        /// Always returns Continue unless validation fails, including when a save fails. The caller
         /// therefore cannot tell a failed save from a successful one.
         /// </summary>
         public NextAction Save(bool close)
@@ -364,7 +357,7 @@ namespace GARMEVIO.Enterprise.Views.Billing.RateSheet
 
             if (!this.IsValid())
             {
-                return NextAction.ErrorInForm;
+                return NextAction.Stop;
             }
 
             // These header fields are written on every save. Setting modifiedOn means _ds always
@@ -379,7 +372,7 @@ namespace GARMEVIO.Enterprise.Views.Billing.RateSheet
                 if (new Business.Billing.RateSheet().SaveHeader(_ds) == false)
                 {
                     ShowRateSheetFailedToSave();
-                    return NextAction.Close;
+                    return NextAction.Continue;
                 }
             }
 
@@ -399,7 +392,7 @@ namespace GARMEVIO.Enterprise.Views.Billing.RateSheet
 
             if (!billingRateSheetSaveSuccess || !jobCostRateSheetSaveSuccess)
             {
-                return NextAction.Close;
+                return NextAction.Continue;
             }
 
             _wi.RefreshBrowser();
@@ -409,7 +402,7 @@ namespace GARMEVIO.Enterprise.Views.Billing.RateSheet
                 CloseMyPane(this);
             }
 
-            return NextAction.Close;
+            return NextAction.Continue;
         }
 
         /// <summary>
@@ -430,7 +423,7 @@ namespace GARMEVIO.Enterprise.Views.Billing.RateSheet
             // A failed validation aborts the load so edits are not lost.
             var next = PromptSave();
 
-            if (next == NextAction.ErrorInForm)
+            if (next == NextAction.Stop)
             {
                 ShowRateSheetFailedToSave();
                 return;
@@ -465,7 +458,7 @@ namespace GARMEVIO.Enterprise.Views.Billing.RateSheet
                 _ds.RateSheets.AddRateSheetsRow(row);
                 
                 //if type == equipment show rate sheet rules.
-                if (type == RateSheetType.Equipment)
+                if (type == RateSheetType.ToolsEquipment)
                 {
                     var form = new ctrRateSheetRules(_ds.RateSheets[0]);
                     form.ShowDialog("Rate Sheet Rules", true);
@@ -504,7 +497,7 @@ namespace GARMEVIO.Enterprise.Views.Billing.RateSheet
                 tbNumber.Text = string.Empty;
             }
 
-            if (type == RateSheetType.Equipment)
+            if (type == RateSheetType.ToolsEquipment)
             {
                 btnRateSheetRules.Visible = true;
             }
@@ -524,7 +517,7 @@ namespace GARMEVIO.Enterprise.Views.Billing.RateSheet
             CurrentBillingSheet = new RateSheet(_ds.RateSheets[0], ultraGridBilling, RateSheetEntryType.Billing,
                 this.CurrentType);
 
-            _gridLoadCostCodesProvider = new CodesByCenterSearchProvider();
+            _gridLoadCostCodesProvider = new CodesByCenterSearchProvider(null);
 
             _bwLoad = new BackgroundWorker();
             _bwLoad.RunWorkerCompleted += _bwLoad_RunWorkerCompleted;

@@ -237,9 +237,9 @@ namespace GARMEVIO.Enterprise.Views.Billing.RateSheet
 
         public void AddRelatedRow()
         {
-            // Related charges are not added to Hourly rate sheets, and an active row is needed to
+            // Related charges are not added to Labor rate sheets, and an active row is needed to
             // take the master id, model and category from.
-            if (_grid.ActiveRow == null || this.HeaderRow.rateSheetTypeId == (int)RateSheetType.Hourly) return; // no active master charge
+            if (_grid.ActiveRow == null || this.HeaderRow.rateSheetTypeId == (int)RateSheetType.Labor) return; // no active master charge
 
             var row = this.DSRSView.RateSheetView.NewRateSheetViewRow();
 
@@ -247,7 +247,7 @@ namespace GARMEVIO.Enterprise.Views.Billing.RateSheet
                 row.masterId = new Guid(_grid.ActiveRow.Cells["masterId"].Value.ToString());
 
             row.rateSheetId = this.HeaderRow.rateSheetId;
-            row.billingCalculationMethodsId = (int)RateSheetCalculationMethod.Assignment;
+            row.billingCalculationMethodsId = (int)BillingCalculationMethod.Assignment;
             row.relatedRow = true;
             row.model = _grid.ActiveRow.Cells["model"].Value.ToString();
             row.category = _grid.ActiveRow.Cells["category"].Value.ToString();
@@ -309,17 +309,17 @@ namespace GARMEVIO.Enterprise.Views.Billing.RateSheet
 
             switch (rsType)
             {
-                case RateSheetType.Calendar:
+                case RateSheetType.ToolsEquipment:
                     calcMethodValueList.ValueListItems.Add("1", "Assignment");
                     calcMethodValueList.ValueListItems.Add("4", "Calendar (Days)");
                     calcMethodValueList.ValueListItems.Add("3", "Calendar (Hours)");
                     calcMethodValueList.ValueListItems.Add("0", "Calendar (Minutes)");
                     calcMethodValueList.ValueListItems.Add("2", "Hourly Usage");
                     break;
-                case RateSheetType.Range:
+                case RateSheetType.MaterialsConsumables:
                     calcMethodValueList.ValueListItems.Add("1", "Assignment");
                     break;
-                case RateSheetType.Hourly:
+                case RateSheetType.Labor:
                     calcMethodValueList.ValueListItems.Add("2", "Hourly");
                     break;
             }
@@ -337,7 +337,7 @@ namespace GARMEVIO.Enterprise.Views.Billing.RateSheet
             var valueList = new ValueList();
             // The empty first item allows a line to have no cost code.
             valueList.ValueListItems.Add(null, string.Empty);
-            foreach (CostCodesRow costCodeRow in costCodeList.DataTable)
+            foreach (CostCodesRow costCodeRow in costCodeList.DataTable.Rows)
             {
                 valueList.ValueListItems.Add(costCodeRow.costCodeId, costCodeRow.description);
             }

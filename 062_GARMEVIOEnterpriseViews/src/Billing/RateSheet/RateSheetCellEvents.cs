@@ -239,7 +239,7 @@ namespace GARMEVIO.Enterprise.Views.Billing.RateSheet
 
 			// The cell value is parsed by its text into the enum; the null check above ensures a
 			// method is present here.
-			var methodsID = Share.EnumUtil.Parse<BillingCalculationMethod>(ultraRow.Cells["billingCalculationMethodsId"].Value.ToString());
+			var methodsID = GARMEVIO.Enterprise.Share.EnumUtil.Parse<BillingCalculationMethod>(ultraRow.Cells["billingCalculationMethodsId"].Value.ToString());
             // Related rows with no item type are given "T" before the switch, so the "T" branches
             // below apply to them.
             if ((row.IsitemTypeNull())&&(row.relatedRow)) row.itemType = "T";
@@ -252,7 +252,7 @@ namespace GARMEVIO.Enterprise.Views.Billing.RateSheet
 
 			switch (methodsID)
 			{
-					case BillingCalculationMethod.Invoiced:
+					case BillingCalculationMethod.Assignment:
 					RateSheetCell.Enable(rsk.ListReturnCredit, ultraRow);
 					RateSheetCell.Enable(rsk.ListInitialCharge, ultraRow);
 					RateSheetCell.Enable(rsk.ListLoss, ultraRow);
@@ -263,15 +263,15 @@ namespace GARMEVIO.Enterprise.Views.Billing.RateSheet
 					RateSheetCell.Disable(rsk.ListIdle, ultraRow);
 					break;
 
-					case BillingCalculationMethod.Standard:
-					case BillingCalculationMethod.HourUsageMeter:
-				    case BillingCalculationMethod.HourUsageMinutes:
+					case BillingCalculationMethod.Calendar_Date:
+					case BillingCalculationMethod.Calendar_Hourly:
+				    case BillingCalculationMethod.Calendar_Minutes:
 
 					RateSheetCell.Enable(rsk.ListHourDayWeekMonth, ultraRow);
 					RateSheetCell.Enable(rsk.ListLoss, ultraRow);
 					// Minutes-based usage shares the Standard layout but without the hourly
 					// section, so it is switched off again right after the broader enable.
-					if (methodsID == BillingCalculationMethod.HourUsageMinutes)
+					if (methodsID == BillingCalculationMethod.Calendar_Minutes)
 						RateSheetCell.Disable(rsk.ListHour, ultraRow);
 					RateSheetCell.Disable(rsk.ListReturnCredit, ultraRow);
 					RateSheetCell.Disable(rsk.ListInitialCharge, ultraRow);
@@ -291,7 +291,7 @@ namespace GARMEVIO.Enterprise.Views.Billing.RateSheet
 				    }
 				    break;
 
-				case BillingCalculationMethod.HourUsage:
+				case BillingCalculationMethod.Hourly:
 					RateSheetCell.Disable(rsk.ListHourDayWeekMonth, ultraRow);
 					RateSheetCell.Enable(rsk.ListHour, ultraRow);
 					RateSheetCell.Enable(rsk.ListLoss, ultraRow);

@@ -9,7 +9,6 @@ using Microsoft.Practices.CompositeUI.SmartParts;
 using GARMEVIO.Enterprise.Business;
 using GARMEVIO.Enterprise.Business.Service;
 using GARMEVIO.Enterprise.Models.DataSets;
-using GARMEVIO.Enterprise.Models.Lookup;
 using GARMEVIO.Users.Contracts;
 
 namespace GARMEVIO.Enterprise.Views.Item.SubControls {

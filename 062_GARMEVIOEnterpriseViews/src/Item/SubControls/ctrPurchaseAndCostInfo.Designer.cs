@@ -176,7 +176,7 @@ namespace GARMEVIO.Enterprise.Views.Item.SubControls {
             this.cbxVendor.Items.AddRange(new object[] {
             resources.GetObject("cbxVendor.Items"),
             resources.GetObject("cbxVendor.Items1")});
-            this.cbxVendor.ListType = GARMEVIO.Enterprise.Models.Common.E.ListType.Vendor;
+            this.cbxVendor.ListType = GARMEVIO.Enterprise.Models.Common.E.ListType.Vendors;
             this.cbxVendor.Location = new System.Drawing.Point(144, 132);
             this.cbxVendor.Name = "cbxVendor";
             this.cbxVendor.SelectedValue = null;

@@ -13,7 +13,7 @@ using GARMEVIO.Users.Contracts;
 namespace GARMEVIO.Enterprise.Views.Item.SubControls {
     public partial class ctrPurchaseAndCostInfo : DetailSubControl, IDetailSubControl {
         private Asset _loadedAsset = null;
-        private AssetKind _displayAs = AssetKind.WarehouseStock;
+        private AssetKind _displayAs = AssetKind.All;
 
         public ctrPurchaseAndCostInfo() : base() {
             InitializeComponent();
@@ -57,7 +57,7 @@ namespace GARMEVIO.Enterprise.Views.Item.SubControls {
             try {
                 // Only unique items carry per-item purchase data; other item kinds save just the
                 // vendor.
-                if (Owner.Asset == null || Owner.Asset.Info.ItemType != ItemType.UniqueItem) return;
+                if (Owner.Asset == null || Owner.Asset.Info.ItemType != ItemType.UniqueTool) return;
             } catch (Exception ex) {
                 Errors.Submit(ex, ErrorCode.None);
                 return;
@@ -87,7 +87,7 @@ namespace GARMEVIO.Enterprise.Views.Item.SubControls {
             ClearData();
 
             _loadedAsset = Owner.Asset;
-            Entities stockpointEntity = (Entities)ListItemFactory.GetListItem(ListType.Stockpoint);
+            Business.Lists.Entities stockpointEntity = (Business.Lists.Entities)ListItemFactory.GetListItem(ListType.StockLocations);
             this.lblStockpointName.Text = stockpointEntity.GetDescription(TWUser.Instance.CurrentStockpointId);
 
             try {
@@ -97,7 +97,7 @@ namespace GARMEVIO.Enterprise.Views.Item.SubControls {
                     gbxPurchaseInformation.Visible = false;
                     return;                         //No asset data yet!!!
                 }
-                gbxPurchaseInformation.Visible = (Owner.Asset.Info.ItemType == ItemType.UniqueItem);
+                gbxPurchaseInformation.Visible = (Owner.Asset.Info.ItemType == ItemType.UniqueTool);
 
                 Load_CostInfo();
                 LoadData_Purchasing();
@@ -107,7 +107,7 @@ namespace GARMEVIO.Enterprise.Views.Item.SubControls {
         }
 
         private void LoadData_Purchasing() {
-            if (Owner.Asset.Info.ItemType != ItemType.UniqueItem) return;
+            if (Owner.Asset.Info.ItemType != ItemType.UniqueTool) return;
 
             UniqueItemService svc = new UniqueItemService();
             // A missing record is replaced by a new, unsaved one so the fields load as empty
@@ -157,7 +157,7 @@ namespace GARMEVIO.Enterprise.Views.Item.SubControls {
         private void RecolorControls() {
             // Warehouse stock uses the user's brand color when one is set; any other kind gets the
             // fixed header color.
-            bool rebrand = (_displayAs == AssetKind.WarehouseStock);
+            bool rebrand = (_displayAs == AssetKind.All);
 
             if (rebrand) {
                 RebrandControls();

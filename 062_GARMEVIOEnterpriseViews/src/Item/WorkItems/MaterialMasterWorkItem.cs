@@ -1,8 +1,9 @@
 using System;
 using Microsoft.Practices.CompositeUI.EventBroker;
-using GARMEVIO.Enterprise.Models.GenDataSets.Client.dsMasters;
+using static GARMEVIO.Enterprise.Models.GenDataSets.Client.dsMasters;
 using GARMEVIO.Enterprise.Models.Common;
-using GARMEVIO.Enterprise.Models.GenDataSets.Client.DSItem;
+using E = GARMEVIO.Enterprise.Models.Common.E;
+using static GARMEVIO.Enterprise.Models.GenDataSets.Client.DSItem;
 using GARMEVIO.Enterprise.Views.Item.SubControls;
 using GARMEVIO.Enterprise.Views.CAB;
 using GARMEVIO.Enterprise.Views.Materials.MasterMaterialBrowser;
@@ -26,7 +27,7 @@ namespace GARMEVIO.Enterprise.Views.Item.WorkItems
         {
             // Only model material changes matter to this view; any other asset kind in the batch
             // is ignored.
-            var masters = e.Data.FindAll(a => a.Info.Kind == E.AssetKind.MasterMaterial);
+            var masters = e.Data.FindAll(a => a.Info.Kind == E.AssetKind.Materials);
             // An empty match means no refresh, so unrelated asset changes never reload the record.
             if (masters.Count == 0) return;
 
@@ -123,7 +124,7 @@ namespace GARMEVIO.Enterprise.Views.Item.WorkItems
         {
             // Only model material and model tool kinds open a browser; any other kind does
             // nothing.
-            if (assetType == E.AssetKind.MasterMaterial)
+            if (assetType == E.AssetKind.Materials)
             {
                 if (WorkItemRegistry.Instance.MaterialMasterBrowserWI == null)
                     WorkItemRegistry.Instance.MaterialMasterBrowserWI = this.WorkItems.AddNew<GARMEVIO.Enterprise.Views.Materials.MasterMaterialBrowser.MaterialMasterBrowserWorkItem>("MaterialMasterBrowserWorkItem");
@@ -131,7 +132,7 @@ namespace GARMEVIO.Enterprise.Views.Item.WorkItems
                 WorkItemRegistry.Instance.MaterialMasterBrowserWI.ShowPopup(dgCallback);
                 
             }
-            else if (assetType == E.AssetKind.MasterTool)
+            else if (assetType == E.AssetKind.Tool)
             {
                 if (WorkItemRegistry.Instance.MasterBrowserWI == null)
                     WorkItemRegistry.Instance.MasterBrowserWI = this.WorkItems.AddNew<GARMEVIO.Enterprise.Views.Tools.MasterBrowser.MasterBrowserWorkItem>("MasterBrowserWorkItem");

@@ -1,10 +1,10 @@
 using System;
 using GARMEVIO.Enterprise.Models.Common;
+using E = GARMEVIO.Enterprise.Models.Common.E;
 using Microsoft.Practices.CompositeUI.EventBroker;
 using Microsoft.Practices.CompositeUI.Utility;
 using GARMEVIO.Enterprise.Views.CAB;
 using Microsoft.Practices.CompositeUI;
-using GARMEVIO.Enterprise.Views.Browsers.AssetBrowser;
 using GARMEVIO.Enterprise.Views.Materials.MasterMaterialBrowser;
 using GARMEVIO.Enterprise.Views.Service;
 using GARMEVIO.Enterprise.Views.Item.SubControls;
@@ -104,7 +104,7 @@ namespace GARMEVIO.Enterprise.Views.Item.WorkItems
 
         public void ShowMasterBrowserPopup(Share.AddItems dgCallback, E.AssetKind assetType, bool AllowMultiple)
         {
-            if (assetType == E.AssetKind.MasterMaterial)
+            if (assetType == E.AssetKind.Materials)
             {
                 if (WorkItemRegistry.Instance.MaterialMasterBrowserWI == null)
                     WorkItemRegistry.Instance.MaterialMasterBrowserWI = this.WorkItems.AddNew<GARMEVIO.Enterprise.Views.Materials.MasterMaterialBrowser.MaterialMasterBrowserWorkItem>("MaterialMasterBrowserWorkItem");
@@ -112,7 +112,7 @@ namespace GARMEVIO.Enterprise.Views.Item.WorkItems
                 WorkItemRegistry.Instance.MaterialMasterBrowserWI.ShowPopup(dgCallback);
 
             }
-            else if (assetType == E.AssetKind.MasterTool)
+            else if (assetType == E.AssetKind.Tool)
             {
                 if (WorkItemRegistry.Instance.MasterBrowserWI == null)
                     WorkItemRegistry.Instance.MasterBrowserWI = this.WorkItems.AddNew<GARMEVIO.Enterprise.Views.Tools.MasterBrowser.MasterBrowserWorkItem>("MasterBrowserWorkItem");

@@ -1,10 +1,9 @@
 using System;
-using GARMEVIO.Enterprise.Models.GenDataSets.Client.dsMasters;
+using static GARMEVIO.Enterprise.Models.GenDataSets.Client.dsMasters;
 using GARMEVIO.Enterprise.Models.Common;
-using GARMEVIO.Enterprise.Models.GenDataSets.Client.DSItem;
+using E = GARMEVIO.Enterprise.Models.Common.E;
+using static GARMEVIO.Enterprise.Models.GenDataSets.Client.DSItem;
 using GARMEVIO.Enterprise.Views.Item.SubControls;
-using GARMEVIO.Enterprise.Models.Engineering;
-using GARMEVIO.Service.Contracts.Priorities;
 using Microsoft.Practices.CompositeUI;
 using GARMEVIO.Enterprise.Views.CAB;
 using GARMEVIO.Enterprise.Views.Materials.MasterMaterialBrowser;
@@ -114,7 +113,7 @@ namespace GARMEVIO.Enterprise.Views.Item.WorkItems
 
         public void ShowMasterBrowserPopup(Share.AddItems dgCallback, E.AssetKind assetType, bool AllowMultiple)
         {
-            if (assetType == E.AssetKind.MasterMaterial)
+            if (assetType == E.AssetKind.Materials)
             {
                 if (WorkItemRegistry.Instance.MaterialMasterBrowserWI == null)
                     WorkItemRegistry.Instance.MaterialMasterBrowserWI = this.WorkItems.AddNew<GARMEVIO.Enterprise.Views.Materials.MasterMaterialBrowser.MaterialMasterBrowserWorkItem>("MaterialMasterBrowserWorkItem");
@@ -122,7 +121,7 @@ namespace GARMEVIO.Enterprise.Views.Item.WorkItems
                 WorkItemRegistry.Instance.MaterialMasterBrowserWI.ShowPopup(dgCallback);
 
             }
-            else if (assetType == E.AssetKind.MasterTool)
+            else if (assetType == E.AssetKind.Tool)
             {
                 if (WorkItemRegistry.Instance.MasterBrowserWI == null)
                     WorkItemRegistry.Instance.MasterBrowserWI = this.WorkItems.AddNew<GARMEVIO.Enterprise.Views.Tools.MasterBrowser.MasterBrowserWorkItem>("MasterBrowserWorkItem");

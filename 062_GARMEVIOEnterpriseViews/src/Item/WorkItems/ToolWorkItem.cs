@@ -139,7 +139,7 @@ namespace GARMEVIO.Enterprise.Views.Item.WorkItems
                         this.WorkItems.AddNew<GARMEVIO.Enterprise.Views.Materials.MasterMaterialBrowser.MaterialMasterBrowserWorkItem>("MaterialMasterBrowserWorkItem");
                 WorkItemRegistry.Instance.MaterialMasterBrowserWI.ShowPopup(dgCallback);
             }
-            else if (assetType == AssetKind.Tools)
+            else if (assetType == AssetKind.Tool)
             {
                 if (WorkItemRegistry.Instance.MasterBrowserWI == null)
                     WorkItemRegistry.Instance.MasterBrowserWI = this.WorkItems.AddNew<MasterBrowserWorkItem>("MasterBrowserWorkItem");

@@ -17,13 +17,13 @@ namespace GARMEVIO.Enterprise.Views.ListMaintenance.CategoryStates
             this.myControl = myControl;
             // This replaces the control's ListItem, so the state must be created before data is
             // loaded.
-            myControl.ListItem = ListItemFactory.GetListItem(ListType.Material);
+            myControl.ListItem = ListItemFactory.GetListItem(ListType.CategoriesMaterials);
 
         }
 
         public void GetData()
         {
-            myControl.ListItem.Fill(null, true, Business.Lists.Share.ListOptions.SortById, true);
+            myControl.ListItem.Fill(null, true, Business.Lists.Share.ListOptions.NonDeleted, true);
 
         }
 
@@ -33,20 +33,20 @@ namespace GARMEVIO.Enterprise.Views.ListMaintenance.CategoryStates
         /// </summary>
         public void ModifyVisibility()
         {
-            var f = new frmVisibility(ListType.Material);
+            var f = new frmVisibility(ListType.CategoriesMaterials);
             f.ShowDialog();
             myControl.LoadData();
         }
         public string ItemType => "M";
         public string GetNextNumber()
         {
-            // Uses the MaterialCategory counter.
-            return Ioc.Resolve<INumbers>().GetNextNumber(NumberType.MaterialCategory).ToString();
+            // Uses the MaterialCategoryNumber counter.
+            return Ioc.Resolve<INumbers>().GetNextNumber(NumberType.MaterialCategoryNumber).ToString();
         }
 
         public void UpdateLastNumberUsed(string lastNumber)
         {
-            Ioc.Resolve<INumbers>().UpdateLastNumberUsed(NumberType.MaterialCategory, lastNumber);
+            Ioc.Resolve<INumbers>().UpdateLastNumberUsed(NumberType.MaterialCategoryNumber, lastNumber);
         }
 
         public void Dispose()

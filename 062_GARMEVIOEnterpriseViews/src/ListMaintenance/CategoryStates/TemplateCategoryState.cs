@@ -16,12 +16,12 @@ namespace GARMEVIO.Enterprise.Views.ListMaintenance.CategoryStates
         public TemplateCategoryState(ctrCategories parent)
         {
             myControl = parent;
-            myControl.ListItem = ListItemFactory.GetListItem(ListType.WorkOrderAdHoc);
+            myControl.ListItem = ListItemFactory.GetListItem(ListType.CategoriesTemplates);
         }
 
         public void GetData()
         {
-            myControl.ListItem.Fill(null, true, Business.Lists.Share.ListOptions.SortById, true);
+            myControl.ListItem.Fill(null, true, Business.Lists.Share.ListOptions.NonDeleted, true);
         }
 
         /// <summary>
@@ -30,7 +30,7 @@ namespace GARMEVIO.Enterprise.Views.ListMaintenance.CategoryStates
         /// </summary>
         public void ModifyVisibility()
         {
-            var f = new frmVisibility(ListType.WorkOrderAdHoc);
+            var f = new frmVisibility(ListType.CategoriesTemplates);
             f.ShowDialog();
             myControl.LoadData();
         }
@@ -38,14 +38,14 @@ namespace GARMEVIO.Enterprise.Views.ListMaintenance.CategoryStates
 
         public string GetNextNumber()
         {
-            // Templates and tools share the ActivityCategory counter, so numbers from either come
+            // Templates and tools share the MasterCategoryNumber counter, so numbers from either come
             // from one sequence.
-            return Ioc.Resolve<INumbers>().GetNextNumber(NumberType.ActivityCategory).ToString();
+            return Ioc.Resolve<INumbers>().GetNextNumber(NumberType.MasterCategoryNumber).ToString();
         }
 
         public void UpdateLastNumberUsed(string lastNumber)
         {
-            Ioc.Resolve<INumbers>().UpdateLastNumberUsed(NumberType.ActivityCategory, lastNumber);
+            Ioc.Resolve<INumbers>().UpdateLastNumberUsed(NumberType.MasterCategoryNumber, lastNumber);
         }
         public void Dispose()
         {

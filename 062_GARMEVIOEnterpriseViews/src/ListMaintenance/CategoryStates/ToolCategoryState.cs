@@ -19,33 +19,33 @@ namespace GARMEVIO.Enterprise.Views.ListMaintenance.CategoryStates
             this.myControl = myControl;
             // This replaces the control's ListItem, so the state must be created before data is
             // loaded.
-            myControl.ListItem = ListItemFactory.GetListItem(ListType.Tool);
+            myControl.ListItem = ListItemFactory.GetListItem(ListType.CategoriesTools);
 
         }
 
         public void GetData()
         {
-            myControl.ListItem.Fill(null, true, Business.Lists.Share.ListOptions.SortById, true);
+            myControl.ListItem.Fill(null, true, Business.Lists.Share.ListOptions.NonDeleted, true);
 
         }
 
         public void ModifyVisibility()
         {
-            var f = new frmVisibility(ListType.Tool);
+            var f = new frmVisibility(ListType.CategoriesTools);
             f.ShowDialog();
             myControl.LoadData();
         }
         public string ItemType => "T";
         public string GetNextNumber()
         {
-            // Tools and templates share the ActivityCategory counter, so numbers from either come
+            // Tools and templates share the MasterCategoryNumber counter, so numbers from either come
             // from one sequence.
-            return Ioc.Resolve<INumbers>().GetNextNumber(NumberType.ActivityCategory).ToString();
+            return Ioc.Resolve<INumbers>().GetNextNumber(NumberType.MasterCategoryNumber).ToString();
         }
 
         public void UpdateLastNumberUsed(string lastNumber)
         {
-            Ioc.Resolve<INumbers>().UpdateLastNumberUsed(NumberType.ActivityCategory, lastNumber);
+            Ioc.Resolve<INumbers>().UpdateLastNumberUsed(NumberType.MasterCategoryNumber, lastNumber);
         }
         public void Dispose()
         {

@@ -30,7 +30,7 @@ namespace GARMEVIO.Enterprise.Views.ListMaintenance.UserAdminControl
             {
                 _entityRow.email = _ctr.NewEmail;
 
-                Entities.ChangeEmail(_entityRow.twEntityId, _entityRow.organizationId, _entityRow.username, _ctr.NewEmail);
+                Business.Lists.Entities.ChangeEmail(_entityRow.twEntityId, _entityRow.organizationId, _entityRow.username, _ctr.NewEmail);
                 return true;
             }
             return false;
@@ -48,7 +48,7 @@ namespace GARMEVIO.Enterprise.Views.ListMaintenance.UserAdminControl
 
         private bool IsEmailAvailable()
         {
-            var sec = Ioc.Resolve<Login>();
+            var sec = Ioc.Resolve<Business.Login>();
             // This entity's own id is passed, so its current address is not counted as taken.
             var valid = sec.IsUserEmailAvaialble(_ctr.NewEmail, _entityRow.twEntityId);
             if (!valid)

@@ -1,4 +1,3 @@
-using GARMEVIO.Contracts.Core.DataLists;
 
 
 namespace GARMEVIO.Enterprise.Views.ListMaintenance.UserAdminControl

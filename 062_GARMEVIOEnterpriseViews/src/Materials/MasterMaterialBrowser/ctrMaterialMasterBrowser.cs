@@ -5,6 +5,7 @@ using System.Data;
 using System.Drawing;
 using Microsoft.Practices.CompositeUI.SmartParts;
 using Infragistics.Win.UltraWinGrid;
+using GARMEVIO.Enterprise.Business.Lists;
 using GARMEVIO.Enterprise.Business.Lists.Share;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinToolbars;
@@ -174,13 +175,13 @@ namespace GARMEVIO.Enterprise.Views.Materials.MasterMaterialBrowser
             {
                 case ListType.Manufacturers:
                     _manufacturers = ListItemFactory.GetListItem(ListType.Manufacturers);
-                    _manufacturers.Fill(null);
+                    _manufacturers.Fill(null, true, ListOptions.Active | ListOptions.NonDeleted);
                     BuildInitialTree();
                     break;
                 // Custom2 is the event value that reloads the ToolCategories list.
                 case ListType.Custom2:
-                    _toolCategories = ListItemFactory.GetListItem(ListType.ToolCategories);
-                    _toolCategories.Fill(null); 
+                    _toolCategories = ListItemFactory.GetListItem(ListType.CategoriesTools);
+                    _toolCategories.Fill(null, true, ListOptions.Active | ListOptions.NonDeleted);
                     BuildInitialTree();
                     break;
             }
@@ -528,7 +529,7 @@ namespace GARMEVIO.Enterprise.Views.Materials.MasterMaterialBrowser
 
         private void ExportData()
         {
-            DataTable dt = DataExport.ConvertUltraGridToDataTable(browserArea);
+            DataTable dt = DataExport.ConvertUltraGridToDataTable(browserArea, false);
             DataExport.ExportToCsv(dt, false);
         }
         #endregion
@@ -584,13 +585,13 @@ namespace GARMEVIO.Enterprise.Views.Materials.MasterMaterialBrowser
 
             FireProgressChange(20);
             FireStatusChange("Loading Categories...");
-            _toolCategories = ListItemFactory.GetListItem(ListType.ToolCategories);
-            _toolCategories.Fill(null);
+            _toolCategories = ListItemFactory.GetListItem(ListType.CategoriesTools);
+            _toolCategories.Fill(null, true, ListOptions.Active | ListOptions.NonDeleted);
 
             FireProgressChange(40);
             FireStatusChange("Loading Manufacturers...");
             _manufacturers = ListItemFactory.GetListItem(ListType.Manufacturers);
-            _manufacturers.Fill(null);
+            _manufacturers.Fill(null, true, ListOptions.Active | ListOptions.NonDeleted);
 
             FireProgressChange(60);
             FireStatusChange("Building Tree...");
@@ -666,7 +667,7 @@ namespace GARMEVIO.Enterprise.Views.Materials.MasterMaterialBrowser
             // or count show while the new query runs.
             IfRefreshingClearBrowserBeforeFill();
 
-            _browserFill.GetMastersView(AssetKind.Both,
+            _browserFill.GetMastersView(AssetKind.All,
                 (categoryId != Guid.Empty.ToString() ? new Guid?(new Guid(categoryId)) : null),
                 (manufacturerId != Guid.Empty.ToString() ? new Guid?(new Guid(manufacturerId)) : null));
 

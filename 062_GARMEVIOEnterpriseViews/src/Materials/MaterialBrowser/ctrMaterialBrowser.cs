@@ -27,25 +27,20 @@ using GARMEVIO.Enterprise.Data.Interfaces;
 using GARMEVIO.Enterprise.Models;
 using GARMEVIO.Enterprise.Models.Common.E;
 using GARMEVIO.Enterprise.Models.DataSets.Views;
-using GARMEVIO.Enterprise.Models.DataSets.Views.dsScanBoxViewTableAdapters;
 using static GARMEVIO.Enterprise.Models.DataSets.Views.dsToolBrowserFill;
-using GARMEVIO.Enterprise.Models.DataSets.Views.dsToolBrowserFillTableAdapters;
-using GARMEVIO.Enterprise.Models.DataSets.Business.dsKitMastersTransferTableAdapters;
-using GARMEVIO.Enterprise.Models.DataSets.Business.dsPendingTransactionsTableAdapters;
 using GARMEVIO.Enterprise.Models.Common;
 
 using GARMEVIO.Enterprise.Business;
-using GARMEVIO.Enterprise.Business.Masters;
-using GARMEVIO.Enterprise.Business.Share;
+using GARMEVIO.Enterprise.Business.Master;
+using GARMEVIO.Enterprise.Share;
+using GARMEVIO.Enterprise.Business.Lists;
 using GARMEVIO.Enterprise.Business.Lists.Share;
-using GARMEVIO.Enterprise.Business.Pick;
 using GARMEVIO.Enterprise.Business.Tools;
 using GARMEVIO.Enterprise.Business.Billing;
 using GARMEVIO.Enterprise.Business.Master;
 
 using GARMEVIO.Enterprise.Views.Share;
 using GARMEVIO.Enterprise.Views.Reporting;
-using GARMEVIO.Enterprise.Views.Lists.ListEditor;
 using GARMEVIO.Enterprise.Views.Properties;
 
 
@@ -187,7 +182,7 @@ namespace GARMEVIO.Enterprise.Views.Materials.MaterialBrowser
         {
             Cursor.Current = Cursors.WaitCursor;
             UnBindBrowser();
-            _entities = ListItemFactory.GetListItem(ListType.vEntityList);
+            _entities = ListItemFactory.GetListItem(ListType.Entities);
             _entities.Fill(null, true, ListOptions.All, true);
             BuildInitialTree();
             Cursor.Current = Cursors.Default;
@@ -205,18 +200,18 @@ namespace GARMEVIO.Enterprise.Views.Materials.MaterialBrowser
         {
             switch (e.Data)
             {
-                case ListType.MasterCategoryList:
-                    _categories = ListItemFactory.GetListItem(ListType.Category);
+                case ListType.CategoriesMasters:
+                    _categories = ListItemFactory.GetListItem(ListType.CategoriesMaterials);
                     _categories.Fill(null, true, ListOptions.All, true);
                     BuildInitialTree();
                     break;
-                case ListType.EmployeeList:
-                    _entities = ListItemFactory.GetListItem(ListType.vEntityList);
+                case ListType.Employees:
+                    _entities = ListItemFactory.GetListItem(ListType.Entities);
                     _entities.Fill(null, true, ListOptions.All, true);
                     BuildInitialTree();
                     break;
-                case ListType.StockLocationList:
-                    _entities = ListItemFactory.GetListItem(ListType.vEntityList);
+                case ListType.StockLocations:
+                    _entities = ListItemFactory.GetListItem(ListType.Entities);
                     _entities.Fill(null, true, ListOptions.All, true);
                     BuildInitialTree();
                     break;
@@ -606,7 +601,7 @@ namespace GARMEVIO.Enterprise.Views.Materials.MaterialBrowser
             // join them up
             PopupMenuTool printPopup = new PopupMenuTool("Print");
             printPopup.SharedProps.Caption = "Print";
-            printPopup.SharedProps.AppearancesSmall.Appearance.Image = Icons.toolBarIcons.print;
+            printPopup.SharedProps.AppearancesSmall.Appearance.Image = Share.Icons.toolBarIcons.print;
 
             ButtonTool tbPrintAll = new ButtonTool("PrintAll");
             tbPrintAll.SharedProps.Caption = "Print All";
@@ -625,12 +620,12 @@ namespace GARMEVIO.Enterprise.Views.Materials.MaterialBrowser
 
             FireProgressChange(20);
             FireStatusChange("Loading Categories...");
-            _categories = ListItemFactory.GetListItem(ListType.Category);
+            _categories = ListItemFactory.GetListItem(ListType.CategoriesMaterials);
             _categories.Fill(null, true, ListOptions.All, true);
 
             FireProgressChange(40);
             FireStatusChange("Loading Assignments...");
-            _entities = ListItemFactory.GetListItem(ListType.vEntityList);
+            _entities = ListItemFactory.GetListItem(ListType.Entities);
             _entities.Fill(null, true, ListOptions.All, true);
 
             FireProgressChange(60);

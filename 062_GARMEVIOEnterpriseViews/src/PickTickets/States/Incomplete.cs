@@ -71,7 +71,7 @@ namespace GARMEVIO.Enterprise.Views.PickTickets.States
         /// </summary>
         public void ApplyScanState()
         {
-            PickTicket.scanBox.AssetType = AssetType.Tool;
+            PickTicket.scanBox.AssetType = AssetType.Tools;
             PickTicket.scanBox.ChooserType = GARMEVIO.Enterprise.Views.Share.ChooserType.Assets;
             TWUser.Instance.EnableControl(PickTicket.scanBox, true);
         }

@@ -25,7 +25,7 @@ namespace GARMEVIO.Enterprise.Views.PickTickets.States
 
         public void ApplyScanState()
         {
-            PickTicket.scanBox.AssetType = AssetType.Tool;
+            PickTicket.scanBox.AssetType = AssetType.Tools;
             PickTicket.scanBox.ChooserType = GARMEVIO.Enterprise.Views.Share.ChooserType.Assets;
             TWUser.Instance.EnableControl(PickTicket.scanBox, true);
         }

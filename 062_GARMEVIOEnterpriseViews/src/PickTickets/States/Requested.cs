@@ -61,7 +61,7 @@ namespace GARMEVIO.Enterprise.Views.PickTickets.States
 
         public void ApplyScanState()
         {
-            PickTicket.scanBox.AssetType = AssetType.Model;
+            PickTicket.scanBox.AssetType = AssetType.Masters;
             PickTicket.scanBox.ChooserType = GARMEVIO.Enterprise.Views.Share.ChooserType.Masters;
             TWUser.Instance.EnableControl(PickTicket.scanBox, true);
         }

@@ -1,6 +1,4 @@
 using System;
-using GARMEVIO.Enterprise.Models.Data.PickTicket;
-using GARMEVIO.Enterprise.Models.HelperClasses;
 
 namespace GARMEVIO.Enterprise.Views.PickTickets.States
 {

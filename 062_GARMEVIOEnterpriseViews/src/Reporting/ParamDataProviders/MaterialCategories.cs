@@ -1,7 +1,7 @@
 using System;
 using System.Data;
 using GARMEVIO.Enterprise.Business.Lists.Share;
-using GARMEVIO.Enterprise.Models.GenDataSets.Client.dsMasterCategories;
+using static GARMEVIO.Enterprise.Models.GenDataSets.Client.dsMasterCategories;
 
 namespace GARMEVIO.Enterprise.Views.Reporting.ParamDataProviders
 {
@@ -23,7 +23,7 @@ namespace GARMEVIO.Enterprise.Views.Reporting.ParamDataProviders
             {
                 if (_bolCategories == null)
                 {
-                    _bolCategories = ListItemFactory.GetListItem(Models.Common.E.ListType.MasterCategory);
+                    _bolCategories = ListItemFactory.GetListItem(Models.Common.E.ListType.CategoriesMasters);
                 }
                 return _bolCategories;
             }
@@ -58,7 +58,7 @@ namespace GARMEVIO.Enterprise.Views.Reporting.ParamDataProviders
                 {
                     // Loads the shared list table; the cast below depends on the list item for
                     // MasterCategory exposing a MasterCategoriesDataTable.
-                    ListItem.Fill(null, true, ListOptions.AddSelect | ListOptions.AllowDelete, true);
+                    ListItem.Fill(null, true, ListOptions.All, true);
                     _dt = (MasterCategoriesDataTable)ListItem.DataTable;
                     // The Guid.Empty check keeps repeated loads from adding a second "All" row,
                     // because the table may already hold one.

@@ -4,12 +4,9 @@ using GARMEVIO.Enterprise.Business;
 using GARMEVIO.Enterprise.Business.Lists.Share;
 using System.Data;
 using GARMEVIO.Enterprise.Models.GenDataSets.Client;
-using GARMEVIO.Enterprise.Services;
-using GARMEVIO.Enterprise.Business.ReportExtensionMethods;
 using GARMEVIO.Enterprise.Models.Common.E;
 using GARMEVIO.Enterprise.Business.Reporting;
 using GARMEVIO.Enterprise.Models.Reporting;
-using GARMEVIO.Enterprise.Models.Enum;
 
 namespace GARMEVIO.Enterprise.Views.Reporting.ParamDataProviders
 {
@@ -236,7 +233,7 @@ namespace GARMEVIO.Enterprise.Views.Reporting.ParamDataProviders
       {
         if (_bolCerts == null)
         {
-          _bolCerts = ListItemFactory.GetListItem(ListType.CertificationsList);
+          _bolCerts = ListItemFactory.GetListItem(ListType.Certifications);
         }
         return _bolCerts;
       }
@@ -264,7 +261,7 @@ namespace GARMEVIO.Enterprise.Views.Reporting.ParamDataProviders
         {
           // The list item is created once and reused, so after Clear this fills the same list item
           // again.
-          ListItem.Fill(null, true, ListOptions.ReportDefault, true);
+          ListItem.Fill(null, true, ListOptions.NonDeleted, true);
 
           dsCertification.CertificationsDataTable dt = (dsCertification.CertificationsDataTable)ListItem.DataTable;
 
@@ -354,7 +351,7 @@ namespace GARMEVIO.Enterprise.Views.Reporting.ParamDataProviders
       {
         if (_bolCostCenters == null)
         {
-          _bolCostCenters = ListItemFactory.GetListItem(ListType.CostCentersList);
+          _bolCostCenters = ListItemFactory.GetListItem(ListType.CostCenters);
         }
         return _bolCostCenters;
       }
@@ -382,7 +379,7 @@ namespace GARMEVIO.Enterprise.Views.Reporting.ParamDataProviders
         {
           // The list item is created once and reused, so after Clear this fills the same list item
           // again.
-          ListItem.Fill(null, true, ListOptions.ReportDefault, true);
+          ListItem.Fill(null, true, ListOptions.NonDeleted, true);
 
           dsCostCenter.CostCentersDataTable dt = (dsCostCenter.CostCentersDataTable)ListItem.DataTable;
 
@@ -469,7 +466,7 @@ namespace GARMEVIO.Enterprise.Views.Reporting.ParamDataProviders
       {
         if (_bolCostCodes == null)
         {
-          _bolCostCodes = ListItemFactory.GetListItem(ListType.CostCodeList);
+          _bolCostCodes = ListItemFactory.GetListItem(ListType.CostCodes);
         }
         return _bolCostCodes;
       }
@@ -495,7 +492,7 @@ namespace GARMEVIO.Enterprise.Views.Reporting.ParamDataProviders
       {
         if (_dv == null)
         {
-          ListItem.Fill(null, true, ListOptions.ReportDefault, true);
+          ListItem.Fill(null, true, ListOptions.NonDeleted, true);
 
           dsCostCode.CostCodesDataTable dt = (dsCostCode.CostCodesDataTable)ListItem.DataTable;
 
@@ -595,7 +592,7 @@ namespace GARMEVIO.Enterprise.Views.Reporting.ParamDataProviders
       {
         if (_bolDept == null)
         {
-          _bolDept = ListItemFactory.GetListItem(ListType.DepartmentsList);
+          _bolDept = ListItemFactory.GetListItem(ListType.Departments);
         }
         return _bolDept;
       }
@@ -779,7 +776,7 @@ namespace GARMEVIO.Enterprise.Views.Reporting.ParamDataProviders
       {
         if (_bolDept == null)
         {
-          _bolDept = ListItemFactory.GetListItem(ListType.DepartmentsList);
+          _bolDept = ListItemFactory.GetListItem(ListType.Departments);
         }
         return _bolDept;
       }
@@ -805,7 +802,7 @@ namespace GARMEVIO.Enterprise.Views.Reporting.ParamDataProviders
       {
         if (_dv == null)
         {
-          ListItem.Fill(null, true, ListOptions.ReportDefault, true);
+          ListItem.Fill(null, true, ListOptions.NonDeleted, true);
 
           dsDepartment.DepartmentsDataTable dt = (dsDepartment.DepartmentsDataTable)ListItem.DataTable;
 
@@ -945,7 +942,7 @@ namespace GARMEVIO.Enterprise.Views.Reporting.ParamDataProviders
   /// </summary>
   public class SvcReqDescriptions : Descriptions
   {
-    public SvcReqDescriptions() : base(DescriptionType.SvcReq)
+    public SvcReqDescriptions() : base(DescriptionType.ServiceRequest)
     {
     }
   }
@@ -971,7 +968,7 @@ namespace GARMEVIO.Enterprise.Views.Reporting.ParamDataProviders
       {
         if (_bolEmployees == null)
         {
-          _bolEmployees = ListItemFactory.GetListItem(ListType.EmployeesList);
+          _bolEmployees = ListItemFactory.GetListItem(ListType.Employees);
         }
         return _bolEmployees;
       }
@@ -997,7 +994,7 @@ namespace GARMEVIO.Enterprise.Views.Reporting.ParamDataProviders
       {
         if (_dv == null)
         {
-          ListItem.Fill(null, true, ListOptions.ReportDefault, true);
+          ListItem.Fill(null, true, ListOptions.NonDeleted, true);
 
           dsEntityView.TWEntitiesDataTable dt = (dsEntityView.TWEntitiesDataTable)ListItem.DataTable;
 
@@ -1095,7 +1092,7 @@ namespace GARMEVIO.Enterprise.Views.Reporting.ParamDataProviders
       {
         if (_bolClass == null)
         {
-          _bolClass = ListItemFactory.GetListItem(ListType.ItemClassList);
+          _bolClass = ListItemFactory.GetListItem(ListType.ItemClasses);
         }
         return _bolClass;
       }
@@ -1121,7 +1118,7 @@ namespace GARMEVIO.Enterprise.Views.Reporting.ParamDataProviders
       {
         if (_dv == null)
         {
-          ListItem.Fill(null, true, ListOptions.ReportDefault, true);
+          ListItem.Fill(null, true, ListOptions.NonDeleted, true);
 
           dsItemClass.ItemClassesDataTable dt = (dsItemClass.ItemClassesDataTable)ListItem.DataTable;
 
@@ -1204,7 +1201,7 @@ namespace GARMEVIO.Enterprise.Views.Reporting.ParamDataProviders
       {
         if (_bolLocations == null)
         {
-          _bolLocations = ListItemFactory.GetListItem(ListType.LocationsList);
+          _bolLocations = ListItemFactory.GetListItem(ListType.Locations);
         }
         return _bolLocations;
       }
@@ -1230,7 +1227,7 @@ namespace GARMEVIO.Enterprise.Views.Reporting.ParamDataProviders
       {
         if (_dv == null)
         {
-          ListItem.Fill(null, true, ListOptions.ReportDefault, true);
+          ListItem.Fill(null, true, ListOptions.NonDeleted, true);
 
           dsEntityView.TWEntitiesDataTable dt = (dsEntityView.TWEntitiesDataTable)ListItem.DataTable;
 
@@ -1328,7 +1325,7 @@ namespace GARMEVIO.Enterprise.Views.Reporting.ParamDataProviders
       {
         if (_bolManufacturers == null)
         {
-          _bolManufacturers = ListItemFactory.GetListItem(ListType.ManufacturersList);
+          _bolManufacturers = ListItemFactory.GetListItem(ListType.Manufacturers);
         }
         return _bolManufacturers;
       }
@@ -1356,7 +1353,7 @@ namespace GARMEVIO.Enterprise.Views.Reporting.ParamDataProviders
         {
           // The list item is created once and reused, so after Clear this fills the same list item
           // again.
-          ListItem.Fill(null, true, ListOptions.ReportDefault, true);
+          ListItem.Fill(null, true, ListOptions.NonDeleted, true);
 
           dsManufacturer.ManufacturersDataTable dt = (dsManufacturer.ManufacturersDataTable)ListItem.DataTable;
 
@@ -1440,7 +1437,7 @@ namespace GARMEVIO.Enterprise.Views.Reporting.ParamDataProviders
       {
         if (_bolCategories == null)
         {
-          _bolCategories = ListItemFactory.GetListItem(ListType.MasterCategoriesList);
+          _bolCategories = ListItemFactory.GetListItem(ListType.CategoriesMasters);
         }
         return _bolCategories;
       }
@@ -1482,7 +1479,7 @@ namespace GARMEVIO.Enterprise.Views.Reporting.ParamDataProviders
         // fills the list again.
         if (_dt == null)
         {
-          ListItem.Fill(null, true, ListOptions.ReportDefault, true);
+          ListItem.Fill(null, true, ListOptions.NonDeleted, true);
 
           _dt = (dsMasterCategories.MasterCategoriesDataTable)ListItem.DataTable;
 

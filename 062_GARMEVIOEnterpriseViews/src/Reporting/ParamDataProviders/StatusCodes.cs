@@ -2,7 +2,7 @@ using System;
 using System.Data;
 using GARMEVIO.Enterprise.Business.Lists.Share;
 using GARMEVIO.Enterprise.Models.Common.E;
-using GARMEVIO.Enterprise.Models.GenDataSets.Client.dsStatusCodes;
+using static GARMEVIO.Enterprise.Models.GenDataSets.Client.dsStatusCodes;
 
 namespace GARMEVIO.Enterprise.Views.Reporting.ParamDataProviders
 {
@@ -19,7 +19,7 @@ namespace GARMEVIO.Enterprise.Views.Reporting.ParamDataProviders
         public IListItem ListItem { get {
             if ( _bolStatus == null )
             {
-                _bolStatus = ListItemFactory.GetListItem(ListType.StatusCode);
+                _bolStatus = ListItemFactory.GetListItem(ListType.StatusCodes);
             }
             return _bolStatus;
         } }
@@ -47,7 +47,7 @@ namespace GARMEVIO.Enterprise.Views.Reporting.ParamDataProviders
                 {
                     // The cast below depends on the StatusCode list item exposing a
                     // StatusCodesDataTable.
-                    ListItem.Fill(null, true, ListOptions.AddSelect | ListOptions.AllowDelete, true);
+                    ListItem.Fill(null, true, ListOptions.All, true);
                     StatusCodesDataTable dt = (StatusCodesDataTable) ListItem.DataTable;
                     // The Guid.Empty check prevents a second "All" row when the shared table
                     // already holds one.

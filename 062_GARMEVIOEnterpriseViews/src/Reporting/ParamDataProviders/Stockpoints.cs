@@ -19,7 +19,7 @@ namespace GARMEVIO.Enterprise.Views.Reporting.ParamDataProviders
                 // The list item is created once and reused for each later fill.
                 if (_bolLocations == null)
                 {
-                    _bolLocations = ListItemFactory.GetListItem(ListType.TWEntities);
+                    _bolLocations = ListItemFactory.GetListItem(ListType.Entities);
                 }
                 return _bolLocations;
             }
@@ -46,7 +46,7 @@ namespace GARMEVIO.Enterprise.Views.Reporting.ParamDataProviders
                 if (_dv == null)
                 {
                     // Filled only when the view is rebuilt after Clear or first use.
-                    ListItem.Fill(null, true, ListOptions.TWEntities_Stockpoint, true);
+                    ListItem.Fill(null, true, ListOptions.NonDeleted, true);
                     dsEntityView.TWEntitiesDataTable dt =
                         (dsEntityView.TWEntitiesDataTable)ListItem.DataTable;
 

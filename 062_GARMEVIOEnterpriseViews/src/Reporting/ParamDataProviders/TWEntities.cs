@@ -2,7 +2,7 @@ using System;
 using System.Data;
 using GARMEVIO.Enterprise.Business.Lists.Share;
 using GARMEVIO.Enterprise.Models.Common.E;
-using GARMEVIO.Enterprise.Models.GenDataSets.Client.dsEntityView;
+using static GARMEVIO.Enterprise.Models.GenDataSets.Client.dsEntityView;
 
 namespace GARMEVIO.Enterprise.Views.Reporting.ParamDataProviders
 {
@@ -23,7 +23,7 @@ namespace GARMEVIO.Enterprise.Views.Reporting.ParamDataProviders
             {
                 if (_bolEntities == null)
                 {
-                    _bolEntities = ListItemFactory.GetListItem(ListType.Entity);
+                    _bolEntities = ListItemFactory.GetListItem(ListType.Entities);
                 }
                 return _bolEntities;
             }
@@ -52,7 +52,7 @@ namespace GARMEVIO.Enterprise.Views.Reporting.ParamDataProviders
                 {
                     // The cast below depends on the Entity list item exposing a
                     // TWEntitiesDataTable.
-                    ListItem.Fill(null, true, ListOptions.AddSelect | ListOptions.AllowDelete, true);
+                    ListItem.Fill(null, true, ListOptions.All, true);
                     TWEntitiesDataTable dt = (TWEntitiesDataTable)ListItem.DataTable;
                     // The Guid.Empty check stops a second "All" row when the table already
                     // contains one.

@@ -2,7 +2,7 @@ using System;
 using System.Data;
 using GARMEVIO.Enterprise.Business.Lists.Share;
 using GARMEVIO.Enterprise.Models.Common.E;
-using GARMEVIO.Enterprise.Models.GenDataSets.Client.dsVendor;
+using static GARMEVIO.Enterprise.Models.GenDataSets.Client.dsVendor;
 
 namespace GARMEVIO.Enterprise.Views.Reporting.ParamDataProviders
 {
@@ -46,7 +46,7 @@ namespace GARMEVIO.Enterprise.Views.Reporting.ParamDataProviders
                 {
 
                     // The cast below depends on the Vendors list item exposing a VendorsDataTable.
-                    ListItem.Fill(null, true, ListOptions.AddSelect | ListOptions.AllowDelete, true);
+                    ListItem.Fill(null, true, ListOptions.All, true);
                     VendorsDataTable dt = (VendorsDataTable) ListItem.DataTable;
                     // The Guid.Empty check prevents duplicate "All" rows across loads of the
                     // shared table.

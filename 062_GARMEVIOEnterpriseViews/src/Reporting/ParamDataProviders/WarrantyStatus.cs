@@ -50,7 +50,7 @@ namespace GARMEVIO.Enterprise.Views.Reporting.ParamDataProviders
                     foreach (string name in Enum.GetNames(typeof(WarrantyStatusCriteria)))
                     {
                         WarrantyStatusCriteria value = EnumUtil.Parse<WarrantyStatusCriteria>(name);
-                        dt.Rows.Add(new object[] { (int)value, value.GetDescriptionAttributeValue() });
+                        dt.Rows.Add(new object[] { (int)value, EnumUtil.GetDescriptionAttributeValue(value) });
 
                     }
                     _dv = dt.DefaultView;

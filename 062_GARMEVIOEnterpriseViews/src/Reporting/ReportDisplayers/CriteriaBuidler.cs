@@ -6,6 +6,7 @@ namespace GARMEVIO.Enterprise.Views.Reporting.ReportDisplayers
     using GARMEVIO.Enterprise.Models.Common.E;
     using GARMEVIO.Enterprise.Share;
     using GARMEVIO.Enterprise.Views.Reporting.ParameterControls;
+    using View = GARMEVIO.Enterprise.Models.Common.E.View;
 
     /// <summary>
     /// Used to construct a fully qualified and descriptive set of search criteria based on user input

@@ -13,6 +13,7 @@ using GARMEVIO.Enterprise.Views.AsyncJob;
 using GARMEVIO.Enterprise.Views.Reporting.ReportOptions;
 using GARMEVIO.Enterprise.Business.ImageCache;
 using System.Windows.Forms;
+using E = GARMEVIO.Enterprise.Models.Common.E;
 
 namespace GARMEVIO.Enterprise.Views.Reporting.ReportDisplayers
 {
@@ -62,7 +63,7 @@ namespace GARMEVIO.Enterprise.Views.Reporting.ReportDisplayers
         {
             // Row filter values from the options panel come first, then the caller's view
             // parameters in order.
-            List<object> paramValues = _spec.Options.GetValues(ReportParameterType.RowFilter);
+            List<object> paramValues = _spec.Options.GetValues(ReportParameterType.Criteria);
 
             foreach (object param in reportParamsInfo.DataViewParameters)
             {
@@ -290,7 +291,7 @@ namespace GARMEVIO.Enterprise.Views.Reporting.ReportDisplayers
             return result;
         }
 
-        private static AsyncJobProgressDialog CreateReportJobProgressDialog(Guid reportJobId, string title, UpdateProgressStatus updateStatus)
+        private static AsyncJobProgressDialog CreateReportJobProgressDialog(Guid reportJobId, string title, D.UpdateProgressStatus updateStatus)
         {
             // The callback tolerates a null progress handler so the dialog can always report
             // progress.

@@ -12,7 +12,7 @@ namespace GARMEVIO.Enterprise.Views.Reporting.ReportDisplayers
         {
             switch (view)
             {
-                case View.rptInventoryReconciliation:
+                case View.InventoryReconciliationReport:
                     return new InventoryReconciliationReportDisplayer();
 
                 default:

@@ -30,7 +30,7 @@ namespace GARMEVIO.Enterprise.Views.Reporting.ReportOptions
 
             switch (type)
             {
-                case ReportParameterType.Query:
+                case ReportParameterType.Criteria:
                     list.AddRange(lstMasters.GetValues());
                     // Only the item number choice adds a parameter; choosing bar code adds
                     // nothing.
@@ -49,14 +49,14 @@ namespace GARMEVIO.Enterprise.Views.Reporting.ReportOptions
                     }
                     break;
 
-                case ReportParameterType.Report:
+                case ReportParameterType.SwitchReport:
                     list.AddRange(cboLayout.GetValues());
                     break;
 
                 // Query values come first, then report values.
                 case ReportParameterType.All:
-                    list.AddRange(GetValues(ReportParameterType.Query));
-                    list.AddRange(GetValues(ReportParameterType.Report));
+                    list.AddRange(GetValues(ReportParameterType.Criteria));
+                    list.AddRange(GetValues(ReportParameterType.SwitchReport));
                     break;
             }
 
@@ -99,7 +99,7 @@ namespace GARMEVIO.Enterprise.Views.Reporting.ReportOptions
         {
             // A null list type means reload everything, so it is treated like any category list
             // change.
-            if (listType == null || listType == ListType.ItemCategories || listType == ListType.ToolCategories || listType == ListType.MaterialCategories)
+            if (listType == null || listType == ListType.CategoriesMasters || listType == ListType.CategoriesTools || listType == ListType.CategoriesMaterials)
             {
                 Init(_reportId);
             }

@@ -76,25 +76,25 @@ namespace GARMEVIO.Enterprise.Views.Reporting.ReportOptions
 
 			switch (type)
 			{
-				case ReportParameterType.OPTIONAL:
+				case ReportParameterType.Criteria:
 					values.AddRange(chkIncludeInactive.GetValues());
 					break;
 
-				case ReportParameterType.ORDERBY:
+				case ReportParameterType.SortOption:
 					values.AddRange(cboSortBy.GetValues());
 					break;
 
-				case ReportParameterType.COMBINEDREPORTS:
+				case ReportParameterType.SwitchReport:
 					values.Add(this.getSelectedReportName());
 					break;
 
-				case ReportParameterType.BARCODE:
+				case ReportParameterType.ReportOption:
 					values.AddRange(chkBarcode.GetValues());
 					break;
 
 				// Order is include-inactive, sort, bar code, then the selected report; chkDetail
 				// never contributes a value.
-				case ReportParameterType.ALL:
+				case ReportParameterType.All:
 					values.AddRange(chkIncludeInactive.GetValues());
 					values.AddRange(cboSortBy.GetValues());
 					values.AddRange(chkBarcode.GetValues());
@@ -110,7 +110,7 @@ namespace GARMEVIO.Enterprise.Views.Reporting.ReportOptions
 		{
 			// A null list type means reload everything; of the typed reloads, only these two
 			// rebuild the combos.
-			if (!listType.HasValue || listType == ListType.CAPITALCATEGORIES  || listType == ListType.EMPLOYEECARMODELS)
+			if (!listType.HasValue || listType == ListType.EmployeeTypes  || listType == ListType.Employees)
 			{
 				this.Init(this._reportId);
 			}
@@ -189,7 +189,7 @@ namespace GARMEVIO.Enterprise.Views.Reporting.ReportOptions
 			this.cboGroupBy.FormattingEnabled = true;
 			this.cboGroupBy.Location = new System.Drawing.Point(87, 96);
 			this.cboGroupBy.Name = "cboGroupBy";
-			this.cboGroupBy.ParamType = GARMEVIO.Enterprise.Models.Common.E.ReportParameterType.COMBINEDREPORTS;
+			this.cboGroupBy.ParamType = GARMEVIO.Enterprise.Models.Common.E.ReportParameterType.SwitchReport;
 			this.cboGroupBy.Size = new System.Drawing.Size(171, 21);
 			this.cboGroupBy.SqlParameterName = null;
 			this.cboGroupBy.TabIndex = 0;
@@ -201,7 +201,7 @@ namespace GARMEVIO.Enterprise.Views.Reporting.ReportOptions
 			this.cboSortBy.FormattingEnabled = true;
 			this.cboSortBy.Location = new System.Drawing.Point(87, 125);
 			this.cboSortBy.Name = "cboSortBy";
-			this.cboSortBy.ParamType = GARMEVIO.Enterprise.Models.Common.E.ReportParameterType.OPTIONAL;
+			this.cboSortBy.ParamType = GARMEVIO.Enterprise.Models.Common.E.ReportParameterType.Criteria;
 			this.cboSortBy.Size = new System.Drawing.Size(171, 21);
 			this.cboSortBy.SqlParameterName = "SortBy";
 			this.cboSortBy.TabIndex = 1;
@@ -211,7 +211,7 @@ namespace GARMEVIO.Enterprise.Views.Reporting.ReportOptions
 			this.chkIncludeInactive.DataProvider = null;
 			this.chkIncludeInactive.Location = new System.Drawing.Point(89, 65);
 			this.chkIncludeInactive.Name = "chkIncludeInactive";
-			this.chkIncludeInactive.ParamType = GARMEVIO.Enterprise.Models.Common.E.ReportParameterType.OPTIONAL;
+			this.chkIncludeInactive.ParamType = GARMEVIO.Enterprise.Models.Common.E.ReportParameterType.Criteria;
 			this.chkIncludeInactive.Size = new System.Drawing.Size(166, 24);
 			this.chkIncludeInactive.SqlParameterName = "IncludeInactive";
 			this.chkIncludeInactive.TabIndex = 2;
@@ -222,7 +222,7 @@ namespace GARMEVIO.Enterprise.Views.Reporting.ReportOptions
 			this.chkDetail.DataProvider = null;
 			this.chkDetail.Location = new System.Drawing.Point(89, 7);
 			this.chkDetail.Name = "chkDetail";
-			this.chkDetail.ParamType = GARMEVIO.Enterprise.Models.Common.E.ReportParameterType.COMBINEDREPORTS;
+			this.chkDetail.ParamType = GARMEVIO.Enterprise.Models.Common.E.ReportParameterType.SwitchReport;
 			this.chkDetail.Size = new System.Drawing.Size(166, 24);
 			this.chkDetail.SqlParameterName = null;
 			this.chkDetail.TabIndex = 3;
@@ -233,7 +233,7 @@ namespace GARMEVIO.Enterprise.Views.Reporting.ReportOptions
 			this.chkBarcode.DataProvider = null;
 			this.chkBarcode.Location = new System.Drawing.Point(89, 35);
 			this.chkBarcode.Name = "chkBarcode";
-			this.chkBarcode.ParamType = GARMEVIO.Enterprise.Models.Common.E.ReportParameterType.BARCODE;
+			this.chkBarcode.ParamType = GARMEVIO.Enterprise.Models.Common.E.ReportParameterType.ReportOption;
 			this.chkBarcode.Size = new System.Drawing.Size(168, 24);
 			this.chkBarcode.SqlParameterName = "barCode";
 			this.chkBarcode.TabIndex = 4;

@@ -109,7 +109,7 @@ namespace GARMEVIO.Enterprise.Views.Reporting.ReportOptions
 				if (c is IParameterControl)
 				{
 					// ALL matches every parameter type.
-					if (((IParameterControl)c).ParamType == type || type == ReportParameterType.ALL)
+					if (((IParameterControl)c).ParamType == type || type == ReportParameterType.All)
 					{
 						// Check boxes always report, so an unchecked box still passes its value.
 						if (((IParameterControl)c).HasValue() || c is rptCheckBox)
@@ -145,19 +145,19 @@ namespace GARMEVIO.Enterprise.Views.Reporting.ReportOptions
 				bool showControl = true;
 				if (!this.ShowAllControls)
 				{
-					if (rp.Type == ReportParameterType.OPTIONAL && (rp.DataProviderClass != null || rp.ListType.HasValue))
+					if (rp.Type == ReportParameterType.Criteria && (rp.DataProviderClass != null || rp.ListType.HasValue))
 					{
 						showControl = true;
 					}
-					else if (rp.Type == ReportParameterType.BARCODE)
+					else if (rp.Type == ReportParameterType.ReportOption)
 					{
 						showControl = true;
 					}
-					else if (rp.Type == ReportParameterType.COMBINEDREPORTS)
+					else if (rp.Type == ReportParameterType.SwitchReport)
 					{
 						showControl = true;
 					}
-					else if (rp.Type == ReportParameterType.NONUSER)
+					else if (rp.Type == ReportParameterType.NonUser)
 					{
 						showControl = false;
 					}
@@ -178,7 +178,7 @@ namespace GARMEVIO.Enterprise.Views.Reporting.ReportOptions
 						this.AddControl(rp.DisplayPrompt, pc);
 
 				}
-				else if (rp.Type == ReportParameterType.NONUSER && !string.IsNullOrEmpty(rp.DataProviderClass))
+				else if (rp.Type == ReportParameterType.NonUser && !string.IsNullOrEmpty(rp.DataProviderClass))
 				{
 					// Hidden NONUSER parameters still contribute their data provider to
 					// NonUserData.
@@ -303,7 +303,7 @@ namespace GARMEVIO.Enterprise.Views.Reporting.ReportOptions
 
 				// Outside ShowAllControls, an alternate-report list gets no select row unless it
 				// is free text.
-				if (!this.ShowAllControls && uc.DataProvider is AlternateReports && parm.DisplayControl != ReportDisplayControl.FREETEXTENTRY)
+				if (!this.ShowAllControls && uc.DataProvider is AlternateReports && parm.DisplayControl != ReportDisplayControl.rptTextBox)
 				{
 					uc.DataProvider.AddSelectRow = false;
 				}

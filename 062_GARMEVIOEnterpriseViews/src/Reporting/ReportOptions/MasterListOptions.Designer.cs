@@ -137,7 +137,7 @@ namespace GARMEVIO.Enterprise.Views.Reporting.ReportOptions
             this.cboGroupBy.FormattingEnabled = true;
             this.cboGroupBy.Location = new System.Drawing.Point(94, 84);
             this.cboGroupBy.Name = "cboGroupBy";
-            this.cboGroupBy.ParamType = GARMEVIO.Enterprise.Models.Common.E.ReportParameterType.ListPackage;
+            this.cboGroupBy.ParamType = GARMEVIO.Enterprise.Models.Common.E.ReportParameterType.Criteria;
             this.cboGroupBy.Size = new System.Drawing.Size(181, 21);
             this.cboGroupBy.SqlOperator = "=";
             this.cboGroupBy.SqlParameterName = null;
@@ -163,7 +163,7 @@ namespace GARMEVIO.Enterprise.Views.Reporting.ReportOptions
             this.cboCategory.FormattingEnabled = true;
             this.cboCategory.Location = new System.Drawing.Point(94, 3);
             this.cboCategory.Name = "cboCategory";
-            this.cboCategory.ParamType = GARMEVIO.Enterprise.Models.Common.E.ReportParameterType.ListPackage;
+            this.cboCategory.ParamType = GARMEVIO.Enterprise.Models.Common.E.ReportParameterType.Criteria;
             this.cboCategory.Size = new System.Drawing.Size(181, 21);
             this.cboCategory.SqlOperator = "=";
             this.cboCategory.SqlParameterName = "Masters.categoryId";
@@ -176,7 +176,7 @@ namespace GARMEVIO.Enterprise.Views.Reporting.ReportOptions
             this.cboManufacturer.FormattingEnabled = true;
             this.cboManufacturer.Location = new System.Drawing.Point(94, 30);
             this.cboManufacturer.Name = "cboManufacturer";
-            this.cboManufacturer.ParamType = GARMEVIO.Enterprise.Models.Common.E.ReportParameterType.ListPackage;
+            this.cboManufacturer.ParamType = GARMEVIO.Enterprise.Models.Common.E.ReportParameterType.Criteria;
             this.cboManufacturer.Size = new System.Drawing.Size(181, 21);
             this.cboManufacturer.SqlOperator = "=";
             this.cboManufacturer.SqlParameterName = "Manufacturers.manufacturerId";
@@ -221,7 +221,7 @@ namespace GARMEVIO.Enterprise.Views.Reporting.ReportOptions
             this.rptComboBox3.FormattingEnabled = true;
             this.rptComboBox3.Location = new System.Drawing.Point(94, 3);
             this.rptComboBox3.Name = "rptComboBox3";
-            this.rptComboBox3.ParamType = GARMEVIO.Enterprise.Models.Common.E.ReportParameterType.ListPackage;
+            this.rptComboBox3.ParamType = GARMEVIO.Enterprise.Models.Common.E.ReportParameterType.Criteria;
             this.rptComboBox3.Size = new System.Drawing.Size(181, 21);
             this.rptComboBox3.SqlOperator = "=";
             this.rptComboBox3.SqlParameterName = null;
@@ -234,7 +234,7 @@ namespace GARMEVIO.Enterprise.Views.Reporting.ReportOptions
             this.rptComboBox4.FormattingEnabled = true;
             this.rptComboBox4.Location = new System.Drawing.Point(94, 30);
             this.rptComboBox4.Name = "rptComboBox4";
-            this.rptComboBox4.ParamType = GARMEVIO.Enterprise.Models.Common.E.ReportParameterType.ListPackage;
+            this.rptComboBox4.ParamType = GARMEVIO.Enterprise.Models.Common.E.ReportParameterType.Criteria;
             this.rptComboBox4.Size = new System.Drawing.Size(181, 21);
             this.rptComboBox4.SqlOperator = "=";
             this.rptComboBox4.SqlParameterName = null;

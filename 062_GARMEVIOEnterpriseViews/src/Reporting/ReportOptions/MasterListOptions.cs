@@ -61,7 +61,7 @@ namespace GARMEVIO.Enterprise.Views.Reporting.ReportOptions
 
             switch (type)
             {
-                case ReportParameterType.RowFilter:
+                case ReportParameterType.Criteria:
                     // Category and manufacturer filters are added only when chosen; an empty
                     // selection adds nothing, leaving that column unfiltered.
                     if (cboCategory.HasValue())
@@ -77,11 +77,11 @@ namespace GARMEVIO.Enterprise.Views.Reporting.ReportOptions
                     // disabled and left checked.
                     retVal.Add(new ViewParameter(string.Empty, "images", chkImages.Checked));
                     break;
-                case ReportParameterType.Extended:
+                case ReportParameterType.ReportOption:
                     retVal.Add(new ViewParameter(string.Empty, "barcode", chkBarcodes.Checked));
                     retVal.Add(new ViewParameter(string.Empty, "images", chkImages.Checked));
                     break;
-                case ReportParameterType.AlternateReportLayout:
+                case ReportParameterType.SwitchReport:
                     //Check whether master detail report is selected from the Group By combo box.
                     if (cboGroupBy.SelectedIndex > 0 || chkDetail.Checked)
                     {
@@ -96,10 +96,10 @@ namespace GARMEVIO.Enterprise.Views.Reporting.ReportOptions
                     break;
                 // ALL gathers row filter, extended and layout values but not the sort option,
                 // which callers read separately.
-                case ReportParameterType.ALL:
-                    retVal.AddRange(GetValues(ReportParameterType.RowFilter));
-                    retVal.AddRange(GetValues(ReportParameterType.Extended));
-                    retVal.AddRange(GetValues(ReportParameterType.AlternateReportLayout));
+                case ReportParameterType.All:
+                    retVal.AddRange(GetValues(ReportParameterType.Criteria));
+                    retVal.AddRange(GetValues(ReportParameterType.ReportOption));
+                    retVal.AddRange(GetValues(ReportParameterType.SwitchReport));
                     break;
             }
 

@@ -65,7 +65,7 @@ namespace GARMEVIO.Enterprise.Views.Reporting.ReportOptions
             string name = ReportInfo.DefaultReportName ?? string.Empty;
             string title = string.Empty;
 
-            List<object> reportParams = GetValues(ReportParameterType.Report);
+            List<object> reportParams = GetValues(ReportParameterType.SwitchReport);
             foreach (object obj in reportParams)
             {
                 ViewParameter vp = obj as ViewParameter;

@@ -4,11 +4,7 @@ using System.Windows.Forms;
 using Microsoft.Practices.CompositeUI;
 using Microsoft.Practices.CompositeUI.EventBroker;
 using Infragistics.Win.UltraWinGrid;
-using GARMEVIO.Enterprise.Business.Administration;
 using GARMEVIO.Enterprise.Business.Service;
-using GARMEVIO.Enterprise.Data.Interfaces.Administration;
-using GARMEVIO.Enterprise.Models.DataSets.Client;
-using GARMEVIO.Enterprise.Views.Infrastructure;
 using GARMEVIO.Enterprise.Views.Share;
 
 namespace GARMEVIO.Enterprise.Views.Service.Task_Dialogs

@@ -2,8 +2,6 @@ using System;
 using System.Windows.Forms;
 using GARMEVIO.Enterprise.Business.Service;
 using GARMEVIO.Enterprise.Models.DataSets.Views;
-using GARMEVIO.Enterprise.Views.Infrastructure;
-using GARMEVIO.Enterprise.Views.Service.Structure_Area_System;
 using GARMEVIO.Enterprise.Views.Share;
 
 namespace GARMEVIO.Enterprise.Views.Service.Task_Dialogs

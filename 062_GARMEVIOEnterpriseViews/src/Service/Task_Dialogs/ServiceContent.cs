@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using GARMEVIO.Enterprise.Business.Service;
 using GARMEVIO.Enterprise.Models.DataSets.Views;
-using GARMEVIO.Enterprise.Views.Service.Structure_Area_System;
 
 namespace GARMEVIO.Enterprise.Views.Service.Task_Dialogs
 {

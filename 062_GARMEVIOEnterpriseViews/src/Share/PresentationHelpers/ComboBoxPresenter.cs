@@ -169,7 +169,7 @@ namespace GARMEVIO.Enterprise.Views.Share.PresentationHelpers {
             //If is empty so request the list based on the ListItem.
             if (_list.DataTable.Rows.Count == 0 || ForceReload) {
                 //Retrieve the information from the top 25
-                _list.Fill(null, true, ListOptions.Top25, true);
+                _list.Fill(null, true, ListOptions.All, true);
             }
 
             List<object> items = new List<object>();

@@ -1,5 +1,6 @@
 using System.Diagnostics;
 using System.Windows.Forms;
+using GARMEVIO.Enterprise.Business.Lists;
 using GARMEVIO.Enterprise.Business.Lists.Share;
 using GARMEVIO.Enterprise.Models.Common.E;
 
@@ -16,7 +17,7 @@ namespace GARMEVIO.Enterprise.Views.Share.PresentationHelpers {
         public static void UpdateByCurrentStockpoint(ref ComboBoxPresenter comboBoxPresenter, ListType listType, ComboBox comboBox, bool showBlank) {
             IListItem list = ListItemFactory.GetListItem(listType);
             if (list != null) {
-                list.Fill(null, true, ListOptions.Top25, true);
+                list.Fill(null, true, ListOptions.All, true);
                 comboBoxPresenter = new ComboBoxPresenter(list, comboBox, showBlank);
             }
             else {

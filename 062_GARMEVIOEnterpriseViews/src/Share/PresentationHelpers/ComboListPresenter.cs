@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
+using GARMEVIO.Enterprise.Business.Lists;
 using GARMEVIO.Enterprise.Business.Lists.Share;
 using GARMEVIO.Enterprise.Share;
 using GARMEVIO.Enterprise.Views.Interfaces;
@@ -261,11 +262,11 @@ namespace GARMEVIO.Enterprise.Views.Share.PresentationHelpers
                 listType == ListType.ZoneTypes ||
                 listType == ListType.Zone ||
                 listType == ListType.ChemicalAdditive ||
-                listType == ListType.CostCenter ||
-                listType == ListType.CostCode || 
-                listType == ListType.Location ||
+                listType == ListType.CostCenters ||
+                listType == ListType.CostCodes || 
+                listType == ListType.Locations ||
                 listType == ListType.SourceWarehouseLocations ||
-                listType == ListType.TransferrableEntity ||
+                listType == ListType.TransferrableEntities ||
                 listType == ListType.MillLocations ||
                 listType == ListType.CountryJurisdictions || 
                 listType == ListType.SalesType;
@@ -291,7 +292,7 @@ namespace GARMEVIO.Enterprise.Views.Share.PresentationHelpers
                 return;
             }
             IListItem listItem = ListItemFactory.GetListItem(ListType);
-            listItem.Fill(null, true, ListOptions.Custom, true);
+            listItem.Fill(null, true, ListOptions.All, true);
             var drRow = listItem.GetById(id);
             // An id with no matching row clears the selection and shades the control pink.
             if (drRow == null)

@@ -666,12 +666,12 @@ namespace GARMEVIO.Enterprise.Views.Share.PresentationHelpers
 
             // Entity list types switch to an employee or location provider based on the parsed
             // input. Otherwise the configured provider is used.
-            if (ListType == ListType.TWEntities)
+            if (ListType == ListType.Entities)
             {
                 searchProvider = GetEntitiesSearchProvider(searchInfo);
             }
 
-            if (ListType == ListType.TransferrableTWEntities)
+            if (ListType == ListType.TransferrableEntities)
             {
                 searchProvider = GetTransferrableEntitiesSearchProvider(searchInfo);
             }

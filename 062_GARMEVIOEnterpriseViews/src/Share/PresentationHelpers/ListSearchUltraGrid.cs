@@ -68,11 +68,11 @@ namespace GARMEVIO.Enterprise.Views.Share.PresentationHelpers {
         public void BindListSearchColumn(string idColumnKey, string textColumnKey, ListType listType) {
 
             var cellController = new ListSearchGridCellsController(idColumnKey, textColumnKey, listType);
-            if (listType == ListType.CenterType) {
+            if (listType == ListType.CostCenters) {
                 _centersBox = cellController.ComboBox;
                 _centersIdKey = idColumnKey;
             }
-            if (listType == ListType.CodeType) {
+            if (listType == ListType.CostCodes) {
                 _codesBox = cellController.ComboBox;
             }
 
@@ -180,7 +180,7 @@ namespace GARMEVIO.Enterprise.Views.Share.PresentationHelpers {
         /// search provider.
         /// </summary>
         private void SetCostCenterForCostCodeSearch(ListSearchGridCellsController controller, UltraGridCell cell) {
-            if (controller != null && controller.ListType == ListType.CodeType) {
+            if (controller != null && controller.ListType == ListType.CostCodes) {
                 var centerValue = cell.Row.Cells[_centersIdKey];
                 if (centerValue != null) {
                     if (centerValue.Value != DBNull.Value) {

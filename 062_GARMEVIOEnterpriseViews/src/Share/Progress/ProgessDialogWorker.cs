@@ -1,8 +1,8 @@
 using System;
 using System.Windows.Forms;
-using GARMEVIO.Enterprise.Share.D;
+using static GARMEVIO.Enterprise.Share.D;
 using GARMEVIO.Enterprise.Share.Utility.Threading;
-using GARMEVIO.Enterprise.Share.E;
+using GARMEVIO.Enterprise.Models.Common.E;
 
 namespace GARMEVIO.Enterprise.Views.Share.Progress
 {

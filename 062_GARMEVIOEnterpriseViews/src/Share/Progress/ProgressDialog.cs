@@ -2,7 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using GARMEVIO.Enterprise.Share.D;
+using static GARMEVIO.Enterprise.Share.D;
 using System.Diagnostics;
 
 namespace GARMEVIO.Enterprise.Views.Share.Progress

@@ -1,5 +1,5 @@
 using System.Windows.Forms;
-using GARMEVIO.Enterprise.Share.E;
+using GARMEVIO.Enterprise.Models.Common.E;
 
 namespace GARMEVIO.Enterprise.Views.Share.StateManagers
 {

@@ -88,7 +88,7 @@ namespace GARMEVIO.Enterprise.Views.Share.ValueList
             IListItem listItem = ListItemFactory.GetListItem(ListType);
             // Only transactable, pickable, active and operational items enter the base list. Other
             // ids found in rows rely on PopulateItemsNotInBaseList.
-            listItem.Fill(null, true, ListOptions.IsTransactable | ListOptions.IsPickable | ListOptions.IsActive | ListOptions.HideNotOperational, true);
+            listItem.Fill(null, true, ListOptions.Active, true);
 
             #endregion
             #region Add Blank ValueListItem at 0 index

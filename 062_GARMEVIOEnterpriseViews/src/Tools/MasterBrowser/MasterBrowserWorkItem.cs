@@ -11,7 +11,6 @@ using GARMEVIO.Enterprise.Views.Purchasing;
 using System.Windows.Forms;
 using GARMEVIO.Enterprise.Business;
 using GARMEVIO.Enterprise.Views.CAB;
-using GARMEVIO.Enterprise.Business.Document;
 using GARMEVIO.Library.Logging;
 using GARMEVIO.Library.Share;
 

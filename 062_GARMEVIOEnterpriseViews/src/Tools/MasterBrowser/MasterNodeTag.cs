@@ -1,5 +1,6 @@
 using System;
 using GARMEVIO.Enterprise.Models.Common;
+using E = GARMEVIO.Enterprise.Models.Common.E;
 
 namespace GARMEVIO.Enterprise.Views.Tools.MasterBrowser
 {

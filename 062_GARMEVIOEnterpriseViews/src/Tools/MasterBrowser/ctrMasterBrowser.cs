@@ -12,6 +12,7 @@ using Microsoft.Practices.CompositeUI.SmartParts;
 using Microsoft.Practices.CompositeUI.Utility;
 using GARMEVIO.Enterprise.Business;
 using GARMEVIO.Enterprise.Business.ImageCache;
+using GARMEVIO.Enterprise.Business.Lists;
 using GARMEVIO.Enterprise.Business.Lists.Share;
 using GARMEVIO.Enterprise.Business.Master;
 using GARMEVIO.Enterprise.Models;
@@ -21,10 +22,7 @@ using GARMEVIO.Enterprise.Models.DataSets.Views;
 using GARMEVIO.Enterprise.Models.GenDataSets.Client;
 using GARMEVIO.Enterprise.Views.CAB;
 using GARMEVIO.Enterprise.Views.Reporting;
-using GARMEVIO.Enterprise.Views.Share.DETS;
-using GARMEVIO.Enterprise.Views.Workspaces.ToolWorkspace;
 using Infragistics.Win.UltraWinGrid;
-using GARMEVIO.Enterprise.Business.Tools.Services;
 using GARMEVIO.Enterprise.Views.Share;
 
 namespace GARMEVIO.Enterprise.Views.Tools.MasterBrowser
@@ -115,17 +113,15 @@ namespace GARMEVIO.Enterprise.Views.Tools.MasterBrowser
         {
             switch (e.Data)
             {
-                case ListType.MasterCategory:
-                    _myToolCategories = ListItemFactory.GetListItem(ListType.ToolCategory);
-                    // Unlike BindMe and BuildInitialTree, this fill does not pass ExcludeZeroID.
-                    // BuildInitialTree then fills the list again with that option before the tree
-                    // is built.
-                    _myToolCategories.Fill(null, true, ListOptions.Active | ListOptions.OrderByDescription, true);
+                case ListType.CategoriesMasters:
+                    _myToolCategories = ListItemFactory.GetListItem(ListType.CategoriesTools);
+                    // BuildInitialTree fills the list again before the tree is built.
+                    _myToolCategories.Fill(null, true, ListOptions.Active, true);
                     BuildInitialTree();
                     break;
                 case ListType.Manufacturer:
-                    _myManufacturer = ListItemFactory.GetListItem(ListType.Manufacturer);
-                    _myManufacturer.Fill(null, true, ListOptions.Active | ListOptions.ExcludeZeroID | ListOptions.OrderByDescription, true);
+                    _myManufacturer = ListItemFactory.GetListItem(ListType.Manufacturers);
+                    _myManufacturer.Fill(null, true, ListOptions.Active, true);
                     BuildInitialTree();
                     break;
                 default:
@@ -357,16 +353,16 @@ namespace GARMEVIO.Enterprise.Views.Tools.MasterBrowser
                 FireStatusChange("Loading Categories...");
 
                 // just load once the lists we need
-                _myToolCategories = ListItemFactory.GetListItem(ListType.ToolCategory);
+                _myToolCategories = ListItemFactory.GetListItem(ListType.CategoriesTools);
                 // Categories and manufacturers are loaded once here. Later changes come only
                 // through ListChangeEvent_Custom.
-                _myToolCategories.Fill(null, true, ListOptions.Active | ListOptions.ExcludeZeroID | ListOptions.OrderByDescription, true);
+                _myToolCategories.Fill(null, true, ListOptions.Active, true);
 
                 FireProgressChange(40);
                 FireStatusChange("Loading Manufacturers...");
 
-                _myManufacturer = ListItemFactory.GetListItem(ListType.Manufacturer);
-                _myManufacturer.Fill(null, true, ListOptions.Active | ListOptions.ExcludeZeroID | ListOptions.OrderByDescription, true);
+                _myManufacturer = ListItemFactory.GetListItem(ListType.Manufacturers);
+                _myManufacturer.Fill(null, true, ListOptions.Active, true);
 
                 FireProgressChange(60);
                 FireStatusChange("Building Tree...");
@@ -472,7 +468,7 @@ namespace GARMEVIO.Enterprise.Views.Tools.MasterBrowser
             rootIcons.Nodes.Add(allNode);
 
             //Now add tool categories
-            _myToolCategories.Fill(null, true, ListOptions.Active | ListOptions.ExcludeZeroID | ListOptions.OrderByDescription, true);
+            _myToolCategories.Fill(null, true, ListOptions.Active, true);
             var toolCats = (dsMasterCategories.MasterCategoriesDataTable)_myToolCategories.DataTable;
 
             foreach (dsMasterCategories.MasterCategoriesRow cat in toolCats)
@@ -942,7 +938,7 @@ namespace GARMEVIO.Enterprise.Views.Tools.MasterBrowser
 
         private void ExportData()
         {
-            var table = DataExport.ConvertUltraGridToDataTable(browserArea);
+            var table = DataExport.ConvertUltraGridToDataTable(browserArea, false);
             DataExport.ExportToCsv(table);
         }
 

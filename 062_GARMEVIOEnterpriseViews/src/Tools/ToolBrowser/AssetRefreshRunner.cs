@@ -7,7 +7,7 @@ using GARMEVIO.Enterprise.Business;
 using GARMEVIO.Enterprise.Business.Tools;
 using GARMEVIO.Enterprise.Models;
 using GARMEVIO.Enterprise.Models.Common;
-using GARMEVIO.Enterprise.Models.DataSets.Views.dsToolBrowserFill;
+using static GARMEVIO.Enterprise.Models.DataSets.Views.dsToolBrowserFill;
 using GARMEVIO.Library.Logging;
 
 namespace GARMEVIO.Enterprise.Views.Tools.ToolBrowser

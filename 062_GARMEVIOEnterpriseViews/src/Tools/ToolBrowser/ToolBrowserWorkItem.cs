@@ -70,7 +70,7 @@ namespace GARMEVIO.Enterprise.Views.Tools.ToolBrowser
         /// <param name="parent">The parent that will recieve the add function</param>
         public void ShowPopup(IWorkspace dockWorkspace, IPopUpRecipient parent)
         {
-            ShowPopup(dockWorkspace, parent, Common.E.ItemType.Unknown);
+            ShowPopup(dockWorkspace, parent, Common.E.ItemType.None);
         }
 
         /// <summary>

@@ -96,7 +96,7 @@ namespace GARMEVIO.Enterprise.Views.Tools.ToolBrowser
             this.clpItemClasses.DropDownHeight = 350;
             this.clpItemClasses.FormattingEnabled = true;
             this.clpItemClasses.IntegralHeight = false;
-            this.clpItemClasses.ListType = GARMEVIO.Enterprise.Models.Common.E.ListType.ItemClass;
+            this.clpItemClasses.ListType = GARMEVIO.Enterprise.Models.Common.E.ListType.ItemClasses;
             this.clpItemClasses.Location = new System.Drawing.Point(102, 70);
             this.clpItemClasses.Name = "clpItemClasses";
             this.clpItemClasses.SelectedValue = null;

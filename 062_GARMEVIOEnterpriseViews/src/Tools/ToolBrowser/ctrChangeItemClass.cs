@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using GARMEVIO.Enterprise.Business;
 using GARMEVIO.Enterprise.Models.Common;
-using GARMEVIO.Enterprise.Models.DataSets.Views.dsScanBoxView;
+using static GARMEVIO.Enterprise.Models.DataSets.Views.dsScanBoxView;
 using GARMEVIO.Enterprise.Views.Share;
 
 

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using GARMEVIO.Enterprise.Business;
 using GARMEVIO.Enterprise.Models;
 using GARMEVIO.Enterprise.Models.Common;
+using E = GARMEVIO.Enterprise.Models.Common.E;
 using GARMEVIO.Enterprise.Models.DataSets.Views;
 using GARMEVIO.Enterprise.Views.Share;
 using GARMEVIO.Enterprise.Views.Share.PresentationHelpers;

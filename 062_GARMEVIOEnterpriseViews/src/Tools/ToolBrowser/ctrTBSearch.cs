@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using GARMEVIO.Enterprise.Models.Common;
 using ItemType = GARMEVIO.Enterprise.Models.Common.E.ItemType;
 using GARMEVIO.Enterprise.Views.Share;
+using PresentationHelpers = GARMEVIO.Enterprise.Views.Share.PresentationHelpers;
 using System.Collections.Generic;
 
 namespace GARMEVIO.Enterprise.Views.Tools.ToolBrowser
@@ -117,8 +118,8 @@ namespace GARMEVIO.Enterprise.Views.Tools.ToolBrowser
             // The blank None entry shows as empty text, so choosing it leaves ItemTypeId unset in
             // BuildCriteria.
             list.Add(new KeyValuePair<ItemType, string>(ItemType.None, string.Empty));
-            list.Add(new KeyValuePair<ItemType, string>(ItemType.NonSerial, ItemType.NonSerial.ToString()));
-            list.Add(new KeyValuePair<ItemType, string>(ItemType.Serialized, ItemType.Serialized.ToString()));
+            list.Add(new KeyValuePair<ItemType, string>(ItemType.QuantityTool, ItemType.QuantityTool.ToString()));
+            list.Add(new KeyValuePair<ItemType, string>(ItemType.UniqueTool, ItemType.UniqueTool.ToString()));
 
             cboItemType.DataSource = list;
             cboItemType.DisplayMember = "Value";
@@ -367,7 +368,7 @@ namespace GARMEVIO.Enterprise.Views.Tools.ToolBrowser
             this.ddlCategories.Items.AddRange(new object[] {
             resources.GetObject("ddlCategories.Items"),
             resources.GetObject("ddlCategories.Items1")});
-            this.ddlCategories.ListType = GARMEVIO.Enterprise.Models.Common.E.ListType.ASSET_CATEGORY;
+            this.ddlCategories.ListType = GARMEVIO.Enterprise.Models.Common.E.ListType.CategoriesTools;
             this.ddlCategories.Location = new System.Drawing.Point(301, 9);
             this.ddlCategories.Name = "ddlCategories";
             this.ddlCategories.SelectedId = null;
@@ -387,7 +388,7 @@ namespace GARMEVIO.Enterprise.Views.Tools.ToolBrowser
             this.ddlAssignment.Items.AddRange(new object[] {
             resources.GetObject("ddlAssignment.Items"),
             resources.GetObject("ddlAssignment.Items1")});
-            this.ddlAssignment.ListType = GARMEVIO.Enterprise.Models.Common.E.ListType.ASSIGNMENT_STATUS;
+            this.ddlAssignment.ListType = GARMEVIO.Enterprise.Models.Common.E.ListType.Entities;
             this.ddlAssignment.Location = new System.Drawing.Point(543, 9);
             this.ddlAssignment.Name = "ddlAssignment";
             this.ddlAssignment.SelectedId = null;
@@ -416,7 +417,7 @@ namespace GARMEVIO.Enterprise.Views.Tools.ToolBrowser
             this.clpStatus.Items.AddRange(new object[] {
             resources.GetObject("clpStatus.Items"),
             resources.GetObject("clpStatus.Items1")});
-            this.clpStatus.ListType = GARMEVIO.Enterprise.Models.Common.E.ListType.STATUS;
+            this.clpStatus.ListType = GARMEVIO.Enterprise.Models.Common.E.ListType.StatusCodes;
             this.clpStatus.Location = new System.Drawing.Point(301, 37);
             this.clpStatus.Name = "clpStatus";
             this.clpStatus.SelectedId = null;
@@ -445,7 +446,7 @@ namespace GARMEVIO.Enterprise.Views.Tools.ToolBrowser
             this.ddlClass.Items.AddRange(new object[] {
             resources.GetObject("ddlClass.Items"),
             resources.GetObject("ddlClass.Items1")});
-            this.ddlClass.ListType = GARMEVIO.Enterprise.Models.Common.E.ListType.ASSET_CLASS;
+            this.ddlClass.ListType = GARMEVIO.Enterprise.Models.Common.E.ListType.ItemClasses;
             this.ddlClass.Location = new System.Drawing.Point(301, 67);
             this.ddlClass.Name = "ddlClass";
             this.ddlClass.SelectedId = null;
@@ -474,7 +475,7 @@ namespace GARMEVIO.Enterprise.Views.Tools.ToolBrowser
             this.ddlDepartments.Items.AddRange(new object[] {
             resources.GetObject("ddlDepartments.Items"),
             resources.GetObject("ddlDepartments.Items1")});
-            this.ddlDepartments.ListType = GARMEVIO.Enterprise.Models.Common.E.ListType.DEPARTMENT;
+            this.ddlDepartments.ListType = GARMEVIO.Enterprise.Models.Common.E.ListType.Departments;
             this.ddlDepartments.Location = new System.Drawing.Point(543, 37);
             this.ddlDepartments.Name = "ddlDepartments";
             this.ddlDepartments.SelectedId = null;
@@ -503,7 +504,7 @@ namespace GARMEVIO.Enterprise.Views.Tools.ToolBrowser
             this.ddlSupervisor.Items.AddRange(new object[] {
             resources.GetObject("ddlSupervisor.Items"),
             resources.GetObject("ddlSupervisor.Items1")});
-            this.ddlSupervisor.ListType = GARMEVIO.Enterprise.Models.Common.E.ListType.EMPLOYEE;
+            this.ddlSupervisor.ListType = GARMEVIO.Enterprise.Models.Common.E.ListType.Employees;
             this.ddlSupervisor.Location = new System.Drawing.Point(543, 67);
             this.ddlSupervisor.Name = "ddlSupervisor";
             this.ddlSupervisor.SelectedId = null;
@@ -621,7 +622,7 @@ namespace GARMEVIO.Enterprise.Views.Tools.ToolBrowser
             this.ddlCertification.Items.AddRange(new object[] {
             resources.GetObject("ddlCertification.Items"),
             resources.GetObject("ddlCertification.Items1")});
-            this.ddlCertification.ListType = GARMEVIO.Enterprise.Models.Common.E.ListType.ASSET_CERTIFICATION;
+            this.ddlCertification.ListType = GARMEVIO.Enterprise.Models.Common.E.ListType.Certifications;
             this.ddlCertification.Location = new System.Drawing.Point(301, 97);
             this.ddlCertification.Name = "ddlCertification";
             this.ddlCertification.SelectedId = null;
@@ -674,7 +675,7 @@ namespace GARMEVIO.Enterprise.Views.Tools.ToolBrowser
             this.clbResponsibleParty.Items.AddRange(new object[] {
             resources.GetObject("clbResponsibleParty.Items"),
             resources.GetObject("clbResponsibleParty.Items1")});
-            this.clbResponsibleParty.ListType = GARMEVIO.Enterprise.Models.Common.E.ListType.RESPONSIBLE_PARTY;
+            this.clbResponsibleParty.ListType = GARMEVIO.Enterprise.Models.Common.E.ListType.Employees;
             this.clbResponsibleParty.Location = new System.Drawing.Point(543, 123);
             this.clbResponsibleParty.Name = "clbResponsibleParty";
             this.clbResponsibleParty.SelectedId = null;

@@ -17,6 +17,7 @@ using Microsoft.Practices.CompositeUI.SmartParts;
 using Microsoft.Practices.CompositeUI.Utility;
 using GARMEVIO.Enterprise.Business;
 using GARMEVIO.Enterprise.Business.LostAndFound;
+using GARMEVIO.Enterprise.Business.Lists;
 using GARMEVIO.Enterprise.Business.Lists.Share;
 using GARMEVIO.Enterprise.Business.Master;
 using GARMEVIO.Enterprise.Business.Service;
@@ -32,7 +33,6 @@ using GARMEVIO.Enterprise.Views.Properties;
 using GARMEVIO.Enterprise.Views.Reporting;
 using GARMEVIO.Enterprise.Views.Share;
 using GARMEVIO.Enterprise.Views.Share.Icons;
-using GARMEVIO.Enterprise.Views.Usability;
 using GARMEVIO.Users.Contracts;
 
 namespace GARMEVIO.Enterprise.Views.Tools.ToolBrowser
@@ -116,7 +116,7 @@ namespace GARMEVIO.Enterprise.Views.Tools.ToolBrowser
                 if (SelectedToolChangeEvent != null && !IsPopUp)
                     SelectedToolChangeEvent(this, new DataEventArgs<dsScanBoxView>(GetSelectedRows()));
             }
-            catch (Exception ex) { Errors.Submit(ex, ErrorCode.Severe); }
+            catch (Exception ex) { Errors.Submit(ex, ErrorCode.Unexpected); }
         }
         /// <summary>
         /// Runs after each bind. Clearing the selection and active row stops a row from the
@@ -453,8 +453,8 @@ namespace GARMEVIO.Enterprise.Views.Tools.ToolBrowser
         {
             Cursor.Current = Cursors.WaitCursor;
             UnBindBrowser();
-            _entities = ListItemFactory.GetListItem(ListType.Entity);
-            _entities.Fill(null, true, ListOptions.ShowAll, true);
+            _entities = ListItemFactory.GetListItem(ListType.Entities);
+            _entities.Fill(null, true, ListOptions.All, true);
             BuildInitialTree();
             Cursor.Current = Cursors.Default;
         }
@@ -483,7 +483,7 @@ namespace GARMEVIO.Enterprise.Views.Tools.ToolBrowser
                 catch (Exception ex)
                 {
                     try
-                    { Errors.Submit(ex, ErrorCode.Severe); }
+                    { Errors.Submit(ex, ErrorCode.Unexpected); }
                     catch { }
                 }
                 return;
@@ -522,20 +522,20 @@ namespace GARMEVIO.Enterprise.Views.Tools.ToolBrowser
             // is rebuilt. Unit of measure and category changes only need the tree rebuilt.
             switch (e.Data)
             {
-                case ListType.Status: //Statuses
-                    _entities = ListItemFactory.GetListItem(ListType.Entity);
-                    _entities.Fill(null, true, ListOptions.ShowAll, true);
+                case ListType.StatusCodes: //Statuses
+                    _entities = ListItemFactory.GetListItem(ListType.Entities);
+                    _entities.Fill(null, true, ListOptions.All, true);
                     BuildInitialTree();
                     break;
-                case ListType.Site: //Stockpoints
-                    _entities = ListItemFactory.GetListItem(ListType.Entity);
-                    _entities.Fill(null, true, ListOptions.ShowAll, true);
+                case ListType.StockLocations: //Stockpoints
+                    _entities = ListItemFactory.GetListItem(ListType.Entities);
+                    _entities.Fill(null, true, ListOptions.All, true);
                     BuildInitialTree();
                     break;
                 case ListType.UnitOfMeasure: //Unit of Measures
                     BuildInitialTree();
                     break;
-                case ListType.ToolCategory: //Categories
+                case ListType.CategoriesTools: //Categories
                     BuildInitialTree();
                     break;
             }
@@ -1217,7 +1217,7 @@ namespace GARMEVIO.Enterprise.Views.Tools.ToolBrowser
             }
             catch (Exception e)
             {
-                Errors.Submit(e, ErrorCode.Severe);
+                Errors.Submit(e, ErrorCode.Unexpected);
                 Debug.Assert(false, e.ToString());
             }
 
@@ -1314,12 +1314,12 @@ namespace GARMEVIO.Enterprise.Views.Tools.ToolBrowser
 
             FireProgressChange(20);
             FireStatusChange("Loading Categories...");
-            _categories = ListItemFactory.GetListItem(ListType.ToolCategory);
-            _categories.Fill(null, true, ListOptions.ShowAll, true);
+            _categories = ListItemFactory.GetListItem(ListType.CategoriesTools);
+            _categories.Fill(null, true, ListOptions.All, true);
             FireProgressChange(40);
             FireStatusChange("Loading Assignments...");
-            _entities = ListItemFactory.GetListItem(ListType.Entity);
-            _entities.Fill(null, true, ListOptions.ShowAll, true);
+            _entities = ListItemFactory.GetListItem(ListType.Entities);
+            _entities.Fill(null, true, ListOptions.All, true);
             FireProgressChange(60);
             FireStatusChange("Building Tree...");
             BuildInitialTree();
@@ -1442,7 +1442,7 @@ namespace GARMEVIO.Enterprise.Views.Tools.ToolBrowser
                         var retireTools = new GARMEVIO.Enterprise.Views.Retirement.ctrRetireTools();
                     retireTools.Setup(retirement, false);
 
-                    if (retireTools.ShowDialog("Retire Tools", allowClose: true) == DialogResult.Cancel)
+                    if (retireTools.ShowDialog("Retire Tools", true) == DialogResult.Cancel)
                         return;
                 }
 
@@ -1904,7 +1904,7 @@ namespace GARMEVIO.Enterprise.Views.Tools.ToolBrowser
             // children.
             allCategoriesNode.Nodes.Add();
             rootCategory.Nodes.Add(allCategoriesNode);
-            _categories.Fill(null, true, ListOptions.ShowAll, true);
+            _categories.Fill(null, true, ListOptions.All, true);
             var tabs = new DataView(_categories.DataTable);
             foreach (DataRowView tab in tabs)
             {

@@ -121,12 +121,12 @@ namespace GARMEVIO.Enterprise.Views.Billing.RateSheet.Browser
             {
                 case "sec_08_05_01_AddToolRateSheet":
                     {
-                        this.myWorkItem.CreateNewRateSheet(RateSheetType.Tool_Equipment);
+                        this.myWorkItem.CreateNewRateSheet(RateSheetType.ToolsEquipment);
                         break;
                     }
                 case "sec_08_05_01_AddMaterialRateSheet":
                     {
-                        this.myWorkItem.CreateNewRateSheet(RateSheetType.Material);
+                        this.myWorkItem.CreateNewRateSheet(RateSheetType.MaterialsConsumables);
                         break;
                     }
                 case "sec_08_05_01_AddLaborRateSheet":
@@ -191,7 +191,7 @@ namespace GARMEVIO.Enterprise.Views.Billing.RateSheet.Browser
                 foreach (UltraGridRow ugRow in ultraGrid.Selected.Rows)
                 {
                     dsRateSheetBrowserView.RateSheetBrowserViewRow row = (dsRateSheetBrowserView.RateSheetBrowserViewRow)((System.Data.DataRowView)(ugRow.ListObject)).Row;
-                    rb.Recycle(row.rateSheetId, row.rateSheetNumber , row.description, RecordType.RateSheet);
+                    rb.Recycle(row.rateSheetId, row.rateSheetNumber , row.description, RecordType.RateSheets);
                 }
                 // The grid is reloaded through the work item rather than by removing rows here.
                 this.myWorkItem.Refresh();

@@ -29,7 +29,7 @@ namespace GARMEVIO.Enterprise.Views.Billing.RateSheet.PublishExcel
 			IWorkbook workbook;
 
 			var billingService = Ioc.Resolve<IBillingService>();
-			var bytes = billingService.GetExcelWorkbook(templateName, RateSheetTemplateVersion.AddPhotoCapturetoJSA);
+			var bytes = billingService.GetExcelWorkbook(templateName, RateSheetTemplateVersion.Version20190516);
 			var stream = new MemoryStream(bytes);
 			workbook = new XSSFWorkbook(stream);
 
@@ -97,12 +97,12 @@ namespace GARMEVIO.Enterprise.Views.Billing.RateSheet.PublishExcel
         {
             var xssfWorkSheet = (XSSFSheet)worksheet;
 
-            xssfWorkSheet.LockFormatCells();
-            xssfWorkSheet.LockFormatColumns();
-            xssfWorkSheet.LockInsertColumns();
-            xssfWorkSheet.LockInsertRows();
-            xssfWorkSheet.LockDeleteColumns();
-            xssfWorkSheet.LockDeleteRows();
+            xssfWorkSheet.LockFormatCells(true);
+            xssfWorkSheet.LockFormatColumns(true);
+            xssfWorkSheet.LockInsertColumns(true);
+            xssfWorkSheet.LockInsertRows(true);
+            xssfWorkSheet.LockDeleteColumns(true);
+            xssfWorkSheet.LockDeleteRows(true);
             // Only the "jobcost" sheet is marked active, so it is the one shown first on open.
             if (xssfWorkSheet.SheetName == "jobcost")
             {

@@ -48,7 +48,7 @@ namespace GARMEVIO.Enterprise.Views.Dashboards.Sections.Content {
             try {
                 RefreshContent();
             } catch (Exception ex) {
-                Errors.Submit(ex, ErrorCode.DashboardRefreshFailure);
+                Errors.Submit(ex, ErrorCode.Unexpected);
             }
         }
 

@@ -15,7 +15,7 @@ namespace GARMEVIO.Enterprise.Views.Share.PresentationHelpers.Entities
         #region Constructors
 		public TransferrableEntitiesComboListPresenter()
 		{
-		    ListType = ListType.TransferrableEntity;
+		    ListType = ListType.TransferrableEntities;
 		}
 		#endregion
 
@@ -23,7 +23,7 @@ namespace GARMEVIO.Enterprise.Views.Share.PresentationHelpers.Entities
 
         protected override System.Data.DataTable FilledSearchDataTable(TWEntitiesSearchInfo searchInfo)
         {
-            TransferrableEntities transferrableEntities = (TransferrableEntities)ListItemFactory.GetListItem(ListType.TransferrableEntity);
+            TransferrableEntities transferrableEntities = (TransferrableEntities)ListItemFactory.GetListItem(ListType.TransferrableEntities);
 
             // Employee and location searches first look up the formatted input; every search then
             // looks up the original input, so both result sets end up in the same table.

@@ -140,7 +140,7 @@ namespace GARMEVIO.Enterprise.Views.Share.PresentationHelpers.Entities
         /// </summary>
         public void ListChangedNotification(object sender, ListType? e)
         {
-            if (e.HasValue && e.Value == ListType.CostCode)
+            if (e.HasValue && e.Value == ListType.CostCodes)
             {
                 Reload();
             }
@@ -151,7 +151,7 @@ namespace GARMEVIO.Enterprise.Views.Share.PresentationHelpers.Entities
         /// </summary>
         public void FireListChangeEvent(object sender, ListType listType)
         {
-            ListItemAddedSubject.Instance.NotifyListChanged(sender, ListType.CostCode);
+            ListItemAddedSubject.Instance.NotifyListChanged(sender, ListType.CostCodes);
         }
 
         protected override void OnCreateControl()
@@ -165,7 +165,7 @@ namespace GARMEVIO.Enterprise.Views.Share.PresentationHelpers.Entities
 
         public void Reload()
         {
-            CostCodes costCode = (CostCodes)ListItemFactory.GetListItem(ListType.CostCode);
+            CostCodes costCode = (CostCodes)ListItemFactory.GetListItem(ListType.CostCodes);
             dsCostCode dataSet = new dsCostCode();
             int count = 0;
 
@@ -176,7 +176,7 @@ namespace GARMEVIO.Enterprise.Views.Share.PresentationHelpers.Entities
                 count = costCode.GetCountOfCostCodesperCostCenter(this.CostCenterId.Value);
             }
 
-            CostCodes _ListItem = (CostCodes)ListItemFactory.GetListItem(ListType.CostCode);
+            CostCodes _ListItem = (CostCodes)ListItemFactory.GetListItem(ListType.CostCodes);
 
             if (count > 0)
             {

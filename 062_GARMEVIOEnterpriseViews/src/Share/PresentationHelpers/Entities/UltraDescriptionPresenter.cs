@@ -101,7 +101,7 @@ namespace GARMEVIO.Enterprise.Views.Share.PresentationHelpers.Entities
 
         public void ListChangedNotification(object sender, ListType? e)
         {
-            if (e.HasValue && e.Value == ListType.DescriptionType)
+            if (e.HasValue && e.Value == ListType.Descriptions)
             {
                 Reload();
             }
@@ -109,7 +109,7 @@ namespace GARMEVIO.Enterprise.Views.Share.PresentationHelpers.Entities
 
         public void FireListChangeEvent(object sender, ListType listType)
         {
-            ListItemAddedSubject.Instance.NotifyListChanged(sender, ListType.DescriptionType);
+            ListItemAddedSubject.Instance.NotifyListChanged(sender, ListType.Descriptions);
         }
 
         /// <summary>

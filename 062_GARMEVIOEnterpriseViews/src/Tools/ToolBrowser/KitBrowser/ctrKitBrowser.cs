@@ -4,35 +4,26 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using GARMEVIO.Enterprise.Business;
-using GARMEVIO.Enterprise.Data.Controller;
 using GARMEVIO.Enterprise.Models.Common;
-using GARMEVIO.Enterprise.Models.DataSets.Tables;
 using GARMEVIO.Enterprise.Models.DataSets.Views;
-using GARMEVIO.Enterprise.Views.Attributes;
 using GARMEVIO.Enterprise.Views.Properties;
-using GARMEVIO.Library.Localization;
-using GARMEVIO.Library.UI.Utilities.KeyboardEvents;
-using GARMEVIO.Service.Common;
-using GARMEVIO.Library.UI.Forms.Implementations;
 using GARMEVIO.Library.Logging;
-using GARMEVIO.Library.Utility;
-using GARMEVIO.Library.UI.Utilities;
+using GARMEVIO.Library.Share.Utility;
 using Infragistics.Win.UltraWinGrid;
 using GARMEVIO.Enterprise.Models;
-using GARMEVIO.Enterprise.Views.Services;
+using GARMEVIO.Enterprise.Views.Service;
 using Microsoft.Practices.CompositeUI;
 using Microsoft.Practices.CompositeUI.EventBroker;
 using Microsoft.Practices.CompositeUI.Utility;
-using GARMEVIO.Enterprise.Data.BLL.ToolLogic;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinCalcManager;
 using Infragistics.Win.UltraWinCalcManager.Base.Classes;
 using Infragistics.Win.UltraWinToolbars;
-using GARMEVIO.Enterprise.Models.DataSets.Common;
-using GARMEVIO.Enterprise.Models.DataSets.Tables.dsContractTableAdapters;
+using GARMEVIO.Enterprise.Models.Common;
 using GARMEVIO.Enterprise.Views.Tools.ToolBrowser;
-using GARMEVIO.Enterprise.Views.Tools.ToolBrowser.SetBrowser;
+using GARMEVIO.Enterprise.Views.Tools.ToolBrowser.KitBrowser;
 using GARMEVIO.Enterprise.Views.Share;
+using GARMEVIO.Users.Contracts;
 
 
 
@@ -174,7 +165,7 @@ namespace GARMEVIO.Enterprise.Views.Tools.ToolBrowser.KitBrowser
 
             PopupMenuTool printMenu = new PopupMenuTool("Print");
             printMenu.SharedProps.Caption = "Print";
-            printMenu.SharedProps.AppearancesSmall.Appearance.Image = Icons.toolBarIcons.print;
+            printMenu.SharedProps.AppearancesSmall.Appearance.Image = Share.Icons.toolBarIcons.print;
 
             ButtonTool printAll = new ButtonTool("PrintAll");
             printAll.SharedProps.Caption = "Print All";

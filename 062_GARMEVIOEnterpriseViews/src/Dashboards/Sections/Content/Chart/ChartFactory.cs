@@ -25,40 +25,40 @@ namespace GARMEVIO.Enterprise.Views.Dashboards.Sections.Content.Chart
 			else
 				switch (metricId)
 				{
-					case Metric.SalesBudget:
+					case Metric.AverageTimeForHandlingServiceRequests:
 						result = Create_LineChart_QuantityByDate(dataPoints);
 						break;
-					case Metric.NewCustomers:
+					case Metric.OverdueWorkOrdersByCategory:
 						result = Create_BarChart_QuantityByCategory(dataPoints);
 						break;
-					case Metric.NewLeads:
+					case Metric.TransferCountByAsignee:
 						result = Create_BarChart_QuantityByCategory(dataPoints);
 						break;
-					case Metric.OpenOpportunities:
+					case Metric.TransferCountByCategory:
 						result = Create_BarChart_QuantityByCategory(dataPoints);
 						break;
-					case Metric.OpenOpportunityValue:
+					case Metric.ToolAndEquipmentByCategoryTop10:
 						result = Create_BarChart_CurrencyByCategory(dataPoints);
 						break;
-					case Metric.SalesBudgetAmount:
+					case Metric.ToolAndEquipmentByAssignmentTop10:
 						result = Create_BarChart_CurrencyByCategory(dataPoints);
 						break;
-					case Metric.SalesActivities:
+					case Metric.UniquePOsByVendor:
 						result = Create_BarChart_QuantityByCategory(dataPoints);
 						break;
-					case Metric.OtherActivities:
+					case Metric.MaterialValueInStockByAssignment:
 						result = Create_BarChart_QuantityByCategory(dataPoints);
 						break;
-					case Metric.OrderItems:
+					case Metric.MaterialValueInStockByCategory:
 						result = Create_BarChart_CurrencyByCategory(dataPoints);
 						break;
-					case Metric.OrdersOverDue:
+					case Metric.TotalValueOfPOsByVendor:
 						result = Create_BarChart_CurrencyByCategory(dataPoints);
 						break;
-					case Metric.TaskProgress:
+					case Metric.PercentOfPickTicketLinesFilled:
 						result = Create_LineChart_PercentByDate(dataPoints);
 						break;
-					case Metric.TaskValue:
+					case Metric.ValueOfToolsLost:
 						result = Create_LineChart_CurrencyByDate(dataPoints);
 						break;
 					default:

@@ -88,8 +88,8 @@ namespace GARMEVIO.Enterprise.Views.Dashboards.Sections.Content.Chart
         {
             dsDashboardDataPointsView dataPoints = null;
 
-            // With Metric.Unknown nothing is fetched, and ChartFactory receives null data.
-            if (_metricId != Metric.Unknown)
+            // With Metric.None nothing is fetched, and ChartFactory receives null data.
+            if (_metricId != Metric.None)
             {
                 dataPoints = RetrieveDataPoints();
             }

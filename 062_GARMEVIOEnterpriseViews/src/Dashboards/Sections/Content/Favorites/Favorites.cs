@@ -70,92 +70,92 @@ namespace GARMEVIO.Enterprise.Views.Dashboards.Sections.Content.Favorites
             favs.Add(new Favorite(0,
                                   "sec_00_15_00_BrowseTools",
                                   "Browse Tools",
-                                  Module.Tool));
+                                  Module.ToolsAndEquipment));
 
             favs.Add(new Favorite(1,
                                   "sec_00_10_00_BrowseToolMasters",
                                   "Browse Tool Models",
-                                  Module.Tool));
+                                  Module.ToolsAndEquipment));
             favs.Add(new Favorite(2,
                                   "sec_00_15_00_BrowseKits",
                                   "Browse Kits",
-                                  Module.Tool));
+                                  Module.ToolsAndEquipment));
             favs.Add(new Favorite(3,
                                   "sec_00_10_01_CreateToolMaster",
                                   "Create Tool",
-                                  Module.Tool));
+                                  Module.ToolsAndEquipment));
             // Shares a nav constant with key 3, so looking it up by constant returns key 3
             // instead.
             favs.Add(new Favorite(4,
                                   "sec_00_10_01_CreateToolMaster",
                                   "Create Tool Model Record",
-                                  Module.Tool));
+                                  Module.ToolsAndEquipment));
             favs.Add(new Favorite(5,
                                   "sec_00_65_01_AddKit",
                                   "Create Kit",
-                                  Module.Tool));
+                                  Module.ToolsAndEquipment));
             favs.Add(new Favorite(100,
                                   "sec_00_30_00_BrowseMaterials",
                                   "Browse Materials",
-                                  Module.Material));
+                                  Module.MaterialsAndConsumables));
             favs.Add(new Favorite(101,
                                   "sec_00_25_00_BrowseMaterialsMasters",
                                   "Browse Material Models",
-                                  Module.Material));
+                                  Module.MaterialsAndConsumables));
             favs.Add(new Favorite(102,
                                   "sec_00_30_01_CreateMaterial",
                                   "Create Material Item",
-                                  Module.Material));
+                                  Module.MaterialsAndConsumables));
             favs.Add(new Favorite(103,
                                   "sec_00_25_01_CreateMaterialMaster",
                                   "Create Material Model Record",
-                                  Module.Material));
+                                  Module.MaterialsAndConsumables));
             favs.Add(new Favorite(200,
                                   "sec_00_75_00_BrowsePickTickets",
                                   "Browse Pick Tickets",
-                                  Module.Stock));
+                                  Module.PickTicketsAndTransfers));
             favs.Add(new Favorite(201,
                                   "sec_00_35_00_BrowserTransfers",
                                   "Browse Transfers",
-                                  Module.Stock));
+                                  Module.PickTicketsAndTransfers));
             favs.Add(new Favorite(202,
                                   "sec_00_75_01_CreatePickTicket",
                                   "Create Pick Ticket",
-                                  Module.Stock));
+                                  Module.PickTicketsAndTransfers));
             favs.Add(new Favorite(203,
                                   "sec_00_35_04_Transfer",
                                   "Create Transfer",
-                                  Module.Stock));
+                                  Module.PickTicketsAndTransfers));
             favs.Add(new Favorite(300,
                                   "sec_01_00_00_ServiceBrowser",
                                   "Browse Service Requests",
-                                  Module.WorkOrder));
+                                  Module.ServiceAndCalibration));
             favs.Add(new Favorite(301,
                                   "sec_01_00_00_WorkOrdersBrowser",
                                   "Browse Work Orders",
-                                  Module.WorkOrder));
+                                  Module.ServiceAndCalibration));
             favs.Add(new Favorite(302,
                                   "sec_01_05_01_CreateServiceRequest",
                                   "Create Service Request",
-                                  Module.WorkOrder));
+                                  Module.ServiceAndCalibration));
             favs.Add(new Favorite(303,
                                   "sec_01_10_01_WCreateWorkOrder",
                                   "Create Work Order",
-                                  Module.WorkOrder));
+                                  Module.ServiceAndCalibration));
 
             favs.Add(new Favorite(400,
                                   "sec_02_05_00_POBrowser",
                                   "Browse Purchase Orders",
-                                  Module.Purchasing));
+                                  Module.PurchasingAndReceiving));
             favs.Add(new Favorite(401,
                                   "sec_02_20_00_BrowseReceipts",
                                   "Browse Receipts",
-                                  Module.Purchasing));
+                                  Module.PurchasingAndReceiving));
 
             favs.Add(new Favorite(402,
                                   "sec_02_10_01_CreatePurchaseOrder",
                                   "Create Purchase Orders",
-                                  Module.Purchasing));
+                                  Module.PurchasingAndReceiving));
 
             return favs;
         }

@@ -114,11 +114,11 @@ namespace GARMEVIO.Enterprise.Views.Dashboards.Sections.Content.Favorites {
 
 		private bool IsEntitledTo(Favorite f) {
 			switch (f.Module) {
-				case Module.BI_And_Analytics:
+				case Module.BillingAndJobCosting:
 					return TWUser.Instance.IsEntitledTo("JC_And_B");
-				case Module.Sales_And_CRM:
+				case Module.ServiceAndCalibration:
 					return TWUser.Instance.IsEntitledTo("S_And_C");
-				case Module.Purchasing_And_Receiving:
+				case Module.PurchasingAndReceiving:
 					return TWUser.Instance.IsEntitledTo("P_And_R");
 				// Modules without a listed entitlement code are always offered.
 				default:

@@ -38,15 +38,14 @@ namespace GARMEVIO.Enterprise.Views.Dashboards.Sections.Content.Gauge
             {
                 // These metrics are shown as a needle on the half-circle dial. The dial's scale
                 // sweeps 180 degrees starting at 90.
-                case Metric.TotalUsageUtil:
-                case Metric.BudgetPercentUsed:
-                case Metric.InventoryandOpenOrders:
-                case Metric.PreventiveMaintenanceCompliance:
+                case Metric.PercentOfPickTicketLinesFilledGauge:
+                case Metric.PercentOfTotalMaterialValueOut:
+                case Metric.PercentOfTotalToolValueOut:
+                case Metric.ToolLossPercentOver90Days:
                     return CreatePercentageGauge(data);
                 // These metrics are shown as digits on a mechanical counter.
-                case Metric.TotalUsage:
-                case Metric.TotalCost:
-                case Metric.OpenTODaysLate:
+                case Metric.AvgAgeOfOverduePOs:
+                case Metric.AvgAgeOfOverdueWOs:
                     return CreateMechanicalNumericIndicator(data);
             }
 

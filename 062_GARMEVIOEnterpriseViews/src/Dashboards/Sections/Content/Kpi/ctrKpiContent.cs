@@ -12,22 +12,16 @@ using GARMEVIO.Enterprise.Data;
 using GARMEVIO.Enterprise.Models.Common.E;
 using GARMEVIO.Enterprise.Data.Interfaces;
 using GARMEVIO.Enterprise.Models.DataSets.Views;
-using GARMEVIO.Enterprise.Models.DataSets.TableAdapters;
 using GARMEVIO.Enterprise.Models.DataSets;
-using GARMEVIO.CustomReports.Records.Reports;
-using GARMEVIO.ImportExport.Records.QueryTool;
 using GARMEVIO.Library.Logging;
 using GARMEVIO.Numbering.Contracts;
 using GARMEVIO.Service.Contracts;
 using GARMEVIO.Stock.Contracts;
 using GARMEVIO.Library.Share;
-using GARMEVIO.Users.Client.Models;
-using GARMEVIO.Numbering.Contracts.Enums;
 using GARMEVIO.Users.Client;
 using System.Drawing;
 using System.Net.NetworkInformation;
 using GARMEVIO.Enterprise.Business;
-using GARMEVIO.Enterprise.Data.Stockpoint;
 
 namespace GARMEVIO.Enterprise.Views.Dashboards.Sections.Content.Kpi
 {
@@ -339,7 +333,7 @@ namespace GARMEVIO.Enterprise.Views.Dashboards.Sections.Content.Kpi
             var eventArgs = new MetricRetrievedEventArgs();
 
             eventArgs.MetricName = metric.Name;
-            eventArgs.Period = metric.Period.GetDescription();
+            eventArgs.Period = EnumUtil.GetDescription(metric.Period);
             eventArgs.IsIncreaseDesired = metric.IsIncreaseDesired;
             eventArgs.Units = metric.Units.ToString();
 
@@ -375,9 +369,9 @@ namespace GARMEVIO.Enterprise.Views.Dashboards.Sections.Content.Kpi
         private string _ToPeriod(dsDashboardMetrics.dashboardMetricsViewRow row)
         {
             if (row.IsdateGrainIdNull())
-                return DashboardMetricPeriod.AllTime.GetDescription();
+                return EnumUtil.GetDescription(DashboardMetricPeriod.AllTime);
             else
-                return DashboardMetricPeriod.Recent.GetDescription();
+                return EnumUtil.GetDescription(DashboardMetricPeriod.Recent);
         }
 
         #endregion

@@ -60,7 +60,7 @@ namespace GARMEVIO.Enterprise.Views.Dashboards.Sections.Content.Messages
 
                 var ww = WorkItemRegistry.Instance;
 
-                ww.ShellWorkItem.ShowListDialog(ListType.DecommissionedLocation, id);
+                ww.ShellWorkItem.ShowListDialog(ListType.Locations, id);
 
                 // With a single location there is nothing else to pick, so the dialog closes after
                 // opening it.

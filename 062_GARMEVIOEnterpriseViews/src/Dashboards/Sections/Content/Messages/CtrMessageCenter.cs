@@ -78,20 +78,20 @@ namespace GARMEVIO.Enterprise.Views.Dashboards.Sections.Content.Messages
                     WorkItemRegistry.Instance.DashboardWI.ShowToolBrowser_ToolsPastReturnDate();
                     break;
 
-                case MessageType.AssetLowLevels:
+                case MessageType.AssetsWithLowLevels:
                     WorkItemRegistry.Instance.DashboardWI.ShowLowLevelBrowser();
                     break;
 
-                case MessageType.ToolServices:
+                case MessageType.OpenWorkOrders:
                     WorkItemRegistry.Instance.DashboardWI.ShowWorkOrderBrowser_OpenWorkOrders();
                     break;
 
-                case MessageType.LocationsToBeDecommissioned:
+                case MessageType.LocationDecommission:
                     // LinkData holds the DecommissionsView loaded in
                     // RefreshContent_RemoteMessages, so the dialog shows the same data without
                     // reloading. The callback rebuilds the whole centre.
                     var ctrDecommission = new CtrDecommissions(link.LinkData as DecommissionsView);
-                    ctrDecommission.ShowDialog("Locations to be Decommissioned", delegate { this.RefreshContent(); });
+                    ctrDecommission.ShowDialog("Locations to be Decommissioned", delegate { this.RefreshContent(); }, null);
                     break;
                     
             }
@@ -117,7 +117,7 @@ namespace GARMEVIO.Enterprise.Views.Dashboards.Sections.Content.Messages
                 recordType = (RecordType) row.recordTypeId;
             } 
             
-            if (recordType == RecordType.StockPoint)
+            if (recordType == RecordType.Stockpoints)
             {
                 WorkItemRegistry.Instance.DashboardWI.ChangeNavigation("sec_00_55_00_ViewLowLevels");
             }
@@ -181,7 +181,7 @@ namespace GARMEVIO.Enterprise.Views.Dashboards.Sections.Content.Messages
             StockLevelsView stockLevelsView = new StockLevelsView();
             if (stockLevelsView.AreSomeAssetsLow())
             {
-                var link = _CreateLinkLabel("There are assets with low levels", MessageType.AssetLowLevels, null);
+                var link = _CreateLinkLabel("There are assets with low levels", MessageType.AssetsWithLowLevels, null);
 
                 _links.Add(link);
             }
@@ -189,7 +189,7 @@ namespace GARMEVIO.Enterprise.Views.Dashboards.Sections.Content.Messages
             WorkOrders workOrders = new WorkOrders();
             if (workOrders.OpenWorkOrdersExist())
             {
-                var link = _CreateLinkLabel("There are tools needing to be serviced", MessageType.ToolServices, null);
+                var link = _CreateLinkLabel("There are tools needing to be serviced", MessageType.OpenWorkOrders, null);
                 _links.Add(link);
             }
 
@@ -203,7 +203,7 @@ namespace GARMEVIO.Enterprise.Views.Dashboards.Sections.Content.Messages
 
             if (decommissionsView.HasDecommissions)
             {
-                var link = _CreateLinkLabel("There are locations to be decommissioned", MessageType.LocationsToBeDecommissioned,
+                var link = _CreateLinkLabel("There are locations to be decommissioned", MessageType.LocationDecommission,
                     null);
                 // The loaded view travels with the link for use by the decommission dialog.
                 link.Links[0].LinkData = decommissionsView;

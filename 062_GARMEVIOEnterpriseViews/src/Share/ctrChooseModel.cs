@@ -1,0 +1,26 @@
+using System;
+using System.Collections.Generic;
+using GARMEVIO.Enterprise.Models.DataSets.Views;
+
+namespace GARMEVIO.Enterprise.Views.Share
+{
+    /// <summary>
+    /// Like ctrChooseItem, but lists each model the scan matched once (its first matching row).
+    /// </summary>
+    public class ctrChooseModel : ctrChooseItem
+    {
+        public ctrChooseModel(dsScanBoxView data)
+        {
+            var models = new dsScanBoxView();
+            var seen = new HashSet<Guid>();
+            foreach (dsScanBoxView.ScanBoxViewRow row in data.ScanBoxView.Rows)
+            {
+                if (row.IsmasterIdNull() || seen.Add(row.masterId))
+                {
+                    models.ScanBoxView.ImportRow(row);
+                }
+            }
+            LoadData(models);
+        }
+    }
+}
