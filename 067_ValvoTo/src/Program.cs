@@ -89,7 +89,8 @@ namespace ValvoTo
             Thread.GetDomain().UnhandledException += AppDomain_UnhandledException;
 
             // Attach to the console if one exists before we initialize ObjectFactory
-            AttachConsole(ATTACH_PARENT_PROCESS);
+            // Without kernel32 (Mono elsewhere than Windows) no console is attached, as on Windows without one.
+            try { AttachConsole(ATTACH_PARENT_PROCESS); } catch (DllNotFoundException) { } catch (EntryPointNotFoundException) { }
 
             // Cleaning runs on its own thread so startup does not wait for it.
             CleanTempFiles();
@@ -161,13 +162,13 @@ namespace ValvoTo
                 {
                     ((Form)new ErrorDialogFactory().CreateSevereError(ex, "UnhandledException")).ShowDialog();
 
-                    Errors.Submit(messageStr, GARMEVIO.Enterprise.Models.Common.E.ErrorCode.WinformsLoadfailure);
+                    Errors.Submit(messageStr, GARMEVIO.Enterprise.Models.Common.E.ErrorCode.SevereErrorPresentedToUser);
                 }
                 else
                 {
                     ((Form)new ErrorDialogFactory().CreateError(ex, "UnhandledException")).ShowDialog();
 
-                    Errors.Submit(messageStr, GARMEVIO.Enterprise.Models.Common.E.ErrorCode.Unknown);
+                    Errors.Submit(messageStr, GARMEVIO.Enterprise.Models.Common.E.ErrorCode.Unexpected);
                 }
             }
             catch (Exception ex)

@@ -11,8 +11,6 @@ using System.Text;
 using System.Windows.Forms;
 using System.Threading.Tasks;
 
-using ValvoTo.Messages.Events;
-using ValvoTo.Messages.Requests;
 using ValvoTo.Properties;
 using System.Threading;
 using System.Diagnostics;
@@ -23,17 +21,13 @@ using GARMEVIO.Enterprise.Business.Sessions;
 using GARMEVIO.Enterprise.Data.Interfaces.TableAdapters;
 using GARMEVIO.Enterprise.Models;
 using GARMEVIO.Enterprise.Models.Common.E;
-using GARMEVIO.Enterprise.Models.DTO;
-using GARMEVIO.Enterprise.Models.Import;
 using GARMEVIO.Enterprise.Data.TableAdapters.Utility;
 using GARMEVIO.Enterprise.Share;
-using GARMEVIO.Enterprise.Share.Environment;
 using GARMEVIO.Enterprise.Share.Utility;
 using GARMEVIO.Enterprise.Views;
 using GARMEVIO.Enterprise.Views.CAB;
 using GARMEVIO.Enterprise.Views.Billing.Export;
 using GARMEVIO.Enterprise.Views.Meter;
-using GARMEVIO.Enterprise.Views.ModelBrowser;
 using GARMEVIO.Library.Logging;
 using GARMEVIO.Library.Storage;
 using GARMEVIO.Users.Contracts;
@@ -352,7 +346,7 @@ namespace ValvoTo
 
         private void refreshOrgTreeToolStripMenuItemClick(object sender, EventArgs e)
         {
-            ListCache.ClearByType(ListType.StockpointList);
+            ListCache.ClearByType(ListType.Entities);
             RefreshOrgTree?.Invoke(this, EventArgs.Empty);
         }
 
@@ -432,7 +426,7 @@ namespace ValvoTo
                 if (TWUser.Instance.OrgId != null)
                 {
                     var sessionService = new SessionService();
-                    sessionService.StateChange(SessionEventType.ShutDown);
+                    sessionService.StateChange(SessionEventType.LogOut);
                     sessionService.BeginDeleteSession(TWUser.Instance.SessionId);
 
                     //need to null this out so when we navigate to the login screen we don't cause errors when we refresh things.
@@ -534,7 +528,7 @@ namespace ValvoTo
             StartPrecacheLists(user);
 
             SessionService ss = new SessionService();
-            ss.StateChange(SessionEventType.Startup);
+            ss.StateChange(SessionEventType.LogIn);
 
 
             menuStripPreLogin.Hide();
@@ -651,7 +645,7 @@ namespace ValvoTo
                 var isActive = e.CurrentState == ActivityState.Active;
                 TWUser.Instance.IsActive = isActive;
                 var ss = new SessionService();
-                ss.StateChange(isActive ? SessionEventType.Active : SessionEventType.Idle);
+                ss.StateChange(isActive ? SessionEventType.ActivityLogIn : SessionEventType.IdleLogOut);
             };
             _monitor.Start();
         }
@@ -840,7 +834,7 @@ namespace ValvoTo
             logger.Trace("Production click");
             if (!menuItemSentEnvProduction.Checked)
             {
-                Deployment.Instance.Redirect(EnvLocation.Prod);
+                Deployment.Instance.Redirect(EnvLocation.Production);
             }
         }
 
@@ -849,7 +843,7 @@ namespace ValvoTo
             logger.Trace("Testi click");
             if (!menuItemSetEnvTest.Checked)
             {
-                Deployment.Instance.Redirect(EnvLocation.Beta);
+                Deployment.Instance.Redirect(EnvLocation.Test);
             }
         }
 
@@ -857,13 +851,13 @@ namespace ValvoTo
         {
             logger.Trace("SetEnvironmentStatus");
 
-            var nameBase = Deployment.Instance.Is == EnvLocation.Beta ? "Staging" : Deployment.Instance.Is.ToString();
+            var nameBase = Deployment.Instance.Is == EnvLocation.Test ? "Staging" : Deployment.Instance.Is.ToString();
             lblEnvironmentStatus.Text = new StringBuilder().Insert(0, nameBase + "  /  ", 20).ToString();
 
             statusStripEnvironment.BackColor = Deployment.Instance.CustomerInstall
                 ? Color.FromArgb(255, 128, 0) : Color.Gray;
 
-            statusStripEnvironment.Visible = Deployment.Instance.Is != EnvLocation.Prod;
+            statusStripEnvironment.Visible = Deployment.Instance.Is != EnvLocation.Production;
 
         }
 
@@ -874,10 +868,10 @@ namespace ValvoTo
 
             switch (Deployment.Instance.Is)
             {
-                case EnvLocation.Beta:
+                case EnvLocation.Test:
                     menuItemSetEnvTest.Checked = true;
                     break;
-                case EnvLocation.Prod:
+                case EnvLocation.Production:
                     menuItemSentEnvProduction.Checked = true;
                     break;
             }

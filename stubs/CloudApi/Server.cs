@@ -25,6 +25,8 @@ namespace CloudApi
       _dispatcher = dispatcher;
       _listener.Prefixes.Add($"http://127.0.0.1:{port}/");
       _listener.Prefixes.Add($"http://localhost:{port}/");
+      // The localhost deployment of ValvoTo calls http://<MachineName>:3000.
+      _listener.Prefixes.Add($"http://{Environment.MachineName}:{port}/");
     }
 
     public void Start()

@@ -38,10 +38,16 @@ namespace GARMEVIO.Enterprise.Share.Utility
 			using (Graphics g = Graphics.FromHwnd(IntPtr.Zero))
 			{
 				IntPtr desktopDc = g.GetHdc();
-				int logicalScreenHeight = GetDeviceCaps(desktopDc, (int)DeviceCap.VERTRES);
-				int physicalScreenHeight = GetDeviceCaps(desktopDc, (int)DeviceCap.DESKTOPVERTRES);
+				try
+				{
+					int logicalScreenHeight = GetDeviceCaps(desktopDc, (int)DeviceCap.VERTRES);
+					int physicalScreenHeight = GetDeviceCaps(desktopDc, (int)DeviceCap.DESKTOPVERTRES);
+					scalingFactor = (float)physicalScreenHeight / (float)logicalScreenHeight;
+				}
+				// Without gdi32's GetDeviceCaps (Mono elsewhere than Windows) the display is taken as unscaled.
+				catch (EntryPointNotFoundException) { }
+				catch (DllNotFoundException) { }
 				g.ReleaseHdc(desktopDc);
-				scalingFactor = (float)physicalScreenHeight / (float)logicalScreenHeight;
 			}
 			return scalingFactor;
 		}

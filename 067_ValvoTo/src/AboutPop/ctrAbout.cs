@@ -1,7 +1,6 @@
 using System;
 using System.Diagnostics;
 using System.Windows.Forms;
-using GARMEVIO.CoreApi.Methods.Objects.Deployment;
 
 using GARMEVIO.Enterprise.Business;
 using GARMEVIO.Enterprise.Share.Deployment;

@@ -1,0 +1,75 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Ninject;
+using Ninject.Modules;
+using GARMEVIO.Enterprise.Views.CAB;
+using GARMEVIO.Enterprise.Views.Login;
+using ValvoTo;
+using Xunit;
+
+namespace App.Tests
+{
+    public class AppTests
+    {
+        [Fact]
+        public void StartShowsTheLoginPaneInTheDockWorkspace()
+        {
+            // Program.Main for real, as `mono ValvoTo.exe` runs it: the kernel, then the shell application
+            // (ShellForm, the modules of ProfileCatalog.xml: ShellModuleInit, ShellWorkItem).
+            Exception failure = null;
+            var ui = new Thread(() =>
+            {
+                try { AppDomain.CurrentDomain.ExecuteAssemblyByName(typeof(Program).Assembly.FullName); }
+                catch (Exception e) { failure = e; }
+            }) { IsBackground = true };
+            ui.SetApartmentState(ApartmentState.STA);
+            ui.Start();
+
+            ShellForm shell = null;
+            ctrLogin login = null;
+            for (var i = 0; i < 600 && login == null && ui.IsAlive; i++)
+            {
+                Thread.Sleep(100);
+                shell = Application.OpenForms.OfType<ShellForm>().FirstOrDefault();
+                if (shell == null || !shell.IsHandleCreated || ShellWorkItem.Instance == null)
+                    continue;
+                login = (ctrLogin)shell.Invoke((Func<ctrLogin>)(() =>
+                    ShellWorkItem.Instance.Parent.Workspaces["dockWorkspace"].SmartParts.OfType<ctrLogin>()
+                        .FirstOrDefault(c => c.Visible && c.FindForm() == shell)));
+            }
+
+            if (shell != null && ui.IsAlive)
+                shell.BeginInvoke((MethodInvoker)shell.Close);
+            ui.Join(30000);
+
+            Assert.Null(failure);
+            Assert.NotNull(login);
+        }
+
+        [Fact]
+        public void EveryBindingOfTheKernelResolves()
+        {
+            Ioc.Tickle();
+            var kernel = (IKernel)typeof(Ioc).GetField("_kernel", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+
+            var failures = kernel.GetModules()
+                .OfType<NinjectModule>()
+                .SelectMany(m => m.Bindings)
+                .Where(b => !b.IsConditional)
+                .Select(b => b.Service)
+                .Distinct()
+                .Select(service =>
+                {
+                    try { kernel.Get(service); return null; }
+                    catch (Exception e) { return string.Join(" | ", e.Message.Split('\n').Take(4)); }
+                })
+                .Where(f => f != null)
+                .ToList();
+
+            Assert.Empty(failures);
+        }
+    }
+}
