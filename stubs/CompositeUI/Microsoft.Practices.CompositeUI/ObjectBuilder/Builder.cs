@@ -18,7 +18,8 @@ namespace Microsoft.Practices.ObjectBuilder
 
         /// <summary>
         /// Calls the [InjectionConstructor], else the parameterless constructor, else the only public one; each
-        /// parameter is resolved in <paramref name="workItem"/>.
+        /// parameter is resolved in <paramref name="workItem"/>, an optional one (the view ctrLogin(bool = false)) left
+        /// at its default.
         /// </summary>
         public static object Construct(Type type, WorkItem workItem)
         {
@@ -32,6 +33,7 @@ namespace Microsoft.Practices.ObjectBuilder
             var args = constructor.GetParameters()
                 .Select(p => p.IsDefined(typeof(CreateNewAttribute), false)
                     ? workItem.Items.AddNew(p.ParameterType, null)
+                    : p.IsOptional ? p.DefaultValue
                     : Resolve(p.ParameterType, workItem, null))
                 .ToArray();
             try
