@@ -70,6 +70,11 @@ namespace CloudApi
           if (!IsEntitled(call.Text("featureKey")))
             throw new ServiceException(nameof(EntitlementException), new EntitlementException(call.Text("orgId"), call.Text("featureKey")).Message);
           return true;
+        case "ThemeService.Get":
+          // No org is branded here: the signed-in user's theme is the default palette (an empty base colour).
+          var plain = System.Drawing.Color.Empty;
+          answer = JObject.FromObject(new Theme { ColorPalette = new ColorPalette(plain, plain, plain, plain) });
+          return true;
       }
       return false;
     }

@@ -1786,6 +1786,18 @@ namespace Infragistics.Win.UltraWinGrid
                 if (_owner.AllowSelectAt(e.Location))
                     base.OnMouseDown(e);
             }
+
+            /// <summary>
+            /// Mono's DataGridView makes its first cell current when the grid is put under a parent (after a view's Load
+            /// bound it); a grid without an active row keeps none.
+            /// </summary>
+            protected override void OnBindingContextChanged(EventArgs e)
+            {
+                var current = CurrentCell;
+                base.OnBindingContextChanged(e);
+                if (current == null && CurrentCell != null)
+                    CurrentCell = null;
+            }
         }
 
         #endregion
