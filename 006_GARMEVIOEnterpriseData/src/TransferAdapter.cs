@@ -59,7 +59,7 @@ namespace GARMEVIO.Enterprise.Data
 				ToId = header.twEntityIdTo,
 				ToCenterId = header.IscostCenterIdToNull() ? (Guid?)null : header.costCenterIdTo,
 				Notes = header.IsnotesNull() ? string.Empty : header.notes,
-				ReturnDate = header.returnDate,
+				ReturnDate = header.IsreturnDateNull() ? (DateTime?)null : header.returnDate,
 				Source = Convert.ToByte(header.sourceId),
 				Inactive = header.inactive,
 				ResponsiblePartyId = header.IsresponsiblePartyNull() ? (Guid?)null : header.responsiblePartyId
@@ -96,7 +96,7 @@ namespace GARMEVIO.Enterprise.Data
 					OrgId = tranferLinesRow.organizationId,
 					Meter = tranferLinesRow.IsmeterNull() ? (string) null : tranferLinesRow.meter,
 					Quantity = tranferLinesRow.quantity,
-					ReturnDate = tranferLinesRow.returnDate,
+					ReturnDate = tranferLinesRow.IsreturnDateNull() ? (DateTime?)null : tranferLinesRow.returnDate,
 					ReturnToId = tranferLinesRow.IsreturnToIdNull() ? (Guid?)null : tranferLinesRow.returnToId,
 					ToCenterId = tranferLinesRow.IscostCenterIdNull() ? (Guid?)null : tranferLinesRow.costCenterId,
 					ToCodeId = tranferLinesRow.IscostCodeIdNull() ? (Guid?)null : tranferLinesRow.costCodeId,

@@ -395,7 +395,7 @@ namespace GARMEVIO.Enterprise.Business
 				lineRow.owner = row.owner;
 		    if (row.IsmeterLevelNull() == false)
 				lineRow.meter = row.meterLevel;
-		    lineRow.returnDate = Header.returnDate;
+		    if (!Header.IsreturnDateNull()) lineRow.returnDate = Header.returnDate;
 			if (row.IskitIdNull() == false) lineRow.kitId = row.kitId;
 			if (row.IsreturnToIdNull() == false) lineRow.returnToId = row.returnToId;
 			if (row.IspersonalIssueNull() == false) lineRow.personalIssue = row.personalIssue;

@@ -304,6 +304,8 @@ namespace GARMEVIO.Enterprise.Data.TableAdapters
                     return ListTypes.TransferrableLocations;
                 case ListType.TransferrableStockLocations:
                     return ListTypes.TransferrableStockLocations;
+                case ListType.StockLocations:
+                    return ListTypes.Stockpoints;
                 case ListType.RetirementTypes:
                     return ListTypes.RetirementTypes;
             }

@@ -489,6 +489,9 @@ namespace GARMEVIO.Enterprise.Views.Service
             // ultraGridRequiredParts
             //
             this.ultraGridRequiredParts.Name = "ultraGridRequiredParts";
+            // The designed band: the parts columns the form shows and hides before any order is bound (isUsed is unbound).
+            this.ultraGridRequiredParts.DisplayLayout.BandsSerializer.Add(new Infragistics.Win.UltraWinGrid.UltraGridBand("WorkOrderRequiredPartsView", -1));
+            this.ultraGridRequiredParts.DisplayLayout.Bands[0].Columns.AddRange(new object[] { new Infragistics.Win.UltraWinGrid.UltraGridColumn("actualQty"), new Infragistics.Win.UltraWinGrid.UltraGridColumn("isUsed") });
             this.ultraGridRequiredParts.DisplayLayout.AutoFitStyle = Infragistics.Win.UltraWinGrid.AutoFitStyle.ExtendLastColumn;
             this.ultraGridRequiredParts.DisplayLayout.Override.CellClickAction = Infragistics.Win.UltraWinGrid.CellClickAction.RowSelect;
             this.ultraGridRequiredParts.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
@@ -990,6 +993,9 @@ namespace GARMEVIO.Enterprise.Views.Service
             // ultraGridTasks
             //
             this.ultraGridTasks.Name = "ultraGridTasks";
+            // The designed band: the task columns the form shows and hides before any order is bound.
+            this.ultraGridTasks.DisplayLayout.BandsSerializer.Add(new Infragistics.Win.UltraWinGrid.UltraGridBand("WorkOrdersTasksView", -1));
+            this.ultraGridTasks.DisplayLayout.Bands[0].Columns.AddRange(new object[] { new Infragistics.Win.UltraWinGrid.UltraGridColumn("isDone") });
             this.ultraGridTasks.DisplayLayout.AutoFitStyle = Infragistics.Win.UltraWinGrid.AutoFitStyle.ExtendLastColumn;
             this.ultraGridTasks.DisplayLayout.Override.CellClickAction = Infragistics.Win.UltraWinGrid.CellClickAction.RowSelect;
             this.ultraGridTasks.ContextMenuStrip = this.cmsTasks;

@@ -1,0 +1,42 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using GARMEVIO.Enterprise.Business;
+using GARMEVIO.Enterprise.Views.Administration.Roles;
+using GARMEVIO.Users.Contracts;
+using Infragistics.Win.UltraWinGrid;
+using Xunit;
+
+namespace Views.Tests
+{
+    [Collection("Cloud")]
+    public class AdministrationTests
+    {
+        [Fact]
+        public void RoleSavesTheRightsCheckedForItsPermissions()
+        {
+            using (var session = new CloudSession("07_10"))
+            {
+                var crew = new RoleDto { RoleId = Guid.NewGuid(), OrgId = session.User.OrgId, Name = "Yard crew" };
+                session.Cloud.Store.Put(crew);
+                var transfers = new RolePermissionDto { RecordId = Guid.NewGuid(), PermissionKey = "00_35", Description = "Transfers", ModuleId = (byte)Module.PickTicketsAndTransfers, CanView = true, CanExecute = true };
+                session.Cloud.Store.Put(transfers);
+                var roles = session.Root.WorkItems.AddNew<RoleWorkItem>("RoleWorkItem");
+                roles.Show(session.Workspace);
+                var view = session.Workspace.SmartParts.OfType<ctrUserRoles>().Single();
+
+                ((UltraGrid)view.Controls.Find("ultraGrid1", true).Single()).Rows.Single(r => (Guid)r.Cells["RoleId"].Value == crew.RoleId).Selected = true;
+                var permission = ((UltraGrid)view.Controls.Find("ultraGridPickTicketTransfers", true).Single()).Rows.Single();
+                permission.Cells["_execute"].Value = true;
+                ((Button)view.Controls.Find("btnsaveRole", true).Single()).PerformClick();
+
+                var xref = session.Cloud.Sent("UserPermissionsService/UpdateRolePermissions").Last().DataSetArg("ds").Tables["RolePermissionXref"].Rows.Cast<DataRow>().Single();
+                Assert.Equal(crew.RoleId, xref["roleId"]);
+                Assert.Equal(transfers.RecordId, xref["permissionId"]);
+                Assert.Equal(false, xref["_view"]);
+                Assert.Equal(true, xref["_execute"]);
+            }
+        }
+    }
+}

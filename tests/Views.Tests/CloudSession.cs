@@ -1,0 +1,202 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Business.Tests;
+using CloudApi;
+using GARMEVIO.CoreApi.Client;
+using GARMEVIO.Entities.Contracts;
+using GARMEVIO.Enterprise.Business;
+using GARMEVIO.Users.Contracts;
+using Infragistics.Practices.CompositeUI.WinForms;
+using Microsoft.Practices.CompositeUI;
+
+// The views are WinForms controls on one X display: one test at a time.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Views.Tests
+{
+    /// <summary>
+    /// A signed-in session of the program for one test: its kernel (ValvoTo.Ioc) pointed at a
+    /// FakeCloud, an org seeded in the cloud's store with a user holding the given permission keys
+    /// (every right), signed in as the login pane's single sign-on ends (TWUser.OnSsoSucces), and
+    /// the root WorkItem (Root) with the dock workspace on a shown form (Shell).
+    /// </summary>
+    internal sealed class CloudSession : IDisposable
+    {
+        public CloudSession(params string[] permissionKeys)
+        {
+            ValvoTo.Ioc.Tickle();
+            Cloud = new FakeCloud();
+            ValvoTo.Ioc.Resolve<IApiUrl>().UpdateUrl(Cloud.Url);
+            new SignIn(Cloud.Store).Seed("o" + Guid.NewGuid().ToString("N").Substring(0, 4), "ann@example.com", "pw", "Ann", "Lee");
+            var entities = Cloud.Store.All(Store.BucketOf(typeof(EntityDto))).Select(e => e.ToObject<EntityDto>()).ToList();
+            // The stockpoints as the cloud answers them, each saying whether it is a cloud user.
+            foreach (var place in entities.Where(e => e.IsCloudUser == null))
+            {
+                place.IsCloudUser = false;
+                Cloud.Store.Put(place);
+            }
+            User = entities.Single(e => e.EntityType == "E");
+            Yard = entities.Single(e => e.Id == User.ParentId);
+            foreach (var key in permissionKeys)
+                Cloud.Store.Put(new UserPermissionDto { RecordId = Guid.NewGuid(), PermissionKey = key, CanView = true, CanAdd = true, CanEdit = true, CanDelete = true, CanExecute = true });
+            // A list lookup by id names the record of that id (the stand-in keeps no list items).
+            Cloud.Answer("ListsService/GetKvpById", r => KeyValueOf(r.Arg<Guid>("id")));
+            // Signed in as the login pane's single sign-on ends: the session's user, its permissions,
+            // entitlements and theme (the stand-in's sessions are found by token, which this cloud
+            // does not pass on, so it answers who the session is).
+            Cloud.Answer("SessionsService/Self", r => new SelfDto { OrgId = User.OrgId, EntityId = User.Id, UserId = User.Id, Email = User.Email, FirstName = User.FirstName, LastName = User.LastName, AssignedToId = Yard.Id });
+            TWUser.Instance.OnSsoSucces(Guid.NewGuid(), Guid.NewGuid().ToString("N"), User.Id);
+
+            // As the shell application: the root WorkItem with the dock workspace of the shown form.
+            Shell = new Form { Width = 1200, Height = 800 };
+            Workspace = new UltraDockWorkspace { HostControl = Shell };
+            Root = new WorkItem();
+            Root.Workspaces.Add(Workspace, "dockWorkspace");
+            Shell.Show();
+            _dialogs.Tick += (sender, e) => AnswerDialogs();
+            _dialogs.Start();
+        }
+
+        private readonly Timer _dialogs = new Timer { Interval = 50 };
+        private readonly System.Collections.Generic.Queue<string> _answers = new System.Collections.Generic.Queue<string>();
+        private readonly System.Collections.Generic.Dictionary<string, Action<Form>> _acts = new System.Collections.Generic.Dictionary<string, Action<Form>>();
+        private readonly System.Collections.Generic.HashSet<Form> _answered = new System.Collections.Generic.HashSet<Form>();
+
+        /// <summary>The texts of the message boxes (and titles of the dialogs acted in) the views showed, in order.</summary>
+        public System.Collections.Generic.List<string> Messages { get; } = new System.Collections.Generic.List<string>();
+
+        /// <summary>The buttons the user will press on the next message boxes, in order (else the first button).</summary>
+        public void WillAnswer(params string[] buttons)
+        {
+            foreach (var button in buttons)
+                _answers.Enqueue(button);
+        }
+
+        /// <summary>What the user will do in the dialog of that title when it shows (ending with closing it).</summary>
+        public void WillAct(string title, Action<Form> act)
+        {
+            _acts[title] = act;
+        }
+
+        /// <summary>Presses the button of that caption on a dialog.</summary>
+        public static void Press(Form dialog, string caption)
+        {
+            Buttons(dialog).First(b => b.Text == caption).PerformClick();
+        }
+
+        /// <summary>
+        /// Answers the newest message box the view shows modally (its modal loop runs this
+        /// timer), or acts in the newest dialog the test expects; other dialogs (progress) are
+        /// left to close by themselves.
+        /// </summary>
+        private void AnswerDialogs()
+        {
+            var box = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible && !_answered.Contains(f));
+            if (box == null)
+                return;
+            var text = (string)box.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)?.GetValue(box);
+            if (text != null)
+            {
+                _answered.Add(box);
+                Messages.Add(text);
+                var answer = _answers.Count > 0 ? _answers.Dequeue() : null;
+                (Buttons(box).FirstOrDefault(b => b.Text == answer) ?? Buttons(box).First()).PerformClick();
+            }
+            else if (_acts.TryGetValue(box.Text, out var act))
+            {
+                _answered.Add(box);
+                _acts.Remove(box.Text);
+                Messages.Add(box.Text);
+                act(box);
+            }
+        }
+
+        /// <summary>The buttons on a form or control, nested ones included.</summary>
+        public static System.Collections.Generic.IEnumerable<Button> Buttons(Control control) =>
+            control.Controls.OfType<Button>().Concat(control.Controls.Cast<Control>().SelectMany(Buttons));
+
+        public FakeCloud Cloud { get; }
+
+        public EntityDto User { get; }
+
+        public EntityDto Yard { get; }
+
+        public Form Shell { get; }
+
+        public UltraDockWorkspace Workspace { get; }
+
+        public WorkItem Root { get; }
+
+        private GARMEVIO.Dto.KeyValue KeyValueOf(Guid id)
+        {
+            foreach (var bucket in Cloud.Store.Buckets.ToList())
+            {
+                var stem = bucket.Substring(bucket.LastIndexOf('.') + 1).Replace("Dto", "");
+                var record = Cloud.Store.All(bucket).FirstOrDefault(x => (x["Id"] ?? x[stem + "Id"])?.ToString() == id.ToString());
+                if (record != null)
+                    return new GARMEVIO.Dto.KeyValue((string)(record["Description"] ?? record["Name"]), id);
+            }
+            return null;
+        }
+
+        /// <summary>A stockpoint of the org, as the user's lists show it.</summary>
+        public EntityDto AddStockpoint(string description)
+        {
+            var place = new EntityDto { Id = Guid.NewGuid(), OrgId = User.OrgId, EntityType = "L", Number = description.ToUpperInvariant(), Description = description, IsStockpoint = true, IsVisible = true, IsCloudUser = false, ParentId = Yard.ParentId, CreatedOn = DateTime.UtcNow, ModifiedOn = DateTime.UtcNow };
+            place.StockpointId = place.Id;
+            Cloud.Store.Put(place);
+            return place;
+        }
+
+        /// <summary>Runs the window's messages (background work finishing) until the condition holds.</summary>
+        public static void WaitUntil(Func<bool> condition)
+        {
+            var until = DateTime.Now.AddSeconds(30);
+            while (!condition())
+            {
+                Assert(DateTime.Now < until, "Timed out waiting for the view.");
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(10);
+            }
+        }
+
+        /// <summary>A DataTable argument, which the remotes send as base64 of its binary form.</summary>
+        public static System.Data.DataTable TableArg(FakeCloud.Request request, string name)
+        {
+            using (var stream = new System.IO.MemoryStream(Convert.FromBase64String(request.Args[name])))
+                return (System.Data.DataTable)new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter().Deserialize(stream);
+        }
+
+        /// <summary>Clicks the tool of that key on the view's toolbars, as the user does.</summary>
+        public static void Click(Control view, string key)
+        {
+            var item = Tool(view, key);
+            Assert(item.Enabled && item.Owner.Enabled, $"The tool {key} is disabled.");
+            item.PerformClick();
+        }
+
+        /// <summary>The tool of that key on the view's toolbars.</summary>
+        public static ToolStripItem Tool(Control view, string key) =>
+            Strips(view).SelectMany(s => Items(s.Items)).First(i => i.Name == key);
+
+        private static System.Collections.Generic.IEnumerable<ToolStrip> Strips(Control control) =>
+            (control is ToolStrip strip ? new[] { strip } : new ToolStrip[0]).Concat(control.Controls.Cast<Control>().SelectMany(Strips));
+
+        private static System.Collections.Generic.IEnumerable<ToolStripItem> Items(ToolStripItemCollection items) =>
+            items.Cast<ToolStripItem>().SelectMany(i => new[] { i }.Concat(i is ToolStripDropDownItem drop ? Items(drop.DropDownItems) : Enumerable.Empty<ToolStripItem>()));
+
+        private static void Assert(bool condition, string message)
+        {
+            if (!condition)
+                throw new InvalidOperationException(message);
+        }
+
+        public void Dispose()
+        {
+            _dialogs.Dispose();
+            Shell.Dispose();
+            Cloud.Dispose();
+        }
+    }
+}
