@@ -322,6 +322,7 @@ namespace Infragistics.Win.UltraWinGrid
             _syncing = true;
             try
             {
+                ForgetStaleCurrentCell();
                 _view.Rows.Clear();
                 Rows.List.Clear();
                 BuildColumns();
@@ -340,6 +341,16 @@ namespace Infragistics.Win.UltraWinGrid
         }
 
         /// <summary>(Re)creates the DataGridView's columns for band 0's columns.</summary>
+        /// <summary>
+        /// Mono's DataGridView can keep a current-cell address that no longer fits its rows; clearing the rows then fails
+        /// leaving that cell. All rows go, so the address is dropped first, without leaving it.
+        /// </summary>
+        private void ForgetStaleCurrentCell()
+        {
+            typeof(DataGridView).GetField("currentCellAddress", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)?.SetValue(_view, new Point(-1, -1));
+            typeof(DataGridView).GetField("currentCell", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)?.SetValue(_view, null);
+        }
+
         private void BuildColumns()
         {
             _view.Columns.Clear();

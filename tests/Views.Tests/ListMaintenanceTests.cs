@@ -1,0 +1,48 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using GARMEVIO.Enterprise.Views.CAB;
+using GARMEVIO.Enterprise.Views.ListMaintenance;
+using Infragistics.Win.UltraWinDock;
+using Infragistics.Win.UltraWinGrid;
+using Xunit;
+
+namespace Views.Tests
+{
+    [Collection("Cloud")]
+    public class ListMaintenanceTests
+    {
+        [Fact]
+        public void DepartmentAddedInItsListEditorIsSavedForTheOrg()
+        {
+            using (var session = new CloudSession("04_40"))
+            {
+                // As the shell work item shows its Lists pane.
+                var shell = session.Root.WorkItems.AddNew<ShellWorkItem>("ShellWorkItem");
+                var view = CabManager.Show<ctrACTListMaintenance>(shell, session.Workspace, "ctrACTListMaintenance", "Lists", DockedLocation.DockedLeft);
+                session.WillAct("Departments", editor =>
+                {
+                    Button Named(string name) => (Button)editor.Controls.Find(name, true).Single();
+                    Named("btnNew").PerformClick();
+                    var grid = (UltraGrid)editor.Controls.Find("grdList", true).Single();
+                    var added = grid.Rows.Last();
+                    added.Cells["departmentNumber"].Value = "D-7";
+                    added.Cells["description"].Value = "Night shift";
+                    Named("btnSave").PerformClick();
+                    Named("btnClose").PerformClick();
+                });
+
+                var link = (LinkLabel)view.Controls.Find("btn_04_40_00_Departments", true).Single();
+                typeof(LinkLabel).GetMethod("OnLinkClicked", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(link, new object[] { new LinkLabelLinkClickedEventArgs(link.Links[0]) });
+
+                Assert.Equal(new[] { "Departments" }, session.Messages);
+                var department = session.Cloud.Sent("DepartmentService/Update").Single().DataSetArg("ds").Tables["Departments"].Rows.Cast<DataRow>().Single();
+                Assert.Equal("Night shift", department["description"]);
+                Assert.Equal("D-7", department["departmentNumber"]);
+                Assert.Equal(session.User.OrgId, department["organizationId"]);
+            }
+        }
+    }
+}
