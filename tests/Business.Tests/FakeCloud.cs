@@ -71,11 +71,12 @@ namespace Business.Tests
             }
         }
 
-        public List<Request> Sent(string command)
+        /// <summary>The requests sent for "Service/Command", or all of them.</summary>
+        public List<Request> Sent(string command = null)
         {
             lock (_requests)
             {
-                return _requests.Where(r => r.Command == command).ToList();
+                return _requests.Where(r => command == null || r.Command == command).ToList();
             }
         }
 

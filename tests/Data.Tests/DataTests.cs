@@ -22,15 +22,17 @@ using Ninject;
 using ValvoTo;
 using Xunit;
 
+using Business.Tests;
+
 namespace Data.Tests
 {
     /// <summary>
     /// The data layer as the program joins it: LibrariesModule, Data2Module and ApiClientModule in one kernel, the API URL pointed at a
-    /// FakeApi on 127.0.0.1.
+    /// FakeCloud on 127.0.0.1.
     /// </summary>
     public class DataTests : IDisposable
     {
-        private readonly FakeApi _api = new FakeApi();
+        private readonly FakeCloud _api = new FakeCloud();
         private readonly IKernel _kernel;
 
         public DataTests()
@@ -68,7 +70,7 @@ namespace Data.Tests
         public void CategoriesAdapterFillsOneCategoryAndSavesTheChangedRow()
         {
             var id = Guid.NewGuid();
-            _api.Reply("CategoriesService/GetCategories", call => new List<CategoryDto>
+            _api.Answer("CategoriesService/GetCategories", call => new List<CategoryDto>
             {
                 new CategoryDto { Id = id, OrgId = "org-1", Number = "C-7", Type = "T", Description = "Drills", CreatedBy = "ann", ModifiedBy = "ann" }
             });
@@ -79,8 +81,8 @@ namespace Data.Tests
             data.MasterCategories[0].description = "Hammer drills";
             adapter.Update(data);
 
-            Assert.Equal("org-1", _api.Single("CategoriesService/GetCategories").Arg<string>("orgId"));
-            var saved = _api.Single("CategoriesService/SaveCategory").Arg<CategoryDto>("dto");
+            Assert.Equal("org-1", _api.Sent("CategoriesService/GetCategories").Single().Arg<string>("orgId"));
+            var saved = _api.Sent("CategoriesService/SaveCategory").Single().Arg<CategoryDto>("dto");
             Assert.Equal(id, saved.Id);
             Assert.Equal("C-7", saved.Number);
             Assert.Equal("Hammer drills", saved.Description);
@@ -90,7 +92,7 @@ namespace Data.Tests
         public void DepartmentWithoutSupervisorFillsNullAndTheEditedDataSetIsSentWhole()
         {
             var id = Guid.NewGuid();
-            _api.Reply("DepartmentService/GetDepartments", call => new List<DepartmentDto>
+            _api.Answer("DepartmentService/GetDepartments", call => new List<DepartmentDto>
             {
                 new DepartmentDto { DepartmentId = id, OrganizationId = "org-1", DepartmentNumber = "D1", Description = "Shop", Supervisor = null }
             });
@@ -104,7 +106,7 @@ namespace Data.Tests
             data.Departments[0].description = "Tool shop";
             adapter.Update(data);
 
-            var sent = _api.Single("DepartmentService/Update").DataSetArg("ds").Tables["Departments"].Rows[0];
+            var sent = _api.Sent("DepartmentService/Update").Single().DataSetArg("ds").Tables["Departments"].Rows[0];
             Assert.Equal(DataRowState.Modified, sent.RowState);
             Assert.Equal("Tool shop", sent["description"]);
         }
@@ -112,7 +114,7 @@ namespace Data.Tests
         [Fact]
         public void VendorNumberIsZeroPaddedToSixWhenFilled()
         {
-            _api.Reply("VendorsService/GetVendors", call => new List<VendorDto>
+            _api.Answer("VendorsService/GetVendors", call => new List<VendorDto>
             {
                 new VendorDto { VendorId = call.Arg<Guid[]>("ids")[0], OrgId = "org-1", VendorNumber = "42", Name = "Acme" }
             });
@@ -129,7 +131,7 @@ namespace Data.Tests
         {
             var id = Guid.NewGuid();
             var start = new DateTime(2024, 3, 4, 8, 0, 0);
-            _api.Reply("WorkOrdersService/GetRecurrenceByRecurrenceId", call => new RecurrenceDto
+            _api.Answer("WorkOrdersService/GetRecurrenceByRecurrenceId", call => new RecurrenceDto
             {
                 RecurrenceId = id, OrgId = "org-1", RecurrenceTypeId = 2, Turns = 3,
                 OccurrenceDurationMinutes = 90, OccurrenceStartTime = start, PatternDayOfMonth = 4,
@@ -148,7 +150,7 @@ namespace Data.Tests
             data.Recurrences[0].turns = 5;
             adapter.Update(data);
 
-            var saved = _api.Single("WorkOrdersService/SaveRecurrence").Arg<RecurrenceDto>("recurrence");
+            var saved = _api.Sent("WorkOrdersService/SaveRecurrence").Single().Arg<RecurrenceDto>("recurrence");
             Assert.Equal(id, saved.RecurrenceId);
             Assert.Equal(5, saved.Turns);
             Assert.Equal(99, saved.PatternInterval);
@@ -160,7 +162,7 @@ namespace Data.Tests
         [Fact]
         public void PermissionsOfOneModuleAreFilteredFromTheRolePermissions()
         {
-            _api.Reply("UserPermissionsService/GetRolePermissions", call => new List<RolePermissionDto>
+            _api.Answer("UserPermissionsService/GetRolePermissions", call => new List<RolePermissionDto>
             {
                 new RolePermissionDto { RecordId = Guid.NewGuid(), PermissionKey = "Tools.View", ModuleId = 3 },
                 new RolePermissionDto { RecordId = Guid.NewGuid(), PermissionKey = "Billing.View", ModuleId = 4 },
@@ -178,7 +180,7 @@ namespace Data.Tests
         public void PurchaseOrderHeaderIsFilledAndSavedBackWithAnEmptyShippingMethodAsNone()
         {
             var id = Guid.NewGuid();
-            _api.Reply("PurchasingService/FindHeaders", call => new List<PurchaseOrderHeader>
+            _api.Answer("PurchasingService/FindHeaders", call => new List<PurchaseOrderHeader>
             {
                 new PurchaseOrderHeader
                 {
@@ -195,7 +197,7 @@ namespace Data.Tests
             data.PurchaseOrderHeader[0].Notes = "Rush";
             adapter.Update(data.PurchaseOrderHeader);
 
-            var saved = _api.Single("PurchasingService/SavePurchaseOrderHeader").Arg<PurchaseOrderHeader>("purchaseOrderHeader");
+            var saved = _api.Sent("PurchasingService/SavePurchaseOrderHeader").Single().Arg<PurchaseOrderHeader>("purchaseOrderHeader");
             Assert.Equal(id, saved.PurchaseOrderId);
             Assert.Equal("Rush", saved.Notes);
             Assert.Null(saved.ShippingMethodId);
@@ -206,7 +208,7 @@ namespace Data.Tests
         [Fact]
         public void ServiceRequestStatusesComeBackAsUnchangedRows()
         {
-            _api.Reply("WorkOrdersService/GetServiceRequestStatusesView", call =>
+            _api.Answer("WorkOrdersService/GetServiceRequestStatusesView", call =>
             {
                 var view = new GARMEVIO.Service.Contracts.DataSets.dsServiceRequestStatusesView();
                 var table = view.Tables["ServiceRequestStatusesView"];
@@ -229,7 +231,7 @@ namespace Data.Tests
 
             _kernel.Get<ITransferHeadersReader>().UpdateReturnDate(transferId, returnDate);
 
-            var call = _api.Single("TransfersService/UpdateReturnDate");
+            var call = _api.Sent("TransfersService/UpdateReturnDate").Single();
             Assert.Equal(transferId, call.Arg<Guid>("transferId"));
             Assert.Equal("org-1", call.Arg<string>("orgId"));
             Assert.Equal(returnDate, call.Arg<DateTime?>("returnDate"));
@@ -239,13 +241,13 @@ namespace Data.Tests
         [Fact]
         public void FlagsAreReadOnceAndSharedByEveryFlagsAdapter()
         {
-            _api.Reply("FlagsService/GetFlagValues", call => new Dictionary<string, string> { { "DisableDesktopAccess", "true" }, { "Broken", "maybe" } });
+            _api.Answer("FlagsService/GetFlagValues", call => new Dictionary<string, string> { { "DisableDesktopAccess", "true" }, { "Broken", "maybe" } });
 
             Assert.True(_kernel.Get<IFlagsAdapter>().GetFlag("DisableDesktopAccess"));
             Assert.True(_kernel.Get<IFlagsAdapter>().GetFlag("Broken", true));
             Assert.Equal("fallback", _kernel.Get<IFlagsAdapter>().GetFlagValue("Missing", "fallback"));
 
-            Assert.Equal(1, _api.Count("FlagsService/GetFlagValues"));
+            Assert.Equal(1, _api.Sent("FlagsService/GetFlagValues").Count);
         }
 
         [Fact]
@@ -254,7 +256,7 @@ namespace Data.Tests
             var service = _kernel.Get<IUserPreferencesDataService>();
 
             Assert.ThrowsAny<ArgumentException>(() => service.GetUserPreferences(" ", Guid.NewGuid()));
-            Assert.Empty(_api.Calls);
+            Assert.Empty(_api.Sent());
         }
     }
 }
