@@ -331,6 +331,14 @@ namespace GARMEVIO.Enterprise.Data.TableAdapters
                 case ModelAssetType.All_Assets:
                     // no filter on AssetType
                     return null;
+                case ModelAssetType.Materials:
+                case ModelAssetType.UniqueTools:
+                case ModelAssetType.QuantityTools:
+                case ModelAssetType.Kits:
+                case ModelAssetType.Tools:
+                case ModelAssetType.AllToolsAndMaterials:
+                    // the same bits in both enums
+                    return (AssetType)assetType;
                 case ModelAssetType.Material:
                     return AssetType.Material;
                 case ModelAssetType.Miscellaneous:

@@ -137,7 +137,7 @@ namespace GARMEVIO.Enterprise.Views.CountInventory
 
         private void ScanBox_ScanBoxMainEvent(object sender, ScanBoxArgs e)
         {
-            _wi.ScanResult(InventoryKeyFactory.Create(e.ScanBoxRow), e.ScanBoxRow.quantity);
+            _wi.ScanResult(InventoryKeyFactory.Create(e.ScanBoxRow), _scanBox.LastQuantity);
         }
 
         private void btnCount_Click(object sender, EventArgs e)
