@@ -22,19 +22,7 @@ namespace Views.Tests
                 var stolen = new RetirementType { RetirementTypeId = Guid.NewGuid(), Description = "Stolen" };
                 session.Cloud.Store.Put(stolen);
                 var chosen = new dsScanBoxView();
-                var saw = chosen.ScanBoxView.NewScanBoxViewRow();
-                saw.itemId = Guid.NewGuid();
-                saw.masterId = Guid.NewGuid();
-                saw.itemType = "T";
-                saw.itemNumber = "T-7";
-                saw.description = "Chop saw";
-                saw.organizationId = session.User.OrgId;
-                saw.entityId = session.Yard.Id;
-                saw.assignedTo = session.Yard.Description;
-                saw.ownerId = session.Yard.Id;
-                saw.personalIssue = false;
-                saw.quantity = 1;
-                chosen.ScanBoxView.AddScanBoxViewRow(saw);
+                var saw = Saw(session, chosen);
 
                 // As the tool browser's Retire Tool does: the selection loaded, then the retire dialog.
                 var retirement = new GARMEVIO.Enterprise.Business.LostAndFound.Retirement();
@@ -76,20 +64,8 @@ namespace Views.Tests
             using (var session = new CloudSession("00_42"))
             {
                 var chosen = new dsScanBoxView();
-                var saw = chosen.ScanBoxView.NewScanBoxViewRow();
+                var saw = Saw(session, chosen);
                 saw.lostFoundId = Guid.NewGuid();
-                saw.itemId = Guid.NewGuid();
-                saw.masterId = Guid.NewGuid();
-                saw.itemType = "T";
-                saw.itemNumber = "T-7";
-                saw.description = "Chop saw";
-                saw.organizationId = session.User.OrgId;
-                saw.entityId = session.Yard.Id;
-                saw.assignedTo = session.Yard.Description;
-                saw.ownerId = session.Yard.Id;
-                saw.personalIssue = false;
-                saw.quantity = 1;
-                chosen.ScanBoxView.AddScanBoxViewRow(saw);
                 session.Cloud.Answer("ReinstatementService/GetReinstateToEntity", r => session.Yard);
 
                 // As the retired tools browser's Reinstate does with its selection.
@@ -111,6 +87,25 @@ namespace Views.Tests
                 Assert.Equal(session.User.Id, line.ReinstateToId);
                 Assert.Equal(1, line.Quantity);
             }
+        }
+
+        /// <summary>A chop saw at the user's yard, as a browser's selection holds it.</summary>
+        private static dsScanBoxView.ScanBoxViewRow Saw(CloudSession session, dsScanBoxView chosen)
+        {
+            var saw = chosen.ScanBoxView.NewScanBoxViewRow();
+            saw.itemId = Guid.NewGuid();
+            saw.masterId = Guid.NewGuid();
+            saw.itemType = "T";
+            saw.itemNumber = "T-7";
+            saw.description = "Chop saw";
+            saw.organizationId = session.User.OrgId;
+            saw.entityId = session.Yard.Id;
+            saw.assignedTo = session.Yard.Description;
+            saw.ownerId = session.Yard.Id;
+            saw.personalIssue = false;
+            saw.quantity = 1;
+            chosen.ScanBoxView.AddScanBoxViewRow(saw);
+            return saw;
         }
     }
 }
