@@ -1,7 +1,8 @@
 // Stand-in for the cloud API: answers one command. Save…, Insert…, Update…, Create… (and Add…,
 // Set…, Upsert…) keep what the client sends in the store, Delete…/Remove… take it out, every
 // other command is a read answered from the store, filtered by the ids and keys it passes. The
-// sign-in, licence and entitlement commands are answered by SignIn.
+// sign-in, licence and entitlement commands are answered by SignIn, the commands these plain rules
+// don't serve by Rules.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -57,12 +58,14 @@ namespace CloudApi
 
     private readonly Catalog _catalog;
     private readonly SignIn _signIn;
+    private readonly Rules _rules;
 
     public Dispatcher(Catalog catalog, Store store)
     {
       _catalog = catalog;
       Store = store;
       _signIn = new SignIn(store);
+      _rules = new Rules(this);
     }
 
     public Store Store { get; }
@@ -84,7 +87,7 @@ namespace CloudApi
         var p = principal == null ? null : call.Json(principal.Key) as JObject;
         call.Session = _signIn.SessionOf(authToken) ?? _signIn.SessionById(p?["SessionId"]);
         call.OrgId = OrgOf(p) ?? call.Session?.Value<string>("OrgId");
-        if (_signIn.Answers(call, out var answer))
+        if (_signIn.Answers(call, out var answer) || _rules.Answers(call, out answer))
           return answer;
         var verb = Verb(op.Command);
         if (!WriteVerbs.Contains(verb) && !DeleteVerbs.Contains(verb))
