@@ -1,8 +1,10 @@
 // Stand-in for the cloud API that ValvoTo talks to (through 043's *ServiceRemote classes).
 //   CloudApi.exe [serve] [--port N] [--data DIR]
 //       serves on http://127.0.0.1:N/ (default 3000, ValvoTo's localhost deployment) until ended;
-//   CloudApi.exe seed --org NAME --email EMAIL --password PASSWORD [--first NAME] [--last NAME] [--data DIR]
-//       makes an org, its root stockpoint, a stockpoint and a user who can sign in.
+//   CloudApi.exe seed --org NAME --email EMAIL --password PASSWORD [--first NAME] [--last NAME] [--admin EMAIL] [--data DIR]
+//       makes what a new org has on its first day (SignIn.Seed): its settings, root stockpoint, a
+//       stockpoint, a role with every right, reference lists, report list and a user who can sign
+//       in; with --admin, beside it an admin with that email and the same password.
 // The store's folder: --data, else the environment variable CLOUDAPI_DATA, else
 // ~/.local/share/CloudApi; the port: --port, else CLOUDAPI_PORT, else 3000.
 using System;
@@ -35,11 +37,11 @@ namespace CloudApi
           return 0;
         case "seed":
           if (!options.ContainsKey("org") || !options.ContainsKey("email") || !options.ContainsKey("password")) {
-            Console.Error.WriteLine("usage: CloudApi.exe seed --org NAME --email EMAIL --password PASSWORD [--first NAME] [--last NAME] [--data DIR]");
+            Console.Error.WriteLine("usage: CloudApi.exe seed --org NAME --email EMAIL --password PASSWORD [--first NAME] [--last NAME] [--admin EMAIL] [--data DIR]");
             return 2;
           }
           try {
-            new SignIn(store).Seed(options["org"], options["email"], options["password"], options.TryGetValue("first", out var first) ? first : "", options.TryGetValue("last", out var last) ? last : "");
+            new SignIn(store).Seed(options["org"], options["email"], options["password"], options.TryGetValue("first", out var first) ? first : "", options.TryGetValue("last", out var last) ? last : "", options.TryGetValue("admin", out var admin) ? admin : null);
           } catch (InvalidOperationException ex) {
             Console.Error.WriteLine(ex.Message);
             return 1;

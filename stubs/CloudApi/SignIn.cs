@@ -1,8 +1,8 @@
 // Stand-in for the cloud API: its sign-in, licence and entitlement answers. The users it knows are
 // the accounts its store holds (made by the seed verb). It is a licence server that always refuses:
 // every session it opens answers that the org's concurrent-user limit is reached
-// (LicenseExceeded). Nothing is entitled until a test's own call puts a UserEntitlementDto in the
-// store.
+// (LicenseExceeded). Nothing is entitled (unpaid: each product feature answers not entitled) until
+// a test's own call puts a UserEntitlementDto in the store.
 using System;
 using System.Linq;
 using System.Security.Cryptography;
@@ -23,6 +23,7 @@ namespace CloudApi
     public string PasswordHash { get; set; }
     public Guid EntityId { get; set; }
     public string OrgId { get; set; }
+    public bool IsAdmin { get; set; }
   }
 
   public class SignIn
@@ -63,6 +64,19 @@ namespace CloudApi
           var rootDto = RootStockpoint(call.OrgId ?? call.Text("orgId"));
           answer = rootDto == null ? null : JObject.FromObject(rootDto);
           return true;
+        case "CredentialsService.GetUserViewByEmail":
+          var found = AccountOf(call.Text("email"));
+          answer = found == null ? null : JObject.FromObject(new UserViewDto { OrgId = found.OrgId, UserName = EntityOf(found.EntityId).Username, IsApproved = true });
+          return true;
+        case "CredentialsService.ValidateAndSetPassword":
+          answer = JObject.FromObject(SetPassword(call.Text("username"), call.Text("password")));
+          return true;
+        case "UserPermissionsService.IsAdmin":
+          answer = new JValue(_store.All(Store.BucketOf(typeof(Account))).Any(a => Values.Same(a["EntityId"], call.Json("entityId")) && (bool)a["IsAdmin"]));
+          return true;
+        case "UserEntitlementsService.GetEntitlementsView":
+          answer = JObject.FromObject(new UserEntitlementsViewDto { Entitlements = ProductFeatures.DescriptionMap.Select(f => Entitlement(f.Key, f.Value)).ToList() });
+          return true;
         case "UserEntitlementsService.IsEntitledTo":
           answer = new JValue(IsEntitled(call.Text("featureKey")));
           return true;
@@ -79,10 +93,16 @@ namespace CloudApi
       return false;
     }
 
+    private Account AccountOf(string email) =>
+      _store.All(Store.BucketOf(typeof(Account))).Select(a => a.ToObject<Account>())
+        .FirstOrDefault(a => string.Equals(a.Email, email?.Trim(), StringComparison.OrdinalIgnoreCase));
+
+    private EntityDto EntityOf(Guid id) =>
+      _store.All(Store.BucketOf(typeof(EntityDto))).Select(e => e.ToObject<EntityDto>()).FirstOrDefault(e => e.Id == id) ?? new EntityDto();
+
     private SessionAuthDto CreateSession(SessionCredentialsDto credentials)
     {
-      var account = _store.All(Store.BucketOf(typeof(Account))).Select(a => a.ToObject<Account>())
-        .FirstOrDefault(a => string.Equals(a.Email, credentials.Email?.Trim(), StringComparison.OrdinalIgnoreCase));
+      var account = AccountOf(credentials.Email);
       if (account == null)
         return new SessionAuthDto { Found = false, Message = "No user with that email." };
       if (Hash(account.Salt, credentials.Password) != account.PasswordHash)
@@ -122,7 +142,7 @@ namespace CloudApi
       if (session == null)
         throw new ServiceException(nameof(InvalidSessionException), "The session is not valid.");
       var userId = session["UserId"].ToObject<Guid>();
-      var entity = _store.All(Store.BucketOf(typeof(EntityDto))).Select(e => e.ToObject<EntityDto>()).FirstOrDefault(e => e.Id == userId) ?? new EntityDto();
+      var entity = EntityOf(userId);
       return JObject.FromObject(new SelfDto {
         OrgId = (string)session["OrgId"],
         Email = entity.Email,
@@ -140,40 +160,80 @@ namespace CloudApi
       _store.All(Store.BucketOf(typeof(EntityDto))).Select(e => e.ToObject<EntityDto>())
         .FirstOrDefault(e => e.OrgId == orgId && e.IsStockpoint && e.ParentId == null);
 
-    private bool IsEntitled(string featureKey) =>
-      _store.All(Store.BucketOf(typeof(UserEntitlementDto))).Any(e => (string)e["Key"] == featureKey && (bool)e["Entitled"]);
+    private bool IsEntitled(string featureKey) => Entitlement(featureKey, null).Entitled;
+
+    /// <summary>The entitlement a test's own call stored for the feature, else unpaid: not entitled.</summary>
+    private UserEntitlementDto Entitlement(string featureKey, string description) =>
+      _store.All(Store.BucketOf(typeof(UserEntitlementDto))).Select(e => e.ToObject<UserEntitlementDto>()).FirstOrDefault(e => e.Key == featureKey)
+        ?? new UserEntitlementDto { Key = featureKey, Description = description, Entitled = false };
 
     /// <summary>
-    /// The seed verb: makes an org with its root stockpoint, a stockpoint under it and a user
-    /// (an employee of that stockpoint) who signs in with this email and password.
+    /// ValidateAndSetPassword: a password of the org's minimum length (8 unless its settings say
+    /// otherwise) becomes the one the user's next sign-in takes.
     /// </summary>
-    public void Seed(string orgName, string email, string password, string firstName, string lastName)
+    private PasswordValidationDto SetPassword(string username, string password)
+    {
+      var entity = _store.All(Store.BucketOf(typeof(EntityDto))).Select(e => e.ToObject<EntityDto>())
+        .FirstOrDefault(e => e.IsTWUser && string.Equals(e.Username, username, StringComparison.OrdinalIgnoreCase));
+      var account = entity == null ? null : _store.All(Store.BucketOf(typeof(Account))).Select(a => a.ToObject<Account>()).FirstOrDefault(a => a.EntityId == entity.Id);
+      if (account == null)
+        return new PasswordValidationDto { IsValid = false, Message = $"No user {username}." };
+      var settings = _store.All(Store.BucketOf(typeof(OrgSettingDto))).Select(o => o.ToObject<OrgSettingDto>()).FirstOrDefault(o => o.OrgId == account.OrgId);
+      var minLength = settings?.MinPasswordLength ?? 8;
+      if ((password ?? "").Length < minLength)
+        return new PasswordValidationDto { IsValid = false, Message = $"Password must be at least {minLength} characters." };
+      account.Salt = Guid.NewGuid().ToString("N");
+      account.PasswordHash = Hash(account.Salt, password);
+      _store.Save(typeof(Account), JObject.FromObject(account));
+      return new PasswordValidationDto { IsValid = true };
+    }
+
+    /// <summary>
+    /// The seed verb: makes an org (its id: at most 5 letters and digits of its name, as the
+    /// program's schemas hold it) with its settings, root stockpoint, a stockpoint under it, a role
+    /// with every right the program checks, its reference lists and report list, and a user (an
+    /// employee of that stockpoint, in that role, no admin) who signs in with this email and
+    /// password; with adminEmail, beside it an admin who signs in with that email and the same
+    /// password.
+    /// </summary>
+    public void Seed(string orgName, string email, string password, string firstName, string lastName, string adminEmail = null)
     {
       lock (_store.Lock) {
-        if (_store.All(Store.BucketOf(typeof(Account))).Any(a => string.Equals((string)a["Email"], email, StringComparison.OrdinalIgnoreCase)))
-          throw new InvalidOperationException($"A user with the email {email} exists already.");
-        var orgId = new string(orgName.ToLowerInvariant().Where(char.IsLetterOrDigit).ToArray());
+        foreach (var taken in new[] { email, adminEmail }.Where(e => e != null && AccountOf(e) != null))
+          throw new InvalidOperationException($"A user with the email {taken} exists already.");
+        var orgId = new string(orgName.ToLowerInvariant().Where(char.IsLetterOrDigit).Take(5).ToArray());
         if (orgId.Length == 0 || _store.All(Store.BucketOf(typeof(GARMEVIO.Orgs.Contracts.Org))).Any(o => (string)o["OrgId"] == orgId))
-          orgId += Guid.NewGuid().ToString("N").Substring(0, 6);
+          orgId = Guid.NewGuid().ToString("N").Substring(0, 5);
         var now = DateTime.UtcNow;
         _store.Save(typeof(GARMEVIO.Orgs.Contracts.Org), JObject.FromObject(new GARMEVIO.Orgs.Contracts.Org { OrgId = orgId, Name = orgName, CreatedOn = now }));
+        _store.Save(typeof(OrgSettingDto), JObject.FromObject(new OrgSettingDto { OrgId = orgId, CreatedOn = now, ModifiedOn = now }));
         var root = Entity(orgId, "L", "ROOT", orgName, null, now);
         var stockpoint = Entity(orgId, "L", "MAIN", "Main", root.Id, now);
-        var user = Entity(orgId, "E", email, (firstName + " " + lastName).Trim(), stockpoint.Id, now);
-        user.IsStockpoint = false;
-        user.StockpointId = stockpoint.Id;
-        user.FirstName = firstName;
-        user.LastName = lastName;
-        user.Email = email;
-        user.Username = email;
-        user.IsTWUser = true;
-        user.IsCloudUser = true;
-        foreach (var entity in new[] { root, stockpoint, user })
+        foreach (var entity in new[] { root, stockpoint })
           _store.Save(typeof(EntityDto), JObject.FromObject(entity));
-        _store.Save(typeof(User), JObject.FromObject(new User { OrgId = orgId, UserAccountId = email, EntityId = user.Id, StockpointId = stockpoint.Id, Email = email }));
-        var salt = Guid.NewGuid().ToString("N");
-        _store.Save(typeof(Account), JObject.FromObject(new Account { Email = email, Salt = salt, PasswordHash = Hash(salt, password), EntityId = user.Id, OrgId = orgId }));
+        var roleId = Rules.SeedRole(_store, orgId);
+        User(orgId, stockpoint, email, password, firstName, lastName, false, roleId, now);
+        if (adminEmail != null)
+          User(orgId, stockpoint, adminEmail, password, "Admin", lastName, true, roleId, now);
       }
+    }
+
+    private void User(string orgId, EntityDto stockpoint, string email, string password, string firstName, string lastName, bool isAdmin, Guid roleId, DateTime now)
+    {
+      var user = Entity(orgId, "E", email, (firstName + " " + lastName).Trim(), stockpoint.Id, now);
+      user.IsStockpoint = false;
+      user.StockpointId = stockpoint.Id;
+      user.FirstName = firstName;
+      user.LastName = lastName;
+      user.Email = email;
+      user.Username = email;
+      user.IsTWUser = true;
+      user.IsCloudUser = true;
+      _store.Save(typeof(EntityDto), JObject.FromObject(user));
+      _store.Save(typeof(User), JObject.FromObject(new User { OrgId = orgId, UserAccountId = email, EntityId = user.Id, StockpointId = stockpoint.Id, Email = email }));
+      _store.Save(typeof(UserRoleDto), JObject.FromObject(new UserRoleDto { RecordId = Guid.NewGuid(), UserId = user.Id, RoleId = roleId }));
+      var salt = Guid.NewGuid().ToString("N");
+      _store.Save(typeof(Account), JObject.FromObject(new Account { Email = email, Salt = salt, PasswordHash = Hash(salt, password), EntityId = user.Id, OrgId = orgId, IsAdmin = isAdmin }));
     }
 
     private static EntityDto Entity(string orgId, string type, string number, string description, Guid? parentId, DateTime now)
@@ -181,7 +241,7 @@ namespace CloudApi
       var id = Guid.NewGuid();
       return new EntityDto {
         Id = id, OrgId = orgId, EntityType = type, Number = number, Description = description, IsStockpoint = true,
-        ParentId = parentId, StockpointId = id, IsVisible = true, CreatedOn = now, ModifiedOn = now, CreatedBy = "seed", ModifiedBy = "seed"
+        ParentId = parentId, StockpointId = id, IsVisible = true, IsCloudUser = false, CreatedOn = now, ModifiedOn = now, CreatedBy = "seed", ModifiedBy = "seed"
       };
     }
 

@@ -20,14 +20,13 @@ namespace Views.Tests
             {
                 var crew = new RoleDto { RoleId = Guid.NewGuid(), OrgId = session.User.OrgId, Name = "Yard crew" };
                 session.Cloud.Store.Put(crew);
-                var transfers = new RolePermissionDto { RecordId = Guid.NewGuid(), PermissionKey = "00_35", Description = "Transfers", ModuleId = (byte)Module.PickTicketsAndTransfers, CanView = true, CanExecute = true };
-                session.Cloud.Store.Put(transfers);
+                var transfers = session.Cloud.Store.All(CloudApi.Store.BucketOf(typeof(RolePermissionDto))).Select(p => p.ToObject<RolePermissionDto>()).Single(p => p.PermissionKey == "00_35");
                 var roles = session.Root.WorkItems.AddNew<RoleWorkItem>("RoleWorkItem");
                 roles.Show(session.Workspace);
                 var view = session.Workspace.SmartParts.OfType<ctrUserRoles>().Single();
 
                 ((UltraGrid)view.Controls.Find("ultraGrid1", true).Single()).Rows.Single(r => (Guid)r.Cells["RoleId"].Value == crew.RoleId).Selected = true;
-                var permission = ((UltraGrid)view.Controls.Find("ultraGridPickTicketTransfers", true).Single()).Rows.Single();
+                var permission = ((UltraGrid)view.Controls.Find("ultraGridPickTicketTransfers", true).Single()).Rows.Single(r => (Guid)r.Cells["recordId"].Value == transfers.RecordId);
                 permission.Cells["_execute"].Value = true;
                 ((Button)view.Controls.Find("btnsaveRole", true).Single()).PerformClick();
 
