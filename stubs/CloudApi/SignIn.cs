@@ -103,10 +103,10 @@ namespace CloudApi
     private SessionAuthDto CreateSession(SessionCredentialsDto credentials)
     {
       var account = AccountOf(credentials.Email);
-      if (account == null)
-        return new SessionAuthDto { Found = false, Message = "No user with that email." };
-      if (Hash(account.Salt, credentials.Password) != account.PasswordHash)
-        return new SessionAuthDto { Found = true, Message = "The email or password is incorrect." };
+      // A wrong password: the user is found and refused with no message of the server's, so the
+      // program says it in its own words.
+      if (account == null || Hash(account.Salt, credentials.Password) != account.PasswordHash)
+        return new SessionAuthDto { Found = account != null };
       var session = new SessionDto {
         SessionId = Guid.NewGuid(),
         Token = Guid.NewGuid().ToString("N"),
@@ -211,6 +211,8 @@ namespace CloudApi
         var stockpoint = Entity(orgId, "L", "MAIN", "Main", root.Id, now);
         foreach (var entity in new[] { root, stockpoint })
           _store.Save(typeof(EntityDto), JObject.FromObject(entity));
+        Rules.SeedReferenceData(_store);
+        Rules.SeedReports(_store);
         var roleId = Rules.SeedRole(_store, orgId);
         User(orgId, stockpoint, email, password, firstName, lastName, false, roleId, now);
         if (adminEmail != null)

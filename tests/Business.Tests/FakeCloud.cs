@@ -117,7 +117,7 @@ namespace Business.Tests
                 {
                     body = answer != null
                         ? new Dictionary<string, object> { { "Body", answer(request) } }.Serialize()
-                        : new JObject { ["Body"] = Standin(request) }.ToString(Formatting.None);
+                        : new JObject { ["Body"] = Standin(request, context.Request.Headers["Authorization"]?.Replace("Basic ", "")) }.ToString(Formatting.None);
                 }
                 catch (Exception ex)
                 {
@@ -133,10 +133,10 @@ namespace Business.Tests
             }
         }
 
-        private JToken Standin(Request request)
+        private JToken Standin(Request request, string authToken)
         {
             var parts = request.Command.Split('/');
-            var answer = _dispatcher.Handle(parts[0], parts[1], request.Args, null);
+            var answer = _dispatcher.Handle(parts[0], parts[1], request.Args, authToken);
             return answer as JToken ?? (answer == null ? JValue.CreateNull() : new JValue(answer));
         }
 

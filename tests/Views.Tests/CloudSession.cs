@@ -6,6 +6,9 @@ using CloudApi;
 using GARMEVIO.CoreApi.Client;
 using GARMEVIO.Entities.Contracts;
 using GARMEVIO.Enterprise.Business;
+using GARMEVIO.Enterprise.Share.Deployment;
+using GARMEVIO.Enterprise.Share.Utility.IO;
+using GARMEVIO.Enterprise.Views.Login;
 using GARMEVIO.Users.Contracts;
 using Infragistics.Practices.CompositeUI.WinForms;
 using Microsoft.Practices.CompositeUI;
@@ -17,36 +20,36 @@ namespace Views.Tests
 {
     /// <summary>
     /// A signed-in session of the program for one test: its kernel (ValvoTo.Ioc) pointed at a
-    /// FakeCloud, an org seeded in the cloud's store with a user holding the given permission keys
-    /// (every right), signed in as the login pane's single sign-on ends (TWUser.OnSsoSucces), and
-    /// the root WorkItem (Root) with the dock workspace on a shown form (Shell).
+    /// FakeCloud, an org seeded in the cloud's store by the stand-in's seed (its user in a role with
+    /// every permission key the program checks, given permissionKeys among them), signed in on the
+    /// login pane as the user does, and the root WorkItem (Root) with the dock workspace on a shown
+    /// form (Shell).
     /// </summary>
     internal sealed class CloudSession : IDisposable
     {
+        public const string Email = "ann@example.com", AdminEmail = "al@example.com", Password = "pw";
+
         public CloudSession(params string[] permissionKeys)
         {
             ValvoTo.Ioc.Tickle();
             Cloud = new FakeCloud();
-            ValvoTo.Ioc.Resolve<IApiUrl>().UpdateUrl(Cloud.Url);
-            new SignIn(Cloud.Store).Seed("o" + Guid.NewGuid().ToString("N").Substring(0, 4), "ann@example.com", "pw", "Ann", "Lee");
+            // The program's cloud is this test's: the one address of its deployment and the one it remembers.
+            Deployment.Instance = new Deployment(new ThisMachine { ApiUri = Cloud.Url }, ValvoTo.Ioc.Resolve<IRegistryUtil>());
+            ValvoTo.Ioc.Resolve<IRegistryUtil>().ApiUrl = Cloud.Url;
+            new SignIn(Cloud.Store).Seed("o" + Guid.NewGuid().ToString("N").Substring(0, 4), Email, Password, "Ann", "Lee", AdminEmail);
             var entities = Cloud.Store.All(Store.BucketOf(typeof(EntityDto))).Select(e => e.ToObject<EntityDto>()).ToList();
-            // The stockpoints as the cloud answers them, each saying whether it is a cloud user.
-            foreach (var place in entities.Where(e => e.IsCloudUser == null))
-            {
-                place.IsCloudUser = false;
-                Cloud.Store.Put(place);
-            }
-            User = entities.Single(e => e.EntityType == "E");
+            User = entities.Single(e => e.Email == Email);
             Yard = entities.Single(e => e.Id == User.ParentId);
+            var seeded = Cloud.Store.All(Store.BucketOf(typeof(RolePermissionDto))).Select(p => (string)p["PermissionKey"]).ToList();
             foreach (var key in permissionKeys)
-                Cloud.Store.Put(new UserPermissionDto { RecordId = Guid.NewGuid(), PermissionKey = key, CanView = true, CanAdd = true, CanEdit = true, CanDelete = true, CanExecute = true });
+                Assert(seeded.Contains(key), $"The seed gives no right {key}.");
             // A list lookup by id names the record of that id (the stand-in keeps no list items).
             Cloud.Answer("ListsService/GetKvpById", r => KeyValueOf(r.Arg<Guid>("id")));
-            // Signed in as the login pane's single sign-on ends: the session's user, its permissions,
-            // entitlements and theme (the stand-in's sessions are found by token, which this cloud
-            // does not pass on, so it answers who the session is).
-            Cloud.Answer("SessionsService/Self", r => new SelfDto { OrgId = User.OrgId, EntityId = User.Id, UserId = User.Id, Email = User.Email, FirstName = User.FirstName, LastName = User.LastName, AssignedToId = Yard.Id });
-            TWUser.Instance.OnSsoSucces(Guid.NewGuid(), Guid.NewGuid().ToString("N"), User.Id);
+
+            _dialogs.Tick += (sender, e) => AnswerDialogs();
+            _dialogs.Start();
+            var login = SignIn(Email, Password);
+            Assert(TWUser.Instance.EntityId == User.Id, "Not signed in: " + login.Message);
 
             // As the shell application: the root WorkItem with the dock workspace of the shown form.
             Shell = new Form { Width = 1200, Height = 800 };
@@ -54,8 +57,47 @@ namespace Views.Tests
             Root = new WorkItem();
             Root.Workspaces.Add(Workspace, "dockWorkspace");
             Shell.Show();
-            _dialogs.Tick += (sender, e) => AnswerDialogs();
-            _dialogs.Start();
+        }
+
+        /// <summary>The program's deployment on this machine: its cloud answers at one address.</summary>
+        private sealed class ThisMachine : IDeployment
+        {
+            public string BaseDataPath => System.IO.Path.GetTempPath();
+            public GARMEVIO.Enterprise.Models.Common.E.Location Is => GARMEVIO.Enterprise.Models.Common.E.Location.Localhost;
+            public string ApplicationStageName => "ValvoTo Connected Localhost";
+            public string ApiUri { get; set; }
+            public System.Collections.Generic.List<string> ApiUrls => new System.Collections.Generic.List<string> { ApiUri };
+            public string CloudUri => ApiUri;
+            public string CloudUriV2 => ApiUri;
+            public string Cluster => Environment.MachineName;
+        }
+
+        private readonly System.Collections.Generic.List<Form> _logins = new System.Collections.Generic.List<Form>();
+
+        /// <summary>
+        /// Signs in on a login pane of its own as the user does (the email, Next, the password, Sign
+        /// in); the pane, with its message. An error dialog the sign-in shows is closed.
+        /// </summary>
+        public ctrLogin SignIn(string email, string password)
+        {
+            var login = new ctrLogin();
+            var form = new Form { ClientSize = login.Size };
+            form.Controls.Add(login);
+            form.Show();
+            _logins.Add(form);
+            WillAct("An error has been sent to ValvoTo", dialog => dialog.Close());
+            Type(login, email, password);
+            _acts.Remove("An error has been sent to ValvoTo");
+            return login;
+        }
+
+        /// <summary>Types the email and password into a login pane as the user does.</summary>
+        public static void Type(ctrLogin login, string email, string password)
+        {
+            login.Controls.Find("tbxUserName", true).Single().Text = email;
+            ((Button)login.Controls.Find("btnNext", true).Single()).PerformClick();
+            login.Controls.Find("tbxPassword", true).Single().Text = password;
+            ((Button)login.Controls.Find("btnLogin", true).Single()).PerformClick();
         }
 
         private readonly Timer _dialogs = new Timer { Interval = 50 };
@@ -195,6 +237,7 @@ namespace Views.Tests
         public void Dispose()
         {
             _dialogs.Dispose();
+            _logins.ForEach(f => f.Dispose());
             Shell.Dispose();
             Cloud.Dispose();
         }

@@ -3,7 +3,9 @@
 // 03 delete, 04 execute); each is a RolePermissionDto. A role holds rights through
 // RolePermissionXRefDto rows, a user holds roles through UserRoleDto rows.
 using System;
+using System.Data;
 using System.Linq;
+using GARMEVIO.Entities.Contracts;
 using GARMEVIO.Users.Contracts;
 using Newtonsoft.Json.Linq;
 
@@ -81,6 +83,60 @@ namespace CloudApi
           RoleId = x.RoleId, Role = roles.FirstOrDefault(r => r.RoleId == x.RoleId)?.Name, CanView = x.CanView, CanAdd = x.CanAdd,
           CanEdit = x.CanEdit, CanDelete = x.CanDelete, CanExecute = x.CanExecute
         })));
+    }
+  
+    /// <summary>GetRolePermissionXrefs(roleId, moduleId): the role's rights, of that module's permissions if one is given.</summary>
+    [Answers("UserPermissionsService.GetRolePermissionXrefs")]
+    private JToken RoleRights(Call call)
+    {
+      var permissions = Store.All(Store.BucketOf(typeof(RolePermissionDto))).Select(p => p.ToObject<RolePermissionDto>()).ToDictionary(p => p.RecordId);
+      var module = call.Json("moduleId");
+      return new JArray(Store.All(Store.BucketOf(typeof(RolePermissionXRefDto))).Select(x => x.ToObject<RolePermissionXRefDto>())
+        .Where(x => Values.Same(x.RoleId.ToString(), call.Json("roleId")) && permissions.ContainsKey(x.PermissionId)
+          && (Values.IsNull(module) || Values.Same(permissions[x.PermissionId].ModuleId, module)))
+        .Select(x => {
+          x.PermissionKey = permissions[x.PermissionId].PermissionKey;
+          x.Permission = permissions[x.PermissionId].Description;
+          x.ModuleId = permissions[x.PermissionId].ModuleId;
+          return JObject.FromObject(x);
+        }));
+    }
+
+    /// <summary>UpdateRoles(ds): the Roles rows the roles screen added, changed or deleted.</summary>
+    [Answers("UserPermissionsService.UpdateRoles")]
+    private JToken UpdateRoles(Call call)
+    {
+      foreach (DataRow row in ((DataSet)call.Args["ds"]).Tables["Roles"].Rows) {
+        if (row.RowState == DataRowState.Deleted)
+          Store.Remove(Store.BucketOf(typeof(RoleDto)), r => Values.Same(r["RoleId"], row["RoleId", DataRowVersion.Original].ToString()));
+        else if (row.RowState != DataRowState.Unchanged)
+          Store.Save(typeof(RoleDto), JObject.FromObject(new RoleDto { RoleId = (Guid)row["RoleId"], OrgId = row["organizationId"] as string, Name = row["Name"] as string }));
+      }
+      return null;
+    }
+
+    /// <summary>UpdateRolePermissions(ds): the RolePermissionXref rows (a role's rights) added, changed or deleted.</summary>
+    [Answers("UserPermissionsService.UpdateRolePermissions")]
+    private JToken UpdateRights(Call call)
+    {
+      foreach (DataRow row in ((DataSet)call.Args["ds"]).Tables["RolePermissionXref"].Rows) {
+        if (row.RowState == DataRowState.Deleted)
+          Store.Remove(Store.BucketOf(typeof(RolePermissionXRefDto)), r => Values.Same(r["RecordId"], row["recordId", DataRowVersion.Original].ToString()));
+        else if (row.RowState != DataRowState.Unchanged)
+          Store.Save(typeof(RolePermissionXRefDto), JObject.FromObject(new RolePermissionXRefDto {
+            RecordId = (Guid)row["recordId"], RoleId = (Guid)row["roleId"], PermissionId = (Guid)row["permissionId"], CanView = (bool)row["_view"],
+            CanAdd = (bool)row["_add"], CanEdit = (bool)row["_edit"], CanDelete = (bool)row["_delete"], CanExecute = (bool)row["_execute"]
+          }));
+      }
+      return null;
+    }
+
+    /// <summary>GetUserDescriptionsInRole(orgId, roleId): who holds the role.</summary>
+    [Answers("UserPermissionsService.GetUserDescriptionsInRole")]
+    private JToken UsersInRole(Call call)
+    {
+      var holders = Store.All(Store.BucketOf(typeof(UserRoleDto))).Where(r => Values.Same(r["RoleId"], call.Json("roleId"))).Select(r => (string)r["UserId"]).ToList();
+      return new JArray(Store.All(Store.BucketOf(typeof(EntityDto))).Where(e => holders.Any(h => Values.Same(e["Id"], h))).Select(e => (string)e["Description"]));
     }
   }
 }
