@@ -31,35 +31,46 @@ namespace GARMEVIO.Enterprise.Share
 		{
 			switch (viewType)
 			{
-				case E.View.ReportDriverPayInvoiceByClient:
-				case E.View.ReportFinancialScheduleTemplate:
-				case E.View.ReportClientInvoiceByCompanyInDetail:
-				case E.View.ReportClientInvoiceByCompanyInSummary:
-				case E.View.ReportClientInvoiceByCustomerCostCenterInDetail:
-				case E.View.ReportClientInvoiceByCustomerCostCenterInSummary:
-				case E.View.ReportClientInvoiceByDriverInDetail:
-				case E.View.ReportClientInvoiceByDriverInSummary:
-				case E.View.ReportClientInvoiceByFlightDateInDetail:
-				case E.View.ReportClientInvoiceByFlightDateInSummary:
-				case E.View.ReportClientInvoiceByRevenueCustomerInDetail:
-				case E.View.ReportClientInvoiceByRevenueCustomerInSummary:
-				case E.View.ReportClientInvoiceByRevenueCustomerListInDetail:
-				case E.View.ReportClientInvoiceByRevenueCustomerListInSummary:
-				case E.View.ReportClientInvoiceByRevenueCostCenterInDetail:
-				case E.View.ReportClientInvoiceByRevenueCostCenterInSummary:
-				case E.View.ReportClientInvoiceByRevenueCustomerForSingleCostCenterInDetail:
-				case E.View.ReportClientInvoiceByRevenueCustomerForSingleCostCenterInSummary:
-				case E.View.ReportClientInvoiceByDistanceCharge:
-				case E.View.ReportClientInvoiceByVehicleTypeInSummary:
-				case E.View.ReportClientInvoiceByVehicleTypeInDetail:
-				case E.View.ReportTransportationCompanyPayByCompany:
-				case E.View.ReportVendorInvoiceForFBO:
-				case E.View.ReportDriverPayForInvoice:
-				case E.View.ReportDriverPayForInvoiceSummary:
-				case E.View.ReportDriverAddOnPayForInvoice:
-				case E.View.ReportRefundWorkOrderByFBO:
-				case E.View.ReportDriverPayByTransportationCompany:
-				case E.View.ReportDriverPayByTransportationCompanyGroupedByCompanyType:
+				case E.View.UnPostedJobCostAllSummary:
+				case E.View.UnPostedJobCostToolsSummary:
+				case E.View.UnPostedJobCostMaterialsSummary:
+				case E.View.UnPostedJobCostAllDetail:
+				case E.View.UnPostedJobCostToolsDetail:
+				case E.View.UnPostedJobCostMaterialsDetail:
+				case E.View.UnPostedJobCostToolsTransactionsRunDown:
+				case E.View.UnPostedJobCostAllTransactions:
+				case E.View.UnPostedJobCostToolsTransactions:
+				case E.View.UnPostedJobCostMaterialsTransactions:
+				case E.View.UnPostedBillingAllSummary:
+				case E.View.UnPostedBillingToolsSummary:
+				case E.View.UnPostedBillingMaterialsSummary:
+				case E.View.UnPostedBillingAllDetail:
+				case E.View.UnPostedBillingToolsDetail:
+				case E.View.UnPostedBillingMaterialsDetail:
+				case E.View.UnPostedBillingToolsTransactionsRunDown:
+				case E.View.UnPostedBillingAllTransactions:
+				case E.View.UnPostedBillingToolsTransactions:
+				case E.View.UnPostedBillingMaterialsTransactions:
+				case E.View.PostedJobCostAllSummary:
+				case E.View.PostedJobCostToolsSummary:
+				case E.View.PostedJobCostMaterialsSummary:
+				case E.View.PostedJobCostAllDetail:
+				case E.View.PostedJobCostToolsDetail:
+				case E.View.PostedJobCostMaterialsDetail:
+				case E.View.PostedJobCostToolsTransactionsRunDown:
+				case E.View.PostedJobCostAllTransactions:
+				case E.View.PostedJobCostToolsTransactions:
+				case E.View.PostedJobCostMaterialsTransactions:
+				case E.View.PostedBillingAllSummary:
+				case E.View.PostedBillingToolsSummary:
+				case E.View.PostedBillingMaterialsSummary:
+				case E.View.PostedBillingAllDetail:
+				case E.View.PostedBillingToolsDetail:
+				case E.View.PostedBillingMaterialsDetail:
+				case E.View.PostedBillingToolsTransactionsRunDown:
+				case E.View.PostedBillingAllTransactions:
+				case E.View.PostedBillingToolsTransactions:
+				case E.View.PostedBillingMaterialsTransactions:
 					return true;
 			}
 			return false;
@@ -74,8 +85,6 @@ namespace GARMEVIO.Enterprise.Share
 		{
 			switch (viewType)
 			{
-				case E.View.ReportSummaryMailLabel:
-					return true;
 			}
 			return false;
 		}

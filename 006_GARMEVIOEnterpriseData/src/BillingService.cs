@@ -74,17 +74,17 @@ namespace GARMEVIO.Enterprise.Data
             // can be tracked as one unit.
             var batch = Guid.NewGuid();
             var employee = (Users.Client.Principal)null;
-            // Material queues only materials. The three tool-like kinds all queue as tools. Any
+            // Materials queues only materials. The three tool-like kinds all queue as tools. Any
             // other value, including ones added to AssetType later, queues both tools and
             // materials.
             switch (type)
             {
-                case AssetType.Material:
+                case AssetType.Materials:
                     _billingCalc.AddMaterials(employee, cutOffDate, costCenterIds, locking, batch, DateTime.Now);
                     break;
-                case AssetType.Tool:
-                case AssetType.Measurement:
-                case AssetType.WarehouseTool:
+                case AssetType.Tools:
+                case AssetType.UniqueTools:
+                case AssetType.QuantityTools:
                     _billingCalc.AddTools(employee, cutOffDate, costCenterIds, locking, batch, DateTime.Now);
                     break;
                 default:
@@ -250,16 +250,16 @@ namespace GARMEVIO.Enterprise.Data
         public void Post(Guid[] costCenterIds, AssetType type, Guid postedById)
         {
             var now = DateTime.Now;
-            // The same type grouping as Calculate applies. Material submits code 2, the tool-like
+            // The same type grouping as Calculate applies. Materials submits code 2, the tool-like
             // kinds submit code 1, and any other type submits both with the same timestamp.
             switch (type)
             {
-                case AssetType.Material:
+                case AssetType.Materials:
                     _billingCalc.SubmitPostRequest(null, costCenterIds, (byte)2, now);
                     break;
-                case AssetType.Tool:
-                case AssetType.Measurement:
-                case AssetType.WarehouseTool:
+                case AssetType.Tools:
+                case AssetType.UniqueTools:
+                case AssetType.QuantityTools:
                     _billingCalc.SubmitPostRequest(null, costCenterIds, (byte)1, now);
                     break;
                 default:
@@ -326,8 +326,8 @@ namespace GARMEVIO.Enterprise.Data
                 {
                     var rateSheetLineDto = new RateSheetLineDto() {OrgId = UserInfo.OrgId};
                     rateSheetLineDto.BaseCost = rateSheetViewRow.IsbaseCostNull() ? Decimal.Zero : rateSheetViewRow.baseCost;
-                    // A line with no calculation method defaults to Hours.
-                    rateSheetLineDto.BillingCalculationMethodsId = rateSheetViewRow.IsbillingCalculationMethodsIdNull() ? GARMEVIO.Billing.Contracts.Enums.BillingCalculationMethod.Hours : (GARMEVIO.Billing.Contracts.Enums.BillingCalculationMethod)rateSheetViewRow.billingCalculationMethodsId;
+                    // A line with no calculation method defaults to Hourly.
+                    rateSheetLineDto.BillingCalculationMethodsId = rateSheetViewRow.IsbillingCalculationMethodsIdNull() ? GARMEVIO.Billing.Contracts.Enums.BillingCalculationMethod.Hourly : (GARMEVIO.Billing.Contracts.Enums.BillingCalculationMethod)rateSheetViewRow.billingCalculationMethodsId;
                     rateSheetLineDto.ChargeAccountNo = rateSheetViewRow.IschargeAccountNoNull() ? (string)null : rateSheetViewRow.chargeAccountNo;
                     rateSheetLineDto.Description = rateSheetViewRow.IsdescriptionNull() ? (string)null : rateSheetViewRow.description;
                     rateSheetLineDto.Deleted = false;

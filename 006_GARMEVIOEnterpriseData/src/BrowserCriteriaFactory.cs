@@ -19,7 +19,7 @@ namespace GARMEVIO.Enterprise.Data
 			{
 				IncludeKitContents = true,
 				IncludeLostFound = true,
-				AssetTypes = AssetType.Both | AssetType.Instance
+				AssetTypes = AssetType.All
 			};
 		}
 
@@ -28,7 +28,7 @@ namespace GARMEVIO.Enterprise.Data
 			return new BrowserCriteria
 			{
 				IncludeKitContents = true,
-				AssetTypes = AssetType.Both | AssetType.Instance
+				AssetTypes = AssetType.All
 			};
 		}
 
@@ -40,7 +40,7 @@ namespace GARMEVIO.Enterprise.Data
 		{
 			return new BrowserCriteria()
 			{
-				AssetTypes = AssetType.Both | AssetType.Instance,
+				AssetTypes = AssetType.All,
 				FilterBasedOnCurrentStockpoint = false,
 				IncludeDeleted = true,
 				IncludeKitContents = true,

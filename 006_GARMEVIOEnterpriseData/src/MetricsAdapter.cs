@@ -51,9 +51,9 @@ namespace GARMEVIO.Enterprise.Data
 
         public void RecordClickEvent(int clickEventType, Guid sessionId, Guid installId, string name, string module, Dictionary<string, string> props)
         {
-            // The click is tagged with the runtime version and the web browser source, timestamped
+            // The click is tagged with the runtime version and the desktop source, timestamped
             // in local time.
-            _clicks.Save(Guid.NewGuid(), UserInfo.EntityId, null, UserInfo.OrgId, sessionId, installId, Environment.Version.ToString(), module, name, (ClickEventType)clickEventType, GARMEVIO.Metrics.Contracts.Source.WebBrowser, props, DateTime.Now);
+            _clicks.Save(Guid.NewGuid(), UserInfo.EntityId, null, UserInfo.OrgId, sessionId, installId, Environment.Version.ToString(), module, name, (ClickEventType)clickEventType, GARMEVIO.Metrics.Contracts.Source.Desktop, props, DateTime.Now);
         }
 
 		public void RecordError(ErrorCode priority, string message, string objectName, string stackTrace, string notes)
@@ -73,7 +73,7 @@ namespace GARMEVIO.Enterprise.Data
 
 		public void RecordSessionEvent(Guid sessionId, Guid installId, SessionEventType sessionEventType, string productName)
         {
-            _sessions.BeginSave(Guid.NewGuid(), UserInfo.OrgId, sessionId, installId, UserInfo.EntityId, DateTime.Now, (GARMEVIO.Metrics.Contracts.SessionEventType)sessionEventType, GARMEVIO.Metrics.Contracts.Source.WebBrowser, Deployment.Instance.CurrentVersion,
+            _sessions.BeginSave(Guid.NewGuid(), UserInfo.OrgId, sessionId, installId, UserInfo.EntityId, DateTime.Now, (GARMEVIO.Metrics.Contracts.SessionEventType)sessionEventType, GARMEVIO.Metrics.Contracts.Source.Desktop, Deployment.Instance.CurrentVersion,
                 Deployment.Instance.Platform, Environment.OSVersion.VersionString, productName, Environment.MachineName);
         }
 

@@ -359,89 +359,101 @@ namespace GARMEVIO.Enterprise.Data
             if (listTypes == null) return null;
             switch (listTypes.Value)
             {
-                case GARMEVIO.Lists.Contracts.ListTypes.Stockpoint:
-                    return ListType.AclStockpoint;
+                case GARMEVIO.Lists.Contracts.ListTypes.Stockpoints:
+                    return ListType.StockLocations;
 
-                case GARMEVIO.Lists.Contracts.ListTypes.Supplier:
-                    return ListType.AclSupplier;
+                case GARMEVIO.Lists.Contracts.ListTypes.Vendor:
+                    return ListType.Vendors;
 
-                case GARMEVIO.Lists.Contracts.ListTypes.Customer:
-                    return ListType.AclCustomer;
+                case GARMEVIO.Lists.Contracts.ListTypes.Customers:
+                    return ListType.Customers;
 
-                case GARMEVIO.Lists.Contracts.ListTypes.CustomerAggregatorParent:
-                    return ListType.AclCustomerAggregatorParent;
+                case GARMEVIO.Lists.Contracts.ListTypes.CategoryAll:
+                    return ListType.CategoriesMasters;
 
-                case GARMEVIO.Lists.Contracts.ListTypes.CustomerAggregatorDealer:
-                    return ListType.AclCustomerAggregatorDealer;
+                case GARMEVIO.Lists.Contracts.ListTypes.CategoryTools:
+                    return ListType.CategoriesTools;
 
-                case GARMEVIO.Lists.Contracts.ListTypes.CustomerAggregatorSubDealer:
-                    return ListType.AclCustomerAggregatorSubDealer;
+                case GARMEVIO.Lists.Contracts.ListTypes.CategoryMaterial:
+                    return ListType.CategoriesMaterials;
 
-                case GARMEVIO.Lists.Contracts.ListTypes.DocumentNumbersWithoutVoid:
-                    return ListType.DocumentNumberWithoutVoid;
+                case GARMEVIO.Lists.Contracts.ListTypes.CategoryTemplates:
+                    return ListType.CategoriesTemplates;
 
-                case GARMEVIO.Lists.Contracts.ListTypes.DocumentPreferenceTypes:
-                    return ListType.DocumentPreferenceTypes;
+                case GARMEVIO.Lists.Contracts.ListTypes.Uom:
+                    return ListType.UnitsOfMeasure;
 
-                case GARMEVIO.Lists.Contracts.ListTypes.DocumentPreferenceTypesOnlySystemNonAdjustment:
-                    return ListType.DocumentPreferenceTypesOnlySystemNonAdjustment;
+                case GARMEVIO.Lists.Contracts.ListTypes.Certification:
+                    return ListType.Certifications;
 
-                case GARMEVIO.Lists.Contracts.ListTypes.EventType:
-                    return ListType.Events;
+                case GARMEVIO.Lists.Contracts.ListTypes.Class:
+                    return ListType.ItemClasses;
 
-                case GARMEVIO.Lists.Contracts.ListTypes.DocumentType:
-                    return ListType.AclDocumentTypes;
+                case GARMEVIO.Lists.Contracts.ListTypes.CostCenter:
+                    return ListType.CostCenters;
 
-                case GARMEVIO.Lists.Contracts.ListTypes.Category:
-                    return ListType.Categories;
+                case GARMEVIO.Lists.Contracts.ListTypes.CostCode:
+                    return ListType.CostCodes;
 
-                case GARMEVIO.Lists.Contracts.ListTypes.ItemType:
-                    return ListType.ItemTypes;
+                case GARMEVIO.Lists.Contracts.ListTypes.DescriptionTools:
+                    return ListType.Descriptions;
 
-                case GARMEVIO.Lists.Contracts.ListTypes.Volatility:
-                    return ListType.ACLVolatility;
+                case GARMEVIO.Lists.Contracts.ListTypes.Employee:
+                    return ListType.Employees;
 
-                case GARMEVIO.Lists.Contracts.ListTypes.PickOrder:
-                    return ListType.PickOrders;
+                case GARMEVIO.Lists.Contracts.ListTypes.Locations:
+                    return ListType.Locations;
 
-                case GARMEVIO.Lists.Contracts.ListTypes.ReportingPeriod:
-                    return ListType.ACLReportingPeriod;
+                case GARMEVIO.Lists.Contracts.ListTypes.Entities:
+                    return ListType.Entities;
 
-                case GARMEVIO.Lists.Contracts.ListTypes.ConversionPackaging:
-                    return ListType.Packaging;
+                case GARMEVIO.Lists.Contracts.ListTypes.Manufacturer:
+                    return ListType.Manufacturers;
 
-                case GARMEVIO.Lists.Contracts.ListTypes.ConversionUnitOfMeasure:
-                    return ListType.UnitOfMeasure;
+                case GARMEVIO.Lists.Contracts.ListTypes.StatusCode:
+                    return ListType.StatusCodes;
 
-                case GARMEVIO.Lists.Contracts.ListTypes.ShipmentNumberUnreleased:
-                    return ListType.ShipmentNumberUnreleased;
+                case GARMEVIO.Lists.Contracts.ListTypes.TransferrableEntities:
+                    return ListType.TransferrableEntities;
 
-                case GARMEVIO.Lists.Contracts.ListTypes.ShipmentNumberFilled:
-                    return ListType.ShipmentNumberFilled;
+                case GARMEVIO.Lists.Contracts.ListTypes.Contractors:
+                    return ListType.Contractors;
 
-                case GARMEVIO.Lists.Contracts.ListTypes.ShipmentNumberUnfilled:
-                    return ListType.ShipmentNumberUnfilled;
+                case GARMEVIO.Lists.Contracts.ListTypes.Departments:
+                    return ListType.Departments;
 
-                case GARMEVIO.Lists.Contracts.ListTypes.ShipmentNumberUnbilled:
-                    return ListType.ShipmentNumberUnbilled;
+                case GARMEVIO.Lists.Contracts.ListTypes.CycleCounts:
+                    return ListType.CycleCounts;
 
-                case GARMEVIO.Lists.Contracts.ListTypes.ShipmentNumberUncompleted:
-                    return ListType.ShipmentNumberUncompleted;
+                case GARMEVIO.Lists.Contracts.ListTypes.EmployeeTypes:
+                    return ListType.EmployeeTypes;
 
-                case GARMEVIO.Lists.Contracts.ListTypes.BadgeReportingPeriod:
-                    return ListType.BadgeReportingPeriod;
+                case GARMEVIO.Lists.Contracts.ListTypes.ShippingMethods:
+                    return ListType.ShippingMethods;
 
-                case GARMEVIO.Lists.Contracts.ListTypes.BadgeDocumentPreferenceTypes:
-                    return ListType.BadgeDocumentPreferenceTypes;
+                case GARMEVIO.Lists.Contracts.ListTypes.ServiceClasses:
+                    return ListType.ServiceClasses;
 
-                case GARMEVIO.Lists.Contracts.ListTypes.BadgeDocumentTypes:
-                    return ListType.BadgeDocumentTypes;
+                case GARMEVIO.Lists.Contracts.ListTypes.EntitiesLite:
+                    return ListType.EntitiesLite;
 
-                case GARMEVIO.Lists.Contracts.ListTypes.AclVendorProductNetworkList:
-                    return ListType.VendorProductNetworkList;
+                case GARMEVIO.Lists.Contracts.ListTypes.CostCentersLite:
+                    return ListType.CostCentersLite;
 
-                case GARMEVIO.Lists.Contracts.ListTypes.BadgeShipmentNumberAll:
-                    return ListType.BadgeShipmentNumberAll;
+                case GARMEVIO.Lists.Contracts.ListTypes.CostCodesLite:
+                    return ListType.CostCodesLite;
+
+                case GARMEVIO.Lists.Contracts.ListTypes.TransferrableEmployees:
+                    return ListType.TransferrableEmployees;
+
+                case GARMEVIO.Lists.Contracts.ListTypes.TransferrableLocations:
+                    return ListType.TransferrableLocations;
+
+                case GARMEVIO.Lists.Contracts.ListTypes.TransferrableStockLocations:
+                    return ListType.TransferrableStockLocations;
+
+                case GARMEVIO.Lists.Contracts.ListTypes.RetirementTypes:
+                    return ListType.RetirementTypes;
 
                 default:
                     throw new System.ArgumentException("listTypes");

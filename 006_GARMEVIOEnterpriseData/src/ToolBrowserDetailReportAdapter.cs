@@ -72,9 +72,9 @@ namespace GARMEVIO.Enterprise.Data
 
         private bool IsKitDetailsReport(E.View view, Dictionary<string, object> keyValueParameters)
         {
-            // A kit details report needs both the kit view and a kitId key; the kit view without
-            // kitId is handled like the others.
-            return view == E.View.ToolBrowserDetailKit && keyValueParameters.ContainsKey("kitId");
+            // A kit details report needs both the tool browser detail view and a kitId key; that
+            // view without kitId is handled like the others.
+            return view == E.View.ToolBrowserDetailReport && keyValueParameters.ContainsKey("kitId");
         }
 
         private void AddToolInventoryKeysToKeyValueParams(dsStockCore toolKeys, Dictionary<string, object> keyValueParameters)

@@ -76,29 +76,28 @@ namespace GARMEVIO.Enterprise.Data
             coreCriteria.ResponsiblePartyId = criteria.ResponsiblePartyId;
 
             // The first matching flag wins, so IsMaterial takes precedence over IsKit, IsScanbox
-            // and IsKitContents. With no flag set, materials are left out and only kit parents,
-            // tools and tool requests are searched.
+            // and IsKitContents. With no flag set, materials are left out and only kits and tools
+            // are searched.
             if (criteria.IsMaterial)
             {
-                coreCriteria.AssetTypes = AssetType.Material;
+                coreCriteria.AssetTypes = AssetType.Materials;
             }
             else if (criteria.IsKit)
             {
-                coreCriteria.AssetTypes = AssetType.KitParent;
+                coreCriteria.AssetTypes = AssetType.Kits;
             }
             else if (criteria.IsScanbox)
             {
                 coreCriteria.AssetTypes =
-                    AssetType.Material | AssetType.KitParent | AssetType.Tool | AssetType.UsingToolRequest;
+                    AssetType.Materials | AssetType.Kits | AssetType.Tools;
             }
             else if (criteria.IsKitContents)
             {
-                coreCriteria.AssetTypes = AssetType.Material | AssetType.KitParent | AssetType.Tool | AssetType.UsingToolRequest;
+                coreCriteria.AssetTypes = AssetType.Materials | AssetType.Kits | AssetType.Tools;
             }
             else
             {
-                coreCriteria.AssetTypes = AssetType.KitParent | AssetType.Tool |
-                                          AssetType.UsingToolRequest;
+                coreCriteria.AssetTypes = AssetType.Kits | AssetType.Tools;
             }
 
             coreCriteria.IncludeLostFound = criteria.IncludeLostFound;

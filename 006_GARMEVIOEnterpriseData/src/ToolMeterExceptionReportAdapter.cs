@@ -69,7 +69,7 @@ namespace GARMEVIO.Enterprise.Data
                 FilterBasedOnCurrentStockpoint = true,
                 IncludeKitContents = true,
                 IncludeLostFound = false,
-                AssetTypes = AssetType.Tool,
+                AssetTypes = AssetType.Tools,
             };
         }
 

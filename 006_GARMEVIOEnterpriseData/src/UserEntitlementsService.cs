@@ -40,9 +40,8 @@ namespace GARMEVIO.Enterprise.Data
 
 		private UserEntitlementsView FromCore()
 		{
-			// Asks for the current organisation's licence view; the first argument is passed as
-			// null.
-			var entitlementsView = _entitlements.GetEntitlementsView(null, LicenseSources.CurrentOrg);
+			// Asks for the licence view of the desktop; the first argument is passed as null.
+			var entitlementsView = _entitlements.GetEntitlementsView(null, LicenseSources.Desktop);
 			return ToModelView(entitlementsView);
 		}
 

@@ -484,8 +484,6 @@ namespace GARMEVIO.Service.Contracts
     {
         None = 0,
         TransferLine = 1,
-        AddKit = 2,
-        Check,
-        Regular
+        AddKit = 2
     }
 }

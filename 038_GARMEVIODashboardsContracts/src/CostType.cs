@@ -5,7 +5,6 @@ namespace GARMEVIO.Dashboards.Contracts
     /// </summary>
     public enum CostType
     {
-        Purchase = 0,
         Replacement = 1,
         Avg = 2
     }

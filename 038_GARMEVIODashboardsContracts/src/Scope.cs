@@ -7,9 +7,6 @@ namespace GARMEVIO.Dashboards.Contracts
     {
         In = 0,
         Out = 1,
-        All = 2,
-        Available,
-        InProgress,
-        InStock
+        All = 2
     }
 }

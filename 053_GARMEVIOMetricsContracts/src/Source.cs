@@ -29,8 +29,6 @@ namespace GARMEVIO.Metrics.Contracts
 		[Description("ApiPublic")]
 		ApiPublic,
 		[Description("Integration")]
-		Integration,
-		WebBrowser,
-		None
+		Integration
 	}
 }

@@ -17,22 +17,7 @@ namespace GARMEVIO.Stock.Contracts {
         /// </summary>
         Tools = UniqueTools | QuantityTools | Kits,
         AllToolsAndMaterials = Tools | Materials,
-        All = AllToolsAndMaterials,
-        Both = 32,
-        Instance = 64,
-        Tool = 128,
-        KitParent = 256,
-        Material = 512,
-        UsingToolRequest = 1024,
-        Consumable = 2048,
-        Equipment = 4096,
-        Instrument = 8192,
-        Kit = 16384,
-        Machine = 32768,
-        Miscellaneous = 65536,
-        Vehicle = 131072,
-        Part = 262144,
-        Bulk = 524288
+        All = AllToolsAndMaterials
     }
 
     /// <summary>
@@ -45,10 +30,6 @@ namespace GARMEVIO.Stock.Contracts {
         /// </summary>
         All,
         Tool,
-        Materials,
-        Equipment,
-        Asset,
-        Item,
-        FixedAsset
+        Materials
     }
 }

@@ -87,34 +87,7 @@ namespace GARMEVIO.ImportExport.Contracts
         [Description("Wireless Gateways")] WirelessGateways = 32,
         [Description("Wireless Tags")] WirelessTags,
         [Description("Equipments")] Equipments,
-        [Description("Unique Tools AND Equipments")] ToolsAndEquipments,
-        Activity,
-        Asset,
-        Asset2UserDefined,
-        Client,
-        ClientUserDefined,
-        ClientUserDefinedChoices,
-        Item,
-        ItemGroup,
-        JobResourceAllocation,
-        JobResourceAllocation2UserFields,
-        JobUserFields,
-        JobUserFieldsUserDefinedChoices,
-        OtherContacts,
-        Prospect,
-        ProspectOtherContacts,
-        ProspectUserDefined,
-        ProspectUserDefinedChoices,
-        PurchaseRequest,
-        Resource,
-        ResourceCode,
-        ResourceGroup,
-        ResourceRate,
-        ResourceSkills,
-        SalesOrder,
-        TWAccountingTransaction,
-        TransactionCode
- 
+        [Description("Unique Tools AND Equipments")] ToolsAndEquipments
     }
 
     /// <summary>

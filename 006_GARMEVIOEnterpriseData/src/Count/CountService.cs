@@ -492,19 +492,19 @@ namespace GARMEVIO.Enterprise.Data.Count
         }
 
         /// <summary>
-        /// Vehicle and Part map directly. Every other kind, including any added later, falls to
-        /// Bulk.
+        /// Tool maps to Tools and Materials to Materials. Every other kind, including any added
+        /// later, falls to AllToolsAndMaterials.
         /// </summary>
         private GARMEVIO.Stock.Contracts.AssetType Convert(E.AssetKind kind)
         {
             switch (kind)
             {
-                case E.AssetKind.Vehicle:
-                    return GARMEVIO.Stock.Contracts.AssetType.Vehicle;
-                case E.AssetKind.Part:
-                    return GARMEVIO.Stock.Contracts.AssetType.Part;
+                case E.AssetKind.Tool:
+                    return GARMEVIO.Stock.Contracts.AssetType.Tools;
+                case E.AssetKind.Materials:
+                    return GARMEVIO.Stock.Contracts.AssetType.Materials;
                 default:
-                    return GARMEVIO.Stock.Contracts.AssetType.Bulk;
+                    return GARMEVIO.Stock.Contracts.AssetType.AllToolsAndMaterials;
             }
         }
 

@@ -71,11 +71,8 @@ namespace GARMEVIO.Enterprise.Data.TableAdapters
         {
             switch (listType)
             {
-                // Job-style lists use the lighter service call. Every other type uses the full
+                // The lite lists use the lighter service call. Every other type uses the full
                 // item call.
-                case ListType.Job:
-                case ListType.AdhocJob:
-                case ListType.PartJob:
                 case ListType.EntitiesLite:
                 case ListType.CostCentersLite:
                 case ListType.CostCodesLite:
@@ -111,14 +108,12 @@ namespace GARMEVIO.Enterprise.Data.TableAdapters
         {
 
             // Static Lists are accessed frequently throughout the application. To increase application speed, these lists are precached
-            PrecacheStaticList(orgId, currentStockpointId, ListType.AdmCodeType, " TWEntities.entityType = 'L' ", default(bool?));
+            PrecacheStaticList(orgId, currentStockpointId, ListType.Locations, " TWEntities.entityType = 'L' ", default(bool?));
             // The callback runs after each list is precached, so a caller can report progress list
             // by list.
-            if (updateCacheStatus != null) updateCacheStatus(ListType.AdmCodeType);
-            PrecacheStaticList(orgId, currentStockpointId, ListType.Employee, " TWEntities.entityType = 'E' ");
-            if (updateCacheStatus != null) updateCacheStatus(ListType.Employee);
-            PrecacheStaticList(orgId, currentStockpointId, ListType.Part);
-            if (updateCacheStatus != null) updateCacheStatus(ListType.Part);
+            if (updateCacheStatus != null) updateCacheStatus(ListType.Locations);
+            PrecacheStaticList(orgId, currentStockpointId, ListType.Employees, " TWEntities.entityType = 'E' ");
+            if (updateCacheStatus != null) updateCacheStatus(ListType.Employees);
             PrecacheStaticList(orgId, currentStockpointId, ListType.UnitsOfMeasure);
             if (updateCacheStatus != null) updateCacheStatus(ListType.UnitsOfMeasure);
 
@@ -171,7 +166,7 @@ namespace GARMEVIO.Enterprise.Data.TableAdapters
 
         public List<TWKeyValuePair> SearchKVPList(string query, ListType type)
         {
-            var kvps = _lists.GetKVPList(query, Convert(type), UserInfo.CurrentStockpointId, InputSource.Pos, UserInfo.EntityId, UserInfo.OrgId);
+            var kvps = _lists.GetKVPList(query, Convert(type), UserInfo.CurrentStockpointId, InputSource.User, UserInfo.EntityId, UserInfo.OrgId);
             return kvps.Select(kvp => new TWKeyValuePair(kvp.Key, kvp.Value)).ToList();
         }
 
@@ -182,80 +177,39 @@ namespace GARMEVIO.Enterprise.Data.TableAdapters
         }
 
         /// <summary>
-        /// Maps client list types to service list types. Equipment and EquipmentPart share one
-        /// service type, and any unmapped type throws ArgumentException.
+        /// Maps client list types to service list types. Model categories are all categories and
+        /// descriptions are tool descriptions; any unmapped type throws ArgumentException.
         /// </summary>
         private ListTypes Convert(ListType listType)
         {
             switch (listType)
             {
-                case ListType.Building:
-                    return ListTypes.Building;
-                case ListType.BuildingFacility:
-                    return ListTypes.BuildingFacility;
-                case ListType.Customer:
-                    return ListTypes.Customer;
-                case ListType.CustomerService:
-                    return ListTypes.CustomerService;
-                case ListType.Equipment:
-                case ListType.EquipmentPart:
-                    return ListTypes.Equipment;
-                case ListType.Employee:
+                case ListType.Customers:
+                    return ListTypes.Customers;
+                case ListType.Employees:
                     return ListTypes.Employee;
-                case ListType.AdmCodeType:
-                    return ListTypes.LookupTable;
-                case ListType.Part:
-                    return ListTypes.Id;
-                case ListType.PartAccount:
-                    return ListTypes.PartAccount;
                 case ListType.UnitsOfMeasure:
                     return ListTypes.Uom;
-                case ListType.Job:
-                    return ListTypes.Job;
-                case ListType.Zone:
-                    return ListTypes.Zone;
-                case ListType.Bin:
-                    return ListTypes.Bin;
-                case ListType.EquipType:
-                    return ListTypes.EquipmentType;
-                case ListType.PartClass:
-                    return ListTypes.PartClass;
-                case ListType.PartType:
-                    return ListTypes.PartType;
-                case ListType.ShipVia:
-                    return ListTypes.ShipVia;
-                case ListType.FacilityType:
-                    return ListTypes.FacilityType;
-                case ListType.FacilityZone:
-                    return ListTypes.FacilityZone;
-                case ListType.PartsAndServices:
-                    return ListTypes.PartsAndService;
-                case ListType.AdhocJob:
-                    return ListTypes.AdhocJob;
-                case ListType.PartJob:
-                    return ListTypes.PartJob;
-                case ListType.Manufacturer:
+                case ListType.ItemClasses:
+                    return ListTypes.Class;
+                case ListType.ShippingMethods:
+                    return ListTypes.ShippingMethods;
+                case ListType.Manufacturers:
                     return ListTypes.Manufacturer;
-                case ListType.WorkCategory:
-                    return ListTypes.WorkCategory;
-                case ListType.WorkType:
-                    return ListTypes.WorkType;
-                case ListType.Document:
-                    return ListTypes.Document;
-                case ListType.EmployeeType:
-                    return ListTypes.EmployeeType;
-                case ListType.PartLocation:
-                    return ListTypes.PartLocation;
-                case ListType.PriceLevel:
-                    return ListTypes.PriceLevel;
-                case ListType.Supplier:
-                    return ListTypes.Supplier;
+                case ListType.EmployeeTypes:
+                    return ListTypes.EmployeeTypes;
+                case ListType.Vendors:
+                    return ListTypes.Vendor;
                 case ListType.CategoriesTools:
                     return ListTypes.CategoryTools;
                 case ListType.CategoriesMaterials:
                     return ListTypes.CategoryMaterial;
                 case ListType.CategoriesTemplates:
                     return ListTypes.CategoryTemplates;
+                case ListType.CategoriesMasters:
+                    return ListTypes.CategoryAll;
+                case ListType.Descriptions:
+                    return ListTypes.DescriptionTools;
                 case ListType.Certifications:
                     return ListTypes.Certification;
                 case ListType.Contractors:
@@ -264,26 +218,12 @@ namespace GARMEVIO.Enterprise.Data.TableAdapters
                     return ListTypes.CostCenter;
                 case ListType.CostCodes:
                     return ListTypes.CostCode;
-                case ListType.Customers:
-                    return ListTypes.Customers;
                 case ListType.CycleCounts:
                     return ListTypes.CycleCounts;
                 case ListType.Departments:
                     return ListTypes.Departments;
-                case ListType.EmployeeTypes:
-                    return ListTypes.EmployeeTypes;
-                case ListType.Employees:
-                    return ListTypes.Employee;
-                case ListType.ItemClasses:
-                    return ListTypes.Class;
-                case ListType.Manufacturers:
-                    return ListTypes.Manufacturer;
-                case ListType.ShippingMethods:
-                    return ListTypes.ShippingMethods;
                 case ListType.StatusCodes:
                     return ListTypes.StatusCode;
-                case ListType.Vendors:
-                    return ListTypes.Vendor;
                 case ListType.Locations:
                     return ListTypes.Locations;
                 case ListType.Entities:

@@ -44,9 +44,9 @@ namespace GARMEVIO.Enterprise.Data.TableAdapters
 
         /// <summary>
         /// Does nothing for an item the service does not return. A transaction type is only sent
-        /// when a transaction id is given, and any type other than Check maps to Regular.
+        /// when a transaction id is given, and any type other than TransferLine maps to None.
         /// </summary>
-        public void SetMeterLevel(Guid itemId, string meterLevel, Guid? transactionId = null, E.MeterTransactionType type = E.MeterTransactionType.Regular, DateTime? createdOn = null)
+        public void SetMeterLevel(Guid itemId, string meterLevel, Guid? transactionId = null, E.MeterTransactionType type = E.MeterTransactionType.None, DateTime? createdOn = null)
         {
             // make sure the adapter will only set the meter level if the item is not new
             var item = _items.GetItem(itemId, UserInfo.OrgId);
@@ -58,23 +58,23 @@ namespace GARMEVIO.Enterprise.Data.TableAdapters
             {
                 switch(type)
                 {
-                    case E.MeterTransactionType.Check:
-                        metersType = MeterTransactionType.Check;
+                    case E.MeterTransactionType.TransferLine:
+                        metersType = MeterTransactionType.TransferLine;
                         break;
                     default:
-                        metersType = MeterTransactionType.Regular;
+                        metersType = MeterTransactionType.None;
                         break;
                 }
             }
 
             // When no createdOn is given, local time is used, not UTC.
-            _meters.SetMeter(meterLevel, itemId, UserInfo.OrgId, Metrics.Contracts.Source.None, createdOn ?? DateTime.Now, UserInfo.EntityId, transactionId, metersType);
+            _meters.SetMeter(meterLevel, itemId, UserInfo.OrgId, Metrics.Contracts.Source.Desktop, createdOn ?? DateTime.Now, UserInfo.EntityId, transactionId, metersType);
         }
         /// <summary>
         /// Same as SetMeterLevel, but leaves the timestamp to the service's SetMeterNoCreatedOn
         /// call.
         /// </summary>
-        public void SetMeterLevelNoCreatedOn(Guid itemId, string meterLevel, Guid? transactionId = null, E.MeterTransactionType type = E.MeterTransactionType.Regular)
+        public void SetMeterLevelNoCreatedOn(Guid itemId, string meterLevel, Guid? transactionId = null, E.MeterTransactionType type = E.MeterTransactionType.None)
         {
             // make sure the adapter will only set the meter level if the item is not new
             var item = _items.GetItem(itemId, UserInfo.OrgId);
@@ -86,16 +86,16 @@ namespace GARMEVIO.Enterprise.Data.TableAdapters
             {
                 switch(type)
                 {
-                    case E.MeterTransactionType.Check:
-                        metersType = MeterTransactionType.Check;
+                    case E.MeterTransactionType.TransferLine:
+                        metersType = MeterTransactionType.TransferLine;
                         break;
                     default:
-                        metersType = MeterTransactionType.Regular;
+                        metersType = MeterTransactionType.None;
                         break;
                 }
             }
 
-            _meters.SetMeterNoCreatedOn(meterLevel, itemId, UserInfo.OrgId, GARMEVIO.Metrics.Contracts.Source.None, UserInfo.EntityId, transactionId, metersType);
+            _meters.SetMeterNoCreatedOn(meterLevel, itemId, UserInfo.OrgId, GARMEVIO.Metrics.Contracts.Source.Desktop, UserInfo.EntityId, transactionId, metersType);
         }
 
         public int GetCount(Guid masterId)

@@ -42,9 +42,9 @@ namespace GARMEVIO.Enterprise.Data.TableAdapters
                     // code throws.
                     switch (type)
                     {
-                        case "M": return ListTypes.ItemClassesMaster;
-                        case "T": return ListTypes.ItemClassesTools;
-                        case "A": return ListTypes.ItemClassesAnalytical;
+                        case "M": return ListTypes.CategoryMaterial;
+                        case "T": return ListTypes.CategoryTools;
+                        case "A": return ListTypes.CategoryTemplates;
                         default: throw new ArgumentOutOfRangeException("type");
                     }
                 case "TWEntities":
@@ -52,27 +52,26 @@ namespace GARMEVIO.Enterprise.Data.TableAdapters
                     // the list.
                     switch (type)
                     {
-                        case "E": return ListTypes.Employees;
-                        case "L": return ListTypes.Location;
+                        case "E": return ListTypes.Employee;
+                        case "L": return ListTypes.Locations;
                         default: throw new ArgumentOutOfRangeException("type");
                     }
                 // Basic Lists
-                case "CostCenters": return ListTypes.CostCenters;
-                case "CostCodes": return ListTypes.CostCodes;
-                case "Descriptions": return ListTypes.Descriptions;
-                case "Manufacturers": return ListTypes.Manufacturers;
-                case "StatusCodes": return ListTypes.StatusCodes;
-                case "Uom": return ListTypes.UOMs;
-                case "ItemClasses": return ListTypes.ItemClassesShared;
-                case "Certifications": return ListTypes.Certifications;
+                case "CostCenters": return ListTypes.CostCenter;
+                case "CostCodes": return ListTypes.CostCode;
+                case "Manufacturers": return ListTypes.Manufacturer;
+                case "StatusCodes": return ListTypes.StatusCode;
+                case "Uom": return ListTypes.Uom;
+                case "ItemClasses": return ListTypes.Class;
+                case "Certifications": return ListTypes.Certification;
                 case "Contractors": return ListTypes.Contractors;
                 case "Customers": return ListTypes.Customers;
                 case "Departments": return ListTypes.Departments;
-                case "CycleCount": return ListTypes.CycleCountCycleCounters;
+                case "CycleCount": return ListTypes.CycleCounts;
                 case "EmployeeTypes": return ListTypes.EmployeeTypes;
                 case "ShippingMethods": return ListTypes.ShippingMethods;
                 case "ServiceClasses": return ListTypes.ServiceClasses;
-                case "Vendors": return ListTypes.Vendors;    
+                case "Vendors": return ListTypes.Vendor;    
             }
             // Reached only when no case matched, since every case returns or throws.
             throw new ArgumentOutOfRangeException("tableName");

@@ -114,7 +114,7 @@ namespace GARMEVIO.Enterprise.Data.TableAdapters
         }
 
         /// <summary>
-        /// Any asset type other than Equipment or Asset is searched as Item.
+        /// Any asset type other than Tool or Materials is searched as All.
         /// </summary>
         public dsMasters GetMasterByKeyCriteria(E.AssetKind assetType, Guid? manufacturerId, string model,  Guid? categoryId, string upc, Guid? dataSourceId, string masterNumber)
         {
@@ -124,19 +124,19 @@ namespace GARMEVIO.Enterprise.Data.TableAdapters
 
             switch (assetType)
             {
-                case E.AssetKind.Equipment:
+                case E.AssetKind.Tool:
                 {
-                    asKind = AssetKind.Equipment;
+                    asKind = AssetKind.Tool;
                     break;
                 }
-                case E.AssetKind.Asset:
+                case E.AssetKind.Materials:
                 {
-                    asKind = AssetKind.Asset;
+                    asKind = AssetKind.Materials;
                     break;
                 }
                 default:
                 {
-                    asKind = AssetKind.Item;
+                    asKind = AssetKind.All;
                     break;
                 }
 

@@ -320,15 +320,14 @@ namespace GARMEVIO.Enterprise.Data.TableAdapters
 
 
         /// <summary>
-        /// Maps the client asset type to the service enum. All and All_Assets return null, meaning
-        /// no asset-type filter is applied.
+        /// Maps the client asset type to the service enum. All returns null, meaning no asset-type
+        /// filter is applied.
         /// </summary>
         private static AssetType? Convert(ModelAssetType assetType)
         {
             switch (assetType)
             {
                 case ModelAssetType.All:
-                case ModelAssetType.All_Assets:
                     // no filter on AssetType
                     return null;
                 case ModelAssetType.Materials:
@@ -339,20 +338,6 @@ namespace GARMEVIO.Enterprise.Data.TableAdapters
                 case ModelAssetType.AllToolsAndMaterials:
                     // the same bits in both enums
                     return (AssetType)assetType;
-                case ModelAssetType.Material:
-                    return AssetType.Material;
-                case ModelAssetType.Miscellaneous:
-                    return AssetType.Miscellaneous;
-                case ModelAssetType.Kit:
-                    return AssetType.Kit;
-                case ModelAssetType.Consumable:
-                    return AssetType.Consumable;
-                case ModelAssetType.Equipment:
-                    return AssetType.Equipment;
-                case ModelAssetType.Instrument:
-                    return AssetType.Instrument;
-                case ModelAssetType.Machine:
-                    return AssetType.Machine;
                 default:
                     // not implemented assetType
                     throw new ArgumentException("Unknown assetType");

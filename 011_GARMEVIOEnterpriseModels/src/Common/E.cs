@@ -64,13 +64,7 @@ namespace GARMEVIO.Enterprise.Models.Common.E
         {
             All = 0,
             Tool = 1,
-            Materials = 2,
-            Equipment,
-            Asset,
-            Part,
-            Vehicle,
-            Subassembly,
-            FixedAsset
+            Materials = 2
         }
 
         /// <summary>
@@ -223,8 +217,7 @@ namespace GARMEVIO.Enterprise.Models.Common.E
             [Description("sreq")]
             ServiceRequest,
             [Description("chrge")]
-            Charge,
-            LocationDescription
+            Charge
         }
 
         /// <summary>
@@ -389,96 +382,7 @@ namespace GARMEVIO.Enterprise.Models.Common.E
             [Description("Descriptions")]
             Descriptions,
             [Description("Retirement Types")]
-            RetirementTypes,
-            ACLReportingPeriod,
-            ACLVolatility,
-            AclCustomer,
-            AclCustomerAggregatorDealer,
-            AclCustomerAggregatorParent,
-            AclCustomerAggregatorSubDealer,
-            AclDocumentTypes,
-            AclStockpoint,
-            AclSupplier,
-            AdhocJob,
-            AdmCodeType,
-            BadgeDocumentPreferenceTypes,
-            BadgeDocumentTypes,
-            BadgeReportingPeriod,
-            BadgeShipmentNumberAll,
-            Bin,
-            Building,
-            BuildingFacility,
-            Categories,
-            Customer,
-            CustomerService,
-            Document,
-            DocumentNumberWithoutVoid,
-            DocumentPreferenceTypes,
-            DocumentPreferenceTypesOnlySystemNonAdjustment,
-            Employee,
-            EmployeeType,
-            EquipType,
-            Equipment,
-            EquipmentPart,
-            Events,
-            FacilityType,
-            FacilityZone,
-            ItemTypes,
-            Job,
-            Manufacturer,
-            Packaging,
-            Part,
-            PartAccount,
-            PartClass,
-            PartJob,
-            PartLocation,
-            PartType,
-            PartsAndServices,
-            PickOrders,
-            PriceLevel,
-            ShipVia,
-            ShipmentNumberFilled,
-            ShipmentNumberUnbilled,
-            ShipmentNumberUncompleted,
-            ShipmentNumberUnfilled,
-            ShipmentNumberUnreleased,
-            Supplier,
-            UnitOfMeasure,
-            VendorProductNetworkList,
-            WorkCategory,
-            WorkType,
-            Zone,
-            AccountingFormat,
-            AdjustmentCodes,
-            BillingCenters,
-            Budgets,
-            ChemicalAdditive,
-            CountryJurisdictions,
-            CriticalSchedules,
-            Custom2,
-            EquipmentCategory,
-            EquipmentType,
-            GetJobsForStatus,
-            GetJobsForStatusEmployee,
-            GetJobsForStatusLocation,
-            GetJobsForStatusStockLocation,
-            JobCosts,
-            JobEmployees,
-            JobStockLocations,
-            Jobs,
-            MillLocations,
-            ModelFileUnit,
-            PaymentClass,
-            PositionCostCenters,
-            ProductCategory,
-            ProjectLocations,
-            Projects,
-            Receiver,
-            SalesType,
-            Schedules,
-            SourceWarehouseLocations,
-            TruckingCompanies,
-            ZoneTypes
+            RetirementTypes
         }
 
         public enum Location
@@ -508,10 +412,7 @@ namespace GARMEVIO.Enterprise.Models.Common.E
         public enum MeterTransactionType : byte
         {
             None,
-            TransferLine,
-            MeterChange,
-            Regular,
-            Check
+            TransferLine
         }
 
         public enum Module
@@ -825,17 +726,6 @@ namespace GARMEVIO.Enterprise.Models.Common.E
             , Tools = UniqueTools | QuantityTools | Kits //14
             , AllToolsAndMaterials = Materials | Tools //15
             , All = AllToolsAndMaterials | Masters //31
-            , All_Assets = 32
-            , Material = 64
-            , Miscellaneous = 128
-            , Kit = 256
-            , Consumable = 512
-            , Equipment = 1024
-            , Instrument = 2048
-            , Machine = 4096
-            , Tool = 8192
-            , Measurement = 16384
-            , WarehouseTool = 32768
         }
 
         /// <summary>
@@ -954,43 +844,9 @@ namespace GARMEVIO.Enterprise.Models.Common.E
             VehicleInformationReport = 179,
             ToolsByEmployeeReportWithLists = 182,
             ToolsByLocationReportWithLists = 183,
-            ToolsByLocationDetailWithLists = 184,
-            // Reports that EnumUtil tells apart as billing and portrait reports.
-            ReportDriverPayInvoiceByClient,
-            ReportFinancialScheduleTemplate,
-            ReportClientInvoiceByCompanyInDetail,
-            ReportClientInvoiceByCompanyInSummary,
-            ReportClientInvoiceByCustomerCostCenterInDetail,
-            ReportClientInvoiceByCustomerCostCenterInSummary,
-            ReportClientInvoiceByDriverInDetail,
-            ReportClientInvoiceByDriverInSummary,
-            ReportClientInvoiceByFlightDateInDetail,
-            ReportClientInvoiceByFlightDateInSummary,
-            ReportClientInvoiceByRevenueCustomerInDetail,
-            ReportClientInvoiceByRevenueCustomerInSummary,
-            ReportClientInvoiceByRevenueCustomerListInDetail,
-            ReportClientInvoiceByRevenueCustomerListInSummary,
-            ReportClientInvoiceByRevenueCostCenterInDetail,
-            ReportClientInvoiceByRevenueCostCenterInSummary,
-            ReportClientInvoiceByRevenueCustomerForSingleCostCenterInDetail,
-            ReportClientInvoiceByRevenueCustomerForSingleCostCenterInSummary,
-            ReportClientInvoiceByDistanceCharge,
-            ReportClientInvoiceByVehicleTypeInSummary,
-            ReportClientInvoiceByVehicleTypeInDetail,
-            ReportTransportationCompanyPayByCompany,
-            ReportVendorInvoiceForFBO,
-            ReportDriverPayForInvoice,
-            ReportDriverPayForInvoiceSummary,
-            ReportDriverAddOnPayForInvoice,
-            ReportRefundWorkOrderByFBO,
-            ReportDriverPayByTransportationCompany,
-            ReportDriverPayByTransportationCompanyGroupedByCompanyType,
-            ReportSummaryMailLabel,
-            ToolBrowserDetailKit,
-            SignatureImageReport,
-            ToolIndex,
-            ToolIndexDetail,
-            ActivityDetail
+            ToolsByLocationDetailWithLists = 184
+
+
         }
 
         /// <summary>

@@ -18,11 +18,11 @@ namespace GARMEVIO.Enterprise.Data.Interfaces.TableAdapters
         /// </summary>
         List<Guid> Find(string orgId, string numberOrBarcode);
         /// <summary>
-        /// Omitted arguments fall back to a meter-change transaction with no transaction id and no
-        /// explicit creation time.
+        /// Omitted arguments fall back to no transaction type, no transaction id and no explicit
+        /// creation time.
         /// </summary>
-        void SetMeterLevel(Guid itemId, string meterLevel, Guid? transactionId = null, MeterTransactionType type = MeterTransactionType.MeterChange, DateTime? createdOn = null);
-        void SetMeterLevelNoCreatedOn(Guid itemId, string meterLevel, Guid? transactionId = null, MeterTransactionType type = MeterTransactionType.MeterChange);
+        void SetMeterLevel(Guid itemId, string meterLevel, Guid? transactionId = null, MeterTransactionType type = MeterTransactionType.None, DateTime? createdOn = null);
+        void SetMeterLevelNoCreatedOn(Guid itemId, string meterLevel, Guid? transactionId = null, MeterTransactionType type = MeterTransactionType.None);
         int GetCount(Guid masterId);
         string GetItemNumber(Guid itemId);
 

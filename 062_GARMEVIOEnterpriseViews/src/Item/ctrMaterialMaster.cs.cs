@@ -403,11 +403,7 @@ namespace GARMEVIO.Enterprise.Views.Item
                 masterFields.ImageDeleted = false;
             }
 
-            // The model picture feeds the model file unit list, so that list is refreshed after an
-            // image change.
             masterFields.ResetPhotoBox();
-            //The model file units have changed since pictures can be saved for master "models".
-            this.ListChanged(Enterprise.Models.Common.E.ListType.ModelFileUnit);
             DialogResult dr = DialogResult.Cancel;
             // Only a row made by NewMastersRow in _LoadMaster is Detached. Edited and copied
             // records skip the prompt.
@@ -969,7 +965,7 @@ namespace GARMEVIO.Enterprise.Views.Item
             this.clpUom.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.clpUom.FormattingEnabled = true;
             this.clpUom.IntegralHeight = false;
-            this.clpUom.ListType = E.ListType.UnitOfMeasure;
+            this.clpUom.ListType = E.ListType.UnitsOfMeasure;
             this.clpUom.Location = new System.Drawing.Point(136, 84);
             this.clpUom.Name = "clpUom";
             this.clpUom.SelectedValue = null;

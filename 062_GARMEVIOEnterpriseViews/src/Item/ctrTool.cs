@@ -1568,7 +1568,7 @@ namespace GARMEVIO.Enterprise.Views.Item {
             this.clpUom.AddNewOption = false;
             this.clpUom.BackColor = System.Drawing.Color.White;
             this.clpUom.FormattingEnabled = true;
-            this.clpUom.ListType = GARMEVIO.Enterprise.Models.Common.E.ListType.UnitOfMeasure;
+            this.clpUom.ListType = GARMEVIO.Enterprise.Models.Common.E.ListType.UnitsOfMeasure;
             this.clpUom.Location = new System.Drawing.Point(212, 17);
             this.clpUom.Name = "clpUom";
             this.clpUom.SelectedValue = null;

@@ -225,7 +225,7 @@ namespace GARMEVIO.Enterprise.Views.Item
             this.clpUom.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.clpUom.FormattingEnabled = true;
             this.clpUom.IntegralHeight = false;
-            this.clpUom.ListType = GARMEVIO.Enterprise.Models.Common.E.ListType.UnitOfMeasure;
+            this.clpUom.ListType = GARMEVIO.Enterprise.Models.Common.E.ListType.UnitsOfMeasure;
             this.clpUom.Location = new System.Drawing.Point(139, 82);
             this.clpUom.Name = "clpUom";
             this.clpUom.SelectedValue = null;

@@ -93,7 +93,7 @@ namespace GARMEVIO.Enterprise.Views.Share
 					{
 						// Centers/codes controllers reload only for the two list types they show,
 						// whatever the field holds.
-						if (e.Data == ListType.AdjustmentCodes || e.Data == ListType.BillingCenters)
+						if (e.Data == ListType.CostCodes || e.Data == ListType.CostCenters)
 						{
 							fv.ReloadLists();
 						}

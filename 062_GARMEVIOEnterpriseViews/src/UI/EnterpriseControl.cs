@@ -173,7 +173,7 @@ namespace GARMEVIO.Enterprise.Views.UI
                 {
                     return null;
                 }
-                else if (node.Type == GARMEVIO.Enterprise.Models.Common.E.ListType.Employee || node.Type == GARMEVIO.Enterprise.Models.Common.E.ListType.Locations || node.Type == GARMEVIO.Enterprise.Models.Common.E.ListType.Supplier)
+                else if (node.Type == GARMEVIO.Enterprise.Models.Common.E.ListType.Employees || node.Type == GARMEVIO.Enterprise.Models.Common.E.ListType.Locations || node.Type == GARMEVIO.Enterprise.Models.Common.E.ListType.Vendors)
                 {
                     return SelectedNode.Id;
                 }
@@ -184,7 +184,7 @@ namespace GARMEVIO.Enterprise.Views.UI
                         EnterpriseTreeNode parent =
                             (EnterpriseTreeNode)SelectedNodes[0].Parent.Parent.Tag;
 
-                        if (parent.Type == GARMEVIO.Enterprise.Models.Common.E.ListType.Employee || parent.Type == GARMEVIO.Enterprise.Models.Common.E.ListType.Locations || parent.Type == GARMEVIO.Enterprise.Models.Common.E.ListType.Supplier)
+                        if (parent.Type == GARMEVIO.Enterprise.Models.Common.E.ListType.Employees || parent.Type == GARMEVIO.Enterprise.Models.Common.E.ListType.Locations || parent.Type == GARMEVIO.Enterprise.Models.Common.E.ListType.Vendors)
                         {
                             return parent.Id;
                         }
@@ -292,7 +292,7 @@ namespace GARMEVIO.Enterprise.Views.UI
                         AddNode(e.TreeNode, new EnterpriseTreeNode(null, "Locations", false, true, GARMEVIO.Enterprise.Models.Common.E.ListType.Locations));
                         
                         break;
-                    case GARMEVIO.Enterprise.Models.Common.E.ListType.Employee:
+                    case GARMEVIO.Enterprise.Models.Common.E.ListType.Employees:
                         dsEntityView.TWEntitiesDataTable employees = (dsEntityView.TWEntitiesDataTable)_employees.DataTable;
                         
                         foreach (dsEntityView.TWEntitiesRow row in employees.Rows)

@@ -44,62 +44,7 @@ namespace GARMEVIO.Enterprise.Business.Reporting
                     reportingCriteria.ViewTypeStr = viewType.ToString();
                     reportingCriteria.OrgId = TWUser.Instance.OrgId;
                     reportingCriteria.RequestedById = TWUser.Instance.EntityId;
-                    // Criteria are built first for every view; the two tool index views below then
-                    // replace or filter them.
                     reportingCriteria.CriteriaPropsList = GetCriteriaPropsList(parameters);
-                    
-                    if (viewType == E.View.ToolIndex)
-                    {
-                        // Tool index drops all built criteria and sends only the value of the
-                        // first parameter; an empty parameter list throws here and ends in the
-                        // catch, which returns null.
-                        reportingCriteria.CriteriaPropsList = new List<CriteriaProperties>().ToArray();
-                        var mList = new List<string>();
-                        mList.Add(((ViewParameter)parameters[0]).Value.ToString());
-                        return Ioc.Resolve<IReportingAdapter>().GetReportDataWithValues(reportingCriteria, mList.ToArray());
-                    } 
-
-                    if (viewType == E.View.ToolIndexDetail)
-                    {
-                        var sqlParams = new List<string>();
-                        // Parameters whose left operand names a stored procedure argument are
-                        // turned into "name = value" strings instead of criteria.
-                        for (int i = 0; i < reportingCriteria.CriteriaPropsList.Length; i++)
-                        {
-                            if (reportingCriteria.CriteriaPropsList[i].LeftOperand == "@ratesheetentrytypeid")
-                            {
-                                var param = string.Format("@ratesheetentrytypeid = {0}",
-                                    reportingCriteria.CriteriaPropsList[i].RightOperand);
-                                if (!string.IsNullOrEmpty(param))
-                                {
-                                    sqlParams.Add(param);
-                                }
-                            }
-                            else if (reportingCriteria.CriteriaPropsList[i].LeftOperand == "@includeRetired")
-                            {
-                                // Only the text "1" counts as true, so the value arrives as True
-                                // or False.
-                                var includeRetired = reportingCriteria.CriteriaPropsList[i].RightOperand == "1";
-                                var param = string.Format("@includeRetired = {0}", includeRetired);
-                                sqlParams.Add(param);
-                            }
-                        }
-
-                        var updatedCriteriaList = new List<CriteriaProperties>();
-                        for (int i = 0; i < reportingCriteria.CriteriaPropsList.Length; i++)
-                        {
-                            // Operands starting with "@" were turned into argument strings above,
-                            // so they are removed here to avoid sending them twice; a null left
-                            // operand throws.
-                            if (!reportingCriteria.CriteriaPropsList[i].LeftOperand.StartsWith("@"))
-                            {
-                                updatedCriteriaList.Add(reportingCriteria.CriteriaPropsList[i]);
-                            }
-                        }
-
-                        reportingCriteria.CriteriaPropsList = updatedCriteriaList.ToArray();
-                        return Ioc.Resolve<IReportingAdapter>().GetReportDataWithValues(reportingCriteria, sqlParams.ToArray());
-                    }
 
                     return Ioc.Resolve<IReportingAdapter>().GetReportData(reportingCriteria);
                 }
@@ -245,9 +190,9 @@ namespace GARMEVIO.Enterprise.Business.Reporting
         /// <returns></returns>
         public static bool IsServerSideReport(E.View view)
         {
-            // Billing reports and the three views listed are built on the server; all other views
+            // Billing reports and the two views listed are built on the server; all other views
             // are not.
-            return EnumUtil.IsBillingReport(view) || view == E.View.ToolMeterExceptionReport || view == E.View.ActivityDetail || view == E.View.ReceivingTicketDetail;
+            return EnumUtil.IsBillingReport(view) || view == E.View.ToolMeterExceptionReport || view == E.View.ReceivingTicketDetail;
         }
 
         public static Guid GetReportJobId(E.View view, List<object> parameters, List<object> sortOption, Dictionary<string, object> keyValueParameters)

@@ -34,8 +34,7 @@ namespace GARMEVIO.Billing.Contracts.Enums
         [Description("Calendar Hourly")]
         Calendar_Hourly = 3,
         [Description("Calendar Date")]
-        Calendar_Date = 4,
-        Hours
+        Calendar_Date = 4
     }
 
     /// <summary>

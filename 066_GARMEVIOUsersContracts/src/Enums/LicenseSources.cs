@@ -14,7 +14,6 @@ namespace GARMEVIO.Users.Contracts.Enums
         Cloud = 11,
         ApiOData = 13,
         LoginService = 12,
-        Partner = 14,
-        CurrentOrg
+        Partner = 14
 	}
 }

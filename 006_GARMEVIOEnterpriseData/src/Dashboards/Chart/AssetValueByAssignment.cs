@@ -20,7 +20,7 @@ namespace GARMEVIO.Enterprise.Data.Dashboards.Chart
         
         public object Execute(AssetType assetType,CostType costType)
         {
-            return _charts.AssetValueByAssignment(UserInfo.OrgId, UserInfo.CurrentStockpointId, (GARMEVIO.Stock.Contracts.AssetType)assetType, costType);
+            return _charts.AssetValueByAssignment(UserInfo.OrgId, UserInfo.CurrentStockpointId, assetType.ToStock(), costType);
         }
     }
 }

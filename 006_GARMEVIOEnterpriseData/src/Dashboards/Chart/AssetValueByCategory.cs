@@ -23,7 +23,7 @@ namespace GARMEVIO.Enterprise.Data.Dashboards.Chart
         
         public object Execute(AssetType assetType, Scope scope, ValueType valueType)
         {
-            return _charts.AssetValueByCategory(UserInfo.OrgId, UserInfo.CurrentStockpointId, (GARMEVIO.Stock.Contracts.AssetType)assetType, Convert(scope), Convert(valueType));
+            return _charts.AssetValueByCategory(UserInfo.OrgId, UserInfo.CurrentStockpointId, assetType.ToStock(), Convert(scope), Convert(valueType));
         }
          
         /// <summary>
@@ -34,27 +34,27 @@ namespace GARMEVIO.Enterprise.Data.Dashboards.Chart
         {
             switch (scope)
             {
-                case Scope.Available:
-                    return GARMEVIO.Dashboards.Contracts.Scope.Available;
-                case Scope.InProgress:
-                    return GARMEVIO.Dashboards.Contracts.Scope.InProgress;
-                case Scope.InStock:
-                    return GARMEVIO.Dashboards.Contracts.Scope.InStock;
+                case Scope.In:
+                    return GARMEVIO.Dashboards.Contracts.Scope.In;
+                case Scope.Out:
+                    return GARMEVIO.Dashboards.Contracts.Scope.Out;
+                case Scope.All:
+                    return GARMEVIO.Dashboards.Contracts.Scope.All;
                 default:
                     throw new ArgumentOutOfRangeException("scope",scope,null);
             }
         }
 
         /// <summary>
-        /// Cost maps to Purchase; any other value beyond Replacement throws.
+        /// Average cost maps to Avg; any other value beyond replacement cost throws.
         /// </summary>
         public static CostType Convert(ValueType valueType)
         {
             switch (valueType)
             {
-                case ValueType.Cost:
-                    return CostType.Purchase;
-                case ValueType.Replacement:
+                case ValueType.AverageCost:
+                    return CostType.Avg;
+                case ValueType.ReplacementCost:
                     return CostType.Replacement;
                 default:
                     throw new ArgumentOutOfRangeException("valueType", valueType, null);

@@ -20,7 +20,7 @@ namespace GARMEVIO.Enterprise.Data.Dashboards.Chart
         
         public object Execute(AssetType assetType)
         {
-            return _charts.ValueOfAssetsLost(UserInfo.OrgId, UserInfo.CurrentStockpointId, (GARMEVIO.Stock.Contracts.AssetType)assetType);
+            return _charts.ValueOfAssetsLost(UserInfo.OrgId, UserInfo.CurrentStockpointId, assetType.ToStock());
         }
 
         /// <summary>

@@ -19,7 +19,7 @@ namespace GARMEVIO.Enterprise.Data.Dashboards.Kpi
 
         public object Execute(AssetType assetType)
         {
-            return _kpis.ToolsByReturnDate(GARMEVIO.Enterprise.Models.UserInfo.OrgId, GARMEVIO.Enterprise.Models.UserInfo.CurrentStockpointId, (GARMEVIO.Stock.Contracts.AssetType)assetType);
+            return _kpis.ToolsByReturnDate(GARMEVIO.Enterprise.Models.UserInfo.OrgId, GARMEVIO.Enterprise.Models.UserInfo.CurrentStockpointId, assetType.ToStock());
         }
 
         /// <summary>

@@ -22,43 +22,44 @@ namespace GARMEVIO.Enterprise.Data.Dashboards.Kpi
 
         public object Execute(AssetType assetType, Mode mode, ValueType valueType)
         {
-            return _kpis.TotalAssetValueTypeInOut(UserInfo.OrgId, UserInfo.CurrentStockpointId, (GARMEVIO.Stock.Contracts.AssetType)assetType, Convert(mode), Convert(valueType));
+            return _kpis.TotalAssetValueTypeInOut(UserInfo.OrgId, UserInfo.CurrentStockpointId, assetType.ToStock(), Convert(mode), Convert(valueType));
         }
 
         public decimal Get(AssetType assetType, Mode mode, ValueType valueType)
         {
-            return _kpis.TotalAssetValueTypeInOut_Get(UserInfo.OrgId, UserInfo.CurrentStockpointId, (GARMEVIO.Stock.Contracts.AssetType)assetType, Convert(mode), Convert(valueType));
+            return _kpis.TotalAssetValueTypeInOut_Get(UserInfo.OrgId, UserInfo.CurrentStockpointId, assetType.ToStock(), Convert(mode), Convert(valueType));
         }
 
         /// <summary>
-        /// Maps the screen mode onto the service scope: Checkout to Available, Returns to
-        /// InProgress, CheckinReturn to InStock. Any new Mode value needs a case here or it throws.
+        /// Maps the screen mode onto the service scope of the same name. Any new Mode value needs a
+        /// case here or it throws.
         /// </summary>
         public static GARMEVIO.Dashboards.Contracts.Scope Convert(Mode scope)
         {
             switch (scope)
             {
-                case Mode.Checkout:
-                    return GARMEVIO.Dashboards.Contracts.Scope.Available;
-                case Mode.Returns:
-                    return GARMEVIO.Dashboards.Contracts.Scope.InProgress;
-                case Mode.CheckinReturn:
-                    return GARMEVIO.Dashboards.Contracts.Scope.InStock;
+                case Mode.In:
+                    return GARMEVIO.Dashboards.Contracts.Scope.In;
+                case Mode.Out:
+                    return GARMEVIO.Dashboards.Contracts.Scope.Out;
+                case Mode.All:
+                    return GARMEVIO.Dashboards.Contracts.Scope.All;
                 default:
                     throw new ArgumentOutOfRangeException("scope", scope, null);
             }
         }
 
         /// <summary>
-        /// Cost means purchase cost; other values throw rather than fall back to a default.
+        /// Average cost means the Avg cost type; other values throw rather than fall back to a
+        /// default.
         /// </summary>
         public static CostType Convert(ValueType valueType)
         {
             switch (valueType)
             {
-                case ValueType.Cost:
-                    return CostType.Purchase;
-                case ValueType.Replacement:
+                case ValueType.AverageCost:
+                    return CostType.Avg;
+                case ValueType.ReplacementCost:
                     return CostType.Replacement;
                 default:
                     throw new ArgumentOutOfRangeException("valueType", valueType, null);

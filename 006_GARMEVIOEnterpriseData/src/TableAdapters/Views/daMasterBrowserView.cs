@@ -63,14 +63,13 @@ namespace GARMEVIO.Enterprise.Data.TableAdapters.Views
         }
 
         /// <summary>
-        /// Subassembly maps to the service's Asset kind; a null type or any unmapped kind becomes
-        /// null and is passed to FindAll as null.
+        /// Tool and Materials map to the service's kinds of the same name; a null type or any
+        /// unmapped kind becomes null and is passed to FindAll as null.
         /// </summary>
         private AssetKind? MapType(Models.Common.E.AssetKind? type) =>
             type switch
             {
-                Models.Common.E.AssetKind.Subassembly => AssetKind.Asset,
-                Models.Common.E.AssetKind.FixedAsset => AssetKind.FixedAsset,
+                Models.Common.E.AssetKind.Materials => AssetKind.Materials,
                 Models.Common.E.AssetKind.Tool => AssetKind.Tool,
                 _ => null
             };

@@ -23,8 +23,8 @@ namespace GARMEVIO.Enterprise.Data.Interfaces.Dashboards.Chart
     {
         object Execute(AssetType assetType, Scope scope, ValueType valueType);
     }
-    public enum Scope { In, Out, All, Available, InProgress, InStock }
-    public enum ValueType { ReplacementCost, AverageCost, Cost, Replacement }
+    public enum Scope { In, Out, All }
+    public enum ValueType { ReplacementCost, AverageCost }
 }
 namespace GARMEVIO.Enterprise.Data.Interfaces.Dashboards.Chart
 {

@@ -60,6 +60,6 @@ namespace GARMEVIO.Enterprise.Data.Interfaces.Dashboards.Kpi
     {
         object Execute();
     }
-    public enum Mode { In, Out, All, Checkout, Returns, CheckinReturn }
-    public enum ValueType { ReplacementCost, AverageCost, Cost, Replacement }
+    public enum Mode { In, Out, All }
+    public enum ValueType { ReplacementCost, AverageCost }
 }

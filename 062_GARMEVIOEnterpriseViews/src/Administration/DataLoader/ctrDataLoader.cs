@@ -33,7 +33,7 @@ namespace GARMEVIO.Enterprise.Views.Administration.DataLoader
             // The combo box holds enum descriptions, not enum names, and it is sorted. Setting the
             // selection here raises SelectedIndexChanged, which sets which buttons are visible for
             // the initial type.
-            cbTable.SelectedItem = EnumUtil.GetDescription(ImportExportObject.ResourceRate);
+            cbTable.SelectedItem = EnumUtil.GetDescription(ImportExportObject.UniqueTools);
 
             btnUpdate.Visible = true;
 
@@ -270,9 +270,9 @@ namespace GARMEVIO.Enterprise.Views.Administration.DataLoader
 
         private void cbTable_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // These types support every action. The next group supports only create and template,
-            // and all other types support update and export but not create.
-            if (SelectedTable == ImportExportObject.Activity || SelectedTable == ImportExportObject.Asset || SelectedTable == ImportExportObject.Client || SelectedTable == ImportExportObject.ClientUserDefinedChoices || SelectedTable == ImportExportObject.Item || SelectedTable == ImportExportObject.ItemGroup || SelectedTable == ImportExportObject.JobResourceAllocation || SelectedTable == ImportExportObject.JobUserFields || SelectedTable == ImportExportObject.JobUserFieldsUserDefinedChoices || SelectedTable == ImportExportObject.OtherContacts || SelectedTable == ImportExportObject.Prospect || SelectedTable == ImportExportObject.ProspectOtherContacts || SelectedTable == ImportExportObject.ProspectUserDefinedChoices || SelectedTable == ImportExportObject.Resource || SelectedTable == ImportExportObject.ResourceCode || SelectedTable == ImportExportObject.ResourceRate || SelectedTable == ImportExportObject.ResourceSkills || SelectedTable == ImportExportObject.ResourceGroup || SelectedTable == ImportExportObject.TWAccountingTransaction || SelectedTable == ImportExportObject.TransactionCode || SelectedTable == ImportExportObject.SalesOrder || SelectedTable == ImportExportObject.PurchaseRequest)
+            // These types support every action; all other types support update and export but not
+            // create.
+            if (SelectedTable == ImportExportObject.UniqueTools || SelectedTable == ImportExportObject.Materials || SelectedTable == ImportExportObject.Customers || SelectedTable == ImportExportObject.Categories || SelectedTable == ImportExportObject.Employees)
             {
                 btnUpdate.Visible = true;
                 btnUpdate.Enabled = true;
@@ -280,19 +280,6 @@ namespace GARMEVIO.Enterprise.Views.Administration.DataLoader
                 btnExport.Enabled = true;
                 btnExportAll.Visible = true;
                 btnExportAll.Enabled = true;
-                btnCreate.Visible = true;
-                btnCreate.Enabled = true;
-                btnCreateTemplate.Visible = true;
-                btnCreateTemplate.Enabled = true;
-            }
-            else if (SelectedTable == ImportExportObject.ClientUserDefined || SelectedTable == ImportExportObject.ProspectUserDefined || SelectedTable == ImportExportObject.Asset2UserDefined || SelectedTable == ImportExportObject.JobResourceAllocation2UserFields )
-            {
-                btnUpdate.Visible = false;
-                btnUpdate.Enabled = false;
-                btnExport.Visible = false;
-                btnExport.Enabled = false;
-                btnExportAll.Visible = false;
-                btnExportAll.Enabled = false;
                 btnCreate.Visible = true;
                 btnCreate.Enabled = true;
                 btnCreateTemplate.Visible = true;
@@ -310,13 +297,6 @@ namespace GARMEVIO.Enterprise.Views.Administration.DataLoader
                 btnCreate.Enabled = false;
                 btnCreateTemplate.Visible = false;
                 btnCreateTemplate.Enabled = false;
-            }
-            // This check runs after the branches above, so for these two types it hides Export All
-            // even though the first branch showed it.
-            if (SelectedTable == ImportExportObject.SalesOrder || SelectedTable == ImportExportObject.PurchaseRequest)
-            {
-                btnExportAll.Visible = false;
-                btnExportAll.Enabled = false;
             }
         }
     }

@@ -178,8 +178,7 @@ namespace GARMEVIO.Enterprise.Views.Materials.MasterMaterialBrowser
                     _manufacturers.Fill(null, true, ListOptions.Active | ListOptions.NonDeleted);
                     BuildInitialTree();
                     break;
-                // Custom2 is the event value that reloads the ToolCategories list.
-                case ListType.Custom2:
+                case ListType.CategoriesTools:
                     _toolCategories = ListItemFactory.GetListItem(ListType.CategoriesTools);
                     _toolCategories.Fill(null, true, ListOptions.Active | ListOptions.NonDeleted);
                     BuildInitialTree();

@@ -205,34 +205,8 @@ namespace GARMEVIO.Enterprise.Views.Reporting.ReportDisplayers
         {
             if (ReportingEngine.IsServerSideReport(spec.View))
             {
-                // Server-side views go through the async job path; the signature view also gets
-                // images added.
-                if (spec.View != E.View.SignatureImageReport) 
-                {
-                    return GetAsyncJobReportData(spec, parameters, reportParamsInfo);
-                }
-                else
-                {
-                    var dataSet = GetAsyncJobReportData(spec, parameters, reportParamsInfo);
-                    // With no result table there is nothing to put images on, so the empty set is
-                    // returned as is.
-                    if (dataSet.Tables.Count == 0)
-                    {
-                        return dataSet;
-                    }
-                    ImageCache imageCache = ImageCache.Instance;
-                    dataSet.Tables[0].Columns.Add("signatureImage", typeof(byte[]));
-                    foreach (DataRow row in dataSet.Tables[0].Rows)
-                    {
-                        // Rows with no transferId keep a null signatureImage.
-                        if (row["transferId"] == Convert.DBNull) continue;
-
-                        Guid transferId = (Guid)row["transferId"];
-                        byte[] imageBytes = imageCache.GetBytes(UserInfo.OrgId, transferId, true);
-                        row["signatureImage"] = imageBytes;
-                    }
-                    return dataSet;
-                }
+                // Server-side views go through the async job path.
+                return GetAsyncJobReportData(spec, parameters, reportParamsInfo);
             }
 
             return GetReportData(spec, parameters, reportParamsInfo);

@@ -249,27 +249,13 @@ namespace GARMEVIO.Enterprise.Views.Share.PresentationHelpers
 
         private static bool IsSupported(ListType listType)
         {
-            return listType == ListType.Supplier || 
-                listType == ListType.Receiver ||
-                listType == ListType.AccountingFormat ||
-                listType == ListType.TruckingCompanies ||
-                listType == ListType.PaymentClass ||
+            return listType == ListType.Vendors || 
                 listType == ListType.Employees ||
-                listType == ListType.ProductCategory || 
-                listType == ListType.Equipment ||
-                listType == ListType.EquipmentCategory ||
-                listType == ListType.EquipmentType || 
-                listType == ListType.ZoneTypes ||
-                listType == ListType.Zone ||
-                listType == ListType.ChemicalAdditive ||
                 listType == ListType.CostCenters ||
                 listType == ListType.CostCodes || 
                 listType == ListType.Locations ||
-                listType == ListType.SourceWarehouseLocations ||
-                listType == ListType.TransferrableEntities ||
-                listType == ListType.MillLocations ||
-                listType == ListType.CountryJurisdictions || 
-                listType == ListType.SalesType;
+                listType == ListType.StockLocations ||
+                listType == ListType.TransferrableEntities;
         }
 
         /// <summary>
@@ -361,7 +347,7 @@ namespace GARMEVIO.Enterprise.Views.Share.PresentationHelpers
             AddBlankOption = true;
             Initialize();
             ListItemAddedSubject.Instance.Register(this);
-            ListType = ListType.SourceWarehouseLocations;
+            ListType = ListType.StockLocations;
         }
 
         private void InitializeComponent()

@@ -743,17 +743,6 @@ namespace GARMEVIO.Enterprise.Views.Share.PresentationHelpers
 
             switch (ListType)
             {
-                case ListType.Projects:
-                    right = "P_And_R";
-                    break;
-
-                case ListType.Schedules:
-                case ListType.CriticalSchedules:
-                    right = "S_And_C";
-                    break;
-
-                case ListType.JobCosts:
-                case ListType.Budgets:
                 case ListType.CostCenters:
                 case ListType.CostCodes:
                     right = "JC_And_B";

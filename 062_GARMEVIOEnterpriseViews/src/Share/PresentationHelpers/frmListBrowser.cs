@@ -102,19 +102,19 @@ namespace GARMEVIO.Enterprise.Views.Share.PresentationHelpers
         private void SetupEntitiesPanel()
         {
             var currentSearchListType = _initialSearchProvider.ListType;
-            // The panel appears only for job and location list types; every other type keeps the
-            // initial provider.
-            pnlEntityType.Visible = currentSearchListType == ListType.GetJobsForStatus ||
-                                    currentSearchListType == ListType.ProjectLocations ||
-                                    currentSearchListType == ListType.Jobs ||
-                                    currentSearchListType == ListType.GetJobsForStatusLocation;
+            // The panel appears only for entity and location list types; every other type keeps
+            // the initial provider.
+            pnlEntityType.Visible = currentSearchListType == ListType.Entities ||
+                                    currentSearchListType == ListType.Locations ||
+                                    currentSearchListType == ListType.TransferrableEntities ||
+                                    currentSearchListType == ListType.TransferrableLocations;
             if (!pnlEntityType.Visible)
             {
                 return;
             }
 
-            btnAll.Visible = (currentSearchListType == ListType.GetJobsForStatus ||
-                              currentSearchListType == ListType.Jobs);
+            btnAll.Visible = (currentSearchListType == ListType.Entities ||
+                              currentSearchListType == ListType.TransferrableEntities);
             // All is checked by default unless the search info asks for employees or locations. If
             // none of the buttons ends up checked, GetEntityTypeSearchProvider falls through to
             // stock locations.
@@ -125,7 +125,7 @@ namespace GARMEVIO.Enterprise.Views.Share.PresentationHelpers
             btnEmployees.Checked = btnEmployees.Visible && _searchInfo.IsEmployeeSearch;
             btnEmployees.CheckedChanged += EntityTypeChanged;
 
-            btnLocations.Checked = currentSearchListType == ListType.ProjectLocations || currentSearchListType == ListType.GetJobsForStatusLocation || _searchInfo.IsLocationSearch;
+            btnLocations.Checked = currentSearchListType == ListType.Locations || currentSearchListType == ListType.TransferrableLocations || _searchInfo.IsLocationSearch;
             btnLocations.CheckedChanged += EntityTypeChanged;
             btnStockLocations.CheckedChanged += EntityTypeChanged;
 
@@ -136,7 +136,7 @@ namespace GARMEVIO.Enterprise.Views.Share.PresentationHelpers
 
         private void SetupCostCentersPanel()
         {
-            bool panelVisible = _currentListType == ListType.CostCenters || _currentListType== ListType.PositionCostCenters;
+            bool panelVisible = _currentListType == ListType.CostCenters;
             if (panelVisible)
             {
                 //Create a panel
@@ -262,27 +262,27 @@ namespace GARMEVIO.Enterprise.Views.Share.PresentationHelpers
             }
             if (btnEmployees.Checked)
             {
-                if (currentListType == ListType.Jobs || currentListType == ListType.GetJobsForStatusEmployee)
+                if (currentListType == ListType.TransferrableEntities || currentListType == ListType.TransferrableEmployees)
                 {
-                    return new ListSearchProvider(ListType.GetJobsForStatusEmployee);
+                    return new ListSearchProvider(ListType.TransferrableEmployees);
                 }
-                return new ListSearchProvider(ListType.JobEmployees);
+                return new ListSearchProvider(ListType.Employees);
             }
             else if (btnLocations.Checked)
             {
-                if (currentListType == ListType.Jobs || currentListType == ListType.GetJobsForStatusLocation)
+                if (currentListType == ListType.TransferrableEntities || currentListType == ListType.TransferrableLocations)
                 {
-                    return new ListSearchProvider(ListType.GetJobsForStatusLocation);
+                    return new ListSearchProvider(ListType.TransferrableLocations);
                 }
-                return new ListSearchProvider(ListType.ProjectLocations);
+                return new ListSearchProvider(ListType.Locations);
             }
             else
             {
-                if (currentListType == ListType.Jobs || currentListType == ListType.GetJobsForStatusStockLocation)
+                if (currentListType == ListType.TransferrableEntities || currentListType == ListType.TransferrableStockLocations)
                 {
-                    return new ListSearchProvider( ListType.GetJobsForStatusStockLocation);
+                    return new ListSearchProvider( ListType.TransferrableStockLocations);
                 }
-                return new ListSearchProvider( ListType.JobStockLocations);
+                return new ListSearchProvider( ListType.StockLocations);
             }
         }
 
@@ -319,7 +319,7 @@ namespace GARMEVIO.Enterprise.Views.Share.PresentationHelpers
         {
             // Passes the Global button state, or false when the cost-code panel was never created.
             var result = _currentSearchProvider.Search(search, _btnGlobalCostCodes?.Checked ?? false);
-            if (_currentListType == ListType.CostCenters || _currentListType == ListType.PositionCostCenters)
+            if (_currentListType == ListType.CostCenters)
             {
                 return CostCodesOnLoad(result, isLoading);
             }

@@ -119,7 +119,7 @@ namespace GARMEVIO.Enterprise.Views.Tools.MasterBrowser
                     _myToolCategories.Fill(null, true, ListOptions.Active, true);
                     BuildInitialTree();
                     break;
-                case ListType.Manufacturer:
+                case ListType.Manufacturers:
                     _myManufacturer = ListItemFactory.GetListItem(ListType.Manufacturers);
                     _myManufacturer.Fill(null, true, ListOptions.Active, true);
                     BuildInitialTree();
@@ -500,7 +500,7 @@ namespace GARMEVIO.Enterprise.Views.Tools.MasterBrowser
         {
             UltraTreeNode item = n.Nodes.Add(Guid.NewGuid().ToString(), "Manufacturers");
             
-            MasterNodeTag tag = new MasterNodeTag(ListType.Manufacturer);
+            MasterNodeTag tag = new MasterNodeTag(ListType.Manufacturers);
 
             if (categoryId.HasValue)
                 tag.CategoryId = categoryId.Value;
@@ -526,7 +526,7 @@ namespace GARMEVIO.Enterprise.Views.Tools.MasterBrowser
         {
             MasterNodeTag curTag = (MasterNodeTag)node.Tag;
 
-            if (curTag.SubNodeType == ListType.Manufacturer)
+            if (curTag.SubNodeType == ListType.Manufacturers)
             {
                 // Removes the placeholder added by AddManufNodeStub before the real manufacturer
                 // nodes are added.

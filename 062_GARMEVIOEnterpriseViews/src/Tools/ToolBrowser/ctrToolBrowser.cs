@@ -532,7 +532,7 @@ namespace GARMEVIO.Enterprise.Views.Tools.ToolBrowser
                     _entities.Fill(null, true, ListOptions.All, true);
                     BuildInitialTree();
                     break;
-                case ListType.UnitOfMeasure: //Unit of Measures
+                case ListType.UnitsOfMeasure: //Unit of Measures
                     BuildInitialTree();
                     break;
                 case ListType.CategoriesTools: //Categories

@@ -10,8 +10,8 @@ using DescriptionType = GARMEVIO.Enterprise.Models.Common.E.DescriptionType;
 namespace GARMEVIO.Enterprise.Views.Share.PresentationHelpers.Entities
 {
     /// <summary>
-    /// Infragistics combo editor listing location descriptions; the blank row comes from the
-    /// Description collection, not from this control.
+    /// Infragistics combo editor listing service request descriptions; the blank row comes from
+    /// the Description collection, not from this control.
     /// </summary>
     public class UltraDescriptionPresenter : UltraComboEditor, IListItemAddedObserver
     {
@@ -125,7 +125,7 @@ namespace GARMEVIO.Enterprise.Views.Share.PresentationHelpers.Entities
         }
 
         /// <summary>
-        /// Loads the location descriptions into the list
+        /// Loads the service request descriptions into the list
         /// </summary>
         public void Reload(Guid? descriptionId = null)
         {
@@ -137,7 +137,7 @@ namespace GARMEVIO.Enterprise.Views.Share.PresentationHelpers.Entities
                 // survive GetByType to appear.
                 allDescriptions.AddBlankRowToCollection();
             }
-            var descriptionTable = allDescriptions.GetByType(DescriptionType.LocationDescription, true, descriptionId);
+            var descriptionTable = allDescriptions.GetByType(DescriptionType.ServiceRequest, true, descriptionId);
 
             // Give rows without an id an empty description so the user is presented with a genuinly empty row
             // Force the blank row to have a space so it is visibly selectable
