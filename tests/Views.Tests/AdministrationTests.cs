@@ -37,5 +37,36 @@ namespace Views.Tests
                 Assert.Equal(true, xref["_execute"]);
             }
         }
+
+        [Fact]
+        public void ConfigureUserRolesShowsTheSeededRoleAndAddsARoleWhoseRightsComeBack()
+        {
+            using (var session = new CloudSession())
+            {
+                session.Root.Items.AddNew<GARMEVIO.Enterprise.Views.CAB.ShellModuleInit>().Load();
+                string RightToViewTools(Form dialog, string role)
+                {
+                    ((UltraGrid)dialog.Controls.Find("ultraGrid1", true).Single()).Rows.Single(r => (string)r.Cells["Name"].Value == role).Selected = true;
+                    return ((UltraGrid)dialog.Controls.Find("ultraGridTools", true).Single()).Rows.Single(r => (string)r.Cells["description"].Value == "Tools").Cells["_view"].Value.ToString();
+                }
+                var rights = new System.Collections.Generic.List<string>();
+                session.WillAct("Roles Management", dialog =>
+                {
+                    rights.Add(RightToViewTools(dialog, "Manager"));
+                    CloudSession.Press(dialog, "Add");
+                    ((UltraGrid)dialog.Controls.Find("ultraGridTools", true).Single()).Rows.Single(r => (string)r.Cells["description"].Value == "Tools").Cells["_view"].Value = "True";
+                    CloudSession.Press(dialog, "Save");
+                });
+                GARMEVIO.Enterprise.Views.CAB.ShellWorkItem.Instance.Navigate("sec_07_10_00_ViewRoles");
+                session.WillAct("Roles Management", dialog =>
+                {
+                    rights.Add(RightToViewTools(dialog, "Role 2"));
+                    dialog.Close();
+                });
+                GARMEVIO.Enterprise.Views.CAB.ShellWorkItem.Instance.Navigate("sec_07_10_00_ViewRoles");
+
+                Assert.Equal(new[] { "True", "True" }, rights);
+            }
+        }
     }
 }

@@ -150,7 +150,8 @@ namespace Views.Tests
                 _answered.Add(box);
                 _acts.Remove(box.Text);
                 Messages.Add(box.Text);
-                act(box);
+                // After this tick, so that the message boxes the act brings up are answered by the next ones.
+                box.BeginInvoke(act, box);
             }
         }
 
