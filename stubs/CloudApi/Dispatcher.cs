@@ -86,7 +86,7 @@ namespace CloudApi
         var principal = op.Args.FirstOrDefault(a => a.Type.Name == "Principal");
         var p = principal == null ? null : call.Json(principal.Key) as JObject;
         call.Session = _signIn.SessionOf(authToken) ?? _signIn.SessionById(p?["SessionId"]);
-        call.OrgId = OrgOf(p) ?? call.Session?.Value<string>("OrgId");
+        call.OrgId = OrgOf(p) ?? call.Session?.Value<string>("OrgId") ?? (op.Args.Any(a => a.Key == "orgId") ? call.Text("orgId") : null);
         if (_signIn.Answers(call, out var answer) || _rules.Answers(call, out answer))
           return answer;
         var verb = Verb(op.Command);
@@ -163,6 +163,14 @@ namespace CloudApi
         var value = call.Args[arg.Key];
         if (value is DataSet ds) {
           Store.Merge(ds.DataSetName, ds);
+          any = true;
+        } else if (value is DataTable table) {
+          // A table on its own is kept as the one table of a DataSet named for the command's noun.
+          var kept = new DataSet(TableBucket(call));
+          if (table.TableName.Length == 0)
+            table.TableName = Singular(Noun(call.Op.Command));
+          kept.Tables.Add(table);
+          Store.Merge(kept.DataSetName, kept);
           any = true;
         } else if (typeof(DataSet).IsAssignableFrom(arg.Type) && value is JToken dsJson) {
           var typed = (DataSet)dsJson.ToObject(arg.Type);
@@ -282,7 +290,7 @@ namespace CloudApi
           return ToBase64(ReadDataSet(call, op.ReplyType));
         case ReplyKind.DataTable:
         case ReplyKind.DataRow:
-          return ToBase64(call.Args.Values.OfType<DataTable>().FirstOrDefault() is DataTable table ? Extend(call, table) : new DataTable());
+          return ToBase64(call.Args.Values.OfType<DataTable>().FirstOrDefault() is DataTable table ? Extend(call, table) : KeptTable(call));
         case ReplyKind.Stream:
         case ReplyKind.Image:
           var stored = Records(call, op.Service + "." + Noun(op.Command), null).FirstOrDefault(r => !Values.IsNull(r[StreamProperty]));
@@ -443,6 +451,35 @@ namespace CloudApi
 
     // ---- DataSets and DataTables ----
 
+    /// <summary>Where a command's table argument is kept: Service.Noun, the noun made singular.</summary>
+    private static string TableBucket(Call call) => call.Op.Service + "." + Singular(Noun(call.Op.Command));
+
+    private static string Singular(string noun) =>
+      noun.EndsWith("ies") ? noun.Substring(0, noun.Length - 3) + "y"
+      : noun.EndsWith("sses") || noun.EndsWith("uses") ? noun.Substring(0, noun.Length - 2)
+      : noun.EndsWith("s") && !noun.EndsWith("ss") && !noun.EndsWith("us") ? noun.Substring(0, noun.Length - 1) : noun;
+
+    /// <summary>
+    /// A table read (GetFavoritesBySearchCriteria): the rows kept from the same service's table
+    /// argument for that noun (UpdateFavorite), whose columns match the values the call passes.
+    /// </summary>
+    private DataTable KeptTable(Call call)
+    {
+      var kept = Store.DataSet(TableBucket(call));
+      if (kept == null || kept.Tables.Count == 0)
+        return new DataTable();
+      var table = kept.Tables[0].Copy();
+      foreach (var arg in call.Op.Args.Where(a => a.Kind == ArgKind.Json)) {
+        var value = call.Json(arg.Key);
+        var column = ColumnOf(table, arg.Key);
+        if (column != null && !Values.IsNull(value) && !(value is JContainer))
+          foreach (var row in table.Rows.Cast<DataRow>().Where(r => !SameCell(r[column], value)).ToList())
+            table.Rows.Remove(row);
+      }
+      table.AcceptChanges();
+      return table;
+    }
+
     /// <summary>
     /// A new DataSet of the class the command answers, with the rows kept for that class whose
     /// columns match the ids and keys the call passes.
@@ -515,7 +552,7 @@ namespace CloudApi
       return table;
     }
 
-    private static string ToBase64(object value)
+    public static string ToBase64(object value)
     {
       using (var ms = new MemoryStream()) {
         new BinaryFormatter().Serialize(ms, value);

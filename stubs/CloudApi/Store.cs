@@ -127,11 +127,19 @@ namespace CloudApi
 
     public DataSet DataSet(string bucket) => _dataSets.TryGetValue(bucket, out var ds) ? ds : null;
 
+    /// <summary>The kept tables of that name, of whichever DataSet class saved them.</summary>
+    public IEnumerable<DataTable> Tables(string tableName) =>
+      _dataSets.Values.Where(ds => ds.Tables.Contains(tableName)).Select(ds => ds.Tables[tableName]);
+
     /// <summary>Merges a DataSet the client saved into the one kept for its class.</summary>
     public void Merge(string bucket, DataSet ds)
     {
       if (!_dataSets.TryGetValue(bucket, out var kept))
         _dataSets[bucket] = kept = new DataSet(ds.DataSetName);
+      // A table with no key is keyed by its id column, so that a changed row replaces the kept one.
+      foreach (var table in ds.Tables.Cast<DataTable>().Concat(kept.Tables.Cast<DataTable>()).Where(t => t.PrimaryKey.Length == 0))
+        if (Values.KeyColumn(table) is DataColumn key && table.Rows.Cast<DataRow>().Select(r => r[key, r.RowState == DataRowState.Deleted ? DataRowVersion.Original : DataRowVersion.Default]).Distinct().Count() == table.Rows.Count)
+          table.PrimaryKey = new[] { key };
       kept.Merge(ds, false, MissingSchemaAction.Add);
       kept.AcceptChanges();
       if (_folder != null)

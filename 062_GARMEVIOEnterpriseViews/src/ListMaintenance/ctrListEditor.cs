@@ -57,9 +57,13 @@ namespace GARMEVIO.Enterprise.Views.ListMaintenance
             return row;
         }
 
+        /// <summary>
+        /// The cached lists of this type are dropped, so every list shows the saved rows.
+        /// </summary>
         protected virtual void SaveData()
         {
             ListItem.Update();
+            ListItem.ClearFromCache();
         }
 
         protected virtual void DeleteRow(Guid id)

@@ -81,7 +81,7 @@ namespace GARMEVIO.Enterprise.Business.API.Invoice
                     logger.Trace("Ok");
                     return new TaskResult
                     {
-                        StatusCode = responsedata.Count > 0 ? TaskStatusCode.Ok : TaskStatusCode.Failed,
+                        StatusCode = responsedata.Count > 0 ? TaskStatusCode.Ok : TaskStatusCode.NoData,
                         Data = responsedata
                     };
                 }

@@ -1,0 +1,146 @@
+// Stand-in for the cloud API: the lists the screens pick from (ListsService). Each list type is the
+// table of the program's own typed DataSet that its list class fills (ListItemFactory), with the
+// org's rows that the list's own saves stored: the DataSets its list editor saves, and the records
+// its service saves (categories, classes, cost centers, contractors, entities).
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using GARMEVIO.Dto;
+using GARMEVIO.Entities.Contracts;
+using GARMEVIO.Enterprise.Models.GenDataSets.Client;
+using GARMEVIO.Lists.Contracts;
+using Newtonsoft.Json.Linq;
+
+namespace CloudApi
+{
+  public partial class Rules
+  {
+    private class ListSource
+    {
+      public Func<DataTable> Table;
+      public Type Records;
+      public Func<DataRow, bool> Keep = r => true;
+    }
+
+    private static ListSource List(Func<DataTable> table, Type records = null, Func<DataRow, bool> keep = null) =>
+      new ListSource { Table = table, Records = records, Keep = keep ?? (r => true) };
+
+    private static ListSource Categories(string type) => List(() => new dsMasterCategories().MasterCategories, typeof(CategoryDto), r => Equals(r["type"], type));
+
+    private static ListSource Entities(Func<DataRow, bool> keep) => List(() => new dsEntityView().TWEntities, typeof(EntityDto), keep);
+
+    private static bool Is(DataRow row, string column) => row[column] is bool b && b;
+
+    private static bool IsEmployee(DataRow row) => Equals(row["entityType"], "E");
+
+    private static bool IsLocation(DataRow row) => Equals(row["entityType"], "L");
+
+    private static readonly Dictionary<ListTypes, ListSource> ListSources = new Dictionary<ListTypes, ListSource> {
+      [ListTypes.CategoryTools] = Categories("T"),
+      [ListTypes.CategoryMaterial] = Categories("M"),
+      [ListTypes.CategoryTemplates] = Categories("A"),
+      [ListTypes.CategoryAll] = List(() => new dsMasterCategories().MasterCategories, typeof(CategoryDto)),
+      [ListTypes.Certification] = List(() => new dsCertification().Certifications),
+      [ListTypes.Class] = List(() => new dsItemClass().ItemClasses, typeof(ItemClassDto)),
+      [ListTypes.Contractors] = List(() => new dsContractors().Contractors, typeof(ContractorDto)),
+      [ListTypes.CostCenter] = List(() => new dsCostCenter().CostCenters, typeof(CostCenterDto)),
+      [ListTypes.CostCode] = List(() => new dsCostCode().CostCodes),
+      [ListTypes.Customers] = List(() => new dsCustomer().Customers),
+      [ListTypes.CycleCounts] = List(() => new dsCycleCount().CycleCount),
+      [ListTypes.Departments] = List(() => new dsDepartment().Departments),
+      [ListTypes.EmployeeTypes] = List(() => new dsEmployeeTypes().EmployeeTypes),
+      [ListTypes.Manufacturer] = List(() => new dsManufacturer().Manufacturers),
+      [ListTypes.ServiceClasses] = List(() => new dsServiceClasses().ServiceClasses),
+      [ListTypes.ShippingMethods] = List(() => new dsShippingMethod().ShippingMethods),
+      [ListTypes.StatusCode] = List(() => new dsStatusCodes().StatusCodes),
+      [ListTypes.Uom] = List(() => new dsUnitsOfMeasure().Uom),
+      [ListTypes.Vendor] = List(() => new dsVendor().Vendors),
+      [ListTypes.Entities] = Entities(r => true),
+      [ListTypes.EntitiesLite] = Entities(r => true),
+      [ListTypes.TransferrableEntities] = Entities(r => !Is(r, "noXfer")),
+      [ListTypes.Employee] = Entities(IsEmployee),
+      [ListTypes.EmployeesAll] = Entities(IsEmployee),
+      [ListTypes.EmployeesActive] = Entities(r => IsEmployee(r) && !Is(r, "inactive")),
+      [ListTypes.EmployeesInactive] = Entities(r => IsEmployee(r) && Is(r, "inactive")),
+      [ListTypes.EmployeeLogin] = Entities(r => IsEmployee(r) && Is(r, "isTWUser")),
+      [ListTypes.TransferrableEmployees] = Entities(r => IsEmployee(r) && !Is(r, "noXfer")),
+      [ListTypes.Locations] = Entities(IsLocation),
+      [ListTypes.LocationsAll] = Entities(IsLocation),
+      [ListTypes.LocationsActive] = Entities(r => IsLocation(r) && !Is(r, "inactive")),
+      [ListTypes.LocationsInactive] = Entities(r => IsLocation(r) && Is(r, "inactive")),
+      [ListTypes.TransferrableLocations] = Entities(r => IsLocation(r) && !Is(r, "noXfer")),
+      [ListTypes.TransferrableStockLocations] = Entities(r => Is(r, "stockpoint") && !Is(r, "noXfer")),
+      [ListTypes.NonStockLocations] = Entities(r => IsLocation(r) && !Is(r, "stockpoint")),
+      [ListTypes.Stockpoints] = Entities(r => Is(r, "stockpoint")),
+      [ListTypes.PermittedStockpoints] = Entities(r => Is(r, "stockpoint")),
+    };
+
+    /// <summary>
+    /// The rows of the org's list of that type, in its typed table, filtered by inactive and
+    /// deleted where the call passes them; a type no list class fills answers an empty table.
+    /// </summary>
+    private DataTable ListItems(Call call, ListTypes type)
+    {
+      if (!ListSources.TryGetValue(type, out var source))
+        return new DataTable();
+      var table = Filled(source.Table(), source.Records);
+      bool Matches(DataRow row, string column) =>
+        Values.IsNull(call.Json(column)) || !row.Table.Columns.Contains(column) || Is(row, column) == (bool)call.Json(column);
+      foreach (var row in table.Rows.Cast<DataRow>().ToList())
+        if (!source.Keep(row) || !Matches(row, "inactive") || !Matches(row, "deleted")
+            || call.OrgId != null && table.Columns.Contains("organizationId") && !(row["organizationId"] is DBNull) && !Equals(row["organizationId"], call.OrgId))
+          table.Rows.Remove(row);
+      table.AcceptChanges();
+      return table;
+    }
+
+    /// <summary>
+    /// A typed table with the rows kept in the tables of its name that the client's DataSets
+    /// saved, and the records of that type (if any, those kept) that are not among them.
+    /// </summary>
+    public DataTable Filled(DataTable table, Type records, Func<JObject, bool> keep = null)
+    {
+      if (table.DataSet != null)
+        table.DataSet.EnforceConstraints = false;
+      foreach (var kept in Store.Tables(table.TableName))
+        table.Merge(kept, false, MissingSchemaAction.Ignore);
+      if (records != null)
+        foreach (var record in Store.All(Store.BucketOf(records)).Where(keep ?? (r => true)))
+          if (table.PrimaryKey.Length == 0 || table.Rows.Find(record[Store.IdProperty(records).Name].ToObject(table.PrimaryKey[0].DataType)) == null)
+            table.Rows.Add(Values.ToRow(table.NewRow(), record, records));
+      return table;
+    }
+
+    private static string Display(DataTable table) =>
+      table.Columns.Contains("description") ? "description" : table.Columns.Contains("name") ? "name" : table.Columns[1].ColumnName;
+
+    private static KeyValue KeyValueOf(DataRow row) => new KeyValue(Convert.ToString(row[Display(row.Table)]), (Guid)row[row.Table.PrimaryKey[0]]);
+
+    [Answers("ListsService.GetListItems")]
+    [Answers("ListsService.GetListLiteItems")]
+    private object GetListItems(Call call) =>
+      Dispatcher.ToBase64(ListItems(call, call.Json("type").ToObject<ListTypes>()));
+
+    /// <summary>The list's rows in use whose description, name or number holds the query.</summary>
+    [Answers("ListsService.GetKVPList")]
+    private object GetKVPList(Call call)
+    {
+      var table = ListItems(call, call.Json("type").ToObject<ListTypes>());
+      var query = call.Text("query") ?? "";
+      var columns = table.Columns.Cast<DataColumn>().Where(c => c.ColumnName == Display(table) || c.ColumnName.EndsWith("Number")).ToList();
+      var found = table.PrimaryKey.Length == 0 ? new DataRow[0] : table.Rows.Cast<DataRow>()
+        .Where(r => !Is(r, "inactive") && !Is(r, "deleted"))
+        .Where(r => columns.Any(c => Convert.ToString(r[c]).IndexOf(query, StringComparison.OrdinalIgnoreCase) >= 0));
+      return new JArray(found.Select(KeyValueOf).OrderBy(kv => kv.Key).Select(JObject.FromObject));
+    }
+
+    [Answers("ListsService.GetKvpById")]
+    private object GetKvpById(Call call)
+    {
+      var table = ListItems(call, call.Json("type").ToObject<ListTypes>());
+      var row = table.PrimaryKey.Length == 0 ? null : table.Rows.Find(call.Json("id").ToObject<Guid>());
+      return row == null ? null : JObject.FromObject(KeyValueOf(row));
+    }
+  }
+}
