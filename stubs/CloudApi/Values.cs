@@ -35,11 +35,11 @@ namespace CloudApi
     }
 
     /// <summary>
-    /// A record type: a class of the contracts (not a collection, a DataSet, a stream or the
-    /// caller's Principal).
+    /// A record type: a class or struct of the contracts (not a collection, a DataSet, a stream or
+    /// the caller's Principal).
     /// </summary>
     public static bool IsRecordType(Type t) =>
-      t != null && t.IsClass && !t.IsAbstract && t != typeof(string)
+      t != null && (t.IsClass && !t.IsAbstract || t.IsValueType && !t.IsEnum && !t.IsPrimitive) && t != typeof(string)
       && !typeof(IEnumerable).IsAssignableFrom(t) && !typeof(DataSet).IsAssignableFrom(t)
       && !typeof(DataTable).IsAssignableFrom(t) && !typeof(Stream).IsAssignableFrom(t)
       && t.Namespace != null && !t.Namespace.StartsWith("System") && t.Name != "Principal";
@@ -58,9 +58,10 @@ namespace CloudApi
       return enumerable.GetGenericArguments()[0];
     }
 
-    /// <summary>A record type, or a collection of one: the record type, else null.</summary>
+    /// <summary>A record type, a nullable one or a collection of one: the record type, else null.</summary>
     public static Type RecordTypeOf(Type t) =>
-      IsRecordType(t) ? t : IsRecordType(ElementType(t)) ? ElementType(t) : null;
+      t != null && Nullable.GetUnderlyingType(t) is Type underlying ? RecordTypeOf(underlying)
+      : IsRecordType(t) ? t : IsRecordType(ElementType(t)) ? ElementType(t) : null;
   
     /// <summary>
     /// The property of a record type that a column of a typed table holds: the same name (or
