@@ -1,5 +1,10 @@
 using System;
+using System.Data;
+using System.Windows.Forms;
+using GARMEVIO.Enterprise.Business;
+using GARMEVIO.Enterprise.Business.Lists;
 using GARMEVIO.Enterprise.Models.Common.E;
+using GARMEVIO.Enterprise.Models.GenDataSets.Client;
 
 namespace GARMEVIO.Enterprise.Views.ListMaintenance
 {
@@ -34,12 +39,66 @@ namespace GARMEVIO.Enterprise.Views.ListMaintenance
     }
 
     /// <summary>
-    /// Maintenance of the cost centers list.
+    /// Maintenance of the cost centers list, with the rate sheets the selected cost center is
+    /// billed on (its billing rules), saved with the list.
     /// </summary>
     public class ctrCostCenters : ctrListEditor
     {
+        private readonly ComboBox cboToolRates = new ComboBox { Name = "cboToolRates", DropDownStyle = ComboBoxStyle.DropDownList, Width = 160 };
+        private readonly ComboBox cboMaterialRates = new ComboBox { Name = "cboMaterialRates", DropDownStyle = ComboBoxStyle.DropDownList, Width = 160 };
+        private dsCostCenterBillingRules _rules = new dsCostCenterBillingRules();
+
         public ctrCostCenters() : base(ListType.CostCenters)
         {
+            var rateSheets = new GARMEVIO.Enterprise.Business.Billing.RateSheet();
+            foreach (var (combo, type) in new[] { (cboToolRates, RateSheetType.ToolsEquipment), (cboMaterialRates, RateSheetType.MaterialsConsumables) })
+            {
+                combo.DisplayMember = "TWKey";
+                combo.ValueMember = "TWValue";
+                combo.DataSource = rateSheets.GetRateSheetsDDL(type).Tables[0];
+            }
+            var pnlRates = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 32 };
+            pnlRates.Controls.AddRange(new Control[] {
+                new Label { Text = "Tools rate sheet", AutoSize = true, Anchor = AnchorStyles.Left }, cboToolRates,
+                new Label { Text = "Materials rate sheet", AutoSize = true, Anchor = AnchorStyles.Left }, cboMaterialRates });
+            Controls.Add(pnlRates);
+            grdList.AfterSelectChange += (s, e) => ShowRules();
+        }
+
+        private CostCenters CostCenterList => (CostCenters)ListItem;
+
+        /// <summary>The selected cost center's rate sheets, none where it has no rules yet.</summary>
+        private void ShowRules()
+        {
+            var row = SelectedRow;
+            _rules = CostCenterList.GetBillingRules(row == null || row.RowState == DataRowState.Deleted ? (Guid?)null : (Guid)row["costCenterId"]);
+            var rules = _rules.CostCenterBillingRules.Count > 0 ? _rules.CostCenterBillingRules[0] : null;
+            cboToolRates.SelectedValue = rules == null || rules.IsrateSheetToolsNull() ? Guid.Empty : rules.rateSheetTools;
+            cboMaterialRates.SelectedValue = rules == null || rules.IsrateSheetMaterialsNull() ? Guid.Empty : rules.rateSheetMaterials;
+        }
+
+        protected override void SaveData()
+        {
+            var row = SelectedRow;
+            base.SaveData();
+            if (row == null || row.RowState == DataRowState.Deleted || row.RowState == DataRowState.Detached)
+            {
+                return;
+            }
+            var rules = _rules.CostCenterBillingRules.Count > 0 ? _rules.CostCenterBillingRules[0] : _rules.CostCenterBillingRules.NewCostCenterBillingRulesRow();
+            if (rules.RowState == DataRowState.Detached)
+            {
+                rules.recordId = Guid.NewGuid();
+                rules.lofi_fofi = false;
+                _rules.CostCenterBillingRules.AddCostCenterBillingRulesRow(rules);
+            }
+            rules.orgId = TWUser.Instance.OrgId;
+            rules.costCenterId = (Guid)row["costCenterId"];
+            foreach (var (combo, column) in new[] { (cboToolRates, "rateSheetTools"), (cboMaterialRates, "rateSheetMaterials") })
+            {
+                rules[column] = combo.SelectedValue is Guid id && id != Guid.Empty ? (object)id : DBNull.Value;
+            }
+            CostCenterList.UpdateRules(_rules);
         }
     }
 

@@ -3,15 +3,29 @@
 // the billing browser are jobs (see Jobs) whose result is the view's DataSet with the saved lines
 // of that sheet and entry type, or the org's billing entries; the export layouts that the layout
 // editor saved (a dsBillingExportLayouts) come back as layouts.
+// Calculation, posting and invoicing: a calculation of a cost center and item group (tools 1,
+// materials 2) up to a cut-off date makes an unposted BillingEntryHeaderDto with a BillingEntryDto
+// for each charge of each entry type its rate sheet (the cost center's CostCenterBillingRulesDto)
+// has a line for: the hourly usage lines of the cost center (hours times the hourly rate of the
+// item's model) and what transfers assigned to it (days, or for materials the quantity, times the
+// line's daily rate or base cost). The browser lists the unposted entries and misc charges (each
+// kept as a BillingBrowserViewDto); posting numbers the header, marks its misc charges posted and
+// takes both out of the browser; invoices are generated from what was posted.
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using GARMEVIO.Billing.Contracts;
 using GARMEVIO.Billing.Contracts.Dtos;
+using GARMEVIO.Billing.Contracts.Enums;
+using GARMEVIO.Stock.Contracts;
 using GARMEVIO.Enterprise.Models.DataSets.Views;
 using GARMEVIO.Enterprise.Models.GenDataSets.Client;
+using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
+using BillingEntryDto = GARMEVIO.Billing.Contracts.BillingEntryDto;
+using BillingHourlyUsageDto = GARMEVIO.Billing.Contracts.BillingHourlyUsageDto;
+using CostCenterBillingRulesDto = GARMEVIO.Billing.Contracts.CostCenterBillingRulesDto;
 using ExportLayoutDto = GARMEVIO.Billing.Contracts.ExportLayoutDto;
 
 namespace CloudApi
@@ -36,6 +50,7 @@ namespace CloudApi
       var view = new dsRateSheetView();
       Filled(view.RateSheetView, typeof(RateSheetLineDto), r => OfOrg(call, r) && !(bool)r["Deleted"]
         && Values.Same(r["RateSheetId"], call.Json("rateSheetId")) && r["EntryType"].ToObject<int>() == call.Json("entryType").ToObject<int>());
+      WithModels(call, view.RateSheetView);
       view.AcceptChanges();
       return RunJob(call, "Rate sheet", view);
     }
@@ -64,5 +79,367 @@ namespace CloudApi
     [Answers("BillingExportLayoutsService.GetById")]
     [Answers("BillingExportLayoutsService.GetLayoutById")]
     private object GetExportLayout(Call call) => ExportLayouts(call).FirstOrDefault(l => Values.Same(l["Id"], call.Json("exportLayoutId")));
+
+    // ---- calculation, posting, misc charges ----
+
+    private const string LocksBucket = "BillingCalcQueueService.Lock";
+
+    private static readonly string[] MiscTables = { new dsBillingMiscCharges().BillingMiscCharges.TableName };
+
+    private Guid? SessionUser(Call call) => call.Session?["UserId"]?.ToObject<Guid?>();
+
+    private List<T> OfOrg<T>(Call call) => Store.All(Store.BucketOf(typeof(T))).Where(r => OfOrg(call, r)).Select(r => r.ToObject<T>()).ToList();
+
+    /// <summary>The org's cost centers in its cost center list.</summary>
+    private IEnumerable<DataRow> CostCenters(Call call) => ListItems(call, GARMEVIO.Lists.Contracts.ListTypes.CostCenter).Rows.Cast<DataRow>();
+
+    /// <summary>The misc charges the org's misc charge screen saved.</summary>
+    private List<MiscChargeDto> MiscCharges(Call call) =>
+      Store.Tables(MiscTables[0]).SelectMany(t => t.Rows.Cast<DataRow>()).Select(r => Values.FromRow(r, typeof(MiscChargeDto)))
+        .Where(r => OfOrg(call, r)).Select(r => r.ToObject<MiscChargeDto>()).ToList();
+
+    /// <summary>The rate sheet a cost center bills that item group on, if any.</summary>
+    private Guid? RateSheetOf(Call call, Guid costCenterId, int itemGroup)
+    {
+      var rules = OfOrg<CostCenterBillingRulesDto>(call).FirstOrDefault(r => r.CostCenterId == costCenterId);
+      return itemGroup == (int)ItemGroup.Tools ? rules?.RateSheetTools : rules?.RateSheetMaterials;
+    }
+
+    /// <summary>The model of an item (a model's own id stands for itself).</summary>
+    private Guid? ModelOf(Call call, Guid? itemId) =>
+      itemId == null ? null : OfOrg<ItemDto>(call).Where(i => i.Id == itemId).Select(i => (Guid?)i.MasterId).FirstOrDefault()
+        ?? OfOrg<ModelDto>(call).Where(m => m.Id == itemId).Select(m => (Guid?)m.Id).FirstOrDefault();
+
+    [Answers("BillingCalcQueueService.AddTools")]
+    private object CalculateTools(Call call) => Calculate(call, ItemGroup.Tools);
+
+    [Answers("BillingCalcQueueService.AddMaterials")]
+    private object CalculateMaterials(Call call) => Calculate(call, ItemGroup.Materials);
+
+    [Answers("BillingCalcQueueService.AddToolsAndMaterials")]
+    private object CalculateToolsAndMaterials(Call call) => Calculate(call, ItemGroup.Tools, ItemGroup.Materials);
+
+    /// <summary>
+    /// Calculates each cost center's item groups up to the cut-off date, replacing what an earlier
+    /// unposted calculation of the same ones made.
+    /// </summary>
+    private object Calculate(Call call, params ItemGroup[] groups)
+    {
+      var cutOff = call.Json("cutOffDate").ToObject<DateTime>().Date.AddDays(1);
+      var now = call.Json("calcDate")?.ToObject<DateTime?>() ?? DateTime.Now;
+      foreach (var costCenterId in call.Json("costCenters").ToObject<Guid[]>()) {
+        if (call.Json("locking")?.Value<bool>() == true)
+          Lock(call, costCenterId, true);
+        foreach (var group in groups) {
+          foreach (var old in OfOrg<BillingEntryHeaderDto>(call).Where(h => h.CostCenterId == costCenterId && h.ItemGroupId == (int)group && h.PostedOn == null)) {
+            Store.Remove(Store.BucketOf(typeof(BillingEntryHeaderDto)), r => Values.Same(r["BillingEntryHeaderId"], JToken.FromObject(old.BillingEntryHeaderId)));
+            foreach (var entry in OfOrg<BillingEntryDto>(call).Where(e => e.BillingEntryHeaderId == old.BillingEntryHeaderId).ToList())
+              ForgetEntry(entry.RecordId);
+          }
+          var header = new BillingEntryHeaderDto {
+            BillingEntryHeaderId = Guid.NewGuid(), OrgId = call.OrgId, Temp = true, CutOffDate = cutOff.AddDays(-1), CreatedOn = now,
+            CreatedById = SessionUser(call) ?? Guid.Empty, CostCenterId = costCenterId, Postable = true, ItemGroupId = (int)group
+          };
+          Store.Save(typeof(BillingEntryHeaderDto), JObject.FromObject(header));
+          var rateSheet = RateSheetOf(call, costCenterId, (int)group);
+          var lines = rateSheet == null ? new List<RateSheetLineDto>() : OfOrg<RateSheetLineDto>(call).Where(l => l.RateSheetId == rateSheet && !l.Deleted).ToList();
+          var billed = OfOrg<BillingEntryDto>(call).Where(e => OfOrg<BillingEntryHeaderDto>(call).Any(h => h.BillingEntryHeaderId == e.BillingEntryHeaderId && h.PostedOn != null)).ToList();
+          foreach (var line in lines) {
+            var charges = group == ItemGroup.Tools ? HourlyCharges(call, costCenterId, cutOff, line, billed) : Enumerable.Empty<BillingEntryDto>();
+            foreach (var entry in charges.Concat(TransferCharges(call, costCenterId, cutOff, group, line, billed))) {
+              entry.RecordId = Guid.NewGuid();
+              entry.OrgId = call.OrgId;
+              entry.BillingEntryHeaderId = header.BillingEntryHeaderId;
+              entry.RateSheetId = line.RateSheetId;
+              entry.RateSheetLineId = line.RateSheetLineId;
+              entry.RateSheetEntryType = (int)line.EntryType;
+              entry.CostCenterId = costCenterId;
+              entry.CostCodeId = entry.CostCodeId ?? line.CostCodeId;
+              entry.GlChargeNumber = line.ChargeAccountNo;
+              entry.GlCreditNumber = line.CreditAccountNo;
+              Store.Save(typeof(BillingEntryDto), JObject.FromObject(entry));
+              ShowEntry(call, entry, (int)group, line);
+            }
+          }
+        }
+      }
+      return null;
+    }
+
+    /// <summary>The hourly usage lines of the cost center for the line's model: hours times its hourly rate.</summary>
+    private IEnumerable<BillingEntryDto> HourlyCharges(Call call, Guid costCenterId, DateTime cutOff, RateSheetLineDto line, List<BillingEntryDto> billed) =>
+      Store.Tables(new GARMEVIO.Enterprise.Models.DataSets.Views.dsBillingHourlyUsageView().BillingHourlyUsageView.TableName)
+        .SelectMany(t => t.Rows.Cast<DataRow>()).Select(r => Values.FromRow(r, typeof(BillingHourlyUsageDto))).Where(r => OfOrg(call, r))
+        .Select(r => r.ToObject<BillingHourlyUsageDto>())
+        .Where(u => u.CostCenter == costCenterId && u.StartDate < cutOff && (u.MasterId ?? ModelOf(call, u.ItemId)) == line.ModelId)
+        .Where(u => !billed.Any(e => e.HourDetailId == u.RecordId && e.RateSheetEntryType == (int)line.EntryType))
+        .Select(u => new BillingEntryDto {
+          EntryType = (int)BillingEntryType.HourlyUsage, BillingCalcMethod = (int)BillingCalculationMethod.Hourly, ItemId = u.ItemId,
+          Quantity = (int)Math.Ceiling(u.HoursUsed), ChargeEach = line.HourlyRate ?? 0, StartTime = u.StartDate, EndTime = u.EndDate,
+          HourDetailId = u.RecordId, TransactionId = u.RecordId, CostCodeId = u.CostCode
+        });
+
+    /// <summary>
+    /// What transfers assigned to the cost center of the line's model: a tool by the day (from its
+    /// assignment, or the last cut-off it was billed to, to its return or this cut-off), a material
+    /// once by its quantity.
+    /// </summary>
+    private IEnumerable<BillingEntryDto> TransferCharges(Call call, Guid costCenterId, DateTime cutOff, ItemGroup group, RateSheetLineDto line, List<BillingEntryDto> billed)
+    {
+      var transfers = OfOrg<HeaderDto>(call).Where(h => !h.Deleted && h.ToCenterId == costCenterId && h.AssignmentDate < cutOff).ToDictionary(h => h.Id);
+      foreach (var moved in OfOrg<LineViewDto>(call).Where(l => transfers.ContainsKey(l.TransferId) && (l.ItemType == 'M' || l.ItemType == 'Q') == (group == ItemGroup.Materials))) {
+        var itemId = moved.FromKey?.ItemId;
+        if (ModelOf(call, itemId) != line.ModelId)
+          continue;
+        var before = billed.Where(e => e.TransactionId == moved.TransferId && e.ItemId == itemId && e.RateSheetEntryType == (int)line.EntryType).ToList();
+        var start = before.Count == 0 ? transfers[moved.TransferId].AssignmentDate : before.Max(e => e.EndTime ?? e.StartTime);
+        var end = moved.ReturnDate != null && moved.ReturnDate < cutOff ? moved.ReturnDate.Value : cutOff;
+        if (group == ItemGroup.Materials ? before.Count > 0 : end <= start)
+          continue;
+        yield return new BillingEntryDto {
+          EntryType = (int)BillingEntryType.Charge, ItemId = itemId ?? Guid.Empty, TransactionId = moved.TransferId, TransactionRowId = moved.Id,
+          BillingCalcMethod = (int)(group == ItemGroup.Materials ? BillingCalculationMethod.Assignment : BillingCalculationMethod.Calendar_Date),
+          Quantity = group == ItemGroup.Materials ? moved.Quantity : (int)Math.Ceiling((end - start).TotalDays) * Math.Max(1, moved.Quantity),
+          ChargeEach = group == ItemGroup.Materials ? line.BaseCost : line.DailyRate ?? 0, StartTime = start, EndTime = end, CostCodeId = moved.ToCodeId
+        };
+      }
+    }
+
+    /// <summary>Lists an entry in the billing browser.</summary>
+    private void ShowEntry(Call call, BillingEntryDto entry, int itemGroup, RateSheetLineDto line)
+    {
+      var model = OfOrg<ModelDto>(call).FirstOrDefault(m => m.Id == line.ModelId);
+      var center = CostCenters(call).FirstOrDefault(r => Equals(r["costCenterId"], entry.CostCenterId));
+      Store.Save(typeof(BillingBrowserViewDto), JObject.FromObject(new BillingBrowserViewDto {
+        OrgId = call.OrgId, RecordId = entry.RecordId, ItemNumber = model?.Number, Description = line.Description ?? model?.Description, Category = model?.Category,
+        CostCenter = center == null ? null : Convert.ToString(center["description"]), CostCenterId = entry.CostCenterId, Quantity = entry.Quantity,
+        ChargeEach = entry.ChargeEach, ExtendedTotal = entry.Quantity * entry.ChargeEach, CostCodeId = entry.CostCodeId,
+        BillingCalcMethod = ((BillingCalculationMethod)entry.BillingCalcMethod).ToString().Replace('_', ' '), BillingCalculationMethodsId = entry.BillingCalcMethod,
+        StartTime = entry.StartTime, EndTime = entry.EndTime, RateSheetEntryTypeId = entry.RateSheetEntryType, TransactionId = entry.TransactionId,
+        Postable = true, BillingEntryType = ((BillingEntryType)entry.EntryType).ToString(), BillingEntryTypeId = entry.EntryType, Model = model?.Model,
+        MasterId = line.ModelId, ItemGroupId = itemGroup, ItemType = itemGroup == (int)ItemGroup.Tools ? "T" : "M"
+      }));
+    }
+
+    private void ForgetEntry(Guid recordId)
+    {
+      Store.Remove(Store.BucketOf(typeof(BillingEntryDto)), r => Values.Same(r["RecordId"], JToken.FromObject(recordId)));
+      Store.Remove(Store.BucketOf(typeof(BillingBrowserViewDto)), r => Values.Same(r["RecordId"], JToken.FromObject(recordId)));
+    }
+
+    /// <summary>Update(ds): the misc charges kept as their screen saved them, each unposted one listed in the billing browser.</summary>
+    [Answers("BillingMiscChargesService.Update")]
+    private object SaveMiscCharges(Call call)
+    {
+      var ds = call.Args.Values.OfType<DataSet>().Single();
+      Store.Merge(ds.DataSetName, ds);
+      foreach (var charge in MiscCharges(call)) {
+        Store.Remove(Store.BucketOf(typeof(BillingBrowserViewDto)), r => Values.Same(r["RecordId"], JToken.FromObject(charge.MiscChargeId)));
+        if (charge.Posted)
+          continue;
+        var center = CostCenters(call).FirstOrDefault(r => Equals(r["costCenterId"], charge.CostCenterId));
+        Store.Save(typeof(BillingBrowserViewDto), JObject.FromObject(new BillingBrowserViewDto {
+          OrgId = call.OrgId, RecordId = charge.MiscChargeId, Description = charge.Description, CostCenterId = charge.CostCenterId,
+          CostCenter = center == null ? null : Convert.ToString(center["description"]), CostCodeId = charge.CostCodeId, Quantity = 1, ChargeEach = charge.Charge,
+          ExtendedTotal = charge.Charge, StartTime = charge.CreatedOn, RateSheetEntryTypeId = charge.RateSheetEntryType, Postable = true,
+          BillingEntryType = ((BillingEntryType)charge.EntryType).ToString(), BillingEntryTypeId = charge.EntryType, ItemGroupId = charge.ItemGroupId,
+          TransactionId = charge.TransactionId, RelatedRecordId = charge.TransactionId
+        }));
+      }
+      return null;
+    }
+
+    /// <summary>
+    /// GetNewMiscChargeView(billingEntryRecordId): a new misc charge (a charge, not a credit) for the
+    /// cost center, cost code, item group and entry type of the billing entry it relates to.
+    /// </summary>
+    [Answers("BillingMiscChargesService.GetNewMiscChargeView")]
+    private object NewMiscCharge(Call call)
+    {
+      var entry = OfOrg<BillingEntryDto>(call).FirstOrDefault(e => Values.Same(call.Json("billingEntryRecordId"), JToken.FromObject(e.RecordId)));
+      var header = entry == null ? null : OfOrg<BillingEntryHeaderDto>(call).FirstOrDefault(h => h.BillingEntryHeaderId == entry.BillingEntryHeaderId);
+      var view = new GARMEVIO.Billing.Contracts.DataSets.dsBillingMiscChargeView();
+      var row = view.Tables[0].NewRow();
+      Values.ToRow(row, JObject.FromObject(new MiscChargeDto {
+        MiscChargeId = Guid.NewGuid(), OrgId = call.OrgId, EntryType = (int)BillingEntryType.MiscCharge, CostCenterId = entry?.CostCenterId ?? Guid.Empty,
+        CostCodeId = entry?.CostCodeId, TransactionId = entry?.RecordId, ItemId = entry?.ItemId, CreatedById = SessionUser(call) ?? Guid.Empty,
+        CreatedOn = DateTime.Now, ModifiedById = SessionUser(call) ?? Guid.Empty, ModifiedOn = DateTime.Now,
+        RateSheetEntryType = (byte)(entry?.RateSheetEntryType ?? (int)RateSheetEntryType.Billing), ItemGroupId = (byte)(header?.ItemGroupId ?? (int)ItemGroup.Tools)
+      }), typeof(MiscChargeDto));
+      view.Tables[0].Rows.Add(row);
+      return Dispatcher.ToBase64(view);
+    }
+
+    [Answers("BillingCalcQueueService.UpdateCostCenterLocks")]
+    private object UpdateLocks(Call call)
+    {
+      foreach (var costCenterId in call.Json("ccIds").ToObject<Guid[]>())
+        Lock(call, costCenterId, call.Json("locking").Value<bool>());
+      return null;
+    }
+
+    private void Lock(Call call, Guid costCenterId, bool locking) =>
+      Store.Save(LocksBucket, new[] { "OrgId", "CostCenterId" }, new JObject {
+        ["OrgId"] = call.OrgId, ["CostCenterId"] = costCenterId, ["Locked"] = locking, ["CreatedById"] = SessionUser(call), ["CreatedOn"] = DateTime.Now
+      });
+
+    /// <summary>
+    /// GetStatus(stockpointId, status): each cost center with its rate sheets and lock, and the
+    /// unposted calculation of each of its item groups (Finished); with a status, only those.
+    /// </summary>
+    [Answers("BillingCalcQueueService.GetStatus")]
+    private object CalcStatus(Call call)
+    {
+      var status = call.Json("status")?.ToObject<byte?>();
+      var users = OfOrg<GARMEVIO.Entities.Contracts.EntityDto>(call);
+      var view = new GARMEVIO.Billing.Contracts.DataSets.dsBillingCalcStatus();
+      var details = view.Tables["Details"];
+      foreach (var center in CostCenters(call).Where(r => !Is(r, "deleted") && !Is(r, "inactive"))) {
+        var id = (Guid)center["costCenterId"];
+        var calculated = OfOrg<BillingEntryHeaderDto>(call).Where(h => h.CostCenterId == id && h.PostedOn == null).ToList();
+        if (status != null && (status != (byte)GARMEVIO.Enterprise.Models.Common.E.BillingQueStatus.Finished || calculated.Count == 0))
+          continue;
+        var locked = Store.All(LocksBucket).FirstOrDefault(l => OfOrg(call, l) && Values.Same(l["CostCenterId"], JToken.FromObject(id)));
+        DataRow Row()
+        {
+          var row = details.NewRow();
+          row["costCenterId"] = id;
+          row["costCenter"] = center["description"];
+          row["costCenterNumber"] = center["costCenterNumber"];
+          row["locked"] = locked?["Locked"]?.Value<bool>() ?? false;
+          row["ratesheetTools"] = (object)RateSheetOf(call, id, (int)ItemGroup.Tools) ?? DBNull.Value;
+          row["ratesheetMaterials"] = (object)RateSheetOf(call, id, (int)ItemGroup.Materials) ?? DBNull.Value;
+          details.Rows.Add(row);
+          return row;
+        }
+        Row();
+        foreach (var header in calculated) {
+          var row = Row();
+          row["itemGroupId"] = header.ItemGroupId;
+          row["status"] = (byte)GARMEVIO.Enterprise.Models.Common.E.BillingQueStatus.Finished;
+          row["details"] = "Finished";
+          row["createdById"] = header.CreatedById;
+          row["createdBy"] = users.FirstOrDefault(u => u.Id == header.CreatedById)?.Description;
+          row["createdOn"] = header.CreatedOn;
+          row["cutOffDate"] = (object)header.CutOffDate ?? DBNull.Value;
+          row["transactionsOnHold"] = 0;
+        }
+      }
+      view.AcceptChanges();
+      return Dispatcher.ToBase64(view);
+    }
+
+    /// <summary>
+    /// SubmitPostRequest(costCenterIds, itemGroupId, postTime): posts each cost center's calculation
+    /// of the item group and its misc charges under the next posting number of the cost center.
+    /// </summary>
+    [Answers("BillingCalcQueueService.SubmitPostRequest")]
+    private object Post(Call call)
+    {
+      var group = call.Json("itemGroupId").ToObject<int>();
+      var postedOn = call.Json("postTime")?.ToObject<DateTime?>() ?? DateTime.Now;
+      var charges = Store.Tables(MiscTables[0]).ToList();
+      foreach (var costCenterId in call.Json("costCenterIds").ToObject<Guid[]>()) {
+        var headers = OfOrg<BillingEntryHeaderDto>(call).Where(h => h.CostCenterId == costCenterId).ToList();
+        var header = headers.FirstOrDefault(h => h.ItemGroupId == group && h.PostedOn == null)
+          ?? new BillingEntryHeaderDto { BillingEntryHeaderId = Guid.NewGuid(), OrgId = call.OrgId, CreatedOn = postedOn, CostCenterId = costCenterId, ItemGroupId = group, Postable = true };
+        header.Temp = false;
+        header.PostedOn = postedOn;
+        header.PostedById = SessionUser(call);
+        header.PostingNumber = headers.Count(h => h.PostedOn != null) + 1;
+        Store.Save(typeof(BillingEntryHeaderDto), JObject.FromObject(header));
+        foreach (var entry in OfOrg<BillingEntryDto>(call).Where(e => e.BillingEntryHeaderId == header.BillingEntryHeaderId))
+          Store.Remove(Store.BucketOf(typeof(BillingBrowserViewDto)), r => Values.Same(r["RecordId"], JToken.FromObject(entry.RecordId)));
+        foreach (var row in charges.SelectMany(t => t.Rows.Cast<DataRow>()).Where(r => Equals(r["costCenterId"], costCenterId) && !Is(r, "posted")
+          && (r.IsNull("itemGroupId") || Convert.ToInt32(r["itemGroupId"]) == group))) {
+          row["posted"] = true;
+          row["postingHeaderId"] = header.BillingEntryHeaderId;
+          Store.Remove(Store.BucketOf(typeof(BillingBrowserViewDto)), r => Values.Same(r["RecordId"], JToken.FromObject(row["miscRecordId"])));
+        }
+      }
+      foreach (var table in charges)
+        Store.Merge(table.DataSet.DataSetName, table.DataSet);
+      return null;
+    }
+
+    /// <summary>
+    /// Generate(criteria): an invoice for each chosen cost center with entries of the criteria's
+    /// entry type posted (or, unposted, calculated) in its period, the misc charges posted with
+    /// them among them, numbered on from the org's last invoice.
+    /// </summary>
+    [Answers("InvoiceService.Generate")]
+    private object GenerateInvoices(Call call)
+    {
+      var criteria = JsonConvert.DeserializeObject<GARMEVIO.Enterprise.Models.Common.Criteria.InvoiceGenerationCriteria>(call.Text("criteria"));
+      var invoices = Store.All(InvoicesBucket).Where(i => Values.Same(i["OrgId"], call.OrgId)).ToList();
+      var number = invoices.Select(i => int.TryParse(Values.Text(i["InvoiceNumber"]), out var n) ? n : 0).DefaultIfEmpty(0).Max();
+      var made = 0;
+      foreach (var costCenterId in (criteria.CostCenterIds ?? new List<string>()).Select(Guid.Parse)) {
+        // Posted: what was posted in the period; else what was calculated in it and not posted yet.
+        var posted = OfOrg<BillingEntryHeaderDto>(call).Where(h => h.CostCenterId == costCenterId && (h.PostedOn != null) == criteria.Posted
+          && (h.PostedOn ?? h.CreatedOn).Date >= criteria.DateFrom.Date && (h.PostedOn ?? h.CreatedOn).Date <= criteria.DateTo.Date).Select(h => h.BillingEntryHeaderId).ToList();
+        var total = OfOrg<BillingEntryDto>(call).Where(e => posted.Contains(e.BillingEntryHeaderId) && e.RateSheetEntryType == criteria.RateSheetEntryTypeId).Sum(e => e.Quantity * e.ChargeEach)
+          + MiscCharges(call).Where(c => c.Posted && c.PostingHeaderId != null && posted.Contains(c.PostingHeaderId.Value) && c.RateSheetEntryType == criteria.RateSheetEntryTypeId).Sum(c => c.Charge);
+        var lines = OfOrg<BillingEntryDto>(call).Count(e => posted.Contains(e.BillingEntryHeaderId) && e.RateSheetEntryType == criteria.RateSheetEntryTypeId)
+          + MiscCharges(call).Count(c => c.Posted && c.PostingHeaderId != null && posted.Contains(c.PostingHeaderId.Value) && c.RateSheetEntryType == criteria.RateSheetEntryTypeId);
+        if (lines == 0)
+          continue;
+        var center = CostCenters(call).FirstOrDefault(r => Equals(r["costCenterId"], costCenterId));
+        var invoice = JObject.FromObject(new GARMEVIO.Invoicing.Contracts.InvoiceBrowserDto {
+          InvoiceHeaderId = Guid.NewGuid(), InvoiceNumber = (++number).ToString(), InvoiceDate = criteria.InvoiceDate, PaymentDue = criteria.PaymentDue,
+          BillingPeriodStart = criteria.DateFrom, BillingPeriodEnd = criteria.DateTo, CostCenter = center == null ? null : Convert.ToString(center["description"]),
+          CreatedBy = criteria.Username, RateSheetEntryType = ((RateSheetEntryType)(criteria.RateSheetEntryTypeId ?? 1)).ToString(), IsPosted = criteria.Posted,
+          IsRetiredIncluded = criteria.IncludeRetired, PostingType = criteria.Posted ? "Posted" : "Unposted"
+        });
+        invoice["OrgId"] = call.OrgId;
+        invoice["CostCenterId"] = costCenterId;
+        invoice["Total"] = total;
+        Store.Save(InvoicesBucket, new[] { "InvoiceHeaderId" }, invoice);
+        made++;
+      }
+      return Envelope(null, made == 0 ? "No invoices generated" : $"{made} invoice(s) generated");
+    }
+
+    /// <summary>
+    /// A sheet lists every model of its type (materials on a materials sheet, the others on a tools
+    /// sheet), its lines with their model's number, model and category, and the models it has no
+    /// line for yet as new lines with no rates, to be rated.
+    /// </summary>
+    private void WithModels(Call call, dsRateSheetView.RateSheetViewDataTable view)
+    {
+      var materials = call.Json("rsTypeId").ToObject<int>() == (int)GARMEVIO.Enterprise.Models.Common.E.RateSheetType.MaterialsConsumables;
+      foreach (var model in OfOrg<ModelDto>(call).Where(m => !m.IsDeleted && (m.ItemType == 'M') == materials)) {
+        var row = view.Rows.Cast<dsRateSheetView.RateSheetViewRow>().FirstOrDefault(r => !r.IsmasterIdNull() && r.masterId == model.Id);
+        if (row == null) {
+          row = view.NewRateSheetViewRow();
+          row.rateSheetId = call.Json("rateSheetId").ToObject<Guid>();
+          row.masterId = model.Id;
+          row.description = model.Description;
+          row.entryType = call.Json("entryType").ToObject<int>();
+          row.billingCalculationMethodsId = (int)BillingCalculationMethod.Hourly;
+          row.doNotBill = row.relatedRow = row.minChargeEnabled = row.maxChargeEnabled = row.lossChargeEnabled = row.idleRateEnabled = false;
+          row.maintenanceRateEnabled = row.maxPeriodEnabled = row.lossChargeDeductFromTotal = row.maintenanceRateEnabledAtJob = row.maxChargeEnabledAtJob = false;
+          view.AddRateSheetViewRow(row);
+        }
+        row.masterNumber = model.Number;
+        row.category = model.Category;
+        row.model = model.Model;
+        row.itemType = model.ItemType.ToString();
+      }
+    }
+
+    /// <summary>GetRateSheetsDDL(type): the org's rate sheets of that type to pick from (TWKey, TWValue).</summary>
+    [Answers("RateSheetService.GetRateSheetsDDL")]
+    private object RateSheetsToPick(Call call)
+    {
+      var table = new DataTable("RateSheets");
+      table.Columns.Add("TWKey", typeof(string));
+      table.Columns.Add("TWValue", typeof(Guid));
+      foreach (var sheet in OfOrg<RateSheetHeaderDto>(call).Where(h => !h.Deleted && h.RateSheetTypeId == (int)call.Json("type").ToObject<GARMEVIO.Billing.Contracts.Enums.RateSheetType>()).OrderBy(h => h.RateSheetNumber))
+        table.Rows.Add($"{sheet.RateSheetNumber} {sheet.Description}".Trim(), sheet.RateSheetId);
+      var ds = new DataSet();
+      ds.Tables.Add(table);
+      return Dispatcher.ToBase64(ds);
+    }
   }
 }
