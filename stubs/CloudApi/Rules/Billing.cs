@@ -441,5 +441,36 @@ namespace CloudApi
       ds.Tables.Add(table);
       return Dispatcher.ToBase64(ds);
     }
+
+    /// <summary>
+    /// The unposted billing summaries: for each cost center, rate type (job cost, billing) and
+    /// charge, what the unposted calculations and misc charges of its item groups come to.
+    /// </summary>
+    [ReportView("UnPostedBillingAllSummary"), ReportView("UnPostedBillingToolsSummary"), ReportView("UnPostedBillingMaterialsSummary")]
+    [ReportView("UnPostedJobCostAllSummary"), ReportView("UnPostedJobCostToolsSummary"), ReportView("UnPostedJobCostMaterialsSummary")]
+    private DataTable UnpostedBillingSummary(Call call)
+    {
+      var view = Values.Text(call.Json("criteria")?["ViewTypeStr"]) ?? call.Json("view").ToObject<GARMEVIO.Reporting.Contracts.ReportType>().ToString();
+      var rateType = view.Contains("JobCost") ? RateSheetEntryType.JobCost : RateSheetEntryType.Billing;
+      var groups = view.Contains("Tools") ? new[] { (int)ItemGroup.Tools } : view.Contains("Materials") ? new[] { (int)ItemGroup.Materials } : new[] { 1, 2 };
+      var headers = OfOrg<BillingEntryHeaderDto>(call).Where(h => h.PostedOn == null && groups.Contains(h.ItemGroupId)).ToDictionary(h => h.BillingEntryHeaderId);
+      var charges = OfOrg<BillingEntryDto>(call).Where(e => headers.ContainsKey(e.BillingEntryHeaderId) && e.RateSheetEntryType == (int)rateType)
+        .Select(e => new { e.CostCenterId, Type = (BillingEntryType)e.EntryType, Total = e.Quantity * e.ChargeEach })
+        .Concat(MiscCharges(call).Where(c => !c.Posted && c.RateSheetEntryType == (int)rateType && groups.Contains(c.ItemGroupId))
+          .Select(c => new { c.CostCenterId, Type = (BillingEntryType)c.EntryType, Total = c.Charge }));
+      var table = new DataTable();
+      table.Columns.Add("costCenter", typeof(string));
+      table.Columns.Add("rateType", typeof(string));
+      table.Columns.Add("chargeType", typeof(string));
+      table.Columns.Add("count", typeof(int));
+      table.Columns.Add("total", typeof(decimal));
+      var centers = CostCenters(call).ToList();
+      foreach (var group in charges.GroupBy(c => new { c.CostCenterId, c.Type }).OrderBy(g => g.Key.CostCenterId)) {
+        var center = centers.FirstOrDefault(r => Equals(r["costCenterId"], group.Key.CostCenterId));
+        table.Rows.Add(center == null ? null : center["description"], rateType.ToString(), group.Key.Type.ToString(), group.Count(), group.Sum(c => c.Total));
+      }
+      table.AcceptChanges();
+      return table;
+    }
   }
 }

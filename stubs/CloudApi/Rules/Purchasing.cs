@@ -190,5 +190,37 @@ namespace CloudApi
       return Kept<PurchaseOrderLineDto>(call).Where(l => open.Contains(l.PurchaseOrderId) && Matches(call, "masterId", l.MasterId))
         .Sum(l => Math.Max(0, l.QuantityOrdered - l.QuantityReceived - l.QuantityCancelled));
     }
+
+    /// <summary>
+    /// The purchase order summary report: each order of the org with its status, vendor, who
+    /// ordered it, and what its lines cost as ordered and as received.
+    /// </summary>
+    [ReportView("PurchaseOrderSummaryReport")]
+    private DataTable PurchaseOrderSummary(Call call)
+    {
+      var lines = Kept<PurchaseOrderLineDto>(call);
+      var views = Kept<PurchaseOrderHeader>(call).Where(h => !h.Deleted).OrderBy(h => h.Number).Select(h => new PurchaseOrderSummaryViewDto {
+        PurchaseOrderId = h.PurchaseOrderId, PONumber = h.Number, Status = StatusName(h.StatusId), StateId = ParentStatus(h.StatusId),
+        State = StatusName(ParentStatus(h.StatusId)), OrderDate = h.OrderDate, ExpectedDeliveryDate = h.ExpectedDeliveryDate, VendorId = h.VendorId,
+        VendorName = Cell(ListRow(call, ListTypes.Vendor, h.VendorId), "name"), OrderedById = h.OrderedById.ToString(),
+        OrderedByDescription = Cell(ListRow(call, ListTypes.Entities, h.OrderedById), "description"), CreatedOn = h.CreatedOn, OrgId = h.OrgId,
+        TotalCostOrdered = lines.Where(l => l.PurchaseOrderId == h.PurchaseOrderId).Sum(l => l.QuantityOrdered * (l.Cost ?? 0)),
+        TotalCostReceived = lines.Where(l => l.PurchaseOrderId == h.PurchaseOrderId).Sum(l => l.QuantityReceived * (l.Cost ?? 0))
+      });
+      return Table(views);
+    }
+
+    /// <summary>A table of the records, a column for each of their properties.</summary>
+    private static DataTable Table<T>(IEnumerable<T> records)
+    {
+      var table = new DataTable(typeof(T).Name);
+      var properties = typeof(T).GetProperties();
+      foreach (var property in properties)
+        table.Columns.Add(property.Name, Nullable.GetUnderlyingType(property.PropertyType) ?? property.PropertyType);
+      foreach (var record in records)
+        table.Rows.Add(properties.Select(p => p.GetValue(record) ?? DBNull.Value).ToArray());
+      table.AcceptChanges();
+      return table;
+    }
   }
 }

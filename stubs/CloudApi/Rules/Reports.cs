@@ -1,17 +1,34 @@
 // Stand-in for the cloud API: the report list of each report group (ReportingService's
 // GetReportsByGroup and GetReportDefinitionById read it with the plain rules), built from the
 // report definitions that ship with the program (062's ReportDefs, copied beside CloudApi.exe): a
-// <Report> with a ReportGroup attribute is listed in that group.
+// <Report> with a ReportGroup attribute is listed in that group. A report's rows are a job whose
+// result is a DataSet of one table, built by the method of the rules marked [ReportView] with the
+// report view's name from what the store holds; the header of every report is the org's name and
+// the address of the stockpoint it is run for.
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Xml.Linq;
 using GARMEVIO.Reporting.Contracts;
 using Newtonsoft.Json.Linq;
 
 namespace CloudApi
 {
+  /// <summary>The report view (E.View, ReportType) whose rows a method of the rules builds.</summary>
+  [AttributeUsage(AttributeTargets.Method, AllowMultiple = true)]
+  public class ReportViewAttribute : Attribute
+  {
+    public ReportViewAttribute(string view)
+    {
+      View = view;
+    }
+
+    public string View { get; }
+  }
+
   public partial class Rules
   {
     /// <summary>The report list, once per store.</summary>
@@ -31,6 +48,41 @@ namespace CloudApi
             UserControl = (string)report.Attribute("Options"), ViewEnum = (ReportType)Enum.Parse(typeof(ReportType), (string)report.Attribute("View")),
             Alternates = new List<ReportAlternateDto>(), Parameters = new List<ReportParameter>(), SortOptions = new List<ReportSortOption>()
           }));
+    }
+
+    /// <summary>The rows of a report view, run as a job; a view no rule builds has none.</summary>
+    private JToken ReportJob(Call call, string view)
+    {
+      var method = GetType().GetMethods(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
+        .FirstOrDefault(m => m.GetCustomAttributes<ReportViewAttribute>().Any(a => a.View == view));
+      var table = method == null ? new DataTable(view) : (DataTable)method.Invoke(this, new object[] { call });
+      table.TableName = view;
+      var result = new DataSet();
+      result.Tables.Add(table);
+      return RunJob(call, view, result);
+    }
+
+    /// <summary>GetReportDataJob(principal, view, parameters, …): the view's rows, a job.</summary>
+    [Answers("ReportingService.GetReportDataJob")]
+    private JToken ReportDataJob(Call call) => ReportJob(call, call.Json("view").ToObject<ReportType>().ToString());
+
+    /// <summary>BeginGetReportData(criteria): the rows of the criteria's view, a job.</summary>
+    [Answers("ReportingService.BeginGetReportData")]
+    private JToken ServerReportDataJob(Call call) => ReportJob(call, call.Json("criteria")["ViewTypeStr"].ToString());
+
+    /// <summary>GetReportHeaderInfo(orgId, currentStockpoint): the org's name and the stockpoint's description.</summary>
+    [Answers("ReportingService.GetReportHeaderInfo")]
+    private object ReportHeaderInfo(Call call)
+    {
+      var table = new DataTable("ReportHeaderInfo");
+      foreach (var column in new[] { "companyName", "address1", "address2", "address3", "address4", "reportDateTime" })
+        table.Columns.Add(column, typeof(string));
+      table.Columns.Add("companyLogo", typeof(byte[]));
+      var org = Store.All(Store.BucketOf(typeof(GARMEVIO.Orgs.Contracts.Org))).FirstOrDefault(o => Values.Same(o["OrgId"], call.OrgId));
+      var place = Store.All(Store.BucketOf(typeof(GARMEVIO.Entities.Contracts.EntityDto))).FirstOrDefault(e => Values.Same(e["Id"], call.Json("currentStockpoint")));
+      table.Rows.Add(Values.Text(org?["Name"]), Values.Text(place?["Description"]), null, null, null, null, null);
+      table.AcceptChanges();
+      return Dispatcher.ToBase64(table);
     }
   }
 }
