@@ -214,16 +214,19 @@ namespace Business.Tests
         [Fact]
         public void LastNumberUsedMovesTheSequenceOnlyForward()
         {
-            var numbers = new GARMEVIO.Lists.Contracts.dsNumbersView();
-            numbers.NumbersView.AddNumbersViewRow(Guid.NewGuid(), (int)GARMEVIO.Enterprise.Models.Common.E.NumberType.Kit, 40, 0);
-            _cloud.Store.Merge(numbers.DataSetName, numbers);
             var sequences = _kernel.Get<INumbers>();
+            // The kit sequence set to 40 on the numbering screen.
+            var view = sequences.GetNumbersView(UserInfo.OrgId);
+            view.NumbersView.Single(r => r.typeId == (int)GARMEVIO.Enterprise.Models.Common.E.NumberType.Kit).number = 40;
+            sequences.Update(view);
 
             sequences.UpdateLastNumberUsed(GARMEVIO.Enterprise.Models.Common.E.NumberType.Kit, "12");
             sequences.UpdateLastNumberUsed(GARMEVIO.Enterprise.Models.Common.E.NumberType.Kit, "K-45");
             sequences.UpdateLastNumberUsed(GARMEVIO.Enterprise.Models.Common.E.NumberType.Kit, "45");
 
-            var update = _cloud.Sent("NumbersService/UpdateNumbers").Single().Arg<List<GARMEVIO.Lists.Contracts.NumberDto>>("numbers").Single();
+            var updates = _cloud.Sent("NumbersService/UpdateNumbers");
+            Assert.Equal(2, updates.Count);
+            var update = updates.Last().Arg<List<GARMEVIO.Lists.Contracts.NumberDto>>("numbers").Single();
             Assert.Equal((int)GARMEVIO.Enterprise.Models.Common.E.NumberType.Kit, update.NumberType);
             Assert.Equal(45, update.Number);
         }

@@ -113,11 +113,14 @@ namespace Business.Tests
 
                 var status = 200;
                 string body;
+                byte[] raw = null;
                 try
                 {
+                    var standin = answer == null ? Standin(request) : null;
+                    raw = (standin as RawReply)?.Bytes;
                     body = answer != null
                         ? new Dictionary<string, object> { { "Body", answer(request) } }.Serialize()
-                        : new JObject { ["Body"] = Standin(request) }.ToString(Formatting.None);
+                        : raw != null ? null : new JObject { ["Body"] = standin as JToken ?? (standin == null ? JValue.CreateNull() : new JValue(standin)) }.ToString(Formatting.None);
                 }
                 catch (Exception ex)
                 {
@@ -125,7 +128,7 @@ namespace Business.Tests
                     body = new JObject { ["ExceptionTypeName"] = (ex as ServiceException)?.TypeName ?? ex.GetType().Name, ["ExceptionMessage"] = ex.Message }.ToString(Formatting.None);
                 }
 
-                var bytes = Encoding.UTF8.GetBytes(body);
+                var bytes = raw ?? Encoding.UTF8.GetBytes(body);
                 context.Response.StatusCode = status;
                 context.Response.ContentType = "application/json";
                 context.Response.OutputStream.Write(bytes, 0, bytes.Length);
@@ -133,11 +136,11 @@ namespace Business.Tests
             }
         }
 
-        private JToken Standin(Request request)
+        /// <summary>The stand-in's answer: a reply's Body, or a RawReply that is the response content itself.</summary>
+        private object Standin(Request request)
         {
             var parts = request.Command.Split('/');
-            var answer = _dispatcher.Handle(parts[0], parts[1], request.Args, null);
-            return answer as JToken ?? (answer == null ? JValue.CreateNull() : new JValue(answer));
+            return _dispatcher.Handle(parts[0], parts[1], request.Args, null);
         }
 
         public void Dispose()

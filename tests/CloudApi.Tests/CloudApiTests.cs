@@ -1,14 +1,19 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.IO;
+using System.IO.Compression;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using CloudApi;
+using GARMEVIO.Billing.Contracts.Dtos;
 using GARMEVIO.CoreApi.Client;
+using GARMEVIO.Enterprise.Models.GenDataSets.Client;
 using GARMEVIO.Lists.Contracts;
 using GARMEVIO.Users.Client;
 using GARMEVIO.Users.Contracts;
+using GARMEVIO.Users.Contracts.Enums;
 using Xunit;
 
 namespace CloudApi.Tests
@@ -85,6 +90,141 @@ namespace CloudApi.Tests
             Assert.Null(wrong.Session);
             Assert.Equal("acme", right.Session.OrgId);
             Assert.True(right.LicenseExceeded);
+        }
+   
+        private static Principal Of(string orgId) => new Principal { LoggedInAs = new AuthenticatedUser { OrgId = orgId } };
+
+        [Fact]
+        public void ListIsTheOrgsSavedRowsInItsTypedTableFilteredAsAsked()
+        {
+            var url = Start();
+            var vendors = new dsVendor();
+            var acme = vendors.Vendors.AddVendorsRow(Guid.NewGuid(), "V-1", "Acme Supply", "acme", "", "", "", "", "", "", "", "", "", "", "", "", "", "", Guid.Empty, 0, Guid.Empty, Guid.Empty, "", DateTime.Now, Guid.Empty, "", DateTime.Now, false, false);
+            vendors.Vendors.AddVendorsRow(Guid.NewGuid(), "V-2", "Acme Old", "acme", "", "", "", "", "", "", "", "", "", "", "", "", "", "", Guid.Empty, 0, Guid.Empty, Guid.Empty, "", DateTime.Now, Guid.Empty, "", DateTime.Now, false, true);
+            vendors.Vendors.AddVendorsRow(Guid.NewGuid(), "V-3", "Acme Elsewhere", "other", "", "", "", "", "", "", "", "", "", "", "", "", "", "", Guid.Empty, 0, Guid.Empty, Guid.Empty, "", DateTime.Now, Guid.Empty, "", DateTime.Now, false, false);
+            new VendorsServiceRemote(url, new ApiAuthToken()).Update(Of("acme"), vendors);
+            var lists = new ListsServiceRemote(url, new ApiAuthToken());
+
+            var active = lists.GetListItems(Of("acme"), ListTypes.Vendor, null, false, false);
+            var all = lists.GetListItems(Of("acme"), ListTypes.Vendor, null, null, null);
+            var found = lists.GetKVPList(Of("acme"), "acm", ListTypes.Vendor, Guid.Empty, InputSource.User);
+
+            Assert.Equal(new[] { "Acme Supply" }, active.Rows.Cast<DataRow>().Select(r => r["name"]));
+            Assert.Equal(vendors.Vendors.Columns.Count, active.Columns.Count);
+            Assert.Equal(2, all.Rows.Count);
+            Assert.Equal(new[] { "Acme Supply" }, found.Select(kv => kv.Key));
+            Assert.Equal("Acme Supply", lists.GetKvpById(Of("acme"), acme.vendorId, ListTypes.Vendor).Key);
+            Assert.Null(lists.GetKvpById(Of("acme"), acme.vendorId, ListTypes.Manufacturer));
+        }
+
+        [Fact]
+        public void EntityListsHoldTheKindOfEntityTheirTypeNames()
+        {
+            new SignIn(new Store(_folder)).Seed("Acme", "ann@acme.test", "secret", "Ann", "Lee");
+            var lists = new ListsServiceRemote(Start(), new ApiAuthToken());
+
+            var stockpoints = lists.GetKVPList(Of("acme"), "", ListTypes.Stockpoints, Guid.Empty, InputSource.User);
+            var employees = lists.GetListItems(Of("acme"), ListTypes.Employee, null, null, null);
+
+            Assert.Equal(new[] { "Acme", "Main" }, stockpoints.Select(kv => kv.Key));
+            Assert.Equal(new[] { "ann@acme.test" }, employees.Rows.Cast<DataRow>().Select(r => r["email"]));
+        }
+
+        [Fact]
+        public void NumbersCountUpPerKindAndOrgAcrossARestart()
+        {
+            var numbers = new NumbersServiceRemote(Start(), new ApiAuthToken());
+            var drawn = new[] { NumberType.TransferNumber, NumberType.TransferNumber, NumberType.MasterNumber }
+                .Select(t => numbers.GetNextNumber(Of("acme"), Guid.Empty, t)).ToList();
+            var otherOrg = numbers.GetNextNumber(Of("other"), Guid.Empty, NumberType.TransferNumber);
+
+            var afterRestart = new NumbersServiceRemote(Start(), new ApiAuthToken()).GetNextNumber(Of("acme"), Guid.Empty, NumberType.TransferNumber);
+
+            Assert.Equal(new[] { 1, 2, 1 }, drawn);
+            Assert.Equal(1, otherOrg);
+            Assert.Equal(3, afterRestart);
+        }
+
+        [Fact]
+        public void FlagIsTheOrgsValueAsSetFlagStoredIt()
+        {
+            var flags = new FlagsServiceRemote(Start(), new ApiAuthToken());
+            flags.SetFlag("acme", LicenseSources.Desktop, "ShowCustomReports", "Custom reports", false, true);
+
+            Assert.Equal("true", flags.GetFlagValues("acme")["ShowCustomReports"]);
+            Assert.Empty(flags.GetFlagValues("other"));
+            Assert.True(flags.GetFlag("acme", LicenseSources.Desktop, "ShowCustomReports", false));
+            Assert.True(flags.GetFlag("acme", LicenseSources.Desktop, "IotPilot", true));
+        }
+
+        [Fact]
+        public void RateSheetViewJobEndsWithTheSheetsSavedLines()
+        {
+            var url = Start();
+            var sheet = Guid.NewGuid();
+            var model = Guid.NewGuid();
+            new RateSheetServiceRemote(url, new ApiAuthToken()).SaveRateSheetLines(Of("acme"), new[] {
+                new RateSheetLineDto { RateSheetLineId = Guid.NewGuid(), OrgId = "acme", RateSheetId = sheet, ModelId = model, HourlyRate = 4 },
+                new RateSheetLineDto { RateSheetLineId = Guid.NewGuid(), OrgId = "acme", RateSheetId = Guid.NewGuid(), ModelId = Guid.NewGuid() } });
+            var jobs = new JobsServiceRemote(url, new ApiAuthToken());
+
+            var job = new BillingClientServiceRemote(url, new ApiAuthToken()).GetRateSheetView(Of("acme"), sheet, 0, 1);
+            var row = jobs.GetAsyncJobRow(Of("acme"), job);
+            var result = new DataSet();
+            using (var zipped = new GZipStream(jobs.GetResult(Of("acme"), job), CompressionMode.Decompress))
+                result.ReadXml(zipped);
+
+            Assert.Equal((byte)GARMEVIO.Jobs.Contracts.JobState.Completed, row.AsyncJobStateId);
+            Assert.True(row.HasResult);
+            var line = result.Tables["RateSheetView"].Rows.Cast<DataRow>().Single();
+            Assert.Equal(model, line["masterId"]);
+            Assert.Equal(4m, line["hourlyRate"]);
+        }
+
+        [Fact]
+        public void TableArgumentIsKeptByItsKeyAndReadBackByItsColumns()
+        {
+            var favorites = new FavoritesServiceRemote(Start(), new ApiAuthToken());
+            var user = Guid.NewGuid();
+            var table = new dsFavorites().Favorites;
+            var kept = table.AddFavoritesRow(1, 100, Guid.NewGuid(), 1, user);
+            var dropped = table.AddFavoritesRow(2, 200, Guid.NewGuid(), 1, user);
+            table.AddFavoritesRow(1, 300, Guid.NewGuid(), 1, Guid.NewGuid());
+            favorites.UpdateFavorite(Of("acme"), Plain(table));
+            table.AcceptChanges();
+            kept.navKey = 101;
+            dropped.Delete();
+            favorites.UpdateFavorite(Of("acme"), Plain(table.GetChanges()));
+
+            var read = favorites.GetFavoritesBySearchCriteria(Of("acme"), user, 1);
+
+            Assert.Equal(new object[] { 101 }, read.Rows.Cast<DataRow>().Select(r => r["navKey"]));
+        }
+
+        /// <summary>As the favorites adapter sends a typed table: a plain copy.</summary>
+        private static DataTable Plain(DataTable typed)
+        {
+            var plain = new DataTable();
+            plain.Merge(typed);
+            return plain;
+        }
+
+        [Fact]
+        public void KeylessTableRowIsReplacedByItsChangeAndComesBackAsARecord()
+        {
+            var layouts = new BillingExportLayoutsServiceRemote(Start(), new ApiAuthToken());
+            var data = new dsBillingExportLayouts();
+            var layout = data.BillingExportLayouts.AddBillingExportLayoutsRow(Guid.NewGuid(), "acme", "GL Export", 1, "<x/>");
+            layouts.Update(Of("acme"), data);
+            data.AcceptChanges();
+            layout.description = "GL Export 2";
+            layouts.Update(Of("acme"), data.GetChanges());
+
+            var read = layouts.Get(Of("acme"));
+
+            Assert.Equal(layout.billingExportLayoutId, read.Single().Id);
+            Assert.Equal("GL Export 2", read.Single().Description);
+            Assert.Empty(layouts.Get(Of("other")));
         }
     }
 }

@@ -2,17 +2,14 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using GARMEVIO.Enterprise.Models.Common.Criteria;
 using GARMEVIO.Billing.Contracts.Dtos;
-using GARMEVIO.Enterprise.Models.Common.Dto;
 using GARMEVIO.Enterprise.Models.Common.E;
 using GARMEVIO.Enterprise.Views.Billing.InvoiceBrowser;
 using GARMEVIO.Enterprise.Views.Billing.RateSheet;
 using GARMEVIO.Enterprise.Views.Billing.RateSheet.Browser;
 using GARMEVIO.Enterprise.Views.CAB;
-using BasicInvoiceDataEnvelope = GARMEVIO.Invoicing.Contracts.BasicInvoiceDataEnvelope;
+using GARMEVIO.Enterprise.Views.ListMaintenance;
 using Infragistics.Win.UltraWinGrid;
-using Newtonsoft.Json;
 using Xunit;
 
 namespace Views.Tests
@@ -21,12 +18,10 @@ namespace Views.Tests
     public class BillingTests
     {
         [Fact]
-        public void NewRateSheetFromTheBrowserIsSavedWithItsNumberAndDescription()
+        public void NewRateSheetFromTheBrowserIsSavedAndListedByTheBrowser()
         {
             using (var session = new CloudSession("08_05"))
             {
-                // The cloud starts no job building the new sheet's rates, so its grids stay empty.
-                session.Cloud.Answer("BillingClientService/GetRateSheetView", r => throw new InvalidOperationException("No rate job."));
                 // As the shell's Rate Sheets entry: the browser, kept in the registry.
                 WorkItemRegistry.Instance.RateSheetWI = null;
                 var browser = WorkItemRegistry.Instance.RateSheetBrowserWI = session.Root.WorkItems.AddNew<RateSheetBrowserWorkItem>("RateSheetBrowserWorkItem");
@@ -45,33 +40,44 @@ namespace Views.Tests
                 Assert.Equal(session.User.OrgId, header.OrgId);
                 Assert.Equal((int)RateSheetType.MaterialsConsumables, header.RateSheetTypeId);
                 Assert.False(sheet.IsVisible);
+                var listed = (System.Data.DataView)((UltraGrid)session.Workspace.SmartParts.OfType<ctrRateSheetBrowser>().Single().Controls.Find("ultraGrid", true).Single()).DataSource;
+                Assert.Equal(new object[] { "RS-9" }, listed.Table.Rows.Cast<System.Data.DataRow>().Select(r => r["rateSheetNumber"]));
             }
         }
 
         [Fact]
-        public void InvoiceBrowserShowsTheInvoicesOfTheNumbersSearched()
+        public void InvoiceBrowserOpensAndGenerateInvoicesOffersTheCostCenterSavedInItsList()
         {
-            using (var session = new CloudSession("08_20"))
+            using (var session = new CloudSession("08_20", "08_25", "04_20"))
             {
-                var invoices = new[] { "98", "101", "150" }.Select(n => new InvoiceBrowserDto { InvoiceHeaderId = Guid.NewGuid(), InvoiceNumber = n, InvoiceDate = DateTime.Today, CostCenter = "Main" }).ToList();
-                // The cloud answers the invoices whose numbers are in the criteria's range.
-                session.Cloud.Answer("InvoiceService/RetrieveInvoiceBrowserList", r =>
+                session.WillAct("Cost Centers", editor =>
                 {
-                    var criteria = JsonConvert.DeserializeObject<InvoiceBrowserCriteria>(r.Arg<string>("criteria"));
-                    var found = invoices.Where(i => criteria.InvoiceNumberFrom == null || int.Parse(i.InvoiceNumber) >= int.Parse(criteria.InvoiceNumberFrom));
-                    return new BasicInvoiceDataEnvelope { JsonObject = JsonConvert.SerializeObject(found) };
+                    CloudSession.Press(editor, "New");
+                    var added = ((UltraGrid)editor.Controls.Find("grdList", true).Single()).Rows.Last();
+                    added.Cells["costCenterNumber"].Value = "CC-1";
+                    added.Cells["description"].Value = "Bridge job";
+                    added.Cells["useBilling"].Value = true;
+                    added.Cells["allowSelectGlobalCostCodes"].Value = false;
+                    CloudSession.Press(editor, "Save");
+                    CloudSession.Press(editor, "Close");
                 });
+                new ctrCostCenters().ShowDialog("Cost Centers", false);
+                var offered = new List<object>();
+                session.WillAct("Generate Invoices", dialog =>
+                {
+                    offered.AddRange(((UltraGrid)dialog.Controls.Find("ugCostCenters", true).Single()).Rows.Select(r => r.Cells["CostCenterNumber"].Value));
+                    CloudSession.Press(dialog, "Close");
+                });
+
                 var browser = session.Root.WorkItems.AddNew<InvoiceBrowserWorkItem>("InvoiceBrowser");
                 browser.Show(session.Workspace);
                 var view = session.Workspace.SmartParts.OfType<ctrInvoiceBrowser>().Single();
-
-                view.Controls.Find("tbxInvoiceNumberStart", true).Single().Text = "100";
                 ((Button)view.Controls.Find("btnsearch", true).Single()).PerformClick();
+                CloudSession.Click(view, "sec_08_25_04_GenerateInvoices");
 
-                var criteriaSent = JsonConvert.DeserializeObject<InvoiceBrowserCriteria>(session.Cloud.Sent("InvoiceService/RetrieveInvoiceBrowserList").Last().Arg<string>("criteria"));
-                Assert.Equal(session.User.OrgId, criteriaSent.OrgId);
-                var shown = ((UltraGrid)view.Controls.Find("ugInvoices", true).Single()).Rows.Select(r => r.Cells["InvoiceNumber"].Value).ToList();
-                Assert.Equal(new object[] { "101", "150" }, shown.OrderBy(n => n));
+                Assert.Equal(new[] { "Cost Centers", "Generate Invoices" }, session.Messages);
+                Assert.Empty(((UltraGrid)view.Controls.Find("ugInvoices", true).Single()).Rows);
+                Assert.Equal(new object[] { "CC-1" }, offered);
             }
         }
     }

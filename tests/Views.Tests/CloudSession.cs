@@ -40,8 +40,6 @@ namespace Views.Tests
             Yard = entities.Single(e => e.Id == User.ParentId);
             foreach (var key in permissionKeys)
                 Cloud.Store.Put(new UserPermissionDto { RecordId = Guid.NewGuid(), PermissionKey = key, CanView = true, CanAdd = true, CanEdit = true, CanDelete = true, CanExecute = true });
-            // A list lookup by id names the record of that id (the stand-in keeps no list items).
-            Cloud.Answer("ListsService/GetKvpById", r => KeyValueOf(r.Arg<Guid>("id")));
             // Signed in as the login pane's single sign-on ends: the session's user, its permissions,
             // entitlements and theme (the stand-in's sessions are found by token, which this cloud
             // does not pass on, so it answers who the session is).
@@ -127,18 +125,6 @@ namespace Views.Tests
         public UltraDockWorkspace Workspace { get; }
 
         public WorkItem Root { get; }
-
-        private GARMEVIO.Dto.KeyValue KeyValueOf(Guid id)
-        {
-            foreach (var bucket in Cloud.Store.Buckets.ToList())
-            {
-                var stem = bucket.Substring(bucket.LastIndexOf('.') + 1).Replace("Dto", "");
-                var record = Cloud.Store.All(bucket).FirstOrDefault(x => (x["Id"] ?? x[stem + "Id"])?.ToString() == id.ToString());
-                if (record != null)
-                    return new GARMEVIO.Dto.KeyValue((string)(record["Description"] ?? record["Name"]), id);
-            }
-            return null;
-        }
 
         /// <summary>A stockpoint of the org, as the user's lists show it.</summary>
         public EntityDto AddStockpoint(string description)

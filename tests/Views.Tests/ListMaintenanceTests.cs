@@ -44,5 +44,31 @@ namespace Views.Tests
                 Assert.Equal(session.User.OrgId, department["organizationId"]);
             }
         }
+
+        [Fact]
+        public void VendorSavedInItsListEditorIsListedWhenTheListOpensAgain()
+        {
+            using (var session = new CloudSession("04_80"))
+            {
+                session.WillAct("Vendors", editor =>
+                {
+                    CloudSession.Press(editor, "New");
+                    ((UltraGrid)editor.Controls.Find("grdList", true).Single()).Rows.Last().Cells["name"].Value = "Acme Supply";
+                    CloudSession.Press(editor, "Save");
+                    CloudSession.Press(editor, "Close");
+                });
+                new ctrVendors().ShowDialog("Vendors", false);
+                var listed = new System.Collections.Generic.List<object>();
+                session.WillAct("Vendors", editor =>
+                {
+                    listed.AddRange(((UltraGrid)editor.Controls.Find("grdList", true).Single()).Rows.Select(r => r.Cells["name"].Value));
+                    CloudSession.Press(editor, "Close");
+                });
+
+                new ctrVendors().ShowDialog("Vendors", false);
+
+                Assert.Equal(new object[] { "Acme Supply" }, listed);
+            }
+        }
     }
 }

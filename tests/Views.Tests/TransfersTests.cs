@@ -48,5 +48,24 @@ namespace Views.Tests
                 Assert.Equal(4, line.Quantity);
             }
         }
+
+        [Fact]
+        public void NewTransfersAreNumberedOneAfterAnother()
+        {
+            using (var session = new CloudSession("00_35"))
+            {
+                var transfers = session.Root.WorkItems.AddNew<TransferWorkItem>("TransferWorkItem");
+                transfers.Show(session.Workspace);
+                var number = session.Workspace.SmartParts.OfType<CtrXferTicket>().Single().Controls.Find("tbxTransferNumber", true).Single();
+                var numbers = new System.Collections.Generic.List<string>();
+
+                transfers.CreateNewTransfer();
+                numbers.Add(number.Text);
+                transfers.CreateNewTransfer();
+                numbers.Add(number.Text);
+
+                Assert.Equal(new[] { "1", "2" }, numbers);
+            }
+        }
     }
 }

@@ -30,7 +30,7 @@ namespace CloudApi
 
     private static ListSource Entities(Func<DataRow, bool> keep) => List(() => new dsEntityView().TWEntities, typeof(EntityDto), keep);
 
-    private static bool Is(DataRow row, string column) => row[column] is bool b && b;
+    private static bool Is(DataRow row, string column) => row.Table.Columns.Contains(column) && row[column] is bool b && b;
 
     private static bool IsEmployee(DataRow row) => Equals(row["entityType"], "E");
 
@@ -41,21 +41,22 @@ namespace CloudApi
       [ListTypes.CategoryMaterial] = Categories("M"),
       [ListTypes.CategoryTemplates] = Categories("A"),
       [ListTypes.CategoryAll] = List(() => new dsMasterCategories().MasterCategories, typeof(CategoryDto)),
-      [ListTypes.Certification] = List(() => new dsCertification().Certifications),
+      [ListTypes.Certification] = List(() => new dsCertification().Certifications, typeof(CertificationDto)),
       [ListTypes.Class] = List(() => new dsItemClass().ItemClasses, typeof(ItemClassDto)),
       [ListTypes.Contractors] = List(() => new dsContractors().Contractors, typeof(ContractorDto)),
       [ListTypes.CostCenter] = List(() => new dsCostCenter().CostCenters, typeof(CostCenterDto)),
-      [ListTypes.CostCode] = List(() => new dsCostCode().CostCodes),
-      [ListTypes.Customers] = List(() => new dsCustomer().Customers),
-      [ListTypes.CycleCounts] = List(() => new dsCycleCount().CycleCount),
-      [ListTypes.Departments] = List(() => new dsDepartment().Departments),
-      [ListTypes.EmployeeTypes] = List(() => new dsEmployeeTypes().EmployeeTypes),
-      [ListTypes.Manufacturer] = List(() => new dsManufacturer().Manufacturers),
-      [ListTypes.ServiceClasses] = List(() => new dsServiceClasses().ServiceClasses),
-      [ListTypes.ShippingMethods] = List(() => new dsShippingMethod().ShippingMethods),
-      [ListTypes.StatusCode] = List(() => new dsStatusCodes().StatusCodes),
-      [ListTypes.Uom] = List(() => new dsUnitsOfMeasure().Uom),
-      [ListTypes.Vendor] = List(() => new dsVendor().Vendors),
+      [ListTypes.CostCode] = List(() => new dsCostCode().CostCodes, typeof(CostCodeDto)),
+      [ListTypes.Customers] = List(() => new dsCustomer().Customers, typeof(CustomerDto)),
+      [ListTypes.CycleCounts] = List(() => new dsCycleCount().CycleCount, typeof(CycleCountDto)),
+      [ListTypes.Departments] = List(() => new dsDepartment().Departments, typeof(DepartmentDto)),
+      [ListTypes.EmployeeTypes] = List(() => new dsEmployeeTypes().EmployeeTypes, typeof(EmployeeTypeDto)),
+      [ListTypes.Manufacturer] = List(() => new dsManufacturer().Manufacturers, typeof(GARMEVIO.Stock.Contracts.ManufacturerDto)),
+      [ListTypes.ServiceClasses] = List(() => new dsServiceClasses().ServiceClasses, typeof(ServiceClassDto)),
+      [ListTypes.ShippingMethods] = List(() => new dsShippingMethod().ShippingMethods, typeof(GARMEVIO.Purchasing.Contracts.ShippingMethodDto)),
+      [ListTypes.StatusCode] = List(() => new dsStatusCodes().StatusCodes, typeof(StatusCodeDto)),
+      [ListTypes.Uom] = List(() => new dsUnitsOfMeasure().Uom, typeof(UomDto)),
+      [ListTypes.Vendor] = List(() => new dsVendor().Vendors, typeof(VendorDto)),
+      [ListTypes.RetirementTypes] = List(() => RecordTable(typeof(GARMEVIO.Stock.Contracts.RetirementType)), typeof(GARMEVIO.Stock.Contracts.RetirementType)),
       [ListTypes.Entities] = Entities(r => true),
       [ListTypes.EntitiesLite] = Entities(r => true),
       [ListTypes.TransferrableEntities] = Entities(r => !Is(r, "noXfer")),
@@ -75,6 +76,16 @@ namespace CloudApi
       [ListTypes.Stockpoints] = Entities(r => Is(r, "stockpoint")),
       [ListTypes.PermittedStockpoints] = Entities(r => Is(r, "stockpoint")),
     };
+
+    /// <summary>A table for a list no typed table holds: a column for each plain property of its records, keyed by their id.</summary>
+    private static DataTable RecordTable(Type records)
+    {
+      var table = new DataTable(records.Name);
+      foreach (var property in records.GetProperties().Where(p => p.PropertyType.IsValueType || p.PropertyType == typeof(string)))
+        table.Columns.Add(property.Name, Nullable.GetUnderlyingType(property.PropertyType) ?? property.PropertyType);
+      table.PrimaryKey = new[] { table.Columns[Store.IdProperty(records).Name] };
+      return table;
+    }
 
     /// <summary>
     /// The rows of the org's list of that type, in its typed table, filtered by inactive and
