@@ -247,5 +247,37 @@ namespace Business.Tests
             Assert.Equal(new[] { tool.ItemId, kit.ItemId, rags.itemId, innerKit.itemId, saw.itemId }, keys.Select(k => k.ItemId));
             Assert.Equal(innerKit.itemId, keys.Last().KitId);
         }
+        [Fact]
+        public void ToolValueOutGaugeAsksForAllAndInStockToolsAtReplacementCost()
+        {
+            new GARMEVIO.Enterprise.Business.Dashboards.Gauge.PercentOfTotalToolValueOut().Execute();
+
+            var asked = _cloud.Sent("KpisService/TotalAssetValueTypeInOut_Get");
+            Assert.Equal(new[] { GARMEVIO.Dashboards.Contracts.Scope.All, GARMEVIO.Dashboards.Contracts.Scope.In }, asked.Select(r => r.Arg<GARMEVIO.Dashboards.Contracts.Scope>("scope")).ToArray());
+            Assert.All(asked, r => Assert.Equal(AssetType.Tools, r.Arg<AssetType>("assetType")));
+            Assert.All(asked, r => Assert.Equal(GARMEVIO.Dashboards.Contracts.CostType.Replacement, r.Arg<GARMEVIO.Dashboards.Contracts.CostType>("costType")));
+        }
+
+        [Fact]
+        public void MaterialsByCategoryChartAsksForMaterialsInStockAtAverageCost()
+        {
+            new GARMEVIO.Enterprise.Business.Dashboards.Chart.MaterialValueInStockByCategory().Execute();
+
+            var asked = _cloud.Sent().Single(r => r.Command.EndsWith("/AssetValueByCategory"));
+            Assert.Equal(GARMEVIO.Dashboards.Contracts.Scope.In, asked.Arg<GARMEVIO.Dashboards.Contracts.Scope>("scope"));
+            Assert.Equal(AssetType.Materials, asked.Arg<AssetType>("assetType"));
+            Assert.Equal(GARMEVIO.Dashboards.Contracts.CostType.Avg, asked.Arg<GARMEVIO.Dashboards.Contracts.CostType>("costType"));
+        }
+
+        [Fact]
+        public void ServiceRequestsBrowserFiltersTheRequestsOnTheirState()
+        {
+            var browser = new GARMEVIO.Enterprise.Business.Service.ServiceRequestsView();
+
+            browser.FillBrowser(null, null, null, null, null, null);
+
+            Assert.Single(_cloud.Sent("WorkOrdersService/GetServiceRequestsViewBySearch"));
+            Assert.True(browser.DataTable.Columns.Contains("state"));
+        }
     }
 }

@@ -1,0 +1,47 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using GARMEVIO.Enterprise.Views.Item;
+using GARMEVIO.Enterprise.Views.Item.WorkItems;
+using GARMEVIO.Enterprise.Views.Share.PresentationHelpers;
+using GARMEVIO.Library.Entities;
+using GARMEVIO.Lists.Contracts;
+using GARMEVIO.Stock.Contracts;
+using Xunit;
+
+namespace Views.Tests
+{
+    [Collection("Cloud")]
+    public class ToolModelTests
+    {
+        [Fact]
+        public void AddItemSearchesToolDescriptionsAndSavesTheModelWithTheChosenOne()
+        {
+            using (var session = new CloudSession("00_10"))
+            {
+                var drill = new DescriptionDto { Id = Guid.NewGuid(), OrgId = session.User.OrgId, Description = "Hammer drill", Type = "T" };
+                session.Cloud.Store.Put(drill);
+                var drills = new CategoryDto { Id = Guid.NewGuid(), OrgId = session.User.OrgId, Number = "C-1", Type = "T", Description = "Drills" };
+                session.Cloud.Store.Put(drills);
+                // As the tool browser's Add Item does.
+                var models = session.Root.WorkItems.AddNew<ToolMasterWorkItem>("ToolMasterWorkItem");
+                models.Show(session.Workspace);
+                models.CreateNewToolMaster();
+                var view = session.Workspace.SmartParts.OfType<ctrToolMaster>().Single();
+                var description = (ListSearchComboBox)view.Controls.Find("cbxDescription", true).Single();
+
+                description.SearchProvider.Search("Ham");
+                description.SelectedValue = drill.Id;
+                ((ListSearchComboBox)view.Controls.Find("clpCategory", true).Single()).SelectedValue = drills.Id;
+                view.Controls.Find("tbxMasterNumber", true).Single().Text = "TM-1";
+                session.WillAnswer("No");
+                CloudSession.Click(view, "sec_00_10_02_EditToolMaster");
+
+                Assert.Equal(ListTypes.DescriptionTools, session.Cloud.Sent("ListsService/GetKVPList").Single().Arg<ListTypes>("type"));
+                var saved = session.Cloud.Sent("ModelsService/UpdateChangeSet").Single().Arg<ChangeSet<MastersEntity>>("changeSet").Inserts.Single();
+                Assert.Equal(drill.Id, saved.DescriptionId);
+                Assert.Equal("TM-1", saved.MasterNumber);
+            }
+        }
+    }
+}
