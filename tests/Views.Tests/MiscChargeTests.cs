@@ -18,13 +18,11 @@ namespace Views.Tests
                 var costCenter = Guid.NewGuid();
                 session.WillAct("Misc. Charge / Credit", dialog =>
                 {
-                    var charges = (DataTable)((UltraGrid)dialog.Controls.Find("grdCharge", true).Single()).DataSource;
-                    var charge = charges.NewRow();
-                    charge["miscRecordId"] = Guid.NewGuid();
+                    // The row the screen starts the new charge on.
+                    var charge = ((DataTable)((UltraGrid)dialog.Controls.Find("grdCharge", true).Single()).DataSource).Rows.Cast<DataRow>().Single();
                     charge["costCenterId"] = costCenter;
                     charge["charge"] = 125m;
                     charge["description"] = "Delivery";
-                    charges.Rows.Add(charge);
                     CloudSession.Press(dialog, "Save");
                 });
 

@@ -267,7 +267,7 @@ namespace CloudApi
         RateSheetEntryType = (byte)(entry?.RateSheetEntryType ?? (int)RateSheetEntryType.Billing), ItemGroupId = (byte)(header?.ItemGroupId ?? (int)ItemGroup.Tools)
       }), typeof(MiscChargeDto));
       view.Tables[0].Rows.Add(row);
-      return Dispatcher.ToBase64(view);
+      return Reply(call, view);
     }
 
     [Answers("BillingCalcQueueService.UpdateCostCenterLocks")]
@@ -326,7 +326,7 @@ namespace CloudApi
         }
       }
       view.AcceptChanges();
-      return Dispatcher.ToBase64(view);
+      return Reply(call, view);
     }
 
     /// <summary>
@@ -439,7 +439,7 @@ namespace CloudApi
         table.Rows.Add($"{sheet.RateSheetNumber} {sheet.Description}".Trim(), sheet.RateSheetId);
       var ds = new DataSet();
       ds.Tables.Add(table);
-      return Dispatcher.ToBase64(ds);
+      return Reply(call, ds);
     }
 
     /// <summary>

@@ -60,7 +60,7 @@ namespace CloudApi
       Holdings(call).Where(h => OfType(h.Model, type) && InScope(h, scope)).Sum(h => h.Quantity * Cost(h.Model, costType));
 
     /// <summary>A figure's table: a row for each (label, measure), the label in the named column.</summary>
-    private static object Figure(string labelColumn, IEnumerable<(object Label, decimal Measure)> rows)
+    private static object Figure(Call call, string labelColumn, IEnumerable<(object Label, decimal Measure)> rows)
     {
       var table = new DataTable("Figure");
       table.Columns.Add("measure", typeof(decimal));
@@ -71,37 +71,37 @@ namespace CloudApi
       var ds = new DataSet();
       ds.Tables.Add(table);
       ds.AcceptChanges();
-      return Dispatcher.ToBase64(ds);
+      return Reply(call, ds);
     }
 
-    private static object Figure(decimal measure) => Figure(null, new[] { ((object)null, measure) });
+    private static object Figure(Call call, decimal measure) => Figure(call, null, new[] { ((object)null, measure) });
 
     private static DateTime MonthStart(DateTime day) => new DateTime(day.Year, day.Month, 1);
 
     /// <summary>This month's figure and last month's, of what happened on the dates given.</summary>
-    private static object ThisMonthVsLast<T>(IEnumerable<T> records, Func<T, DateTime?> on, Func<IEnumerable<T>, decimal> measure)
+    private static object ThisMonthVsLast<T>(Call call, IEnumerable<T> records, Func<T, DateTime?> on, Func<IEnumerable<T>, decimal> measure)
     {
       var month = MonthStart(DateTime.Now);
       var list = records.ToList();
-      return Figure("dateId", new[] {
+      return Figure(call, "dateId", new[] {
         ((object)month, measure(list.Where(r => on(r) >= month))),
         ((object)month.AddMonths(-1), measure(list.Where(r => on(r) >= month.AddMonths(-1) && on(r) < month)))
       });
     }
 
     /// <summary>Today's figure and the average of the 30 days before.</summary>
-    private static object TodayVs30DayAverage<T>(IEnumerable<T> records, Func<T, DateTime?> on, Func<IEnumerable<T>, decimal> measure)
+    private static object TodayVs30DayAverage<T>(Call call, IEnumerable<T> records, Func<T, DateTime?> on, Func<IEnumerable<T>, decimal> measure)
     {
       var today = DateTime.Today;
       var list = records.ToList();
-      return Figure("dateId", new[] {
+      return Figure(call, "dateId", new[] {
         ((object)today, measure(list.Where(r => on(r) >= today))),
         ((object)today.AddDays(-30), measure(list.Where(r => on(r) >= today.AddDays(-30) && on(r) < today)) / 30)
       });
     }
 
-    private static object Monthly<T>(IEnumerable<T> records, Func<T, DateTime?> on, Func<IEnumerable<T>, decimal> measure) =>
-      Figure("dateId", records.Where(r => on(r) != null).GroupBy(r => MonthStart(on(r).Value)).OrderBy(g => g.Key).Select(g => ((object)g.Key, measure(g))));
+    private static object Monthly<T>(Call call, IEnumerable<T> records, Func<T, DateTime?> on, Func<IEnumerable<T>, decimal> measure) =>
+      Figure(call, "dateId", records.Where(r => on(r) != null).GroupBy(r => MonthStart(on(r).Value)).OrderBy(g => g.Key).Select(g => ((object)g.Key, measure(g))));
 
     private static T Arg<T>(Call call, string key) => call.Json(key).ToObject<T>();
 
@@ -112,7 +112,7 @@ namespace CloudApi
       new JValue(Value(call, Arg<AssetType>(call, "assetType"), Arg<Scope>(call, "scope"), Arg<CostType>(call, "costType")));
 
     [Answers("KpisService.TotalAssetValueTypeInOut")]
-    private object TotalAssetValueFigure(Call call) => Figure(Value(call, Arg<AssetType>(call, "assetType"), Arg<Scope>(call, "scope"), Arg<CostType>(call, "costType")));
+    private object TotalAssetValueFigure(Call call) => Figure(call, Value(call, Arg<AssetType>(call, "assetType"), Arg<Scope>(call, "scope"), Arg<CostType>(call, "costType")));
 
     [Answers("ChartsService.AssetValueByCategory")]
     private object AssetValueByCategory(Call call)
@@ -120,7 +120,7 @@ namespace CloudApi
       var type = Arg<AssetType>(call, "assetType");
       var scope = Arg<Scope>(call, "scope");
       var costType = Arg<CostType>(call, "costType");
-      return Figure("categoryName", Holdings(call).Where(h => OfType(h.Model, type) && InScope(h, scope)).GroupBy(h => h.Model.Category ?? "")
+      return Figure(call, "categoryName", Holdings(call).Where(h => OfType(h.Model, type) && InScope(h, scope)).GroupBy(h => h.Model.Category ?? "")
         .Select(g => ((object)g.Key, g.Sum(h => h.Quantity * Cost(h.Model, costType)))).OrderByDescending(r => r.Item2).Take(10));
     }
 
@@ -129,7 +129,7 @@ namespace CloudApi
     {
       var type = Arg<AssetType>(call, "assetType");
       var costType = call.Json("costType")?.ToObject<CostType?>() ?? CostType.Replacement;
-      return Figure("entityName", Holdings(call).Where(h => OfType(h.Model, type)).GroupBy(h => h.Place.Description ?? "")
+      return Figure(call, "entityName", Holdings(call).Where(h => OfType(h.Model, type)).GroupBy(h => h.Place.Description ?? "")
         .Select(g => ((object)g.Key, g.Sum(h => h.Quantity * Cost(h.Model, costType)))).OrderByDescending(r => r.Item2).Take(10));
     }
 
@@ -149,7 +149,7 @@ namespace CloudApi
     private object ValueOfAssetsLost(Call call)
     {
       var type = Arg<AssetType>(call, "assetType");
-      return Monthly(Retired(call).Where(r => OfType(r.Model, type)), r => r.On, rs => rs.Sum(r => r.Quantity * Cost(r.Model, CostType.Replacement)));
+      return Monthly(call, Retired(call).Where(r => OfType(r.Model, type)), r => r.On, rs => rs.Sum(r => r.Quantity * Cost(r.Model, CostType.Replacement)));
     }
 
     [Answers("ChartsService.GetValueLost")]
@@ -163,7 +163,7 @@ namespace CloudApi
     private object ToolsRetired(Call call)
     {
       var kind = call.Json("assetKind")?.ToObject<AssetKind>() ?? AssetKind.Tool;
-      return ThisMonthVsLast(Retired(call).Where(r => OfKind(r.Model, kind)), r => r.On, rs => rs.Sum(r => r.Quantity));
+      return ThisMonthVsLast(call, Retired(call).Where(r => OfKind(r.Model, kind)), r => r.On, rs => rs.Sum(r => r.Quantity));
     }
 
     /// <summary>The org's transfers, each line with its header and its item's model.</summary>
@@ -179,13 +179,13 @@ namespace CloudApi
 
     [Answers("KpisService.TransferCount")]
     private object TransferCount(Call call) =>
-      ThisMonthVsLast(OfOrg<GARMEVIO.Stock.Contracts.HeaderDto>(call).Where(h => !h.Deleted), h => h.AssignmentDate, hs => hs.Count());
+      ThisMonthVsLast(call, OfOrg<GARMEVIO.Stock.Contracts.HeaderDto>(call).Where(h => !h.Deleted), h => h.AssignmentDate, hs => hs.Count());
 
     [Answers("KpisService.TotalValueOfTransfers")]
     private object TotalValueOfTransfers(Call call)
     {
       var kind = call.Json("assetKind")?.ToObject<AssetKind>() ?? AssetKind.All;
-      return ThisMonthVsLast(Transferred(call).Where(t => t.Model != null && OfKind(t.Model, kind)), t => t.Header.AssignmentDate,
+      return ThisMonthVsLast(call, Transferred(call).Where(t => t.Model != null && OfKind(t.Model, kind)), t => t.Header.AssignmentDate,
         ts => ts.Sum(t => Math.Max(1, t.Line.Quantity) * Cost(t.Model, CostType.Replacement)));
     }
 
@@ -193,13 +193,13 @@ namespace CloudApi
     private object TransferCountByAssignee(Call call)
     {
       var places = OfOrg<EntityDto>(call).ToDictionary(e => e.Id);
-      return Figure("entityName", OfOrg<GARMEVIO.Stock.Contracts.HeaderDto>(call).Where(h => !h.Deleted).GroupBy(h => places.TryGetValue(h.ToId, out var p) ? p.Description : "")
+      return Figure(call, "entityName", OfOrg<GARMEVIO.Stock.Contracts.HeaderDto>(call).Where(h => !h.Deleted).GroupBy(h => places.TryGetValue(h.ToId, out var p) ? p.Description : "")
         .Select(g => ((object)g.Key, (decimal)g.Count())).OrderByDescending(r => r.Item2));
     }
 
     [Answers("ChartsService.TransferCountByCategory")]
     private object TransferCountByCategory(Call call) =>
-      Figure("categoryName", Transferred(call).Where(t => t.Model != null).GroupBy(t => t.Model.Category ?? "")
+      Figure(call, "categoryName", Transferred(call).Where(t => t.Model != null).GroupBy(t => t.Model.Category ?? "")
         .Select(g => ((object)g.Key, (decimal)g.Select(t => t.Header.Id).Distinct().Count())).OrderByDescending(r => r.Item2));
 
     /// <summary>Tool lines transferred out whose return date has passed while the tool is still out.</summary>
@@ -210,7 +210,7 @@ namespace CloudApi
     }
 
     [Answers("KpisService.ToolsByReturnDate")]
-    private object ToolsByReturnDateFigure(Call call) => Figure(ToolsBeyondReturnDate(call));
+    private object ToolsByReturnDateFigure(Call call) => Figure(call, ToolsBeyondReturnDate(call));
 
     [Answers("KpisService.ToolsByReturnDate_Get")]
     private JToken ToolsByReturnDateValue(Call call) => new JValue((decimal)ToolsBeyondReturnDate(call));
@@ -225,7 +225,7 @@ namespace CloudApi
         keys.TryGetValue(t.InvKeyId.ToString(), out var k) && items.TryGetValue(k.ItemId, out var i) && models.TryGetValue(i.MasterId, out var m) ? m : null;
       var lost = OfOrg<InvTransaction>(call).Where(t => t.TypeId == (int)InventoryTransactionType.InventoryAdjustment && t.Quantity < 0)
         .Select(t => (t.CreatedOn, Model: ModelOfKey(t), t.Quantity)).Where(t => t.Model != null && IsMaterial(t.Model));
-      return ThisMonthVsLast(lost, t => t.CreatedOn, ts => ts.Sum(t => -t.Quantity * Cost(t.Model, CostType.Avg)));
+      return ThisMonthVsLast(call, lost, t => t.CreatedOn, ts => ts.Sum(t => -t.Quantity * Cost(t.Model, CostType.Avg)));
     }
 
     // ---- purchasing ----
@@ -240,20 +240,20 @@ namespace CloudApi
 
     [Answers("KpisService.ValueOfItemsReceivedInPeriod")]
     private object ValueOfItemsReceived(Call call) =>
-      TodayVs30DayAverage(Kept<ReceiptLineDto>(call), l => l.CreatedOn, ls => ls.Sum(l => l.QuantityReceived * (decimal)l.ActualPrice));
+      TodayVs30DayAverage(call, Kept<ReceiptLineDto>(call), l => l.CreatedOn, ls => ls.Sum(l => l.QuantityReceived * (decimal)l.ActualPrice));
 
     [Answers("ChartsService.TotalValueOfPOsByVendor")]
     private object TotalValueOfPOsByVendor(Call call)
     {
       var lines = Kept<PurchaseOrderLineDto>(call);
-      return Figure("categoryName", Kept<PurchaseOrderHeader>(call).Where(h => !h.Deleted).GroupBy(h => Cell(ListRow(call, GARMEVIO.Lists.Contracts.ListTypes.Vendor, h.VendorId), "name") ?? "")
+      return Figure(call, "categoryName", Kept<PurchaseOrderHeader>(call).Where(h => !h.Deleted).GroupBy(h => Cell(ListRow(call, GARMEVIO.Lists.Contracts.ListTypes.Vendor, h.VendorId), "name") ?? "")
         .Select(g => ((object)g.Key, g.Sum(h => lines.Where(l => l.PurchaseOrderId == h.PurchaseOrderId).Sum(l => l.QuantityOrdered * (l.Cost ?? 0)))))
         .OrderByDescending(r => r.Item2).Take(10));
     }
 
     [Answers("ChartsService.UniquePOsByVendor")]
     private object UniquePOsByVendor(Call call) =>
-      Figure("categoryName", Kept<PurchaseOrderHeader>(call).Where(h => !h.Deleted).GroupBy(h => Cell(ListRow(call, GARMEVIO.Lists.Contracts.ListTypes.Vendor, h.VendorId), "name") ?? "")
+      Figure(call, "categoryName", Kept<PurchaseOrderHeader>(call).Where(h => !h.Deleted).GroupBy(h => Cell(ListRow(call, GARMEVIO.Lists.Contracts.ListTypes.Vendor, h.VendorId), "name") ?? "")
         .Select(g => ((object)g.Key, (decimal)g.Count())).OrderByDescending(r => r.Item2).Take(10));
 
     // ---- pick tickets ----
@@ -269,7 +269,7 @@ namespace CloudApi
     {
       var picked = OfOrg<PickedDto>(call);
       var tickets = OfOrg<GARMEVIO.Pick.Contracts.HeaderDto>(call).ToDictionary(h => h.Id);
-      return Monthly(OfOrg<ToPickDto>(call).Where(l => tickets.ContainsKey(l.PickTicketId)), l => tickets[l.PickTicketId].CreatedOn, ls => PercentFilled(ls, picked));
+      return Monthly(call, OfOrg<ToPickDto>(call).Where(l => tickets.ContainsKey(l.PickTicketId)), l => tickets[l.PickTicketId].CreatedOn, ls => PercentFilled(ls, picked));
     }
 
     [Answers("ChartsService.GetPercentFilledAllTime")]
@@ -287,10 +287,10 @@ namespace CloudApi
 
     [Answers("KpisService.NumberOfPendingServiceRequests")]
     private object PendingServiceRequests(Call call) =>
-      TodayVs30DayAverage(ServiceRequests(call).Where(r => r.StatusId == ServiceRequestStatus.Pending), r => r.CreatedOn, rs => rs.Count());
+      TodayVs30DayAverage(call, ServiceRequests(call).Where(r => r.StatusId == ServiceRequestStatus.Pending), r => r.CreatedOn, rs => rs.Count());
 
     [Answers("KpisService.NumberOfWorkOrdersCreated")]
-    private object WorkOrdersCreated(Call call) => TodayVs30DayAverage(WorkOrders(call), w => w.CreatedOn, ws => ws.Count());
+    private object WorkOrdersCreated(Call call) => TodayVs30DayAverage(call, WorkOrders(call), w => w.CreatedOn, ws => ws.Count());
 
     private List<WorkOrderDto> OverdueWorkOrders(Call call, DateTime upTo) =>
       WorkOrders(call).Where(w => w.CompletedOn == null && w.ScheduledDate < upTo).ToList();
@@ -309,13 +309,13 @@ namespace CloudApi
     {
       var classes = ListItems(call, GARMEVIO.Lists.Contracts.ListTypes.ServiceClasses);
       string ClassOf(Guid? id) => id == null || classes.PrimaryKey.Length == 0 ? "" : Convert.ToString(classes.Rows.Find(id.Value)?["description"] ?? "");
-      return Figure("categoryName", OverdueWorkOrders(call, DateTime.Now).GroupBy(w => ClassOf(w.DefaultServiceClassId))
+      return Figure(call, "categoryName", OverdueWorkOrders(call, DateTime.Now).GroupBy(w => ClassOf(w.DefaultServiceClassId))
         .Select(g => ((object)g.Key, (decimal)g.Count())).OrderByDescending(r => r.Item2).Take(10));
     }
 
     [Answers("ChartsService.AvgHoursForHandlingServiceRequests")]
     private object AvgHoursForHandlingServiceRequests(Call call) =>
-      Monthly(ServiceRequests(call).Where(r => r.StatusId == ServiceRequestStatus.Closed || r.StatusId == ServiceRequestStatus.Complete), r => r.ModifiedOn,
+      Monthly(call, ServiceRequests(call).Where(r => r.StatusId == ServiceRequestStatus.Closed || r.StatusId == ServiceRequestStatus.Complete), r => r.ModifiedOn,
         rs => (decimal)rs.Average(r => ((r.ModifiedOn ?? DateTime.Now) - (r.CreatedOn ?? DateTime.Now)).TotalHours));
   }
 }

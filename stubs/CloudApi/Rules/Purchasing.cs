@@ -222,5 +222,9 @@ namespace CloudApi
       table.AcceptChanges();
       return table;
     }
+
+    /// <summary>A DataSet as the command's reply carries it: base64 of its binary form, or as JSON.</summary>
+    private static object Reply(Call call, DataSet ds) =>
+      call.Op.Reply == ReplyKind.DataSet || call.Op.Reply == ReplyKind.DataTable ? Dispatcher.ToBase64(ds) : (object)JToken.FromObject(ds);
   }
 }
