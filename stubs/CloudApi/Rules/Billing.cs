@@ -472,5 +472,53 @@ namespace CloudApi
       table.AcceptChanges();
       return table;
     }
+
+    /// <summary>
+    /// BeginRunExportJob(c): a job whose result is the export file: a record for each entry and
+    /// misc charge of the chosen cost centers, entry type and period, posted or not as asked, with
+    /// the layout's charge or credit columns (by their field names), separated by its delimiter.
+    /// </summary>
+    [Answers("BillingClientService.BeginRunExportJob")]
+    private object ExportBillingData(Call call)
+    {
+      var criteria = call.Json("c").ToObject<GARMEVIO.Billing.Contracts.BillingExportCriteria>();
+      var layout = System.Xml.Linq.XDocument.Parse(criteria.Layout).Root;
+      string[] Columns(string name) => layout.Element(name)?.Elements().Select(e => e.Value).ToArray() ?? new string[0];
+      var delimiter = new Dictionary<string, string> { ["Tab"] = "\t", ["Comma"] = ",", ["Dash"] = "-", ["Plus"] = "+" }
+        .TryGetValue(layout.Element("RecordDelimiter")?.Value ?? "", out var d) ? d : ",";
+      var centers = CostCenters(call).ToList();
+      var models = OfOrg<ModelDto>(call);
+      var headers = OfOrg<BillingEntryHeaderDto>(call).Where(h => (h.PostedOn != null) == criteria.Posted
+        && (criteria.CostCenters == null || criteria.CostCenters.Count == 0 || criteria.CostCenters.Contains(h.CostCenterId))
+        && (criteria.FromDate == null || (h.PostedOn ?? h.CreatedOn) >= criteria.FromDate.Value.Date)
+        && (criteria.ToDate == null || (h.PostedOn ?? h.CreatedOn) < criteria.ToDate.Value.Date.AddDays(1))).ToDictionary(h => h.BillingEntryHeaderId);
+      var records = OfOrg<BillingEntryDto>(call).Where(e => headers.ContainsKey(e.BillingEntryHeaderId))
+        .Select(e => (Header: headers[e.BillingEntryHeaderId], e.CostCenterId, e.CostCodeId, e.EntryType, e.RateSheetEntryType, e.Quantity, e.ChargeEach,
+          Model: models.FirstOrDefault(m => m.Id == ModelOf(call, e.ItemId)), Description: (string)null, e.GlChargeNumber, e.GlCreditNumber))
+        .Concat(MiscCharges(call).Where(c => c.PostingHeaderId != null ? headers.ContainsKey(c.PostingHeaderId.Value) : !criteria.Posted
+            && (criteria.CostCenters == null || criteria.CostCenters.Count == 0 || criteria.CostCenters.Contains(c.CostCenterId)))
+          .Select(c => (Header: c.PostingHeaderId == null ? null : headers[c.PostingHeaderId.Value], c.CostCenterId, c.CostCodeId, c.EntryType, RateSheetEntryType: (int)c.RateSheetEntryType,
+            Quantity: 1, ChargeEach: c.Charge, Model: (ModelDto)null, c.Description, GlChargeNumber: c.GlCharge, GlCreditNumber: c.GlCredit)))
+        .Where(r => criteria.RateSheetEntryTypeId == null || r.RateSheetEntryType == criteria.RateSheetEntryTypeId).ToList();
+      var lines = new List<string>();
+      foreach (var record in records) {
+        var credit = record.EntryType == (int)BillingEntryType.Credit || record.EntryType == (int)BillingEntryType.MiscCredit;
+        var center = centers.FirstOrDefault(r => Equals(r["costCenterId"], record.CostCenterId));
+        var total = record.Quantity * record.ChargeEach;
+        var values = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase) {
+          ["Item Type"] = record.Model?.ItemType, ["Item Number"] = record.Model?.Number, ["Item Description"] = record.Model?.Description ?? record.Description,
+          ["Cost Center Number"] = center?["costCenterNumber"], ["Cost Center Description"] = center?["description"], ["Category Description"] = record.Model?.Category,
+          ["Charge Account Number"] = record.GlChargeNumber, ["Credit Account Number"] = record.GlCreditNumber, ["Item Quantity"] = record.Quantity,
+          ["Amount Each"] = record.ChargeEach, ["Charge Amount"] = credit ? 0 : total, ["Credit Amount"] = credit ? total : 0,
+          ["Total Charge Amount"] = credit ? 0 : total, ["Total Credit Amount"] = credit ? total : 0, ["Billing Entry Type"] = ((BillingEntryType)record.EntryType).ToString(),
+          ["Cut-off Date"] = record.Header?.CutOffDate?.ToShortDateString(), ["Date Posted"] = record.Header?.PostedOn?.ToShortDateString(),
+          ["Posting Number"] = record.Header?.PostingNumber, ["Today's Date"] = DateTime.Today.ToShortDateString()
+        };
+        lines.Add(string.Join(delimiter, Columns(credit ? "CreditColumns" : "ChargeColumns").Select(c => values.TryGetValue(c, out var v) ? Convert.ToString(v, System.Globalization.CultureInfo.InvariantCulture) : "")));
+      }
+      if (criteria.IncludeHeaders)
+        lines.Insert(0, string.Join(delimiter, Columns("ChargeColumns")));
+      return RunJob(call, "Billing export", System.Text.Encoding.UTF8.GetBytes(string.Join(Environment.NewLine, lines)));
+    }
   }
 }
