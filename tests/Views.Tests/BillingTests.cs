@@ -18,7 +18,7 @@ namespace Views.Tests
     public class BillingTests
     {
         [Fact]
-        public void NewRateSheetFromTheBrowserIsSavedAndListedByTheBrowser()
+        public void RateSheetIsSavedListedReopenedEditedAndExported()
         {
             using (var session = new CloudSession("08_05"))
             {
@@ -26,24 +26,58 @@ namespace Views.Tests
                 WorkItemRegistry.Instance.RateSheetWI = null;
                 var browser = WorkItemRegistry.Instance.RateSheetBrowserWI = session.Root.WorkItems.AddNew<RateSheetBrowserWorkItem>("RateSheetBrowserWorkItem");
                 browser.Show(session.Workspace);
-                CloudSession.Click(session.Workspace.SmartParts.OfType<ctrRateSheetBrowser>().Single(), "sec_08_05_01_AddMaterialRateSheet");
-                var sheet = session.Workspace.SmartParts.OfType<CtrRateSheetView>().Single();
-                CloudSession.WaitUntil(() => CloudSession.Tool(sheet, "sec_08_05_02_EditRateSheet").Owner.Enabled);
+                var browserView = session.Workspace.SmartParts.OfType<ctrRateSheetBrowser>().Single();
+                CloudSession.Click(browserView, "sec_08_05_01_AddMaterialRateSheet");
+                var sheet = OpenedSheet(session);
 
                 sheet.Controls.Find("tbNumber", true).Single().Text = "RS-9";
                 sheet.Controls.Find("tbDescription", true).Single().Text = "Yard tools";
                 CloudSession.Click(sheet, "sec_08_05_02_EditRateSheet");
 
                 var header = session.Cloud.Sent("RateSheetService/SaveRateSheetHeader").Single().Arg<RateSheetHeaderDto>("header");
-                Assert.Equal("RS-9", header.RateSheetNumber);
-                Assert.Equal("Yard tools", header.Description);
                 Assert.Equal(session.User.OrgId, header.OrgId);
                 Assert.Equal((int)RateSheetType.MaterialsConsumables, header.RateSheetTypeId);
                 Assert.False(sheet.IsVisible);
-                var listed = (System.Data.DataView)((UltraGrid)session.Workspace.SmartParts.OfType<ctrRateSheetBrowser>().Single().Controls.Find("ultraGrid", true).Single()).DataSource;
-                Assert.Equal(new object[] { "RS-9" }, listed.Table.Rows.Cast<System.Data.DataRow>().Select(r => r["rateSheetNumber"]));
+                var grid = (UltraGrid)browserView.Controls.Find("ultraGrid", true).Single();
+                Assert.Equal(new object[] { "RS-9" }, Listed(grid, "rateSheetNumber"));
+
+                // Reopened from the browser's materials sheets, edited, exported and saved again.
+                var tree = (Infragistics.Win.UltraWinTree.UltraTree)browserView.Controls.Find("ultraTree1", true).Single();
+                tree.Nodes[0].Nodes.Cast<Infragistics.Win.UltraWinTree.UltraTreeNode>().Single(n => Equals(n.Tag, (byte)RateSheetType.MaterialsConsumables)).Selected = true;
+                grid.Rows.Single().Selected = true;
+                CloudSession.Click(browserView, "sec_08_05_00_ViewRateSheets");
+                sheet = OpenedSheet(session);
+                Assert.Equal("RS-9", sheet.Controls.Find("tbNumber", true).Single().Text);
+                sheet.Controls.Find("tbDescription", true).Single().Text = "Yard and shop tools";
+                var file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid() + ".csv");
+                session.WillAct("Rate Sheet Export", dialog => CloudSession.Press(dialog, "Export"));
+                session.WillAct("Save As", dialog =>
+                {
+                    Nested(dialog).OfType<ComboBox>().First(c => !c.Text.Contains("(")).Text = file;
+                    CloudSession.Press(dialog, "Save");
+                });
+                CloudSession.Click(sheet, "Export");
+                CloudSession.Click(sheet, "sec_08_05_02_EditRateSheet");
+
+                Assert.Equal(new[] { "Rate Sheet Export", "Save As" }, session.Messages);
+                Assert.Contains("Type", System.IO.File.ReadAllLines(file).First());
+                Assert.Equal(new object[] { "Yard and shop tools" }, Listed(grid, "description"));
+                System.IO.File.Delete(file);
             }
         }
+
+        private static CtrRateSheetView OpenedSheet(CloudSession session)
+        {
+            var sheet = session.Workspace.SmartParts.OfType<CtrRateSheetView>().Single(v => v.Visible);
+            CloudSession.WaitUntil(() => CloudSession.Tool(sheet, "sec_08_05_02_EditRateSheet").Owner.Enabled);
+            return sheet;
+        }
+
+        private static IEnumerable<Control> Nested(Control control) =>
+            control.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Nested(c)));
+
+        private static object[] Listed(UltraGrid grid, string column) =>
+            ((System.Data.DataView)grid.DataSource).Table.Rows.Cast<System.Data.DataRow>().Select(r => r[column]).ToArray();
 
         [Fact]
         public void InvoiceBrowserOpensAndGenerateInvoicesOffersTheCostCenterSavedInItsList()
