@@ -1,9 +1,13 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using GARMEVIO.Billing.Contracts.Dtos;
 using GARMEVIO.Enterprise.Models.Common.E;
+using GARMEVIO.Enterprise.Views.Billing.Browser;
+using GARMEVIO.Enterprise.Views.Billing.Export;
+using GARMEVIO.Enterprise.Views.Billing.Hourly_Usage;
 using GARMEVIO.Enterprise.Views.Billing.InvoiceBrowser;
 using GARMEVIO.Enterprise.Views.Billing.RateSheet;
 using GARMEVIO.Enterprise.Views.Billing.RateSheet.Browser;
@@ -66,6 +70,133 @@ namespace Views.Tests
             }
         }
 
+        [Fact]
+        public void CostCenterBillingIsCalculatedExportedPostedAndInvoiced()
+        {
+            using (var session = new CloudSession("04_20", "08_15", "08_20", "08_25", "08_30", "08_35", "08_45"))
+            {
+                // A cost center made in the Lists tab.
+                session.WillAct("Cost Centers", editor =>
+                {
+                    CloudSession.Press(editor, "New");
+                    var added = ((UltraGrid)editor.Controls.Find("grdList", true).Single()).Rows.Last();
+                    added.Cells["costCenterNumber"].Value = "CC-1";
+                    added.Cells["description"].Value = "Bridge job";
+                    added.Cells["useBilling"].Value = true;
+                    added.Cells["allowSelectGlobalCostCodes"].Value = false;
+                    CloudSession.Press(editor, "Save");
+                    CloudSession.Press(editor, "Close");
+                });
+                new ctrCostCenters().ShowDialog("Cost Centers", false);
+                var costCenter = session.Cloud.Store.All(CloudApi.Store.BucketOf(typeof(GARMEVIO.Lists.Contracts.CostCenterDto))).Single()["CostCenterId"].ToObject<Guid>();
+
+                // An hourly usage line typed into the Equipment Usage Log.
+                session.WillAct("Equipment Usage Log", log =>
+                {
+                    var entries = (DataTable)((UltraGrid)log.Controls.Find("grdUsage", true).Single()).DataSource;
+                    entries.Rows.Add(Guid.NewGuid(), session.User.OrgId, "U-1", DateTime.Today, DateTime.Today.AddHours(6), null, null, costCenter, null, Guid.NewGuid(), 6m, false);
+                    CloudSession.Press(log, "Save");
+                    CloudSession.Press(log, "Close");
+                });
+                new ctrHourlyUsage(session.Workspace).ShowDialog("Equipment Usage Log", true);
+
+                // The billing browser: the cost center calculated, a misc charge typed in.
+                var billing = session.Root.WorkItems.AddNew<BillingBrowserWorkItem>("BillingBrowserWorkItem");
+                billing.Show(session.Workspace);
+                var browser = session.Workspace.SmartParts.OfType<ctrBillingBrowser>().Single();
+                session.WillAct("Cost Center Calculation", calc =>
+                {
+                    ((CheckedListBox)calc.Controls.Find("clbCostCenters", true).Single()).SetItemChecked(0, true);
+                    CloudSession.Press(calc, "Calculate");
+                });
+                CloudSession.Click(browser, "sec_08_25_04_CalculateBilling");
+                session.WillAct("Misc. Charge / Credit", dialog =>
+                {
+                    var charge = ((DataTable)((UltraGrid)dialog.Controls.Find("grdCharge", true).Single()).DataSource).Rows[0];
+                    charge["costCenterId"] = costCenter;
+                    charge["charge"] = 40m;
+                    charge["description"] = "Crane delivery";
+                    CloudSession.Press(dialog, "Save");
+                });
+                CloudSession.Click(browser, "sec_08_35_01_AddMiscChargeCredit");
+                // The browser lists the entries of the cost centers checked in it (here its All tab).
+                var centers = (CheckedListBox)browser.Controls.Find("cblCostCenters", true).Single();
+                centers.SetItemChecked(0, true);
+                centers.SelectedIndex = 0;
+                var listed = ((Infragistics.Win.UltraWinTabControl.UltraTabControl)browser.Controls.Find("ultraTabControl1", true).Single())
+                    .Tabs[2].TabPage.Controls.OfType<ctrBillGrid>().Single().Grid;
+                Assert.Equal(new object[] { "Crane delivery" }, listed.Rows.Select(r => r.Cells["description"].Value));
+
+                // An export template saved, then chosen for Export Data.
+                session.WillAct("Export Templates", list =>
+                {
+                    CloudSession.Press(list, "New Summary...");
+                    CloudSession.Press(list, "Close");
+                });
+                session.WillAct("Summary Export Template", editor =>
+                {
+                    editor.Controls.Find("tbxName", true).Single().Text = "GL Export";
+                    ((ComboBox)editor.Controls.Find("cbxDelimiter", true).Single()).SelectedItem = "Comma";
+                    foreach (var field in new[] { "Cost Center Number", "Cost Center Description", "Charge Amount" })
+                    {
+                        var fields = (ListView)editor.Controls.Find("lvAvailableFields", true).Single();
+                        fields.Items.Cast<ListViewItem>().First(i => i.Text == field).Selected = true;
+                        ((Button)editor.Controls.Find("btnAddToFirstLine", true).Single()).PerformClick();
+                    }
+                    CloudSession.Press(editor, "Save");
+                });
+                new ctrExportLayoutsList().ShowDialog();
+                var file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid() + ".csv");
+                session.WillAct("Job Cost Data Export", export =>
+                {
+                    ((RadioButton)export.Controls.Find("rbBillingData", true).Single()).Checked = true;
+                    var layouts = (ComboBox)export.Controls.Find("cbxLayout", true).Single();
+                    layouts.SelectedItem = layouts.Items.Cast<object>().Single(l => l.ToString() == "GL Export");
+                    ((CheckedListBox)export.Controls.Find("clbCostCenters", true).Single()).SetItemChecked(0, true);
+                    ((ComboBox)export.Controls.Find("cbxPostedUnposted", true).Single()).SelectedIndex = 1;
+                    CloudSession.Press(export, "Export");
+                    CloudSession.Press(export, "Close");
+                });
+                session.WillAct("Save As", save =>
+                {
+                    Nested(save).OfType<ComboBox>().First(c => !c.Text.Contains("(")).Text = file;
+                    CloudSession.Press(save, "Save");
+                });
+                new ctrExport().ShowDialog();
+                Assert.Equal("CC-1,Bridge job,40", System.IO.File.ReadAllLines(file).Single());
+                System.IO.File.Delete(file);
+
+                // Posted, then invoiced from the invoice browser.
+                session.WillAct("Posting", post =>
+                {
+                    ((CheckedListBox)post.Controls.Find("clbCostCenters", true).Single()).SetItemChecked(0, true);
+                    CloudSession.Press(post, "Post");
+                });
+                CloudSession.Click(browser, "sec_08_30_04_PostBilling");
+                var invoices = session.Root.WorkItems.AddNew<InvoiceBrowserWorkItem>("InvoiceBrowser");
+                invoices.Show(session.Workspace);
+                var invoiceBrowser = session.Workspace.SmartParts.OfType<ctrInvoiceBrowser>().Single();
+                session.WillAct("Generate Invoices", dialog =>
+                {
+                    dialog.Controls.Find("dtpTo", true).Single().Text = DateTime.Today.ToString();
+                    dialog.Controls.Find("dtpPaymentDue", true).Single().Text = DateTime.Today.AddDays(30).ToString();
+                    ((RadioButton)dialog.Controls.Find("rdBilling", true).Single()).Checked = true;
+                    var centers = (List<GARMEVIO.Enterprise.Models.Common.Dto.CostCenterCustomerView>)((UltraGrid)dialog.Controls.Find("ugCostCenters", true).Single()).DataSource;
+                    centers.Single(c => c.CostCenterNumber == "CC-1").Selected = true;
+                    CloudSession.Press(dialog, "Generate");
+                });
+                CloudSession.Click(invoiceBrowser, "sec_08_25_04_GenerateInvoices");
+                ((Button)invoiceBrowser.Controls.Find("btnsearch", true).Single()).PerformClick();
+
+                Assert.Contains("1 invoice(s) generated", session.Messages);
+                var invoice = ((UltraGrid)invoiceBrowser.Controls.Find("ugInvoices", true).Single()).Rows.Single();
+                Assert.Equal("Bridge job", invoice.Cells["CostCenter"].Value);
+                // What was posted leaves the billing browser.
+                CloudSession.Click(browser, "sec_08_20_00_RefreshBillingBrowser");
+                Assert.Empty(listed.Rows);
+            }
+        }
+
         private static CtrRateSheetView OpenedSheet(CloudSession session)
         {
             var sheet = session.Workspace.SmartParts.OfType<CtrRateSheetView>().Single(v => v.Visible);
@@ -79,40 +210,5 @@ namespace Views.Tests
         private static object[] Listed(UltraGrid grid, string column) =>
             ((System.Data.DataView)grid.DataSource).Table.Rows.Cast<System.Data.DataRow>().Select(r => r[column]).ToArray();
 
-        [Fact]
-        public void InvoiceBrowserOpensAndGenerateInvoicesOffersTheCostCenterSavedInItsList()
-        {
-            using (var session = new CloudSession("08_20", "08_25", "04_20"))
-            {
-                session.WillAct("Cost Centers", editor =>
-                {
-                    CloudSession.Press(editor, "New");
-                    var added = ((UltraGrid)editor.Controls.Find("grdList", true).Single()).Rows.Last();
-                    added.Cells["costCenterNumber"].Value = "CC-1";
-                    added.Cells["description"].Value = "Bridge job";
-                    added.Cells["useBilling"].Value = true;
-                    added.Cells["allowSelectGlobalCostCodes"].Value = false;
-                    CloudSession.Press(editor, "Save");
-                    CloudSession.Press(editor, "Close");
-                });
-                new ctrCostCenters().ShowDialog("Cost Centers", false);
-                var offered = new List<object>();
-                session.WillAct("Generate Invoices", dialog =>
-                {
-                    offered.AddRange(((UltraGrid)dialog.Controls.Find("ugCostCenters", true).Single()).Rows.Select(r => r.Cells["CostCenterNumber"].Value));
-                    CloudSession.Press(dialog, "Close");
-                });
-
-                var browser = session.Root.WorkItems.AddNew<InvoiceBrowserWorkItem>("InvoiceBrowser");
-                browser.Show(session.Workspace);
-                var view = session.Workspace.SmartParts.OfType<ctrInvoiceBrowser>().Single();
-                ((Button)view.Controls.Find("btnsearch", true).Single()).PerformClick();
-                CloudSession.Click(view, "sec_08_25_04_GenerateInvoices");
-
-                Assert.Equal(new[] { "Cost Centers", "Generate Invoices" }, session.Messages);
-                Assert.Empty(((UltraGrid)view.Controls.Find("ugInvoices", true).Single()).Rows);
-                Assert.Equal(new object[] { "CC-1" }, offered);
-            }
-        }
     }
 }
