@@ -13,6 +13,7 @@ using GARMEVIO.Enterprise.Views.Billing.RateSheet;
 using GARMEVIO.Enterprise.Views.Billing.RateSheet.Browser;
 using GARMEVIO.Enterprise.Views.CAB;
 using GARMEVIO.Enterprise.Views.ListMaintenance;
+using GARMEVIO.Enterprise.Views.Reporting;
 using Infragistics.Win.UltraWinGrid;
 using Xunit;
 
@@ -126,6 +127,12 @@ namespace Views.Tests
                 var listed = ((Infragistics.Win.UltraWinTabControl.UltraTabControl)browser.Controls.Find("ultraTabControl1", true).Single())
                     .Tabs[2].TabPage.Controls.OfType<ctrBillGrid>().Single().Grid;
                 Assert.Equal(new object[] { "Crane delivery" }, listed.Rows.Select(r => r.Cells["description"].Value));
+
+                // The Billing group's unposted summary run on it.
+                var reporting = session.Root.WorkItems.AddNew<ReportingWorkItem>("ReportingWorkItem");
+                reporting.Show(session.Workspace);
+                reporting.SelectReportGroup(ReportGroupType.Billing);
+                Assert.Contains(ReportingTests.Run(session, "Unposted Billing Summary"), l => l.Contains("Bridge job") && l.Contains("MiscCharge") && l.Contains("40"));
 
                 // An export template saved, then chosen for Export Data.
                 session.WillAct("Export Templates", list =>

@@ -65,5 +65,28 @@ namespace Views.Tests
                 preview.Close();
             }
         }
+
+        /// <summary>
+        /// Runs the report of that title from the reports screen's selected group, as View Report
+        /// does; the lines its preview prints.
+        /// </summary>
+        internal static List<string> Run(CloudSession session, string title)
+        {
+            var screen = session.Workspace.SmartParts.OfType<GARMEVIO.Enterprise.Views.Reporting.ctrReporting>().Single();
+            var reports = (ListBox)screen.Controls.Find("lstReports", true).Single();
+            reports.SelectedItem = reports.Items.Cast<GARMEVIO.Enterprise.Models.Reporting.Reportable>().Single(r => r.Title == title);
+            ((Button)screen.Controls.Find("btnView", true).Single()).PerformClick();
+            var preview = Application.OpenForms.OfType<C1PrintPreviewDialog>().Single(f => f.Text == title);
+            var lines = Printed(preview);
+            preview.Close();
+            return lines;
+        }
+
+        private static List<string> Printed(C1PrintPreviewDialog preview)
+        {
+            var report = (C1.C1Report.C1Report)preview.Document.GetType().GetField("_report", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(preview.Document);
+            return ((IEnumerable)typeof(C1.C1Report.C1Report).Assembly.GetType("C1.C1Report.ReportWriter").GetMethod("Write").Invoke(null, new object[] { report }))
+                .Cast<object>().Select(l => string.Join(" ", ((IEnumerable<KeyValuePair<double, string>>)l.GetType().GetProperty("Cells").GetValue(l)).Select(c => c.Value))).ToList();
+        }
     }
 }
