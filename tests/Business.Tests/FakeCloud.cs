@@ -116,7 +116,7 @@ namespace Business.Tests
                 byte[] raw = null;
                 try
                 {
-                    var standin = answer == null ? Standin(request) : null;
+                    var standin = answer == null ? Standin(request, context.Request.Headers["Authorization"]?.Replace("Basic ", "")) : null;
                     raw = (standin as RawReply)?.Bytes;
                     body = answer != null
                         ? new Dictionary<string, object> { { "Body", answer(request) } }.Serialize()
@@ -137,10 +137,10 @@ namespace Business.Tests
         }
 
         /// <summary>The stand-in's answer: a reply's Body, or a RawReply that is the response content itself.</summary>
-        private object Standin(Request request)
+        private object Standin(Request request, string authToken)
         {
             var parts = request.Command.Split('/');
-            return _dispatcher.Handle(parts[0], parts[1], request.Args, null);
+            return _dispatcher.Handle(parts[0], parts[1], request.Args, authToken);
         }
 
         public void Dispose()
