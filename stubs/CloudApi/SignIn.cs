@@ -189,8 +189,9 @@ namespace CloudApi
     }
 
     /// <summary>
-    /// The seed verb: makes an org (its id: at most 5 letters and digits of its name, as the
-    /// program's schemas hold it) with its settings, root stockpoint, a stockpoint under it, a role
+    /// The seed verb: makes a production org (not a sandbox, which the program entitles to every
+    /// feature; its id: at most 5 letters and digits of its name, as the program's schemas hold it)
+    /// with its settings, root stockpoint, a stockpoint under it, a role
     /// with every right the program checks, its reference lists and report list, and a user (an
     /// employee of that stockpoint, in that role, no admin) who signs in with this email and
     /// password; with adminEmail, beside it an admin who signs in with that email and the same
@@ -205,7 +206,7 @@ namespace CloudApi
         if (orgId.Length == 0 || _store.All(Store.BucketOf(typeof(GARMEVIO.Orgs.Contracts.Org))).Any(o => (string)o["OrgId"] == orgId))
           orgId = Guid.NewGuid().ToString("N").Substring(0, 5);
         var now = DateTime.UtcNow;
-        _store.Save(typeof(GARMEVIO.Orgs.Contracts.Org), JObject.FromObject(new GARMEVIO.Orgs.Contracts.Org { OrgId = orgId, Name = orgName, CreatedOn = now }));
+        _store.Save(typeof(GARMEVIO.Orgs.Contracts.Org), JObject.FromObject(new GARMEVIO.Orgs.Contracts.Org { OrgId = orgId, Name = orgName, IsProduction = true, CreatedOn = now }));
         _store.Save(typeof(OrgSettingDto), JObject.FromObject(new OrgSettingDto { OrgId = orgId, CreatedOn = now, ModifiedOn = now }));
         var root = Entity(orgId, "L", "ROOT", orgName, null, now);
         var stockpoint = Entity(orgId, "L", "MAIN", "Main", root.Id, now);

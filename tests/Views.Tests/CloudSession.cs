@@ -21,9 +21,9 @@ namespace Views.Tests
     /// <summary>
     /// A signed-in session of the program for one test: its kernel (ValvoTo.Ioc) pointed at a
     /// FakeCloud, an org seeded in the cloud's store by the stand-in's seed (its user in a role with
-    /// every permission key the program checks, given permissionKeys among them), signed in on the
-    /// login pane as the user does, and the root WorkItem (Root) with the dock workspace on a shown
-    /// form (Shell).
+    /// every permission key the program checks, given permissionKeys among them) that has paid for
+    /// every feature, signed in on the login pane as the user does, and the root WorkItem (Root)
+    /// with the dock workspace on a shown form (Shell).
     /// </summary>
     internal sealed class CloudSession : IDisposable
     {
@@ -43,6 +43,10 @@ namespace Views.Tests
             var seeded = Cloud.Store.All(Store.BucketOf(typeof(RolePermissionDto))).Select(p => (string)p["PermissionKey"]).ToList();
             foreach (var key in permissionKeys)
                 Assert(seeded.Contains(key), $"The seed gives no right {key}.");
+            // The seeded org is a production org that has paid for nothing: this test's own call
+            // pays for every product feature (only a test's call sets an entitlement).
+            foreach (var feature in ProductFeatures.DescriptionMap)
+                Cloud.Store.Put(new UserEntitlementDto { Key = feature.Key, Description = feature.Value, Entitled = true });
             // A list lookup by id names the record of that id (the stand-in keeps no list items).
             Cloud.Answer("ListsService/GetKvpById", r => KeyValueOf(r.Arg<Guid>("id")));
 

@@ -11,7 +11,7 @@ using Xunit;
 
 namespace Views.Tests
 {
-    /// <summary>Sign-in on the shell's login pane against the seeded org: the user, a wrong password, a changed one, the admin at the licence limit.</summary>
+    /// <summary>Sign-in on the shell's login pane against the seeded org: the user, an unpaid plan, a wrong password, a changed one, the admin at the licence limit.</summary>
     [Collection("Cloud")]
     public class SignInTests
     {
@@ -27,6 +27,23 @@ namespace Views.Tests
                 CloudSession.WaitUntil(() => session.Workspace.SmartParts.OfType<CtrDashboardContainer>().Any());
                 Assert.Single(session.Workspace.SmartParts.OfType<ctrExplorerBar>());
                 Assert.Empty(session.Messages);
+            }
+        }
+
+        [Fact]
+        public void AnOrgThatPaidForNothingStopsAtTheProgramsPlanMessage()
+        {
+            using (var session = new CloudSession())
+            {
+                session.Cloud.Store.Remove(CloudApi.Store.BucketOf(typeof(UserEntitlementDto)), e => true);
+                session.Root.Items.AddNew<ShellModuleInit>().Load();
+                CloudSession.Type(session.Workspace.SmartParts.OfType<ctrLogin>().Single(), CloudSession.Email, CloudSession.Password);
+                CloudSession.WaitUntil(() => session.Workspace.SmartParts.OfType<ctrExplorerBar>().Any());
+
+                CloudSession.Buttons(session.Workspace.SmartParts.OfType<ctrExplorerBar>().Single())
+                    .First(b => b.Tag is Infragistics.Win.UltraWinExplorerBar.UltraExplorerBarGroup && b.Text.StartsWith("Tools")).PerformClick();
+
+                Assert.StartsWith("Your product plan does not entitle you to use Tools & Equipment.", session.Messages.Single());
             }
         }
 
