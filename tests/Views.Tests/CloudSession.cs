@@ -50,6 +50,13 @@ namespace Views.Tests
             // A list lookup by id names the record of that id (the stand-in keeps no list items).
             Cloud.Answer("ListsService/GetKvpById", r => KeyValueOf(r.Arg<Guid>("id")));
 
+            // As a new start of the program: no entitlements or flags kept from an earlier session's org.
+            foreach (var cached in new object[] { ValvoTo.Ioc.Resolve<GARMEVIO.Enterprise.Data.Interfaces.IUserEntitlementsService>(), ValvoTo.Ioc.Resolve<GARMEVIO.Enterprise.Data.Interfaces.IFlagsAdapter>() })
+            {
+                var cache = cached.GetType().GetFields(Private).Select(f => f.GetValue(cached)).OfType<GARMEVIO.Library.Caching.ICache>().Single();
+                ((System.Collections.IDictionary)cache.GetType().GetField("_cache", Private).GetValue(cache)).Clear();
+            }
+
             _dialogs.Tick += (sender, e) => AnswerDialogs();
             _dialogs.Start();
             var login = SignIn(Email, Password);
@@ -75,6 +82,8 @@ namespace Views.Tests
             public string CloudUriV2 => ApiUri;
             public string Cluster => Environment.MachineName;
         }
+
+        private const System.Reflection.BindingFlags Private = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
 
         private readonly System.Collections.Generic.List<Form> _logins = new System.Collections.Generic.List<Form>();
 
