@@ -21,9 +21,9 @@ namespace Views.Tests
     /// <summary>
     /// A signed-in session of the program for one test: its kernel (ValvoTo.Ioc) pointed at a
     /// FakeCloud, an org seeded in the cloud's store by the stand-in's seed (its user in a role with
-    /// every permission key the program checks, given permissionKeys among them), signed in on the
-    /// login pane as the user does, and the root WorkItem (Root) with the dock workspace on a shown
-    /// form (Shell).
+    /// every permission key the program checks, given permissionKeys among them) that has paid for
+    /// every feature, signed in on the login pane as the user does, and the root WorkItem (Root)
+    /// with the dock workspace on a shown form (Shell).
     /// </summary>
     internal sealed class CloudSession : IDisposable
     {
@@ -43,6 +43,17 @@ namespace Views.Tests
             var seeded = Cloud.Store.All(Store.BucketOf(typeof(RolePermissionDto))).Select(p => (string)p["PermissionKey"]).ToList();
             foreach (var key in permissionKeys)
                 Assert(seeded.Contains(key), $"The seed gives no right {key}.");
+            // The seeded org is a production org that has paid for nothing: this test's own call
+            // pays for every product feature (only a test's call sets an entitlement).
+            foreach (var feature in ProductFeatures.DescriptionMap)
+                Cloud.Store.Put(new UserEntitlementDto { Key = feature.Key, Description = feature.Value, Entitled = true });
+
+            // As a new start of the program: no entitlements or flags kept from an earlier session's org.
+            foreach (var cached in new object[] { ValvoTo.Ioc.Resolve<GARMEVIO.Enterprise.Data.Interfaces.IUserEntitlementsService>(), ValvoTo.Ioc.Resolve<GARMEVIO.Enterprise.Data.Interfaces.IFlagsAdapter>() })
+            {
+                var cache = cached.GetType().GetFields(Private).Select(f => f.GetValue(cached)).OfType<GARMEVIO.Library.Caching.ICache>().Single();
+                ((System.Collections.IDictionary)cache.GetType().GetField("_cache", Private).GetValue(cache)).Clear();
+            }
 
             _dialogs.Tick += (sender, e) => AnswerDialogs();
             _dialogs.Start();
@@ -69,6 +80,8 @@ namespace Views.Tests
             public string CloudUriV2 => ApiUri;
             public string Cluster => Environment.MachineName;
         }
+
+        private const System.Reflection.BindingFlags Private = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
 
         private readonly System.Collections.Generic.List<Form> _logins = new System.Collections.Generic.List<Form>();
 

@@ -2,7 +2,6 @@ using System.Linq;
 using System.Windows.Forms;
 using GARMEVIO.CoreApi.Client;
 using GARMEVIO.Enterprise.Business;
-using GARMEVIO.Enterprise.Data.Interfaces;
 using GARMEVIO.Enterprise.Views.CAB;
 using GARMEVIO.Enterprise.Views.Dashboards.Sections.Content.Favorites;
 using GARMEVIO.Enterprise.Views.Share;
@@ -55,10 +54,6 @@ namespace Views.Tests
                 var url = new ApiUrl();
                 url.UpdateUrl(session.Cloud.Url);
                 new FlagsServiceRemote(url, new ApiAuthToken()).SetFlag(session.User.OrgId, LicenseSources.Desktop, "ShowCustomReports", "Custom reports", false, true);
-                // The program keeps the flags it read for five minutes; the next sign-in is a new program.
-                var flags = Ioc.Resolve<IFlagsAdapter>();
-                ((GARMEVIO.Library.Caching.ICache)flags.GetType().GetField("_localCache", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(flags))
-                    .Set("FlagsAdapter.GetFlagValues", null);
 
                 var shell = session.Root.WorkItems.AddNew<ShellWorkItem>("ShellWorkItem");
                 var navigator = CabManager.Show<ctrExplorerBar>(shell, session.Workspace, "ctrExplorerBar", "Navigator", DockedLocation.DockedLeft);

@@ -28,6 +28,8 @@ namespace CloudApi
 
     private static ListSource Categories(string type) => List(() => new dsMasterCategories().MasterCategories, typeof(CategoryDto), r => Equals(r["type"], type));
 
+    private static ListSource Descriptions(string type) => List(() => new dsDescription().Descriptions, typeof(DescriptionDto), r => Equals(r["type"], type));
+
     private static ListSource Entities(Func<DataRow, bool> keep) => List(() => new dsEntityView().TWEntities, typeof(EntityDto), keep);
 
     private static bool Is(DataRow row, string column) => row.Table.Columns.Contains(column) && row[column] is bool b && b;
@@ -41,6 +43,8 @@ namespace CloudApi
       [ListTypes.CategoryMaterial] = Categories("M"),
       [ListTypes.CategoryTemplates] = Categories("A"),
       [ListTypes.CategoryAll] = List(() => new dsMasterCategories().MasterCategories, typeof(CategoryDto)),
+      [ListTypes.DescriptionTools] = Descriptions("T"),
+      [ListTypes.DescriptionMaterials] = Descriptions("M"),
       [ListTypes.Certification] = List(() => new dsCertification().Certifications, typeof(CertificationDto)),
       [ListTypes.Class] = List(() => new dsItemClass().ItemClasses, typeof(ItemClassDto)),
       [ListTypes.Contractors] = List(() => new dsContractors().Contractors, typeof(ContractorDto)),
