@@ -43,8 +43,6 @@ namespace Views.Tests
             var seeded = Cloud.Store.All(Store.BucketOf(typeof(RolePermissionDto))).Select(p => (string)p["PermissionKey"]).ToList();
             foreach (var key in permissionKeys)
                 Assert(seeded.Contains(key), $"The seed gives no right {key}.");
-            // A list lookup by id names the record of that id (the stand-in keeps no list items).
-            Cloud.Answer("ListsService/GetKvpById", r => KeyValueOf(r.Arg<Guid>("id")));
 
             _dialogs.Tick += (sender, e) => AnswerDialogs();
             _dialogs.Start();
@@ -170,18 +168,6 @@ namespace Views.Tests
         public UltraDockWorkspace Workspace { get; }
 
         public WorkItem Root { get; }
-
-        private GARMEVIO.Dto.KeyValue KeyValueOf(Guid id)
-        {
-            foreach (var bucket in Cloud.Store.Buckets.ToList())
-            {
-                var stem = bucket.Substring(bucket.LastIndexOf('.') + 1).Replace("Dto", "");
-                var record = Cloud.Store.All(bucket).FirstOrDefault(x => (x["Id"] ?? x[stem + "Id"])?.ToString() == id.ToString());
-                if (record != null)
-                    return new GARMEVIO.Dto.KeyValue((string)(record["Description"] ?? record["Name"]), id);
-            }
-            return null;
-        }
 
         /// <summary>A stockpoint of the org, as the user's lists show it.</summary>
         public EntityDto AddStockpoint(string description)
