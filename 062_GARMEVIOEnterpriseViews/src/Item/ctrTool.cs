@@ -784,7 +784,7 @@ namespace GARMEVIO.Enterprise.Views.Item {
             this.clpAssignedTo.SelectedValue = Asset.Key.EntityId;
             this.clpOwner.SelectedValue = Asset.Key.OwnerId;
 
-            var stockPoints = (Business.Lists.Entities)ListItemFactory.GetListItem(E.ListType.StockLocations);
+            var stockPoints = (Business.Lists.Entities)ListItemFactory.GetListItem(E.ListType.Entities);
             // The manager is the stockpoint of the assigned entity.
             this.clpManager.SelectedValue = stockPoints.GetStockpointRow(Asset.Key.EntityId).stockpointId;
             

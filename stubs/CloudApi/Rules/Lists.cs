@@ -57,6 +57,10 @@ namespace CloudApi
       [ListTypes.Uom] = List(() => new dsUnitsOfMeasure().Uom, typeof(UomDto)),
       [ListTypes.Vendor] = List(() => new dsVendor().Vendors, typeof(VendorDto)),
       [ListTypes.RetirementTypes] = List(() => RecordTable(typeof(GARMEVIO.Stock.Contracts.RetirementType)), typeof(GARMEVIO.Stock.Contracts.RetirementType)),
+      // The model record asks the tool descriptions for tool and material models alike.
+      [ListTypes.DescriptionTools] = List(() => new dsDescription().Descriptions, typeof(DescriptionDto), r => new[] { "T", "M", "" }.Contains(Convert.ToString(r["type"]))),
+      [ListTypes.DescriptionMaterials] = List(() => new dsDescription().Descriptions, typeof(DescriptionDto), r => Equals(r["type"], "M")),
+      [ListTypes.DescriptionTemplates] = List(() => new dsDescription().Descriptions, typeof(DescriptionDto), r => Equals(r["type"], "A")),
       [ListTypes.Entities] = Entities(r => true),
       [ListTypes.EntitiesLite] = Entities(r => true),
       [ListTypes.TransferrableEntities] = Entities(r => !Is(r, "noXfer")),

@@ -87,7 +87,7 @@ namespace GARMEVIO.Enterprise.Views.Item.SubControls {
             ClearData();
 
             _loadedAsset = Owner.Asset;
-            Business.Lists.Entities stockpointEntity = (Business.Lists.Entities)ListItemFactory.GetListItem(ListType.StockLocations);
+            Business.Lists.Entities stockpointEntity = (Business.Lists.Entities)ListItemFactory.GetListItem(ListType.Entities);
             this.lblStockpointName.Text = stockpointEntity.GetDescription(TWUser.Instance.CurrentStockpointId);
 
             try {
