@@ -44,9 +44,8 @@ namespace GARMEVIO.Enterprise.Views.Item
                 if (MasterRow == null)
                     return false;
 
-                // Reached only when MasterRow is set, but _itemRow is not checked, so a null item
-                // row throws here rather than returning false.
-                if (_itemRow.RowState == DataRowState.Detached)
+                // A model record has no item row: its kind alone decides.
+                if (_itemRow != null && _itemRow.RowState == DataRowState.Detached)
                     return false;
                 else
                     return (MasterRow.itemType.StartsWith("Q") || MasterRow.itemType.StartsWith("M"));

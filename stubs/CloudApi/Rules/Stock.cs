@@ -161,6 +161,63 @@ namespace CloudApi
         .Sum(k => quantities.TryGetValue(k.InventoryKeyId.Value, out var q) ? q : 0));
     }
 
+    // ---- stock levels ----
+
+    /// <summary>A model's data at a stockpoint is one record per stockpoint and model.</summary>
+    [Answers("StockpointDataService.Save"), Answers("StockpointDataService.SaveStockPointData")]
+    private JToken SaveStockpointData(Call call)
+    {
+      var data = call.Json("data");
+      foreach (var record in (data is JArray list ? list.Children<JObject>().ToArray() : new[] { (JObject)data }).Select(d => d.ToObject<StockpointData>())) {
+        record.OrgId = record.OrgId ?? call.OrgId ?? call.Text("orgId");
+        record.RecordId = record.RecordId == Guid.Empty ? Guid.NewGuid() : record.RecordId;
+        Store.Save(Store.BucketOf(typeof(StockpointData)), new[] { "StockpointId", "ModelId" }, JObject.FromObject(record));
+      }
+      return null;
+    }
+
+    [Answers("StockpointDataService.Exists")]
+    private JToken StockpointDataExists(Call call) => new JValue(StockpointDataOf(call.Json("stockpointId").ToObject<Guid>()).Any(d => Values.Same(d.ModelId.ToString(), call.Json("masterId"))));
+
+    /// <summary>The models at the stockpoint whose stock there is under their low level.</summary>
+    [Answers("StockpointDataService.GetLow")]
+    private JToken LowStock(Call call) => new JArray(Low(call.Json("stockpointId").ToObject<Guid>()).Select(JObject.FromObject));
+
+    [Answers("StockpointDataService.HasLowItems")]
+    private JToken HasLowStock(Call call) => new JValue(Low(call.Json("stockpointId").ToObject<Guid>()).Any());
+
+    private IEnumerable<StockpointData> StockpointDataOf(Guid stockpointId) =>
+      Store.All(Store.BucketOf(typeof(StockpointData))).Select(d => d.ToObject<StockpointData>()).Where(d => d.StockpointId == stockpointId);
+
+    private List<StockLevelsViewDto> Low(Guid stockpointId)
+    {
+      var stockpoint = Get<EntityDto>(stockpointId) ?? new EntityDto();
+      var quantities = Quantities();
+      var low = new List<StockLevelsViewDto>();
+      foreach (var data in StockpointDataOf(stockpointId).Where(d => d.LowLevel != null)) {
+        var level = Keys().Where(k => Get<ItemDto>(k.ItemId)?.MasterId == data.ModelId && ManagerOf(k.EntityId) == stockpointId)
+          .Sum(k => quantities.TryGetValue(k.InventoryKeyId.Value, out var q) ? q : 0);
+        var model = ModelOf(data.ModelId);
+        if (level >= data.LowLevel || model == null)
+          continue;
+        Named(model);
+        low.Add(new StockLevelsViewDto {
+          orgId = data.OrgId, stockpointId = stockpointId, stockpoint = stockpoint.Description, masterId = model.Id, masterNumber = model.Number,
+          model = model.Model, manufacturer = model.Manufacturer, masterCategory = model.Category, masterDescription = model.Description,
+          itemType = model.ItemType.ToString(), stockLevel = level, lowLevel = data.LowLevel, targetLevel = data.TargetLevel, highLevel = data.HighLevel,
+          uomDescription = ListName(data.OrgId, model.UnitOfMeasureId, ListTypes.Uom), preferredVendorId = data.VendorId
+        });
+      }
+      return low;
+    }
+
+    /// <summary>The stockpoint that manages a place: the place itself if it is one, else its stockpoint.</summary>
+    private Guid ManagerOf(Guid entityId)
+    {
+      var place = Get<EntityDto>(entityId);
+      return place == null ? entityId : place.IsStockpoint ? place.Id : place.StockpointId;
+    }
+
     // ---- browsers ----
 
     [Answers("BrowserService.Get")]
@@ -178,7 +235,8 @@ namespace CloudApi
 
     /// <summary>
     /// A view of each key of the org that holds stock (a quantity item's key also when it holds
-    /// none, unless unstocked lines are suppressed), as the criteria narrow them.
+    /// none, unless unstocked lines, of a model not stocked at that stockpoint, are suppressed),
+    /// as the criteria narrow them.
     /// </summary>
     private List<BrowserView> Browse(BrowserCriteria c, string orgId)
     {
@@ -191,7 +249,7 @@ namespace CloudApi
         if (item == null || model == null || item.OrgId != orgId || quantity < 0)
           continue;
         var info = new AssetInfo(model.ItemType);
-        if (quantity == 0 && (info.IsUniquelyTracked || c.SuppressUnstocked))
+        if (quantity == 0 && (info.IsUniquelyTracked || c.SuppressUnstocked && !StockpointDataOf(ManagerOf(key.EntityId)).Any(d => d.ModelId == model.Id)))
           continue;
         var view = ViewOf(key, item, Named(model), quantity);
         if (Matches(c, key, view, info))
