@@ -541,7 +541,7 @@ namespace GARMEVIO.Enterprise.Views.KitDetail
             _kits = new Kits();
             _kits.Get(kitId);
 
-            ddlDescriptions.SelectedValue = _masters.Data.Masters[0]["descriptionId"].ToString();
+            ddlDescriptions.SelectedValue = _masters.Data.Masters[0]["descriptionId"];
             ddlCategory.SelectedValue = new Guid(_masters.Data.Masters[0]["categoryId"].ToString());
 
             GARMEVIO.Enterprise.Business.Lists.Entities stp = (GARMEVIO.Enterprise.Business.Lists.Entities)ListItemFactory.GetListItem(E.ListType.Entities);

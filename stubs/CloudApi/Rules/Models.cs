@@ -58,6 +58,29 @@ namespace CloudApi
     private JToken ModelItemType(Call call) =>
       Store.All(Store.BucketOf(typeof(ModelDto))).Where(m => Values.Same(m["Id"], call.Json("masterId"))).Select(m => m["ItemType"]).FirstOrDefault();
 
+    /// <summary>
+    /// The org's descriptions, those its editors and records saved (rows of the Descriptions
+    /// table, DescriptionDto records), by text and ids where asked.
+    /// </summary>
+    [Answers("DescriptionsService.Get")]
+    private JToken Descriptions(Call call)
+    {
+      var ids = call.Json("ids")?.ToObject<List<Guid>>() ?? (call.Json("descriptionId") == null ? null : new List<Guid> { call.Json("descriptionId").ToObject<Guid>() });
+      var text = call.Text("desc");
+      var excludeDeleted = call.Json("excludeDeleted")?.ToObject<bool>() ?? false;
+      return new JArray(Filled(new GARMEVIO.Enterprise.Models.GenDataSets.Client.dsDescription().Descriptions, typeof(DescriptionDto)).Rows.Cast<System.Data.DataRow>()
+        .Where(r => Values.Same(r["orgId"] as string, call.Text("orgId") ?? call.OrgId) && !(excludeDeleted && r["deleted"] is bool deleted && deleted))
+        .Where(r => (ids == null || ids.Contains((Guid)r["descriptionId"])) && (text == null || Equals(r["description"], text)))
+        .Select(r => JObject.FromObject(new DescriptionDto {
+          Id = (Guid)r["descriptionId"], OrgId = r["orgId"] as string, Description = r["description"] as string, Type = r["type"] as string,
+          CreatedOn = r["createdOn"] as DateTime? ?? default(DateTime)
+        })));
+    }
+
+    [Answers("DescriptionsService.GetDescription")]
+    private JToken DescriptionText(Call call) =>
+      Descriptions(call).FirstOrDefault(d => Values.Same(d["Id"], call.Json("descriptionId")))?["Description"] ?? JValue.CreateNull();
+
     /// <summary>The model with the names of its description, category and manufacturer.</summary>
     private ModelDto Named(ModelDto model)
     {
