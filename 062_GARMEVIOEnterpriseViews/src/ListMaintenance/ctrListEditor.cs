@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
 using GARMEVIO.Enterprise.Business;
@@ -120,7 +121,9 @@ namespace GARMEVIO.Enterprise.Views.ListMaintenance
             inCreateNew = false;
             if (permitted)
             {
-                NewRow();
+                // The new row is the active one, edited from its first shown cell.
+                var row = NewRow();
+                grdList.ActiveRow = grdList.Rows.FirstOrDefault(r => (r.ListObject as DataRowView)?.Row == row);
             }
         }
 
@@ -171,6 +174,12 @@ namespace GARMEVIO.Enterprise.Views.ListMaintenance
             this.grdList.Dock = DockStyle.Fill;
             this.grdList.Name = "grdList";
             this.grdList.TabIndex = 0;
+            // The ids of the entries are not for the user to read or edit.
+            this.grdList.InitializeLayout += (s, e) =>
+            {
+                foreach (UltraGridColumn column in e.Layout.Bands[0].Columns)
+                    column.Hidden = column.DataType == typeof(Guid) || column.Key.EndsWith("Id");
+            };
             // 
             // pnlButtons
             // 

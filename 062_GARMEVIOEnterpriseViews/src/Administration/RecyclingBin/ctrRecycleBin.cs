@@ -75,6 +75,12 @@ namespace GARMEVIO.Enterprise.Views.Administration.RecyclingBin
             this.grdRecycleBin.Name = "grdRecycleBin";
             this.grdRecycleBin.Size = new Size(694, 465);
             this.grdRecycleBin.TabIndex = 2;
+            // The ids of the entries are not for the user to read.
+            this.grdRecycleBin.InitializeLayout += (s, e) =>
+            {
+                foreach (UltraGridColumn column in e.Layout.Bands[0].Columns)
+                    column.Hidden = column.Key.EndsWith("Id");
+            };
             // 
             // btnRestore
             // 

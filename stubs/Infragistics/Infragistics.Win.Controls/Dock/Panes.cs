@@ -104,7 +104,8 @@ namespace Infragistics.Win.UltraWinDock
             set
             {
                 _text = value;
-                Page.Text = value;
+                // A blank tab text would make Mono's tab row as flat as an empty text.
+                Page.Text = string.IsNullOrEmpty(value) ? " " : value;
                 Parent?.UpdateCaption();
             }
         }

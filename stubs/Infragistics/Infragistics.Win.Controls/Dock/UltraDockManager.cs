@@ -12,9 +12,10 @@ namespace Infragistics.Win.UltraWinDock
     /// <summary>
     /// Docks controls as panes on a host control. DockControl(control, text, location, groupKey, preferredSize) shows a
     /// control as a tab of a dock area (panes with the same group key, by default the location, share an area); a side
-    /// area gets a splitter; an area given no preferred size fills the host while nothing else does. Closing a pane
-    /// (its caption close button, or Close()) takes it off the screen and raises PaneClosed; docking the same control
-    /// again shows the pane again. ControlPanes.Remove(pane) forgets a pane and takes its control out.
+    /// area gets a splitter; an area given no preferred size fills the host while nothing else does, and a new group
+    /// given none joins the filling area as its tabs. Closing a pane (its caption close button, or Close()) takes it off
+    /// the screen and raises PaneClosed; docking the same control again shows the pane again. ControlPanes.Remove(pane)
+    /// forgets a pane and takes its control out.
     /// </summary>
     public class UltraDockManager : Component, ISupportInitialize
     {
@@ -130,7 +131,10 @@ namespace Infragistics.Win.UltraWinDock
             if (pane.Parent == null || pane.Closed)
             {
                 var key = groupKey ?? location.ToString();
-                var area = _areas.Find(a => a.Key == key) ?? CreateArea(key, location);
+                // A group given no size of its own joins the area filling the centre, as its tabs.
+                var area = _areas.Find(a => a.Key == key)
+                           ?? (preferredSize.IsEmpty ? _areas.Find(a => a.Panel.Parent == _hostControl && a.Panel.Dock == DockStyle.Fill) : null)
+                           ?? CreateArea(key, location);
                 Show(pane, area, preferredSize);
             }
             return pane;
@@ -364,9 +368,14 @@ namespace Infragistics.Win.UltraWinDock
         public UltraDockManager Owner { get; set; }
     }
 
-    /// <summary>Placeholder the designer adds for sliding out unpinned panes; stays empty.</summary>
+    /// <summary>Placeholder the designer adds for sliding out unpinned panes; stays empty and hidden.</summary>
     public class AutoHideControl : Control
     {
+        public AutoHideControl()
+        {
+            Visible = false;
+        }
+
         public UltraDockManager Owner { get; set; }
     }
 }

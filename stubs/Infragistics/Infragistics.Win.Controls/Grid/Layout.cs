@@ -427,6 +427,12 @@ namespace Infragistics.Win.UltraWinGrid
             return column;
         }
 
+        internal void Remove(UltraGridColumn column)
+        {
+            _columns.Remove(column);
+            Band.SortedColumns.Remove(column);
+        }
+
         public IEnumerator<UltraGridColumn> GetEnumerator()
         {
             return _columns.GetEnumerator();

@@ -35,6 +35,8 @@ namespace Infragistics.Win.UltraWinGrid
         private UltraGridCell _hostedEditorCell;
         private UIElement _hoverElement;
         private readonly HashSet<UltraGridRow> _dirtyRows = new HashSet<UltraGridRow>();
+        private readonly HashSet<UltraGridColumn> _sourceColumns = new HashSet<UltraGridColumn>();
+        private int _enteringRow = -1;
 
         protected UltraGridBase()
         {
@@ -117,11 +119,12 @@ namespace Infragistics.Win.UltraWinGrid
                     return;
                 }
                 var index = Rows.IndexOf(value);
-                if (index < 0) return;
+                // A row whose cell is being entered is becoming the active one already.
+                if (index < 0 || index == _enteringRow) return;
                 var column = _view.CurrentCell != null && _view.Columns[_view.CurrentCell.ColumnIndex].Visible
                     ? _view.CurrentCell.ColumnIndex : FirstVisibleColumnIndex();
                 if (column >= 0 && _view.Rows[index].Visible)
-                    _view.CurrentCell = _view.Rows[index].Cells[column];
+                    SetCurrentCell(_view.Rows[index].Cells[column]);
                 // Before the grid is shown the DataGridView keeps no current cell: remember the row until it is.
                 if (_view.CurrentCell == null || _view.CurrentCell.RowIndex != index)
                     _pendingActiveRow = value;
@@ -149,8 +152,18 @@ namespace Infragistics.Win.UltraWinGrid
                 DataGridViewColumn viewColumn;
                 var index = Rows.IndexOf(value.Row);
                 if (index >= 0 && _viewColumns.TryGetValue(value.Column, out viewColumn) && viewColumn.Visible && _view.Rows[index].Visible)
-                    _view.CurrentCell = _view.Rows[index].Cells[viewColumn.Index];
+                    SetCurrentCell(_view.Rows[index].Cells[viewColumn.Index]);
             }
+        }
+
+        /// <summary>Makes the cell current as code activates it: without entering edit mode, whatever a click would do.</summary>
+        private void SetCurrentCell(DataGridViewCell cell)
+        {
+            var mode = _view.EditMode;
+            _view.EditMode = DataGridViewEditMode.EditOnKeystrokeOrF2;
+            _view.CurrentCell = cell;
+            _view.EditMode = mode;
+
         }
 
         public event InitializeLayoutEventHandler InitializeLayout;
@@ -302,6 +315,13 @@ namespace Infragistics.Win.UltraWinGrid
             var band = DisplayLayout.Bands[0];
             foreach (UltraGridColumn column in band.Columns)
                 column.Property = null;
+            // Columns made for an earlier source's properties go when this source has none of that name.
+            foreach (var column in new List<UltraGridColumn>(_sourceColumns))
+                if (_properties == null || _properties.Find(column.Key, true) == null)
+                {
+                    band.Columns.Remove(column);
+                    _sourceColumns.Remove(column);
+                }
             if (_properties != null)
                 foreach (PropertyDescriptor property in _properties)
                 {
@@ -314,6 +334,7 @@ namespace Infragistics.Win.UltraWinGrid
                         if (DisplayLayout.NewColumnLoadStyle == NewColumnLoadStyle.Hide)
                             column.Hidden = true;
                         band.Columns.Add(column);
+                        _sourceColumns.Add(column);
                     }
                     column.Property = property;
                 }
@@ -609,6 +630,7 @@ namespace Infragistics.Win.UltraWinGrid
             if (key == null || _rowsByKey.ContainsKey(key)) return;
             var row = new UltraGridRow(this, item);
             _rowsByKey[key] = row;
+            var current = _view.CurrentCell;
             _syncing = true;
             try
             {
@@ -618,6 +640,12 @@ namespace Infragistics.Win.UltraWinGrid
                 viewRow.Tag = row;
                 _view.Rows.Add(viewRow);
                 WriteRow(row, _view.Rows[_view.Rows.Count - 1]);
+                // Mono's grid makes the first row of an empty grid current (and edits it): an added row activates nothing.
+                if (current == null && _view.CurrentCell != null)
+                {
+                    _view.EndEdit();
+                    _view.CurrentCell = null;
+                }
             }
             finally
             {
@@ -1092,10 +1120,14 @@ namespace Infragistics.Win.UltraWinGrid
             viewRow.Visible = !row.Hidden;
         }
 
+        /// <summary>The first shown column in display order (Mono's GetFirstColumn may find none when the first is hidden).</summary>
         private int FirstVisibleColumnIndex()
         {
-            var column = _view.Columns.GetFirstColumn(DataGridViewElementStates.Visible);
-            return column == null ? -1 : column.Index;
+            DataGridViewColumn first = null;
+            foreach (DataGridViewColumn column in _view.Columns)
+                if (column.Visible && (first == null || column.DisplayIndex < first.DisplayIndex))
+                    first = column;
+            return first == null ? -1 : first.Index;
         }
 
         protected override void OnTextChanged(EventArgs e)
@@ -1320,9 +1352,13 @@ namespace Infragistics.Win.UltraWinGrid
             }
             if (columnDelta != 0)
             {
-                var column = _view.Columns[columnIndex];
-                column = columnDelta < 0 ? _view.Columns.GetPreviousColumn(column, DataGridViewElementStates.Visible, DataGridViewElementStates.None)
-                                         : _view.Columns.GetNextColumn(column, DataGridViewElementStates.Visible, DataGridViewElementStates.None);
+                // The nearest shown column on that side, in display order (Mono's GetNextColumn finds none).
+                var display = _view.Columns[columnIndex].DisplayIndex;
+                DataGridViewColumn column = null;
+                foreach (DataGridViewColumn c in _view.Columns)
+                    if (c.Visible && (c.DisplayIndex - display) * columnDelta > 0
+                        && (column == null || (c.DisplayIndex - column.DisplayIndex) * columnDelta < 0))
+                        column = c;
                 if (column == null) return false;
                 columnIndex = column.Index;
             }
@@ -1542,7 +1578,15 @@ namespace Infragistics.Win.UltraWinGrid
                 var cell = CellAt(e.RowIndex, e.ColumnIndex);
                 if (cell == null) return;
                 var args = new CancelableCellEventArgs(cell);
-                OnBeforeCellActivate(args);
+                _enteringRow = e.RowIndex;
+                try
+                {
+                    OnBeforeCellActivate(args);
+                }
+                finally
+                {
+                    _enteringRow = -1;
+                }
                 _activationCanceledCell = args.Cancel ? cell : null;
             };
             _view.CellValidating += (s, e) =>
@@ -1736,7 +1780,10 @@ namespace Infragistics.Win.UltraWinGrid
             _view.Focus();
         }
 
-        /// <summary>Keys: the key action mappings first, then Delete deletes the selected rows.</summary>
+        /// <summary>
+        /// Keys: the key action mappings first, then Tab (Shift+Tab) moves to the next (previous) cell of the row, or
+        /// leaves the grid from its last (first), and Delete deletes the selected rows.
+        /// </summary>
         internal bool HandleKey(Keys keyData)
         {
             if (_view.IsCurrentCellInEditMode && (keyData == Keys.Left || keyData == Keys.Right))
@@ -1744,6 +1791,8 @@ namespace Infragistics.Win.UltraWinGrid
             var action = KeyActionMappings.Find(keyData);
             if (action.HasValue && _view.CurrentCell != null)
                 return PerformAction(action.Value) || true;
+            if ((keyData == Keys.Tab || keyData == (Keys.Tab | Keys.Shift)) && _view.CurrentCell != null)
+                return MoveCurrent(0, keyData == Keys.Tab ? 1 : -1);
             if (keyData == Keys.Delete && !_view.IsCurrentCellInEditMode && GetSelectedRows().Count > 0)
             {
                 DeleteSelectedRows(true);

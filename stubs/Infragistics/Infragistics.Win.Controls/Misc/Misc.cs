@@ -63,7 +63,7 @@ namespace Infragistics.Win.Misc
 
         public Appearance Appearance { get { return _appearance.Get(); } set { _appearance.Set(value); } }
         public Appearance ContentAreaAppearance { get { return _contentAreaAppearance.Get(); } set { _contentAreaAppearance.Set(value); } }
-        /// <summary>The header text's colour and font.</summary>
+        /// <summary>The header's colours: a band across the top behind the text; the content keeps its own colours.</summary>
         public Appearance HeaderAppearance { get { return _headerAppearance.Get(); } set { _headerAppearance.Set(value); } }
         public GroupBoxBorderStyle BorderStyle { get; set; }
         public UIElementBorderStyle HeaderBorderStyle { get; set; }
@@ -74,8 +74,24 @@ namespace Infragistics.Win.Misc
             AppearanceApplier.Apply(this, _appearance.Peek);
             var content = _contentAreaAppearance.Peek;
             if (content != null && !content.BackColor.IsEmpty) BackColor = content.BackColor;
+            Invalidate();
+        }
+
+        /// <summary>A box with a header appearance draws its frame and a header band with the text in the header's colours.</summary>
+        protected override void OnPaint(PaintEventArgs e)
+        {
             var header = _headerAppearance.Peek;
-            if (header != null && !header.ForeColor.IsEmpty) ForeColor = header.ForeColor;
+            if (header == null)
+            {
+                base.OnPaint(e);
+                return;
+            }
+            var band = new Rectangle(0, 0, Width, Font.Height + 4);
+            if (!header.BackColor.IsEmpty)
+                using (var brush = new System.Drawing.Drawing2D.LinearGradientBrush(band, header.BackColor, header.BackColor2.IsEmpty ? header.BackColor : header.BackColor2, 90f))
+                    e.Graphics.FillRectangle(brush, band);
+            ControlPaint.DrawBorder(e.Graphics, ClientRectangle, SystemColors.ControlDark, ButtonBorderStyle.Solid);
+            TextRenderer.DrawText(e.Graphics, Text, Font, new Point(6, 2), header.ForeColor.IsEmpty ? ForeColor : header.ForeColor);
         }
 
         public void BeginInit()

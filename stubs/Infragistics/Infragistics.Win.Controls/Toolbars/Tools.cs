@@ -36,7 +36,7 @@ namespace Infragistics.Win.UltraWinToolbars
         public bool Visible { get { return _visible; } set { _visible = value; Changed(); } }
         public string ToolTipText { get { return _toolTipText; } set { _toolTipText = value; Changed(); } }
         public string ToolTipTextFormatted { get { return _toolTipText; } set { ToolTipText = value; } }
-        /// <summary>Makes a tool take the free width of its toolbar; held.</summary>
+        /// <summary>Makes a tool take the free width of its toolbar: the tools after it sit at the toolbar's right end.</summary>
         public bool Spring { get; set; }
         public AppearancesSmall AppearancesSmall { get; }
     }

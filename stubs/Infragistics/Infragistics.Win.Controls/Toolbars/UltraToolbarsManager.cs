@@ -293,8 +293,23 @@ namespace Infragistics.Win.UltraWinToolbars
                 strip.Dock = area.Dock;
                 strip.ShowItemToolTips = true;
                 if (!Appearance.BackColor.IsEmpty) strip.BackColor = Appearance.BackColor;
+                // The tools after a spring tool sit at the toolbar's right end, in their order.
+                var spring = false;
+                var right = new List<ToolStripItem>();
                 foreach (ToolBase tool in toolbar.Tools)
-                    strip.Items.Add(CreateItem(tool, toolbar, false));
+                {
+                    var item = CreateItem(tool, toolbar, false);
+                    if (spring)
+                    {
+                        item.Alignment = ToolStripItemAlignment.Right;
+                        right.Insert(0, item);
+                    }
+                    else
+                        strip.Items.Add(item);
+                    spring |= tool.SharedProps.Spring;
+                }
+                foreach (var item in right)
+                    strip.Items.Add(item);
                 area.Controls.Add(strip);
                 _strips.Add(strip);
             }
@@ -346,7 +361,7 @@ namespace Infragistics.Win.UltraWinToolbars
         private void UpdateItem(ToolBase tool, ToolStripItem item, UltraToolbar toolbar, bool onMenu)
         {
             var props = tool.SharedProps;
-            item.Text = props.Caption ?? tool.Key;
+            item.Text = props.Caption ?? string.Empty;
             item.ToolTipText = props.ToolTipText;
             item.Enabled = props.Enabled;
             item.Visible = props.Visible && tool.InstanceProps.Visible != DefaultableBoolean.False;

@@ -43,10 +43,11 @@ namespace Infragistics.Win.UltraWinTree
         {
         }
 
+        /// <summary>A node made with a key only shows its key; one made with none has the empty key.</summary>
         public UltraTreeNode(string key, string text)
         {
-            Node = new TreeNode(text ?? string.Empty) { Name = key ?? string.Empty, Tag = this };
-            Key = key;
+            Node = new TreeNode(text ?? key ?? string.Empty) { Name = key ?? string.Empty, Tag = this };
+            Key = key ?? string.Empty;
             Nodes = new TreeNodesCollection(this, Node.Nodes);
             LeftImages = new ImagesCollection(this);
         }
