@@ -1,11 +1,17 @@
 using System;
+using System.Data;
 using System.Linq;
-using GARMEVIO.Enterprise.Models.DataSets.Views;
+using System.Windows.Forms;
+using GARMEVIO.Enterprise.Views.Item;
+using GARMEVIO.Enterprise.Views.Item.WorkItems;
+using GARMEVIO.Enterprise.Views.ListMaintenance;
 using GARMEVIO.Enterprise.Views.Purchasing;
+using GARMEVIO.Enterprise.Views.Reporting;
 using GARMEVIO.Enterprise.Views.Share.PresentationHelpers;
 using GARMEVIO.Lists.Contracts;
-using GARMEVIO.Purchasing.Contracts;
+using Infragistics.Win.UltraWinGrid;
 using Xunit;
+using PurchaseOrderStatus = GARMEVIO.Enterprise.Models.Common.E.PurchaseOrderStatus;
 
 namespace Views.Tests
 {
@@ -13,46 +19,110 @@ namespace Views.Tests
     public class PurchasingTests
     {
         [Fact]
-        public void PurchaseOrderIsSavedAsPurchasedWithItsLine()
+        public void PurchaseOrderIsSavedFoundReopenedAndReceivedInFull()
         {
-            using (var session = new CloudSession("02_10"))
+            using (var session = new CloudSession("00_25", "02_05", "02_10", "02_20", "04_80"))
             {
-                var vendor = new VendorDto { VendorId = Guid.NewGuid(), OrgId = session.User.OrgId, Name = "Acme Supply", VendorNumber = "V-1" };
-                session.Cloud.Store.Put(vendor);
-                var chosen = new dsScanBoxView();
-                var row = chosen.ScanBoxView.NewScanBoxViewRow();
-                row.masterId = Guid.NewGuid();
-                row.masterNumber = "M-1";
-                row.itemType = "M";
-                row.description = "Rags";
-                chosen.ScanBoxView.AddScanBoxViewRow(row);
-                var rags = new GARMEVIO.Stock.Contracts.ModelDto { Id = row.masterId, OrgId = session.User.OrgId, Number = "M-1", Description = "Rags", ItemType = 'M', ItemTypeId = 2, CreatedBy = "Ann Lee", ModifiedBy = "Ann Lee" };
-                session.Cloud.Answer("ModelsService/GetModel", r => rags);
-                session.Cloud.Store.Put(new GARMEVIO.Stock.Contracts.StockpointData { RecordId = Guid.NewGuid(), OrgId = session.User.OrgId, StockpointId = session.Yard.Id, ModelId = row.masterId, TargetLevel = 6 });
+                // A vendor made in the Lists tab, two material models made in their record.
+                session.WillAct("Vendors", editor =>
+                {
+                    CloudSession.Press(editor, "New");
+                    var added = ((UltraGrid)editor.Controls.Find("grdList", true).Single()).Rows.Last();
+                    added.Cells["vendorNumber"].Value = "V-1";
+                    added.Cells["name"].Value = "Acme Supply";
+                    CloudSession.Press(editor, "Save");
+                    CloudSession.Press(editor, "Close");
+                });
+                new ctrVendors().ShowDialog("Vendors", false);
+                var vendor = (Guid)session.Cloud.Store.Tables("Vendors").Single().Rows[0]["vendorId"];
+                var rags = Material(session, "M-1", "Rags");
+                var gloves = Material(session, "M-2", "Gloves");
 
-                // As a browser's Purchase does: the detail shown, then the chosen masters on a new order.
-                var orders = session.Root.WorkItems.AddNew<PODetailWorkItem>("PODetailWorkItem");
-                orders.Show(session.Workspace);
-                orders.AddItem(chosen);
-                var view = session.Workspace.SmartParts.OfType<ctrPODetail>().Single();
-                ((ListSearchComboBox)view.Controls.Find("cboVendor", true).Single()).SelectedValue = vendor.VendorId;
-                session.WillAnswer("No", "Yes");
-                ((ListSearchComboBox)view.Controls.Find("cboShipToEntity", true).Single()).SelectedValue = session.Yard.Id;
-                // Save writes the bound fields back into the order; Mono gives a field its bound value
-                // only once the field is created, so the Record Info tab is shown first.
-                var tabs = (System.Windows.Forms.TabControl)view.Controls.Find("tabContainer", true).Single();
-                tabs.SelectedTab = tabs.TabPages["tabRecordInfo"];
-                CloudSession.Click(view, "sec_02_10_02_SavePurchaseOrder");
+                // A new order from the PO browser: the vendor, the yard, both materials chosen.
+                var browserItem = session.Root.WorkItems.AddNew<POBrowserWorkItem>("POBrowserWorkItem");
+                browserItem.Show(session.Workspace);
+                var browser = session.Workspace.SmartParts.OfType<ctrPOBrowser>().Single();
+                CloudSession.Click(browser, "sec_02_10_01_CreatePurchaseOrder");
+                var order = session.Workspace.SmartParts.OfType<ctrPODetail>().Single();
+                ((ListSearchComboBox)order.Controls.Find("cboVendor", true).Single()).SelectedValue = vendor;
+                ((ListSearchComboBox)order.Controls.Find("cboShipToEntity", true).Single()).SelectedValue = session.Yard.Id;
+                session.WillAct("Select Item", chooser =>
+                {
+                    ((RadioButton)chooser.Controls.Find("rdoAllItems", true).Single()).Checked = true;
+                    foreach (var row in ((UltraGrid)chooser.Controls.Find("browserArea", true).Single()).Rows)
+                        row.Selected = true;
+                    CloudSession.Press(chooser, "Ok");
+                });
+                CloudSession.Click(order, "sec_02_10_02_AddMaterialToPurchaseOrder");
+                var lines = (UltraGrid)order.Controls.Find("browserArea", true).Single();
+                foreach (var line in lines.Rows)
+                    line.Cells["QuantityOrdered"].Value = line.Cells["MasterId"].Value.Equals(rags) ? 5 : 3;
+                session.WillAnswer("Yes");
+                CloudSession.Click(order, "sec_02_10_02_SavePurchaseOrder");
+                Assert.Equal(new[] { "Select Item", "Is this order ready for purchase?" }, session.Messages.Skip(3));
 
-                Assert.Equal(new[] { "Would you like to update the item costs for Main?", "Is this order ready for purchase?" }, session.Messages);
-                var header = session.Cloud.Sent("PurchasingService/SavePurchaseOrderHeader").Single().Arg<PurchaseOrderHeader>("purchaseOrderHeader");
-                Assert.Equal(vendor.VendorId, header.VendorId);
-                Assert.Equal(session.Yard.Id, header.DestinationEntityId);
-                Assert.Equal((int)GARMEVIO.Enterprise.Models.Common.E.PurchaseOrderStatus.WaitingForReceipts, header.StatusId);
-                var line = CloudSession.TableArg(session.Cloud.Sent("PurchasingService/UpdateLines").Single(), "ds").Rows.Cast<System.Data.DataRow>().Single();
-                Assert.Equal(row.masterId, line["MasterId"]);
-                Assert.Equal(6, line["QuantityOrdered"]);
+                // Found in the browser by its status, reopened with both lines.
+                browserItem.Show(session.Workspace);
+                var status = (ComboBox)browser.Controls.Find("cboStatus", true).Single();
+                Choose(status, PurchaseOrderStatus.WaitingForReceipts);
+                ((Button)browser.Controls.Find("btnSearch", true).Single()).PerformClick();
+                var found = ((UltraGrid)browser.Controls.Find("browserArea", true).Single()).Rows.Single();
+                Assert.Equal("Acme Supply", found.Cells["vendorName"].Value);
+                CloudSession.Click(browser, "sec_02_10_02_EditPurchaseOrder");
+                Assert.Equal(new object[] { "Gloves", "Rags" }, lines.Rows.Select(r => r.Cells["description"].Value).OrderBy(d => d));
+
+                // Received in full on a receiving ticket.
+                CloudSession.Click(browser, "sec_02_20_04_ReceiveAgainstPO");
+                var ticket = session.Workspace.SmartParts.OfType<ctrReceivingTicket>().Single();
+                foreach (var line in ((UltraGrid)ticket.Controls.Find("browserArea", true).Single()).Rows)
+                    line.Cells["ubNewReceived"].Value = line.Cells["QuantityOrdered"].Value;
+                CloudSession.Click(ticket, "sec_02_20_04_SaveReceipt");
+
+                var receipts = session.Root.WorkItems.AddNew<ReceivingBrowserWorkItem>("ReceivingBrowserWorkItem");
+                receipts.Show(session.Workspace);
+                var receivingBrowser = session.Workspace.SmartParts.OfType<ctrReceivingBrowser>().Single();
+                ((Button)receivingBrowser.Controls.Find("btnSearch", true).Single()).PerformClick();
+                var receipt = ((UltraGrid)receivingBrowser.Controls.Find("browserArea", true).Single()).Rows.Single();
+                Assert.Equal(found.Cells["PONumber"].Value, receipt.Cells["PONumber"].Value);
+                Assert.Equal(5, GARMEVIO.Enterprise.Business.Tools.ToolBrowserView.GetQuantityIn(rags, session.Yard.Id));
+                Assert.Equal(3, GARMEVIO.Enterprise.Business.Tools.ToolBrowserView.GetQuantityIn(gloves, session.Yard.Id));
+                ((RadioButton)browser.Controls.Find("rdoClosed", true).Single()).Checked = true;
+                Choose(status, PurchaseOrderStatus.Complete);
+                ((Button)browser.Controls.Find("btnSearch", true).Single()).PerformClick();
+                Assert.Equal(found.Cells["PONumber"].Value, ((UltraGrid)browser.Controls.Find("browserArea", true).Single()).Rows.Single().Cells["PONumber"].Value);
+
+                // The Purchasing group's order summary run on it.
+                var reporting = session.Root.WorkItems.AddNew<ReportingWorkItem>("ReportingWorkItem");
+                reporting.Show(session.Workspace);
+                reporting.SelectReportGroup(GARMEVIO.Enterprise.Models.Common.E.ReportGroupType.PurchasingReports);
+                Assert.Contains(ReportingTests.Run(session, "Purchase Order Summary"), l => l.Contains("Acme Supply"));
             }
+        }
+
+        /// <summary>Picks that status in the browser's status list.</summary>
+        private static void Choose(ComboBox statuses, PurchaseOrderStatus status) =>
+            statuses.SelectedItem = statuses.Items.Cast<DataRowView>().Single(s => Convert.ToInt32(s["statusId"]) == (int)status);
+
+        /// <summary>A material model saved from its record, of a description and category the org holds; its id.</summary>
+        private static Guid Material(CloudSession session, string number, string description)
+        {
+            var kind = new DescriptionDto { Id = Guid.NewGuid(), OrgId = session.User.OrgId, Description = description, Type = "M" };
+            session.Cloud.Store.Put(kind);
+            var category = new CategoryDto { Id = Guid.NewGuid(), OrgId = session.User.OrgId, Number = "C-" + number, Type = "M", Description = "Consumables" };
+            session.Cloud.Store.Put(category);
+            var models = session.Root.WorkItems.AddNew<MaterialMasterWorkItem>();
+            models.Show(session.Workspace);
+            models.CreateNew();
+            var view = session.Workspace.SmartParts.OfType<ctrMaterialMaster>().Last();
+            var names = (ListSearchComboBox)view.Controls.Find("cbxDescription", true).Single();
+            names.SearchProvider.Search(description);
+            names.SelectedValue = kind.Id;
+            ((ListSearchComboBox)view.Controls.Find("clpCategory", true).Single()).SelectedValue = category.Id;
+            view.Controls.Find("tbxMasterNumber", true).Single().Text = number;
+            session.WillAnswer("No");
+            CloudSession.Click(view, "sec_00_25_02_EditMaterial");
+            return session.Cloud.Store.All(CloudApi.Store.BucketOf(typeof(GARMEVIO.Stock.Contracts.ModelDto)))
+                .Single(m => (string)m["Number"] == number)["Id"].ToObject<Guid>();
         }
     }
 }

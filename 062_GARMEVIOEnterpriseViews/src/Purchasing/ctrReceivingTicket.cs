@@ -50,6 +50,10 @@ namespace GARMEVIO.Enterprise.Views.Purchasing
         public ctrReceivingTicket()
         {
             InitializeComponent();
+            // The designer's typeof(dsReceiptHeader) source: .NET binds a new instance's
+            // ReceiptHeader table (a new receipt is a row of it), Mono a list of the type itself.
+            bsHeader.DataSource = new dsReceiptHeader();
+            bsHeader.DataMember = "ReceiptHeader";
 
             // Set the tab order of the controls.
             TabOrderManager tab = new TabOrderManager(this);

@@ -1,7 +1,8 @@
 // Stand-in for the cloud API: receiving against purchase orders. A receiving ticket's header comes
 // as a table (UpdateReceiptHeaders) and is kept as a ReceiptHeaderDto; its items
 // (SaveReceiptItems) make its ReceiptLineDto records and add what was received to the order's
-// lines. The receiving browser, an order's receipts and a receipt's lines are built from those.
+// lines, and stocks the materials received at the cost paid. The receiving browser, an order's receipts and a
+// receipt's lines are built from those.
 using System;
 using System.Linq;
 using GARMEVIO.Lists.Contracts;
@@ -54,10 +55,58 @@ namespace CloudApi
           line.QuantityReceived += quantity;
           line.ModifiedOn = now;
           Store.Save(typeof(PurchaseOrderLineDto), JObject.FromObject(line));
+          if (first.ItemType == "M" || first.ItemType == "Q")
+            Stock(call, first, line, quantity);
         }
       }
       return null;
     }
+
+    /// <summary>
+    /// Materials received are stocked where the receipt took them in, on the item of the line's
+    /// model (made the first time one is received), owned by that place's stockpoint.
+    /// </summary>
+    private void Stock(Call call, ReceiptItemDto received, PurchaseOrderLineDto line, int quantity)
+    {
+      var header = Kept<ReceiptHeaderDto>(call).FirstOrDefault(r => r.Id == received.ReceiptHeaderId);
+      var place = header == null ? null : Get<GARMEVIO.Entities.Contracts.EntityDto>(header.ReceivedAtLocationId);
+      if (place == null || line.MasterId == null)
+        return;
+      var item = received.ItemId == null ? null : Get<ItemDto>(received.ItemId.Value);
+      if (item == null) {
+        item = new ItemDto {
+          Id = received.ItemId ?? Guid.NewGuid(), OrgId = call.OrgId, MasterId = line.MasterId.Value, Number = received.ItemNumber ?? line.ItemNumber,
+          Barcode = received.Barcode, IsBillable = true, CreatedOn = DateTime.Now, ModifiedOn = DateTime.Now
+        };
+        Store.Save(typeof(ItemDto), JObject.FromObject(item));
+      }
+      var stockpoint = place.StockpointId == Guid.Empty ? place.Id : place.StockpointId;
+      var key = KeyOf(new InventoryKey(place.Id, item.Id, false, null, null, stockpoint));
+      Cost(call, line.MasterId.Value, stockpoint, quantity, received.ActualPrice ?? line.Cost ?? 0);
+      Store.Save(typeof(InvTransaction), JObject.FromObject(new InvTransaction {
+        Id = Guid.NewGuid(), InvKeyId = key.InventoryKeyId.Value, Quantity = quantity, TransactionId = header.Id ?? Guid.Empty, CreatedOn = DateTime.UtcNow,
+        OrgId = call.OrgId, TypeId = (int)InventoryTransactionType.ReceivingTicket
+      }));
+    }
+
+    /// <summary>
+    /// The model's costs at the stockpoint after a receipt: the price paid is its last cost, and
+    /// its average cost is that of the stock held there before and the quantity received.
+    /// </summary>
+    private void Cost(Call call, Guid modelId, Guid stockpoint, int quantity, decimal price)
+    {
+      var data = DataAt(call, modelId, stockpoint) ?? new StockpointData { OrgId = call.OrgId, ModelId = modelId, StockpointId = stockpoint, RecordId = Guid.NewGuid() };
+      var held = Holdings(call).Where(h => h.Model.Id == modelId && (h.Place.StockpointId == Guid.Empty ? h.Place.Id : h.Place.StockpointId) == stockpoint)
+        .Sum(h => h.Quantity) - quantity;
+      data.AverageCost = held > 0 && data.AverageCost != null ? (data.AverageCost * held + price * quantity) / (held + quantity) : price;
+      data.LastCost = price;
+      data.LastCostDate = DateTime.Now;
+      Store.Save(typeof(StockpointData), JObject.FromObject(data));
+    }
+
+    /// <summary>The org's record of the model at the stockpoint, if one is kept.</summary>
+    private StockpointData DataAt(Call call, Guid modelId, Guid stockpoint) =>
+      OfOrg<StockpointData>(call).FirstOrDefault(d => d.ModelId == modelId && d.StockpointId == stockpoint);
 
     /// <summary>
     /// GetReceivingBrowserViews: the receipts matching the browser's filters (ticket and order
