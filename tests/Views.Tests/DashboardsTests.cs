@@ -1,10 +1,16 @@
+using System;
 using System.Linq;
 using System.Windows.Forms;
 using GARMEVIO.CoreApi.Client;
 using GARMEVIO.Enterprise.Business;
 using GARMEVIO.Enterprise.Views.CAB;
+using GARMEVIO.Entities.Contracts;
+using GARMEVIO.Enterprise.Views.Dashboards;
+using GARMEVIO.Enterprise.Views.Dashboards.Sections;
 using GARMEVIO.Enterprise.Views.Dashboards.Sections.Content.Favorites;
+using GARMEVIO.Enterprise.Views.Dashboards.Sections.Content.Kpi;
 using GARMEVIO.Enterprise.Views.Share;
+using GARMEVIO.Stock.Contracts;
 using GARMEVIO.Users.Contracts;
 using GARMEVIO.Users.Contracts.Enums;
 using Infragistics.Win.UltraWinDock;
@@ -44,6 +50,50 @@ namespace Views.Tests
                 Assert.Equal(chosen, again.Controls.Find("pnlFlowLayout", true).Single().Controls.Cast<Control>().Select(c => c.Text));
             }
         }
+
+        [Fact]
+        public void MaterialsDashboardValuesTheStockHeldInAndOutAtItsAverageCost()
+        {
+            using (var session = new CloudSession("00_25"))
+            {
+                // Rags: 6 at the yard, 2 out at a job site it owns, 2.50 each on average there.
+                var rags = new ModelDto { Id = Guid.NewGuid(), OrgId = session.User.OrgId, Number = "M-1", Description = "Rags", ItemType = 'M' };
+                var item = new ItemDto { Id = Guid.NewGuid(), OrgId = session.User.OrgId, MasterId = rags.Id, Number = "M-1" };
+                var site = new EntityDto { Id = Guid.NewGuid(), OrgId = session.User.OrgId, EntityType = "L", Number = "NORTH", Description = "North site", IsStockpoint = false, StockpointId = session.Yard.Id };
+                session.Cloud.Store.Put(rags);
+                session.Cloud.Store.Put(item);
+                session.Cloud.Store.Put(site);
+                session.Cloud.Store.Put(new GARMEVIO.Stock.Contracts.StockpointData { RecordId = Guid.NewGuid(), OrgId = session.User.OrgId, ModelId = rags.Id, StockpointId = session.Yard.Id, AverageCost = 2.5m });
+                foreach (var held in new[] { (Place: session.Yard.Id, Quantity: 6), (Place: site.Id, Quantity: 2) })
+                {
+                    var key = new InventoryKey(held.Place, item.Id, session.Yard.Id) { InventoryKeyId = Guid.NewGuid() };
+                    session.Cloud.Store.Put(key);
+                    session.Cloud.Store.Put(new InvTransaction { Id = Guid.NewGuid(), OrgId = session.User.OrgId, InvKeyId = key.InventoryKeyId.Value, Quantity = held.Quantity, CreatedOn = DateTime.UtcNow, TypeId = 1 });
+                }
+                var dashboard = new ctrMaterialsDashboard();
+                session.Shell.Controls.Add(dashboard);
+
+                // Each section's Load, as the user clicks it.
+                foreach (var section in new[] { "DashboardSectionTopRight", "DashboardSectionKpi" }.Select(n => (CtrDashboardSection)dashboard.Controls.Find(n, true).Single()))
+                {
+                    var load = section.Controls.OfType<Control>().SelectMany(Nested).OfType<LinkLabel>().Single(l => l.Text == "Load");
+                    typeof(LinkLabel).GetMethod("OnLinkClicked", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                        .Invoke(load, new object[] { new LinkLabelLinkClickedEventArgs(load.Links[0]) });
+                    CloudSession.WaitUntil(() => section.RefreshLinkText == "Refresh");
+                }
+
+                var gauge = Nested(dashboard).OfType<Dundas.Gauges.WinControl.GaugeContainer>().Single();
+                Assert.Equal(25d, ((Dundas.Gauges.WinControl.CircularPointer)gauge.CircularGauges[0].Pointers[0]).Value);
+                var kpis = Nested(dashboard).OfType<ListView>().Single().Items.Cast<Kpi>().ToDictionary(k => k.Indicator, k => k.Current);
+                Assert.Equal(20m, kpis["Total Material Value"]);
+                Assert.Equal(15m, kpis["Materials In Stock"]);
+                Assert.Equal(5m, kpis["Materials Out"]);
+                Assert.Equal(0m, kpis["Materials Shrinkage"]);
+            }
+        }
+
+        private static System.Collections.Generic.IEnumerable<Control> Nested(Control control) =>
+            new[] { control }.Concat(control.Controls.Cast<Control>().SelectMany(Nested));
 
         [Fact]
         public void NavigatorShowsTheCustomReportsOfAnOrgWhoseFlagIsSet()

@@ -2,7 +2,7 @@
 // what the store holds. What the org owns is its stock: the quantity on each inventory key (the
 // sum of the stock transactions stamped on it), of an item of a model (materials are models of
 // type M, tools the others), at a place that is a stockpoint (in) or not (out), worth the model's
-// replacement or average cost. Transfers, retirements (stock transactions of that type), receipts,
+// replacement or average cost (the average at the stockpoint that owns it, as its receipts left it). Transfers, retirements (stock transactions of that type), receipts,
 // purchase orders, pick tickets, service requests and work orders are counted as their saves kept
 // them. A figure is a DataSet of one table whose rows the dashboards read by name: measure, and
 // categoryName, entityName or dateId; a KPI's rows are its current and its previous figure (this
@@ -28,19 +28,23 @@ namespace CloudApi
       public ModelDto Model;
       public EntityDto Place;
       public int Quantity;
+      // The model's average cost at the stockpoint that owns it, as its receipts left it.
+      public decimal? Average;
     }
 
     /// <summary>The org's stock: each inventory key holding any, with its item's model and its place.</summary>
     private List<Holding> Holdings(Call call)
     {
-      var quantities = Store.All(Store.BucketOf(typeof(InvTransaction))).GroupBy(t => Values.Text(t["InvKeyId"])).ToDictionary(g => g.Key, g => g.Sum(t => (int)t["Quantity"]));
+      var quantities = Quantities();
       var items = OfOrg<ItemDto>(call).ToDictionary(i => i.Id);
       var models = OfOrg<ModelDto>(call).ToDictionary(m => m.Id);
       var places = OfOrg<EntityDto>(call).ToDictionary(e => e.Id);
-      return Store.All(Store.BucketOf(typeof(InventoryKey))).Select(k => k.ToObject<InventoryKey>())
-        .Where(k => quantities.TryGetValue(k.InventoryKeyId.ToString(), out var q) && q > 0 && items.ContainsKey(k.ItemId) && places.ContainsKey(k.EntityId)
+      return Keys().Where(k => quantities.TryGetValue(k.InventoryKeyId.Value, out var q) && q > 0 && items.ContainsKey(k.ItemId) && places.ContainsKey(k.EntityId)
           && models.ContainsKey(items[k.ItemId].MasterId))
-        .Select(k => new Holding { Model = models[items[k.ItemId].MasterId], Place = places[k.EntityId], Quantity = quantities[k.InventoryKeyId.ToString()] }).ToList();
+        .Select(k => new Holding {
+          Model = models[items[k.ItemId].MasterId], Place = places[k.EntityId], Quantity = quantities[k.InventoryKeyId.Value],
+          Average = DataAt(call, items[k.ItemId].MasterId, k.OwnerId)?.AverageCost
+        }).ToList();
     }
 
     private static bool IsMaterial(ModelDto model) => model.ItemType == 'M';
@@ -56,8 +60,12 @@ namespace CloudApi
     private static decimal Cost(ModelDto model, CostType costType) =>
       (costType == CostType.Replacement ? model.ReplacementCost ?? model.Cost : model.Cost ?? model.ReplacementCost) ?? 0;
 
+    /// <summary>A holding's cost: the average at its stockpoint, unless the replacement cost is asked for and the model has one.</summary>
+    private static decimal Cost(Holding holding, CostType costType) =>
+      (costType == CostType.Replacement ? holding.Model.ReplacementCost ?? holding.Average : holding.Average) ?? Cost(holding.Model, costType);
+
     private decimal Value(Call call, AssetType type, Scope scope, CostType costType) =>
-      Holdings(call).Where(h => OfType(h.Model, type) && InScope(h, scope)).Sum(h => h.Quantity * Cost(h.Model, costType));
+      Holdings(call).Where(h => OfType(h.Model, type) && InScope(h, scope)).Sum(h => h.Quantity * Cost(h, costType));
 
     /// <summary>A figure's table: a row for each (label, measure), the label in the named column.</summary>
     private static object Figure(Call call, string labelColumn, IEnumerable<(object Label, decimal Measure)> rows)
@@ -121,7 +129,7 @@ namespace CloudApi
       var scope = Arg<Scope>(call, "scope");
       var costType = Arg<CostType>(call, "costType");
       return Figure(call, "categoryName", Holdings(call).Where(h => OfType(h.Model, type) && InScope(h, scope)).GroupBy(h => h.Model.Category ?? "")
-        .Select(g => ((object)g.Key, g.Sum(h => h.Quantity * Cost(h.Model, costType)))).OrderByDescending(r => r.Item2).Take(10));
+        .Select(g => ((object)g.Key, g.Sum(h => h.Quantity * Cost(h, costType)))).OrderByDescending(r => r.Item2).Take(10));
     }
 
     [Answers("ChartsService.AssetValueByAssignment")]
@@ -130,13 +138,13 @@ namespace CloudApi
       var type = Arg<AssetType>(call, "assetType");
       var costType = call.Json("costType")?.ToObject<CostType?>() ?? CostType.Replacement;
       return Figure(call, "entityName", Holdings(call).Where(h => OfType(h.Model, type)).GroupBy(h => h.Place.Description ?? "")
-        .Select(g => ((object)g.Key, g.Sum(h => h.Quantity * Cost(h.Model, costType)))).OrderByDescending(r => r.Item2).Take(10));
+        .Select(g => ((object)g.Key, g.Sum(h => h.Quantity * Cost(h, costType)))).OrderByDescending(r => r.Item2).Take(10));
     }
 
     /// <summary>The stock transactions that retired tools (a loss of them), with their models.</summary>
     private IEnumerable<(DateTime On, ModelDto Model, int Quantity)> Retired(Call call)
     {
-      var keys = Store.All(Store.BucketOf(typeof(InventoryKey))).Select(k => k.ToObject<InventoryKey>()).ToDictionary(k => k.InventoryKeyId.ToString());
+      var keys = Keys().ToDictionary(k => k.InventoryKeyId.ToString());
       var items = OfOrg<ItemDto>(call).ToDictionary(i => i.Id);
       var models = OfOrg<ModelDto>(call).ToDictionary(m => m.Id);
       return OfOrg<InvTransaction>(call).Where(t => t.TypeId == (int)InventoryTransactionType.Retirement && t.Quantity < 0 && keys.ContainsKey(t.InvKeyId.ToString()))
@@ -218,7 +226,7 @@ namespace CloudApi
     [Answers("KpisService.MaterialsShrinkage")]
     private object MaterialsShrinkage(Call call)
     {
-      var keys = Store.All(Store.BucketOf(typeof(InventoryKey))).Select(k => k.ToObject<InventoryKey>()).ToDictionary(k => k.InventoryKeyId.ToString());
+      var keys = Keys().ToDictionary(k => k.InventoryKeyId.ToString());
       var items = OfOrg<ItemDto>(call).ToDictionary(i => i.Id);
       var models = OfOrg<ModelDto>(call).ToDictionary(m => m.Id);
       ModelDto ModelOfKey(InvTransaction t) =>
