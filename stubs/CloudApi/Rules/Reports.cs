@@ -70,6 +70,26 @@ namespace CloudApi
     [Answers("ReportingService.BeginGetReportData")]
     private JToken ServerReportDataJob(Call call) => ReportJob(call, call.Json("criteria")["ViewTypeStr"].ToString());
 
+    /// <summary>
+    /// The lines to pick of the pick tickets the report's in-clause names, with their models'
+    /// numbers and descriptions.
+    /// </summary>
+    [ReportView("PickTicketBrowserDetailReport")]
+    private DataTable PickTicketLines(Call call)
+    {
+      var tickets = call.Json("inClauses").ToObject<List<InClauseViewParameter>>().SelectMany(c => c.Values).ToList();
+      var models = OfOrg<GARMEVIO.Stock.Contracts.ModelDto>(call).ToDictionary(m => m.Id);
+      return Table(OfOrg<GARMEVIO.Pick.Contracts.ToPickDto>(call).Where(l => tickets.Contains(l.PickTicketId.ToString())).Select(l => {
+        var line = JObject.FromObject(l).ToObject<GARMEVIO.Pick.Contracts.ToPickViewDto>();
+        if (l.MasterId != null && models.TryGetValue(l.MasterId.Value, out var model)) {
+          line.MasterNumber = model.Number;
+          line.Description = model.Description;
+          line.Model = model.Model;
+        }
+        return line;
+      }));
+    }
+
     /// <summary>GetReportHeaderInfo(orgId, currentStockpoint): the org's name and the stockpoint's description.</summary>
     [Answers("ReportingService.GetReportHeaderInfo")]
     private object ReportHeaderInfo(Call call)
