@@ -75,6 +75,10 @@ namespace GARMEVIO.Enterprise.Views.Share.PresentationHelpers
 
         protected override void OnCreateControl()
         {
+            // Mono gives an auto-sized form the size its content wants as its whole size, the title bar left out, and
+            // lays it out no more when a docked panel hides: the form gets the title bar's height back and keeps its size.
+            AutoSize = false;
+            Height += Height - ClientSize.Height;
             SetupEntitiesPanel();
             // With All hidden, Locations moves into All's slot and Stock Locations shifts left by
             // the same gap; with the designer positions the gap is 134 - 14 = 120.

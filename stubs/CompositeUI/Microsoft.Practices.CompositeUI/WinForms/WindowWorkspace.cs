@@ -60,6 +60,9 @@ namespace Microsoft.Practices.CompositeUI.WinForms
             _windows.Add(smartPart, window);
             _smartParts.Add(smartPart);
             ApplySmartPartInfo(smartPart, info);
+            // As the desktop keeps a window within the screen, a window asked larger than the screen gets the screen's size.
+            var screen = Screen.PrimaryScreen.WorkingArea.Size;
+            window.Size = new Size(Math.Min(window.Width, screen.Width), Math.Min(window.Height, screen.Height));
 
             // The view is activated with its window; a window first shown without being activated (no window
             // manager to activate it) counts as activated once.
