@@ -214,16 +214,19 @@ namespace Business.Tests
         [Fact]
         public void LastNumberUsedMovesTheSequenceOnlyForward()
         {
-            var numbers = new GARMEVIO.Lists.Contracts.dsNumbersView();
-            numbers.NumbersView.AddNumbersViewRow(Guid.NewGuid(), (int)GARMEVIO.Enterprise.Models.Common.E.NumberType.Kit, 40, 0);
-            _cloud.Store.Merge(numbers.DataSetName, numbers);
             var sequences = _kernel.Get<INumbers>();
+            // The kit sequence set to 40 on the numbering screen.
+            var view = sequences.GetNumbersView(UserInfo.OrgId);
+            view.NumbersView.Single(r => r.typeId == (int)GARMEVIO.Enterprise.Models.Common.E.NumberType.Kit).number = 40;
+            sequences.Update(view);
 
             sequences.UpdateLastNumberUsed(GARMEVIO.Enterprise.Models.Common.E.NumberType.Kit, "12");
             sequences.UpdateLastNumberUsed(GARMEVIO.Enterprise.Models.Common.E.NumberType.Kit, "K-45");
             sequences.UpdateLastNumberUsed(GARMEVIO.Enterprise.Models.Common.E.NumberType.Kit, "45");
 
-            var update = _cloud.Sent("NumbersService/UpdateNumbers").Single().Arg<List<GARMEVIO.Lists.Contracts.NumberDto>>("numbers").Single();
+            var updates = _cloud.Sent("NumbersService/UpdateNumbers");
+            Assert.Equal(2, updates.Count);
+            var update = updates.Last().Arg<List<GARMEVIO.Lists.Contracts.NumberDto>>("numbers").Single();
             Assert.Equal((int)GARMEVIO.Enterprise.Models.Common.E.NumberType.Kit, update.NumberType);
             Assert.Equal(45, update.Number);
         }
@@ -246,6 +249,38 @@ namespace Business.Tests
 
             Assert.Equal(new[] { tool.ItemId, kit.ItemId, rags.itemId, innerKit.itemId, saw.itemId }, keys.Select(k => k.ItemId));
             Assert.Equal(innerKit.itemId, keys.Last().KitId);
+        }
+        [Fact]
+        public void ToolValueOutGaugeAsksForAllAndInStockToolsAtReplacementCost()
+        {
+            new GARMEVIO.Enterprise.Business.Dashboards.Gauge.PercentOfTotalToolValueOut().Execute();
+
+            var asked = _cloud.Sent("KpisService/TotalAssetValueTypeInOut_Get");
+            Assert.Equal(new[] { GARMEVIO.Dashboards.Contracts.Scope.All, GARMEVIO.Dashboards.Contracts.Scope.In }, asked.Select(r => r.Arg<GARMEVIO.Dashboards.Contracts.Scope>("scope")).ToArray());
+            Assert.All(asked, r => Assert.Equal(AssetType.Tools, r.Arg<AssetType>("assetType")));
+            Assert.All(asked, r => Assert.Equal(GARMEVIO.Dashboards.Contracts.CostType.Replacement, r.Arg<GARMEVIO.Dashboards.Contracts.CostType>("costType")));
+        }
+
+        [Fact]
+        public void MaterialsByCategoryChartAsksForMaterialsInStockAtAverageCost()
+        {
+            new GARMEVIO.Enterprise.Business.Dashboards.Chart.MaterialValueInStockByCategory().Execute();
+
+            var asked = _cloud.Sent().Single(r => r.Command.EndsWith("/AssetValueByCategory"));
+            Assert.Equal(GARMEVIO.Dashboards.Contracts.Scope.In, asked.Arg<GARMEVIO.Dashboards.Contracts.Scope>("scope"));
+            Assert.Equal(AssetType.Materials, asked.Arg<AssetType>("assetType"));
+            Assert.Equal(GARMEVIO.Dashboards.Contracts.CostType.Avg, asked.Arg<GARMEVIO.Dashboards.Contracts.CostType>("costType"));
+        }
+
+        [Fact]
+        public void ServiceRequestsBrowserFiltersTheRequestsOnTheirState()
+        {
+            var browser = new GARMEVIO.Enterprise.Business.Service.ServiceRequestsView();
+
+            browser.FillBrowser(null, null, null, null, null, null);
+
+            Assert.Single(_cloud.Sent("WorkOrdersService/GetServiceRequestsViewBySearch"));
+            Assert.True(browser.DataTable.Columns.Contains("state"));
         }
     }
 }

@@ -20,14 +20,13 @@ namespace Views.Tests
             {
                 var crew = new RoleDto { RoleId = Guid.NewGuid(), OrgId = session.User.OrgId, Name = "Yard crew" };
                 session.Cloud.Store.Put(crew);
-                var transfers = new RolePermissionDto { RecordId = Guid.NewGuid(), PermissionKey = "00_35", Description = "Transfers", ModuleId = (byte)Module.PickTicketsAndTransfers, CanView = true, CanExecute = true };
-                session.Cloud.Store.Put(transfers);
+                var transfers = session.Cloud.Store.All(CloudApi.Store.BucketOf(typeof(RolePermissionDto))).Select(p => p.ToObject<RolePermissionDto>()).Single(p => p.PermissionKey == "00_35");
                 var roles = session.Root.WorkItems.AddNew<RoleWorkItem>("RoleWorkItem");
                 roles.Show(session.Workspace);
                 var view = session.Workspace.SmartParts.OfType<ctrUserRoles>().Single();
 
                 ((UltraGrid)view.Controls.Find("ultraGrid1", true).Single()).Rows.Single(r => (Guid)r.Cells["RoleId"].Value == crew.RoleId).Selected = true;
-                var permission = ((UltraGrid)view.Controls.Find("ultraGridPickTicketTransfers", true).Single()).Rows.Single();
+                var permission = ((UltraGrid)view.Controls.Find("ultraGridPickTicketTransfers", true).Single()).Rows.Single(r => (Guid)r.Cells["recordId"].Value == transfers.RecordId);
                 permission.Cells["_execute"].Value = true;
                 ((Button)view.Controls.Find("btnsaveRole", true).Single()).PerformClick();
 
@@ -36,6 +35,37 @@ namespace Views.Tests
                 Assert.Equal(transfers.RecordId, xref["permissionId"]);
                 Assert.Equal(false, xref["_view"]);
                 Assert.Equal(true, xref["_execute"]);
+            }
+        }
+
+        [Fact]
+        public void ConfigureUserRolesShowsTheSeededRoleAndAddsARoleWhoseRightsComeBack()
+        {
+            using (var session = new CloudSession())
+            {
+                session.Root.Items.AddNew<GARMEVIO.Enterprise.Views.CAB.ShellModuleInit>().Load();
+                string RightToViewTools(Form dialog, string role)
+                {
+                    ((UltraGrid)dialog.Controls.Find("ultraGrid1", true).Single()).Rows.Single(r => (string)r.Cells["Name"].Value == role).Selected = true;
+                    return ((UltraGrid)dialog.Controls.Find("ultraGridTools", true).Single()).Rows.Single(r => (string)r.Cells["description"].Value == "Tools").Cells["_view"].Value.ToString();
+                }
+                var rights = new System.Collections.Generic.List<string>();
+                session.WillAct("Roles Management", dialog =>
+                {
+                    rights.Add(RightToViewTools(dialog, "Manager"));
+                    CloudSession.Press(dialog, "Add");
+                    ((UltraGrid)dialog.Controls.Find("ultraGridTools", true).Single()).Rows.Single(r => (string)r.Cells["description"].Value == "Tools").Cells["_view"].Value = "True";
+                    CloudSession.Press(dialog, "Save");
+                });
+                GARMEVIO.Enterprise.Views.CAB.ShellWorkItem.Instance.Navigate("sec_07_10_00_ViewRoles");
+                session.WillAct("Roles Management", dialog =>
+                {
+                    rights.Add(RightToViewTools(dialog, "Role 2"));
+                    dialog.Close();
+                });
+                GARMEVIO.Enterprise.Views.CAB.ShellWorkItem.Instance.Navigate("sec_07_10_00_ViewRoles");
+
+                Assert.Equal(new[] { "True", "True" }, rights);
             }
         }
     }

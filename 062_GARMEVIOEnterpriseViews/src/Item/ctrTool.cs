@@ -784,7 +784,7 @@ namespace GARMEVIO.Enterprise.Views.Item {
             this.clpAssignedTo.SelectedValue = Asset.Key.EntityId;
             this.clpOwner.SelectedValue = Asset.Key.OwnerId;
 
-            var stockPoints = (Business.Lists.Entities)ListItemFactory.GetListItem(E.ListType.StockLocations);
+            var stockPoints = (Business.Lists.Entities)ListItemFactory.GetListItem(E.ListType.Entities);
             // The manager is the stockpoint of the assigned entity.
             this.clpManager.SelectedValue = stockPoints.GetStockpointRow(Asset.Key.EntityId).stockpointId;
             
@@ -1568,7 +1568,7 @@ namespace GARMEVIO.Enterprise.Views.Item {
             this.clpUom.AddNewOption = false;
             this.clpUom.BackColor = System.Drawing.Color.White;
             this.clpUom.FormattingEnabled = true;
-            this.clpUom.ListType = GARMEVIO.Enterprise.Models.Common.E.ListType.UnitOfMeasure;
+            this.clpUom.ListType = GARMEVIO.Enterprise.Models.Common.E.ListType.UnitsOfMeasure;
             this.clpUom.Location = new System.Drawing.Point(212, 17);
             this.clpUom.Name = "clpUom";
             this.clpUom.SelectedValue = null;
