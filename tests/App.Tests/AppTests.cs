@@ -30,6 +30,8 @@ namespace App.Tests
 
             ShellForm shell = null;
             ctrLogin login = null;
+            Control atMenu = null;
+            MenuStrip menu = null;
             for (var i = 0; i < 600 && login == null && ui.IsAlive; i++)
             {
                 Thread.Sleep(100);
@@ -40,6 +42,15 @@ namespace App.Tests
                     ShellWorkItem.Instance.Parent.Workspaces["dockWorkspace"].SmartParts.OfType<ctrLogin>()
                         .FirstOrDefault(c => c.Visible && c.FindForm() == shell)));
             }
+            // The menu strip as sign-in shows it: under the mouse on it is the strip itself, nothing over it.
+            if (login != null)
+                shell.Invoke((MethodInvoker)(() =>
+                {
+                    menu = shell.MainMenuStrip;
+                    menu.Show();
+                    var point = new System.Drawing.Point(menu.Left + 10, menu.Top + 5);
+                    atMenu = shell.Controls.Cast<Control>().First(c => c.Visible && c.Bounds.Contains(point));
+                }));
 
             if (shell != null && ui.IsAlive)
                 shell.BeginInvoke((MethodInvoker)shell.Close);
@@ -47,6 +58,7 @@ namespace App.Tests
 
             Assert.Null(failure);
             Assert.NotNull(login);
+            Assert.Same(menu, atMenu);
         }
 
         [Fact]

@@ -21,12 +21,18 @@ namespace Views.Tests
                 // As the shell work item shows its Lists pane.
                 var shell = session.Root.WorkItems.AddNew<ShellWorkItem>("ShellWorkItem");
                 var view = CabManager.Show<ctrACTListMaintenance>(shell, session.Workspace, "ctrACTListMaintenance", "Lists", DockedLocation.DockedLeft);
+                var cells = new System.Collections.Generic.List<string>();
                 session.WillAct("Departments", editor =>
                 {
                     Button Named(string name) => (Button)editor.Controls.Find(name, true).Single();
                     Named("btnNew").PerformClick();
                     var grid = (UltraGrid)editor.Controls.Find("grdList", true).Single();
                     var added = grid.Rows.Last();
+                    // The new entry is edited from its first shown cell (its id hidden); Tab goes on to the next.
+                    cells.Add(grid.DisplayLayout.Bands[0].Columns["departmentId"].Hidden + " " + grid.ActiveCell?.Column.Key);
+                    typeof(Control).GetMethod("ProcessCmdKey", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                        .Invoke(grid.Controls.OfType<DataGridView>().Single(), new object[] { new Message(), Keys.Tab });
+                    cells.Add(grid.ActiveCell?.Column.Key);
                     added.Cells["departmentNumber"].Value = "D-7";
                     added.Cells["description"].Value = "Night shift";
                     Named("btnSave").PerformClick();
@@ -38,6 +44,7 @@ namespace Views.Tests
                     .Invoke(link, new object[] { new LinkLabelLinkClickedEventArgs(link.Links[0]) });
 
                 Assert.Equal(new[] { "Departments" }, session.Messages);
+                Assert.Equal(new[] { "True departmentNumber", "description" }, cells);
                 var department = session.Cloud.Sent("DepartmentService/Update").Single().DataSetArg("ds").Tables["Departments"].Rows.Cast<DataRow>().Single();
                 Assert.Equal("Night shift", department["description"]);
                 Assert.Equal("D-7", department["departmentNumber"]);

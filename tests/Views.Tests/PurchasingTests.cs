@@ -35,6 +35,11 @@ namespace Views.Tests
                 orders.Show(session.Workspace);
                 orders.AddItem(chosen);
                 var view = session.Workspace.SmartParts.OfType<ctrPODetail>().Single();
+                // The lines grid, bound through a binding source to the lines view's type, shows the lines' columns as its layout sets them.
+                var lines = ((Infragistics.Win.UltraWinGrid.UltraGrid)view.Controls.Find("browserArea", true).Single()).DisplayLayout.Bands[0].Columns;
+                Assert.False(lines.Exists("CaseSensitive"));
+                Assert.True(lines["LineId"].Hidden);
+                Assert.Equal("Model ID", lines["ItemNumber"].Header.Caption);
                 ((ListSearchComboBox)view.Controls.Find("cboVendor", true).Single()).SelectedValue = vendor.VendorId;
                 session.WillAnswer("No", "Yes");
                 ((ListSearchComboBox)view.Controls.Find("cboShipToEntity", true).Single()).SelectedValue = session.Yard.Id;

@@ -1,8 +1,19 @@
+using System;
+using System.Drawing;
 using System.Linq;
+using System.Windows.Forms;
+using GARMEVIO.Enterprise.Business.Lists.Share;
+using GARMEVIO.Enterprise.Models.Common.E;
+using GARMEVIO.Enterprise.Views.Administration.RecyclingBin;
 using GARMEVIO.Enterprise.Views.CAB;
 using GARMEVIO.Enterprise.Views.Dashboards;
 using GARMEVIO.Enterprise.Views.Login;
 using GARMEVIO.Enterprise.Views.LowLevelBrowser;
+using GARMEVIO.Enterprise.Views.Share;
+using GARMEVIO.Enterprise.Views.Share.PresentationHelpers;
+using GARMEVIO.Enterprise.Views.Tools.ToolBrowser;
+using Infragistics.Win.UltraWinDock;
+using Infragistics.Win.UltraWinGrid;
 using Xunit;
 
 namespace Views.Tests
@@ -38,6 +49,56 @@ namespace Views.Tests
 
                 var browser = Assert.Single(session.Workspace.SmartParts.OfType<ctrLowLevelBrowser>());
                 Assert.Same(session.Shell, browser.FindForm());
+            }
+        }
+
+        [Fact]
+        public void ScreenOpensAcrossTheShellBesideTheNavigatorWithItsIdsHidden()
+        {
+            using (var session = new CloudSession())
+            {
+                session.Root.Items.AddNew<ShellModuleInit>().Load();
+                var navigator = CabManager.Show<ctrExplorerBar>(ShellWorkItem.Instance, session.Workspace, "ctrExplorerBar", "Navigator", DockedLocation.DockedLeft);
+
+                ShellWorkItem.Instance.Navigate("sec_00_46_00_RecycleBin");
+
+                // Docked right in the screens' tab group, it takes the width the navigator leaves.
+                var bin = Assert.Single(session.Workspace.SmartParts.OfType<ctrRecycleBin>());
+                Assert.InRange(bin.Width, session.Shell.ClientSize.Width - navigator.Width - 30, session.Shell.ClientSize.Width - navigator.Width);
+                var columns = ((UltraGrid)bin.Controls.Find("grdRecycleBin", true).Single()).DisplayLayout.Bands[0].Columns;
+                Assert.True(columns["RecycleBinId"].Hidden);
+                Assert.False(columns["Description"].Hidden);
+            }
+        }
+
+        [Fact]
+        public void DialogsOpenWithinTheScreenWithTheirButtonsInView()
+        {
+            using (var session = new CloudSession())
+            {
+                var shown = new System.Collections.Generic.List<Rectangle>();
+                // A list box's <Browse...> dialog: its OK button within the dialog.
+                session.WillAct("Vendors", dialog =>
+                {
+                    var ok = dialog.Controls.Find("btnOk", true).Single();
+                    shown.Add(dialog.RectangleToClient(ok.RectangleToScreen(ok.ClientRectangle)));
+                    shown.Add(new Rectangle(Point.Empty, dialog.ClientSize));
+                    CloudSession.Press(dialog, "Cancel");
+                });
+                var vendors = new ListSearchComboBox { SearchProvider = new ListSearchProvider(ListType.Vendors) };
+                session.Shell.Controls.Add(vendors);
+                typeof(ListSearchComboBox).GetMethod("ShowBrowser", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(vendors, null);
+                // The tool browser a kit adds tools from: its window (asked as wide as the browser) within the screen.
+                session.WillAct("Tool Browser", window =>
+                {
+                    shown.Add(window.Bounds);
+                    window.Close();
+                });
+                session.Root.WorkItems.AddNew<ToolBrowserWorkItem>("ToolBrowserWorkItem").ShowPopup(session.Workspace, null);
+
+                Assert.Equal(3, shown.Count);
+                Assert.True(shown[1].Contains(shown[0]), shown[0] + " outside " + shown[1]);
+                Assert.True(shown[2].Width <= Screen.PrimaryScreen.WorkingArea.Width && shown[2].Height <= Screen.PrimaryScreen.WorkingArea.Height, shown[2].ToString());
             }
         }
     }

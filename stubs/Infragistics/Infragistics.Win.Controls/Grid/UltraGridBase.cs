@@ -805,8 +805,10 @@ namespace Infragistics.Win.UltraWinGrid
             }
             else
                 cell.Row.SetUnbound(column, value);
-            // Rewriting the row also recomputes its formula cells.
+            // Rewriting the row also recomputes its formula cells; a cell being edited shows the new value in its editor.
             RefreshRow(cell.Row);
+            if (_view.IsCurrentCellInEditMode && ActiveCell?.Row == cell.Row && ActiveCell.Column == column)
+                _view.RefreshEdit();
             cell.OnValueChanged();
         }
 
