@@ -98,7 +98,7 @@ namespace Views.Tests
 
                 Assert.Equal(3, shown.Count);
                 Assert.True(shown[1].Contains(shown[0]), shown[0] + " outside " + shown[1]);
-                Assert.True(shown[2].Width <= Screen.PrimaryScreen.WorkingArea.Width && shown[2].Height <= Screen.PrimaryScreen.WorkingArea.Height, shown[2].ToString());
+                Assert.True(Screen.PrimaryScreen.WorkingArea.Contains(shown[2]), shown[2].ToString());
             }
         }
     }

@@ -5,6 +5,7 @@ using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using Microsoft.Practices.CompositeUI.SmartParts;
 
@@ -87,9 +88,16 @@ namespace Microsoft.Practices.CompositeUI.WinForms
 
             if (info.Modal)
             {
-                window.StartPosition = FormStartPosition.CenterParent;
+                // Owned by the active window, as a dialog shown without an owner is, centred on it and kept within the screen.
+                var owner = Form.ActiveForm ?? Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f != window);
+                var area = Screen.PrimaryScreen.WorkingArea;
+                var centre = owner?.Bounds ?? area;
+                window.StartPosition = FormStartPosition.Manual;
+                window.Location = new Point(
+                    Math.Max(area.Left, Math.Min(area.Right - window.Width, centre.Left + (centre.Width - window.Width) / 2)),
+                    Math.Max(area.Top, Math.Min(area.Bottom - window.Height, centre.Top + (centre.Height - window.Height) / 2)));
                 window.ShowInTaskbar = false;
-                window.ShowDialog();
+                window.ShowDialog(owner);
                 window.Dispose();
             }
             else
