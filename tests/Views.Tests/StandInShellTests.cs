@@ -95,10 +95,23 @@ namespace Views.Tests
                     window.Close();
                 });
                 session.Root.WorkItems.AddNew<ToolBrowserWorkItem>("ToolBrowserWorkItem").ShowPopup(session.Workspace, null);
+                // Billing > Export Templates > New Summary: the template editor over the templates list.
+                session.WillAct("Export Templates", list =>
+                {
+                    ((Button)list.Controls.Find("btnNewSummary", true).Single()).PerformClick();
+                    list.Close();
+                });
+                session.WillAct("Summary Export Template", editor =>
+                {
+                    shown.Add(editor.Bounds);
+                    editor.Close();
+                });
+                new GARMEVIO.Enterprise.Views.Billing.Export.ctrExportLayoutsList().ShowDialog();
 
-                Assert.Equal(3, shown.Count);
+                Assert.Equal(4, shown.Count);
                 Assert.True(shown[1].Contains(shown[0]), shown[0] + " outside " + shown[1]);
                 Assert.True(Screen.PrimaryScreen.WorkingArea.Contains(shown[2]), shown[2].ToString());
+                Assert.True(Screen.PrimaryScreen.WorkingArea.Contains(shown[3]), shown[3].ToString());
             }
         }
     }
