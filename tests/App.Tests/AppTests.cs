@@ -42,15 +42,14 @@ namespace App.Tests
                     ShellWorkItem.Instance.Parent.Workspaces["dockWorkspace"].SmartParts.OfType<ctrLogin>()
                         .FirstOrDefault(c => c.Visible && c.FindForm() == shell)));
             }
-            // The menu strip as sign-in shows it: under the mouse on it is the strip itself, nothing over it.
+            // The menu strip as sign-in shows it: once laid out, under the mouse on it is the strip itself, nothing over it.
             if (login != null)
-                shell.Invoke((MethodInvoker)(() =>
-                {
-                    menu = shell.MainMenuStrip;
-                    menu.Show();
-                    var point = new System.Drawing.Point(menu.Left + 10, menu.Top + 5);
-                    atMenu = shell.Controls.Cast<Control>().First(c => c.Visible && c.Bounds.Contains(point));
-                }));
+            {
+                shell.Invoke((MethodInvoker)(() => (menu = shell.MainMenuStrip).Show()));
+                Thread.Sleep(500);
+                atMenu = (Control)shell.Invoke((Func<Control>)(() =>
+                    shell.Controls.Cast<Control>().First(c => c.Visible && c.Bounds.Contains(menu.Left + 10, menu.Top + 5))));
+            }
 
             if (shell != null && ui.IsAlive)
                 shell.BeginInvoke((MethodInvoker)shell.Close);
