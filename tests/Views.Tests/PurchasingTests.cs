@@ -55,6 +55,11 @@ namespace Views.Tests
                 });
                 CloudSession.Click(order, "sec_02_10_02_AddMaterialToPurchaseOrder");
                 var lines = (UltraGrid)order.Controls.Find("browserArea", true).Single();
+                // The lines grid, bound through a binding source to the lines view's type, shows the lines' columns as its layout sets them.
+                var columns = lines.DisplayLayout.Bands[0].Columns;
+                Assert.False(columns.Exists("CaseSensitive"));
+                Assert.True(columns["LineId"].Hidden);
+                Assert.Equal("Model ID", columns["ItemNumber"].Header.Caption);
                 foreach (var line in lines.Rows)
                     line.Cells["QuantityOrdered"].Value = line.Cells["MasterId"].Value.Equals(rags) ? 5 : 3;
                 session.WillAnswer("Yes");

@@ -5,6 +5,7 @@ using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using Microsoft.Practices.CompositeUI.SmartParts;
 
@@ -60,6 +61,9 @@ namespace Microsoft.Practices.CompositeUI.WinForms
             _windows.Add(smartPart, window);
             _smartParts.Add(smartPart);
             ApplySmartPartInfo(smartPart, info);
+            // As the desktop keeps a window within the screen, a window asked larger than the screen gets the screen's size.
+            var screen = Screen.PrimaryScreen.WorkingArea.Size;
+            window.Size = new Size(Math.Min(window.Width, screen.Width), Math.Min(window.Height, screen.Height));
 
             // The view is activated with its window; a window first shown without being activated (no window
             // manager to activate it) counts as activated once.
@@ -84,9 +88,16 @@ namespace Microsoft.Practices.CompositeUI.WinForms
 
             if (info.Modal)
             {
-                window.StartPosition = FormStartPosition.CenterParent;
+                // Owned by the active window, as a dialog shown without an owner is, centred on it and kept within the screen.
+                var owner = Form.ActiveForm ?? Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f != window);
+                var area = Screen.PrimaryScreen.WorkingArea;
+                var centre = owner?.Bounds ?? area;
+                window.StartPosition = FormStartPosition.Manual;
+                window.Location = new Point(
+                    Math.Max(area.Left, Math.Min(area.Right - window.Width, centre.Left + (centre.Width - window.Width) / 2)),
+                    Math.Max(area.Top, Math.Min(area.Bottom - window.Height, centre.Top + (centre.Height - window.Height) / 2)));
                 window.ShowInTaskbar = false;
-                window.ShowDialog();
+                window.ShowDialog(owner);
                 window.Dispose();
             }
             else
