@@ -84,7 +84,6 @@ namespace Views.Tests
                     added.Cells["costCenterNumber"].Value = "CC-1";
                     added.Cells["description"].Value = "Bridge job";
                     added.Cells["useBilling"].Value = true;
-                    added.Cells["allowSelectGlobalCostCodes"].Value = false;
                     CloudSession.Press(editor, "Save");
                     CloudSession.Press(editor, "Close");
                 });
