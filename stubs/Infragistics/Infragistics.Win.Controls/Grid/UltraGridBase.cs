@@ -807,7 +807,7 @@ namespace Infragistics.Win.UltraWinGrid
                 cell.Row.SetUnbound(column, value);
             // Rewriting the row also recomputes its formula cells; a cell being edited shows the new value in its editor.
             RefreshRow(cell.Row);
-            if (_view.IsCurrentCellInEditMode && ActiveCell?.Row == cell.Row && ActiveCell.Column == column)
+            if (_view.IsCurrentCellInEditMode && _view.EditingControl != null && ActiveCell?.Row == cell.Row && ActiveCell.Column == column)
                 _view.RefreshEdit();
             cell.OnValueChanged();
         }
