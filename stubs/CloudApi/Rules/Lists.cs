@@ -128,7 +128,7 @@ namespace CloudApi
     }
 
     private static string Display(DataTable table) =>
-      table.Columns.Contains("description") ? "description" : table.Columns.Contains("name") ? "name" : table.Columns[1].ColumnName;
+      (table.Columns["description"] ?? table.Columns["name"] ?? table.Columns[1]).ColumnName;
 
     private static KeyValue KeyValueOf(DataRow row) => new KeyValue(Convert.ToString(row[Display(row.Table)]), (Guid)row[row.Table.PrimaryKey[0]]);
 

@@ -1,8 +1,9 @@
 // Stand-in for the cloud API: the reference lists every org has from its first day, which the
 // program looks up by name: service request statuses (ServiceRequestStatusesView, WorkOrder),
-// pick ticket statuses (the names of the pick ticket's states), priority levels (PriorityLevel)
-// and template types. Ids are the contracts' enum values; the states the enums leave out take the
-// gaps (Done Picking 6, Incomplete 8), as PurchaseOrderStatus numbers the same states.
+// pick ticket statuses (the names of the pick ticket's states), priority levels (PriorityLevel),
+// template types, and the reasons a tool is retired for (no screen of the program makes them).
+// Ids are the contracts' enum values; the states the enums leave out take the gaps (Done Picking
+// 6, Incomplete 8), as PurchaseOrderStatus numbers the same states.
 using System.Linq;
 using GARMEVIO.Pick.Contracts;
 using GARMEVIO.Service.Contracts;
@@ -27,6 +28,8 @@ namespace CloudApi
           JObject.FromObject(new PickTicketFullStatus { StatusId = (PickTicketStatus)id, Name = name, ParentId = parentId, ParentName = parentName })));
       foreach (var level in new[] { PriorityLevel.Low, PriorityLevel.Normal, PriorityLevel.High })
         store.Save(typeof(PriorityLevelDto), JObject.FromObject(new PriorityLevelDto { PriorityLevelId = (byte)level, Name = level.ToString() }));
+      foreach (var reason in new[] { "Lost", "Stolen", "Broken", "Worn Out", "Sold" })
+        store.Save(typeof(GARMEVIO.Stock.Contracts.RetirementType), JObject.FromObject(new GARMEVIO.Stock.Contracts.RetirementType { RetirementTypeId = System.Guid.NewGuid(), Description = reason }));
       store.Save(typeof(TemplateTypeDto), JObject.FromObject(new TemplateTypeDto { Id = System.Guid.NewGuid(), Description = "Pick Ticket", ShortDescription = "PT" }));
       store.Save(typeof(TemplateTypeDto), JObject.FromObject(new TemplateTypeDto { Id = System.Guid.NewGuid(), Description = "Purchase Order", ShortDescription = "PO" }));
     }
