@@ -1,0 +1,73 @@
+// Stand-in for the cloud API: the rows of a report view (ReportingService GetReportDataJob), built
+// from what the saves stored, as a job run to its end whose result is the view's table. A view
+// this stand-in builds no rows for answers an empty table of its name. The report's row filters
+// (ViewParameter: a column, an operator, a value) narrow the rows where the table has the column.
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Globalization;
+using System.Linq;
+using GARMEVIO.Reporting.Contracts;
+using GARMEVIO.Stock.Contracts;
+using Newtonsoft.Json.Linq;
+
+namespace CloudApi
+{
+  public partial class Rules
+  {
+    [Answers("ReportingService.GetReportDataJob")]
+    private JToken ReportDataJob(Call call)
+    {
+      var view = call.Json("view").ToObject<ReportType>();
+      var table = new DataTable(view.ToString());
+      if (view == ReportType.MasterListBrowserReport)
+        ModelRows(table, call.OrgId);
+      foreach (var parameter in call.Json("parameters")?.ToObject<List<ViewParameter>>() ?? new List<ViewParameter>())
+        if (parameter.CriteriaField != null && table.Columns.Contains(parameter.CriteriaField) && !(parameter.Value is bool))
+          foreach (var row in table.Rows.Cast<DataRow>().ToList())
+            if (!Holds(Convert.ToString(row[parameter.CriteriaField], CultureInfo.InvariantCulture), parameter.Operator ?? "=", Convert.ToString(parameter.Value, CultureInfo.InvariantCulture)))
+              table.Rows.Remove(row);
+      var result = new DataSet("Report");
+      result.Tables.Add(table);
+      return RunJob(call, view.ToString(), result);
+    }
+
+    /// <summary>A report's header: the org's name and the stockpoint's address (no logo is kept).</summary>
+    [Answers("ReportingService.GetReportHeaderInfo")]
+    private object ReportHeaderInfo(Call call)
+    {
+      var org = Store.All(Store.BucketOf(typeof(GARMEVIO.Orgs.Contracts.Org))).FirstOrDefault(o => Values.Same(o["OrgId"], call.OrgId ?? call.Text("orgId")));
+      var place = Get<GARMEVIO.Entities.Contracts.EntityDto>(call.Json("currentStockpoint")?.ToObject<Guid>() ?? Guid.Empty) ?? new GARMEVIO.Entities.Contracts.EntityDto();
+      var table = new DataTable("ReportHeaderInfo");
+      foreach (var column in new[] { "companyName", "address1", "address2", "address3", "address4", "reportDateTime" })
+        table.Columns.Add(column);
+      table.Columns.Add("companyLogo", typeof(byte[]));
+      table.Rows.Add((string)org?["Name"], place.Description, place.Address, string.Join(" ", new[] { place.City, place.State, place.Zip }.Where(s => !string.IsNullOrEmpty(s))), place.Country, null, DBNull.Value);
+      return Dispatcher.ToBase64(table);
+    }
+
+    private static bool Holds(string cell, string op, string value)
+    {
+      var order = string.Compare(cell, value, StringComparison.OrdinalIgnoreCase);
+      switch (op) {
+        case "<>": return order != 0;
+        case "<": return order < 0;
+        case ">": return order > 0;
+        case "<=": return order <= 0;
+        case ">=": return order >= 0;
+        default: return order == 0;
+      }
+    }
+
+    /// <summary>The org's tool models (not deleted), with their names.</summary>
+    private void ModelRows(DataTable table, string orgId)
+    {
+      foreach (var column in new[] { "masterNumber", "description", "category", "manufacturer", "model", "manufacturerPartNumber", "upc", "itemType", "masterId", "categoryId", "manufacturerId" })
+        table.Columns.Add(column);
+      foreach (var model in Store.All(Store.BucketOf(typeof(ModelDto))).Select(m => Named(m.ToObject<ModelDto>()))
+        .Where(m => m.OrgId == orgId && !m.IsDeleted && m.ItemType != 'M').OrderBy(m => m.Category).ThenBy(m => m.Description))
+        table.Rows.Add(model.Number, model.Description, model.Category, model.Manufacturer, model.Model, model.CatalogNumber, model.Upc,
+          model.ItemType.ToString(), model.Id, model.CategoryId, model.ManufacturerId);
+    }
+  }
+}
