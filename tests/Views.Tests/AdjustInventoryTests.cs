@@ -74,27 +74,8 @@ namespace Views.Tests
             return shell.WorkItems.AddNew<MaterialBrowserWorkItem>("MaterialBrowserWorkItem");
         }
 
-        /// <summary>
-        /// A material item of its own model at the user's stockpoint, of that count, as the cloud
-        /// answers for it: its asset, inventory key id and quantity.
-        /// </summary>
-        private static Key Stocked(CloudSession session, string number, int quantity)
-        {
-            var model = new ModelDto { Id = Guid.NewGuid(), OrgId = session.User.OrgId, Number = number, Description = "Stock " + number, ItemType = 'M', ItemTypeId = 3 };
-            var item = new ItemDto { Id = Guid.NewGuid(), OrgId = session.User.OrgId, MasterId = model.Id, Number = number };
-            session.Cloud.Store.Put(item);
-            Models[model.Id] = model;
-            Quantities[item.Id] = quantity;
-            session.Cloud.Answer("ModelsService/GetModel", r => Models[r.Arg<Guid>("masterId")]);
-            session.Cloud.Answer("AssetsService/CreateKey", r => new Asset(r.Arg<InventoryKey>("key"), new AssetInfo(ItemType.Material)));
-            session.Cloud.Answer("StockService/GetQuantityByAsset", r => Quantities[r.Arg<Asset>("a").Key.ItemId]);
-            // Each key's id is its item's id here, so the key read back by id is the item's key.
-            session.Cloud.Answer("InvKeysService/GetKeyIdByKey", r => r.Arg<InventoryKey>("key").ItemId);
-            session.Cloud.Answer("InvKeysService/GetById", r => new InventoryKey(session.Yard.Id, r.Arg<Guid>("inventoryKeyId"), session.Yard.Id));
-            return new Key(session.Yard.Id, item.Id, false, null, null, session.Yard.Id);
-        }
-
-        private static readonly Dictionary<Guid, ModelDto> Models = new Dictionary<Guid, ModelDto>();
-        private static readonly Dictionary<Guid, int> Quantities = new Dictionary<Guid, int>();
+        /// <summary>A material item of its own model at the user's stockpoint, of that count.</summary>
+        private static Key Stocked(CloudSession session, string number, int quantity) =>
+            new Key(session.Yard.Id, ToolsTests.Stocked(session, number, "Stock " + number, 'M', quantity: quantity).Id, false, null, null, session.Yard.Id);
     }
 }

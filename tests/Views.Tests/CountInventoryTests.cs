@@ -20,13 +20,10 @@ namespace Views.Tests
         {
             using (var session = new CloudSession("00_81"))
             {
-                var site = session.AddStockpoint("North site");
-                var rags = new BrowserView { itemId = Guid.NewGuid(), masterId = Guid.NewGuid(), itemType = "M", itemTypeId = 2, itemNumber = "M-1", barcode = "M-1", masterNumber = "M-1", description = "Rags", category = "Supplies", organizationId = session.User.OrgId, assignedTo = site.Description, assignedToId = site.Id, ownerId = site.Id, managerId = site.Id, manager = site.Description, assignmentIsStockpoint = true, quantity = 10 };
-                session.Cloud.Answer("BrowserService/Get", r => new List<BrowserView> { rags });
-                session.Cloud.Answer("AssetsService/CreateKeys", r => r.Arg<List<InventoryKey>>("keys").Select(k => new Asset(k, new AssetInfo("M"))).ToList());
-                session.Cloud.Answer("AssetsService/CreateKey", r => new Asset(r.Arg<InventoryKey>("key"), new AssetInfo("M")));
+                var yard = session.Yard;
+                var rags = ToolsTests.Stocked(session, "M-1", "Rags", 'M', quantity: 10);
                 // The cloud's summary of the item at its stockpoint: 10 in stock.
-                var key = new InventoryKeyDto { ItemId = rags.itemId, EntityId = site.Id, OwnerId = site.Id };
+                var key = new InventoryKeyDto { ItemId = rags.Id, EntityId = yard.Id, OwnerId = yard.Id };
                 session.Cloud.Answer("CountInvService/GetSummaryViews", r => new List<CountTicketSummaryViewDto> { new CountTicketSummaryViewDto { ItemNumber = "M-1", ItemDescription = "Rags", Type = "M", InStock = 10, Key = key, AssetInfo = new AssetInfo(ItemType.Material) } });
                 session.Cloud.Answer("CountInvService/PopulateLineView", r =>
                 {
@@ -42,7 +39,7 @@ namespace Views.Tests
                 ShellWorkItem.Instance.Navigate("sec_00_81_00_BrowseCountTickets");
                 CloudSession.Click(session.Workspace.SmartParts.OfType<CountTicketBrowser>().Single(), "sec_00_81_01_CreateCountTicket");
                 var view = session.Workspace.SmartParts.OfType<CountTicketUI>().Single();
-                ((ListSearchComboBox)view.Controls.Find("clpLocation", true).Single()).SelectedValue = site.Id;
+                ((ListSearchComboBox)view.Controls.Find("clpLocation", true).Single()).SelectedValue = yard.Id;
                 view.Controls.Find("tbxSummary", true).Single().Text = "Shelf 4";
                 view.Controls.Find("tbxQty", true).Single().Text = "7";
                 view.Controls.Find("tbxInput", true).Single().Text = "M-1";
@@ -51,18 +48,18 @@ namespace Views.Tests
 
                 var saved = session.Cloud.Sent("CountInvService/SaveCountTicketForDesktop").Single();
                 var ticket = saved.Arg<CountTicket>("ticket");
-                Assert.Equal(site.Id, ticket.CountLocationId);
+                Assert.Equal(yard.Id, ticket.CountLocationId);
                 Assert.Equal("Shelf 4", ticket.Summary);
                 var counted = saved.Arg<List<CountLineViewDto>>("lineViews").Single();
-                Assert.Equal(rags.itemId, counted.Key.ItemId);
+                Assert.Equal(rags.Id, counted.Key.ItemId);
                 Assert.Equal(7, counted.Count);
 
                 // Then posted from the Inventory Adjustments Browser: the cloud sums the ticket's saved count.
                 counted.ItemType = "M";
-                session.Cloud.Answer("CountInvService/GetCountSummaryViewByCategoryAndLocation", r => new CountTicketSummaryResultSet { TotalSummaries = 1, Results = new List<CountTicketSummaryViewDto> { new CountTicketSummaryViewDto { TicketId = ticket.Id, LocationId = site.Id, ItemNumber = "M-1", Type = "M", InStock = 10, Total = counted.Count, Key = counted.Key, AssetInfo = new AssetInfo(ItemType.Material), CountLines = new List<CountLineViewDto> { counted } } } });
+                session.Cloud.Answer("CountInvService/GetCountSummaryViewByCategoryAndLocation", r => new CountTicketSummaryResultSet { TotalSummaries = 1, Results = new List<CountTicketSummaryViewDto> { new CountTicketSummaryViewDto { TicketId = ticket.Id, LocationId = yard.Id, ItemNumber = "M-1", Type = "M", InStock = 10, Total = counted.Count, Key = counted.Key, AssetInfo = new AssetInfo(ItemType.Material), CountLines = new List<CountLineViewDto> { counted } } } });
                 CloudSession.Click(session.Workspace.SmartParts.OfType<CountTicketBrowser>().Single(), "sec_00_81_04_ProcessCountInventory");
                 var adjustments = session.Workspace.SmartParts.OfType<AdjustmentsBrowser>().Single();
-                ((ListSearchComboBox)adjustments.Controls.Find("clpEntity", true).Single()).SelectedValue = site.Id;
+                ((ListSearchComboBox)adjustments.Controls.Find("clpEntity", true).Single()).SelectedValue = yard.Id;
                 ((Button)adjustments.Controls.Find("btnSearch", true).Single()).PerformClick();
                 ((UltraGrid)adjustments.Controls.Find("summariesGrid", true).Single()).Rows.Single().Selected = true;
                 CloudSession.Click(adjustments, "sec_00_81_04_ProcessCountInventory");
@@ -70,7 +67,7 @@ namespace Views.Tests
                 Assert.Empty(session.Messages);
                 var posted = session.Cloud.Sent("CountInvService/ProcessCounts").Single().Arg<List<CountsToProcess>>("views").Single();
                 Assert.Equal(ticket.Id, posted.CountTicketId);
-                Assert.Equal(rags.itemId, posted.Key.ItemId);
+                Assert.Equal(rags.Id, posted.Key.ItemId);
                 Assert.Equal(7, posted.Count);
             }
         }

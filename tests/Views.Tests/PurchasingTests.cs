@@ -27,7 +27,8 @@ namespace Views.Tests
                 row.description = "Rags";
                 chosen.ScanBoxView.AddScanBoxViewRow(row);
                 var rags = new GARMEVIO.Stock.Contracts.ModelDto { Id = row.masterId, OrgId = session.User.OrgId, Number = "M-1", Description = "Rags", ItemType = 'M', ItemTypeId = 2, CreatedBy = "Ann Lee", ModifiedBy = "Ann Lee" };
-                session.Cloud.Answer("ModelsService/GetModel", r => rags);
+                rags.MasterId = rags.Id;
+                session.Cloud.Store.Put(rags);
                 session.Cloud.Store.Put(new GARMEVIO.Stock.Contracts.StockpointData { RecordId = Guid.NewGuid(), OrgId = session.User.OrgId, StockpointId = session.Yard.Id, ModelId = row.masterId, TargetLevel = 6 });
 
                 // As a browser's Purchase does: the detail shown, then the chosen masters on a new order.

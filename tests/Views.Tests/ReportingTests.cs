@@ -56,14 +56,20 @@ namespace Views.Tests
                 var inClause = session.Cloud.Sent("ReportingService/GetReportDataJob").Single().Arg<List<GARMEVIO.Reporting.Contracts.InClauseViewParameter>>("inClauses").Single();
                 Assert.Equal(new[] { ticket.Id.ToString() }, inClause.Values);
                 var preview = Application.OpenForms.OfType<C1PrintPreviewDialog>().Single(f => f.Text == "Pick Ticket");
-                var report = (C1.C1Report.C1Report)preview.Document.GetType().GetField("_report", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(preview.Document);
-                var shown = ((IEnumerable)typeof(C1.C1Report.C1Report).Assembly.GetType("C1.C1Report.ReportWriter").GetMethod("Write").Invoke(null, new object[] { report }))
-                    .Cast<object>().Select(l => string.Join(" ", ((IEnumerable<KeyValuePair<double, string>>)l.GetType().GetProperty("Cells").GetValue(l)).Select(c => c.Value))).ToList();
+                var shown = Lines(preview);
                 Assert.Contains(shown, l => l.Contains("T-7") && l.Contains("Chop saw"));
                 Assert.Contains(shown, l => l.Contains("M-1") && l.Contains("Rags"));
                 Assert.NotEmpty(preview.Controls.OfType<FlowLayoutPanel>().Single().Controls.OfType<PictureBox>());
                 preview.Close();
             }
+        }
+
+        /// <summary>The lines the preview draws, each its cells' text.</summary>
+        internal static List<string> Lines(C1PrintPreviewDialog preview)
+        {
+            var report = (C1.C1Report.C1Report)preview.Document.GetType().GetField("_report", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(preview.Document);
+            return ((IEnumerable)typeof(C1.C1Report.C1Report).Assembly.GetType("C1.C1Report.ReportWriter").GetMethod("Write").Invoke(null, new object[] { report }))
+                .Cast<object>().Select(l => string.Join(" ", ((IEnumerable<KeyValuePair<double, string>>)l.GetType().GetProperty("Cells").GetValue(l)).Select(c => c.Value))).ToList();
         }
     }
 }

@@ -29,8 +29,6 @@ namespace Views.Tests
                     row.itemNumber = number;
                     chosen.ScanBoxView.AddScanBoxViewRow(row);
                 }
-                // The cloud finds nothing against either tool (no message).
-                session.Cloud.Answer("ResponsibilityService/Check", r => r.Arg<List<Guid>>("itemIds").ToDictionary(id => id, id => ""));
 
                 // As the tool browser's Set Responsible Party does with the selected rows; the user
                 // picks Bob and presses OK.

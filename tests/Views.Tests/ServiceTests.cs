@@ -23,8 +23,6 @@ namespace Views.Tests
                 foreach (var status in new[] { (1, "Open", 0, ""), (2, "Closed", 0, ""), (3, "Pending", 1, "Open"), (5, "Complete", 2, "Closed"), (7, "Cancelled", 2, "Closed"), (9, "Template", 1, "Open") })
                     statuses.ServiceRequestStatusesView.AddServiceRequestStatusesViewRow((byte)status.Item1, status.Item2, (byte)status.Item3, status.Item4);
                 session.Cloud.Store.Merge(statuses.DataSetName, statuses);
-                var sawKey = Guid.NewGuid();
-                session.Cloud.Answer("InvKeysService/GetKeyIdByKey", r => sawKey);
                 var chosen = new dsScanBoxView();
                 var saw = chosen.ScanBoxView.NewScanBoxViewRow();
                 saw.itemId = Guid.NewGuid();
@@ -57,7 +55,8 @@ namespace Views.Tests
                 Assert.Equal("Replace the blade", description["description"]);
                 var request = session.Cloud.Sent("WorkOrdersService/UpdateServiceRequests").Single().DataSetArg("ds").Tables["ServiceRequests"].Rows.Cast<DataRow>().Single();
                 Assert.Equal(description["descriptionId"], request["descriptionId"]);
-                Assert.Equal(sawKey, request["inventoryKey"]);
+                var sawKey = ToolsTests.Stored<GARMEVIO.Stock.Contracts.InventoryKey>(session).Single(k => k.ItemId == saw.itemId);
+                Assert.Equal(sawKey.InventoryKeyId, request["inventoryKey"]);
                 Assert.Equal((byte)PriorityLevel.High, request["priorityLevelId"]);
                 Assert.Equal((byte)ServiceRequestStatus.Pending, request["statusId"]);
                 Assert.Equal(request["serviceRequestId"], session.Cloud.Sent("WorkOrdersService/Save").Single().Arg<Guid>("serviceRequestId"));

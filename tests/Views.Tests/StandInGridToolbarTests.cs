@@ -56,8 +56,10 @@ namespace Views.Tests
         {
             using (var session = new CloudSession("00_55"))
             {
-                var low = new StockLevelsViewDto { masterId = Guid.NewGuid(), masterNumber = "D-100", masterDescription = "Drill bits", stockLevel = 2 };
-                session.Cloud.Answer("StockpointDataService/GetLow", r => new[] { low });
+                // Two drill bits at the user's stockpoint, where their low level is five.
+                var bits = ToolsTests.Stocked(session, "D-100", "Drill bits", 'M', quantity: 2);
+                var low = new StockLevelsViewDto { masterId = bits.MasterId };
+                session.Cloud.Store.Put(new GARMEVIO.Stock.Contracts.StockpointData { RecordId = Guid.NewGuid(), OrgId = session.User.OrgId, StockpointId = session.Yard.Id, ModelId = low.masterId, LowLevel = 5 });
                 var view = new ctrLowLevelBrowser { Dock = DockStyle.Fill };
                 session.Shell.Controls.Add(view);
                 var grid = (UltraGrid)view.Controls.Find("ugMain", true).Single();
@@ -71,7 +73,7 @@ namespace Views.Tests
 
                 var row = Assert.Single(grid.Rows);
                 Assert.Equal(low.masterId, ((StockLevelsViewDto)row.ListObject).masterId);
-                Assert.Equal("D-100", row.Cells["masterNumber"].Value);
+                Assert.Equal("M-D-100", row.Cells["masterNumber"].Value);
                 Assert.Single(session.Cloud.Sent("StockpointDataService/GetLow"));
             }
         }

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using CloudApi;
 using GARMEVIO.Enterprise.Views.CAB;
 using GARMEVIO.Enterprise.Views.Item;
+using GARMEVIO.Enterprise.Views.KitDetail;
 using GARMEVIO.Enterprise.Views.Materials.MaterialBrowser;
 using GARMEVIO.Enterprise.Views.Share.PresentationHelpers;
 using GARMEVIO.Enterprise.Views.Tools.MasterBrowser;
@@ -127,6 +128,120 @@ namespace Views.Tests
                 var level = (StockLevelsViewDto)Grid(low).Rows.Single().ListObject;
                 Assert.Equal(("Drywall screws", 6, 10), (level.masterDescription, level.stockLevel, level.lowLevel.Value));
             }
+        }
+
+        [Fact]
+        public void KitOfTwoToolsIsSavedBrowsedAndReopenedWithItsContents()
+        {
+            using (var session = new CloudSession("00_65", "00_15"))
+            {
+                var kits = new CategoryDto { Id = Guid.NewGuid(), OrgId = session.User.OrgId, Number = "K-1", Type = "T", Description = "Kits" };
+                session.Cloud.Store.Put(kits);
+                Stocked(session, "T-1", "Chop saw");
+                Stocked(session, "T-2", "Hammer drill");
+                Shell(session).Navigate("sec_00_15_00_BrowseKits");
+                CloudSession.Click(View<ctrToolBrowser>(session), "sec_00_65_01_AddKit");
+                var kit = View<ctrKitDetail>(session);
+                kit.Controls.Find("ddlDescriptions", true).Single().Text = "Site kit";
+                Pick(kit, "ddlCategory", kits);
+                foreach (var number in new[] { "T-1", "T-2" })
+                {
+                    kit.Controls.Find("tbxInput", true).Single().Text = number;
+                    ((Button)kit.Controls.Find("btnGo", true).Single()).PerformClick();
+                }
+                CloudSession.Click(kit, "sec_00_65_01_AddKit");
+
+                // The kit browser lists the kit alone at the stockpoint; reopened, it holds both tools.
+                Shell(session).Navigate("sec_00_15_00_BrowseKits");
+                var browser = View<ctrToolBrowser>(session);
+                Select(browser, n => n.Text == session.Yard.Description);
+                var row = Grid(browser).Rows.Single();
+                Assert.Equal("K", row.Cells["itemType"].Value);
+                row.Selected = true;
+                CloudSession.Click(browser, "sec_00_65_01_EditKit");
+                kit = View<ctrKitDetail>(session);
+                Assert.Equal("Site kit", kit.Controls.Find("ddlDescriptions", true).Single().Text);
+                Assert.Equal(new[] { "T-1", "T-2" }, Grid(kit).Rows.Select(r => (string)r.Cells["itemNumber"].Value).OrderBy(n => n));
+            }
+        }
+
+        [Fact]
+        public void DeletedToolIsFoundInTheRecycleBinAndRestored()
+        {
+            using (var session = new CloudSession("00_15", "00_46"))
+            {
+                Stocked(session, "T-1", "Chop saw");
+                var tools = ToolsAt(session);
+                Grid(tools).Rows.Single().Selected = true;
+                CloudSession.Click(tools, "sec_00_15_02_EditTool");
+                session.WillAnswer("Yes");
+                CloudSession.Click(View<ctrTool>(session), "sec_00_15_03_DeleteItem");
+                Assert.True(Stored<ItemDto>(session).Single().IsDeleted);
+                CloudSession.Click(tools, "Refresh");
+                Assert.Empty(Descendants(tools).OfType<UltraGrid>().First().Rows);
+
+                Shell(session).Navigate("sec_00_46_00_RecycleBin");
+                var bin = View<GARMEVIO.Enterprise.Views.Administration.RecyclingBin.ctrRecycleBin>(session);
+                var entry = Grid(bin).Rows.Single();
+                Assert.Equal(("T-1", "Chop saw", session.Yard.Description), ((string)entry.Cells["DeletedRecordNumber"].Value, (string)entry.Cells["Description"].Value, (string)entry.Cells["Stockpoint"].Value));
+                Grid(bin).ActiveRow = entry;
+                ((Button)bin.Controls.Find("btnRestore", true).Single()).PerformClick();
+
+                Assert.Empty(Descendants(bin).OfType<UltraGrid>().Single().Rows);
+                CloudSession.Click(tools, "Refresh");
+                Assert.Equal("T-1", Grid(tools).Rows.Single().Cells["itemNumber"].Value);
+            }
+        }
+
+        [Fact]
+        public void ToolReportOfItsGroupPreviewsTheOrgsModels()
+        {
+            using (var session = new CloudSession("05_40"))
+            {
+                Stocked(session, "T-1", "Chop saw");
+                Shell(session).Navigate("Reporting");
+                GARMEVIO.Enterprise.Views.CAB.WorkItemRegistry.Instance.ReportingWI.SelectReportGroup(GARMEVIO.Enterprise.Models.Common.E.ReportGroupType.ToolReports);
+                var reporting = View<GARMEVIO.Enterprise.Views.Reporting.ctrReporting>(session);
+                var reports = (ListBox)reporting.Controls.Find("lstReports", true).Single();
+                CloudSession.WaitUntil(() => reports.Items.Count > 0);
+                reports.SelectedIndex = reports.Items.Cast<object>().ToList().FindIndex(r => reports.GetItemText(r) == "Tool Model List");
+                ((Button)reporting.Controls.Find("btnView", true).Single()).PerformClick();
+
+                CloudSession.WaitUntil(() => Application.OpenForms.OfType<C1.Win.C1Preview.C1PrintPreviewDialog>().Any());
+                var preview = Application.OpenForms.OfType<C1.Win.C1Preview.C1PrintPreviewDialog>().Single();
+                Assert.Contains(ReportingTests.Lines(preview), l => l.Contains("M-T-1") && l.Contains("Chop saw"));
+                preview.Close();
+            }
+        }
+
+        /// <summary>
+        /// An item of a model of its own (a uniquely tracked tool unless another type is given), in
+        /// stock at the user's stockpoint or the place given, as its records and its stock
+        /// transactions keep it in the cloud.
+        /// </summary>
+        internal static ItemDto Stocked(CloudSession session, string number, string description, char type = 'T', Guid? at = null, int quantity = 1)
+        {
+            var category = new CategoryDto { Id = Guid.NewGuid(), OrgId = session.User.OrgId, Number = "C-" + number, Type = type == 'M' ? "M" : "T", Description = "Saws" };
+            var model = new ModelDto { Id = Guid.NewGuid(), OrgId = session.User.OrgId, Number = "M-" + number, Description = description, CategoryId = category.Id, ItemType = type, ItemTypeId = new AssetInfo(type).ItemTypeId, CreatedBy = "Ann Lee", ModifiedBy = "Ann Lee" };
+            model.MasterId = model.Id;
+            var item = new ItemDto { Id = Guid.NewGuid(), OrgId = session.User.OrgId, MasterId = model.Id, Number = number, CreatedById = session.User.Id, CreatedBy = "Ann Lee", CreatedOn = DateTime.Now, ModifiedById = session.User.Id, ModifiedBy = "Ann Lee", ModifiedOn = DateTime.Now };
+            var key = new InventoryKey(at ?? session.Yard.Id, item.Id, at ?? session.Yard.Id) { InventoryKeyId = Guid.NewGuid() };
+            key.Hash = key.InventoryKeyId.Value.ToString("N");
+            session.Cloud.Store.Put(category);
+            session.Cloud.Store.Put(model);
+            session.Cloud.Store.Put(item);
+            session.Cloud.Store.Put(key);
+            session.Cloud.Store.Put(new InvTransaction { Id = Guid.NewGuid(), InvKeyId = key.InventoryKeyId.Value, Quantity = quantity, OrgId = session.User.OrgId, TypeId = (int)InventoryTransactionType.InitialFill });
+            return item;
+        }
+
+        /// <summary>The tool browser showing the tools at the user's stockpoint.</summary>
+        internal static ctrToolBrowser ToolsAt(CloudSession session)
+        {
+            Shell(session).Navigate("sec_00_15_00_BrowseTools");
+            var tools = View<ctrToolBrowser>(session);
+            Select(tools, n => n.Text == session.Yard.Description);
+            return tools;
         }
 
         /// <summary>The org's lists the records pick from, as their list screens keep them.</summary>

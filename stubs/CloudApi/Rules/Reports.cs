@@ -18,7 +18,7 @@ namespace CloudApi
     public static void SeedReports(Store store)
     {
       var bucket = Store.BucketOf(typeof(ReportDefinitionDto));
-      var folder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ReportDefs");
+      var folder = Path.Combine(Path.GetDirectoryName(typeof(Rules).Assembly.Location), "ReportDefs");
       if (store.All(bucket).Count > 0 || !Directory.Exists(folder))
         return;
       var order = 0;
