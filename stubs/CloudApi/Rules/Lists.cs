@@ -28,6 +28,8 @@ namespace CloudApi
 
     private static ListSource Categories(string type) => List(() => new dsMasterCategories().MasterCategories, typeof(CategoryDto), r => Equals(r["type"], type));
 
+    private static ListSource Descriptions(string type) => List(() => new dsDescription().Descriptions, typeof(DescriptionDto), r => Equals(r["type"], type));
+
     private static ListSource Entities(Func<DataRow, bool> keep) => List(() => new dsEntityView().TWEntities, typeof(EntityDto), keep);
 
     private static bool Is(DataRow row, string column) => row.Table.Columns.Contains(column) && row[column] is bool b && b;
@@ -41,6 +43,10 @@ namespace CloudApi
       [ListTypes.CategoryMaterial] = Categories("M"),
       [ListTypes.CategoryTemplates] = Categories("A"),
       [ListTypes.CategoryAll] = List(() => new dsMasterCategories().MasterCategories, typeof(CategoryDto)),
+      // The model record asks the tool descriptions for tool and material models alike.
+      [ListTypes.DescriptionTools] = List(() => new dsDescription().Descriptions, typeof(DescriptionDto), r => new[] { "T", "M" }.Contains(Convert.ToString(r["type"]))),
+      [ListTypes.DescriptionMaterials] = Descriptions("M"),
+      [ListTypes.DescriptionTemplates] = Descriptions("A"),
       [ListTypes.Certification] = List(() => new dsCertification().Certifications, typeof(CertificationDto)),
       [ListTypes.Class] = List(() => new dsItemClass().ItemClasses, typeof(ItemClassDto)),
       [ListTypes.Contractors] = List(() => new dsContractors().Contractors, typeof(ContractorDto)),
@@ -57,10 +63,6 @@ namespace CloudApi
       [ListTypes.Uom] = List(() => new dsUnitsOfMeasure().Uom, typeof(UomDto)),
       [ListTypes.Vendor] = List(() => new dsVendor().Vendors, typeof(VendorDto)),
       [ListTypes.RetirementTypes] = List(() => RecordTable(typeof(GARMEVIO.Stock.Contracts.RetirementType)), typeof(GARMEVIO.Stock.Contracts.RetirementType)),
-      // The model record asks the tool descriptions for tool and material models alike.
-      [ListTypes.DescriptionTools] = List(() => new dsDescription().Descriptions, typeof(DescriptionDto), r => new[] { "T", "M", "" }.Contains(Convert.ToString(r["type"]))),
-      [ListTypes.DescriptionMaterials] = List(() => new dsDescription().Descriptions, typeof(DescriptionDto), r => Equals(r["type"], "M")),
-      [ListTypes.DescriptionTemplates] = List(() => new dsDescription().Descriptions, typeof(DescriptionDto), r => Equals(r["type"], "A")),
       [ListTypes.Entities] = Entities(r => true),
       [ListTypes.EntitiesLite] = Entities(r => true),
       [ListTypes.TransferrableEntities] = Entities(r => !Is(r, "noXfer")),
