@@ -170,7 +170,7 @@ namespace Views.Tests
         {
             using (var session = new CloudSession("00_15", "00_46"))
             {
-                Stocked(session, "T-1", "Chop saw");
+                var saw = Stocked(session, "T-1", "Chop saw");
                 var tools = ToolsAt(session);
                 Grid(tools).Rows.Single().Selected = true;
                 CloudSession.Click(tools, "sec_00_15_02_EditTool");
@@ -183,7 +183,8 @@ namespace Views.Tests
                 Shell(session).Navigate("sec_00_46_00_RecycleBin");
                 var bin = View<GARMEVIO.Enterprise.Views.Administration.RecyclingBin.ctrRecycleBin>(session);
                 var entry = Grid(bin).Rows.Single();
-                Assert.Equal(("T-1", "Chop saw", session.Yard.Description), ((string)entry.Cells["DeletedRecordNumber"].Value, (string)entry.Cells["Description"].Value, (string)entry.Cells["Stockpoint"].Value));
+                var deleted = (RecycleBinViewDto)entry.ListObject;
+                Assert.Equal((saw.Id, "Chop saw", session.Yard.Description), (deleted.DeletedRecordId, deleted.Description, deleted.Stockpoint));
                 Grid(bin).ActiveRow = entry;
                 ((Button)bin.Controls.Find("btnRestore", true).Single()).PerformClick();
 
