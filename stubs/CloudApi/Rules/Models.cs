@@ -73,7 +73,7 @@ namespace CloudApi
         .Where(r => (ids == null || ids.Contains((Guid)r["descriptionId"])) && (text == null || Equals(r["description"], text)))
         .Select(r => JObject.FromObject(new DescriptionDto {
           Id = (Guid)r["descriptionId"], OrgId = r["orgId"] as string, Description = r["description"] as string, Type = r["type"] as string,
-          CreatedOn = r["createdOn"] as DateTime? ?? default(DateTime)
+          CreatedOn = r["createdOn"] as DateTime? ?? default(DateTime), ModifiedOn = r["modifiedOn"] as DateTime? ?? default(DateTime)
         })));
     }
 
