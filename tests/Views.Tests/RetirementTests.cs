@@ -33,8 +33,7 @@ namespace Views.Tests
                 session.WillAnswer("OK", "OK");
                 CloudSession.Click(tools, "sec_00_41_04_RetireTool");
                 CloudSession.WaitUntil(() => session.Messages.Contains("Retire Tools: Completed"));
-                CloudSession.Click(tools, "Refresh");
-                Assert.Empty(ToolsTests.Descendants(tools).OfType<UltraGrid>().First().Rows);
+                ToolsTests.Refresh(tools, 0);
 
                 // Manage Retired Tools lists it with its reason; reinstated, it is back in service with Ann.
                 ToolsTests.Shell(session).Navigate("sec_00_45_00_BrowserLost");

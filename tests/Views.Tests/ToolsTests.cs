@@ -177,8 +177,7 @@ namespace Views.Tests
                 session.WillAnswer("Yes");
                 CloudSession.Click(View<ctrTool>(session), "sec_00_15_03_DeleteItem");
                 Assert.True(Stored<ItemDto>(session).Single().IsDeleted);
-                CloudSession.Click(tools, "Refresh");
-                Assert.Empty(Descendants(tools).OfType<UltraGrid>().First().Rows);
+                Refresh(tools, 0);
 
                 Shell(session).Navigate("sec_00_46_00_RecycleBin");
                 var bin = View<GARMEVIO.Enterprise.Views.Administration.RecyclingBin.ctrRecycleBin>(session);
@@ -189,7 +188,7 @@ namespace Views.Tests
                 ((Button)bin.Controls.Find("btnRestore", true).Single()).PerformClick();
 
                 Assert.Empty(Descendants(bin).OfType<UltraGrid>().Single().Rows);
-                CloudSession.Click(tools, "Refresh");
+                Refresh(tools, 1);
                 Assert.Equal("T-1", Grid(tools).Rows.Single().Cells["itemNumber"].Value);
             }
         }
@@ -236,6 +235,13 @@ namespace Views.Tests
             return item;
         }
 
+        /// <summary>Refreshes the browser, as its Refresh does, until it shows that many rows.</summary>
+        internal static void Refresh(Control browser, int rows)
+        {
+            CloudSession.Click(browser, "Refresh");
+            CloudSession.WaitUntil(() => Descendants(browser).OfType<UltraGrid>().First().Rows.Count == rows);
+        }
+
         /// <summary>The tool browser showing the tools at the user's stockpoint.</summary>
         internal static ctrToolBrowser ToolsAt(CloudSession session)
         {
@@ -261,7 +267,12 @@ namespace Views.Tests
         internal static ShellWorkItem Shell(CloudSession session)
         {
             if (ShellWorkItem.Instance?.Parent != session.Root)
+            {
+                // As a new start of the program: none of an earlier session's screens kept.
+                foreach (var screen in typeof(WorkItemRegistry).GetProperties().Where(p => p.CanWrite))
+                    screen.SetValue(WorkItemRegistry.Instance, null);
                 session.Root.Items.AddNew<ShellModuleInit>().Load();
+            }
             return ShellWorkItem.Instance;
         }
 
