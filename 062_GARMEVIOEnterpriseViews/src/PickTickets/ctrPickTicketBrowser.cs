@@ -27,7 +27,7 @@ namespace GARMEVIO.Enterprise.Views.PickTickets
         #region FIELDS
         private PickTicketBrowser      _browser     = new PickTicketBrowser();
         private PickTicketBrowserWorkItem myWorkItem;
-        private ShellWorkItem          _shellWorkItem = new ShellWorkItem();
+        private ShellWorkItem          _shellWorkItem = ShellWorkItem.Instance;
         #endregion FIELDS
         #region CONSTRUCTORS
 

@@ -33,7 +33,7 @@ namespace GARMEVIO.Enterprise.Views.Service
         {
             InitializeComponent();
 
-            _shellWorkItem = new CAB.ShellWorkItem();
+            _shellWorkItem = CAB.ShellWorkItem.Instance;
 
             new TabOrderManager(this).SetTabOrder(TabOrderManager.TabScheme.AcrossFirst);
         }
