@@ -127,6 +127,8 @@ namespace CloudApi
 
     public DataSet DataSet(string bucket) => _dataSets.TryGetValue(bucket, out var ds) ? ds : null;
 
+    public IEnumerable<DataSet> DataSets => _dataSets.Values;
+
     /// <summary>Merges a DataSet the client saved into the one kept for its class.</summary>
     public void Merge(string bucket, DataSet ds)
     {

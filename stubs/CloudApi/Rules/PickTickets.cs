@@ -1,0 +1,131 @@
+// Stand-in for the cloud API: pick tickets. SavePickTicket keeps the header (HeaderDto), its lines
+// to pick (ToPickDto) and picked rows (PickedDto) by the plain rules; the reads answer views of
+// those records: each with the names of the records its ids point at (To from ToId, PickFor from
+// PickForId…), the status and state (its parent) by the seeded PickTicketFullStatus list, and the
+// model's number, description and manufacturer on a line. Beside them, the names of records by id
+// that the other areas' views use too.
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using GARMEVIO.Entities.Contracts;
+using GARMEVIO.Pick.Contracts;
+using GARMEVIO.Stock.Contracts;
+using Newtonsoft.Json.Linq;
+using HeaderDto = GARMEVIO.Pick.Contracts.HeaderDto;
+
+namespace CloudApi
+{
+  public partial class Rules
+  {
+    private List<JObject> All<T>() => Store.All(Store.BucketOf(typeof(T)));
+
+    /// <summary>
+    /// The name of the record of that id: an entity's description, else the description, name or
+    /// number of the record of any type, or of the DataSet row, that has it as its id.
+    /// </summary>
+    private string NameOf(JToken id)
+    {
+      if (Values.IsNull(id) || Values.Same(id, Guid.Empty))
+        return null;
+      var entity = All<EntityDto>().FirstOrDefault(e => Values.Same(e["Id"], id));
+      if (entity != null)
+        return Values.Text(entity["Description"]);
+      foreach (var bucket in Store.Buckets.ToList()) {
+        var stem = bucket.Substring(bucket.LastIndexOf('.') + 1).Replace("Dto", "");
+        var record = Store.All(bucket).FirstOrDefault(r => Values.Same(r["Id"] ?? r[stem + "Id"], id));
+        if (record != null)
+          return Values.Text(record["Description"] ?? record["Name"] ?? record["Number"]);
+      }
+      foreach (var table in Store.DataSets.SelectMany(ds => ds.Tables.Cast<DataTable>()).Where(t => t.Columns.Count > 0 && t.Columns[0].DataType == typeof(Guid))) {
+        var row = table.Rows.Cast<DataRow>().FirstOrDefault(r => Values.Same(Convert.ToString(r[0]), id));
+        var name = table.Columns.Cast<DataColumn>().FirstOrDefault(c => c.ColumnName == "description" || c.ColumnName == "name");
+        if (row != null && name != null)
+          return Convert.ToString(row[name]);
+      }
+      return null;
+    }
+
+    /// <summary>
+    /// A view (a type that adds names to a record's) of a stored record: its values, and each
+    /// name it adds that its XId points at.
+    /// </summary>
+    private JObject ViewOf(Type view, JObject record)
+    {
+      var result = (JObject)record.DeepClone();
+      foreach (var name in view.GetProperties().Where(p => p.PropertyType == typeof(string) && Values.IsNull(result[p.Name])))
+        if (result[name.Name + "Id"] != null)
+          result[name.Name] = NameOf(result[name.Name + "Id"]);
+      return JObject.FromObject(result.ToObject(view));
+    }
+
+    private static bool Between(JToken value, JToken from, JToken to) =>
+      (Values.IsNull(from) || (DateTime)value >= (DateTime)from) && (Values.IsNull(to) || (DateTime)value <= (DateTime)to);
+
+    private PickTicketFullStatus PickStatus(JToken statusId) =>
+      All<PickTicketFullStatus>().Select(s => s.ToObject<PickTicketFullStatus>()).FirstOrDefault(s => Values.Same((int)s.StatusId, statusId));
+
+    /// <summary>GetHeader(orgId, pickTicketId): the ticket's header, with the names of whom and where it is for.</summary>
+    [Answers("PickTicketsService.GetHeader")]
+    private JToken PickTicketHeader(Call call) =>
+      All<HeaderDto>().Where(h => Values.Same(h["Id"], call.Json("pickTicketId"))).Select(h => ViewOf(typeof(HeaderViewDto), h)).FirstOrDefault();
+
+    /// <summary>GetToPick(orgId, pickTicketId): the ticket's lines to pick, each with its model's number, description and manufacturer.</summary>
+    [Answers("PickTicketsService.GetToPick")]
+    [Answers("PickTicketsService.GetToPickByTicket")]
+    private JToken PickTicketLines(Call call)
+    {
+      var models = All<ModelDto>();
+      return new JArray(All<ToPickDto>().Where(l => Values.Same(l["PickTicketId"], call.Json("pickTicketId")) && (call.Json("toPickLineId") == null || Values.Same(l["LineId"], call.Json("toPickLineId"))))
+        .Select(l => {
+          var line = ViewOf(typeof(ToPickViewDto), l);
+          var model = models.FirstOrDefault(m => Values.Same(m["Id"], l["MasterId"]));
+          if (model != null) {
+            line["MasterNumber"] = model["Number"];
+            line["Description"] = model["Description"];
+            line["Model"] = model["Model"];
+            line["Manuf"] = model["Manufacturer"];
+          }
+          return line;
+        }));
+    }
+
+    /// <summary>GetPicked(orgId, pickTicketId): what was picked for the ticket, with the item's number and where it was picked from.</summary>
+    [Answers("PickTicketsService.GetPicked")]
+    [Answers("PickTicketsService.GetPickedByTicket")]
+    private JToken PickedLines(Call call) =>
+      new JArray(All<PickedDto>().Where(p => Values.Same(p["PickTicketId"], call.Json("pickTicketId")) && (call.Json("toPickLineId") == null || Values.Same(p["LineId"], call.Json("toPickLineId"))))
+        .Select(p => {
+          var picked = ViewOf(typeof(PickedViewDto), p);
+          picked["PickedFrom"] = NameOf(p["EntityId"]);
+          picked["ItemNumber"] = All<ItemDto>().FirstOrDefault(i => Values.Same(i["Id"], p["ItemId"]))?["Number"];
+          return picked;
+        }));
+
+    /// <summary>
+    /// GetPickTicketBrowserViews(orgId, statusId, stateId, pickForId, assignedToId, dateCreated…,
+    /// number…, stockpointId, pickFromId, requestedById): the org's tickets of the user's
+    /// stockpoint that pass each filter given, with their status, state and names.
+    /// </summary>
+    [Answers("PickTicketsService.GetPickTicketBrowserViews")]
+    private JToken PickTicketBrowser(Call call)
+    {
+      bool Is(JToken value, string key) => Values.IsNull(call.Json(key)) || Values.Same(value, call.Json(key));
+      var lines = All<ToPickDto>();
+      return new JArray(All<HeaderDto>().Select(h => h.ToObject<HeaderDto>())
+        .Where(h => h.OrgId == call.OrgId && Is(h.StatusId, "statusId") && Is(h.ToId, "pickForId") && Is(h.AssignedToId, "assignedToId")
+          && Is(h.StockpointId, "stockpointId") && Is(h.FromId, "pickFromId") && Is(h.RequestedById, "requestedById")
+          && Between(h.CreatedOn, call.Json("dateCreatedStart"), call.Json("dateCreatedEnd"))
+          && (Values.IsNull(call.Json("numberFrom")) || h.Number >= (int)call.Json("numberFrom")) && (Values.IsNull(call.Json("numberTo")) || h.Number <= (int)call.Json("numberTo")))
+        .Select(h => new { Header = h, Status = PickStatus(h.StatusId) })
+        .Where(h => Is(h.Status?.ParentId, "stateId"))
+        .Select(h => ViewOf(typeof(PickTicketBrowserViewDto), JObject.FromObject(new PickTicketBrowserViewDto {
+          PickTicketId = h.Header.Id, OrgId = h.Header.OrgId, Number = h.Header.Number, CreatedOn = h.Header.CreatedOn, StatusId = h.Header.StatusId,
+          Status = h.Status?.Name, StateId = h.Status?.ParentId ?? 0, State = h.Status?.ParentName, PickForId = h.Header.ToId, PickFromId = h.Header.FromId,
+          AssignedToId = h.Header.AssignedToId, RequestedById = h.Header.RequestedById, PickedBy = NameOf(h.Header.PickedById), PickDueDate = h.Header.DueDate,
+          ReturnDate = h.Header.ReturnDate, OriginationId = h.Header.OriginationId, OriginationType = h.Header.OriginationType,
+          ItemCount = lines.Count(l => Values.Same(l["PickTicketId"], h.Header.Id))
+        }))));
+    }
+  }
+}

@@ -1,0 +1,253 @@
+// Stand-in for the cloud API: service requests and work orders. The client keeps them as rows of
+// its tables (ServiceRequests, WorkOrders, WorkOrderCharges, WorkOrderRequiredParts, ServiceTasks,
+// ServiceTasksPerformed): Update…(ds) and Save/UpdateWorkOrder(values) keep each row in the table
+// of its name, the Get…By…Id reads answer that table's rows of the id, and the views answer the
+// rows with what they show beside them: the request's status, state and urgency, its service and
+// item (by its inventory key, as the stand-in's own browser read answers the item), the model
+// and place of a part.
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Runtime.Serialization.Formatters.Binary;
+using GARMEVIO.Enterprise.Models.DataSets.Views;
+using GARMEVIO.Service.Contracts;
+using GARMEVIO.Stock.Contracts;
+using Newtonsoft.Json.Linq;
+using dsServiceRequestStatusesView = GARMEVIO.Service.Contracts.DataSets.dsServiceRequestStatusesView;
+using dsWorkOrders = GARMEVIO.Service.Contracts.DataSets.dsWorkOrders;
+
+namespace CloudApi
+{
+  public partial class Rules
+  {
+    /// <summary>A DataSet or table in binary form, as the remotes read it (a typed DataSet as a plain one, which Mono's reads back).</summary>
+    private static string Base64(object value)
+    {
+      if (value is DataSet typed && typed.GetType() != typeof(DataSet)) {
+        value = new DataSet(typed.DataSetName);
+        ((DataSet)value).Merge(typed);
+      }
+      using (var ms = new MemoryStream()) {
+        new BinaryFormatter().Serialize(ms, value);
+        return Convert.ToBase64String(ms.ToArray());
+      }
+    }
+
+    /// <summary>The kept table of that name (its rows as the client saved them), else an empty one.</summary>
+    private DataTable Kept(string table) => Store.DataSet("WorkOrdersService." + table)?.Tables[table] ?? new DataTable(table);
+
+    private static bool Same(object cell, JToken value) => cell != DBNull.Value && Values.Same(Convert.ToString(cell), value);
+
+    /// <summary>The kept rows whose column holds the value.</summary>
+    private List<DataRow> KeptRows(string table, string column, JToken value)
+    {
+      var kept = Kept(table);
+      return kept.Columns.Contains(column) ? kept.Rows.Cast<DataRow>().Where(r => Same(r[column], value)).ToList() : new List<DataRow>();
+    }
+
+    /// <summary>Update…(ds): each table's rows kept (added, changed or deleted) in the table of its name.</summary>
+    [Answers("WorkOrdersService.UpdateServiceRequests")]
+    [Answers("WorkOrdersService.UpdateWorkOrderCharges")]
+    [Answers("WorkOrdersService.UpdateWorkOrderRequiredParts")]
+    [Answers("WorkOrdersService.UpdateServiceTasks")]
+    [Answers("WorkOrdersService.UpdateServiceTasksPerformed")]
+    private JToken KeepServiceTables(Call call)
+    {
+      foreach (DataTable table in ((DataSet)call.Args["ds"]).Tables) {
+        var one = new DataSet(table.TableName);
+        one.Tables.Add(table.Copy());
+        Store.Merge("WorkOrdersService." + table.TableName, one);
+      }
+      return null;
+    }
+
+    /// <summary>Save(workOrderId, …) and UpdateWorkOrder(workOrderId, …): the work order's row, its values by column.</summary>
+    [Answers("WorkOrdersService.Save")]
+    [Answers("WorkOrdersService.UpdateWorkOrder")]
+    private JToken SaveWorkOrder(Call call)
+    {
+      var orders = new dsWorkOrders();
+      var kept = KeptRows("WorkOrders", "workOrderId", call.Json("workOrderId")).FirstOrDefault();
+      var row = orders.WorkOrders.NewRow();
+      if (kept != null)
+        row.ItemArray = orders.WorkOrders.Columns.Cast<DataColumn>().Select(c => kept.Table.Columns.Contains(c.ColumnName) ? kept[c.ColumnName] : DBNull.Value).ToArray();
+      foreach (DataColumn column in orders.WorkOrders.Columns)
+        if (call.Args.ContainsKey(column.ColumnName))
+          row[column] = Values.IsNull(call.Json(column.ColumnName)) ? DBNull.Value : call.Json(column.ColumnName).ToObject(column.DataType);
+      orders.WorkOrders.Rows.Add(row);
+      Store.Merge("WorkOrdersService.WorkOrders", orders);
+      return null;
+    }
+
+    /// <summary>Get…By…Id(orgId, id) of a table: its kept rows of that id (a work order's request by its work order).</summary>
+    [Answers("WorkOrdersService.GetWorkOrdersByWorkOrderId")]
+    [Answers("WorkOrdersService.GetServiceRequestsByServiceRequestId")]
+    [Answers("WorkOrdersService.GetServiceRequestsByWorkOrderId")]
+    [Answers("WorkOrdersService.GetWorkOrderChargesByWorkOrderId")]
+    [Answers("WorkOrdersService.GetWorkOrderRequiredPartsByWorkOrderId")]
+    [Answers("WorkOrdersService.GetServiceTasksByWorkOrderId")]
+    [Answers("WorkOrdersService.GetServiceTasksPerformedByWorkOrderId")]
+    private object KeptServiceRows(Call call)
+    {
+      var noun = Dispatcher.Noun(call.Op.Command);
+      var by = call.Op.Args.First(a => a.Key.EndsWith("Id") && a.Key != "orgId").Key;
+      var rows = noun == "ServiceRequests" && by == "workOrderId"
+        ? KeptRows("WorkOrders", by, call.Json(by)).SelectMany(w => KeptRows(noun, "serviceRequestId", Convert.ToString(w["serviceRequestId"]))).ToList()
+        : KeptRows(noun, by, call.Json(by));
+      // A performed task is the work order's by its task.
+      if (noun == "ServiceTasksPerformed")
+        rows = KeptRows("ServiceTasks", by, call.Json(by)).SelectMany(t => KeptRows(noun, "serviceTaskId", Convert.ToString(t["serviceTaskId"]))).ToList();
+      var result = Kept(noun).Clone();
+      rows.ForEach(r => result.ImportRow(r));
+      return call.Op.Reply == ReplyKind.DataTable ? (object)Base64(result) : JToken.FromObject(result);
+    }
+
+    /// <summary>The stand-in's browser view of the item that the inventory key (its id) is of.</summary>
+    private BrowserView ItemOfKey(Call call, object keyId)
+    {
+      if (keyId == null || keyId == DBNull.Value)
+        return null;
+      var key = Send(call, "InvKeysService", "GetById", new { orgId = call.OrgId, inventoryKeyId = keyId })?.ToObject<InventoryKey>();
+      if (key == null)
+        return null;
+      var views = Send(call, "BrowserService", "Get", new { c = new BrowserCriteria { ItemIds = new List<Guid> { key.ItemId }, IncludeKitContents = true, IncludeDeleted = true }, orgId = call.OrgId })?.ToObject<List<BrowserView>>() ?? new List<BrowserView>();
+      return views.FirstOrDefault(v => v.assignedToId == key.EntityId) ?? views.FirstOrDefault();
+    }
+
+    private DataRow RequestStatus(object statusId) =>
+      Store.DataSet(new dsServiceRequestStatusesView().DataSetName)?.Tables[0].Rows.Cast<DataRow>().FirstOrDefault(s => Equals(Convert.ToString(s["statusId"]), Convert.ToString(statusId)));
+
+    /// <summary>What a view shows of a service request: its own values, its status, state, urgency, service and item.</summary>
+    private Dictionary<string, object> RequestValues(Call call, DataRow request)
+    {
+      var values = request.Table.Columns.Cast<DataColumn>().ToDictionary(c => c.ColumnName, c => request[c]);
+      var status = RequestStatus(request["statusId"]);
+      values["status"] = status?["name"];
+      values["stateId"] = status?["parentId"];
+      values["state"] = status?["parentName"];
+      values["priorityLevel"] = values["urgency"] = All<PriorityLevelDto>().FirstOrDefault(p => Same(request["priorityLevelId"], p["PriorityLevelId"]))?["Name"]?.ToString();
+      values["serviceRequestId"] = request["serviceRequestId"];
+      values["serviceRequestNumber"] = request["number"];
+      values["serviceRequestNote"] = request["note"];
+      values["serviceRequestDescriptionId"] = request["descriptionId"];
+      values["isServiceRequestStandalone"] = request["isStandalone"];
+      values["description"] = values["serviceRequestDescription"] = NameOf(Convert.ToString(request["descriptionId"]));
+      values["requestedBy"] = NameOf(Convert.ToString(request["requestedById"]));
+      var item = ItemOfKey(call, request["inventoryKey"]);
+      if (item != null) {
+        values["itemId"] = item.itemId;
+        values["itemNumber"] = item.itemNumber;
+        values["itemDescription"] = item.description;
+        values["manufacturer"] = item.manufacturer;
+        values["masterId"] = item.masterId;
+        values["model"] = item.model;
+        values["statusCodeId"] = item.itemStatusId;
+        values["itemStatusCode"] = item.itemStatus;
+        values["meterLevel"] = item.meterLevel;
+        values["assignedTo"] = item.assignedTo;
+      }
+      return values;
+    }
+
+    /// <summary>A view row with the values of its columns' names.</summary>
+    private static void AddViewRow(DataTable view, Dictionary<string, object> values)
+    {
+      var row = view.NewRow();
+      foreach (DataColumn column in view.Columns)
+        if (values.TryGetValue(column.ColumnName, out var value) && value != null && value != DBNull.Value)
+          row[column] = column.DataType == typeof(Guid) ? Guid.Parse(value.ToString()) : Convert.ChangeType(value, column.DataType);
+      view.Rows.Add(row);
+    }
+
+    private static bool Passes(Call call, Dictionary<string, object> values, params string[] filters) =>
+      filters.All(f => Values.IsNull(call.Json(f)) || values.TryGetValue(f, out var v) && Same(v, call.Json(f)));
+
+    private static bool CreatedBetween(Call call, object createdOn) =>
+      createdOn == null || createdOn == DBNull.Value || Between((DateTime)createdOn, call.Json("dateCreatedStart"), call.Json("dateCreatedEnd"));
+
+    /// <summary>
+    /// GetServiceRequestsViewBySearch(orgId, statusId, stateId, requestedById, dateCreated…,
+    /// serviceRequested, isStandalone) and …ByServiceRequestId(orgId, serviceRequestId): the
+    /// requests that pass each filter given.
+    /// </summary>
+    [Answers("WorkOrdersService.GetServiceRequestsViewBySearch")]
+    [Answers("WorkOrdersService.GetServiceRequestsViewByServiceRequestId")]
+    private string ServiceRequestsView(Call call)
+    {
+      var view = new dsServiceRequestsView();
+      foreach (var values in Kept("ServiceRequests").Rows.Cast<DataRow>().Select(r => RequestValues(call, r))
+        .Where(v => Passes(call, v, "serviceRequestId", "statusId", "stateId", "requestedById", "isStandalone")
+          && (Values.IsNull(call.Json("serviceRequested")) || Same(v["description"], call.Json("serviceRequested")) || Same(v["descriptionId"], call.Json("serviceRequested")))
+          && CreatedBetween(call, v.TryGetValue("createdOn", out var on) ? on : null)))
+        AddViewRow(view.ServiceRequestsView, values);
+      return Base64(view);
+    }
+
+    /// <summary>
+    /// GetWorkOrdersViewBySearchCriteria(orgId, statusId, stateId, requestDesc, assignedToId,
+    /// dateCreated…), …ByWorkOrderId(orgId, workOrderId), …ByItemId(orgId, itemId): the work
+    /// orders with their request's values, that pass each filter given.
+    /// </summary>
+    [Answers("WorkOrdersService.GetWorkOrdersViewBySearchCriteria")]
+    [Answers("WorkOrdersService.GetWorkOrdersViewByWorkOrderId")]
+    [Answers("WorkOrdersService.GetWorkOrdersViewByItemId")]
+    private string WorkOrdersView(Call call)
+    {
+      var view = new dsWorkOrdersView();
+      foreach (DataRow order in Kept("WorkOrders").Rows) {
+        var request = KeptRows("ServiceRequests", "serviceRequestId", Convert.ToString(order["serviceRequestId"])).FirstOrDefault();
+        var values = request == null ? new Dictionary<string, object>() : RequestValues(call, request);
+        foreach (DataColumn column in order.Table.Columns)
+          if (order[column] != DBNull.Value || !values.ContainsKey(column.ColumnName))
+            values[column.ColumnName] = order[column];
+        values["requestDesc"] = values.TryGetValue("serviceRequestDescriptionId", out var desc) ? desc : null;
+        values["assignedTo"] = NameOf(Convert.ToString(order["assignedToId"]));
+        if (Passes(call, values, "workOrderId", "itemId", "statusId", "stateId", "requestDesc", "assignedToId") && CreatedBetween(call, order["createdOn"]))
+          AddViewRow(view.WorkOrdersView, values);
+      }
+      return Base64(view);
+    }
+
+    /// <summary>GetRequiredPartsViewByWorkOrderId(orgId, workOrderId): the parts, with their model and where they come from.</summary>
+    [Answers("WorkOrdersService.GetRequiredPartsViewByWorkOrderId")]
+    private string RequiredPartsView(Call call)
+    {
+      var view = new dsWorkOrderRequiredPartsView();
+      foreach (var part in KeptRows("WorkOrderRequiredParts", "workOrderId", call.Json("workOrderId"))) {
+        var values = part.Table.Columns.Cast<DataColumn>().ToDictionary(c => c.ColumnName, c => part[c]);
+        var model = All<ModelDto>().FirstOrDefault(m => Same(part["masterId"], m["Id"]));
+        values["masterNumber"] = model?["Number"]?.ToString();
+        values["masterDescription"] = model?["Description"]?.ToString();
+        values["descriptionId"] = model?["DescriptionId"]?.ToString();
+        values["model"] = model?["Model"]?.ToString();
+        values["fromDescription"] = NameOf(Convert.ToString(part["fromId"]));
+        values["costCenter"] = NameOf(Convert.ToString(part["costCenterId"]));
+        values["costCode"] = NameOf(Convert.ToString(part["costCodeId"]));
+        values["serviceClass"] = NameOf(Convert.ToString(part["serviceClassId"]));
+        AddViewRow(view.WorkOrderRequiredPartsView, values);
+      }
+      return Base64(view);
+    }
+
+    /// <summary>GetTasksViewByWorkOrderId, GetTasksPerformedViewByWorkOrderId(orgId, workOrderId): the service tasks and what was done of them.</summary>
+    [Answers("WorkOrdersService.GetTasksViewByWorkOrderId")]
+    [Answers("WorkOrdersService.GetTasksPerformedViewByWorkOrderId")]
+    private string TasksView(Call call)
+    {
+      var performed = call.Op.Command.Contains("Performed");
+      DataSet view = performed ? (DataSet)new dsWorkOrdersTasksPerformedView() : new dsWorkOrdersTasksView();
+      var tasks = KeptRows("ServiceTasks", "workOrderId", call.Json("workOrderId"));
+      var rows = performed ? tasks.SelectMany(t => KeptRows("ServiceTasksPerformed", "serviceTaskId", Convert.ToString(t["serviceTaskId"])).Select(p => new { Task = t, Row = p })) : tasks.Select(t => new { Task = t, Row = t });
+      foreach (var row in rows) {
+        var values = row.Row.Table.Columns.Cast<DataColumn>().ToDictionary(c => c.ColumnName, c => row.Row[c]);
+        values["taskType"] = "Service";
+        values["sequenceNumber"] = row.Task["sequenceNumber"];
+        values["description"] = row.Task["description"];
+        AddViewRow(view.Tables[0], values);
+      }
+      return Base64(view);
+    }
+  }
+}
