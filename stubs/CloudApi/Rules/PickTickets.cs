@@ -127,5 +127,42 @@ namespace CloudApi
           ItemCount = lines.Count(l => Values.Same(l["PickTicketId"], h.Header.Id))
         }))));
     }
+
+    /// <summary>A record of the kept row: each property from the column of its name (or the one given for it).</summary>
+    private static JObject RecordOf(DataRow row, Type type, params string[] renames)
+    {
+      var record = new JObject();
+      foreach (var property in type.GetProperties()) {
+        var rename = renames.FirstOrDefault(r => r.StartsWith(property.Name + "="));
+        var column = rename?.Substring(property.Name.Length + 1) ?? property.Name;
+        if (row.Table.Columns.Contains(column) && row[column] != DBNull.Value)
+          record[property.Name] = JToken.FromObject(row[column]);
+      }
+      return JObject.FromObject(record.ToObject(type));
+    }
+
+    private IEnumerable<DataRow> TemplateHeaders() => Store.Tables("TemplateHeader").SelectMany(t => t.Rows.Cast<DataRow>());
+
+    private JObject TemplateHeader(DataRow row) => RecordOf(row, typeof(TemplateHeaderDto), "Id=TemplateHeaderId", "OrgId=organizationId", "Number=TemplateNumber");
+
+    /// <summary>
+    /// GetHeader(orgId, headerId), Find(orgId, templateTypeId, categoryId): the templates the
+    /// template screen saved (its TemplateHeader rows), of that id, type and category.
+    /// </summary>
+    [Answers("TemplateService.GetHeader")]
+    [Answers("TemplateService.Find")]
+    private JToken Templates(Call call)
+    {
+      bool Is(DataRow row, string column, string key) => Values.IsNull(call.Json(key)) || Same(row[column], call.Json(key));
+      var headers = TemplateHeaders().Where(h => Is(h, "TemplateHeaderId", "headerId") && Is(h, "TemplateTypeId", "templateTypeId") && Is(h, "CategoryId", "categoryId")
+        && (call.OrgId == null || Same(h["organizationId"], call.OrgId))).Select(TemplateHeader);
+      return call.Op.Command == "Find" ? new JArray(headers) : headers.FirstOrDefault();
+    }
+
+    /// <summary>GetLines(orgId, headerId): the template's lines (its TemplateLines rows).</summary>
+    [Answers("TemplateService.GetLines")]
+    private JToken TemplateLines(Call call) =>
+      new JArray(Store.Tables("TemplateLines").SelectMany(t => t.Rows.Cast<DataRow>()).Where(l => Same(l["TemplateHeaderId"], call.Json("headerId")))
+        .Select(l => RecordOf(l, typeof(TemplateLineDto), "Id=TemplateLineId", "HeaderId=TemplateHeaderId")));
   }
 }

@@ -47,7 +47,10 @@ namespace CloudApi
       return kept.Columns.Contains(column) ? kept.Rows.Cast<DataRow>().Where(r => Same(r[column], value)).ToList() : new List<DataRow>();
     }
 
-    /// <summary>Update…(ds): each table's rows kept (added, changed or deleted) in the table of its name.</summary>
+    /// <summary>
+    /// Update…(ds): each table's rows kept (added, changed or deleted) in the table of its name; a
+    /// new row is stamped with when it was made, as the server stamps its rows.
+    /// </summary>
     [Answers("WorkOrdersService.UpdateServiceRequests")]
     [Answers("WorkOrdersService.UpdateWorkOrderCharges")]
     [Answers("WorkOrdersService.UpdateWorkOrderRequiredParts")]
@@ -58,6 +61,9 @@ namespace CloudApi
       foreach (DataTable table in ((DataSet)call.Args["ds"]).Tables) {
         var one = new DataSet(table.TableName);
         one.Tables.Add(table.Copy());
+        if (table.Columns.Contains("createdOn"))
+          foreach (var row in one.Tables[0].Rows.Cast<DataRow>().Where(r => r.RowState == DataRowState.Added && r["createdOn"] == DBNull.Value))
+            row["createdOn"] = DateTime.Now;
         Store.Merge("WorkOrdersService." + table.TableName, one);
       }
       return null;
@@ -127,7 +133,7 @@ namespace CloudApi
       values["status"] = status?["name"];
       values["stateId"] = status?["parentId"];
       values["state"] = status?["parentName"];
-      values["priorityLevel"] = values["urgency"] = All<PriorityLevelDto>().FirstOrDefault(p => Same(request["priorityLevelId"], p["PriorityLevelId"]))?["Name"]?.ToString();
+      values["priorityLevel"] = values["priority"] = All<PriorityLevelDto>().FirstOrDefault(p => Same(request["priorityLevelId"], p["PriorityLevelId"]))?["Name"]?.ToString();
       values["serviceRequestId"] = request["serviceRequestId"];
       values["serviceRequestNumber"] = request["number"];
       values["serviceRequestNote"] = request["note"];
@@ -147,6 +153,7 @@ namespace CloudApi
         values["itemStatusCode"] = item.itemStatus;
         values["meterLevel"] = item.meterLevel;
         values["assignedTo"] = item.assignedTo;
+        values["serialNumber"] = item.serialNumber;
       }
       return values;
     }
@@ -248,6 +255,69 @@ namespace CloudApi
         AddViewRow(view.Tables[0], values);
       }
       return Base64(view);
+    }
+
+    /// <summary>
+    /// What a work order prints (GetWorkOrdersPrintData, GetPartsRequiredData, GetTasksService,
+    /// GetTasksCalibration, GetTasksInspection(orgId, workOrderId)): its view row, its parts, its
+    /// service tasks (it keeps no calibration or inspection tasks).
+    /// </summary>
+    [Answers("WorkOrdersService.GetWorkOrdersPrintData")]
+    [Answers("WorkOrdersService.GetPartsRequiredData")]
+    [Answers("WorkOrdersService.GetTasksService")]
+    [Answers("WorkOrdersService.GetTasksCalibration")]
+    [Answers("WorkOrdersService.GetTasksInspection")]
+    private string WorkOrderPrint(Call call)
+    {
+      switch (call.Op.Command) {
+        case "GetWorkOrdersPrintData":
+          return Base64(Unpacked(WorkOrdersView(call)));
+        case "GetPartsRequiredData":
+          return Base64(Unpacked(RequiredPartsView(call)));
+        case "GetTasksService":
+          return Base64(Unpacked(TasksView(call)));
+        default:
+          return Base64(new DataTable());
+      }
+    }
+
+    /// <summary>The one table of a DataSet answered in binary form.</summary>
+    private static DataTable Unpacked(string base64)
+    {
+      using (var ms = new MemoryStream(Convert.FromBase64String(base64))) {
+        var table = ((DataSet)new BinaryFormatter().Deserialize(ms)).Tables[0];
+        table.DataSet.Tables.Remove(table);
+        return table;
+      }
+    }
+
+    /// <summary>
+    /// GetPagedServiceScheduleView(orgId, criteria): the org's work orders as the service schedule
+    /// lists them (each item's open or last work order, with its request), filtered by the
+    /// criteria's item, model, work order number, assignment and open state, a page of them.
+    /// </summary>
+    [Answers("ServiceScheduleService.GetPagedServiceScheduleView")]
+    private JToken ServiceSchedule(Call call)
+    {
+      var criteria = call.Json("criteria")?.ToObject<ServiceScheduleSearchCriteria>() ?? new ServiceScheduleSearchCriteria();
+      bool Has(string value, string part) => string.IsNullOrEmpty(part) || (value ?? "").IndexOf(part, StringComparison.OrdinalIgnoreCase) >= 0;
+      var view = Unpacked(WorkOrdersView(call));
+      var rows = view.Rows.Cast<DataRow>().Select(r => new ServiceScheduleViewRow {
+          ItemId = r["itemId"] as Guid? ?? Guid.Empty, MasterId = r["masterId"] as Guid?, Priority = r["priorityLevel"] as string, RequestedService = NameOf(Convert.ToString(r["serviceRequestDescriptionId"])),
+          LastWorkOrderId = (Guid)r["workOrderId"], LastWorkOrderNumber = Convert.ToString(r["number"]), LastWorkOrderCreatedOn = r["createdOn"] as DateTime?,
+          IsOpen = Equals(r["state"], "Open"), ItemNumber = r["itemNumber"] as string, Description = r["itemDescription"] as string, Manufacturer = r["manufacturer"] as string,
+          Model = r["model"] as string, AssignedTo = NameOf(Convert.ToString(r["assignedToId"])), CurrentMeter = r["meterLevel"] as string,
+          Explanation = Equals(r["state"], "Open") ? "Open work order" : "Last work order"
+        })
+        .Where(r => Has(r.ItemNumber, criteria.ItemNumber) && Has(r.Model, criteria.Model) && Has(r.LastWorkOrderNumber, criteria.WorkOrderNumber)
+          && (criteria.IsOpen == null || criteria.IsOpen == r.IsOpen) && criteria.IsScheduled != true
+          && (criteria.AssignedToId == null || view.Rows.Cast<DataRow>().Any(v => Equals(v["workOrderId"], r.LastWorkOrderId) && Equals(v["assignedToId"], criteria.AssignedToId))))
+        .ToList();
+      var size = criteria.PageSize ?? Math.Max(rows.Count, 1);
+      var page = criteria.Page ?? 1;
+      return JObject.FromObject(new ServiceScheduleViewPagingEnvelope {
+        Result = rows.Skip((page - 1) * size).Take(size).ToList(), Page = page, PageSize = size, Pages = (rows.Count + size - 1) / size, Total = rows.Count
+      });
     }
   }
 }

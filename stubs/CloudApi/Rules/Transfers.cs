@@ -7,6 +7,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using GARMEVIO.Entities.Contracts;
+using GARMEVIO.Enterprise.Models.GenDataSets.Client;
 using GARMEVIO.Stock.Contracts;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
@@ -40,14 +41,14 @@ namespace CloudApi
       header.OrgId = header.OrgId ?? call.OrgId;
       call.OrgId = header.OrgId;
       Store.Save(typeof(HeaderDto), JObject.FromObject(header));
-      var to = All<EntityDto>().Select(e => e.ToObject<EntityDto>()).FirstOrDefault(e => e.Id == header.ToId);
+      var to = Filled(new dsEntityView().TWEntities, typeof(EntityDto)).Rows.Find(header.ToId);
       foreach (var line in call.Json("lines").ToObject<List<LineViewDto>>()) {
         line.TransferId = header.Id;
         line.OrgId = line.OrgId ?? header.OrgId;
         Store.Save(typeof(LineDto), JObject.FromObject(line));
         var from = line.FromKey;
         var moved = new InventoryKeyDto {
-          EntityId = header.ToId, ItemId = from.ItemId, OwnerId = to?.IsStockpoint == true ? header.ToId : from.OwnerId,
+          EntityId = header.ToId, ItemId = from.ItemId, OwnerId = to?["stockpoint"] is bool stockpoint && stockpoint ? header.ToId : from.OwnerId,
           PersonalIssue = line.ToPersonalIssue, StatusCodeId = line.ToStatusCodeId, KitId = line.BreakFromKit ? null : from.KitId
         };
         Stamp(call, from, -line.Quantity, header.Id, InventoryTransactionType.Transfer);
