@@ -47,8 +47,6 @@ namespace Views.Tests
             // pays for every product feature (only a test's call sets an entitlement).
             foreach (var feature in ProductFeatures.DescriptionMap)
                 Cloud.Store.Put(new UserEntitlementDto { Key = feature.Key, Description = feature.Value, Entitled = true });
-            // A list lookup by id names the record of that id (the stand-in keeps no list items).
-            Cloud.Answer("ListsService/GetKvpById", r => KeyValueOf(r.Arg<Guid>("id")));
 
             // As a new start of the program: no entitlements or flags kept from an earlier session's org.
             foreach (var cached in new object[] { ValvoTo.Ioc.Resolve<GARMEVIO.Enterprise.Data.Interfaces.IUserEntitlementsService>(), ValvoTo.Ioc.Resolve<GARMEVIO.Enterprise.Data.Interfaces.IFlagsAdapter>() })
@@ -183,18 +181,6 @@ namespace Views.Tests
         public UltraDockWorkspace Workspace { get; }
 
         public WorkItem Root { get; }
-
-        private GARMEVIO.Dto.KeyValue KeyValueOf(Guid id)
-        {
-            foreach (var bucket in Cloud.Store.Buckets.ToList())
-            {
-                var stem = bucket.Substring(bucket.LastIndexOf('.') + 1).Replace("Dto", "");
-                var record = Cloud.Store.All(bucket).FirstOrDefault(x => (x["Id"] ?? x[stem + "Id"])?.ToString() == id.ToString());
-                if (record != null)
-                    return new GARMEVIO.Dto.KeyValue((string)(record["Description"] ?? record["Name"]), id);
-            }
-            return null;
-        }
 
         /// <summary>A stockpoint of the org, as the user's lists show it.</summary>
         public EntityDto AddStockpoint(string description)
