@@ -37,10 +37,13 @@ namespace CloudApi
         if (record != null)
           return Values.Text(record["Description"] ?? record["Name"] ?? record["Number"]);
       }
-      foreach (var table in Store.DataSets.SelectMany(ds => ds.Tables.Cast<DataTable>()).Where(t => t.Columns.Count > 0 && t.Columns[0].DataType == typeof(Guid))) {
-        var row = table.Rows.Cast<DataRow>().FirstOrDefault(r => Values.Same(Convert.ToString(r[0]), id));
+      foreach (var table in Store.DataSets.SelectMany(ds => ds.Tables.Cast<DataTable>())) {
+        // The row's id: its key, else the column named for its table (Descriptions: descriptionId), else its first id.
+        var guids = table.Columns.Cast<DataColumn>().Where(c => c.DataType == typeof(Guid)).ToList();
+        var key = table.PrimaryKey.FirstOrDefault() ?? guids.FirstOrDefault(c => string.Equals(c.ColumnName, table.TableName.TrimEnd('s') + "Id", StringComparison.OrdinalIgnoreCase)) ?? guids.FirstOrDefault();
         var name = table.Columns.Cast<DataColumn>().FirstOrDefault(c => c.ColumnName == "description" || c.ColumnName == "name");
-        if (row != null && name != null)
+        var row = key == null || name == null ? null : table.Rows.Cast<DataRow>().FirstOrDefault(r => Values.Same(Convert.ToString(r[key]), id));
+        if (row != null)
           return Convert.ToString(row[name]);
       }
       return null;

@@ -12,6 +12,8 @@ using System.IO;
 using System.Linq;
 using System.Runtime.Serialization.Formatters.Binary;
 using GARMEVIO.Enterprise.Models.DataSets.Views;
+using GARMEVIO.Enterprise.Models.GenDataSets.Client;
+using GARMEVIO.Lists.Contracts;
 using GARMEVIO.Service.Contracts;
 using GARMEVIO.Stock.Contracts;
 using Newtonsoft.Json.Linq;
@@ -186,7 +188,7 @@ namespace CloudApi
       var view = new dsServiceRequestsView();
       foreach (var values in Kept("ServiceRequests").Rows.Cast<DataRow>().Select(r => RequestValues(call, r))
         .Where(v => Passes(call, v, "serviceRequestId", "statusId", "stateId", "requestedById", "isStandalone")
-          && (Values.IsNull(call.Json("serviceRequested")) || Same(v["description"], call.Json("serviceRequested")) || Same(v["descriptionId"], call.Json("serviceRequested")))
+          && (string.IsNullOrEmpty(call.Text("serviceRequested")) || Same(v["description"], call.Json("serviceRequested")) || Same(v["descriptionId"], call.Json("serviceRequested")))
           && CreatedBetween(call, v.TryGetValue("createdOn", out var on) ? on : null)))
         AddViewRow(view.ServiceRequestsView, values);
       return Base64(view);
@@ -215,6 +217,34 @@ namespace CloudApi
           AddViewRow(view.WorkOrdersView, values);
       }
       return Base64(view);
+    }
+
+    /// <summary>GetRowByServiceRequestId(orgId, serviceRequestId): the request as a new work order of it starts, a work order view row.</summary>
+    [Answers("WorkOrdersService.GetRowByServiceRequestId")]
+    private string RequestAsWorkOrderRow(Call call)
+    {
+      var table = new dsWorkOrdersView().WorkOrdersView;
+      foreach (var request in KeptRows("ServiceRequests", "serviceRequestId", call.Json("serviceRequestId")))
+        AddViewRow(table, RequestValues(call, request));
+      table.DataSet.Tables.Remove(table);
+      return Base64(table);
+    }
+
+    /// <summary>
+    /// DescriptionsService/Get(orgId, desc, ids, excludeDeleted): the org's descriptions (those its
+    /// screens saved in their Descriptions table and the description records), of those ids or
+    /// that text.
+    /// </summary>
+    [Answers("DescriptionsService.Get")]
+    private JToken Descriptions(Call call)
+    {
+      var ids = call.Json("ids") as JArray;
+      return new JArray(Filled(new dsDescription().Descriptions, typeof(DescriptionDto)).Rows.Cast<DataRow>()
+        .Select(r => RecordOf(r, typeof(DescriptionDto), "Id=descriptionId", "OrgId=orgId")).Select(d => d.ToObject<DescriptionDto>())
+        .Where(d => (d.OrgId == null || d.OrgId == call.OrgId) && (ids == null || !ids.HasValues || ids.Any(i => Values.Same(i, d.Id)))
+          && (string.IsNullOrEmpty(call.Text("desc")) || string.Equals(d.Description, call.Text("desc"), StringComparison.OrdinalIgnoreCase))
+          && (call.Json("excludeDeleted")?.Value<bool>() != true || !d.Deleted))
+        .Select(d => JObject.FromObject(d)));
     }
 
     /// <summary>GetRequiredPartsViewByWorkOrderId(orgId, workOrderId): the parts, with their model and where they come from.</summary>
@@ -293,8 +323,9 @@ namespace CloudApi
 
     /// <summary>
     /// GetPagedServiceScheduleView(orgId, criteria): the org's work orders as the service schedule
-    /// lists them (each item's open or last work order, with its request), filtered by the
-    /// criteria's item, model, work order number, assignment and open state, a page of them.
+    /// lists them (a work order with a scheduled date is scheduled on that date), filtered by the
+    /// criteria's dates, item, model, work order number, assignment, open and scheduled state, a
+    /// page of them.
     /// </summary>
     [Answers("ServiceScheduleService.GetPagedServiceScheduleView")]
     private JToken ServiceSchedule(Call call)
@@ -305,12 +336,13 @@ namespace CloudApi
       var rows = view.Rows.Cast<DataRow>().Select(r => new ServiceScheduleViewRow {
           ItemId = r["itemId"] as Guid? ?? Guid.Empty, MasterId = r["masterId"] as Guid?, Priority = r["priorityLevel"] as string, RequestedService = NameOf(Convert.ToString(r["serviceRequestDescriptionId"])),
           LastWorkOrderId = (Guid)r["workOrderId"], LastWorkOrderNumber = Convert.ToString(r["number"]), LastWorkOrderCreatedOn = r["createdOn"] as DateTime?,
-          IsOpen = Equals(r["state"], "Open"), ItemNumber = r["itemNumber"] as string, Description = r["itemDescription"] as string, Manufacturer = r["manufacturer"] as string,
+          IsOpen = Equals(r["state"], "Open"), OnDate = r["scheduledDate"] as DateTime?, IsScheduled = r["scheduledDate"] is DateTime, ItemNumber = r["itemNumber"] as string, Description = r["itemDescription"] as string, Manufacturer = r["manufacturer"] as string,
           Model = r["model"] as string, AssignedTo = NameOf(Convert.ToString(r["assignedToId"])), CurrentMeter = r["meterLevel"] as string,
-          Explanation = Equals(r["state"], "Open") ? "Open work order" : "Last work order"
+          Explanation = Equals(r["state"], "Open") ? "Open work order" : "Last work order", IsScheduledExplanation = r["scheduledDate"] is DateTime ? "Scheduled" : "Not scheduled"
         })
         .Where(r => Has(r.ItemNumber, criteria.ItemNumber) && Has(r.Model, criteria.Model) && Has(r.LastWorkOrderNumber, criteria.WorkOrderNumber)
-          && (criteria.IsOpen == null || criteria.IsOpen == r.IsOpen) && criteria.IsScheduled != true
+          && (criteria.IsOpen == null || criteria.IsOpen == r.IsOpen) && (criteria.IsScheduled == null || criteria.IsScheduled == r.IsScheduled)
+          && (criteria.OnDateFrom == null || r.OnDate >= criteria.OnDateFrom) && (criteria.OnDateTo == null || r.OnDate <= criteria.OnDateTo)
           && (criteria.AssignedToId == null || view.Rows.Cast<DataRow>().Any(v => Equals(v["workOrderId"], r.LastWorkOrderId) && Equals(v["assignedToId"], criteria.AssignedToId))))
         .ToList();
       var size = criteria.PageSize ?? Math.Max(rows.Count, 1);
