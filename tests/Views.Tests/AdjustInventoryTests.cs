@@ -1,13 +1,8 @@
-using System;
-using System.Collections.Generic;
-using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using GARMEVIO.Enterprise.Views.CAB;
 using GARMEVIO.Enterprise.Views.Materials.MaterialBrowser;
-using GARMEVIO.Stock.Contracts;
 using Xunit;
-using Key = GARMEVIO.Enterprise.Models.Common.InventoryKey;
 
 namespace Views.Tests
 {
@@ -15,86 +10,47 @@ namespace Views.Tests
     public class AdjustInventoryTests
     {
         [Fact]
-        public void MaterialCountAdjustedAtAStockpointIsSavedWithItsReasonAndDifference()
+        public void MaterialAdjustedFromTheMaterialBrowserHasItsNewCountThere()
         {
             using (var session = new CloudSession("00_30", "00_96"))
             {
-                var rags = Stocked(session, "M-1", 12);
-                var materials = Browser(session);
-                session.WillAct("Inventory Adjustment", dialog =>
-                {
-                    ((NumericUpDown)dialog.Controls.Find("nudNewQuantity", true).Single()).Value = 15;
-                    dialog.Controls.Find("tbxReason", true).Single().Text = "Shelf count";
-                    CloudSession.Press(dialog, "Save");
-                });
-                materials.AdjustInventory(rags);
+                Inventory.Material(session, "M-1", "Rags");
+                session.Root.Items.AddNew<ShellModuleInit>().Load();
 
-                Assert.Equal(new[] { "Inventory Adjustment" }, session.Messages);
-                var adjustment = CloudSession.TableArg(session.Cloud.Sent("InventoryTransactionService/UpdateInventoryAdjustments").Single(), "ds").Rows.Cast<DataRow>().Single();
-                Assert.Equal(12, adjustment["currentQty"]);
-                Assert.Equal(15, adjustment["newQty"]);
-                Assert.Equal("Shelf count", adjustment["reason"]);
-                Assert.Equal(session.Yard.Id, adjustment["assignmentId"]);
-                var stamp = session.Cloud.Sent("InventoryTransactionService/StampTransaction").Single();
-                Assert.Equal(rags.ItemId, stamp.Arg<InventoryKey>("key").ItemId);
-                Assert.Equal(3, stamp.Arg<int>("quantity"));
-                Assert.Equal(adjustment["inventoryAdjustmentId"], stamp.Arg<Guid>("transactionId"));
+                Inventory.Stock(session, "M-1", 12);
+                Inventory.Stock(session, "M-1", 15);
+
+                var materials = Inventory.Search(session.Workspace.SmartParts.OfType<ctrMaterialBrowser>().Single());
+                Assert.Equal(15, Inventory.Row(materials, "M-1").Cells["quantity"].Value);
             }
         }
 
         [Fact]
-        public void BulkAdjustmentSetsEachSelectedMaterialToTheNewCountByItsOwnDifference()
+        public void BulkAdjustmentOfTwoMaterialsFromTheMaterialBrowserSetsEachToTheNewCount()
         {
             using (var session = new CloudSession("00_30", "00_96"))
             {
-                var rags = Stocked(session, "M-1", 12);
-                var gloves = Stocked(session, "M-2", 4);
-                var materials = Browser(session);
+                Inventory.Material(session, "M-1", "Rags");
+                Inventory.Material(session, "M-2", "Gloves");
+                session.Root.Items.AddNew<ShellModuleInit>().Load();
+                Inventory.Stock(session, "M-1", 12);
+                Inventory.Stock(session, "M-2", 4);
+
+                var browser = session.Workspace.SmartParts.OfType<ctrMaterialBrowser>().Single();
+                var materials = Inventory.Search(browser);
+                materials.Selected.Rows.Clear();
+                Inventory.Row(materials, "M-1").Selected = true;
+                Inventory.Row(materials, "M-2").Selected = true;
                 session.WillAct("Bulk Inventory Adjustment", dialog =>
                 {
                     ((NumericUpDown)dialog.Controls.Find("nudNewQuantity", true).Single()).Value = 10;
                     CloudSession.Press(dialog, "Save");
                 });
-                materials.AdjustInventory(new List<Key> { rags, gloves });
+                materials.ContextMenuStrip.Items["menuAdjustInventory"].PerformClick();
 
-                var stamps = session.Cloud.Sent("InventoryTransactionService/StampTransaction");
-                Assert.Equal(new[] { -2, 6 }, stamps.Select(s => s.Arg<int>("quantity")));
-                Assert.Equal(new[] { rags.ItemId, gloves.ItemId }, stamps.Select(s => s.Arg<InventoryKey>("key").ItemId));
-                var adjustments = session.Cloud.Sent("InventoryTransactionService/UpdateInventoryAdjustments").Select(r => CloudSession.TableArg(r, "ds").Rows[0]).ToList();
-                Assert.Equal(new object[] { 12, 4 }, adjustments.Select(a => a["currentQty"]));
-                Assert.All(adjustments, a => Assert.Equal(10, a["newQty"]));
+                materials = Inventory.Search(browser);
+                Assert.Equal(new object[] { 10, 10 }, new[] { "M-1", "M-2" }.Select(n => Inventory.Row(materials, n).Cells["quantity"].Value));
             }
         }
-
-        /// <summary>The material browser as the shell shows it, its adjustments reaching the shell's dialogs.</summary>
-        private static MaterialBrowserWorkItem Browser(CloudSession session)
-        {
-            var shell = session.Root.WorkItems.AddNew<ShellWorkItem>("ShellWorkItem");
-            ShellWorkItem.Instance = shell;
-            return shell.WorkItems.AddNew<MaterialBrowserWorkItem>("MaterialBrowserWorkItem");
-        }
-
-        /// <summary>
-        /// A material item of its own model at the user's stockpoint, of that count, as the cloud
-        /// answers for it: its asset, inventory key id and quantity.
-        /// </summary>
-        private static Key Stocked(CloudSession session, string number, int quantity)
-        {
-            var model = new ModelDto { Id = Guid.NewGuid(), OrgId = session.User.OrgId, Number = number, Description = "Stock " + number, ItemType = 'M', ItemTypeId = 3 };
-            var item = new ItemDto { Id = Guid.NewGuid(), OrgId = session.User.OrgId, MasterId = model.Id, Number = number };
-            session.Cloud.Store.Put(item);
-            Models[model.Id] = model;
-            Quantities[item.Id] = quantity;
-            session.Cloud.Answer("ModelsService/GetModel", r => Models[r.Arg<Guid>("masterId")]);
-            session.Cloud.Answer("AssetsService/CreateKey", r => new Asset(r.Arg<InventoryKey>("key"), new AssetInfo(ItemType.Material)));
-            session.Cloud.Answer("StockService/GetQuantityByAsset", r => Quantities[r.Arg<Asset>("a").Key.ItemId]);
-            // Each key's id is its item's id here, so the key read back by id is the item's key.
-            session.Cloud.Answer("InvKeysService/GetKeyIdByKey", r => r.Arg<InventoryKey>("key").ItemId);
-            session.Cloud.Answer("InvKeysService/GetById", r => new InventoryKey(session.Yard.Id, r.Arg<Guid>("inventoryKeyId"), session.Yard.Id));
-            return new Key(session.Yard.Id, item.Id, false, null, null, session.Yard.Id);
-        }
-
-        private static readonly Dictionary<Guid, ModelDto> Models = new Dictionary<Guid, ModelDto>();
-        private static readonly Dictionary<Guid, int> Quantities = new Dictionary<Guid, int>();
     }
 }

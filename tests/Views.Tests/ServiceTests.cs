@@ -1,10 +1,11 @@
 using System;
-using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using GARMEVIO.Enterprise.Models.DataSets.Views;
+using GARMEVIO.Enterprise.Views.CAB;
 using GARMEVIO.Enterprise.Views.Service;
-using GARMEVIO.Service.Contracts;
+using Infragistics.Win.UltraWinGrid;
+using Infragistics.Win.UltraWinSchedule;
+using Infragistics.Win.UltraWinTabControl;
 using Xunit;
 
 namespace Views.Tests
@@ -13,55 +14,96 @@ namespace Views.Tests
     public class ServiceTests
     {
         [Fact]
-        public void NewWorkOrderForAToolIsSavedWithItsTypedDescriptionAndUrgency()
+        public void ServiceRequestForAToolBecomesAWorkOrderThatIsSavedBrowsedReopenedScheduledAndPrinted()
         {
-            using (var session = new CloudSession("01_10"))
+            using (var session = new CloudSession("01_05", "01_10"))
             {
-                foreach (var level in new[] { PriorityLevel.Low, PriorityLevel.Normal, PriorityLevel.High })
-                    session.Cloud.Store.Put(new PriorityLevelDto { PriorityLevelId = (byte)level, Name = level.ToString() });
-                var statuses = new GARMEVIO.Service.Contracts.DataSets.dsServiceRequestStatusesView();
-                foreach (var status in new[] { (1, "Open", 0, ""), (2, "Closed", 0, ""), (3, "Pending", 1, "Open"), (5, "Complete", 2, "Closed"), (7, "Cancelled", 2, "Closed"), (9, "Template", 1, "Open") })
-                    statuses.ServiceRequestStatusesView.AddServiceRequestStatusesViewRow((byte)status.Item1, status.Item2, (byte)status.Item3, status.Item4);
-                session.Cloud.Store.Merge(statuses.DataSetName, statuses);
-                var sawKey = Guid.NewGuid();
-                session.Cloud.Answer("InvKeysService/GetKeyIdByKey", r => sawKey);
-                var chosen = new dsScanBoxView();
-                var saw = chosen.ScanBoxView.NewScanBoxViewRow();
-                saw.itemId = Guid.NewGuid();
-                saw.masterId = Guid.NewGuid();
-                saw.itemType = "T";
-                saw.itemNumber = "T-7";
-                saw.description = "Chop saw";
-                saw.organizationId = session.User.OrgId;
-                saw.entityId = session.Yard.Id;
-                saw.ownerId = session.Yard.Id;
-                saw.personalIssue = false;
-                chosen.ScanBoxView.AddScanBoxViewRow(saw);
+                Inventory.Tool(session, "T-7", "Chop saw");
+                session.Root.Items.AddNew<ShellModuleInit>().Load();
 
-                // As the shell's Create Work Order does, then the tool chosen to service and the form filled in.
-                var orders = session.Root.WorkItems.AddNew<WorkOrderWorkItem>("WorkOrderWorkItem");
-                orders.Show(session.Workspace);
-                orders.ViewNewWorkOrder(null);
-                var view = session.Workspace.SmartParts.OfType<ctrWorkOrder>().Single();
-                view.CreateWorkItem(chosen);
-                view.Controls.Find("cbxSRequestDescription", true).Single().Text = "Replace the blade";
-                var urgency = (ComboBox)view.Controls.Find("cbxUrgency", true).Single();
-                urgency.SelectedValue = (byte)PriorityLevel.High;
-                urgency.DataBindings[0].WriteValue(); // as the combo's validation does when the user leaves it
-                session.WillAct("Save Work Order", dialog => CloudSession.Press(dialog, "No"));
+                // Service Requests > Create Service Request: the tool chosen in the tool browser, the service typed.
+                ShellWorkItem.Instance.Navigate("sec_01_00_00_ServiceBrowser");
+                var requests = session.Workspace.SmartParts.OfType<ctrServiceRequestBrowser>().Single();
+                session.WillAct("Service Request", request =>
+                {
+                    session.WillAct("Tool Browser", tools =>
+                    {
+                        Inventory.Row(Inventory.Search(tools), "T-7").Selected = true;
+                        CloudSession.Click(tools, "sec_00_15_01_CreateTool");
+                    });
+                    CloudSession.Press(request, "Select...");
+                    request.Controls.Find("tbxDescription", true).Single().Text = "Sharpen the blade";
+                    CloudSession.Press(request, "Save");
+                });
+                CloudSession.Click(requests, "sec_01_05_01_CreateServiceRequest");
+                Inventory.Press(requests, "Search");
+                var found = ((UltraGrid)requests.Controls.Find("ultraGrid", true).Single()).Rows.Single();
+                Assert.Equal("T-7", found.Cells["itemNumber"].Value);
+                Assert.Equal("Sharpen the blade", found.Cells["description"].Value);
+                Assert.Equal("Open", found.Cells["state"].Value);
+
+                found.Selected = true;
+                string reopened = null;
+                session.WillAct("Service Request", request =>
+                {
+                    reopened = request.Controls.Find("tbxItem", true).Single().Text + " / " + request.Controls.Find("tbxDescription", true).Single().Text;
+                    CloudSession.Press(request, "Cancel");
+                });
+                CloudSession.Click(requests, "sec_01_05_00_ViewServiceRequest");
+                Assert.Equal("Chop saw / Sharpen the blade", reopened);
+
+                // Convert to Work Order: a task and a charge added, scheduled, saved.
+                CloudSession.Click(requests, "sec_01_10_01_ConvertServiceRequest");
+                var order = session.Workspace.SmartParts.OfType<ctrWorkOrder>().Single();
+                Assert.Equal("T-7", order.Controls.Find("tbxItemNumber", true).Single().Text);
+                session.WillAct("Add Task", task =>
+                {
+                    task.Controls.Find("tbxDescription", true).Single().Text = "Replace the blade";
+                    task.Controls.Find("tbxEstimatedHours", true).Single().Text = "2";
+                    CloudSession.Press(task, "OK");
+                });
+                Command(order, "AddTask").PerformClick();
+                var tabs = (UltraTabControl)order.Controls.Find("tabWorkspace", true).Single();
+                tabs.SelectedTab = tabs.Tabs["Charges"];
+                session.WillAct("Add Charge", charge =>
+                {
+                    charge.Controls.Find("tbxDescription", true).Single().Text = "Shop supplies";
+                    charge.Controls.Find("tbxQuantity", true).Single().Text = "1";
+                    charge.Controls.Find("tbxCost", true).Single().Text = "12.50";
+                    CloudSession.Press(charge, "OK");
+                });
+                Command(order, "AddCharge").PerformClick();
+                ((UltraCalendarCombo)order.Controls.Find("uccScheduledDate", true).Single()).Value = DateTime.Today.AddDays(7);
+                session.WillAct("Save Work Order", save => CloudSession.Press(save, "No"));
                 session.WillAnswer("No");
-                CloudSession.Click(view, "sec_01_10_04_WSaveWorkOrder");
+                CloudSession.Click(order, "sec_01_10_04_WSaveWorkOrder");
 
-                Assert.Equal(new[] { "Save Work Order", "Close work order?" }, session.Messages);
-                var description = CloudSession.TableArg(session.Cloud.Sent("DescriptionsService/UpdateDescriptions").Single(), "table").Rows.Cast<DataRow>().Single();
-                Assert.Equal("Replace the blade", description["description"]);
-                var request = session.Cloud.Sent("WorkOrdersService/UpdateServiceRequests").Single().DataSetArg("ds").Tables["ServiceRequests"].Rows.Cast<DataRow>().Single();
-                Assert.Equal(description["descriptionId"], request["descriptionId"]);
-                Assert.Equal(sawKey, request["inventoryKey"]);
-                Assert.Equal((byte)PriorityLevel.High, request["priorityLevelId"]);
-                Assert.Equal((byte)ServiceRequestStatus.Pending, request["statusId"]);
-                Assert.Equal(request["serviceRequestId"], session.Cloud.Sent("WorkOrdersService/Save").Single().Arg<Guid>("serviceRequestId"));
+                // Work Orders: browsed and reopened with its task and charge.
+                ShellWorkItem.Instance.Navigate("sec_01_00_00_WorkOrdersBrowser");
+                var orders = session.Workspace.SmartParts.OfType<ctrWorkOrdersBrowser>().Single();
+                Inventory.Press(orders, "Search");
+                var listed = Inventory.All(orders).OfType<UltraGrid>().First().Rows.Single();
+                Assert.Equal("T-7", listed.Cells["itemNumber"].Value);
+                listed.Selected = true;
+                CloudSession.Click(orders, "sec_01_10_00_WViewWorkOrder");
+                var again = session.Workspace.SmartParts.OfType<ctrWorkOrder>().Last();
+                Assert.Equal("Sharpen the blade", again.Controls.Find("cbxSRequestDescription", true).Single().Text);
+                Assert.Equal("Replace the blade", Grid(again, "ultraGridTasks").Rows.Single().Cells["description"].Value);
+                Assert.Equal("Shop supplies", Grid(again, "ultraGridCharges").Rows.Single().Cells["description"].Value);
+
+                // The service schedule finds it on its date; its print preview shows.
+                ShellWorkItem.Instance.Navigate("sec_01_00_00_BrowseServiceSchedule");
+                var schedule = session.Workspace.SmartParts.OfType<ctrServiceSchedule>().Single();
+                var due = Grid(schedule, "scheduleGrid").Rows.Single();
+                Assert.Equal("T-7", due.Cells["itemNumber"].Value);
+                Assert.Equal(DateTime.Today.AddDays(7), due.Cells["onDate"].Value);
+                CloudSession.Click(again, "Print");
+                Assert.Contains(Application.OpenForms.Cast<Form>(), f => f.Text == "WorkOrder Print" && f.Visible);
             }
         }
+
+        private static Button Command(Control view, string tag) => Inventory.All(view).OfType<Button>().First(b => Equals(b.Tag, tag));
+
+        private static UltraGrid Grid(Control view, string name) => (UltraGrid)view.Controls.Find(name, true).Single();
     }
 }

@@ -82,6 +82,7 @@ namespace Views.Tests
             row.workOrderId = Guid.NewGuid();
             row.number = number;
             row.state = state;
+            row.priorityLevelId = 2;
             row.status = "Assigned";
             orders.WorkOrdersView.AddWorkOrdersViewRow(row);
             return row.workOrderId;

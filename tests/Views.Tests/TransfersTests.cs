@@ -1,10 +1,15 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
-using GARMEVIO.Enterprise.Models.DataSets.Views;
+using GARMEVIO.Enterprise.Views.CAB;
+using GARMEVIO.Enterprise.Views.Materials.MaterialBrowser;
 using GARMEVIO.Enterprise.Views.Share.PresentationHelpers;
+using GARMEVIO.Enterprise.Views.Tools.ToolBrowser;
 using GARMEVIO.Enterprise.Views.Transfers;
-using GARMEVIO.Stock.Contracts;
+using GARMEVIO.Enterprise.Views.OrgTree;
+using Infragistics.Win.UltraWinGrid;
+using Infragistics.Win.UltraWinTree;
+using Microsoft.Practices.CompositeUI.Utility;
 using Xunit;
 
 namespace Views.Tests
@@ -13,39 +18,54 @@ namespace Views.Tests
     public class TransfersTests
     {
         [Fact]
-        public void ProcessedTransferSendsItsHeaderAndScannedLine()
+        public void ToolAndMaterialQuantityTransferredToASecondStockpointAreListedAndBrowsedThere()
         {
-            using (var session = new CloudSession("00_35"))
+            using (var session = new CloudSession("00_35", "00_30", "00_96"))
             {
+                // A stockpoint under the user's own, where the user may pin (Org Tree).
                 var site = session.AddStockpoint("North site");
-                var transfers = session.Root.WorkItems.AddNew<TransferWorkItem>("TransferWorkItem");
-                transfers.Show(session.Workspace);
-                transfers.CreateNewTransfer();
-                var scanned = new dsScanBoxView();
-                var row = scanned.ScanBoxView.NewScanBoxViewRow();
-                row.itemId = Guid.NewGuid();
-                row.itemType = "M";
-                row.itemNumber = "M-1";
-                row.description = "Rags";
-                row.organizationId = session.User.OrgId;
-                row.entityId = session.Yard.Id;
-                row.assignedTo = session.Yard.Description;
-                row.ownerId = session.Yard.Id;
-                row.personalIssue = false;
-                row.quantity = 4;
-                scanned.ScanBoxView.AddScanBoxViewRow(row);
+                site.ParentId = session.Yard.Id;
+                session.Cloud.Store.Put(site);
+                Inventory.Tool(session, "T-7", "Chop saw");
+                Inventory.Material(session, "M-1", "Rags");
+                session.Root.Items.AddNew<ShellModuleInit>().Load();
+                Inventory.Stock(session, "M-1", 10);
 
-                transfers.AddItems(scanned, true);
-                var view = session.Workspace.SmartParts.OfType<CtrXferTicket>().Single();
-                ((ListSearchComboBox)view.Controls.Find("clpTransferTo", true).Single()).SelectedValue = site.Id;
-                CloudSession.Click(view, "sec_00_35_04_Transfer");
+                // Create Transfer: from the user's stockpoint to the site, the tool scanned, 4 of the material chosen in the material browser.
+                ShellWorkItem.Instance.Navigate("sec_00_35_04_Transfer");
+                var transfer = session.Workspace.SmartParts.OfType<CtrXferTicket>().Single();
+                ((Button)transfer.Controls.Find("btnFromStock", true).Single()).PerformClick();
+                ((ListSearchComboBox)transfer.Controls.Find("clpTransferTo", true).Single()).SelectedValue = site.Id;
+                Scan(transfer, "T-7");
+                session.WillAct("Material Browser", popup =>
+                {
+                    Inventory.Row(Inventory.Search(popup), "M-1").Selected = true;
+                    CloudSession.Click(popup, "sec_00_30_01_CreateMaterial");
+                });
+                CloudSession.Click(transfer, "sec_00_35_04_AddMaterialToTransfer");
+                var lines = (UltraGrid)transfer.Controls.Find("transferLinesGrid", true).Single();
+                lines.Rows.Single(r => Equals(r.Cells["itemNumber"].Value, "M-1")).Cells["quantity"].Value = 4;
+                session.WillAnswer("Yes");
+                CloudSession.Click(transfer, "sec_00_35_04_Transfer");
 
-                var sent = session.Cloud.Sent("TransfersService/Process").Single();
-                Assert.Equal(session.Yard.Id, sent.Arg<HeaderDto>("header").FromId);
-                Assert.Equal(site.Id, sent.Arg<HeaderDto>("header").ToId);
-                var line = sent.Arg<System.Collections.Generic.List<LineViewDto>>("lines").Single();
-                Assert.Equal(row.itemId, line.FromKey.ItemId);
-                Assert.Equal(4, line.Quantity);
+                // Transfer Tickets: the transfer is listed from one place to the other.
+                ShellWorkItem.Instance.Navigate("sec_00_35_00_BrowserTransfers");
+                var transfers = session.Workspace.SmartParts.OfType<ctrTransferBrowser>().Single();
+                Inventory.Press(transfers, "Search");
+                var listed = Inventory.All(transfers).OfType<UltraGrid>().First().Rows.Single();
+                Assert.Equal("Main", listed.Cells["twEntityFrom"].Value);
+                Assert.Equal("North site", listed.Cells["twEntityTo"].Value);
+
+                // The material browser shows the 6 left; pinned to the site (Org Tree), the browsers show the tool and 4 of the material there.
+                ShellWorkItem.Instance.Navigate("sec_00_30_00_BrowseMaterials");
+                var materials = session.Workspace.SmartParts.OfType<ctrMaterialBrowser>().Single();
+                Assert.Equal("Main 6", Located(Inventory.Row(Inventory.Search(materials), "M-1")));
+                ShellWorkItem.Instance.ShowOrgTreeEvent(null, new DataEventArgs<bool>(true));
+                ((UltraTree)session.Workspace.SmartParts.OfType<ctrOrgTree>().Single().Controls.Find("ultraTree1", true).Single()).GetNodeByKey(site.Id.ToString()).Selected = true;
+                Assert.Equal("North site 4", Located(Inventory.Row(Inventory.Search(materials), "M-1")));
+                ShellWorkItem.Instance.Navigate("sec_00_15_00_BrowseTools");
+                var tools = Inventory.Search(session.Workspace.SmartParts.OfType<ctrToolBrowser>().Single());
+                Assert.Equal("North site 1", Located(Inventory.Row(tools, "T-7")));
             }
         }
 
@@ -66,6 +86,15 @@ namespace Views.Tests
 
                 Assert.Equal(new[] { "1", "2" }, numbers);
             }
+        }
+
+        private static string Located(UltraGridRow row) => row.Cells["assignedTo"].Value + " " + row.Cells["quantity"].Value;
+
+        /// <summary>Types the item's number into the transfer's scan box, as a scanner does.</summary>
+        private static void Scan(Control transfer, string number)
+        {
+            transfer.Controls.Find("tbxInput", true).Single().Text = number;
+            ((Button)transfer.Controls.Find("btnGo", true).Single()).PerformClick();
         }
     }
 }

@@ -13,7 +13,6 @@ using System.Linq;
 using System.Runtime.Serialization.Formatters.Binary;
 using GARMEVIO.Enterprise.Models.DataSets.Views;
 using GARMEVIO.Enterprise.Models.GenDataSets.Client;
-using GARMEVIO.Lists.Contracts;
 using GARMEVIO.Service.Contracts;
 using GARMEVIO.Stock.Contracts;
 using Newtonsoft.Json.Linq;
@@ -228,23 +227,6 @@ namespace CloudApi
         AddViewRow(table, RequestValues(call, request));
       table.DataSet.Tables.Remove(table);
       return Base64(table);
-    }
-
-    /// <summary>
-    /// DescriptionsService/Get(orgId, desc, ids, excludeDeleted): the org's descriptions (those its
-    /// screens saved in their Descriptions table and the description records), of those ids or
-    /// that text.
-    /// </summary>
-    [Answers("DescriptionsService.Get")]
-    private JToken Descriptions(Call call)
-    {
-      var ids = call.Json("ids") as JArray;
-      return new JArray(Filled(new dsDescription().Descriptions, typeof(DescriptionDto)).Rows.Cast<DataRow>()
-        .Select(r => RecordOf(r, typeof(DescriptionDto), "Id=descriptionId", "OrgId=orgId")).Select(d => d.ToObject<DescriptionDto>())
-        .Where(d => (d.OrgId == null || d.OrgId == call.OrgId) && (ids == null || !ids.HasValues || ids.Any(i => Values.Same(i, d.Id)))
-          && (string.IsNullOrEmpty(call.Text("desc")) || string.Equals(d.Description, call.Text("desc"), StringComparison.OrdinalIgnoreCase))
-          && (call.Json("excludeDeleted")?.Value<bool>() != true || !d.Deleted))
-        .Select(d => JObject.FromObject(d)));
     }
 
     /// <summary>GetRequiredPartsViewByWorkOrderId(orgId, workOrderId): the parts, with their model and where they come from.</summary>

@@ -337,6 +337,7 @@ namespace GARMEVIO.Enterprise.Views.Materials.MaterialBrowser {
             this.browserArea.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.browserArea.Location = new System.Drawing.Point(3, 27);
             this.browserArea.Margin = new System.Windows.Forms.Padding(0, 3, 3, 3);
+            this.browserArea.ContextMenuStrip = this.contextMenuStrip1;
             this.browserArea.Name = "browserArea";
             this.browserArea.Size = new System.Drawing.Size(668, 581);
             this.browserArea.TabIndex = 4;

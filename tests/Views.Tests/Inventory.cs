@@ -1,0 +1,124 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using GARMEVIO.Enterprise.Views.CAB;
+using GARMEVIO.Enterprise.Views.Item;
+using GARMEVIO.Enterprise.Views.Item.WorkItems;
+using GARMEVIO.Enterprise.Views.Materials.MaterialBrowser;
+using GARMEVIO.Enterprise.Views.Share.PresentationHelpers;
+using GARMEVIO.Lists.Contracts;
+using Infragistics.Win.UltraWinGrid;
+using Infragistics.Win.UltraWinTree;
+
+namespace Views.Tests
+{
+    /// <summary>
+    /// Tools and materials as the user makes them on their own screens (a model record with its
+    /// description and category from the org's lists, then the item of that model), and the
+    /// browsers' searches the jobs on them start from.
+    /// </summary>
+    internal static class Inventory
+    {
+        /// <summary>A tool model and one tool of it at the user's stockpoint.</summary>
+        public static void Tool(CloudSession session, string number, string description)
+        {
+            var models = session.Root.WorkItems.AddNew<ToolMasterWorkItem>();
+            models.Show(session.Workspace);
+            models.CreateNewToolMaster();
+            var model = session.Workspace.SmartParts.OfType<ctrToolMaster>().Last();
+            Describe(session, model, number, description, "T");
+            session.WillAnswer("Yes");
+            CloudSession.Click(model, "sec_00_10_02_EditToolMaster");
+            var tool = session.Workspace.SmartParts.OfType<ctrTool>().Last();
+            tool.Controls.Find("tbxToolNumber", true).Single().Text = number;
+            CloudSession.Click(tool, "sec_00_15_02_EditTool");
+        }
+
+        /// <summary>A material model stocked at the user's stockpoint (its levels set) and one material of it there.</summary>
+        public static void Material(CloudSession session, string number, string description)
+        {
+            var models = session.Root.WorkItems.AddNew<MaterialMasterWorkItem>();
+            models.Show(session.Workspace);
+            models.CreateNew();
+            var model = session.Workspace.SmartParts.OfType<ctrMaterialMaster>().Last();
+            Describe(session, model, number, description, "M");
+            model.Controls.Find("tbxLow", true).Single().Text = "2";
+            model.Controls.Find("tbxHigh", true).Single().Text = "50";
+            session.WillAnswer("Yes");
+            CloudSession.Click(model, "sec_00_25_02_EditMaterial");
+            var material = session.Workspace.SmartParts.OfType<ctrMaterial>().Last();
+            material.Controls.Find("tbxToolNumber", true).Single().Text = number;
+            CloudSession.Click(material, "sec_00_30_02_EditMaterial");
+        }
+
+        /// <summary>The material's count at the user's stockpoint set from the material browser's Adjust Inventory.</summary>
+        public static void Stock(CloudSession session, string number, int quantity)
+        {
+            ShellWorkItem.Instance.Navigate("sec_00_30_00_BrowseMaterials");
+            var browser = session.Workspace.SmartParts.OfType<ctrMaterialBrowser>().Single();
+            var grid = Search(browser);
+            grid.Selected.Rows.Clear();
+            Row(grid, number).Selected = true;
+            session.WillAct("Inventory Adjustment", dialog =>
+            {
+                ((NumericUpDown)dialog.Controls.Find("nudNewQuantity", true).Single()).Value = quantity;
+                dialog.Controls.Find("tbxReason", true).Single().Text = "Received";
+                CloudSession.Press(dialog, "Save");
+            });
+            grid.ContextMenuStrip.Items["menuAdjustInventory"].PerformClick();
+        }
+
+        /// <summary>The model's number, its description and category, as the org's lists hold them.</summary>
+        private static void Describe(CloudSession session, Control model, string number, string description, string type)
+        {
+            var text = new DescriptionDto { Id = Guid.NewGuid(), OrgId = session.User.OrgId, Description = description, Type = type };
+            session.Cloud.Store.Put(text);
+            var category = new CategoryDto { Id = Guid.NewGuid(), OrgId = session.User.OrgId, Number = "C" + number, Type = type, Description = type == "T" ? "Saws" : "Supplies" };
+            session.Cloud.Store.Put(category);
+            var descriptions = (ListSearchComboBox)model.Controls.Find("cbxDescription", true).Single();
+            descriptions.SearchProvider.Search(description.Substring(0, 3));
+            descriptions.SelectedValue = text.Id;
+            ((ListSearchComboBox)model.Controls.Find("clpCategory", true).Single()).SelectedValue = category.Id;
+            model.Controls.Find("tbxMasterNumber", true).Single().Text = "M" + number;
+        }
+
+        /// <summary>
+        /// Opens a browser's search and runs it (Search..., then Search), or in a browser picker
+        /// with no search, chooses All Categories, All Materials in its tree; its grid once filled.
+        /// </summary>
+        public static UltraGrid Search(Control browser)
+        {
+            var grid = (UltraGrid)browser.Controls.Find("browserArea", true).Single();
+            var shown = grid.DataSource;
+            var search = CloudSession.Buttons(browser).Where(b => b.Name == "btnSearch").ToList();
+            if (search.Any(b => b.Visible))
+            {
+                // Search... opens the search panel (and hides itself while it is open).
+                if (search[0].Visible)
+                    search[0].PerformClick();
+                CloudSession.Buttons(browser).Last(b => b.Name == "btnSearch").PerformClick();
+            }
+            else
+            {
+                var tree = (UltraTree)browser.Controls.Find("kittree", true).Single();
+                tree.GetNodeByKey("AllCategories").Expanded = true;
+                tree.GetNodeByKey("AllCategories*AllStockLocations").Selected = true;
+            }
+            // The search's own result: the grid is emptied as it starts, filled as it ends.
+            CloudSession.WaitUntil(() => grid.DataSource != shown && grid.Rows.Count > 0);
+            return grid;
+        }
+
+        /// <summary>The browser's row of that item number.</summary>
+        public static UltraGridRow Row(UltraGrid grid, string itemNumber) =>
+            grid.Rows.Single(r => Equals(r.Cells["itemNumber"].Value, itemNumber));
+
+        /// <summary>Presses the button of that caption on a screen.</summary>
+        public static void Press(Control view, string caption) => CloudSession.Buttons(view).First(b => b.Text == caption).PerformClick();
+
+        /// <summary>All the controls inside a control.</summary>
+        public static IEnumerable<Control> All(Control control) =>
+            control.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
+    }
+}
