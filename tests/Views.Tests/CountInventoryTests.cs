@@ -1,12 +1,9 @@
-using System;
-using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using GARMEVIO.Count.Contracts;
 using GARMEVIO.Enterprise.Views.CAB;
 using GARMEVIO.Enterprise.Views.CountInventory;
+using GARMEVIO.Enterprise.Views.Materials.MaterialBrowser;
 using GARMEVIO.Enterprise.Views.Share.PresentationHelpers;
-using GARMEVIO.Stock.Contracts;
 using Infragistics.Win.UltraWinGrid;
 using Xunit;
 
@@ -16,62 +13,39 @@ namespace Views.Tests
     public class CountInventoryTests
     {
         [Fact]
-        public void CountTypedOnANewTicketIsSavedForItsStockpointAndPostedAsTheAdjustment()
+        public void CountTicketForTheStockpointPostedMakesItsCountTheQuantityTheBrowserShows()
         {
-            using (var session = new CloudSession("00_81"))
+            using (var session = new CloudSession("00_81", "00_30", "00_96"))
             {
-                var site = session.AddStockpoint("North site");
-                var rags = new BrowserView { itemId = Guid.NewGuid(), masterId = Guid.NewGuid(), itemType = "M", itemTypeId = 2, itemNumber = "M-1", barcode = "M-1", masterNumber = "M-1", description = "Rags", category = "Supplies", organizationId = session.User.OrgId, assignedTo = site.Description, assignedToId = site.Id, ownerId = site.Id, managerId = site.Id, manager = site.Description, assignmentIsStockpoint = true, quantity = 10 };
-                session.Cloud.Answer("BrowserService/Get", r => new List<BrowserView> { rags });
-                session.Cloud.Answer("AssetsService/CreateKeys", r => r.Arg<List<InventoryKey>>("keys").Select(k => new Asset(k, new AssetInfo("M"))).ToList());
-                session.Cloud.Answer("AssetsService/CreateKey", r => new Asset(r.Arg<InventoryKey>("key"), new AssetInfo("M")));
-                // The cloud's summary of the item at its stockpoint: 10 in stock.
-                var key = new InventoryKeyDto { ItemId = rags.itemId, EntityId = site.Id, OwnerId = site.Id };
-                session.Cloud.Answer("CountInvService/GetSummaryViews", r => new List<CountTicketSummaryViewDto> { new CountTicketSummaryViewDto { ItemNumber = "M-1", ItemDescription = "Rags", Type = "M", InStock = 10, Key = key, AssetInfo = new AssetInfo(ItemType.Material) } });
-                session.Cloud.Answer("CountInvService/PopulateLineView", r =>
-                {
-                    var line = r.Arg<CountLineViewDto>("newLine");
-                    line.Key = r.Arg<InventoryKeyDto>("invKey");
-                    line.ItemNumber = "M-1";
-                    line.ItemType = "M";
-                    return line;
-                });
-
-                // As the shell's Count Tickets entry, then the browser's Create Count Ticket.
+                Inventory.Material(session, "M-1", "Rags");
                 session.Root.Items.AddNew<ShellModuleInit>().Load();
+                Inventory.Stock(session, "M-1", 10);
+
+                // Count Tickets > Create Count Ticket: for the user's stockpoint, 7 counted of the material.
                 ShellWorkItem.Instance.Navigate("sec_00_81_00_BrowseCountTickets");
-                CloudSession.Click(session.Workspace.SmartParts.OfType<CountTicketBrowser>().Single(), "sec_00_81_01_CreateCountTicket");
-                var view = session.Workspace.SmartParts.OfType<CountTicketUI>().Single();
-                ((ListSearchComboBox)view.Controls.Find("clpLocation", true).Single()).SelectedValue = site.Id;
-                view.Controls.Find("tbxSummary", true).Single().Text = "Shelf 4";
-                view.Controls.Find("tbxQty", true).Single().Text = "7";
-                view.Controls.Find("tbxInput", true).Single().Text = "M-1";
-                ((Button)view.Controls.Find("btnGo", true).Single()).PerformClick();
-                CloudSession.Click(view, "Save");
+                var tickets = session.Workspace.SmartParts.OfType<CountTicketBrowser>().Single();
+                CloudSession.Click(tickets, "sec_00_81_01_CreateCountTicket");
+                var ticket = session.Workspace.SmartParts.OfType<CountTicketUI>().Single();
+                ((ListSearchComboBox)ticket.Controls.Find("clpLocation", true).Single()).SelectedValue = session.Yard.Id;
+                ticket.Controls.Find("tbxSummary", true).Single().Text = "Shelf 4";
+                ticket.Controls.Find("tbxQty", true).Single().Text = "7";
+                ticket.Controls.Find("tbxInput", true).Single().Text = "M-1";
+                ((Button)ticket.Controls.Find("btnGo", true).Single()).PerformClick();
+                CloudSession.Click(ticket, "Save");
 
-                var saved = session.Cloud.Sent("CountInvService/SaveCountTicketForDesktop").Single();
-                var ticket = saved.Arg<CountTicket>("ticket");
-                Assert.Equal(site.Id, ticket.CountLocationId);
-                Assert.Equal("Shelf 4", ticket.Summary);
-                var counted = saved.Arg<List<CountLineViewDto>>("lineViews").Single();
-                Assert.Equal(rags.itemId, counted.Key.ItemId);
-                Assert.Equal(7, counted.Count);
-
-                // Then posted from the Inventory Adjustments Browser: the cloud sums the ticket's saved count.
-                counted.ItemType = "M";
-                session.Cloud.Answer("CountInvService/GetCountSummaryViewByCategoryAndLocation", r => new CountTicketSummaryResultSet { TotalSummaries = 1, Results = new List<CountTicketSummaryViewDto> { new CountTicketSummaryViewDto { TicketId = ticket.Id, LocationId = site.Id, ItemNumber = "M-1", Type = "M", InStock = 10, Total = counted.Count, Key = counted.Key, AssetInfo = new AssetInfo(ItemType.Material), CountLines = new List<CountLineViewDto> { counted } } } });
-                CloudSession.Click(session.Workspace.SmartParts.OfType<CountTicketBrowser>().Single(), "sec_00_81_04_ProcessCountInventory");
+                // Inventory Adjustments: the stockpoint's count found (10 in stock, 7 counted) and posted.
+                CloudSession.Click(tickets, "sec_00_81_04_ProcessCountInventory");
                 var adjustments = session.Workspace.SmartParts.OfType<AdjustmentsBrowser>().Single();
-                ((ListSearchComboBox)adjustments.Controls.Find("clpEntity", true).Single()).SelectedValue = site.Id;
+                ((ListSearchComboBox)adjustments.Controls.Find("clpEntity", true).Single()).SelectedValue = session.Yard.Id;
                 ((Button)adjustments.Controls.Find("btnSearch", true).Single()).PerformClick();
-                ((UltraGrid)adjustments.Controls.Find("summariesGrid", true).Single()).Rows.Single().Selected = true;
+                var counted = ((UltraGrid)adjustments.Controls.Find("summariesGrid", true).Single()).Rows.Single();
+                Assert.Equal("M-1 Main 10 7", $"{counted.Cells["ItemNumber"].Value} {counted.Cells["Location"].Value} {counted.Cells["InStock"].Value} {counted.Cells["Total"].Value}");
+                counted.Selected = true;
                 CloudSession.Click(adjustments, "sec_00_81_04_ProcessCountInventory");
 
-                Assert.Empty(session.Messages);
-                var posted = session.Cloud.Sent("CountInvService/ProcessCounts").Single().Arg<List<CountsToProcess>>("views").Single();
-                Assert.Equal(ticket.Id, posted.CountTicketId);
-                Assert.Equal(rags.itemId, posted.Key.ItemId);
-                Assert.Equal(7, posted.Count);
+                Assert.Empty(session.Messages.Where(m => m != "Inventory Adjustment" && !m.StartsWith("Would you like")));
+                var materials = Inventory.Search(session.Workspace.SmartParts.OfType<ctrMaterialBrowser>().Single());
+                Assert.Equal(7, Inventory.Row(materials, "M-1").Cells["quantity"].Value);
             }
         }
     }

@@ -24,7 +24,7 @@ namespace CloudApi
     /// <summary>The stand-in's browser view of the item at that key (none when it holds no stock there).</summary>
     private BrowserView ItemAt(Call call, InventoryKeyDto key)
     {
-      var views = Send(call, "BrowserService", "Get", new { c = new BrowserCriteria { ItemIds = new List<Guid> { key.ItemId }, IncludeKitContents = true }, orgId = call.OrgId })?.ToObject<List<BrowserView>>() ?? new List<BrowserView>();
+      var views = Send(call, "BrowserService", "Get", new { c = new BrowserCriteria { ItemIds = new List<Guid> { key.ItemId }, IncludeKitContents = true, SuppressUnstocked = false, AssetTypes = AssetType.AllToolsAndMaterials }, orgId = call.OrgId })?.ToObject<List<BrowserView>>() ?? new List<BrowserView>();
       return views.FirstOrDefault(v => SameKey(new InventoryKeyDto { EntityId = v.assignedToId, ItemId = v.itemId, OwnerId = v.ownerId, PersonalIssue = v.personalIssue, StatusCodeId = v.itemStatusId, KitId = v.kitId }, key))
         ?? views.FirstOrDefault();
     }

@@ -119,7 +119,7 @@ namespace CloudApi
       var key = Send(call, "InvKeysService", "GetById", new { orgId = call.OrgId, inventoryKeyId = keyId })?.ToObject<InventoryKey>();
       if (key == null)
         return null;
-      var views = Send(call, "BrowserService", "Get", new { c = new BrowserCriteria { ItemIds = new List<Guid> { key.ItemId }, IncludeKitContents = true, IncludeDeleted = true }, orgId = call.OrgId })?.ToObject<List<BrowserView>>() ?? new List<BrowserView>();
+      var views = Send(call, "BrowserService", "Get", new { c = new BrowserCriteria { ItemIds = new List<Guid> { key.ItemId }, IncludeKitContents = true, IncludeDeleted = true, SuppressUnstocked = false, AssetTypes = AssetType.AllToolsAndMaterials }, orgId = call.OrgId })?.ToObject<List<BrowserView>>() ?? new List<BrowserView>();
       return views.FirstOrDefault(v => v.assignedToId == key.EntityId) ?? views.FirstOrDefault();
     }
 
