@@ -30,6 +30,8 @@ namespace App.Tests
 
             ShellForm shell = null;
             ctrLogin login = null;
+            Control atMenu = null;
+            MenuStrip menu = null;
             for (var i = 0; i < 600 && login == null && ui.IsAlive; i++)
             {
                 Thread.Sleep(100);
@@ -40,6 +42,14 @@ namespace App.Tests
                     ShellWorkItem.Instance.Parent.Workspaces["dockWorkspace"].SmartParts.OfType<ctrLogin>()
                         .FirstOrDefault(c => c.Visible && c.FindForm() == shell)));
             }
+            // The menu strip as sign-in shows it: once laid out, under the mouse on it is the strip itself, nothing over it.
+            if (login != null)
+            {
+                shell.Invoke((MethodInvoker)(() => (menu = shell.MainMenuStrip).Show()));
+                Thread.Sleep(500);
+                atMenu = (Control)shell.Invoke((Func<Control>)(() =>
+                    shell.Controls.Cast<Control>().First(c => c.Visible && c.Bounds.Contains(menu.Left + 10, menu.Top + 5))));
+            }
 
             if (shell != null && ui.IsAlive)
                 shell.BeginInvoke((MethodInvoker)shell.Close);
@@ -47,6 +57,7 @@ namespace App.Tests
 
             Assert.Null(failure);
             Assert.NotNull(login);
+            Assert.Same(menu, atMenu);
         }
 
         [Fact]
