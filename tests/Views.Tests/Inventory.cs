@@ -85,7 +85,7 @@ namespace Views.Tests
 
         /// <summary>
         /// Opens a browser's search and runs it (Search..., then Search), or in a browser picker
-        /// with no search, chooses All Categories, All Materials in its tree; its grid once filled.
+        /// with no search, chooses All Categories and its All node in its tree; its grid once filled.
         /// </summary>
         public static UltraGrid Search(Control browser)
         {
@@ -101,18 +101,20 @@ namespace Views.Tests
             }
             else
             {
+                // The browser's All node under All Categories: of materials, of models.
                 var tree = (UltraTree)browser.Controls.Find("kittree", true).Single();
-                tree.GetNodeByKey("AllCategories").Expanded = true;
-                tree.GetNodeByKey("AllCategories*AllStockLocations").Selected = true;
+                foreach (var all in new[] { "AllCategories", "All Categories" }.Select(tree.GetNodeByKey).Where(n => n != null))
+                    all.Expanded = true;
+                new[] { "AllCategories*AllStockLocations", "AllCategories*AllAssignments", "All Model Records" }.Select(tree.GetNodeByKey).First(n => n != null).Selected = true;
             }
             // The search's own result: the grid is emptied as it starts, filled as it ends.
             CloudSession.WaitUntil(() => grid.DataSource != shown && grid.Rows.Count > 0);
             return grid;
         }
 
-        /// <summary>The browser's row of that item number.</summary>
-        public static UltraGridRow Row(UltraGrid grid, string itemNumber) =>
-            grid.Rows.Single(r => Equals(r.Cells["itemNumber"].Value, itemNumber));
+        /// <summary>The browser's row of that item (or model) number.</summary>
+        public static UltraGridRow Row(UltraGrid grid, string number, string column = "itemNumber") =>
+            grid.Rows.Single(r => Equals(r.Cells[column].Value, number));
 
         /// <summary>Presses the button of that caption on a screen.</summary>
         public static void Press(Control view, string caption) => CloudSession.Buttons(view).First(b => b.Text == caption).PerformClick();

@@ -1,10 +1,9 @@
-using System;
-using System.Collections.Generic;
 using System.Linq;
-using GARMEVIO.Enterprise.Models.DataSets.Views;
+using System.Windows.Forms;
+using GARMEVIO.Enterprise.Views.CAB;
 using GARMEVIO.Enterprise.Views.PickTickets;
 using GARMEVIO.Enterprise.Views.Share.PresentationHelpers;
-using GARMEVIO.Pick.Contracts;
+using Infragistics.Win.UltraWinGrid;
 using Xunit;
 
 namespace Views.Tests
@@ -13,42 +12,55 @@ namespace Views.Tests
     public class PickTicketsTests
     {
         [Fact]
-        public void NewPickTicketIsSavedReadyToPickWithItsLine()
+        public void PickTicketOfAToolModelAndAMaterialModelIsCreatedSavedBrowsedAndReopened()
         {
             using (var session = new CloudSession("00_75"))
             {
                 var site = session.AddStockpoint("North site");
-                session.Cloud.Store.Put(new PickTicketFullStatus { StatusId = PickTicketStatus.Draft, Name = "Draft", ParentId = 1, ParentName = "Open" });
-                session.Cloud.Store.Put(new PickTicketFullStatus { StatusId = PickTicketStatus.ReadyToPick, Name = "Ready To Pick", ParentId = 1, ParentName = "Open" });
-                var tickets = session.Root.WorkItems.AddNew<PickTicketWorkItem>("PickTicketWorkItem");
-                tickets.Show(session.Workspace, false);
-                var view = session.Workspace.SmartParts.OfType<ctrPickTicket>().Single();
-                ((ListSearchComboBox)view.Controls.Find("clpPickFrom", true).Single()).SelectedValue = session.Yard.Id;
-                ((ListSearchComboBox)view.Controls.Find("clpPickFor", true).Single()).SelectedValue = site.Id;
-                var chosen = new dsScanBoxView();
-                var row = chosen.ScanBoxView.NewScanBoxViewRow();
-                row.itemId = Guid.NewGuid();
-                row.masterId = Guid.NewGuid();
-                row.itemType = "M";
-                row.itemNumber = "M-1";
-                row.description = "Rags";
-                row.organizationId = session.User.OrgId;
-                chosen.ScanBoxView.AddScanBoxViewRow(row);
-                tickets.AddItems(chosen);
+                Inventory.Tool(session, "T-7", "Chop saw");
+                Inventory.Material(session, "M-1", "Rags");
+                session.Root.Items.AddNew<ShellModuleInit>().Load();
 
+                // Pick Tickets > Create Ticket: from the user's stockpoint for the site, a line of each model chosen in its model browser.
+                ShellWorkItem.Instance.Navigate("sec_00_75_00_BrowsePickTickets");
+                var tickets = session.Workspace.SmartParts.OfType<ctrPickTicketBrowser>().Single();
+                CloudSession.Click(tickets, "sec_00_75_01_CreatePickTicket");
+                var ticket = session.Workspace.SmartParts.OfType<ctrPickTicket>().Single();
+                ((ListSearchComboBox)ticket.Controls.Find("clpPickFrom", true).Single()).SelectedValue = session.Yard.Id;
+                ((ListSearchComboBox)ticket.Controls.Find("clpPickFor", true).Single()).SelectedValue = site.Id;
+                Choose(session, ticket, "sec_00_75_00_AddToolToPickTicket", "Tool Model Browser", "MT-7", null);
+                Choose(session, ticket, "sec_00_75_00_AddMaterialToPickTicket", "Material Model Browser", "MM-1", "sec_00_30_01_CreateMaterial");
                 session.WillAnswer("Yes");
-                CloudSession.Click(view, "sec_00_75_01_SavePickTicket");
+                CloudSession.Click(ticket, "sec_00_75_01_SavePickTicket");
 
-                Assert.Equal(new[] { "Ready to pick?" }, session.Messages);
-                var sent = session.Cloud.Sent("PickTicketsService/SavePickTicket").Single();
-                var header = sent.Arg<HeaderDto>("header");
-                Assert.Equal(session.Yard.Id, header.FromId);
-                Assert.Equal(site.Id, header.ToId);
-                Assert.Equal((byte)PickTicketStatus.ReadyToPick, header.StatusId);
-                var line = sent.Arg<List<ToPickDto>>("toPick").Single();
-                Assert.Equal(row.masterId, line.MasterId);
-                Assert.Equal(header.Id, line.PickTicketId);
+                // The browser lists it, ready to pick with its two lines; View Ticket reopens it with them.
+                Inventory.Press(tickets, "Search");
+                var listed = ((UltraGrid)tickets.Controls.Find("ultraGrid", true).Single()).Rows.Single();
+                Assert.Equal("Main North site", listed.Cells["pickFrom"].Value + " " + listed.Cells["pickFor"].Value);
+                Assert.Equal("Ready To Pick", listed.Cells["status"].Value);
+                listed.Selected = true;
+                CloudSession.Click(tickets, "sec_00_75_00_ViewPickTicket");
+                var reopened = session.Workspace.SmartParts.OfType<ctrPickTicket>().Last();
+                var lines = (UltraGrid)reopened.Controls.Find("ugToPick", true).Single();
+                Assert.Equal(new[] { "Chop saw", "Rags" }, lines.Rows.Select(r => (string)r.Cells["description"].Value).OrderBy(d => d));
             }
+        }
+
+        /// <summary>
+        /// Adds a line of the model of that number, chosen in the model browser the toolbar's key
+        /// opens (confirmed by its add tool, else its OK button).
+        /// </summary>
+        private static void Choose(CloudSession session, Control ticket, string key, string browser, string modelNumber, string addKey)
+        {
+            session.WillAct(browser, popup =>
+            {
+                Inventory.Row(Inventory.Search(popup), modelNumber, "masterNumber").Selected = true;
+                if (addKey == null)
+                    Inventory.Press(popup, "OK");
+                else
+                    CloudSession.Click(popup, addKey);
+            });
+            CloudSession.Click(ticket, key);
         }
     }
 }

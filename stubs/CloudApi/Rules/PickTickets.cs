@@ -1,9 +1,10 @@
-// Stand-in for the cloud API: pick tickets. SavePickTicket keeps the header (HeaderDto), its lines
-// to pick (ToPickDto) and picked rows (PickedDto) by the plain rules; the reads answer views of
-// those records: each with the names of the records its ids point at (To from ToId, PickFor from
-// PickForId…), the status and state (its parent) by the seeded PickTicketFullStatus list, and the
-// model's number, description and manufacturer on a line. Beside them, the names of records by id
-// that the other areas' views use too.
+// Stand-in for the cloud API: pick tickets and their templates. SavePickTicket keeps the header
+// (HeaderDto), its lines to pick (ToPickDto) and picked rows (PickedDto) by the plain rules; the
+// reads answer views of those records: each with the names of the records its ids point at (To
+// from ToId, PickFor from PickForId…), the status and state (its parent) by the seeded
+// PickTicketFullStatus list, and the model's number, description and manufacturer on a line.
+// Templates are read back from the rows the template screen saves (TemplateHeader,
+// TemplateLines). Beside them, the names of records by id that the other areas' views use too.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -67,6 +68,12 @@ namespace CloudApi
 
     private PickTicketFullStatus PickStatus(JToken statusId) =>
       All<PickTicketFullStatus>().Select(s => s.ToObject<PickTicketFullStatus>()).FirstOrDefault(s => Values.Same((int)s.StatusId, statusId));
+
+    /// <summary>GetDescriptions(orgId, entityIds), GetDescriptionById(orgId, entityId): the names of those entities.</summary>
+    [Answers("EntitiesService.GetDescriptions")]
+    [Answers("EntitiesService.GetDescriptionById")]
+    private JToken EntityNames(Call call) =>
+      call.Json("entityIds") is JArray ids ? new JObject(ids.Select(id => new JProperty(Values.Text(id), NameOf(id)))) : (JToken)NameOf(call.Json("entityId"));
 
     /// <summary>GetHeader(orgId, pickTicketId): the ticket's header, with the names of whom and where it is for.</summary>
     [Answers("PickTicketsService.GetHeader")]

@@ -1579,6 +1579,12 @@ namespace Infragistics.Win.UltraWinGrid
             {
                 var cell = CellAt(e.RowIndex, e.ColumnIndex);
                 if (cell == null) return;
+                // The cell Mono's grid makes current as the grid fills activates nothing.
+                if (_syncing)
+                {
+                    _activationCanceledCell = cell;
+                    return;
+                }
                 var args = new CancelableCellEventArgs(cell);
                 _enteringRow = e.RowIndex;
                 try
