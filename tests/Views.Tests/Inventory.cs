@@ -102,7 +102,7 @@ namespace Views.Tests
             else
             {
                 // The browser's All node under All Categories: of materials, of models.
-                var tree = (UltraTree)browser.Controls.Find("kittree", true).Single();
+                var tree = All(browser).OfType<UltraTree>().First();
                 foreach (var all in new[] { "AllCategories", "All Categories" }.Select(tree.GetNodeByKey).Where(n => n != null))
                     all.Expanded = true;
                 new[] { "AllCategories*AllStockLocations", "AllCategories*AllAssignments", "All Model Records" }.Select(tree.GetNodeByKey).First(n => n != null).Selected = true;

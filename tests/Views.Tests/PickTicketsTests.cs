@@ -1,8 +1,11 @@
+using System;
 using System.Linq;
 using System.Windows.Forms;
 using GARMEVIO.Enterprise.Views.CAB;
 using GARMEVIO.Enterprise.Views.PickTickets;
 using GARMEVIO.Enterprise.Views.Share.PresentationHelpers;
+using GARMEVIO.Enterprise.Views.Templates;
+using GARMEVIO.Lists.Contracts;
 using Infragistics.Win.UltraWinGrid;
 using Xunit;
 
@@ -43,6 +46,38 @@ namespace Views.Tests
                 var reopened = session.Workspace.SmartParts.OfType<ctrPickTicket>().Last();
                 var lines = (UltraGrid)reopened.Controls.Find("ugToPick", true).Single();
                 Assert.Equal(new[] { "Chop saw", "Rags" }, lines.Rows.Select(r => (string)r.Cells["description"].Value).OrderBy(d => d));
+            }
+        }
+
+        [Fact]
+        public void PickTicketTemplateOfAToolModelIsMadeAndBrowsedInItsCategory()
+        {
+            using (var session = new CloudSession("00_75", "00_25"))
+            {
+                var kits = new CategoryDto { Id = Guid.NewGuid(), OrgId = session.User.OrgId, Number = "K-1", Type = "A", Description = "Job kits" };
+                session.Cloud.Store.Put(kits);
+                Inventory.Tool(session, "T-7", "Chop saw");
+                session.Root.Items.AddNew<ShellModuleInit>().Load();
+
+                // Templates > Create Template of the Pick Ticket type: its category and description, a line of the tool model.
+                ShellWorkItem.Instance.Navigate("TemplateBrowser");
+                var templates = session.Workspace.SmartParts.OfType<ctrTemplateBrowser>().Single();
+                session.WillAct("New Template Type", type =>
+                {
+                    var types = (ComboBox)type.Controls.Find("cboTemplateType", true).Single();
+                    types.SelectedIndex = types.FindStringExact("Pick Ticket");
+                    CloudSession.Press(type, "Ok");
+                });
+                CloudSession.Click(templates, "sec_00_25_00_CreateTemplate");
+                var template = session.Workspace.SmartParts.OfType<ctrTemplateDetail>().Single();
+                ((ListSearchComboBox)template.Controls.Find("cbxCategory", true).Single()).SelectedValue = kits.Id;
+                template.Controls.Find("cboDescription", true).Single().Text = "Framing crew";
+                Choose(session, template, "sec_00_25_00_AddToolToTemplate", "Tool Model Browser", "MT-7", null);
+                CloudSession.Click(template, "sec_00_25_00_SaveTemplate");
+
+                // The browser lists it under its category.
+                var browsed = Inventory.Search(templates);
+                Assert.Equal("Framing crew", browsed.Rows.Single().Cells["description"].Value);
             }
         }
 
