@@ -9,6 +9,7 @@ using GARMEVIO.Enterprise.Views.Materials.MaterialBrowser;
 using GARMEVIO.Enterprise.Views.Share.PresentationHelpers;
 using GARMEVIO.Lists.Contracts;
 using Infragistics.Win.UltraWinGrid;
+using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.UltraWinTree;
 
 namespace Views.Tests
@@ -20,14 +21,30 @@ namespace Views.Tests
     /// </summary>
     internal static class Inventory
     {
-        /// <summary>A tool model and one tool of it at the user's stockpoint.</summary>
-        public static void Tool(CloudSession session, string number, string description)
+        /// <summary>
+        /// A tool model (with a material model as its repair part, chosen on its Service tab, if
+        /// one is given) and one tool of it at the user's stockpoint.
+        /// </summary>
+        public static void Tool(CloudSession session, string number, string description, string repairPartModel = null)
         {
             var models = session.Root.WorkItems.AddNew<ToolMasterWorkItem>();
             models.Show(session.Workspace);
             models.CreateNewToolMaster();
             var model = session.Workspace.SmartParts.OfType<ctrToolMaster>().Last();
             Describe(session, model, number, description, "T");
+            if (repairPartModel != null)
+            {
+                var pages = (UltraTabControl)model.Controls.Find("pageRepairParts", true).Single();
+                pages.SelectedTab = pages.Tabs["Service"];
+                var service = (UltraTabControl)model.Controls.Find("serviceTabs", true).Single();
+                service.SelectedTab = service.Tabs["RepairParts"];
+                session.WillAct("Material Model Browser", popup =>
+                {
+                    Row(Search(popup), repairPartModel, "masterNumber").Selected = true;
+                    CloudSession.Click(popup, "sec_00_30_01_CreateMaterial");
+                });
+                Press(model, "Add...");
+            }
             session.WillAnswer("Yes");
             CloudSession.Click(model, "sec_00_10_02_EditToolMaster");
             var tool = session.Workspace.SmartParts.OfType<ctrTool>().Last();

@@ -18,7 +18,8 @@ namespace Views.Tests
         {
             using (var session = new CloudSession("01_05", "01_10"))
             {
-                Inventory.Tool(session, "T-7", "Chop saw");
+                Inventory.Material(session, "M-1", "Saw blade");
+                Inventory.Tool(session, "T-7", "Chop saw", "MM-1");
                 session.Root.Items.AddNew<ShellModuleInit>().Load();
 
                 // Service Requests > Create Service Request: the tool chosen in the tool browser, the service typed.
@@ -52,7 +53,7 @@ namespace Views.Tests
                 CloudSession.Click(requests, "sec_01_05_00_ViewServiceRequest");
                 Assert.Equal("Chop saw / Sharpen the blade", reopened);
 
-                // Convert to Work Order: a task and a charge added, scheduled, saved.
+                // Convert to Work Order: a task, the tool model's repair part and a charge added, scheduled, saved.
                 CloudSession.Click(requests, "sec_01_10_01_ConvertServiceRequest");
                 var order = session.Workspace.SmartParts.OfType<ctrWorkOrder>().Single();
                 Assert.Equal("T-7", order.Controls.Find("tbxItemNumber", true).Single().Text);
@@ -64,6 +65,14 @@ namespace Views.Tests
                 });
                 Command(order, "AddTask").PerformClick();
                 var tabs = (UltraTabControl)order.Controls.Find("tabWorkspace", true).Single();
+                tabs.SelectedTab = tabs.Tabs["Parts"];
+                session.WillAct("Materials Inventory", parts =>
+                {
+                    var part = ((UltraGrid)parts.Controls.Find("partsGrid", true).Single()).Rows.Single();
+                    part.Selected = true;
+                    CloudSession.Press(parts, "Add");
+                });
+                Inventory.Press(order, "Add Parts...");
                 tabs.SelectedTab = tabs.Tabs["Charges"];
                 session.WillAct("Add Charge", charge =>
                 {
@@ -90,6 +99,7 @@ namespace Views.Tests
                 Assert.Equal("Sharpen the blade", again.Controls.Find("cbxSRequestDescription", true).Single().Text);
                 Assert.Equal("Replace the blade", Grid(again, "ultraGridTasks").Rows.Single().Cells["description"].Value);
                 Assert.Equal("Shop supplies", Grid(again, "ultraGridCharges").Rows.Single().Cells["description"].Value);
+                Assert.Equal("MM-1 Saw blade", string.Join(" ", Grid(again, "ultraGridRequiredParts").Rows.Single().Cells["masterNumber"].Value, Grid(again, "ultraGridRequiredParts").Rows.Single().Cells["masterDescription"].Value));
 
                 // The service schedule finds it on its date; its print preview shows.
                 ShellWorkItem.Instance.Navigate("sec_01_00_00_BrowseServiceSchedule");

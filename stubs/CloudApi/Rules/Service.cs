@@ -4,7 +4,8 @@
 // of its name, the Get…By…Id reads answer that table's rows of the id, and the views answer the
 // rows with what they show beside them: the request's status, state and urgency, its service and
 // item (by its inventory key, as the stand-in's own browser read answers the item), the model
-// and place of a part.
+// and place of a part. Beside them: the parts a tool model names (its related models), what a
+// work order prints and the service schedule's work orders.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -228,6 +229,24 @@ namespace CloudApi
       table.DataSet.Tables.Remove(table);
       return Base64(table);
     }
+
+    /// <summary>
+    /// GetMasterRelationshipViews(orgId, masterId, typeId): the models related to a model (its
+    /// repair parts, components, accessories) as its record saved them, with their number and names.
+    /// </summary>
+    [Answers("ModelsService.GetMasterRelationshipViews")]
+    private JToken RelatedModels(Call call) =>
+      new JArray(Store.Tables("MasterRelationships").SelectMany(t => t.Rows.Cast<DataRow>())
+        .Where(r => Same(r["masterId"], call.Json("masterId")) && (Values.IsNull(call.Json("typeId")) || Same(r["relationshipTypeId"], call.Json("typeId"))))
+        .Select(r => {
+          var model = All<ModelDto>().Select(m => m.ToObject<ModelDto>()).FirstOrDefault(m => Same(r["relatedMasterId"], m.Id));
+          return JObject.FromObject(new MasterRelationshipViewDto {
+            RecordId = (Guid)r["recordId"], MasterId = (Guid)r["masterId"], RelatedMasterId = (Guid)r["relatedMasterId"],
+            RelationshipTypeId = Convert.ToInt32(r["relationshipTypeId"]), Qty = r["qty"] == DBNull.Value ? 0 : Convert.ToInt32(r["qty"]),
+            MasterNumber = model?.Number, Description = NameOf(model?.DescriptionId) ?? model?.Description, Manufacturer = NameOf(model?.ManufacturerId) ?? model?.Manufacturer,
+            Upc = model?.Upc, Cost = model?.Cost
+          });
+        }));
 
     /// <summary>GetRequiredPartsViewByWorkOrderId(orgId, workOrderId): the parts, with their model and where they come from.</summary>
     [Answers("WorkOrdersService.GetRequiredPartsViewByWorkOrderId")]
