@@ -64,6 +64,9 @@ namespace Views.Tests
             Shell = new Form { Width = 1200, Height = 800 };
             Workspace = new UltraDockWorkspace { HostControl = Shell };
             Root = new WorkItem();
+            // As a new start of the program: none of an earlier session's screens kept.
+            foreach (var screen in typeof(GARMEVIO.Enterprise.Views.CAB.WorkItemRegistry).GetProperties().Where(p => p.CanWrite))
+                screen.SetValue(GARMEVIO.Enterprise.Views.CAB.WorkItemRegistry.Instance, null);
             Root.Workspaces.Add(Workspace, "dockWorkspace");
             Shell.Show();
         }
@@ -115,6 +118,7 @@ namespace Views.Tests
         private readonly System.Collections.Generic.Queue<string> _answers = new System.Collections.Generic.Queue<string>();
         private readonly System.Collections.Generic.Dictionary<string, Action<Form>> _acts = new System.Collections.Generic.Dictionary<string, Action<Form>>();
         private readonly System.Collections.Generic.HashSet<Form> _answered = new System.Collections.Generic.HashSet<Form>();
+        private Exception _failed;
 
         /// <summary>The texts of the message boxes (and titles of the dialogs acted in) the views showed, in order.</summary>
         public System.Collections.Generic.List<string> Messages { get; } = new System.Collections.Generic.List<string>();
@@ -162,7 +166,12 @@ namespace Views.Tests
                 _acts.Remove(box.Text);
                 Messages.Add(box.Text);
                 // After this tick, so that the message boxes the act brings up are answered by the next ones.
-                box.BeginInvoke(act, box);
+                // An act that fails closes its dialog (else the modal loop never ends); the session then fails with it.
+                box.BeginInvoke((Action)(() =>
+                {
+                    try { act(box); }
+                    catch (Exception e) { _failed = _failed ?? e; box.Close(); }
+                }));
             }
         }
 
@@ -240,6 +249,8 @@ namespace Views.Tests
             _logins.ForEach(f => f.Dispose());
             Shell.Dispose();
             Cloud.Dispose();
+            if (_failed != null)
+                throw new InvalidOperationException("A dialog's act failed.", _failed);
         }
     }
 }

@@ -267,12 +267,7 @@ namespace Views.Tests
         internal static ShellWorkItem Shell(CloudSession session)
         {
             if (ShellWorkItem.Instance?.Parent != session.Root)
-            {
-                // As a new start of the program: none of an earlier session's screens kept.
-                foreach (var screen in typeof(WorkItemRegistry).GetProperties().Where(p => p.CanWrite))
-                    screen.SetValue(WorkItemRegistry.Instance, null);
                 session.Root.Items.AddNew<ShellModuleInit>().Load();
-            }
             return ShellWorkItem.Instance;
         }
 
