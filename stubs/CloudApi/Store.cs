@@ -127,6 +127,8 @@ namespace CloudApi
 
     public DataSet DataSet(string bucket) => _dataSets.TryGetValue(bucket, out var ds) ? ds : null;
 
+    public IEnumerable<DataSet> DataSets => _dataSets.Values;
+
     /// <summary>The kept tables of that name, of whichever DataSet class saved them.</summary>
     public IEnumerable<DataTable> Tables(string tableName) =>
       _dataSets.Values.Where(ds => ds.Tables.Contains(tableName)).Select(ds => ds.Tables[tableName]);

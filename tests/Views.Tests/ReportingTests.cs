@@ -20,13 +20,13 @@ namespace Views.Tests
             reports.SelectedItem = reports.Items.Cast<GARMEVIO.Enterprise.Models.Reporting.Reportable>().Single(r => r.Title == title);
             ((Button)screen.Controls.Find("btnView", true).Single()).PerformClick();
             var preview = Application.OpenForms.OfType<C1PrintPreviewDialog>().Single(f => f.Text == title);
-            var lines = Printed(preview);
+            var lines = Lines(preview);
             preview.Close();
             return lines;
         }
 
         /// <summary>The lines a preview prints.</summary>
-        internal static List<string> Printed(C1PrintPreviewDialog preview)
+        internal static List<string> Lines(C1PrintPreviewDialog preview)
         {
             var report = (C1.C1Report.C1Report)preview.Document.GetType().GetField("_report", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(preview.Document);
             return ((IEnumerable)typeof(C1.C1Report.C1Report).Assembly.GetType("C1.C1Report.ReportWriter").GetMethod("Write").Invoke(null, new object[] { report }))

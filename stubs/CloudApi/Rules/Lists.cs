@@ -43,8 +43,10 @@ namespace CloudApi
       [ListTypes.CategoryMaterial] = Categories("M"),
       [ListTypes.CategoryTemplates] = Categories("A"),
       [ListTypes.CategoryAll] = List(() => new dsMasterCategories().MasterCategories, typeof(CategoryDto)),
-      [ListTypes.DescriptionTools] = Descriptions("T"),
+      // The model record asks the tool descriptions for tool and material models alike.
+      [ListTypes.DescriptionTools] = List(() => new dsDescription().Descriptions, typeof(DescriptionDto), r => new[] { "T", "M" }.Contains(Convert.ToString(r["type"]))),
       [ListTypes.DescriptionMaterials] = Descriptions("M"),
+      [ListTypes.DescriptionTemplates] = Descriptions("A"),
       [ListTypes.Certification] = List(() => new dsCertification().Certifications, typeof(CertificationDto)),
       [ListTypes.Class] = List(() => new dsItemClass().ItemClasses, typeof(ItemClassDto)),
       [ListTypes.Contractors] = List(() => new dsContractors().Contractors, typeof(ContractorDto)),
@@ -61,10 +63,6 @@ namespace CloudApi
       [ListTypes.Uom] = List(() => new dsUnitsOfMeasure().Uom, typeof(UomDto)),
       [ListTypes.Vendor] = List(() => new dsVendor().Vendors, typeof(VendorDto)),
       [ListTypes.RetirementTypes] = List(() => RecordTable(typeof(GARMEVIO.Stock.Contracts.RetirementType)), typeof(GARMEVIO.Stock.Contracts.RetirementType)),
-      // The model record asks the tool descriptions for tool and material models alike.
-      [ListTypes.DescriptionTools] = List(() => new dsDescription().Descriptions, typeof(DescriptionDto), r => new[] { "T", "M", "" }.Contains(Convert.ToString(r["type"]))),
-      [ListTypes.DescriptionMaterials] = List(() => new dsDescription().Descriptions, typeof(DescriptionDto), r => Equals(r["type"], "M")),
-      [ListTypes.DescriptionTemplates] = List(() => new dsDescription().Descriptions, typeof(DescriptionDto), r => Equals(r["type"], "A")),
       [ListTypes.Entities] = Entities(r => true),
       [ListTypes.EntitiesLite] = Entities(r => true),
       [ListTypes.TransferrableEntities] = Entities(r => !Is(r, "noXfer")),
@@ -132,7 +130,7 @@ namespace CloudApi
     }
 
     private static string Display(DataTable table) =>
-      table.Columns.Contains("description") ? "description" : table.Columns.Contains("name") ? "name" : table.Columns[1].ColumnName;
+      (table.Columns["description"] ?? table.Columns["name"] ?? table.Columns[1]).ColumnName;
 
     private static KeyValue KeyValueOf(DataRow row) => new KeyValue(Convert.ToString(row[Display(row.Table)]), (Guid)row[row.Table.PrimaryKey[0]]);
 

@@ -57,6 +57,7 @@ namespace CloudApi
         .FirstOrDefault(m => m.GetCustomAttributes<ReportViewAttribute>().Any(a => a.View == view));
       var table = method == null ? new DataTable(view) : (DataTable)method.Invoke(this, new object[] { call });
       table.TableName = view;
+      Filter(table, call);
       var result = new DataSet();
       result.Tables.Add(table);
       return RunJob(call, view, result);
@@ -75,7 +76,7 @@ namespace CloudApi
     /// numbers and descriptions.
     /// </summary>
     [ReportView("PickTicketBrowserDetailReport")]
-    private DataTable PickTicketLines(Call call)
+    private DataTable PickTicketReportLines(Call call)
     {
       var tickets = call.Json("inClauses").ToObject<List<InClauseViewParameter>>().SelectMany(c => c.Values).ToList();
       var models = OfOrg<GARMEVIO.Stock.Contracts.ModelDto>(call).ToDictionary(m => m.Id);
@@ -88,21 +89,6 @@ namespace CloudApi
         }
         return line;
       }));
-    }
-
-    /// <summary>GetReportHeaderInfo(orgId, currentStockpoint): the org's name and the stockpoint's description.</summary>
-    [Answers("ReportingService.GetReportHeaderInfo")]
-    private object ReportHeaderInfo(Call call)
-    {
-      var table = new DataTable("ReportHeaderInfo");
-      foreach (var column in new[] { "companyName", "address1", "address2", "address3", "address4", "reportDateTime" })
-        table.Columns.Add(column, typeof(string));
-      table.Columns.Add("companyLogo", typeof(byte[]));
-      var org = Store.All(Store.BucketOf(typeof(GARMEVIO.Orgs.Contracts.Org))).FirstOrDefault(o => Values.Same(o["OrgId"], call.OrgId));
-      var place = Store.All(Store.BucketOf(typeof(GARMEVIO.Entities.Contracts.EntityDto))).FirstOrDefault(e => Values.Same(e["Id"], call.Json("currentStockpoint")));
-      table.Rows.Add(Values.Text(org?["Name"]), Values.Text(place?["Description"]), null, null, null, null, null);
-      table.AcceptChanges();
-      return Dispatcher.ToBase64(table);
     }
   }
 }
