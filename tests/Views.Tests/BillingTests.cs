@@ -118,13 +118,15 @@ namespace Views.Tests
                     charge["description"] = "Crane delivery";
                     CloudSession.Press(dialog, "Save");
                 });
+                // Added on the Billing tab, the charge is billed.
+                var tabs = (Infragistics.Win.UltraWinTabControl.UltraTabControl)browser.Controls.Find("ultraTabControl1", true).Single();
+                tabs.SelectedTab = tabs.Tabs[1];
                 CloudSession.Click(browser, "sec_08_35_01_AddMiscChargeCredit");
                 // The browser lists the entries of the cost centers checked in it (here its All tab).
                 var centers = (CheckedListBox)browser.Controls.Find("cblCostCenters", true).Single();
                 centers.SetItemChecked(0, true);
                 centers.SelectedIndex = 0;
-                var listed = ((Infragistics.Win.UltraWinTabControl.UltraTabControl)browser.Controls.Find("ultraTabControl1", true).Single())
-                    .Tabs[2].TabPage.Controls.OfType<ctrBillGrid>().Single().Grid;
+                var listed = tabs.Tabs[2].TabPage.Controls.OfType<ctrBillGrid>().Single().Grid;
                 Assert.Equal(new object[] { "Crane delivery" }, listed.Rows.Select(r => r.Cells["description"].Value));
 
                 // The Billing group's unposted summary run on it.

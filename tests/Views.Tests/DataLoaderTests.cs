@@ -13,12 +13,12 @@ namespace Views.Tests
     public class DataLoaderTests
     {
         [Fact]
-        public void DataLoaderOpensOnUniqueToolsAndSendsACsvOfToolsToUpdate()
+        public void DataLoaderOpensOnUniqueToolsAndLoadsACsvOfToolsIntoTheToolBrowser()
         {
             using (var session = new CloudSession("07_30"))
             {
                 var csv = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".csv");
-                File.WriteAllLines(csv, new[] { "Item Number,Description", "T-100,Hammer drill", "T-101,Hammer drill" });
+                File.WriteAllLines(csv, new[] { "Item Number,Description,Category", "T-100,Hammer drill,Drills", "T-101,Hammer drill,Drills" });
                 var loader = session.Root.WorkItems.AddNew<DataLoaderWorkItem>("DataLoaderWorkItem");
                 loader.Show(session.Workspace);
                 var view = session.Workspace.SmartParts.OfType<ctrDataLoader>().Single();
@@ -35,9 +35,13 @@ namespace Views.Tests
                 session.WillAnswer("Yes");
                 ((Button)view.Controls.Find("btnUpdate", true).Single()).PerformClick();
 
-                var sent = session.Cloud.Sent("ImportExportService/BeginUpdate").Single();
-                Assert.Equal(ImportExportObject.UniqueTools, sent.Arg<ImportExportObject>("obj"));
-                Assert.Equal(File.ReadAllLines(csv), sent.Arg<List<string>>("csvRows"));
+                // The job run, the history lists it; the tools are at the user's stockpoint.
+                var history = (Infragistics.Win.UltraWinGrid.UltraGrid)view.Controls.Find("dataLoaderGrid", true).Single();
+                CloudSession.WaitUntil(() => history.Rows.Count == 1);
+                var run = (ImportExportRun)history.Rows.Single().ListObject;
+                Assert.Equal((ImportExportObject.UniqueTools, 2, 0), (run.ObjectType, run.SuccessRowsCount, run.ErrorRowsCount));
+                var tools = ToolsTests.Grid(ToolsTests.ToolsAt(session)).Rows;
+                Assert.Equal(new[] { "T-100 Hammer drill", "T-101 Hammer drill" }, tools.Select(r => r.Cells["itemNumber"].Value + " " + r.Cells["description"].Value).OrderBy(t => t));
                 File.Delete(csv);
             }
         }

@@ -11,7 +11,7 @@ namespace Views.Tests
     public class MiscChargeTests
     {
         [Fact]
-        public void NewMiscChargeIsSavedWithItsCostCenterAndAmount()
+        public void NewMiscChargeIsSavedWithItsCostCenterAmountAndTab()
         {
             using (var session = new CloudSession("08_35"))
             {
@@ -26,11 +26,13 @@ namespace Views.Tests
                     CloudSession.Press(dialog, "Save");
                 });
 
-                new ctrMiscCharge(null, null, null).ShowDialog("Misc. Charge / Credit", true);
+                // As the billing browser's Job Cost tab starts it.
+                new ctrMiscCharge(null, null, 0).ShowDialog("Misc. Charge / Credit", true);
 
                 var saved = session.Cloud.Sent("BillingMiscChargesService/Update").Single().DataSetArg("ds").Tables["BillingMiscCharges"].Rows.Cast<DataRow>().Single();
                 Assert.Equal(costCenter, saved["costCenterId"]);
                 Assert.Equal(125m, saved["charge"]);
+                Assert.Equal((byte)0, saved["rateSheetEntryType"]);
             }
         }
     }

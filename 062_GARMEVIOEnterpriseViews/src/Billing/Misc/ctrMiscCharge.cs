@@ -15,7 +15,7 @@ namespace GARMEVIO.Enterprise.Views.Billing.Misc._Charge
     /// </summary>
     public class ctrMiscCharge : TWUserControl
     {
-        private const string EntryTypeColumnName = "rateSheetEntryTypeId";
+        private const string EntryTypeColumnName = "rateSheetEntryType";
         private readonly MiscCharge _miscCharge = new MiscCharge();
         private readonly dsBillingMiscCharges _ds;
         private UltraGrid grdCharge;
