@@ -40,6 +40,18 @@ namespace Views.Tests
                 CloudSession.WaitUntil(() => history.Rows.Count == 1);
                 var run = (ImportExportRun)history.Rows.Single().ListObject;
                 Assert.Equal((ImportExportObject.UniqueTools, 2, 0), (run.ObjectType, run.SuccessRowsCount, run.ErrorRowsCount));
+
+                // Exported, they come back in the columns the load reads.
+                var exported = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".csv");
+                session.WillAct("Save As", dialog =>
+                {
+                    Controls(dialog).OfType<ComboBox>().Single(box => box.Text.EndsWith("-export.csv")).Text = exported;
+                    CloudSession.Buttons(dialog).First(b => b.Text.Replace("&", "") == "Save").PerformClick();
+                });
+                ((Button)view.Controls.Find("btnExport", true).Single()).PerformClick();
+                Assert.Equal(new[] { "Item Number,Description,Category,Model Number,Serial Number,Barcode", "T-100,Hammer drill,Drills,T-100,,", "T-101,Hammer drill,Drills,T-100,," },
+                    File.ReadAllLines(exported));
+                File.Delete(exported);
                 var tools = ToolsTests.Grid(ToolsTests.ToolsAt(session)).Rows;
                 Assert.Equal(new[] { "T-100 Hammer drill", "T-101 Hammer drill" }, tools.Select(r => r.Cells["itemNumber"].Value + " " + r.Cells["description"].Value).OrderBy(t => t));
                 File.Delete(csv);

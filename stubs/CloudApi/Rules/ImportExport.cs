@@ -5,7 +5,9 @@
 // user's stockpoint, of the tool model of that number or description (made, with its description
 // and category, where the org has none). A row without an item number, or that needs a new model
 // and names no category, and the rows of other kinds, are counted as errors. Each run is kept
-// (bucket ImportExportService.Run) and listed in the loader's history.
+// (bucket ImportExportService.Run) and listed in the loader's history. An export of unique tools
+// (Export: those in use; ExportAll: deleted and inactive ones too) and the create template have
+// those columns; other kinds export none.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -46,6 +48,25 @@ namespace CloudApi
       Store.Save(ImportRunsBucket, new[] { "ImportExportRunRecordId" }, run);
       return RunJob(call, $"{kind}: {run["ResultMessage"]}", (byte[])null);
     }
+
+    private static readonly string[] ToolColumns = { "Item Number", "Description", "Category", "Model Number", "Serial Number", "Barcode" };
+
+    [Answers("ImportExportService.Export"), Answers("ImportExportService.ExportAll")]
+    private JToken ExportCsv(Call call)
+    {
+      var orgId = call.Json("p")["ActingAs"]["OrgId"].ToObject<string>();
+      var all = call.Op.Command == "ExportAll";
+      var rows = call.Json("obj").ToObject<ImportExportObject>() != ImportExportObject.UniqueTools ? new List<object[]>()
+        : Store.All(Store.BucketOf(typeof(ItemDto))).Select(i => i.ToObject<ItemDto>()).Where(i => i.OrgId == orgId && (all || !i.IsDeleted && !i.IsInactive))
+          .Select(i => (Item: i, Model: ModelOf(i.MasterId))).Where(t => t.Model?.ItemType == 'T').Select(t => (Item: t.Item, Model: Named(t.Model)))
+          .Select(t => new object[] { t.Item.Number, t.Model.Description, t.Model.Category, t.Model.Number, t.Item.SerialNumber, t.Item.Barcode }).ToList();
+      string Csv(IEnumerable<object> fields) => string.Join(",", fields.Select(f => Convert.ToString(f)).Select(f => f.IndexOfAny(new[] { ',', '"' }) < 0 ? f : "\"" + f.Replace("\"", "\"\"") + "\""));
+      return JObject.FromObject(new ExportResult { Header = ToolColumns, Rows = rows, Csv = string.Join(Environment.NewLine, new[] { Csv(ToolColumns) }.Concat(rows.Select(Csv))) });
+    }
+
+    [Answers("ImportExportService.GetCreateTemplate")]
+    private JToken CreateTemplate(Call call) =>
+      new JArray(call.Json("obj").ToObject<ImportExportObject>() == ImportExportObject.UniqueTools ? new[] { string.Join(",", ToolColumns) } : new string[0]);
 
     [Answers("ImportExportService.GetImportExportHistory")]
     private JToken ImportExportHistory(Call call) =>
