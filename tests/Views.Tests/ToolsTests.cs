@@ -121,6 +121,13 @@ namespace Views.Tests
                 var row = Grid(materials).Rows.Single();
                 Assert.Equal(new object[] { 6, session.Yard.Description }, new[] { "quantity", "assignedTo" }.Select(c => row.Cells[c].Value));
 
+                // The material model browser lists the model under its category, beside no tool model.
+                Stocked(session, "T-1", "Chop saw");
+                Shell(session).Navigate("sec_00_25_00_BrowseMaterialsMasters");
+                var models = View<GARMEVIO.Enterprise.Views.Materials.MasterMaterialBrowser.ctrMaterialMasterBrowser>(session);
+                Select(models, n => n.Key == fasteners.Id + "*AllAssignments");
+                Assert.Equal(("Drywall screws", "DS-1"), ((string)Grid(models).Rows.Single().Cells["description"].Value, (string)Grid(models).Rows.Single().Cells["model"].Value));
+
                 // Six is under the low level of ten at the stockpoint.
                 Shell(session).Navigate("sec_00_55_00_ViewLowLevels");
                 var low = View<GARMEVIO.Enterprise.Views.LowLevelBrowser.ctrLowLevelBrowser>(session);

@@ -178,8 +178,8 @@ namespace GARMEVIO.Enterprise.Views.Materials.MasterMaterialBrowser
                     _manufacturers.Fill(null, true, ListOptions.Active | ListOptions.NonDeleted);
                     BuildInitialTree();
                     break;
-                case ListType.CategoriesTools:
-                    _toolCategories = ListItemFactory.GetListItem(ListType.CategoriesTools);
+                case ListType.CategoriesMaterials:
+                    _toolCategories = ListItemFactory.GetListItem(ListType.CategoriesMaterials);
                     _toolCategories.Fill(null, true, ListOptions.Active | ListOptions.NonDeleted);
                     BuildInitialTree();
                     break;
@@ -584,7 +584,7 @@ namespace GARMEVIO.Enterprise.Views.Materials.MasterMaterialBrowser
 
             FireProgressChange(20);
             FireStatusChange("Loading Categories...");
-            _toolCategories = ListItemFactory.GetListItem(ListType.CategoriesTools);
+            _toolCategories = ListItemFactory.GetListItem(ListType.CategoriesMaterials);
             _toolCategories.Fill(null, true, ListOptions.Active | ListOptions.NonDeleted);
 
             FireProgressChange(40);
@@ -666,7 +666,7 @@ namespace GARMEVIO.Enterprise.Views.Materials.MasterMaterialBrowser
             // or count show while the new query runs.
             IfRefreshingClearBrowserBeforeFill();
 
-            _browserFill.GetMastersView(AssetKind.All,
+            _browserFill.GetMastersView(AssetKind.Materials,
                 (categoryId != Guid.Empty.ToString() ? new Guid?(new Guid(categoryId)) : null),
                 (manufacturerId != Guid.Empty.ToString() ? new Guid?(new Guid(manufacturerId)) : null));
 
