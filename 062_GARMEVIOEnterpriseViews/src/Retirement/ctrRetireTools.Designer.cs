@@ -464,7 +464,7 @@ namespace GARMEVIO.Enterprise.Views.Retirement
             this.cbxReason.SelectedIdChanged += this.cbxReason_SelectedIdChanged;
 
             this.errorProvider1.ContainerControl = this;
-            this.AutoScaleDimensions = new System.Drawing.SizeF(10F, 23F);
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.AutoScroll = true;
             this.AutoScrollMinSize = new System.Drawing.Size(695, 249);
