@@ -241,6 +241,7 @@ namespace CloudApi
     private List<BrowserView> Browse(BrowserCriteria c, string orgId)
     {
       var quantities = Quantities();
+      var due = c.PastReturnDateOnly ? PastReturnDate(orgId) : null;
       var views = new List<BrowserView>();
       foreach (var key in Keys()) {
         var quantity = quantities.TryGetValue(key.InventoryKeyId.Value, out var q) ? q : 0;
@@ -252,10 +253,19 @@ namespace CloudApi
         if (quantity == 0 && (info.IsUniquelyTracked || c.SuppressUnstocked && !StockpointDataOf(ManagerOf(key.EntityId)).Any(d => d.ModelId == model.Id)))
           continue;
         var view = ViewOf(key, item, Named(model), quantity);
-        if (Matches(c, key, view, info))
+        if (Matches(c, key, view, info) && (due == null || due.Contains((key.ItemId, key.EntityId))))
           views.Add(view);
       }
       return views;
+    }
+
+    /// <summary>The items and the places they were transferred to, where that transfer's return date has passed.</summary>
+    private HashSet<(Guid, Guid)> PastReturnDate(string orgId)
+    {
+      var headers = All<HeaderDto>().Select(h => h.ToObject<HeaderDto>()).Where(h => h.OrgId == orgId && !h.Deleted).ToDictionary(h => h.Id);
+      return new HashSet<(Guid, Guid)>(All<LineViewDto>().Select(l => l.ToObject<LineViewDto>())
+        .Where(l => l.FromKey != null && headers.ContainsKey(l.TransferId) && (l.ReturnDate ?? headers[l.TransferId].ReturnDate) < DateTime.Today)
+        .Select(l => (l.FromKey.ItemId, headers[l.TransferId].ToId)));
     }
 
     private static bool Matches(BrowserCriteria c, InventoryKey key, BrowserView v, AssetInfo info)
