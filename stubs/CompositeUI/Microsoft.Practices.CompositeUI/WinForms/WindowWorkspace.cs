@@ -54,6 +54,7 @@ namespace Microsoft.Practices.CompositeUI.WinForms
             var control = (Control)smartPart;
             var info = smartPartInfo as WindowSmartPartInfo ?? new WindowSmartPartInfo { Title = smartPartInfo?.Title };
             var window = new Form();
+            var viewSize = control.Size;
             if (info.Width <= 0 || info.Height <= 0)
                 window.ClientSize = control.Size;
             control.Dock = DockStyle.Fill;
@@ -61,6 +62,8 @@ namespace Microsoft.Practices.CompositeUI.WinForms
             _windows.Add(smartPart, window);
             _smartParts.Add(smartPart);
             ApplySmartPartInfo(smartPart, info);
+            // A view scaled to a font larger than it was laid out with keeps its scaled size.
+            window.ClientSize = new Size(Math.Max(window.ClientSize.Width, viewSize.Width), Math.Max(window.ClientSize.Height, viewSize.Height));
             // As the desktop keeps a window within the screen, a window asked larger than the screen gets the screen's size.
             var screen = Screen.PrimaryScreen.WorkingArea.Size;
             window.Size = new Size(Math.Min(window.Width, screen.Width), Math.Min(window.Height, screen.Height));
