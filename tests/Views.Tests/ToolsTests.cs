@@ -154,6 +154,9 @@ namespace Views.Tests
                 // The kit browser lists the kit alone at the stockpoint; reopened, it holds both tools.
                 Shell(session).Navigate("sec_00_15_00_BrowseKits");
                 var browser = View<ctrToolBrowser>(session);
+                // Its grid reaches across the screen beside the tree.
+                var area = browser.Controls.Find("browserArea", true).Single();
+                Assert.InRange(browser.RectangleToClient(area.RectangleToScreen(area.ClientRectangle)).Right, browser.Width - 30, browser.Width);
                 Select(browser, n => n.Text == session.Yard.Description);
                 var row = Grid(browser).Rows.Single();
                 Assert.Equal("K", row.Cells["itemType"].Value);

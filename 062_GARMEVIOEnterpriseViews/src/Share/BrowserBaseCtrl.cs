@@ -127,6 +127,12 @@ namespace GARMEVIO.Enterprise.Views.Share
             _nodeRefreshTracker = new TreeNodeRefreshTracker();
         }
 
+        /// <summary>
+        /// The browsers' split panes are laid out at their designed size and anchored to it: scaled
+        /// children of a split pane keep the distances of its unscaled panels and open narrow.
+        /// </summary>
+        protected override bool ScaleChildren => false;
+
         protected virtual UltraGrid BrowserArea
         {
             get { return new UltraGrid(); }
