@@ -135,6 +135,7 @@ namespace GARMEVIO.Enterprise.Views.CountInventory
             //
             this.rbnCounted.Name = "rbnCounted";
             this.rbnCounted.AutoSize = true;
+            this.rbnCounted.Size = new System.Drawing.Size(65, 17);
             this.rbnCounted.Checked = true;
             this.rbnCounted.Location = new System.Drawing.Point(80, 36);
             this.rbnCounted.TabIndex = 40;
@@ -146,6 +147,7 @@ namespace GARMEVIO.Enterprise.Views.CountInventory
             //
             this.rbnUncounted.Name = "rbnUncounted";
             this.rbnUncounted.AutoSize = true;
+            this.rbnUncounted.Size = new System.Drawing.Size(77, 17);
             this.rbnUncounted.Location = new System.Drawing.Point(160, 36);
             this.rbnUncounted.TabIndex = 50;
             this.rbnUncounted.Text = "Uncounted";
@@ -155,6 +157,7 @@ namespace GARMEVIO.Enterprise.Views.CountInventory
             //
             this.rbnAll.Name = "rbnAll";
             this.rbnAll.AutoSize = true;
+            this.rbnAll.Size = new System.Drawing.Size(36, 17);
             this.rbnAll.Location = new System.Drawing.Point(250, 36);
             this.rbnAll.TabIndex = 60;
             this.rbnAll.Text = "All";

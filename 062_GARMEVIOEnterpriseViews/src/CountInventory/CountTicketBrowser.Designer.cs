@@ -156,6 +156,7 @@ namespace GARMEVIO.Enterprise.Views.CountInventory
             //
             this.rbnOpen.Name = "rbnOpen";
             this.rbnOpen.AutoSize = true;
+            this.rbnOpen.Size = new System.Drawing.Size(51, 17);
             this.rbnOpen.Checked = true;
             this.rbnOpen.Location = new System.Drawing.Point(320, 36);
             this.rbnOpen.TabIndex = 60;
@@ -166,6 +167,7 @@ namespace GARMEVIO.Enterprise.Views.CountInventory
             //
             this.rbnClosed.Name = "rbnClosed";
             this.rbnClosed.AutoSize = true;
+            this.rbnClosed.Size = new System.Drawing.Size(57, 17);
             this.rbnClosed.Location = new System.Drawing.Point(380, 36);
             this.rbnClosed.TabIndex = 70;
             this.rbnClosed.Text = "Closed";
@@ -174,6 +176,7 @@ namespace GARMEVIO.Enterprise.Views.CountInventory
             //
             this.rbnAll.Name = "rbnAll";
             this.rbnAll.AutoSize = true;
+            this.rbnAll.Size = new System.Drawing.Size(36, 17);
             this.rbnAll.Location = new System.Drawing.Point(446, 36);
             this.rbnAll.TabIndex = 80;
             this.rbnAll.Text = "All";

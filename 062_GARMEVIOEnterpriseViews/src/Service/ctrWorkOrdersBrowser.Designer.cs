@@ -72,6 +72,7 @@ namespace GARMEVIO.Enterprise.Views.Service
             //
             this.rbnOpen.Name = "rbnOpen";
             this.rbnOpen.AutoSize = true;
+            this.rbnOpen.Size = new System.Drawing.Size(51, 17);
             this.rbnOpen.Checked = true;
             this.rbnOpen.Location = new System.Drawing.Point(8, 9);
             this.rbnOpen.TabIndex = 10;
@@ -82,6 +83,7 @@ namespace GARMEVIO.Enterprise.Views.Service
             //
             this.rbnClosed.Name = "rbnClosed";
             this.rbnClosed.AutoSize = true;
+            this.rbnClosed.Size = new System.Drawing.Size(57, 17);
             this.rbnClosed.Location = new System.Drawing.Point(68, 9);
             this.rbnClosed.TabIndex = 20;
             this.rbnClosed.Text = "Closed";
@@ -90,6 +92,7 @@ namespace GARMEVIO.Enterprise.Views.Service
             //
             this.rbnAll.Name = "rbnAll";
             this.rbnAll.AutoSize = true;
+            this.rbnAll.Size = new System.Drawing.Size(36, 17);
             this.rbnAll.Location = new System.Drawing.Point(134, 9);
             this.rbnAll.TabIndex = 30;
             this.rbnAll.Text = "All";

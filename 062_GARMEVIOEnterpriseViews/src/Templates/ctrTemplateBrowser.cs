@@ -57,6 +57,11 @@ namespace GARMEVIO.Enterprise.Views.Templates
         }
 
         /// <summary>
+        /// Its split panes are laid out at their designed size, as the browsers' (see BrowserBaseCtrl).
+        /// </summary>
+        protected override bool ScaleChildren => false;
+
+        /// <summary>
         /// Sets myWorkItem.
         /// </summary>
         /// <value>myWorkItem.</value>
