@@ -80,6 +80,8 @@ namespace GARMEVIO.Enterprise.Views.ListMaintenance
         protected override void SaveData()
         {
             var row = SelectedRow;
+            // The rate sheets picked, read before the list's save reloads the rows (and with them the combos).
+            var picked = new[] { (cboToolRates.SelectedValue, "rateSheetTools"), (cboMaterialRates.SelectedValue, "rateSheetMaterials") };
             base.SaveData();
             if (row == null || row.RowState == DataRowState.Deleted || row.RowState == DataRowState.Detached)
             {
@@ -94,9 +96,9 @@ namespace GARMEVIO.Enterprise.Views.ListMaintenance
             }
             rules.orgId = TWUser.Instance.OrgId;
             rules.costCenterId = (Guid)row["costCenterId"];
-            foreach (var (combo, column) in new[] { (cboToolRates, "rateSheetTools"), (cboMaterialRates, "rateSheetMaterials") })
+            foreach (var (value, column) in picked)
             {
-                rules[column] = combo.SelectedValue is Guid id && id != Guid.Empty ? (object)id : DBNull.Value;
+                rules[column] = value is Guid id && id != Guid.Empty ? (object)id : DBNull.Value;
             }
             CostCenterList.UpdateRules(_rules);
         }

@@ -39,6 +39,13 @@ namespace CloudApi
     {
       var view = (DataSet)Activator.CreateInstance(call.Op.ReplyType);
       Filled(view.Tables[0], typeof(RateSheetHeaderDto), r => OfOrg(call, r) && !(bool)r["Deleted"]);
+      // The sheet's type and the names of who made and last changed it, as the browser shows them.
+      foreach (var header in OfOrg<RateSheetHeaderDto>(call))
+        foreach (var row in view.Tables[0].Select($"rateSheetId = '{header.RateSheetId}'")) {
+          row["type"] = ((GARMEVIO.Enterprise.Models.Common.E.RateSheetType)header.RateSheetTypeId).ToString();
+          row["createdBy"] = NameOf(JToken.FromObject(header.CreatedById));
+          row["modifiedBy"] = NameOf(JToken.FromObject(header.ModifiedById));
+        }
       view.AcceptChanges();
       return JToken.FromObject(view);
     }
@@ -403,7 +410,7 @@ namespace CloudApi
     /// <summary>
     /// A sheet lists every model of its type (materials on a materials sheet, the others on a tools
     /// sheet), its lines with their model's number, model and category, and the models it has no
-    /// line for yet as new lines with no rates, to be rated.
+    /// line for yet as new lines with no rates, to be rated (by assignment on a materials sheet, its only method).
     /// </summary>
     private void WithModels(Call call, dsRateSheetView.RateSheetViewDataTable view)
     {
@@ -416,7 +423,7 @@ namespace CloudApi
           row.masterId = model.Id;
           row.description = model.Description;
           row.entryType = call.Json("entryType").ToObject<int>();
-          row.billingCalculationMethodsId = (int)BillingCalculationMethod.Hourly;
+          row.billingCalculationMethodsId = (int)(materials ? BillingCalculationMethod.Assignment : BillingCalculationMethod.Hourly);
           row.doNotBill = row.relatedRow = row.minChargeEnabled = row.maxChargeEnabled = row.lossChargeEnabled = row.idleRateEnabled = false;
           row.maintenanceRateEnabled = row.maxPeriodEnabled = row.lossChargeDeductFromTotal = row.maintenanceRateEnabledAtJob = row.maxChargeEnabledAtJob = false;
           view.AddRateSheetViewRow(row);
