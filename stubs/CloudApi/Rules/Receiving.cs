@@ -101,7 +101,7 @@ namespace CloudApi
       data.AverageCost = held > 0 && data.AverageCost != null ? (data.AverageCost * held + price * quantity) / (held + quantity) : price;
       data.LastCost = price;
       data.LastCostDate = DateTime.Now;
-      Store.Save(typeof(StockpointData), JObject.FromObject(data));
+      Store.Save(Store.BucketOf(typeof(StockpointData)), new[] { "StockpointId", "ModelId" }, JObject.FromObject(data));
     }
 
     /// <summary>The org's record of the model at the stockpoint, if one is kept.</summary>

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
 using GARMEVIO.Enterprise.Business.Billing;
 using GARMEVIO.Enterprise.Models.GenDataSets.Client;
+using GARMEVIO.Enterprise.Views.Billing.CentersCodesControllers;
 using GARMEVIO.Enterprise.Views.Share;
 
 namespace GARMEVIO.Enterprise.Views.Billing.Misc._Charge
@@ -25,6 +26,8 @@ namespace GARMEVIO.Enterprise.Views.Billing.Misc._Charge
         public ctrMiscCharge(Guid? recordId, Guid? relatedRecordId, int? rateSheetEntryType)
         {
             InitializeComponent();
+            // The cost center is picked from the org's cost centers by name.
+            CentersCodesControllerFactory.Create(grdCharge);
 
             if (recordId.HasValue)
             {
