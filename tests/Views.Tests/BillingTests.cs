@@ -25,7 +25,7 @@ namespace Views.Tests
         [Fact]
         public void RateSheetIsSavedListedReopenedEditedAndExported()
         {
-            using (var session = new CloudSession("08_05"))
+            using (var session = new CloudSession("04_20", "08_05"))
             {
                 // As the shell's Rate Sheets entry: the browser, kept in the registry.
                 WorkItemRegistry.Instance.RateSheetWI = null;
@@ -68,6 +68,21 @@ namespace Views.Tests
                 Assert.Contains("Type", System.IO.File.ReadAllLines(file).First());
                 Assert.Equal(new object[] { "Yard and shop tools" }, Listed(grid, "description"));
                 System.IO.File.Delete(file);
+
+                // A cost center made in the Lists tab is billed on it.
+                session.WillAct("Cost Centers", editor =>
+                {
+                    CloudSession.Press(editor, "New");
+                    var added = ((UltraGrid)editor.Controls.Find("grdList", true).Single()).Rows.Last();
+                    added.Cells["costCenterNumber"].Value = "CC-9";
+                    added.Cells["description"].Value = "Shop";
+                    ((ComboBox)editor.Controls.Find("cboMaterialRates", true).Single()).SelectedValue = header.RateSheetId;
+                    CloudSession.Press(editor, "Save");
+                    CloudSession.Press(editor, "Close");
+                });
+                new ctrCostCenters().ShowDialog("Cost Centers", false);
+                var rules = session.Cloud.Store.All(CloudApi.Store.BucketOf(typeof(GARMEVIO.Billing.Contracts.CostCenterBillingRulesDto))).Single();
+                Assert.Equal(header.RateSheetId, rules["RateSheetMaterials"].ToObject<Guid>());
             }
         }
 
