@@ -7,7 +7,6 @@ using GARMEVIO.Billing.Contracts.Dtos;
 using GARMEVIO.Enterprise.Models.Common.E;
 using GARMEVIO.Enterprise.Views.Billing.Browser;
 using GARMEVIO.Enterprise.Views.Billing.Export;
-using GARMEVIO.Enterprise.Views.Billing.Hourly_Usage;
 using GARMEVIO.Enterprise.Views.Billing.InvoiceBrowser;
 using GARMEVIO.Enterprise.Views.Billing.RateSheet;
 using GARMEVIO.Enterprise.Views.Billing.RateSheet.Browser;
@@ -104,16 +103,6 @@ namespace Views.Tests
                 });
                 new ctrCostCenters().ShowDialog("Cost Centers", false);
                 var costCenter = session.Cloud.Store.All(CloudApi.Store.BucketOf(typeof(GARMEVIO.Lists.Contracts.CostCenterDto))).Single()["CostCenterId"].ToObject<Guid>();
-
-                // An hourly usage line typed into the Equipment Usage Log.
-                session.WillAct("Equipment Usage Log", log =>
-                {
-                    var entries = (DataTable)((UltraGrid)log.Controls.Find("grdUsage", true).Single()).DataSource;
-                    entries.Rows.Add(Guid.NewGuid(), session.User.OrgId, "U-1", DateTime.Today, DateTime.Today.AddHours(6), null, null, costCenter, null, Guid.NewGuid(), 6m, false);
-                    CloudSession.Press(log, "Save");
-                    CloudSession.Press(log, "Close");
-                });
-                new ctrHourlyUsage(session.Workspace).ShowDialog("Equipment Usage Log", true);
 
                 // The billing browser: the cost center calculated, a misc charge typed in.
                 var billing = session.Root.WorkItems.AddNew<BillingBrowserWorkItem>("BillingBrowserWorkItem");

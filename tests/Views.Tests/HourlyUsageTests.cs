@@ -18,16 +18,12 @@ namespace Views.Tests
             {
                 var log = new ctrHourlyUsage(session.Workspace);
                 session.Shell.Controls.Add(log);
-                var entries = (DataTable)((UltraGrid)log.Controls.Find("grdUsage", true).Single()).DataSource;
-                var entry = entries.NewRow();
+                ((Button)log.Controls.Find("btnAdd", true).Single()).PerformClick();
+                var entry = ((DataTable)((UltraGrid)log.Controls.Find("grdUsage", true).Single()).DataSource).Rows.Cast<DataRow>().Single();
                 var itemId = Guid.NewGuid();
-                entry["recordId"] = Guid.NewGuid();
                 entry["itemId"] = itemId;
                 entry["costCenter"] = Guid.NewGuid();
-                entry["startDate"] = DateTime.Today;
-                entry["endDate"] = DateTime.Today.AddHours(8);
                 entry["hoursUsed"] = 6.5m;
-                entries.Rows.Add(entry);
 
                 ((Button)log.Controls.Find("btnSave", true).Single()).PerformClick();
 

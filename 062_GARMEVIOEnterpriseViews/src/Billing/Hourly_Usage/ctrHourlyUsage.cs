@@ -4,21 +4,26 @@ using System.Drawing;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
 using Microsoft.Practices.CompositeUI.SmartParts;
+using GARMEVIO.Enterprise.Business;
 using GARMEVIO.Enterprise.Business.Billing;
+using GARMEVIO.Enterprise.Business.Lists.Share;
+using GARMEVIO.Enterprise.Models.Common.E;
 using GARMEVIO.Enterprise.Models.DataSets.Views;
 using GARMEVIO.Enterprise.Views.Share;
 
 namespace GARMEVIO.Enterprise.Views.Billing.Hourly_Usage
 {
     /// <summary>
-    /// The equipment usage log of the organization: entries are edited in the grid and saved,
-    /// or the selected entry is deleted.
+    /// The equipment usage log of the organization: entries are added (its toolbar's add line,
+    /// sec_08_15_01), edited in the grid with the cost center picked by name, and saved, or the
+    /// selected entry is deleted.
     /// </summary>
     public class ctrHourlyUsage : TWUserControl
     {
         private readonly HourlyUsage _hourlyUsage = new HourlyUsage();
         private dsBillingHourlyUsageView _data;
         private UltraGrid grdUsage;
+        private Button btnAdd;
         private Button btnSave;
         private Button btnDelete;
         private Button btnClose;
@@ -29,7 +34,18 @@ namespace GARMEVIO.Enterprise.Views.Billing.Hourly_Usage
         public ctrHourlyUsage(IWorkspace workspace)
         {
             InitializeComponent();
+            grdUsage.InitializeLayout += (s, e) => e.Layout.Bands[0].Columns["costCenter"].ValueList = ListItemFactory.GetListItem(ListType.CostCenters).GetValueList();
             LoadUsage();
+        }
+
+        /// <summary>A new entry of the org, starting and ending now, to be typed in.</summary>
+        private void AddLine()
+        {
+            var entry = _data.BillingHourlyUsageView.NewBillingHourlyUsageViewRow();
+            entry.recordId = Guid.NewGuid();
+            entry.orgId = TWUser.Instance.OrgId;
+            entry.startDate = entry.endDate = DateTime.Now;
+            _data.BillingHourlyUsageView.AddBillingHourlyUsageViewRow(entry);
         }
 
         private void LoadUsage()
@@ -64,6 +80,7 @@ namespace GARMEVIO.Enterprise.Views.Billing.Hourly_Usage
         private void InitializeComponent()
         {
             this.grdUsage = new UltraGrid();
+            this.btnAdd = new Button();
             this.btnSave = new Button();
             this.btnDelete = new Button();
             this.btnClose = new Button();
@@ -76,6 +93,16 @@ namespace GARMEVIO.Enterprise.Views.Billing.Hourly_Usage
             this.grdUsage.Name = "grdUsage";
             this.grdUsage.Size = new Size(794, 455);
             this.grdUsage.TabIndex = 0;
+            // 
+            // btnAdd
+            // 
+            this.btnAdd.Anchor = ((AnchorStyles)((AnchorStyles.Bottom | AnchorStyles.Right)));
+            this.btnAdd.Location = new Point(479, 464);
+            this.btnAdd.Name = "btnAdd";
+            this.btnAdd.Size = new Size(75, 23);
+            this.btnAdd.Text = "Add Line";
+            this.btnAdd.UseVisualStyleBackColor = true;
+            this.btnAdd.Click += (s, e) => AddLine();
             // 
             // btnSave
             // 
@@ -113,6 +140,7 @@ namespace GARMEVIO.Enterprise.Views.Billing.Hourly_Usage
             // ctrHourlyUsage
             // 
             this.Controls.Add(this.grdUsage);
+            this.Controls.Add(this.btnAdd);
             this.Controls.Add(this.btnSave);
             this.Controls.Add(this.btnDelete);
             this.Controls.Add(this.btnClose);
