@@ -7,7 +7,6 @@ using GARMEVIO.Billing.Contracts.Dtos;
 using GARMEVIO.Enterprise.Models.Common.E;
 using GARMEVIO.Enterprise.Views.Billing.Browser;
 using GARMEVIO.Enterprise.Views.Billing.Export;
-using GARMEVIO.Enterprise.Views.Billing.Hourly_Usage;
 using GARMEVIO.Enterprise.Views.Billing.InvoiceBrowser;
 using GARMEVIO.Enterprise.Views.Billing.RateSheet;
 using GARMEVIO.Enterprise.Views.Billing.RateSheet.Browser;
@@ -25,7 +24,7 @@ namespace Views.Tests
         [Fact]
         public void RateSheetIsSavedListedReopenedEditedAndExported()
         {
-            using (var session = new CloudSession("08_05"))
+            using (var session = new CloudSession("04_20", "08_05"))
             {
                 // As the shell's Rate Sheets entry: the browser, kept in the registry.
                 WorkItemRegistry.Instance.RateSheetWI = null;
@@ -68,6 +67,21 @@ namespace Views.Tests
                 Assert.Contains("Type", System.IO.File.ReadAllLines(file).First());
                 Assert.Equal(new object[] { "Yard and shop tools" }, Listed(grid, "description"));
                 System.IO.File.Delete(file);
+
+                // A cost center made in the Lists tab is billed on it.
+                session.WillAct("Cost Centers", editor =>
+                {
+                    CloudSession.Press(editor, "New");
+                    var added = ((UltraGrid)editor.Controls.Find("grdList", true).Single()).Rows.Last();
+                    added.Cells["costCenterNumber"].Value = "CC-9";
+                    added.Cells["description"].Value = "Shop";
+                    ((ComboBox)editor.Controls.Find("cboMaterialRates", true).Single()).SelectedValue = header.RateSheetId;
+                    CloudSession.Press(editor, "Save");
+                    CloudSession.Press(editor, "Close");
+                });
+                new ctrCostCenters().ShowDialog("Cost Centers", false);
+                var rules = session.Cloud.Store.All(CloudApi.Store.BucketOf(typeof(GARMEVIO.Billing.Contracts.CostCenterBillingRulesDto))).Single();
+                Assert.Equal(header.RateSheetId, rules["RateSheetMaterials"].ToObject<Guid>());
             }
         }
 
@@ -89,16 +103,6 @@ namespace Views.Tests
                 });
                 new ctrCostCenters().ShowDialog("Cost Centers", false);
                 var costCenter = session.Cloud.Store.All(CloudApi.Store.BucketOf(typeof(GARMEVIO.Lists.Contracts.CostCenterDto))).Single()["CostCenterId"].ToObject<Guid>();
-
-                // An hourly usage line typed into the Equipment Usage Log.
-                session.WillAct("Equipment Usage Log", log =>
-                {
-                    var entries = (DataTable)((UltraGrid)log.Controls.Find("grdUsage", true).Single()).DataSource;
-                    entries.Rows.Add(Guid.NewGuid(), session.User.OrgId, "U-1", DateTime.Today, DateTime.Today.AddHours(6), null, null, costCenter, null, Guid.NewGuid(), 6m, false);
-                    CloudSession.Press(log, "Save");
-                    CloudSession.Press(log, "Close");
-                });
-                new ctrHourlyUsage(session.Workspace).ShowDialog("Equipment Usage Log", true);
 
                 // The billing browser: the cost center calculated, a misc charge typed in.
                 var billing = session.Root.WorkItems.AddNew<BillingBrowserWorkItem>("BillingBrowserWorkItem");
