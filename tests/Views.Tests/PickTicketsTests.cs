@@ -46,6 +46,14 @@ namespace Views.Tests
                 var reopened = session.Workspace.SmartParts.OfType<ctrPickTicket>().Last();
                 var lines = (UltraGrid)reopened.Controls.Find("ugToPick", true).Single();
                 Assert.Equal(new[] { "Chop saw", "Rags" }, lines.Rows.Select(r => (string)r.Cells["description"].Value).OrderBy(d => d));
+
+                // Print previews its lines.
+                CloudSession.Click(reopened, "Print");
+                var preview = Application.OpenForms.OfType<C1.Win.C1Preview.C1PrintPreviewDialog>().Single(f => f.Text == "Pick Ticket");
+                var printed = ReportingTests.Lines(preview);
+                preview.Close();
+                Assert.Contains(printed, l => l.Contains("MT-7") && l.Contains("Chop saw"));
+                Assert.Contains(printed, l => l.Contains("MM-1") && l.Contains("Rags"));
             }
         }
 

@@ -101,14 +101,35 @@ namespace Views.Tests
                 Assert.Equal("Shop supplies", Grid(again, "ultraGridCharges").Rows.Single().Cells["description"].Value);
                 Assert.Equal("MM-1 Saw blade", string.Join(" ", Grid(again, "ultraGridRequiredParts").Rows.Single().Cells["masterNumber"].Value, Grid(again, "ultraGridRequiredParts").Rows.Single().Cells["masterDescription"].Value));
 
-                // The service schedule finds it on its date; its print preview shows.
+                // The service schedule finds it on its date.
                 ShellWorkItem.Instance.Navigate("sec_01_00_00_BrowseServiceSchedule");
                 var schedule = session.Workspace.SmartParts.OfType<ctrServiceSchedule>().Single();
                 var due = Grid(schedule, "scheduleGrid").Rows.Single();
                 Assert.Equal("T-7", due.Cells["itemNumber"].Value);
                 Assert.Equal(DateTime.Today.AddDays(7), due.Cells["onDate"].Value);
+
+                // The tool's Open Work Orders tab lists it.
+                ShellWorkItem.Instance.Navigate("sec_00_15_00_BrowseTools");
+                var tools = session.Workspace.SmartParts.OfType<GARMEVIO.Enterprise.Views.Tools.ToolBrowser.ctrToolBrowser>().Single();
+                Inventory.Row(Inventory.Search(tools), "T-7").Selected = true;
+                CloudSession.Click(tools, "sec_00_15_02_EditTool");
+                var tool = session.Workspace.SmartParts.OfType<GARMEVIO.Enterprise.Views.Item.ctrTool>().Last();
+                var pages = (UltraTabControl)tool.Controls.Find("tabs", true).Single();
+                pages.SelectedTab = pages.Tabs["Service"];
+                var service = (UltraTabControl)tool.Controls.Find("utcService", true).Single();
+                service.SelectedTab = service.Tabs["ServiceSchedule"];
+                var open = Grid(tool, "ultraGridWorkOrders");
+                Assert.Equal(listed.Cells["number"].Value, open.Rows.Single().Cells["number"].Value);
+                Assert.True(open.DisplayLayout.Bands[0].Columns["workOrderId"].Hidden);
+
+                // Its print preview shows the order, its part and its task.
                 CloudSession.Click(again, "Print");
-                Assert.Contains(Application.OpenForms.Cast<Form>(), f => f.Text == "WorkOrder Print" && f.Visible);
+                var preview = Application.OpenForms.OfType<C1.Win.C1Preview.C1PrintPreviewDialog>().Single(f => f.Text == "WorkOrder Print" && f.Visible);
+                var printed = ReportingTests.Lines(preview);
+                preview.Close();
+                Assert.Contains(printed, l => l.Contains("T-7") && l.Contains("Chop saw"));
+                Assert.Contains(printed, l => l.Contains("MM-1") && l.Contains("Saw blade"));
+                Assert.Contains(printed, l => l.Contains("Replace the blade"));
             }
         }
 

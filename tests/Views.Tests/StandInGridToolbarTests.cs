@@ -1,8 +1,6 @@
 using System;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
-using GARMEVIO.Enterprise.Business;
 using GARMEVIO.Enterprise.Views.CAB;
 using GARMEVIO.Enterprise.Views.Materials.MasterMaterialBrowser;
 using GARMEVIO.Enterprise.Views.Purchasing;
@@ -10,14 +8,7 @@ using GARMEVIO.Enterprise.Views.Tools.MasterBrowser;
 using GARMEVIO.Enterprise.Views.Tools.ToolBrowser;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinTree;
-using GARMEVIO.Enterprise.Models.DataSets.Views;
-using GARMEVIO.Enterprise.Models.GenDataSets.Client;
-using GARMEVIO.Enterprise.Views.Item;
-using GARMEVIO.Enterprise.Views.Item.State;
-using GARMEVIO.Enterprise.Views.Item.SubControls;
-using GARMEVIO.Enterprise.Views.Item.WorkItems;
 using GARMEVIO.Enterprise.Views.LowLevelBrowser;
-using GARMEVIO.Library.Data;
 using GARMEVIO.Stock.Contracts;
 using Infragistics.Win.UltraWinGrid;
 using Xunit;
@@ -28,36 +19,6 @@ namespace Views.Tests
     [Collection("Cloud")]
     public class StandInGridToolbarTests
     {
-        [Fact]
-        public void OpenWorkOrdersGridShowsTheItemsOpenOrdersAndHidesColumnsItsLayoutLacks()
-        {
-            using (var session = new CloudSession("01_10"))
-            {
-                var orders = new dsWorkOrdersView();
-                var open = AddOrder(orders, 7, "Open");
-                AddOrder(orders, 8, "Closed");
-                session.Cloud.Answer("WorkOrdersService/GetWorkOrdersViewByItemId", r => orders.ToBase64String());
-                // The step of the sign-in that applies the org's theme (the views recolour by it).
-                typeof(TWUser).GetMethod("SetupAfterLoginSuccess", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(TWUser.Instance, null);
-                var item = new DSItem().Items.NewItemsRow();
-                item.ItemId = Guid.NewGuid();
-
-                // Shown: its Load lists the item's work orders.
-                var view = new ctrOpenWorkOrders(new ItemDetail { ItemRow = item });
-                session.Shell.Controls.Add(view);
-                var grid = (UltraGrid)view.Controls.Find("ultraGridWorkOrders", true).Single();
-
-                var row = Assert.Single(grid.Rows);
-                Assert.Equal(7, row.Cells["number"].Value);
-                Assert.Null(grid.ActiveRow);
-                Assert.True(grid.DisplayLayout.Bands[0].Columns["workOrderId"].Hidden);
-                Assert.False(grid.DisplayLayout.Bands[0].Columns["status"].Hidden);
-                row.Selected = true;
-                Assert.Equal(open, typeof(ctrOpenWorkOrders).GetProperty("SelectedWorkOrderId", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(view));
-                Assert.Equal(item.ItemId, session.Cloud.Sent("WorkOrdersService/GetWorkOrdersViewByItemId").Single().Arg<Guid>("itemId"));
-            }
-        }
-
         [Fact]
         public void LowLevelBrowsersRecalculateToolFillsTheGridWithTheLowModels()
         {
@@ -136,36 +97,6 @@ namespace Views.Tests
                 Assert.NotEmpty(search.Controls.OfType<Label>());
                 Assert.All(search.Controls.OfType<Label>(), label => Assert.NotEqual(System.Drawing.Color.White.ToArgb(), label.ForeColor.ToArgb()));
             }
-        }
-
-        private static Guid AddOrder(dsWorkOrdersView orders, int number, string state)
-        {
-            var row = orders.WorkOrdersView.NewWorkOrdersViewRow();
-            row.workOrderId = Guid.NewGuid();
-            row.number = number;
-            row.state = state;
-            row.priorityLevelId = 2;
-            row.status = "Assigned";
-            orders.WorkOrdersView.AddWorkOrdersViewRow(row);
-            return row.workOrderId;
-        }
-
-        /// <summary>The item detail screen the sub-control sits on, as far as the sub-control reads it.</summary>
-        private sealed class ItemDetail : IItemDetail
-        {
-            public event SavingDetailHandler SavingDetailEvent { add { } remove { } }
-            public event SaveDetailHandler SaveDetailEvent { add { } remove { } }
-            public event MasterChangeHandler MasterChangeEvent { add { } remove { } }
-            public DetailState State => default(DetailState);
-            public GARMEVIO.Enterprise.Models.Common.Asset Asset { get; set; }
-            public dsMasters.MastersRow MasterRow { get; set; }
-            public DSItem.ItemsRow ItemRow { get; set; }
-            public bool AllowStockLevelChanges => false;
-            public IItemDetailWorkItem WorkItem => null;
-            public bool IsDirty { get; set; }
-            public void CloseMe() { }
-            public void Save(bool close) { }
-            public void Activate() { }
         }
     }
 }
