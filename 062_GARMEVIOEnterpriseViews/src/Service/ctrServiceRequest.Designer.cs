@@ -77,6 +77,7 @@ namespace GARMEVIO.Enterprise.Views.Service
             this.pnlFields.Controls.Add(this.btnCancel);
             this.pnlFields.Name = "pnlFields";
             this.pnlFields.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.pnlFields.Size = new System.Drawing.Size(540, 275);
             this.pnlFields.TabIndex = 0;
             //
             // lblNumber
