@@ -464,7 +464,7 @@ namespace GARMEVIO.Enterprise.Views.Service
             this.cbxAssignedTo.AddNewOption = false;
             this.cbxAssignedTo.ListType = GARMEVIO.Enterprise.Models.Common.E.ListType.Employees;
             this.cbxAssignedTo.Location = new System.Drawing.Point(90, 4);
-            this.cbxAssignedTo.Size = new System.Drawing.Size(180, 21);
+            this.cbxAssignedTo.Size = new System.Drawing.Size(160, 21);
             this.cbxAssignedTo.TabIndex = 10;
             //
             // ultraTabPageControl2
@@ -971,8 +971,8 @@ namespace GARMEVIO.Enterprise.Views.Service
             //
             // ultraTabPageControl1
             //
-            this.ultraTabPageControl1.Controls.Add(this.flpButtons);
             this.ultraTabPageControl1.Controls.Add(this.ultraGridTasks);
+            this.ultraTabPageControl1.Controls.Add(this.flpButtons);
             this.ultraTabPageControl1.Controls.Add(this.cclTasks);
             this.ultraTabPageControl1.Name = "ultraTabPageControl1";
             this.ultraTabPageControl1.Size = new System.Drawing.Size(792, 180);
@@ -1162,7 +1162,7 @@ namespace GARMEVIO.Enterprise.Views.Service
             this.pnlAssignedTo.Controls.Add(this.cbxAssignedTo);
             this.pnlAssignedTo.Controls.Add(this.label15);
             this.pnlAssignedTo.Name = "pnlAssignedTo";
-            this.pnlAssignedTo.Size = new System.Drawing.Size(280, 30);
+            this.pnlAssignedTo.Size = new System.Drawing.Size(260, 30);
             this.pnlAssignedTo.TabIndex = 20;
             //
             // flpSchedule
@@ -1394,8 +1394,8 @@ namespace GARMEVIO.Enterprise.Views.Service
             this.Controls.Add(this._ctrWorkOrder_Toolbars_Dock_Area_Right);
             this.Controls.Add(this._ctrWorkOrder_Toolbars_Dock_Area_Top);
             this.Controls.Add(this._ctrWorkOrder_Toolbars_Dock_Area_Bottom);
-            this.Controls.Add(this.pnlButtons);
             this.Controls.Add(this.splitterMain);
+            this.Controls.Add(this.pnlButtons);
             this.Name = "ctrWorkOrder";
             this.Size = new System.Drawing.Size(800, 600);
             this.Load += new System.EventHandler(this.ctrWorkOrder_Load);
