@@ -102,7 +102,6 @@ namespace Views.Tests
                     CloudSession.Press(editor, "Close");
                 });
                 new ctrCostCenters().ShowDialog("Cost Centers", false);
-                var costCenter = session.Cloud.Store.All(CloudApi.Store.BucketOf(typeof(GARMEVIO.Lists.Contracts.CostCenterDto))).Single()["CostCenterId"].ToObject<Guid>();
 
                 // The billing browser: the cost center calculated, a misc charge typed in.
                 var billing = session.Root.WorkItems.AddNew<BillingBrowserWorkItem>("BillingBrowserWorkItem");
@@ -116,10 +115,14 @@ namespace Views.Tests
                 CloudSession.Click(browser, "sec_08_25_04_CalculateBilling");
                 session.WillAct("Misc. Charge / Credit", dialog =>
                 {
-                    var charge = ((DataTable)((UltraGrid)dialog.Controls.Find("grdCharge", true).Single()).DataSource).Rows[0];
-                    charge["costCenterId"] = costCenter;
+                    var grid = (UltraGrid)dialog.Controls.Find("grdCharge", true).Single();
+                    var charge = ((DataTable)grid.DataSource).Rows[0];
                     charge["charge"] = 40m;
                     charge["description"] = "Crane delivery";
+                    // The cost center is picked by name from its cell's drop-down.
+                    grid.Rows[0].Cells["costCenterId"].IsInEditMode = true;
+                    var centers = Nested(grid).OfType<ComboBox>().Single();
+                    centers.SelectedIndex = centers.FindStringExact("Bridge job");
                     CloudSession.Press(dialog, "Save");
                 });
                 // Added on the Billing tab, the charge is billed.

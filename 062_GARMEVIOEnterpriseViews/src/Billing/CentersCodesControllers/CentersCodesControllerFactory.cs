@@ -1,3 +1,4 @@
+using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using GARMEVIO.Enterprise.Business.Lists;
 using GARMEVIO.Enterprise.Business.Lists.Share;
@@ -28,10 +29,18 @@ namespace GARMEVIO.Enterprise.Views.Billing.CentersCodesControllers
             {
                 var columns = e.Layout.Bands[0].Columns;
                 if (columns.Exists("costCenterId"))
-                    columns["costCenterId"].ValueList = ListItemFactory.GetListItem(ListType.CostCenters).GetValueList();
+                    columns["costCenterId"].ValueList = ValueListOf(ListType.CostCenters);
                 if (columns.Exists("costCodeId"))
-                    columns["costCodeId"].ValueList = ListItemFactory.GetListItem(ListType.CostCodes).GetValueList();
+                    columns["costCodeId"].ValueList = ValueListOf(ListType.CostCodes);
             };
+        }
+
+        /// <summary>The list's active items visible at the user's stockpoint, as a value list.</summary>
+        public static ValueList ValueListOf(ListType type)
+        {
+            var list = ListItemFactory.GetListItem(type);
+            list.ResetList();
+            return list.GetValueList();
         }
     }
 }

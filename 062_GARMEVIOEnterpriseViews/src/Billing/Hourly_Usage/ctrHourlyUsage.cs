@@ -6,7 +6,7 @@ using Infragistics.Win.UltraWinGrid;
 using Microsoft.Practices.CompositeUI.SmartParts;
 using GARMEVIO.Enterprise.Business;
 using GARMEVIO.Enterprise.Business.Billing;
-using GARMEVIO.Enterprise.Business.Lists.Share;
+using GARMEVIO.Enterprise.Views.Billing.CentersCodesControllers;
 using GARMEVIO.Enterprise.Models.Common.E;
 using GARMEVIO.Enterprise.Models.DataSets.Views;
 using GARMEVIO.Enterprise.Views.Share;
@@ -34,7 +34,7 @@ namespace GARMEVIO.Enterprise.Views.Billing.Hourly_Usage
         public ctrHourlyUsage(IWorkspace workspace)
         {
             InitializeComponent();
-            grdUsage.InitializeLayout += (s, e) => e.Layout.Bands[0].Columns["costCenter"].ValueList = ListItemFactory.GetListItem(ListType.CostCenters).GetValueList();
+            grdUsage.InitializeLayout += (s, e) => e.Layout.Bands[0].Columns["costCenter"].ValueList = CentersCodesControllerFactory.ValueListOf(ListType.CostCenters);
             LoadUsage();
         }
 

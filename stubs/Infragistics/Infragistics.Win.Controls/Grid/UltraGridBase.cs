@@ -416,8 +416,7 @@ namespace Infragistics.Win.UltraWinGrid
                 case ViewColumnKind.Combo:
                     var combo = new DataGridViewComboBoxColumn
                     {
-                        DisplayMember = "Text",
-                        ValueMember = "Value",
+                        CellTemplate = new ValueListCell(),
                         DisplayStyle = DataGridViewComboBoxDisplayStyle.Nothing,
                         FlatStyle = FlatStyle.Flat
                     };
@@ -428,27 +427,34 @@ namespace Infragistics.Win.UltraWinGrid
             }
         }
 
-        /// <summary>Item of a value-list column's drop-down (the data value and its text).</summary>
-        private sealed class ComboItem
-        {
-            public object Value { get; set; }
-            public string Text { get; set; }
-        }
-
+        /// <summary>
+        /// A value-list column's drop-down lists the items' texts (with a blank one first when no item stands for no
+        /// value): the cell shows its item's text and commits the text picked, which stands for that item's value.
+        /// </summary>
         private static void FillCombo(DataGridViewComboBoxColumn combo, UltraGridColumn column)
         {
-            var items = new List<ComboItem>();
-            var hasNull = false;
+            var texts = new List<object>();
+            if (column.ValueList.FindByDataValue(null) == null)
+                texts.Add(string.Empty);
             foreach (ValueListItem item in column.ValueList.ValueListItems)
-            {
-                var value = item.DataValue ?? DBNull.Value;
-                hasNull |= value == DBNull.Value;
-                items.Add(new ComboItem { Value = value, Text = item.DisplayText ?? Convert.ToString(item.DataValue) });
-            }
-            if (!hasNull)
-                items.Insert(0, new ComboItem { Value = DBNull.Value, Text = string.Empty });
-            combo.DataSource = items;
+                texts.Add(item.ToString());
+            combo.Items.Clear();
+            combo.Items.AddRange(texts.ToArray());
             combo.ValueType = typeof(object);
+        }
+
+        /// <summary>A value-list cell: the text picked in its drop-down stands for that item's data value.</summary>
+        private sealed class ValueListCell : DataGridViewComboBoxCell
+        {
+            public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle, TypeConverter formattedValueTypeConverter, TypeConverter valueTypeConverter)
+            {
+                var list = ((UltraGridColumn)OwningColumn.Tag).ValueList;
+                var item = list.FindByText(Convert.ToString(formattedValue));
+                // A value the list lacks stays while no item is picked.
+                if (item == null && list.FindByDataValue(Value) == null)
+                    return Value;
+                return item?.DataValue ?? DBNull.Value;
+            }
         }
 
         internal void OnValueListChanged(UltraGridColumn column)
@@ -1667,7 +1673,7 @@ namespace Infragistics.Win.UltraWinGrid
                     e.Value = editor.ReadRenderingText(cell.Value);
                     e.FormattingApplied = true;
                 }
-                else if (cell.Column.ValueList != null && !(_view.Columns[e.ColumnIndex] is DataGridViewComboBoxColumn))
+                else if (cell.Column.ValueList != null)
                 {
                     var item = cell.Column.ValueList.FindByDataValue(e.Value);
                     if (item != null)
@@ -1857,10 +1863,12 @@ namespace Infragistics.Win.UltraWinGrid
 
             /// <summary>
             /// Mono's DataGridView makes its first cell current when the grid is put under a parent (after a view's Load
-            /// bound it); a grid without an active row keeps none.
+            /// bound it); a grid without an active row keeps none. A value-list cell's drop-down asks for the form's
+            /// binding context as it opens: the cell being edited stays current.
             /// </summary>
             protected override void OnBindingContextChanged(EventArgs e)
             {
+                if (IsCurrentCellInEditMode) return;
                 var current = CurrentCell;
                 base.OnBindingContextChanged(e);
                 if (current == null && CurrentCell != null)

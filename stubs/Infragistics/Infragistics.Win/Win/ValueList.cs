@@ -3,6 +3,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Globalization;
 
 namespace Infragistics.Win
 {
@@ -51,6 +52,9 @@ namespace Infragistics.Win
             if (b == DBNull.Value) b = null;
             if (a == null || b == null) return a == null && b == null;
             if (a.Equals(b)) return true;
+            // A list's data values may be the text of the cell's values ("1" for 1).
+            if (a is string || b is string)
+                return string.Equals(Convert.ToString(a, CultureInfo.InvariantCulture), Convert.ToString(b, CultureInfo.InvariantCulture));
             // A value read from a cell may be another numeric type than the one stored in the list.
             if (a is IConvertible && b is IConvertible && !(a is string) && !(b is string))
             {
