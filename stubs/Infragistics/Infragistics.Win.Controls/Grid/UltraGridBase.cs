@@ -1564,6 +1564,8 @@ namespace Infragistics.Win.UltraWinGrid
                 {
                     combo.SelectionChangeCommitted -= EditingListSelected;
                     combo.SelectionChangeCommitted += EditingListSelected;
+                    combo.KeyDown -= EditingListKeyDown;
+                    combo.KeyDown += EditingListKeyDown;
                 }
             };
             _view.CellBeginEdit += (s, e) =>
@@ -1760,6 +1762,13 @@ namespace Infragistics.Win.UltraWinGrid
             var cell = current == null ? null : CellAt(current.RowIndex, current.ColumnIndex);
             if (cell != null)
                 CellChange?.Invoke(this, new CellEventArgs(cell));
+        }
+
+        /// <summary>F4 opens (or closes) a value-list cell's drop-down.</summary>
+        private static void EditingListKeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyData == Keys.F4)
+                ((ComboBox)sender).DroppedDown = !((ComboBox)sender).DroppedDown;
         }
 
         private void EditingListSelected(object sender, EventArgs e)
