@@ -53,14 +53,16 @@ namespace Views.Tests
         }
 
         [Fact]
-        public void VendorSavedInItsListEditorIsListedWhenTheListOpensAgain()
+        public void VendorSavedInItsListEditorIsListedWhenTheListOpensAgainUntilDeleted()
         {
             using (var session = new CloudSession("04_80"))
             {
                 session.WillAct("Vendors", editor =>
                 {
                     CloudSession.Press(editor, "New");
-                    ((UltraGrid)editor.Controls.Find("grdList", true).Single()).Rows.Last().Cells["name"].Value = "Acme Supply";
+                    var added = ((UltraGrid)editor.Controls.Find("grdList", true).Single()).Rows.Last();
+                    added.Cells["vendorNumber"].Value = "V-1";
+                    added.Cells["name"].Value = "Acme Supply";
                     CloudSession.Press(editor, "Save");
                     CloudSession.Press(editor, "Close");
                 });
@@ -68,13 +70,24 @@ namespace Views.Tests
                 var listed = new System.Collections.Generic.List<object>();
                 session.WillAct("Vendors", editor =>
                 {
-                    listed.AddRange(((UltraGrid)editor.Controls.Find("grdList", true).Single()).Rows.Select(r => r.Cells["name"].Value));
+                    var grid = (UltraGrid)editor.Controls.Find("grdList", true).Single();
+                    listed.AddRange(grid.Rows.Select(r => r.Cells["name"].Value));
+                    // Deleted (to the recycle bin) and saved, it is no longer listed when the list opens again.
+                    grid.ActiveRow = grid.Rows.Single();
+                    CloudSession.Press(editor, "Delete");
+                    CloudSession.Press(editor, "Save");
+                    CloudSession.Press(editor, "Close");
+                });
+                new ctrVendors().ShowDialog("Vendors", false);
+                session.WillAct("Vendors", editor =>
+                {
+                    listed.Add(((UltraGrid)editor.Controls.Find("grdList", true).Single()).Rows.Count);
                     CloudSession.Press(editor, "Close");
                 });
 
                 new ctrVendors().ShowDialog("Vendors", false);
 
-                Assert.Equal(new object[] { "Acme Supply" }, listed);
+                Assert.Equal(new object[] { "Acme Supply", 0 }, listed);
             }
         }
     }

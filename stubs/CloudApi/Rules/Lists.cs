@@ -129,6 +129,30 @@ namespace CloudApi
       return table;
     }
 
+    /// <summary>GetManufacturersById(ids) (sent as GetManufactuersByArrayIds): those of the org's manufacturers, as its manufacturer list keeps them.</summary>
+    [Answers("ManufacturerService.GetManufactuersByArrayIds")]
+    private JToken ManufacturersById(Call call)
+    {
+      var ids = call.Json("ids") as JArray ?? new JArray();
+      return new JArray(ListItems(call, ListTypes.Manufacturer).Rows.Cast<DataRow>()
+        .Where(r => ids.Any(id => Values.Same(id, JToken.FromObject(r["manufacturerId"])))).Select(r => Values.FromRow(r, typeof(GARMEVIO.Stock.Contracts.ManufacturerDto))));
+    }
+
+    /// <summary>Marks the list entry of that id deleted (or not) in the tables its editor saved and among its records.</summary>
+    private void MarkListEntryDeleted(Guid id, bool deleted)
+    {
+      foreach (var source in ListSources.Values.Select(s => new { s.Records, Table = s.Table() }).Where(s => s.Table.Columns.Contains("deleted"))) {
+        foreach (var row in Store.Tables(source.Table.TableName).SelectMany(t => t.Rows.Cast<DataRow>()).Where(r => Values.KeyColumn(r.Table) is DataColumn key && Equals(r[key], id)).ToList()) {
+          row["deleted"] = deleted;
+          Store.Merge(row.Table.DataSet.DataSetName, row.Table.DataSet);
+        }
+        var idName = source.Records == null ? null : Store.IdProperty(source.Records).Name;
+        var deletedName = source.Records == null ? null : Values.PropertyOf(source.Records, source.Table.Columns["deleted"])?.Name;
+        if (deletedName != null && Store.All(Store.BucketOf(source.Records)).Any(r => Values.Same(r[idName], id.ToString())))
+          Store.Save(source.Records, new JObject { [idName] = id, [deletedName] = deleted });
+      }
+    }
+
     private static string Display(DataTable table) =>
       (table.Columns["description"] ?? table.Columns["name"] ?? table.Columns[1]).ColumnName;
 

@@ -1,6 +1,6 @@
 // Stand-in for the cloud API: the recycle bin. Deleting a tool (ItemDeletionService) marks its
 // item deleted, takes its stock off its keys and keeps a recycle bin entry with that stock;
-// deleting a model (RecycleBinService.Recycle) marks the model deleted. The bin lists the entries
+// deleting a model or a list entry (RecycleBinService.Recycle) marks it deleted. The bin lists the entries
 // of the stockpoints asked for; restoring one undoes the delete and takes it out of the bin.
 using System;
 using System.Collections.Generic;
@@ -49,6 +49,8 @@ namespace CloudApi
       var id = call.Json("deletedRecordId").ToObject<Guid>();
       if (recordType == MastersRecord && call.Json("markDeleted")?.ToObject<bool>() != false)
         MarkModelDeleted(id, true);
+      else if (call.Json("markDeleted")?.ToObject<bool>() != false)
+        MarkListEntryDeleted(id, true);
       Recycle(call, id, call.Text("deletedRecordNumber"), call.Text("description"), recordType, Get<EntityDto>(UserStockpoint(call)), null);
       return null;
     }
@@ -75,6 +77,7 @@ namespace CloudApi
       var id = entry["DeletedRecordId"].ToObject<Guid>();
       if ((byte)entry["RecordTypeId"] == MastersRecord)
         MarkModelDeleted(id, false);
+      MarkListEntryDeleted(id, false);
       if (Get<ItemDto>(id) is ItemDto item) {
         item.IsDeleted = false;
         Store.Save(typeof(ItemDto), JObject.FromObject(item));
