@@ -56,6 +56,7 @@ namespace Views.Tests
                 model = View<ctrToolMaster>(session);
                 Assert.Equal(lists.Drill.Id, Combo(model, "cbxDescription").SelectedId);
                 Assert.Equal("TE 7-C", model.Controls.Find("tbxModel", true).Single().Text);
+                Assert.Equal("T-100", ((UltraGrid)model.Controls.Find("grdInstances", true).Single()).Rows.Single().Cells["itemNumber"].Value);
                 model.Controls.Find("tbxModel", true).Single().Text = "TE 7-C AVR";
                 CloudSession.Click(model, "sec_00_10_02_EditToolMaster");
                 Assert.Equal("TE 7-C AVR", Stored<ModelDto>(session).Single().Model);

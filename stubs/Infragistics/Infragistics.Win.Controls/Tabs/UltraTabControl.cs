@@ -196,7 +196,7 @@ namespace Infragistics.Win.UltraWinTabControl
         private readonly TabControl _tabs;
         private UltraTabSharedControlsPage _sharedControlsPage;
         private UltraTab _selected;
-        private bool _changing;
+        private bool _changing, _announced;
         private Color _backColorInternal;
 
         public UltraTabControl()
@@ -284,8 +284,20 @@ namespace Infragistics.Win.UltraWinTabControl
             var previous = _selected;
             _selected = tab;
             MoveSharedControls();
-            if (tab != null)
-                SelectedTabChanged?.Invoke(this, new SelectedTabChangedEventArgs(previous, tab));
+            if (tab != null && SelectedTabChanged != null)
+            {
+                _announced = true;
+                SelectedTabChanged(this, new SelectedTabChangedEventArgs(previous, tab));
+            }
+        }
+
+        /// <summary>The tab selected first, while the designer added the tabs, is announced once the control is shown.</summary>
+        protected override void OnCreateControl()
+        {
+            base.OnCreateControl();
+            if (_announced || _selected == null) return;
+            _announced = true;
+            SelectedTabChanged?.Invoke(this, new SelectedTabChangedEventArgs(null, _selected));
         }
 
         /// <summary>Shows the shared page's controls on the selected tab's page.</summary>
