@@ -252,6 +252,16 @@ namespace Infragistics.Win.UltraWinGrid
             return rows.Count > 0 && DeleteRows(rows.ToArray(), displayPrompt);
         }
 
+        /// <summary>
+        /// Where cells may not be selected but rows may, a click on a cell selects its row (its cell is edited from a
+        /// keystroke), so the row can be chosen and double-clicked with the mouse.
+        /// </summary>
+        internal bool ClickSelectsRow(UltraGridBand band)
+        {
+            return DisplayLayout.Resolve(band, o => o.SelectTypeCell, SelectType.Default) == SelectType.None
+                   && DisplayLayout.Resolve(band, o => o.SelectTypeRow, SelectType.Extended) != SelectType.None;
+        }
+
         /// <summary>Runs a grid action (edit mode, commit, move to another cell or row).</summary>
         public bool PerformAction(UltraGridAction action)
         {
@@ -751,7 +761,7 @@ namespace Infragistics.Win.UltraWinGrid
             return viewColumn?.Tag as UltraGridColumn;
         }
 
-        private UltraGridCell CellAt(int rowIndex, int columnIndex)
+        internal UltraGridCell CellAt(int rowIndex, int columnIndex)
         {
             var row = RowAt(rowIndex);
             if (row == null || columnIndex < 0 || columnIndex >= _view.Columns.Count) return null;
@@ -965,7 +975,7 @@ namespace Infragistics.Win.UltraWinGrid
             _view.EditMode = DataGridViewEditMode.EditOnKeystrokeOrF2;
             _view.SelectionMode = cellClick == CellClickAction.RowSelect ? DataGridViewSelectionMode.FullRowSelect : DataGridViewSelectionMode.RowHeaderSelect;
             _view.MultiSelect = selectType == SelectType.Extended || selectType == SelectType.ExtendedAutoDrag || selectType == SelectType.Default;
-            if (cellClick == CellClickAction.Edit || cellClick == CellClickAction.EditAndSelectText)
+            if ((cellClick == CellClickAction.Edit || cellClick == CellClickAction.EditAndSelectText) && !ClickSelectsRow(band))
                 _view.EditMode = DataGridViewEditMode.EditOnEnter;
             _view.ReadOnly = readOnlyGrid;
             _view.RowHeadersVisible = layout.Resolve(band, o => o.RowSelectors, DefaultableBoolean.True) != DefaultableBoolean.False;
@@ -1851,8 +1861,16 @@ namespace Infragistics.Win.UltraWinGrid
 
             protected override void OnMouseDown(MouseEventArgs e)
             {
-                if (_owner.AllowSelectAt(e.Location))
-                    base.OnMouseDown(e);
+                if (!_owner.AllowSelectAt(e.Location))
+                    return;
+                base.OnMouseDown(e);
+                var hit = HitTest(e.X, e.Y);
+                var cell = _owner.CellAt(hit.RowIndex, hit.ColumnIndex);
+                if (e.Button == MouseButtons.Left && cell != null && _owner.ClickSelectsRow(cell.Column.Band))
+                {
+                    if ((ModifierKeys & Keys.Control) == 0) ClearSelection();
+                    Rows[hit.RowIndex].Selected = true;
+                }
             }
 
             /// <summary>
