@@ -386,6 +386,10 @@ namespace GARMEVIO.Enterprise.Views.Service
             this.tabWorkspace.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tabWorkspace.SharedControlsPage = this.ultraTabSharedControlsPage1;
             this.tabWorkspace.TabIndex = 0;
+            this.ultraTabPageControl2.Size = new System.Drawing.Size(796, 220);
+            this.ultraTabPageControl3.Size = new System.Drawing.Size(796, 220);
+            this.ultraTabPageControl7.Size = new System.Drawing.Size(796, 220);
+            this.ultraTabPageControl8.Size = new System.Drawing.Size(796, 220);
             var tabUtpTasks = new Infragistics.Win.UltraWinTabControl.UltraTab("Tasks");
             tabUtpTasks.TabPage = this.utpTasks;
             tabUtpTasks.Text = "Tasks";
@@ -478,11 +482,11 @@ namespace GARMEVIO.Enterprise.Views.Service
             this.ultraTabPageControl2.Controls.Add(this.ultraGridRequiredParts);
             this.ultraTabPageControl2.Controls.Add(this.cclRequiredParts);
             this.ultraTabPageControl2.Name = "ultraTabPageControl2";
-            this.ultraTabPageControl2.Size = new System.Drawing.Size(796, 220);
             //
             // cclRequiredParts
             //
             this.cclRequiredParts.Name = "cclRequiredParts";
+            this.cclRequiredParts.Caption = "Parts: ";
             this.cclRequiredParts.Location = new System.Drawing.Point(640, 6);
             this.cclRequiredParts.Size = new System.Drawing.Size(150, 20);
             //
@@ -531,11 +535,11 @@ namespace GARMEVIO.Enterprise.Views.Service
             this.ultraTabPageControl3.Controls.Add(this.ultraGridRequiredTools);
             this.ultraTabPageControl3.Controls.Add(this.cclRequiredTools);
             this.ultraTabPageControl3.Name = "ultraTabPageControl3";
-            this.ultraTabPageControl3.Size = new System.Drawing.Size(796, 220);
             //
             // cclRequiredTools
             //
             this.cclRequiredTools.Name = "cclRequiredTools";
+            this.cclRequiredTools.Caption = "Tools: ";
             this.cclRequiredTools.Location = new System.Drawing.Point(640, 6);
             this.cclRequiredTools.Size = new System.Drawing.Size(150, 20);
             //
@@ -607,7 +611,6 @@ namespace GARMEVIO.Enterprise.Views.Service
             this.ultraTabPageControl7.Controls.Add(this.cbxDefaultCostCode);
             this.ultraTabPageControl7.Controls.Add(this.cbxDefaultServiceClass);
             this.ultraTabPageControl7.Name = "ultraTabPageControl7";
-            this.ultraTabPageControl7.Size = new System.Drawing.Size(796, 220);
             //
             // cbxDefaultServiceClass
             //
@@ -715,7 +718,7 @@ namespace GARMEVIO.Enterprise.Views.Service
             this.ultraGridCharges.Name = "ultraGridCharges";
             this.ultraGridCharges.DisplayLayout.AutoFitStyle = Infragistics.Win.UltraWinGrid.AutoFitStyle.ExtendLastColumn;
             this.ultraGridCharges.DisplayLayout.Override.CellClickAction = Infragistics.Win.UltraWinGrid.CellClickAction.RowSelect;
-            this.ultraGridCharges.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
+            this.ultraGridCharges.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left)));
             this.ultraGridCharges.Location = new System.Drawing.Point(4, 28);
             this.ultraGridCharges.Size = new System.Drawing.Size(540, 156);
             this.ultraGridCharges.TabIndex = 10;
@@ -751,11 +754,11 @@ namespace GARMEVIO.Enterprise.Views.Service
             this.ultraTabPageControl8.Controls.Add(this.ultraGridAssignmentHistory);
             this.ultraTabPageControl8.Controls.Add(this.cclAssignments);
             this.ultraTabPageControl8.Name = "ultraTabPageControl8";
-            this.ultraTabPageControl8.Size = new System.Drawing.Size(796, 220);
             //
             // cclAssignments
             //
             this.cclAssignments.Name = "cclAssignments";
+            this.cclAssignments.Caption = "Assignments: ";
             this.cclAssignments.Location = new System.Drawing.Point(640, 6);
             this.cclAssignments.Size = new System.Drawing.Size(150, 20);
             //
@@ -987,6 +990,7 @@ namespace GARMEVIO.Enterprise.Views.Service
             // cclTasks
             //
             this.cclTasks.Name = "cclTasks";
+            this.cclTasks.Caption = "Tasks: ";
             this.cclTasks.Dock = System.Windows.Forms.DockStyle.Top;
             this.cclTasks.Size = new System.Drawing.Size(792, 20);
             //
@@ -1044,6 +1048,7 @@ namespace GARMEVIO.Enterprise.Views.Service
             // cclTasksPerformed
             //
             this.cclTasksPerformed.Name = "cclTasksPerformed";
+            this.cclTasksPerformed.Caption = "Tasks Performed: ";
             this.cclTasksPerformed.Dock = System.Windows.Forms.DockStyle.Top;
             this.cclTasksPerformed.Size = new System.Drawing.Size(792, 20);
             //

@@ -77,6 +77,7 @@ namespace Infragistics.Win.UltraWinTabControl
                 _tabPage = value;
                 if (value == null) return;
                 value.Tab = this;
+                Page.Size = value.Size; // the page keeps its designed size, that its anchored controls measure from, until the tabs lay it out
                 value.Dock = DockStyle.Fill;
                 value.Visible = true;
                 Page.Controls.Add(value);
