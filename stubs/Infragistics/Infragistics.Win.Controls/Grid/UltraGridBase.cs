@@ -123,8 +123,10 @@ namespace Infragistics.Win.UltraWinGrid
                 if (index < 0 || index == _enteringRow) return;
                 var column = _view.CurrentCell != null && _view.Columns[_view.CurrentCell.ColumnIndex].Visible
                     ? _view.CurrentCell.ColumnIndex : FirstVisibleColumnIndex();
+                var selected = value.Selected ? GetSelectedRows() : null; // a selected row made active keeps the rows selected with it
                 if (column >= 0 && _view.Rows[index].Visible)
                     SetCurrentCell(_view.Rows[index].Cells[column]);
+                selected?.ForEach(row => row.Selected = true);
                 // Before the grid is shown the DataGridView keeps no current cell: remember the row until it is.
                 if (_view.CurrentCell == null || _view.CurrentCell.RowIndex != index)
                     _pendingActiveRow = value;
@@ -1851,7 +1853,9 @@ namespace Infragistics.Win.UltraWinGrid
 
             protected override void OnMouseDown(MouseEventArgs e)
             {
-                if (_owner.AllowSelectAt(e.Location))
+                if (e.Button == MouseButtons.Right)
+                    _owner.OnMouseDown(_owner.Translate(e)); // a right press keeps the selection (Mono's grid would reselect)
+                else if (_owner.AllowSelectAt(e.Location))
                     base.OnMouseDown(e);
             }
 
