@@ -84,6 +84,9 @@ namespace CloudApi
       foreach (DataColumn column in orders.WorkOrders.Columns)
         if (call.Args.ContainsKey(column.ColumnName))
           row[column] = Values.IsNull(call.Json(column.ColumnName)) ? DBNull.Value : call.Json(column.ColumnName).ToObject(column.DataType);
+      if (kept == null) // a new order was last modified as it was created
+        foreach (var field in new[] { "ById", "By", "On" })
+          row["modified" + field] = row["created" + field];
       orders.WorkOrders.Rows.Add(row);
       Store.Merge("WorkOrdersService.WorkOrders", orders);
       return null;
