@@ -46,7 +46,10 @@ namespace Infragistics.Practices.CompositeUI.WinForms
             var dockInfo = smartPartInfo.AsDockInfo();
             var pane = DockControl(control, dockInfo.Title, dockInfo.DefaultLocation, dockInfo.PreferredGroup, dockInfo.PreferredSize);
             if (!_smartParts.Contains(smartPart))
+            {
                 _smartParts.Add(smartPart);
+                control.Disposed += (s, e) => Close(smartPart); // a view disposed by its work item leaves the workspace
+            }
             pane.Activate();
         }
 
