@@ -29,7 +29,7 @@ namespace Views.Tests
                     var grid = (UltraGrid)editor.Controls.Find("grdList", true).Single();
                     var added = grid.Rows.Last();
                     // The new entry is edited from its first shown cell (its id hidden); Tab goes on to the next.
-                    cells.Add(grid.DisplayLayout.Bands[0].Columns["departmentId"].Hidden + " " + grid.ActiveCell?.Column.Key);
+                    cells.Add(grid.DisplayLayout.Bands[0].Columns["departmentId"].Hidden + " " + grid.ActiveCell?.Column.Key + " " + grid.ActiveCell?.IsInEditMode);
                     typeof(Control).GetMethod("ProcessCmdKey", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
                         .Invoke(grid.Controls.OfType<DataGridView>().Single(), new object[] { new Message(), Keys.Tab });
                     cells.Add(grid.ActiveCell?.Column.Key);
@@ -44,7 +44,7 @@ namespace Views.Tests
                     .Invoke(link, new object[] { new LinkLabelLinkClickedEventArgs(link.Links[0]) });
 
                 Assert.Equal(new[] { "Departments" }, session.Messages);
-                Assert.Equal(new[] { "True departmentNumber", "description" }, cells);
+                Assert.Equal(new[] { "True departmentNumber True", "description" }, cells);
                 var department = session.Cloud.Sent("DepartmentService/Update").Single().DataSetArg("ds").Tables["Departments"].Rows.Cast<DataRow>().Single();
                 Assert.Equal("Night shift", department["description"]);
                 Assert.Equal("D-7", department["departmentNumber"]);

@@ -128,6 +128,8 @@ namespace GARMEVIO.Enterprise.Views.ListMaintenance
                 // The new row is the active one, edited from its first shown cell.
                 var row = NewRow();
                 grdList.ActiveRow = grdList.Rows.FirstOrDefault(r => (r.ListObject as DataRowView)?.Row == row);
+                grdList.Focus();
+                grdList.PerformAction(UltraGridAction.EnterEditMode);
             }
         }
 
