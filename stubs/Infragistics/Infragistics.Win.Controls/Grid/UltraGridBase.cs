@@ -1382,7 +1382,10 @@ namespace Infragistics.Win.UltraWinGrid
                 if (column == null) return false;
                 columnIndex = column.Index;
             }
-            _view.CurrentCell = _view.Rows[rowIndex].Cells[columnIndex];
+            // The cell is scrolled into view before its edit begins (Mono placed the editor where the cell was before the scroll).
+            SetCurrentCell(_view.Rows[rowIndex].Cells[columnIndex]);
+            if (_view.EditMode == DataGridViewEditMode.EditOnEnter)
+                _view.BeginEdit(true);
             return true;
         }
 
