@@ -32,7 +32,7 @@ namespace CloudApi
 {
   public partial class Rules
   {
-    private bool OfOrg(Call call, JObject record) => call.OrgId == null || Values.IsNull(record["OrgId"]) || Values.Same(record["OrgId"], call.OrgId);
+    private bool OfOrg(Call call, JObject record) => call.OrgId == null || string.IsNullOrEmpty(Values.Text(record["OrgId"])) || Values.Same(record["OrgId"], call.OrgId);
 
     [Answers("RateSheetService.GetRateSheetBrowserView")]
     private object GetRateSheetBrowserView(Call call)

@@ -242,26 +242,26 @@ namespace CloudApi
     private JToken AverageAgeOfOverduePOs(Call call)
     {
       var upTo = call.Json("upperBound")?.ToObject<DateTime?>() ?? DateTime.Now;
-      var overdue = Kept<PurchaseOrderHeader>(call).Where(h => !h.Deleted && ParentStatus(h.StatusId) == (byte)PurchaseOrderStatus.Open && h.ExpectedDeliveryDate < upTo).ToList();
+      var overdue = OfOrg<PurchaseOrderHeader>(call).Where(h => !h.Deleted && ParentStatus(h.StatusId) == (byte)PurchaseOrderStatus.Open && h.ExpectedDeliveryDate < upTo).ToList();
       return new JValue(overdue.Count == 0 ? 0m : (decimal)overdue.Average(h => (upTo - h.ExpectedDeliveryDate).TotalDays));
     }
 
     [Answers("KpisService.ValueOfItemsReceivedInPeriod")]
     private object ValueOfItemsReceived(Call call) =>
-      TodayVs30DayAverage(call, Kept<ReceiptLineDto>(call), l => l.CreatedOn, ls => ls.Sum(l => l.QuantityReceived * (decimal)l.ActualPrice));
+      TodayVs30DayAverage(call, OfOrg<ReceiptLineDto>(call), l => l.CreatedOn, ls => ls.Sum(l => l.QuantityReceived * (decimal)l.ActualPrice));
 
     [Answers("ChartsService.TotalValueOfPOsByVendor")]
     private object TotalValueOfPOsByVendor(Call call)
     {
-      var lines = Kept<PurchaseOrderLineDto>(call);
-      return Figure(call, "categoryName", Kept<PurchaseOrderHeader>(call).Where(h => !h.Deleted).GroupBy(h => Cell(ListRow(call, GARMEVIO.Lists.Contracts.ListTypes.Vendor, h.VendorId), "name") ?? "")
+      var lines = OfOrg<PurchaseOrderLineDto>(call);
+      return Figure(call, "categoryName", OfOrg<PurchaseOrderHeader>(call).Where(h => !h.Deleted).GroupBy(h => Cell(ListRow(call, GARMEVIO.Lists.Contracts.ListTypes.Vendor, h.VendorId), "name") ?? "")
         .Select(g => ((object)g.Key, g.Sum(h => lines.Where(l => l.PurchaseOrderId == h.PurchaseOrderId).Sum(l => l.QuantityOrdered * (l.Cost ?? 0)))))
         .OrderByDescending(r => r.Item2).Take(10));
     }
 
     [Answers("ChartsService.UniquePOsByVendor")]
     private object UniquePOsByVendor(Call call) =>
-      Figure(call, "categoryName", Kept<PurchaseOrderHeader>(call).Where(h => !h.Deleted).GroupBy(h => Cell(ListRow(call, GARMEVIO.Lists.Contracts.ListTypes.Vendor, h.VendorId), "name") ?? "")
+      Figure(call, "categoryName", OfOrg<PurchaseOrderHeader>(call).Where(h => !h.Deleted).GroupBy(h => Cell(ListRow(call, GARMEVIO.Lists.Contracts.ListTypes.Vendor, h.VendorId), "name") ?? "")
         .Select(g => ((object)g.Key, (decimal)g.Count())).OrderByDescending(r => r.Item2).Take(10));
 
     // ---- pick tickets ----

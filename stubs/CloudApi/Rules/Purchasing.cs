@@ -55,15 +55,6 @@ namespace CloudApi
       return Dispatcher.ToBase64(table);
     }
 
-    /// <summary>The records of a contract type kept for the caller's org.</summary>
-    private List<T> Kept<T>(Call call)
-    {
-      var org = typeof(T).GetProperty("OrgId") != null;
-      return Store.All(Store.BucketOf(typeof(T)))
-        .Where(r => !org || call.OrgId == null || string.IsNullOrEmpty(Values.Text(r["OrgId"])) || Values.Same(r["OrgId"], call.OrgId))
-        .Select(r => r.ToObject<T>()).ToList();
-    }
-
     /// <summary>
     /// Keeps the rows of a table the client sends (UpdateLines(ds)) as records of a contract type,
     /// column by column (Values.PropertyOf), deleted rows taken out.
@@ -96,7 +87,7 @@ namespace CloudApi
     [Answers("PurchasingService.FindPurchaseOrders")]
     private JToken PurchaseOrders(Call call)
     {
-      var lines = Kept<PurchaseOrderLineDto>(call);
+      var lines = OfOrg<PurchaseOrderLineDto>(call);
       return new JArray(Headers(call).Select(h => JObject.FromObject(new PurchaseOrder { Header = h, Lines = lines.Where(l => l.PurchaseOrderId == h.PurchaseOrderId).ToList() })));
     }
 
@@ -105,7 +96,7 @@ namespace CloudApi
       var id = call.Json("purchaseOrderId");
       var number = call.Text("purchaseOrderNumber");
       var from = call.Json("dtFrom");
-      return Kept<PurchaseOrderHeader>(call).Where(h => !h.Deleted && (Values.IsNull(id) || Values.Same(id, h.PurchaseOrderId.ToString()))
+      return OfOrg<PurchaseOrderHeader>(call).Where(h => !h.Deleted && (Values.IsNull(id) || Values.Same(id, h.PurchaseOrderId.ToString()))
         && (number == null || h.Number == number) && (Values.IsNull(from) || h.OrderDate >= from.ToObject<DateTime>()));
     }
 
@@ -118,7 +109,7 @@ namespace CloudApi
     private JToken PurchaseOrderBrowserViews(Call call)
     {
       var views = new JArray();
-      foreach (var h in Kept<PurchaseOrderHeader>(call).Where(h => !h.Deleted || call.Json("includeDeleted")?.Value<bool>() == true)) {
+      foreach (var h in OfOrg<PurchaseOrderHeader>(call).Where(h => !h.Deleted || call.Json("includeDeleted")?.Value<bool>() == true)) {
         if (!Matches(call, "purchaseOrderId", h.PurchaseOrderId) || !Contains(call, "poNumber", h.Number) || !Matches(call, "vendorId", h.VendorId)
           || !Matches(call, "shipToEntityId", h.DestinationEntityId) || !Matches(call, "currentStatusId", h.StatusId)
           || !Matches(call, "parentStatusId", ParentStatus(h.StatusId)) || !Matches(call, "chargingCostCenterId", h.CostCenterId)
@@ -185,9 +176,9 @@ namespace CloudApi
     [Answers("PurchasingService.GetQuantityOnOrder")]
     private JToken QuantityOnOrder(Call call)
     {
-      var open = Kept<PurchaseOrderHeader>(call).Where(h => !h.Deleted && ParentStatus(h.StatusId) == (byte)PurchaseOrderStatus.Open && Matches(call, "stockpointId", h.DestinationEntityId))
+      var open = OfOrg<PurchaseOrderHeader>(call).Where(h => !h.Deleted && ParentStatus(h.StatusId) == (byte)PurchaseOrderStatus.Open && Matches(call, "stockpointId", h.DestinationEntityId))
         .Select(h => h.PurchaseOrderId).ToList();
-      return Kept<PurchaseOrderLineDto>(call).Where(l => open.Contains(l.PurchaseOrderId) && Matches(call, "masterId", l.MasterId))
+      return OfOrg<PurchaseOrderLineDto>(call).Where(l => open.Contains(l.PurchaseOrderId) && Matches(call, "masterId", l.MasterId))
         .Sum(l => Math.Max(0, l.QuantityOrdered - l.QuantityReceived - l.QuantityCancelled));
     }
 
@@ -198,8 +189,8 @@ namespace CloudApi
     [ReportView("PurchaseOrderSummaryReport")]
     private DataTable PurchaseOrderSummary(Call call)
     {
-      var lines = Kept<PurchaseOrderLineDto>(call);
-      var views = Kept<PurchaseOrderHeader>(call).Where(h => !h.Deleted).OrderBy(h => h.Number).Select(h => new PurchaseOrderSummaryViewDto {
+      var lines = OfOrg<PurchaseOrderLineDto>(call);
+      var views = OfOrg<PurchaseOrderHeader>(call).Where(h => !h.Deleted).OrderBy(h => h.Number).Select(h => new PurchaseOrderSummaryViewDto {
         PurchaseOrderId = h.PurchaseOrderId, PONumber = h.Number, Status = StatusName(h.StatusId), StateId = ParentStatus(h.StatusId),
         State = StatusName(ParentStatus(h.StatusId)), OrderDate = h.OrderDate, ExpectedDeliveryDate = h.ExpectedDeliveryDate, VendorId = h.VendorId,
         VendorName = Cell(ListRow(call, ListTypes.Vendor, h.VendorId), "name"), OrderedById = h.OrderedById.ToString(),

@@ -50,7 +50,7 @@ namespace CloudApi
           PurchaseOrderLineId = received.Key.PurchaseOrderLineId, QuantityReceived = quantity, ActualPrice = (double)(first.ActualPrice ?? 0),
           OrgId = call.OrgId, CreatedOn = now, ModifiedOn = now
         }));
-        var line = Kept<PurchaseOrderLineDto>(call).FirstOrDefault(l => l.LineId == received.Key.PurchaseOrderLineId);
+        var line = OfOrg<PurchaseOrderLineDto>(call).FirstOrDefault(l => l.LineId == received.Key.PurchaseOrderLineId);
         if (line.LineId != null) {
           line.QuantityReceived += quantity;
           line.ModifiedOn = now;
@@ -68,7 +68,7 @@ namespace CloudApi
     /// </summary>
     private void Stock(Call call, ReceiptItemDto received, PurchaseOrderLineDto line, int quantity)
     {
-      var header = Kept<ReceiptHeaderDto>(call).FirstOrDefault(r => r.Id == received.ReceiptHeaderId);
+      var header = OfOrg<ReceiptHeaderDto>(call).FirstOrDefault(r => r.Id == received.ReceiptHeaderId);
       var place = header == null ? null : Get<GARMEVIO.Entities.Contracts.EntityDto>(header.ReceivedAtLocationId);
       if (place == null || line.MasterId == null)
         return;
@@ -116,9 +116,9 @@ namespace CloudApi
     [Answers("PurchasingService.GetReceivingBrowserViews")]
     private JToken ReceivingBrowserViews(Call call)
     {
-      var orders = Kept<PurchaseOrderHeader>(call).ToDictionary(h => h.PurchaseOrderId);
+      var orders = OfOrg<PurchaseOrderHeader>(call).ToDictionary(h => h.PurchaseOrderId);
       var views = new JArray();
-      foreach (var r in Kept<ReceiptHeaderDto>(call)) {
+      foreach (var r in OfOrg<ReceiptHeaderDto>(call)) {
         orders.TryGetValue(r.PurchaseOrderId, out var po);
         var center = ListRow(call, ListTypes.CostCenter, po.CostCenterId);
         if (!Contains(call, "receivingTicketNum", r.Number) || !Within(call, "ReceivedDate", r.ReceivedOn) || !Matches(call, "vendorId", po.VendorId)
@@ -144,9 +144,9 @@ namespace CloudApi
     [Answers("PurchasingService.GetPurchaseOrderLineReceiptViews")]
     private JToken PurchaseOrderLineReceiptViews(Call call)
     {
-      var headers = Kept<ReceiptHeaderDto>(call).Where(r => Matches(call, "purchaseOrderId", r.PurchaseOrderId)).ToDictionary(r => r.Id);
-      var lines = Kept<PurchaseOrderLineDto>(call);
-      return new JArray(Kept<ReceiptLineDto>(call).Where(l => headers.ContainsKey(l.ReceiptHeaderId)).Select(l => {
+      var headers = OfOrg<ReceiptHeaderDto>(call).Where(r => Matches(call, "purchaseOrderId", r.PurchaseOrderId)).ToDictionary(r => r.Id);
+      var lines = OfOrg<PurchaseOrderLineDto>(call);
+      return new JArray(OfOrg<ReceiptLineDto>(call).Where(l => headers.ContainsKey(l.ReceiptHeaderId)).Select(l => {
         var header = headers[l.ReceiptHeaderId];
         var line = lines.FirstOrDefault(o => o.LineId == l.PurchaseOrderLineId);
         return JObject.FromObject(new PurchaseOrderLineReceiptViewDto {
@@ -162,8 +162,8 @@ namespace CloudApi
     [Answers("PurchasingService.GetHistoricalReceiptView")]
     private JToken HistoricalReceiptView(Call call)
     {
-      var lines = Kept<PurchaseOrderLineDto>(call);
-      return new JArray(Kept<ReceiptLineDto>(call).Where(l => Matches(call, "receiptHeaderId", l.ReceiptHeaderId)).Select(l => {
+      var lines = OfOrg<PurchaseOrderLineDto>(call);
+      return new JArray(OfOrg<ReceiptLineDto>(call).Where(l => Matches(call, "receiptHeaderId", l.ReceiptHeaderId)).Select(l => {
         var line = lines.FirstOrDefault(o => o.LineId == l.PurchaseOrderLineId);
         var model = Store.All(Store.BucketOf(typeof(ModelDto))).FirstOrDefault(m => Values.Same(m["Id"], JToken.FromObject(line.MasterId ?? Guid.Empty)));
         return JObject.FromObject(new ReceiptLineViewDto {
@@ -181,11 +181,11 @@ namespace CloudApi
     /// <summary>GetReceiptHeaderByPurchaseOrderId(poId): the order's open receipt, else its latest one.</summary>
     [Answers("PurchasingService.GetReceiptHeaderByPurchaseOrderId")]
     private JToken ReceiptOfOrder(Call call) =>
-      Kept<ReceiptHeaderDto>(call).Where(r => Matches(call, "poId", r.PurchaseOrderId)).OrderByDescending(r => r.IsOpen).ThenByDescending(r => r.ReceivedOn)
+      OfOrg<ReceiptHeaderDto>(call).Where(r => Matches(call, "poId", r.PurchaseOrderId)).OrderByDescending(r => r.IsOpen).ThenByDescending(r => r.ReceivedOn)
         .Select(JObject.FromObject).FirstOrDefault();
 
     [Answers("PurchasingService.GetReceiptHeaderByHeaderId")]
     private JToken ReceiptById(Call call) =>
-      Kept<ReceiptHeaderDto>(call).Where(r => Matches(call, "headerId", r.Id)).Select(JObject.FromObject).FirstOrDefault();
+      OfOrg<ReceiptHeaderDto>(call).Where(r => Matches(call, "headerId", r.Id)).Select(JObject.FromObject).FirstOrDefault();
   }
 }
