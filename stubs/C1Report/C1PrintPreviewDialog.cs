@@ -1,7 +1,7 @@
 // Stand-in for ComponentOne's print preview dialog (C1.Win.C1Preview.C1PrintPreviewDialog): a
 // window showing a document's pages. Its Document is a C1Report or a PrintDocument; a report's
 // pages are drawn by the report itself (no printer needed), any other PrintDocument goes to the
-// Windows Forms print preview control.
+// Windows Forms print preview control. Its Close button (and Escape) closes it.
 using System.Drawing;
 using System.Drawing.Printing;
 using System.Windows.Forms;
@@ -11,10 +11,14 @@ namespace C1.Win.C1Preview
 {
     public class C1PrintPreviewDialog : Form
     {
+        private readonly Button _close = new Button { Text = "Close", Dock = DockStyle.Top };
+
         public C1PrintPreviewDialog()
         {
             Size = new Size(900, 700);
             StartPosition = FormStartPosition.CenterScreen;
+            _close.Click += (s, e) => Close();
+            CancelButton = _close;
         }
 
         public object Document { get; set; }
@@ -36,6 +40,8 @@ namespace C1.Win.C1Preview
             {
                 Controls.Add(new PrintPreviewControl { Dock = DockStyle.Fill, Document = document });
             }
+            // Added last, so docked first: above the pages.
+            Controls.Add(_close);
         }
     }
 }

@@ -206,6 +206,11 @@ namespace Views.Tests
                 Assert.Contains("1 invoice(s) generated", session.Messages);
                 var invoice = ((UltraGrid)invoiceBrowser.Controls.Find("ugInvoices", true).Single()).Rows.Single();
                 Assert.Equal("Bridge job", invoice.Cells["CostCenter"].Value);
+                // Printed: the preview of the invoice with the charge it was generated from.
+                CloudSession.Click(invoiceBrowser, "sec_08_25_04_PrintInvoices");
+                var preview = Application.OpenForms.OfType<C1.Win.C1Preview.C1PrintPreviewDialog>().Single();
+                Assert.Contains(ReportingTests.Lines(preview), l => l.StartsWith("1 ") && l.Contains("Crane delivery") && l.Contains("40"));
+                preview.Close();
                 // What was posted leaves the billing browser.
                 CloudSession.Click(browser, "sec_08_20_00_RefreshBillingBrowser");
                 Assert.Empty(listed.Rows);

@@ -80,8 +80,8 @@ namespace GARMEVIO.Enterprise.Views.Reporting
             }
         }
         /// <summary>
-        /// Each criteria value must be a ViewParameter holding a bool; anything else throws on the
-        /// cast.
+        /// Each criteria value is a ViewParameter; those holding a bool show or hide the items
+        /// named by their field, the row filters (a category's id) leave the layout as it is.
         /// </summary>
         public static void SetReportItemVisibility(C1Report c1Report, ctrReportOptionsBase options)
         {
@@ -94,7 +94,10 @@ namespace GARMEVIO.Enterprise.Views.Reporting
             List<object> viewParameters = options.GetValues(E.ReportParameterType.Criteria);
             foreach (ViewParameter parameter in viewParameters)
             {
-                SetReportItemVisibility(c1Report, parameter.CriteriaField, (bool)parameter.Value);
+                if (parameter.Value is bool visible)
+                {
+                    SetReportItemVisibility(c1Report, parameter.CriteriaField, visible);
+                }
             }
         }
     }

@@ -401,6 +401,7 @@ namespace CloudApi
         invoice["OrgId"] = call.OrgId;
         invoice["CostCenterId"] = costCenterId;
         invoice["Total"] = total;
+        invoice["BillingEntryHeaderIds"] = JArray.FromObject(posted);
         Store.Save(InvoicesBucket, new[] { "InvoiceHeaderId" }, invoice);
         made++;
       }

@@ -2,7 +2,8 @@
 // BasicInvoiceDataEnvelope. The invoice options of a location are kept as CreateInvoiceOptions and
 // UpdateInvoiceOptions send them; the invoices are kept in the bucket InvoiceService.Invoice
 // (InvoiceBrowserDto with the org's id beside it) and the browser's search answers those of the
-// org that meet its criteria; invoice generation picks from the org's cost centers.
+// org that meet its criteria; invoice generation picks from the org's cost centers; an invoice's
+// report lines are the calculations it was generated from.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -45,19 +46,65 @@ namespace CloudApi
     }
 
     /// <summary>The org's invoices in the criteria's number and date ranges, posted or not as asked.</summary>
-    [Answers("InvoiceService.RetrieveInvoiceBrowserList")]
-    private object RetrieveInvoiceBrowserList(Call call)
+    private IEnumerable<JObject> Invoices(Call call, InvoiceBrowserCriteria criteria)
     {
-      var criteria = JsonConvert.DeserializeObject<InvoiceBrowserCriteria>(call.Text("criteria"));
       bool Within(string value, string from, string to, Func<string, IComparable> parse) =>
         (string.IsNullOrEmpty(from) || parse(value).CompareTo(parse(from)) >= 0) && (string.IsNullOrEmpty(to) || parse(value).CompareTo(parse(to)) <= 0);
       IComparable Number(string n) => decimal.TryParse(n, NumberStyles.Any, CultureInfo.InvariantCulture, out var d) ? (IComparable)d : n;
       IComparable Date(string d) => DateTime.Parse(d, CultureInfo.InvariantCulture).Date;
-      var found = Store.All(InvoicesBucket).Where(i => Values.Same(i["OrgId"], criteria.OrgId ?? call.OrgId)).Select(i => i.ToObject<InvoiceBrowserDto>())
-        .Where(i => Within(i.InvoiceNumber, criteria.InvoiceNumberFrom, criteria.InvoiceNumberTo, Number))
-        .Where(i => Within(i.InvoiceDate.ToString("o"), criteria.InvoiceDateFrom, criteria.InvoiceDateTo, Date))
-        .Where(i => criteria.IsPosted == null || i.IsPosted == criteria.IsPosted);
-      return Envelope(found.ToList());
+      return Store.All(InvoicesBucket).Where(i => Values.Same(i["OrgId"], criteria.OrgId ?? call.OrgId)).Where(record => {
+        var i = record.ToObject<InvoiceBrowserDto>();
+        return Within(i.InvoiceNumber, criteria.InvoiceNumberFrom, criteria.InvoiceNumberTo, Number)
+          && Within(i.InvoiceDate.ToString("o"), criteria.InvoiceDateFrom, criteria.InvoiceDateTo, Date) && (criteria.IsPosted == null || i.IsPosted == criteria.IsPosted);
+      });
+    }
+
+    [Answers("InvoiceService.RetrieveInvoiceBrowserList")]
+    private object RetrieveInvoiceBrowserList(Call call) =>
+      Envelope(Invoices(call, JsonConvert.DeserializeObject<InvoiceBrowserCriteria>(call.Text("criteria"))).Select(i => i.ToObject<InvoiceBrowserDto>()).ToList());
+
+    /// <summary>
+    /// GetReportData(criteria): a line for each entry and misc charge of the invoices that the
+    /// criteria name (the browser's selection, 'n','m', or its ranges), as generated from the
+    /// calculations kept on the invoice, with the invoice's header, its cost center's customer
+    /// and the remittance, terms and tax of the org's invoice options.
+    /// </summary>
+    [Answers("InvoiceService.GetReportData")]
+    private object GetInvoiceReportData(Call call)
+    {
+      var numbers = Values.Text(JObject.Parse(call.Text("criteria"))["InvoiceNumbers"])?.Split(',').Select(n => n.Trim('\'')).ToList();
+      var org = Store.All(Store.BucketOf(typeof(GARMEVIO.Orgs.Contracts.Org))).FirstOrDefault(o => Values.Same(o["OrgId"], call.OrgId));
+      var options = Store.All(InvoiceOptionsBucket).FirstOrDefault(o => Values.Same(o["OrganizationId"], call.OrgId))?.ToObject<InvoiceOptionsDto>() ?? new InvoiceOptionsDto();
+      var lines = new List<InvoiceDetail>();
+      foreach (var record in Invoices(call, JsonConvert.DeserializeObject<InvoiceBrowserCriteria>(call.Text("criteria")))) {
+        var invoice = record.ToObject<InvoiceBrowserDto>();
+        if (numbers != null && !numbers.Contains(invoice.InvoiceNumber))
+          continue;
+        var headers = record["BillingEntryHeaderIds"]?.ToObject<List<Guid>>() ?? new List<Guid>();
+        var type = (int)Enum.Parse(typeof(GARMEVIO.Billing.Contracts.Enums.RateSheetEntryType), invoice.RateSheetEntryType);
+        var center = OfOrg<CostCenterDto>(call).FirstOrDefault(c => Values.Same(record["CostCenterId"], JToken.FromObject(c.CostCenterId)));
+        InvoiceDetail Line(int quantity, decimal each, int entryType, DateTime start, DateTime? end, string number, string description) => new InvoiceDetail {
+          organization = (string)org?["Name"], orgId = call.OrgId, remittanceName = options.AddressName ?? (string)org?["Name"], remittanceStreet1 = options.Address1,
+          remittanceStreet2 = options.Address2, remittanceCity = options.City, remittanceState = options.State, remittancePostalCode = options.Zip,
+          remittanceCityStateZip = string.Join(" ", new[] { options.City, options.State, options.Zip }.Where(p => !string.IsNullOrEmpty(p))),
+          remittanceInstructions = options.SpecialInstructions, remittanceDunningMessage = options.DunningMessage, terms = options.Terms, salesTax = options.SalesTax ?? 0,
+          invoiceNumber = invoice.InvoiceNumber, invoiceDate = invoice.InvoiceDate, paymentdue = invoice.PaymentDue, createdOn = invoice.InvoiceDate,
+          billingPeriod = $"{invoice.BillingPeriodStart:d} - {invoice.BillingPeriodEnd:d}", customerName = center?.Customer ?? center?.Description,
+          quantity = quantity, chargeEach = each, itemTransType = ((GARMEVIO.Billing.Contracts.BillingEntryType)entryType).ToString(),
+          itemTransStartDate = start, itemTransEndDate = end, itemHours = end == null ? 0 : (decimal)(end.Value - start).TotalHours, itemNumber = number,
+          itemDescription = description, isPosted = invoice.IsPosted, postingType = invoice.PostingType, RateSheetEntryType = invoice.RateSheetEntryType
+        };
+        var models = OfOrg<GARMEVIO.Stock.Contracts.ModelDto>(call);
+        var rated = OfOrg<GARMEVIO.Billing.Contracts.Dtos.RateSheetLineDto>(call);
+        foreach (var entry in OfOrg<GARMEVIO.Billing.Contracts.BillingEntryDto>(call).Where(e => headers.Contains(e.BillingEntryHeaderId) && e.RateSheetEntryType == type)) {
+          var line = rated.FirstOrDefault(l => l.RateSheetLineId == entry.RateSheetLineId);
+          var model = models.FirstOrDefault(m => m.Id == line?.ModelId);
+          lines.Add(Line(entry.Quantity, entry.ChargeEach, entry.EntryType, entry.StartTime, entry.EndTime, model?.Number, line?.Description ?? model?.Description));
+        }
+        foreach (var charge in MiscCharges(call).Where(c => c.Posted && c.PostingHeaderId != null && headers.Contains(c.PostingHeaderId.Value) && c.RateSheetEntryType == type))
+          lines.Add(Line(1, charge.Charge, charge.EntryType, charge.CreatedOn, null, null, charge.Description));
+      }
+      return lines.Count == 0 ? Envelope(null, "NoContent") : Envelope(lines);
     }
 
     /// <summary>The org's cost centers in use, to pick which ones to invoice.</summary>

@@ -1,7 +1,9 @@
 // Stand-in for the cloud API: the report list of each report group (ReportingService's
 // GetReportsByGroup and GetReportDefinitionById read it with the plain rules), built from the
 // report definitions that ship with the program (062's ReportDefs, copied beside CloudApi.exe): a
-// <Report> with a ReportGroup attribute is listed in that group. A report's rows are a job whose
+// <Report> with a ReportGroup attribute is listed in that group; a <BrowserReport> (a layout of a
+// browser's Print, ctrBrowserReports) is also cross-referenced to the browser Context that asks
+// for it, with the key column its rows are picked by (PKColumnName). A report's rows are a job whose
 // result is a DataSet of one table, built by the method of the rules marked [ReportView] with the
 // report view's name from what the store holds; the header of every report is the org's name and
 // the address of the stockpoint it is run for.
@@ -39,15 +41,23 @@ namespace CloudApi
       if (store.All(bucket).Count > 0 || !Directory.Exists(folder))
         return;
       var order = 0;
+      var xrefs = new List<ReportXRefDto>();
       foreach (var file in Directory.GetFiles(folder, "*.xml").OrderBy(f => f, StringComparer.Ordinal))
-        foreach (var report in XDocument.Load(file).Root.Elements("Report").Where(r => r.Attribute("ReportGroup") != null))
-          store.Save(bucket, new[] { "ReportId" }, JObject.FromObject(new ReportDefinitionDto {
+        foreach (var report in XDocument.Load(file).Root.Elements().Where(r => r.Attribute("ReportGroup") != null)) {
+          var definition = new ReportDefinitionDto {
             ReportId = Guid.NewGuid(), Group = (ReportGroupType)Enum.Parse(typeof(ReportGroupType), (string)report.Attribute("ReportGroup")),
             Title = (string)report.Attribute("Title"), Description = (string)report.Attribute("Title"), DisplayOrder = ++order,
             DefaultReportContainer = Path.GetFileName(file), DefaultReportName = (string)report.Attribute("Name"),
             UserControl = (string)report.Attribute("Options"), ViewEnum = (ReportType)Enum.Parse(typeof(ReportType), (string)report.Attribute("View")),
             Alternates = new List<ReportAlternateDto>(), Parameters = new List<ReportParameter>(), SortOptions = new List<ReportSortOption>()
-          }));
+          };
+          store.Save(bucket, new[] { "ReportId" }, JObject.FromObject(definition));
+          if (report.Attribute("Context") != null)
+            xrefs.Add(new ReportXRefDto { Context = (string)report.Attribute("Context"), PKColumnName = (string)report.Attribute("PKColumnName"), BaseReport = definition });
+        }
+      // A browser lists its layouts by their titles.
+      foreach (var xref in xrefs.OrderBy(x => x.BaseReport.Title, StringComparer.Ordinal))
+        store.Save(Store.BucketOf(typeof(ReportXRefDto)), new string[0], JObject.FromObject(xref));
     }
 
     /// <summary>The rows of a report view, run as a job; a view no rule builds has none.</summary>
