@@ -28,6 +28,8 @@ namespace CloudApi
 
   public class SignIn
   {
+    private const string ThemesBucket = "ThemeService.Theme";
+
     private readonly Store _store;
 
     public SignIn(Store store)
@@ -75,7 +77,8 @@ namespace CloudApi
           answer = new JValue(_store.All(Store.BucketOf(typeof(Account))).Any(a => Values.Same(a["EntityId"], call.Json("entityId")) && (bool)a["IsAdmin"]));
           return true;
         case "UserEntitlementsService.GetEntitlementsView":
-          answer = JObject.FromObject(new UserEntitlementsViewDto { Entitlements = ProductFeatures.DescriptionMap.Select(f => Entitlement(f.Key, f.Value)).ToList() });
+          // Unpaid, the org is on the first tier.
+          answer = JObject.FromObject(new UserEntitlementsViewDto { ProductTier = ProductTiers.Essentials, Entitlements = ProductFeatures.DescriptionMap.Select(f => Entitlement(f.Key, f.Value)).ToList() });
           return true;
         case "UserEntitlementsService.IsEntitledTo":
           answer = new JValue(IsEntitled(call.Text("featureKey")));
@@ -85,9 +88,9 @@ namespace CloudApi
             throw new ServiceException(nameof(EntitlementException), new EntitlementException(call.Text("orgId"), call.Text("featureKey")).Message);
           return true;
         case "ThemeService.Get":
-          // No org is branded here: the signed-in user's theme is the default palette (an empty base colour).
-          var plain = System.Drawing.Color.Empty;
-          answer = JObject.FromObject(new Theme { ColorPalette = new ColorPalette(plain, plain, plain, plain) });
+          // The org's theme, as the seed made it; the program asks as its sign-in ends, before it
+          // knows its org and with no token: then the one the seed made.
+          answer = _store.All(ThemesBucket).FirstOrDefault(t => call.OrgId == null || Values.Same(t["OrgId"], call.OrgId));
           return true;
       }
       return false;
@@ -212,6 +215,14 @@ namespace CloudApi
         var stockpoint = Entity(orgId, "L", "MAIN", "Main", root.Id, now);
         foreach (var entity in new[] { root, stockpoint })
           _store.Save(typeof(EntityDto), JObject.FromObject(entity));
+        // No org is branded here: the default palette (an empty base colour); the home page is the stand-in's own address.
+        var plain = System.Drawing.Color.Empty;
+        var theme = JObject.FromObject(new Theme {
+          DesktopTitleBarProductDescription = "ValvoTo", ColorPalette = new ColorPalette(plain, plain, plain, plain),
+          DesktopHomepageUrl = $"http://{Environment.MachineName}:{Environment.GetEnvironmentVariable("CLOUDAPI_PORT") ?? "3000"}/home"
+        });
+        theme["OrgId"] = orgId;
+        _store.Save(ThemesBucket, new[] { "OrgId" }, theme);
         Rules.SeedReferenceData(_store);
         Rules.SeedReports(_store);
         var roleId = Rules.SeedRole(_store, orgId);

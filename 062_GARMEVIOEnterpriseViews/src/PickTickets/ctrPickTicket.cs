@@ -2676,7 +2676,7 @@ namespace GARMEVIO.Enterprise.Views.PickTickets
             this.clpPickFor.FormattingEnabled = true;
             this.clpPickFor.IntegralHeight = false;
             this.clpPickFor.IsTWEntitiesSearch = true;
-            this.clpPickFor.ListType = GARMEVIO.Enterprise.Models.Common.E.ListType.Locations;
+            this.clpPickFor.ListType = GARMEVIO.Enterprise.Models.Common.E.ListType.Entities;
             this.clpPickFor.Location = new System.Drawing.Point(103, 6);
             this.clpPickFor.Name = "clpPickFor";
             this.clpPickFor.SelectedValue = null;
