@@ -67,9 +67,34 @@ namespace CloudApi
     private object GetBillingBrowserView(Call call)
     {
       var view = new dsBillingBrowserView();
-      Filled(view.BillingBrowserView, typeof(BillingBrowserViewDto), r => OfOrg(call, r));
+      // Each line is known by its RecordId (the first id of its type is RelatedRecordId).
+      foreach (var record in Store.All(Store.BucketOf(typeof(BillingBrowserViewDto))).Where(r => OfOrg(call, r))) {
+        var row = Values.ToRow(view.BillingBrowserView.NewRow(), record, typeof(BillingBrowserViewDto));
+        row["recordId"] = record["RecordId"].ToObject<Guid>();
+        view.BillingBrowserView.Rows.Add(row);
+      }
       view.AcceptChanges();
       return RunJob(call, "Billing browser", view);
+    }
+
+    /// <summary>CopyRateSheet(existingRateSheetId, newRateSheetId): a copy of the sheet under the new id, with a copy of each of its lines.</summary>
+    [Answers("RateSheetService.CopyRateSheet")]
+    private object CopyRateSheet(Call call)
+    {
+      var from = call.Json("existingRateSheetId").ToObject<Guid>();
+      var header = OfOrg<RateSheetHeaderDto>(call).FirstOrDefault(h => h.RateSheetId == from && !h.Deleted)
+        ?? throw new ServiceException("ArgumentException", "There is no rate sheet to copy.");
+      header.RateSheetId = call.Json("newRateSheetId").ToObject<Guid>();
+      header.Description = "Copy of " + header.Description;
+      header.CreatedById = header.ModifiedById = SessionUser(call) ?? header.CreatedById;
+      header.CreatedOn = header.ModifiedOn = DateTime.Now;
+      Store.Save(typeof(RateSheetHeaderDto), JObject.FromObject(header));
+      foreach (var line in OfOrg<RateSheetLineDto>(call).Where(l => l.RateSheetId == from && !l.Deleted)) {
+        line.RateSheetLineId = Guid.NewGuid();
+        line.RateSheetId = header.RateSheetId;
+        Store.Save(typeof(RateSheetLineDto), JObject.FromObject(line));
+      }
+      return null;
     }
 
     /// <summary>The org's export layouts: the rows its layout editor saved, and the layouts saved as such.</summary>

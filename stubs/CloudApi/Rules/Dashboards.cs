@@ -285,13 +285,14 @@ namespace CloudApi
 
     // ---- service ----
 
-    private List<ServiceRequestDto> ServiceRequests(Call call) =>
-      Store.All(Store.BucketOf(typeof(ServiceRequestDto))).Where(r => Values.IsNull(r["OrganizationId"]) || Values.Same(r["OrganizationId"], call.OrgId))
-        .Select(r => r.ToObject<ServiceRequestDto>()).Where(r => !r.Deleted).ToList();
+    /// <summary>The org's rows of a table the service saves keep (see Service), as records of that type.</summary>
+    private List<T> KeptOfOrg<T>(Call call, string table) =>
+      Kept(table).Rows.Cast<DataRow>().Where(r => !r.Table.Columns.Contains("organizationId") || r["organizationId"] is DBNull || Same(r["organizationId"], call.OrgId))
+        .Select(r => Values.FromRow(r, typeof(T)).ToObject<T>()).ToList();
 
-    private List<WorkOrderDto> WorkOrders(Call call) =>
-      Store.All(Store.BucketOf(typeof(WorkOrderDto))).Where(r => Values.IsNull(r["OrganizationId"]) || Values.Same(r["OrganizationId"], call.OrgId))
-        .Select(r => r.ToObject<WorkOrderDto>()).Where(w => !w.Deleted).ToList();
+    private List<ServiceRequestDto> ServiceRequests(Call call) => KeptOfOrg<ServiceRequestDto>(call, "ServiceRequests").Where(r => !r.Deleted).ToList();
+
+    private List<WorkOrderDto> WorkOrders(Call call) => KeptOfOrg<WorkOrderDto>(call, "WorkOrders").Where(w => !w.Deleted).ToList();
 
     [Answers("KpisService.NumberOfPendingServiceRequests")]
     private object PendingServiceRequests(Call call) =>

@@ -124,6 +124,8 @@ namespace CloudApi
       if (record.ContainsKey("Number"))
         record["Number"] = text;
       record["CreatedById"] = record["ModifiedById"] = user.EmployeeId;
+      if (record.ContainsKey("CreatedBy"))
+        record["CreatedBy"] = record["ModifiedBy"] = NameOf(JToken.FromObject(user.EmployeeId));
       record["CreatedOn"] = record["ModifiedOn"] = DateTime.UtcNow;
       Store.Save(type, record);
       return record["Id"].ToObject<Guid>();

@@ -138,6 +138,13 @@ namespace CloudApi
         .Where(r => ids.Any(id => Values.Same(id, JToken.FromObject(r["manufacturerId"])))).Select(r => Values.FromRow(r, typeof(GARMEVIO.Stock.Contracts.ManufacturerDto))));
     }
 
+    /// <summary>FindShippingMethods(orgId, shippingMethodId): the org's shipping methods (that one, if given) as its list keeps them.</summary>
+    [Answers("PurchasingService.FindShippingMethods")]
+    private JToken FindShippingMethods(Call call) =>
+      new JArray(ListItems(call, ListTypes.ShippingMethods).Rows.Cast<DataRow>()
+        .Where(r => Values.IsNull(call.Json("shippingMethodId")) || Values.Same(Convert.ToString(r["shippingMethodId"]), call.Json("shippingMethodId")))
+        .Select(r => Values.FromRow(r, typeof(GARMEVIO.Purchasing.Contracts.ShippingMethod))));
+
     /// <summary>Marks the list entry of that id deleted (or not) in the tables its editor saved and among its records.</summary>
     private void MarkListEntryDeleted(Guid id, bool deleted)
     {

@@ -34,12 +34,12 @@ namespace CloudApi
       store.Save(typeof(TemplateTypeDto), JObject.FromObject(new TemplateTypeDto { Id = System.Guid.NewGuid(), Description = "Purchase Order", ShortDescription = "PO" }));
     }
 
-    /// <summary>"id name… parentId": the status with the name of its parent (0: none).</summary>
+    /// <summary>"id name… parentId": the status with the name of its parent (0: none, no name: the browsers' "All" lists the statuses that have one).</summary>
     private static void AddStatus(string status, System.Action<byte, string, byte, string> add)
     {
       var words = status.Split(' ');
       var parentId = byte.Parse(words.Last());
-      var parent = new[] { "", "Open", "Closed", "", "", "", "", "", "None" }[parentId];
+      var parent = new[] { null, "Open", "Closed", "", "", "", "", "", "None" }[parentId];
       add(byte.Parse(words[0]), string.Join(" ", words.Skip(1).Take(words.Length - 2)), parentId, parent);
     }
   }

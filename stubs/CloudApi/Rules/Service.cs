@@ -58,6 +58,8 @@ namespace CloudApi
     [Answers("WorkOrdersService.UpdateWorkOrderRequiredParts")]
     [Answers("WorkOrdersService.UpdateServiceTasks")]
     [Answers("WorkOrdersService.UpdateServiceTasksPerformed")]
+    [Answers("WorkOrdersService.UpdateInspectionTasks")]
+    [Answers("WorkOrdersService.UpdateCalibrationTasks")]
     private JToken KeepServiceTables(Call call)
     {
       foreach (DataTable table in ((DataSet)call.Args["ds"]).Tables) {
@@ -71,7 +73,10 @@ namespace CloudApi
       return null;
     }
 
-    /// <summary>Save(workOrderId, …) and UpdateWorkOrder(workOrderId, …): the work order's row, its values by column.</summary>
+    /// <summary>
+    /// Save(workOrderId, …) and UpdateWorkOrder(workOrderId, …): the work order's row, its values
+    /// by column. A created work order is under way: its request leaves Pending for In Progress.
+    /// </summary>
     [Answers("WorkOrdersService.Save")]
     [Answers("WorkOrdersService.UpdateWorkOrder")]
     private JToken SaveWorkOrder(Call call)
@@ -89,6 +94,13 @@ namespace CloudApi
           row["modified" + field] = row["created" + field];
       orders.WorkOrders.Rows.Add(row);
       Store.Merge("WorkOrdersService.WorkOrders", orders);
+      foreach (var request in KeptRows("ServiceRequests", "serviceRequestId", call.Json("serviceRequestId")).Where(r => Same(r["statusId"], (int)ServiceRequestStatus.Pending))) {
+        var moved = new DataSet("ServiceRequests");
+        moved.Tables.Add(request.Table.Clone());
+        moved.Tables[0].ImportRow(request);
+        moved.Tables[0].Rows[0]["statusId"] = Convert.ChangeType((int)ServiceRequestStatus.InProgress, request.Table.Columns["statusId"].DataType);
+        Store.Merge("WorkOrdersService.ServiceRequests", moved);
+      }
       return null;
     }
 
@@ -100,6 +112,8 @@ namespace CloudApi
     [Answers("WorkOrdersService.GetWorkOrderRequiredPartsByWorkOrderId")]
     [Answers("WorkOrdersService.GetServiceTasksByWorkOrderId")]
     [Answers("WorkOrdersService.GetServiceTasksPerformedByWorkOrderId")]
+    [Answers("WorkOrdersService.GetInspectionTasksByWorkOrderId")]
+    [Answers("WorkOrdersService.GetCalibrationTasksByWorkOrderId")]
     private object KeptServiceRows(Call call)
     {
       var noun = Dispatcher.Noun(call.Op.Command);
@@ -272,18 +286,22 @@ namespace CloudApi
       return Base64(view);
     }
 
-    /// <summary>GetTasksViewByWorkOrderId, GetTasksPerformedViewByWorkOrderId(orgId, workOrderId): the service tasks and what was done of them.</summary>
+    /// <summary>
+    /// GetTasksViewByWorkOrderId, GetTasksPerformedViewByWorkOrderId(orgId, workOrderId): the
+    /// service, inspection and calibration tasks, and what was done of the service tasks.
+    /// </summary>
     [Answers("WorkOrdersService.GetTasksViewByWorkOrderId")]
     [Answers("WorkOrdersService.GetTasksPerformedViewByWorkOrderId")]
     private string TasksView(Call call)
     {
       var performed = call.Op.Command.Contains("Performed");
       DataSet view = performed ? (DataSet)new dsWorkOrdersTasksPerformedView() : new dsWorkOrdersTasksView();
-      var tasks = KeptRows("ServiceTasks", "workOrderId", call.Json("workOrderId"));
-      var rows = performed ? tasks.SelectMany(t => KeptRows("ServiceTasksPerformed", "serviceTaskId", Convert.ToString(t["serviceTaskId"])).Select(p => new { Task = t, Row = p })) : tasks.Select(t => new { Task = t, Row = t });
+      var tasks = new[] { "Service", "Inspection", "Calibration" }.SelectMany(type => KeptRows(type + "Tasks", "workOrderId", call.Json("workOrderId")).Select(t => new { Type = type, Task = t, Row = t }));
+      var rows = performed ? tasks.Where(t => t.Type == "Service").SelectMany(t => KeptRows("ServiceTasksPerformed", "serviceTaskId", Convert.ToString(t.Task["serviceTaskId"])).Select(p => new { t.Type, t.Task, Row = p })) : tasks;
       foreach (var row in rows) {
         var values = row.Row.Table.Columns.Cast<DataColumn>().ToDictionary(c => c.ColumnName, c => row.Row[c]);
-        values["taskType"] = "Service";
+        values["taskType"] = row.Type;
+        values["inspectionPassFailValue"] = values.TryGetValue("passFailValue", out var passFail) ? passFail : null;
         values["sequenceNumber"] = row.Task["sequenceNumber"];
         values["description"] = row.Task["description"];
         AddViewRow(view.Tables[0], values);

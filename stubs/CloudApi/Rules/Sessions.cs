@@ -1,6 +1,6 @@
 // Stand-in for the cloud API: the org's open sessions (the SessionDto records SignIn opens), as
 // Active Sessions lists them, and their end: an ended session is kept, marked Deleted, and its
-// token no longer answers.
+// token no longer answers. A user's preferences are those saved, else a new set of none.
 using System;
 using System.Linq;
 using GARMEVIO.Entities.Contracts;
@@ -27,6 +27,25 @@ namespace CloudApi
             Source = (Source)(s.SourceId ?? 0), FrameworkVersion = s.FrameworkVersion, OsBitness = s.OsBitness, AppBitness = s.AppBitness
           });
         }));
+    }
+
+    [Answers("UserPreferencesService.Get")]
+    private JToken UserPreferences(Call call) => Preferences<UserPreferences>(call, call.Session?["UserId"]);
+
+    [Answers("NotificationsService.GetNotificationPreferences")]
+    private JToken NotificationPreferences(Call call) => Preferences<GARMEVIO.Notifications.Contracts.NotificationPreferences>(call, call.Json("userId") ?? call.Session?["UserId"]);
+
+    private JToken Preferences<T>(Call call, JToken userId) where T : new()
+    {
+      var saved = Store.All(Store.BucketOf(typeof(T))).FirstOrDefault(r => Values.Same(r["UserId"], userId) && OfOrg(call, r));
+      if (saved != null)
+        return saved;
+      var fresh = JObject.FromObject(new T());
+      fresh["OrgId"] = call.OrgId ?? call.Text("orgId");
+      fresh["UserId"] = userId;
+      if (fresh.ContainsKey("RecordId"))
+        fresh["RecordId"] = Guid.NewGuid();
+      return fresh;
     }
 
     /// <summary>Delete(sessionId, deletedById), BeginDelete(sessionId): the session ends.</summary>

@@ -235,13 +235,14 @@ namespace CloudApi
 
     /// <summary>
     /// A view of each key of the org that holds stock (a quantity item's key also when it holds
-    /// none, unless unstocked lines, of a model not stocked at that stockpoint, are suppressed),
-    /// as the criteria narrow them.
+    /// none, unless unstocked lines, whose last stamp unstocked them, are suppressed), as the
+    /// criteria narrow them.
     /// </summary>
     private List<BrowserView> Browse(BrowserCriteria c, string orgId)
     {
       var quantities = Quantities();
       var due = c.PastReturnDateOnly ? PastReturnDate(orgId) : null;
+      var unstocked = Unstocked();
       var views = new List<BrowserView>();
       foreach (var key in Keys()) {
         var quantity = quantities.TryGetValue(key.InventoryKeyId.Value, out var q) ? q : 0;
@@ -250,13 +251,31 @@ namespace CloudApi
         if (item == null || model == null || item.OrgId != orgId || quantity < 0)
           continue;
         var info = new AssetInfo(model.ItemType);
-        if (quantity == 0 && (info.IsUniquelyTracked || c.SuppressUnstocked && !StockpointDataOf(ManagerOf(key.EntityId)).Any(d => d.ModelId == model.Id)))
+        if (quantity == 0 && (info.IsUniquelyTracked || c.SuppressUnstocked && unstocked.Contains(key.InventoryKeyId.Value)))
           continue;
         var view = ViewOf(key, item, Named(model), quantity);
         if (Matches(c, key, view, info) && (due == null || due.Contains((key.ItemId, key.EntityId))))
           views.Add(view);
       }
       return views;
+    }
+
+    /// <summary>The keys whose last stamp unstocked them (Delete Inventory Record).</summary>
+    private HashSet<Guid> Unstocked() =>
+      new HashSet<Guid>(Store.All(Store.BucketOf(typeof(InvTransaction))).Select(t => t.ToObject<InvTransaction>()).GroupBy(t => t.InvKeyId)
+        .Where(g => g.OrderBy(t => t.CreatedOn).Last().TypeId == (int)InventoryTransactionType.Unstock).Select(g => g.Key));
+
+    /// <summary>
+    /// IsInStock(masterId, stockPointId): an item of the model has a key at a place the stockpoint
+    /// manages that is stamped and not unstocked (Add Inventory Record makes none beside it).
+    /// </summary>
+    [Answers("BrowserService.IsInStock")]
+    private JToken IsInStock(Call call)
+    {
+      var stamped = Quantities();
+      var unstocked = Unstocked();
+      return new JValue(Keys().Any(k => stamped.ContainsKey(k.InventoryKeyId.Value) && !unstocked.Contains(k.InventoryKeyId.Value)
+        && Values.Same(JToken.FromObject(Get<ItemDto>(k.ItemId)?.MasterId ?? Guid.Empty), call.Json("masterId")) && Values.Same(JToken.FromObject(ManagerOf(k.EntityId)), call.Json("stockPointId"))));
     }
 
     /// <summary>The items and the places they were transferred to, where that transfer's return date has passed.</summary>
