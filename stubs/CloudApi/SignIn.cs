@@ -88,9 +88,9 @@ namespace CloudApi
             throw new ServiceException(nameof(EntitlementException), new EntitlementException(call.Text("orgId"), call.Text("featureKey")).Message);
           return true;
         case "ThemeService.Get":
-          // The org's theme, as the seed made it; the program asks as its sign-in ends, before it
-          // knows its org and with no token: then the one the seed made.
-          answer = _store.All(ThemesBucket).FirstOrDefault(t => call.OrgId == null || Values.Same(t["OrgId"], call.OrgId));
+          // The org's theme, as the seed made it; the program asks as its sign-in ends, with no
+          // token and the org it knew before (none at its start): then the one the seed made.
+          answer = _store.All(ThemesBucket).FirstOrDefault(t => Values.Same(t["OrgId"], call.OrgId)) ?? _store.All(ThemesBucket).FirstOrDefault();
           return true;
       }
       return false;

@@ -90,5 +90,35 @@ namespace Views.Tests
                 Assert.Equal(new object[] { "Acme Supply", 0 }, listed);
             }
         }
+
+        [Fact]
+        public void ShippingMethodSavedInItsListEditorIsDeletedToTheRecycleBin()
+        {
+            using (var session = new CloudSession("04_65"))
+            {
+                session.WillAct("Shipping Methods", editor =>
+                {
+                    CloudSession.Press(editor, "New");
+                    var added = ((UltraGrid)editor.Controls.Find("grdList", true).Single()).Rows.Last();
+                    added.Cells["shippingMethodNumber"].Value = "UPS";
+                    added.Cells["description"].Value = "Ground";
+                    CloudSession.Press(editor, "Save");
+                    CloudSession.Press(editor, "Close");
+                });
+                new ctrShippingMethods().ShowDialog("Shipping Methods", false);
+                session.WillAct("Shipping Methods", editor =>
+                {
+                    var grid = (UltraGrid)editor.Controls.Find("grdList", true).Single();
+                    grid.ActiveRow = grid.Rows.Single();
+                    CloudSession.Press(editor, "Delete");
+                    CloudSession.Press(editor, "Save");
+                    CloudSession.Press(editor, "Close");
+                });
+
+                new ctrShippingMethods().ShowDialog("Shipping Methods", false);
+
+                Assert.Equal("Ground", session.Cloud.Store.All(CloudApi.Store.BucketOf(typeof(GARMEVIO.Lists.Contracts.RecycleBinViewDto))).Single()["Description"].ToString());
+            }
+        }
     }
 }

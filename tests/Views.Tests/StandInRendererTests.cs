@@ -21,14 +21,20 @@ namespace Views.Tests
         {
             using (var session = new CloudSession("01_10"))
             {
-                session.Cloud.Answer("KpisService/AverageAgeOfOverdueWOs", r => 17);
+                // A work order made and saved as the work order screen does, due 17 days ago.
+                var order = ValvoTo.Ioc.Resolve<GARMEVIO.Enterprise.Business.Service.WorkOrder>();
+                order.CreateNew(null);
+                order.WorkOrderRow.serviceRequestDescriptionId = Guid.NewGuid();
+                order.WorkOrderRow.scheduledDate = DateTime.Now.AddDays(-17);
+                order.WorkOrderRow.instructions = "";
+                order.Save(false, false);
                 var content = new ctrGaugeContent(Metric.AvgAgeOfOverdueWOs);
                 session.Shell.Controls.Add(content);
 
                 content.RefreshContent();
 
                 var gauge = (GaugeContainer)content.Controls.Cast<Control>().Single();
-                Assert.Equal(17, gauge.NumericIndicators[0].Value);
+                Assert.Equal(17, Math.Floor(gauge.NumericIndicators[0].Value));
                 using (var drawn = new Bitmap(gauge.Width, gauge.Height))
                 {
                     gauge.DrawToBitmap(drawn, new Rectangle(Point.Empty, drawn.Size));

@@ -225,6 +225,40 @@ namespace Views.Tests
             }
         }
 
+        [Fact]
+        public void NewMaterialOfNoStockLevelsIsListedAtNoneAndAddInventoryRecordMakesNoSecondRecord()
+        {
+            using (var session = new CloudSession("00_25", "00_30"))
+            {
+                var screws = new DescriptionDto { Id = Guid.NewGuid(), OrgId = session.User.OrgId, Description = "Drywall screws", Type = "M" };
+                var fasteners = new CategoryDto { Id = Guid.NewGuid(), OrgId = session.User.OrgId, Number = "F-1", Type = "M", Description = "Fasteners" };
+                session.Cloud.Store.Put(screws);
+                session.Cloud.Store.Put(fasteners);
+                Shell(session).Navigate("sec_00_30_00_BrowseMaterials");
+                CloudSession.Click(View<ctrMaterialBrowser>(session), "sec_00_30_01_CreateMaterial");
+                var model = View<ctrMaterialMaster>(session);
+                Pick(model, "cbxDescription", screws);
+                Pick(model, "clpCategory", fasteners);
+                model.Controls.Find("tbxModel", true).Single().Text = "DS-1";
+                session.WillAnswer("Yes");
+                CloudSession.Click(model, "sec_00_25_02_EditMaterial");
+                CloudSession.Click(View<ctrMaterial>(session), "sec_00_30_02_EditMaterial");
+
+                // Material Models > Add Inventory Record: it is stocked here already.
+                Shell(session).Navigate("sec_00_25_00_BrowseMaterialsMasters");
+                var models = View<GARMEVIO.Enterprise.Views.Materials.MasterMaterialBrowser.ctrMaterialMasterBrowser>(session);
+                Select(models, n => n.Key == fasteners.Id + "*AllAssignments");
+                Grid(models).Rows.Single().Selected = true;
+                CloudSession.Click(models, "sec_00_30_01_Stockmaterial");
+                Assert.Contains("1  already exist for your current stock location.", session.Messages.Last());
+
+                Shell(session).Navigate("sec_00_30_00_BrowseMaterials");
+                var materials = View<ctrMaterialBrowser>(session);
+                Select(materials, n => n.Key == "AllCategories*AllStockLocations");
+                Assert.Equal(0, Grid(materials).Rows.Single().Cells["quantity"].Value);
+            }
+        }
+
         /// <summary>
         /// An item of a model of its own (a uniquely tracked tool unless another type is given), in
         /// stock at the user's stockpoint or the place given, as its records and its stock
