@@ -42,6 +42,13 @@ namespace Views.Tests
                 Assert.Equal("T-7", found.Cells["itemNumber"].Value);
                 Assert.Equal("Sharpen the blade", found.Cells["description"].Value);
                 Assert.Equal("Open", found.Cells["state"].Value);
+                Assert.Equal(1m, Measure(new GARMEVIO.Enterprise.Business.Dashboards.KPI.NumberOfPendingServiceRequests()));
+                // Status "All" lists the statuses of a state, not the states themselves.
+                ((RadioButton)requests.Controls.Find("rbnAll", true).Single()).Checked = true;
+                var statuses = ((System.Data.DataView)((ComboBox)requests.Controls.Find("ddlStatus", true).Single()).DataSource).Cast<System.Data.DataRowView>().Select(r => r["name"]).ToList();
+                Assert.Contains("Pending", statuses);
+                Assert.DoesNotContain("Open", statuses);
+                ((RadioButton)requests.Controls.Find("rbnOpen", true).Single()).Checked = true;
 
                 found.Selected = true;
                 string reopened = null;
@@ -61,6 +68,14 @@ namespace Views.Tests
                 {
                     task.Controls.Find("tbxDescription", true).Single().Text = "Replace the blade";
                     task.Controls.Find("tbxEstimatedHours", true).Single().Text = "2";
+                    CloudSession.Press(task, "OK");
+                });
+                Command(order, "AddTask").PerformClick();
+                session.WillAct("Add Task", task =>
+                {
+                    ((ComboBox)task.Controls.Find("cbxTaskType", true).Single()).SelectedIndex = 1;
+                    task.Controls.Find("tbxDescription", true).Single().Text = "Check the guard";
+                    task.Controls.Find("tbxPassFailValue", true).Single().Text = "Guard fixed";
                     CloudSession.Press(task, "OK");
                 });
                 Command(order, "AddTask").PerformClick();
@@ -86,6 +101,13 @@ namespace Views.Tests
                 session.WillAct("Save Work Order", save => CloudSession.Press(save, "No"));
                 session.WillAnswer("No");
                 CloudSession.Click(order, "sec_01_10_04_WSaveWorkOrder");
+                Assert.Equal((1m, 0m), (Measure(new GARMEVIO.Enterprise.Business.Dashboards.KPI.NumberOfWorkOrdersCreated()), Measure(new GARMEVIO.Enterprise.Business.Dashboards.KPI.NumberOfPendingServiceRequests())));
+
+                // The created order moved its request on: it is converted already.
+                Inventory.Press(requests, "Search");
+                ((UltraGrid)requests.Controls.Find("ultraGrid", true).Single()).Rows.Single().Selected = true;
+                CloudSession.Click(requests, "sec_01_10_01_ConvertServiceRequest");
+                Assert.Equal("This service request has already been converted.", session.Messages.Last());
 
                 // Work Orders: browsed and reopened with its task and charge.
                 ShellWorkItem.Instance.Navigate("sec_01_00_00_WorkOrdersBrowser");
@@ -97,7 +119,7 @@ namespace Views.Tests
                 CloudSession.Click(orders, "sec_01_10_00_WViewWorkOrder");
                 var again = session.Workspace.SmartParts.OfType<ctrWorkOrder>().Last();
                 Assert.Equal("Sharpen the blade", again.Controls.Find("cbxSRequestDescription", true).Single().Text);
-                Assert.Equal("Replace the blade", Grid(again, "ultraGridTasks").Rows.Single().Cells["description"].Value);
+                Assert.Equal(new object[] { "Replace the blade", "Check the guard" }, Grid(again, "ultraGridTasks").Rows.Select(r => r.Cells["description"].Value));
                 Assert.Equal("Shop supplies", Grid(again, "ultraGridCharges").Rows.Single().Cells["description"].Value);
                 Assert.Equal("MM-1 Saw blade", string.Join(" ", Grid(again, "ultraGridRequiredParts").Rows.Single().Cells["masterNumber"].Value, Grid(again, "ultraGridRequiredParts").Rows.Single().Cells["masterDescription"].Value));
 
@@ -132,6 +154,9 @@ namespace Views.Tests
                 Assert.Contains(printed, l => l.Contains("Replace the blade"));
             }
         }
+
+        private static decimal Measure(GARMEVIO.Enterprise.Business.Dashboards.DashboardMetric kpi) =>
+            Convert.ToDecimal(((System.Data.DataSet)kpi.Execute()).Tables[0].Rows[0]["measure"]);
 
         private static Button Command(Control view, string tag) => Inventory.All(view).OfType<Button>().First(b => Equals(b.Tag, tag));
 
