@@ -68,6 +68,12 @@ namespace Views.Tests
                 Assert.Equal(new object[] { "Yard and shop tools" }, Listed(grid, "description"));
                 System.IO.File.Delete(file);
 
+                // Copied: the copy is listed beside it.
+                grid.Rows.Single().Selected = true;
+                CloudSession.Click(browserView, "sec_08_05_01_CopyRateSheet");
+                Assert.Equal("Rate Sheet successfully copied", session.Messages.Last());
+                Assert.Equal(new object[] { "Copy of Yard and shop tools", "Yard and shop tools" }, Listed(grid, "description").OrderBy(d => d));
+
                 // A cost center made in the Lists tab is billed on it.
                 session.WillAct("Cost Centers", editor =>
                 {
@@ -135,6 +141,17 @@ namespace Views.Tests
                 centers.SelectedIndex = 0;
                 var listed = tabs.Tabs[2].TabPage.Controls.OfType<ctrBillGrid>().Single().Grid;
                 Assert.Equal(new object[] { "Crane delivery" }, listed.Rows.Select(r => r.Cells["description"].Value));
+                // View Details of the misc line opens its charge.
+                tabs.SelectedTab = tabs.Tabs[2];
+                listed.Rows.Single().Selected = true;
+                object detailed = null;
+                session.WillAct("Misc. Charge / Credit", dialog =>
+                {
+                    detailed = ((DataTable)((UltraGrid)dialog.Controls.Find("grdCharge", true).Single()).DataSource).Rows[0]["description"];
+                    CloudSession.Press(dialog, "Cancel");
+                });
+                ((Button)browser.Controls.Find("btnDetails", true).Single()).PerformClick();
+                Assert.Equal("Crane delivery", detailed);
 
                 // The Billing group's unposted summary run on it.
                 var reporting = session.Root.WorkItems.AddNew<ReportingWorkItem>("ReportingWorkItem");
