@@ -68,5 +68,22 @@ namespace Views.Tests
                 Assert.Equal(new[] { "True", "True" }, rights);
             }
         }
+
+        [Fact]
+        public void UserPreferencesOpenWithNoneSetAndKeepWhatIsSaved()
+        {
+            using (var session = new CloudSession())
+            {
+                var preferences = ValvoTo.Ioc.Resolve<GARMEVIO.Enterprise.Data.Interfaces.IUserPreferencesDataService>();
+                var first = preferences.GetUserPreferences(session.User.OrgId, session.User.Id);
+                Assert.False(first.Notification.WorkOrderCreated || first.User.AutoCheckExpressCheckInLines);
+
+                first.Notification.WorkOrderCreated = first.User.AutoCheckExpressCheckInLines = true;
+                preferences.SaveUserPreferences(session.User.OrgId, first);
+
+                var again = preferences.GetUserPreferences(session.User.OrgId, session.User.Id);
+                Assert.True(again.Notification.WorkOrderCreated && again.User.AutoCheckExpressCheckInLines);
+            }
+        }
     }
 }

@@ -55,6 +55,17 @@ namespace Views.Tests
                 var tools = ToolsTests.Grid(ToolsTests.ToolsAt(session)).Rows;
                 Assert.Equal(new[] { "T-100 Hammer drill", "T-101 Hammer drill" }, tools.Select(r => r.Cells["itemNumber"].Value + " " + r.Cells["description"].Value).OrderBy(t => t));
                 File.Delete(csv);
+
+                // The category the load made is edited in Lists > Categories.
+                session.WillAct("Categories", editor =>
+                {
+                    var drills = ((Infragistics.Win.UltraWinGrid.UltraGrid)editor.Controls.Find("grdList", true).Single()).Rows.Single(r => Equals(r.Cells["description"].Value, "Drills"));
+                    drills.Cells["description"].Value = "Power drills";
+                    CloudSession.Press(editor, "Save");
+                    CloudSession.Press(editor, "Close");
+                });
+                new GARMEVIO.Enterprise.Views.ListMaintenance.ctrCategories().ShowDialog("Categories", false);
+                Assert.Equal("Power drills", ToolsTests.Stored<GARMEVIO.Lists.Contracts.CategoryDto>(session).Single().Description);
             }
         }
 

@@ -30,7 +30,10 @@ namespace Views.Tests
                 CloudSession.Click(tickets, "sec_00_75_01_CreatePickTicket");
                 var ticket = session.Workspace.SmartParts.OfType<ctrPickTicket>().Single();
                 ((ListSearchComboBox)ticket.Controls.Find("clpPickFrom", true).Single()).SelectedValue = session.Yard.Id;
-                ((ListSearchComboBox)ticket.Controls.Find("clpPickFor", true).Single()).SelectedValue = site.Id;
+                var pickFor = (ListSearchComboBox)ticket.Controls.Find("clpPickFor", true).Single();
+                // Pick For finds people as well as places.
+                Assert.Equal(new[] { "Ann Lee", "North site" }, new[] { "Ann", "North" }.SelectMany(q => pickFor.SearchProvider.Search(q).Select(k => k.Key)));
+                pickFor.SelectedValue = site.Id;
                 Choose(session, ticket, "sec_00_75_00_AddToolToPickTicket", "Tool Model Browser", "MT-7", null);
                 Choose(session, ticket, "sec_00_75_00_AddMaterialToPickTicket", "Material Model Browser", "MM-1", "sec_00_30_01_CreateMaterial");
                 session.WillAnswer("Yes");

@@ -27,6 +27,10 @@ namespace Views.Tests
                 CloudSession.WaitUntil(() => session.Workspace.SmartParts.OfType<CtrDashboardContainer>().Any());
                 Assert.Single(session.Workspace.SmartParts.OfType<ctrExplorerBar>());
                 Assert.Empty(session.Messages);
+                // The org's theme names the product, its home page is on this machine, its tier is the product's first.
+                var user = GARMEVIO.Enterprise.Business.TWUser.Instance;
+                Assert.Equal(("ValvoTo", "ValvoTo Essentials"), (user.DesktopToolBarTitle, user.OrgProductTier));
+                Assert.StartsWith("http://" + System.Environment.MachineName + ":", user.DesktopHomepageUrl);
             }
         }
 

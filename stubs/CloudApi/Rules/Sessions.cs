@@ -29,8 +29,14 @@ namespace CloudApi
         }));
     }
 
+    /// <summary>Get(principal): the program asks with neither principal nor token, for the user of the latest session opened.</summary>
     [Answers("UserPreferencesService.Get")]
-    private JToken UserPreferences(Call call) => Preferences<UserPreferences>(call, call.Session?["UserId"]);
+    private JToken UserPreferences(Call call)
+    {
+      var session = call.Session ?? Store.All(Store.BucketOf(typeof(SessionDto))).Where(s => !(bool)s["Deleted"]).OrderBy(s => (DateTime)s["GrantedOn"]).LastOrDefault();
+      call.OrgId = call.OrgId ?? (string)session?["OrgId"];
+      return Preferences<UserPreferences>(call, session?["UserId"]);
+    }
 
     [Answers("NotificationsService.GetNotificationPreferences")]
     private JToken NotificationPreferences(Call call) => Preferences<GARMEVIO.Notifications.Contracts.NotificationPreferences>(call, call.Json("userId") ?? call.Session?["UserId"]);
