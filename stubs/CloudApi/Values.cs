@@ -78,6 +78,8 @@ namespace CloudApi
         return Store.IdProperty(type);
       if (string.Equals(name, "organizationId", StringComparison.OrdinalIgnoreCase))
         name = "OrgId";
+      // A move the entity refuses: noXfer, noXferNotes.
+      name = name == "noXfer" ? "IsTransferNotAllowed" : name == "noXferNotes" ? "TransferNotAllowedReason" : name;
       var property = Dispatcher.Property(type, name) ?? Dispatcher.Property(type, "Is" + name)
         ?? Dispatcher.Property(type, name.Replace("master", "Model"));
       if (property != null || name.Length < 4)

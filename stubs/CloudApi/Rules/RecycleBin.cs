@@ -1,12 +1,14 @@
 // Stand-in for the cloud API: the recycle bin. Deleting a tool (ItemDeletionService) marks its
 // item deleted, takes its stock off its keys and keeps a recycle bin entry with that stock;
-// deleting a model or a list entry (RecycleBinService.Recycle) marks it deleted. The bin lists the entries
+// deleting a model, a list entry, a purchase order or a rate sheet (RecycleBinService.Recycle) marks it deleted. The bin lists the entries
 // of the stockpoints asked for; restoring one undoes the delete and takes it out of the bin.
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using GARMEVIO.Billing.Contracts.Dtos;
 using GARMEVIO.Entities.Contracts;
 using GARMEVIO.Lists.Contracts;
+using GARMEVIO.Purchasing.Contracts;
 using GARMEVIO.Stock.Contracts;
 using Newtonsoft.Json.Linq;
 using RecordType = GARMEVIO.Enterprise.Models.Common.E.RecordType;
@@ -49,8 +51,10 @@ namespace CloudApi
       var id = call.Json("deletedRecordId").ToObject<Guid>();
       if (recordType == MastersRecord && call.Json("markDeleted")?.ToObject<bool>() != false)
         MarkModelDeleted(id, true);
-      else if (call.Json("markDeleted")?.ToObject<bool>() != false)
+      else if (call.Json("markDeleted")?.ToObject<bool>() != false) {
         MarkListEntryDeleted(id, true);
+        MarkRecordDeleted(id, true);
+      }
       Recycle(call, id, call.Text("deletedRecordNumber"), call.Text("description"), recordType, Get<EntityDto>(UserStockpoint(call)), null);
       return null;
     }
@@ -78,6 +82,7 @@ namespace CloudApi
       if ((byte)entry["RecordTypeId"] == MastersRecord)
         MarkModelDeleted(id, false);
       MarkListEntryDeleted(id, false);
+      MarkRecordDeleted(id, false);
       if (Get<ItemDto>(id) is ItemDto item) {
         item.IsDeleted = false;
         Store.Save(typeof(ItemDto), JObject.FromObject(item));
@@ -96,6 +101,16 @@ namespace CloudApi
       if (ModelOf(masterId) is ModelDto model) {
         model.IsDeleted = deleted;
         Store.Save(typeof(ModelDto), JObject.FromObject(model));
+      }
+    }
+
+    /// <summary>Marks the purchase order or rate sheet of that id deleted (or not), as their browsers read them.</summary>
+    private void MarkRecordDeleted(Guid id, bool deleted)
+    {
+      foreach (var type in new[] { typeof(PurchaseOrderHeader), typeof(RateSheetHeaderDto) }) {
+        var idName = Store.IdProperty(type).Name;
+        if (Store.All(Store.BucketOf(type)).Any(r => Values.Same(r[idName], id.ToString())))
+          Store.Save(type, new JObject { [idName] = id, ["Deleted"] = deleted });
       }
     }
 

@@ -469,15 +469,16 @@ namespace GARMEVIO.Enterprise.Views.Billing.RateSheet
             {
                 var sheetManager = new Business.Billing.RateSheet();
                 _ds = sheetManager.GetRateSheet(rateSheetId.Value);
-
-                this.RateSheetHeader = new RateSheetHeaderDto
-                {
-                    RateSheetId = rateSheetId.Value,
-                    HoursInDay = _ds.RateSheets[0].hoursInDay,
-                    HoursInWeek = _ds.RateSheets[0].hoursInWeek,
-                    HoursInMonth = _ds.RateSheets[0].hoursInMonth
-                };
             }
+
+            // A new sheet has its id too, so that it can be published and imported back.
+            this.RateSheetHeader = new RateSheetHeaderDto
+            {
+                RateSheetId = _ds.RateSheets[0].rateSheetId,
+                HoursInDay = _ds.RateSheets[0].hoursInDay,
+                HoursInWeek = _ds.RateSheets[0].hoursInWeek,
+                HoursInMonth = _ds.RateSheets[0].hoursInMonth
+            };
 
             if (!_ds.RateSheets[0].IsdescriptionNull())
             {

@@ -1,0 +1,42 @@
+// Stand-in for the cloud API: the rate sheet workbook templates (Rate Sheets > Publish to Excel).
+// Each is an Excel workbook with a jobcost and a billing sheet whose first row holds the titles of
+// the columns the program fills, one line of the rate sheet a row below them (the program adds the
+// hidden reference sheet with the sheet's id and the calculation methods); made with NPOI.
+using System.IO;
+using NPOI.XSSF.UserModel;
+using Newtonsoft.Json.Linq;
+
+namespace CloudApi
+{
+  public partial class Rules
+  {
+    private const string RateSheetIds = "rateSheetId|rateSheetLineId|masterId|orgId|itemType|entryType|relatedRow|employeeTypeId|deleted|calculationMethodId|Updated In Excel";
+
+    private const string ToolsEquipmentTitles = "Category|Item Description|Model|Model ID|Do Not Charge|Base Value|Calculation Method|Hourly Usage Rate %|Hourly Usage Rate|"
+      + "Effective Daily Rate Per Hour %|Effective Daily Rate Per Hour|Daily Rate|Effective Weekly Rate Per Hour %|Effective Weekly Rate Per Hour|Weekly Rate|"
+      + "Effective Monthly Rate Per Hour %|Effective Monthly Rate Per Hour|Monthly Rate|Use Idle Rate|Idle Rate %|Idle Rate Per Hour|Use Maint. Rate Item Charge|"
+      + "Use Maint. Rate Job Charge|Promote to Maint. Rate at %|Promote to Maint. Rate at $|Maint. Rate %|Maint. Rate Per Hour|Initial Charge %|Initial Charge|"
+      + "Return Credit %|Return Credit|Use Min. Charge|Min. Charge %|Min. Charge|Use Max Item Charge|Use Max Job Charge|Use Max Period Charge|Max Charge %|Max Charge|"
+      + "Use Loss Charge|Loss Charge %|Loss Charge|Charge Net Loss|Cost Code|GL Charge Account|GL Credit Account|minimumChargeHours|costCodeId|" + RateSheetIds;
+
+    private const string MaterialsConsumablesTitles = "Category|Item Description|Model ID|Model|Do Not Charge|Base Value|Initial Charge|Initial Charge %|Return Credit|"
+      + "Return Credit %|Cost Code|GL Charge Account|GL Credit Account|Calculation Method|" + RateSheetIds;
+
+    /// <summary>The template of that file name: tools_equipment.xlsm, else the materials and consumables one.</summary>
+    [Answers("BillingClientService.GetRateSheetExcelSpreadSheet")]
+    private JToken RateSheetTemplate(Call call)
+    {
+      var workbook = new XSSFWorkbook();
+      var titles = (call.Text("fileName") == "tools_equipment.xlsm" ? ToolsEquipmentTitles : MaterialsConsumablesTitles).Split('|');
+      foreach (var name in new[] { "jobcost", "billing" }) {
+        var row = workbook.CreateSheet(name).CreateRow(0);
+        for (var i = 0; i < titles.Length; i++)
+          row.CreateCell(i).SetCellValue(titles[i]);
+      }
+      using (var ms = new MemoryStream()) {
+        workbook.Write(ms);
+        return JToken.FromObject(ms.ToArray());
+      }
+    }
+  }
+}
