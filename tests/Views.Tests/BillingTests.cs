@@ -86,6 +86,64 @@ namespace Views.Tests
         }
 
         [Fact]
+        public void NewRateSheetPublishedToExcelIsImportedBackWithItsLinesAndLeavesTheBrowserWhenDeleted()
+        {
+            using (var session = new CloudSession("04_20", "08_05", "08_45"))
+            {
+                Inventory.Material(session, "M-1", "Rags");
+                WorkItemRegistry.Instance.RateSheetWI = null;
+                var browser = WorkItemRegistry.Instance.RateSheetBrowserWI = session.Root.WorkItems.AddNew<RateSheetBrowserWorkItem>("RateSheetBrowserWorkItem");
+                browser.Show(session.Workspace);
+                var browserView = session.Workspace.SmartParts.OfType<ctrRateSheetBrowser>().Single();
+                CloudSession.Click(browserView, "sec_08_05_01_AddMaterialRateSheet");
+                var sheet = OpenedSheet(session);
+                sheet.Controls.Find("tbNumber", true).Single().Text = "RS-4";
+                sheet.Controls.Find("tbDescription", true).Single().Text = "Shop supplies";
+
+                // Published to a workbook, its base value changed there, imported back.
+                var file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid() + ".xlsm");
+                session.WillAct("Save As", dialog =>
+                {
+                    Nested(dialog).OfType<ComboBox>().Single(c => c.Text == "MC_RS-4").Text = file;
+                    CloudSession.Press(dialog, "Save");
+                });
+                CloudSession.Click(sheet, "sec_08_45_04_PublishToExcel");
+                NPOI.XSSF.UserModel.XSSFWorkbook workbook = null;
+                CloudSession.WaitUntil(() => { try { workbook = new NPOI.XSSF.UserModel.XSSFWorkbook(file); return true; } catch (Exception) { return false; } });
+                var jobCost = workbook.GetSheet("jobcost");
+                var titles = jobCost.GetRow(0).Cells.ToDictionary(c => c.StringCellValue, c => c.ColumnIndex);
+                Assert.Equal("Rags", jobCost.GetRow(1).GetCell(titles["Item Description"]).StringCellValue);
+                jobCost.GetRow(1).GetCell(titles["Base Value"]).SetCellValue(12.5);
+                using (var stream = System.IO.File.Create(file + ".xlsm"))
+                    workbook.Write(stream);
+                session.WillAct("Open", dialog =>
+                {
+                    Nested(dialog).OfType<ComboBox>().Single(c => c.Text == "MC_RS-4.xlsm").Text = file + ".xlsm";
+                    CloudSession.Press(dialog, "Open");
+                });
+                CloudSession.Click(sheet, "sec_08_05_02_ImportFromExcel");
+                Assert.Contains("Import rate sheet from Excel complete.", session.Messages);
+                var line = ((UltraGrid)sheet.Controls.Find("ultraGridJobCost", true).Single()).Rows.Single();
+                Assert.Equal("Rags", line.Cells["description"].Value);
+                Assert.Equal(12.5m, Convert.ToDecimal(line.Cells["baseCost"].Value));
+
+                // Deleted from the browser: gone from it and from the sheets a cost center is offered.
+                CloudSession.Click(sheet, "sec_08_05_02_EditRateSheet");
+                var grid = (UltraGrid)browserView.Controls.Find("ultraGrid", true).Single();
+                var tree = (Infragistics.Win.UltraWinTree.UltraTree)browserView.Controls.Find("ultraTree1", true).Single();
+                System.IO.File.WriteAllText("/tmp/dbg36.txt", string.Join("|", session.Messages) + string.Join(",", Listed(grid, "rateSheetNumber")) + " nodes " + tree.Nodes.Count + " sheet " + sheet.Visible);
+                tree.Nodes[0].Nodes.Cast<Infragistics.Win.UltraWinTree.UltraTreeNode>().Single(n => Equals(n.Tag, (byte)RateSheetType.MaterialsConsumables)).Selected = true;
+                grid.Rows.Single().Selected = true;
+                session.WillAnswer("Yes");
+                CloudSession.Click(browserView, "sec_08_05_03_DeleteRateSheet");
+                Assert.Empty(Listed(grid, "rateSheetNumber"));
+                Assert.Equal(new object[] { Guid.Empty }, new GARMEVIO.Enterprise.Business.Billing.RateSheet().GetRateSheetsDDL(RateSheetType.MaterialsConsumables).Tables[0].Rows.Cast<DataRow>().Select(r => r["TWValue"]));
+                System.IO.File.Delete(file);
+                System.IO.File.Delete(file + ".xlsm");
+            }
+        }
+
+        [Fact]
         public void CostCenterBillingIsCalculatedExportedPostedAndInvoiced()
         {
             using (var session = new CloudSession("04_20", "08_15", "08_20", "08_25", "08_30", "08_35", "08_45"))

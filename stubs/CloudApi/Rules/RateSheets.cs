@@ -10,7 +10,8 @@ namespace CloudApi
 {
   public partial class Rules
   {
-    private const string RateSheetIds = "rateSheetId|rateSheetLineId|masterId|orgId|itemType|entryType|relatedRow|employeeTypeId|deleted|calculationMethodId|Updated In Excel";
+    // The import reads a row up to its Updated In Excel cell: that column comes first (hidden, as the ids).
+    private const string RateSheetIds = "rateSheetId|rateSheetLineId|masterId|orgId|itemType|entryType|relatedRow|employeeTypeId|deleted|calculationMethodId";
 
     private const string ToolsEquipmentTitles = "Category|Item Description|Model|Model ID|Do Not Charge|Base Value|Calculation Method|Hourly Usage Rate %|Hourly Usage Rate|"
       + "Effective Daily Rate Per Hour %|Effective Daily Rate Per Hour|Daily Rate|Effective Weekly Rate Per Hour %|Effective Weekly Rate Per Hour|Weekly Rate|"
@@ -27,7 +28,7 @@ namespace CloudApi
     private JToken RateSheetTemplate(Call call)
     {
       var workbook = new XSSFWorkbook();
-      var titles = (call.Text("fileName") == "tools_equipment.xlsm" ? ToolsEquipmentTitles : MaterialsConsumablesTitles).Split('|');
+      var titles = ("Updated In Excel|" + (call.Text("fileName") == "tools_equipment.xlsm" ? ToolsEquipmentTitles : MaterialsConsumablesTitles)).Split('|');
       foreach (var name in new[] { "jobcost", "billing" }) {
         var row = workbook.CreateSheet(name).CreateRow(0);
         for (var i = 0; i < titles.Length; i++)
