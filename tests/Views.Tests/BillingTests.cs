@@ -109,7 +109,12 @@ namespace Views.Tests
                 });
                 CloudSession.Click(sheet, "sec_08_45_04_PublishToExcel");
                 NPOI.XSSF.UserModel.XSSFWorkbook workbook = null;
-                CloudSession.WaitUntil(() => { try { workbook = new NPOI.XSSF.UserModel.XSSFWorkbook(file); return true; } catch (Exception) { return false; } });
+                // Written in the background: read once the writer has closed it.
+                CloudSession.WaitUntil(() =>
+                {
+                    try { using (var written = new System.IO.FileStream(file, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.None)) workbook = new NPOI.XSSF.UserModel.XSSFWorkbook(written); return true; }
+                    catch (Exception) { return false; }
+                });
                 var jobCost = workbook.GetSheet("jobcost");
                 var titles = jobCost.GetRow(0).Cells.ToDictionary(c => c.StringCellValue, c => c.ColumnIndex);
                 Assert.Equal("Rags", jobCost.GetRow(1).GetCell(titles["Item Description"]).StringCellValue);
@@ -131,7 +136,6 @@ namespace Views.Tests
                 CloudSession.Click(sheet, "sec_08_05_02_EditRateSheet");
                 var grid = (UltraGrid)browserView.Controls.Find("ultraGrid", true).Single();
                 var tree = (Infragistics.Win.UltraWinTree.UltraTree)browserView.Controls.Find("ultraTree1", true).Single();
-                System.IO.File.WriteAllText("/tmp/dbg36.txt", string.Join("|", session.Messages) + string.Join(",", Listed(grid, "rateSheetNumber")) + " nodes " + tree.Nodes.Count + " sheet " + sheet.Visible);
                 tree.Nodes[0].Nodes.Cast<Infragistics.Win.UltraWinTree.UltraTreeNode>().Single(n => Equals(n.Tag, (byte)RateSheetType.MaterialsConsumables)).Selected = true;
                 grid.Rows.Single().Selected = true;
                 session.WillAnswer("Yes");

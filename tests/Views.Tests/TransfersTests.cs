@@ -70,6 +70,68 @@ namespace Views.Tests
         }
 
         [Fact]
+        public void ToolCheckedOutToAnEmployeeMadeInTheListsShowsUnderThemAndIsCheckedInByExpressCheckIn()
+        {
+            using (var session = new CloudSession("00_35", "04_45"))
+            {
+                Inventory.Tool(session, "T-7", "Chop saw");
+                session.Root.Items.AddNew<ShellModuleInit>().Load();
+                session.WillAct("Employees", editor =>
+                {
+                    CloudSession.Press(editor, "New");
+                    var added = ((UltraGrid)editor.Controls.Find("grdList", true).Single()).Rows.Last();
+                    added.Cells["entityNumber"].Value = "E-1";
+                    added.Cells["description"].Value = "Bob Hale";
+                    added.Cells["firstName"].Value = "Bob";
+                    added.Cells["lastName"].Value = "Hale";
+                    CloudSession.Press(editor, "Save");
+                    CloudSession.Press(editor, "Close");
+                });
+                // Lists > Employees, as the user opens it.
+                var lists = CabManager.Show<GARMEVIO.Enterprise.Views.ListMaintenance.ctrACTListMaintenance>(ShellWorkItem.Instance, session.Workspace, "ctrACTListMaintenance", "Lists", Infragistics.Win.UltraWinDock.DockedLocation.DockedLeft);
+                var link = (LinkLabel)lists.Controls.Find("btn_04_45_00_Employees", true).Single();
+                typeof(LinkLabel).GetMethod("OnLinkClicked", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(link, new object[] { new LinkLabelLinkClickedEventArgs(link.Links[0]) });
+                var bob = session.Cloud.Store.All(CloudApi.Store.BucketOf(typeof(GARMEVIO.Entities.Contracts.EntityDto))).Single(e => (string)e["Description"] == "Bob Hale")["Id"].ToObject<Guid>();
+
+                // Checked out to Bob on a transfer.
+                ShellWorkItem.Instance.Navigate("sec_00_35_04_Transfer");
+                var transfer = session.Workspace.SmartParts.OfType<CtrXferTicket>().Single();
+                ((Button)transfer.Controls.Find("btnFromStock", true).Single()).PerformClick();
+                ((ListSearchComboBox)transfer.Controls.Find("clpTransferTo", true).Single()).SelectedValue = bob;
+                Scan(transfer, "T-7");
+                session.WillAnswer("Yes");
+                CloudSession.Click(transfer, "sec_00_35_04_Transfer");
+
+                // The Tool Browser's tree lists Bob under Employees, with the tool.
+                ShellWorkItem.Instance.Navigate("sec_00_15_00_BrowseTools");
+                var tools = session.Workspace.SmartParts.OfType<ctrToolBrowser>().Single();
+                var tree = (UltraTree)tools.Controls.Find("kittree", true).Single();
+                var categories = tree.Nodes[0].Nodes.Cast<UltraTreeNode>().Single(n => n.Key == "AllCategories");
+                categories.Expanded = true;
+                var employees = categories.Nodes.Cast<UltraTreeNode>().Single(n => n.Key == "AllCategories*Employees");
+                employees.Expanded = true;
+                employees.Nodes.Cast<UltraTreeNode>().Single(n => n.Text == "Bob Hale").Selected = true;
+                var browsed = (UltraGrid)tools.Controls.Find("browserArea", true).Single();
+                CloudSession.WaitUntil(() => browsed.Rows.Count > 0);
+                Assert.Equal("Bob Hale 1", Located(Inventory.Row(browsed, "T-7")));
+
+                // Express Check-In from Bob: the tool scanned is taken back to the stockpoint.
+                ShellWorkItem.Instance.Navigate("sec_00_35_04_Transfer");
+                ((RadioButton)transfer.Controls.Find("rbExpressIn", true).Single()).Checked = true;
+                ((ListSearchComboBox)transfer.Controls.Find("clpTransferFrom", true).Single()).SelectedValue = bob;
+                Scan(transfer, "T-7");
+                Assert.DoesNotContain(session.Messages, m => m.Contains("Unknown"));
+                var lines = (UltraGrid)transfer.Controls.Find("transferLinesGrid", true).Single();
+                Assert.Equal("T-7", lines.Rows.Single().Cells["itemNumber"].Value);
+                session.WillAnswer("Yes");
+                CloudSession.Click(transfer, "sec_00_35_04_Transfer");
+                ShellWorkItem.Instance.Navigate("sec_00_15_00_BrowseTools");
+                Assert.Equal("Main 1", Located(Inventory.Row(Inventory.Search(tools), "T-7")));
+            }
+        }
+
+        [Fact]
         public void NewTransfersAreNumberedOneAfterAnother()
         {
             using (var session = new CloudSession("00_35"))

@@ -142,6 +142,15 @@ namespace GARMEVIO.Enterprise.Views.ListMaintenance
         public ctrEmployee() : base(ListType.Employees)
         {
         }
+
+        /// <summary>A new employee is an entity of type E at the list's stockpoint, as the employees list reads them.</summary>
+        protected override DataRow NewRow()
+        {
+            var row = base.NewRow();
+            row["entityType"] = "E";
+            row["parentId"] = row["stockpointId"] = ((ListItemBase)ListItem).StockpointId;
+            return row;
+        }
     }
 
     /// <summary>

@@ -65,6 +65,9 @@ namespace GARMEVIO.Enterprise.Views.ListMaintenance
         {
             ListItem.Update();
             ListItem.ClearFromCache();
+            // Employees and locations are entities too, listed as such (the tool browser's tree).
+            if (ListItem.ListType == ListType.Employees || ListItem.ListType == ListType.Locations)
+                ListItemFactory.GetListItem(ListType.Entities).ClearFromCache();
         }
 
         protected virtual void DeleteRow(Guid id)

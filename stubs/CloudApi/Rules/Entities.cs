@@ -22,6 +22,9 @@ namespace CloudApi
         var record = Values.FromRow(row, typeof(EntityDto));
         if (string.IsNullOrEmpty(Values.Text(record["OrgId"])))
           record["OrgId"] = call.OrgId;
+        // A flag the row leaves empty is kept unset, as every entity holds it.
+        if (Values.IsNull(record["IsCloudUser"]))
+          record["IsCloudUser"] = false;
         Store.Save(typeof(EntityDto), record);
       }
       return null;
