@@ -226,5 +226,26 @@ namespace GARMEVIO.Enterprise.Views.ListMaintenance
                 SelectRow(specificId.Value);
             }
         }
+
+        /// <summary>
+        /// A new location is placed in the org's tree under the current stockpoint, and belongs to
+        /// that stockpoint until it is ticked a stockpoint itself (then to itself, as MAIN).
+        /// </summary>
+        protected override DataRow NewRow()
+        {
+            DataRow row = base.NewRow();
+            row["entityType"] = "L";
+            row["parentId"] = row["stockpointId"] = TWUser.Instance.CurrentStockpointId;
+            return row;
+        }
+
+        protected override void SaveData()
+        {
+            foreach (DataRow row in ListItem.DataTable.Select("stockpoint = true", null, DataViewRowState.Added))
+            {
+                row["stockpointId"] = row["twEntityId"];
+            }
+            base.SaveData();
+        }
     }
 }

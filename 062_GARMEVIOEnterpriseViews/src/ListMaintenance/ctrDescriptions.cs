@@ -1,6 +1,11 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
+using System.Text.RegularExpressions;
+using Infragistics.Win;
 using GARMEVIO.Enterprise.Business;
+using GARMEVIO.Enterprise.Models.Common.E;
+using GARMEVIO.Enterprise.Share;
 using GARMEVIO.Enterprise.Models.GenDataSets.Client;
 
 namespace GARMEVIO.Enterprise.Views.ListMaintenance
@@ -15,8 +20,19 @@ namespace GARMEVIO.Enterprise.Views.ListMaintenance
 
         public ctrDescriptions()
         {
+            // The type is picked by name from the description types the program reads.
+            grdList.InitializeLayout += (s, e) =>
+            {
+                var types = new ValueList();
+                foreach (DescriptionType type in Enum.GetValues(typeof(DescriptionType)))
+                    types.ValueListItems.Add(type.GetDescription(), Regex.Replace(type.ToString(), "(\\B[A-Z])", " $1"));
+                e.Layout.Bands[0].Columns["type"].ValueList = types;
+            };
             LoadData();
         }
+
+        protected override Dictionary<string, string> DisplayColumns =>
+            new Dictionary<string, string> { ["Description"] = "description", ["Type"] = "type" };
 
         public override void LoadData()
         {
@@ -29,6 +45,7 @@ namespace GARMEVIO.Enterprise.Views.ListMaintenance
         {
             dsDescription.DescriptionsRow row = _description.DataTable.NewDescriptionsRow();
             row.descriptionId = Guid.NewGuid();
+            row.deleted = false;
             FillRequired(row);
             _description.DataTable.AddDescriptionsRow(row);
             return row;

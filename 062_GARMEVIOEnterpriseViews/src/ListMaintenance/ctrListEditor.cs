@@ -22,6 +22,10 @@ namespace GARMEVIO.Enterprise.Views.ListMaintenance
         protected Button btnDelete;
         protected Button btnClose;
         protected FlowLayoutPanel pnlButtons;
+        protected ErrorProvider errorProvider;
+
+        /// <summary>Kept by the cloud as the entry is saved, or set by the editor (an entity's type), not typed.</summary>
+        private static readonly string[] AuditColumns = { "createdBy", "createdOn", "modifiedBy", "modifiedOn", "deleted", "entityType" };
 
         /// <summary>
         /// For screens that set ListItem themselves (see ctrCategories) or edit another source.
@@ -47,6 +51,13 @@ namespace GARMEVIO.Enterprise.Views.ListMaintenance
             grdList.DataSource = ListItem.DataTable;
         }
 
+        /// <summary>
+        /// The fields the list is shown by, caption to field (ListDisplaySettingsFactory): their
+        /// number and description, which its adapter needs to save an entry.
+        /// </summary>
+        protected virtual System.Collections.Generic.Dictionary<string, string> DisplayColumns =>
+            (ListItem == null ? null : ListDisplaySettingsFactory.GetListDisplaySettings(ListItem.ListType))?.DisplayColumns ?? new System.Collections.Generic.Dictionary<string, string>();
+
         protected virtual DataRow NewRow()
         {
             DataRow row = ListItem.GetNewRow();
@@ -70,6 +81,7 @@ namespace GARMEVIO.Enterprise.Views.ListMaintenance
         protected virtual void DeleteRow(Guid id)
         {
             ListItem.Delete(id);
+            ListItem.ClearFromCache();
         }
 
         /// <summary>
@@ -127,7 +139,7 @@ namespace GARMEVIO.Enterprise.Views.ListMaintenance
             {
                 // The new row is the active one, edited from its first shown cell.
                 var row = NewRow();
-                grdList.ActiveRow = grdList.Rows.FirstOrDefault(r => (r.ListObject as DataRowView)?.Row == row);
+                grdList.ActiveCell = grdList.Rows.FirstOrDefault(r => (r.ListObject as DataRowView)?.Row == row)?.Cells.FirstOrDefault(c => !c.Column.Hidden);
                 grdList.Focus();
                 grdList.PerformAction(UltraGridAction.EnterEditMode);
             }
@@ -140,8 +152,24 @@ namespace GARMEVIO.Enterprise.Views.ListMaintenance
                 return;
             }
             grdList.UpdateData();
+            if (!IsComplete())
+            {
+                return;
+            }
             SaveData();
             LoadData();
+        }
+
+        /// <summary>
+        /// Every entry added or changed has the fields the list is shown by; else the error icon
+        /// names the first one missing, and nothing is saved.
+        /// </summary>
+        private bool IsComplete()
+        {
+            var rows = ((DataTable)grdList.DataSource).Rows.Cast<DataRow>().Where(r => r.RowState == DataRowState.Added || r.RowState == DataRowState.Modified);
+            var missing = DisplayColumns.FirstOrDefault(c => rows.Any(r => r.Table.Columns.Contains(c.Value) && string.IsNullOrWhiteSpace(r[c.Value].ToString())));
+            errorProvider.SetError(btnNew, missing.Key == null ? string.Empty : missing.Key + ": " + msgRequired);
+            return missing.Key == null;
         }
 
         private void btnDelete_Click(object sender, EventArgs e)
@@ -173,18 +201,30 @@ namespace GARMEVIO.Enterprise.Views.ListMaintenance
             this.btnDelete = new Button();
             this.btnSave = new Button();
             this.btnNew = new Button();
+            this.errorProvider = new ErrorProvider();
             this.SuspendLayout();
+            // 
+            // errorProvider
+            // 
+            // The grid fills the editor: what it misses shows beside the buttons, left of New.
+            this.errorProvider.BlinkStyle = ErrorBlinkStyle.NeverBlink;
+            this.errorProvider.SetIconAlignment(this.btnNew, ErrorIconAlignment.MiddleLeft);
             // 
             // grdList
             // 
             this.grdList.Dock = DockStyle.Fill;
             this.grdList.Name = "grdList";
             this.grdList.TabIndex = 0;
-            // The ids of the entries are not for the user to read or edit.
+            // The ids of the entries and what the cloud keeps of their saves are not for the user to
+            // read or edit; the fields the list is shown by have its captions.
             this.grdList.InitializeLayout += (s, e) =>
             {
+                var captions = DisplayColumns;
                 foreach (UltraGridColumn column in e.Layout.Bands[0].Columns)
-                    column.Hidden = column.DataType == typeof(Guid) || column.Key.EndsWith("Id");
+                {
+                    column.Hidden = column.DataType == typeof(Guid) || column.Key.EndsWith("Id") || AuditColumns.Contains(column.Key, StringComparer.OrdinalIgnoreCase);
+                    column.Header.Caption = captions.FirstOrDefault(c => c.Value == column.Key).Key ?? column.Header.Caption;
+                }
             };
             // 
             // pnlButtons

@@ -1,11 +1,15 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
+using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using Microsoft.Practices.CompositeUI.SmartParts;
 using GARMEVIO.Enterprise.Business;
 using GARMEVIO.Enterprise.Business.Billing;
+using GARMEVIO.Enterprise.Business.Tools;
+using GARMEVIO.Enterprise.Models.Common;
 using GARMEVIO.Enterprise.Views.Billing.CentersCodesControllers;
 using GARMEVIO.Enterprise.Models.Common.E;
 using GARMEVIO.Enterprise.Models.DataSets.Views;
@@ -34,8 +38,40 @@ namespace GARMEVIO.Enterprise.Views.Billing.Hourly_Usage
         public ctrHourlyUsage(IWorkspace workspace)
         {
             InitializeComponent();
-            grdUsage.InitializeLayout += (s, e) => e.Layout.Bands[0].Columns["costCenter"].ValueList = CentersCodesControllerFactory.ValueListOf(ListType.CostCenters);
+            grdUsage.InitializeLayout += (s, e) =>
+            {
+                // The fields a user types, each id picked by name from its list; the rest hidden.
+                foreach (UltraGridColumn column in e.Layout.Bands[0].Columns)
+                {
+                    column.Hidden = !Captions.ContainsKey(column.Key);
+                    column.Header.Caption = column.Hidden ? column.Key : Captions[column.Key];
+                }
+                var columns = e.Layout.Bands[0].Columns;
+                columns["itemId"].ValueList = Tools();
+                columns["operator"].ValueList = CentersCodesControllerFactory.ValueListOf(ListType.Employees);
+                columns["project"].ValueList = CentersCodesControllerFactory.ValueListOf(ListType.Locations);
+                columns["costCenter"].ValueList = CentersCodesControllerFactory.ValueListOf(ListType.CostCenters);
+                columns["costCode"].ValueList = CentersCodesControllerFactory.ValueListOf(ListType.CostCodes);
+            };
             LoadUsage();
+        }
+
+        private static readonly Dictionary<string, string> Captions = new Dictionary<string, string> {
+            ["number"] = "Number", ["startDate"] = "Start", ["endDate"] = "End", ["operator"] = "Operator", ["project"] = "Project",
+            ["costCenter"] = "Cost Center", ["costCode"] = "Cost Code", ["itemId"] = "Tool", ["hoursUsed"] = "Hours" };
+
+        /// <summary>The org's tools, by number and description.</summary>
+        private static ValueList Tools()
+        {
+            var tools = new ToolBrowserView();
+            tools.Get(new ToolBrowserCriteria { AssetTypes = AssetType.Tools, SuppressUnstocked = false });
+            var list = new ValueList();
+            foreach (DataRow tool in tools.DataTable.Rows)
+            {
+                if (!list.ValueListItems.Contains(tool["itemId"]))
+                    list.ValueListItems.Add(tool["itemId"], $"{tool["itemNumber"]} {tool["description"]}");
+            }
+            return list;
         }
 
         /// <summary>A new entry of the org, starting and ending now, to be typed in.</summary>
@@ -69,7 +105,7 @@ namespace GARMEVIO.Enterprise.Views.Billing.Hourly_Usage
                 return;
             }
 
-            if (MessageBox.Show("Delete the selected usage entry?", "Equipment Usage Log", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
+            if (MessageBox.Show(this, "Delete the selected usage entry?", "Equipment Usage Log", MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
             {
                 return;
             }

@@ -1,9 +1,11 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
 using GARMEVIO.Enterprise.Business.Billing;
+using GARMEVIO.Enterprise.Models.Common.E;
 using GARMEVIO.Enterprise.Models.GenDataSets.Client;
 using GARMEVIO.Enterprise.Views.Billing.CentersCodesControllers;
 using GARMEVIO.Enterprise.Views.Share;
@@ -26,8 +28,17 @@ namespace GARMEVIO.Enterprise.Views.Billing.Misc._Charge
         public ctrMiscCharge(Guid? recordId, Guid? relatedRecordId, int? rateSheetEntryType)
         {
             InitializeComponent();
-            // The cost center is picked from the org's cost centers by name.
+            // The fields a user types; the cost center and cost code are picked by name from their lists.
             CentersCodesControllerFactory.Create(grdCharge);
+            grdCharge.InitializeLayout += (s, e) =>
+            {
+                foreach (UltraGridColumn column in e.Layout.Bands[0].Columns)
+                {
+                    column.Hidden = !Captions.ContainsKey(column.Key);
+                    column.Header.Caption = column.Hidden ? column.Key : Captions[column.Key];
+                }
+                e.Layout.Bands[0].Columns["costCode"].ValueList = CentersCodesControllerFactory.ValueListOf(ListType.CostCodes);
+            };
 
             if (recordId.HasValue)
             {
@@ -52,6 +63,9 @@ namespace GARMEVIO.Enterprise.Views.Billing.Misc._Charge
             }
             grdCharge.DataSource = _ds.Tables.Count > 0 ? _ds.Tables[0] : null;
         }
+
+        private static readonly Dictionary<string, string> Captions = new Dictionary<string, string> {
+            ["costCenterId"] = "Cost Center", ["costCode"] = "Cost Code", ["description"] = "Description", ["charge"] = "Charge" };
 
         private void btnSave_Click(object sender, EventArgs e)
         {
