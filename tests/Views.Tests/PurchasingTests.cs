@@ -61,7 +61,10 @@ namespace Views.Tests
                 Assert.True(columns["LineId"].Hidden);
                 Assert.Equal("Model ID", columns["ItemNumber"].Header.Caption);
                 foreach (var line in lines.Rows)
+                {
                     line.Cells["QuantityOrdered"].Value = line.Cells["MasterId"].Value.Equals(rags) ? 5 : 3;
+                    line.Cells["cost"].Value = 2m;
+                }
                 session.WillAnswer("Yes");
                 CloudSession.Click(order, "sec_02_10_02_SavePurchaseOrder");
                 Assert.Equal(new[] { "Select Item", "Is this order ready for purchase?" }, session.Messages.Skip(3));
@@ -76,11 +79,15 @@ namespace Views.Tests
                 CloudSession.Click(browser, "sec_02_10_02_EditPurchaseOrder");
                 Assert.Equal(new object[] { "Gloves", "Rags" }, lines.Rows.Select(r => r.Cells["description"].Value).OrderBy(d => d));
 
-                // Received in full on a receiving ticket.
+                // Received in full on a receiving ticket, which shows each line's remaining quantity and the sub total.
                 CloudSession.Click(browser, "sec_02_20_04_ReceiveAgainstPO");
                 var ticket = session.Workspace.SmartParts.OfType<ctrReceivingTicket>().Single();
-                foreach (var line in ((UltraGrid)ticket.Controls.Find("browserArea", true).Single()).Rows)
+                var received = ((UltraGrid)ticket.Controls.Find("browserArea", true).Single()).Rows;
+                Assert.Equal(new object[] { 3, 5 }, received.Select(r => r.Cells["ubQuantityRemaining"].Value).OrderBy(q => q));
+                foreach (var line in received)
                     line.Cells["ubNewReceived"].Value = line.Cells["QuantityOrdered"].Value;
+                Assert.Equal(new object[] { 0, 0 }, received.Select(r => r.Cells["ubQuantityRemaining"].Value));
+                Assert.Equal(16m.ToString("C"), ticket.Controls.Find("txtSubTotal", true).Single().Text);
                 CloudSession.Click(ticket, "sec_02_20_04_SaveReceipt");
 
                 var receipts = session.Root.WorkItems.AddNew<ReceivingBrowserWorkItem>("ReceivingBrowserWorkItem");
@@ -89,10 +96,19 @@ namespace Views.Tests
                 ((Button)receivingBrowser.Controls.Find("btnSearch", true).Single()).PerformClick();
                 var receipt = ((UltraGrid)receivingBrowser.Controls.Find("browserArea", true).Single()).Rows.Single();
                 Assert.Equal(found.Cells["PONumber"].Value, receipt.Cells["PONumber"].Value);
+                // Reopened with a double-click: its items, sub total and vendor.
+                receipt.Selected = true;
+                var cells = ((UltraGrid)receivingBrowser.Controls.Find("browserArea", true).Single()).Controls.OfType<DataGridView>().Single();
+                typeof(DataGridView).GetMethod("OnCellDoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(cells, new object[] { new DataGridViewCellEventArgs(0, 0) });
+                var reopened = session.Workspace.SmartParts.OfType<ctrReceivingTicket>().Last();
+                Assert.Equal("Items: 2", reopened.Controls.Find("lblItemCount", true).Single().Text);
+                Assert.Equal(16m.ToString("C"), reopened.Controls.Find("txtSubTotal", true).Single().Text);
+                Assert.Equal("Acme Supply", reopened.Controls.Find("txtVendor", true).Single().Text);
                 Assert.Equal(5, GARMEVIO.Enterprise.Business.Tools.ToolBrowserView.GetQuantityIn(rags, session.Yard.Id));
                 Assert.Equal(3, GARMEVIO.Enterprise.Business.Tools.ToolBrowserView.GetQuantityIn(gloves, session.Yard.Id));
+                // The Closed filter lists it, of every closed status.
+                browserItem.Show(session.Workspace);
                 ((RadioButton)browser.Controls.Find("rdoClosed", true).Single()).Checked = true;
-                Choose(status, PurchaseOrderStatus.Complete);
                 ((Button)browser.Controls.Find("btnSearch", true).Single()).PerformClick();
                 Assert.Equal(found.Cells["PONumber"].Value, ((UltraGrid)browser.Controls.Find("browserArea", true).Single()).Rows.Single().Cells["PONumber"].Value);
 

@@ -250,6 +250,8 @@ namespace GARMEVIO.Enterprise.Views.Purchasing
                 // All -- " placeholders, so the list never holds the entry twice.
                 dvStatii.RowFilter = "parentId IS NOT NULL AND NOT (statusId = 0 AND name = ' -- All -- ' AND parentId = 2)";
             }
+            // A new filter keeps a status chosen, as the list's position does on Windows (Mono's combo box drops it).
+            if (cboStatus.SelectedIndex < 0) cboStatus.SelectedIndex = 0;
         }
 
         private dsPOBrowserView.POBrowserViewDataTable Search()

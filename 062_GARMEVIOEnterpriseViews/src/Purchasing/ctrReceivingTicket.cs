@@ -239,7 +239,7 @@ namespace GARMEVIO.Enterprise.Views.Purchasing
 
                 txtRequisition.Text = drPurchaseOrder.IsRequisitionNull() ? string.Empty : drPurchaseOrder.Requisition;
                 UpdateVendorAddress(drPurchaseOrder.vendorId);
-                txtVendor.Text = drPurchaseOrder.vendorNumber;
+                txtVendor.Text = drPurchaseOrder.vendorName;
                 cboDestinationEntity.SelectedValue = drPurchaseOrder.shipToEntityId;
 
                 // For open Receptions, show the current user as the Received By.  Otherwise, bring in the original value from the 

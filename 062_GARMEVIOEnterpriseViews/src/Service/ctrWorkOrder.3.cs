@@ -577,13 +577,13 @@ namespace GARMEVIO.Enterprise.Views.Service
         #region Required Parts
 
         /// <summary>
-        /// Scans models as assets, and results come back through PartsScanBox_ScanBoxMainEvent.
+        /// Scans models, and results come back through PartsScanBox_ScanBoxMainEvent.
         /// </summary>
         private void LoadPartsScanBox()
         {
             // Get a scanbox
             var scanBox = new ctrScanBox(AssetType.Masters,
-                ChooserType.Assets);
+                ChooserType.Masters);
 
             // Attach the event handler
             scanBox.ScanBoxMainEvent += new ctrScanBox.ScanBoxHandler(PartsScanBox_ScanBoxMainEvent);

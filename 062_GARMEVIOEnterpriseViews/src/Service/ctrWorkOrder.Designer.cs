@@ -844,8 +844,7 @@ namespace GARMEVIO.Enterprise.Views.Service
             this.ugbCompletionDetails.Controls.Add(this.label10);
             this.ugbCompletionDetails.Controls.Add(this.tbxServicePerformed);
             this.ugbCompletionDetails.Name = "ugbCompletionDetails";
-            this.ugbCompletionDetails.Location = new System.Drawing.Point(4, 202);
-            this.ugbCompletionDetails.Size = new System.Drawing.Size(780, 95);
+            this.ugbCompletionDetails.Dock = System.Windows.Forms.DockStyle.Fill;
             this.ugbCompletionDetails.TabIndex = 30;
             this.ugbCompletionDetails.Text = "Completion Details";
             //
@@ -1086,23 +1085,23 @@ namespace GARMEVIO.Enterprise.Views.Service
             //
             // pnlHeader
             //
-            this.pnlHeader.Controls.Add(this.ugbCompletionDetails);
             this.pnlHeader.Controls.Add(this.ugbSummary);
             this.pnlHeader.Controls.Add(this.ugbSchedule);
             this.pnlHeader.Name = "pnlHeader";
             this.pnlHeader.AutoScroll = true;
-            this.pnlHeader.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.pnlHeader.Dock = System.Windows.Forms.DockStyle.Top;
+            this.pnlHeader.Size = new System.Drawing.Size(800, 202);
             this.pnlHeader.TabIndex = 0;
             //
             // spcHeaderAndTabs
             //
-            this.spcHeaderAndTabs.Panel1.Controls.Add(this.pnlHeader);
+            this.spcHeaderAndTabs.Panel1.Controls.Add(this.ugbCompletionDetails);
             this.spcHeaderAndTabs.Panel2.Controls.Add(this.tabWorkspace);
             this.spcHeaderAndTabs.Name = "spcHeaderAndTabs";
             this.spcHeaderAndTabs.Dock = System.Windows.Forms.DockStyle.Fill;
             this.spcHeaderAndTabs.Orientation = System.Windows.Forms.Orientation.Horizontal;
             this.spcHeaderAndTabs.Size = new System.Drawing.Size(800, 500);
-            this.spcHeaderAndTabs.SplitterDistance = 250;
+            this.spcHeaderAndTabs.SplitterDistance = 100;
             this.spcHeaderAndTabs.TabIndex = 0;
             //
             // flpButtons
@@ -1217,6 +1216,7 @@ namespace GARMEVIO.Enterprise.Views.Service
             // splitterMain
             //
             this.splitterMain.Panel1.Controls.Add(this.spcHeaderAndTabs);
+            this.splitterMain.Panel1.Controls.Add(this.pnlHeader);
             this.splitterMain.Panel2.Controls.Add(this.ultraLabel2);
             this.splitterMain.Panel2.Controls.Add(this.btnRecurrence);
             this.splitterMain.Name = "splitterMain";

@@ -822,12 +822,17 @@ namespace Infragistics.Win.UltraWinGrid
                     column.Property.SetValue(cell.Row.ListObject, ConvertForColumn(value, column.Property.PropertyType));
             }
             else
+            {
                 cell.Row.SetUnbound(column, value);
+                RaiseInitializeRow(cell.Row, true); // as a bound cell's change does through the list
+            }
             // Rewriting the row also recomputes its formula cells; a cell being edited shows the new value in its editor.
             RefreshRow(cell.Row);
             if (_view.IsCurrentCellInEditMode && _view.EditingControl != null && ActiveCell?.Row == cell.Row && ActiveCell.Column == column)
                 _view.RefreshEdit();
             cell.OnValueChanged();
+            // A value set in code is an update as much as one typed.
+            AfterCellUpdate?.Invoke(this, new CellEventArgs(cell));
         }
 
         private static object ConvertForColumn(object value, Type type)
@@ -1476,7 +1481,6 @@ namespace Infragistics.Win.UltraWinGrid
                 if (!Equals(value, SafeValue(cell)))
                 {
                     cell.Value = value ?? DBNull.Value;
-                    AfterCellUpdate?.Invoke(this, new CellEventArgs(cell));
                 }
             }
             _view.Controls.Remove(control);
@@ -1548,7 +1552,6 @@ namespace Infragistics.Win.UltraWinGrid
                     return;
                 }
                 _dirtyRows.Add(cell.Row);
-                AfterCellUpdate?.Invoke(this, new CellEventArgs(cell));
             };
             _view.CurrentCellDirtyStateChanged += (s, e) =>
             {
