@@ -101,6 +101,17 @@ namespace Views.Tests
                 reporting.Show(session.Workspace);
                 reporting.SelectReportGroup(GARMEVIO.Enterprise.Models.Common.E.ReportGroupType.PurchasingReports);
                 Assert.Contains(ReportingTests.Run(session, "Purchase Order Summary"), l => l.Contains("Acme Supply"));
+
+                // Deleted from the browser: in the recycle bin, and a new search no longer finds it.
+                browserItem.Show(session.Workspace);
+                var listed = (UltraGrid)browser.Controls.Find("browserArea", true).Single();
+                ((Button)browser.Controls.Find("btnSearch", true).Single()).PerformClick();
+                listed.Rows.Single().Selected = true;
+                session.WillAnswer("Yes");
+                CloudSession.Click(browser, "sec_02_10_03_DeletePurchaseOrder");
+                ((Button)browser.Controls.Find("btnSearch", true).Single()).PerformClick();
+                Assert.Empty(listed.Rows);
+                Assert.Equal("PurchaseOrder", (string)session.Cloud.Store.All(CloudApi.Store.BucketOf(typeof(GARMEVIO.Lists.Contracts.RecycleBinViewDto))).Single()["RecordType"]);
             }
         }
 
