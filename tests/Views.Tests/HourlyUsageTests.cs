@@ -12,24 +12,28 @@ namespace Views.Tests
     public class HourlyUsageTests
     {
         [Fact]
-        public void UsageEntryIsSavedWithItsItemAndHours()
+        public void UsageEntryIsSavedWithItsToolOperatorAndProjectPickedByName()
         {
             using (var session = new CloudSession("08_15"))
             {
+                Inventory.Tool(session, "T-7", "Chop saw");
                 var log = new ctrHourlyUsage(session.Workspace);
                 session.Shell.Controls.Add(log);
                 ((Button)log.Controls.Find("btnAdd", true).Single()).PerformClick();
-                var entry = ((DataTable)((UltraGrid)log.Controls.Find("grdUsage", true).Single()).DataSource).Rows.Cast<DataRow>().Single();
-                var itemId = Guid.NewGuid();
-                entry["itemId"] = itemId;
-                entry["costCenter"] = Guid.NewGuid();
-                entry["hoursUsed"] = 6.5m;
+                var grid = (UltraGrid)log.Controls.Find("grdUsage", true).Single();
+                var entry = grid.Rows.Single();
+                object Pick(string column, string name) =>
+                    entry.Cells[column].Value = grid.DisplayLayout.Bands[0].Columns[column].ValueList.ValueListItems.Single(i => i.DisplayText == name).DataValue;
+                var tool = Pick("itemId", "T-7 Chop saw");
+                Pick("operator", "Ann Lee");
+                Pick("project", "Main");
+                entry.Cells["hoursUsed"].Value = 6.5m;
 
                 ((Button)log.Controls.Find("btnSave", true).Single()).PerformClick();
 
                 var saved = session.Cloud.Sent("BillingHourlyUsageService/Save").Single().DataSetArg("dsView").Tables["BillingHourlyUsageView"].Rows.Cast<DataRow>().Single();
-                Assert.Equal(itemId, saved["itemId"]);
-                Assert.Equal(6.5m, saved["hoursUsed"]);
+                Assert.Equal(new[] { tool, session.User.Id, session.Yard.Id, 6.5m }, new[] { saved["itemId"], saved["operator"], saved["project"], saved["hoursUsed"] });
+                Assert.True(grid.DisplayLayout.Bands[0].Columns["recordId"].Hidden);
             }
         }
     }

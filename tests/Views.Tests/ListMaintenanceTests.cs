@@ -2,10 +2,18 @@ using System;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
+using GARMEVIO.Enterprise.Business;
 using GARMEVIO.Enterprise.Views.CAB;
+using GARMEVIO.Enterprise.Views.Item;
+using GARMEVIO.Enterprise.Views.Item.WorkItems;
 using GARMEVIO.Enterprise.Views.ListMaintenance;
+using GARMEVIO.Enterprise.Views.OrgTree;
+using GARMEVIO.Enterprise.Views.Share.PresentationHelpers;
+using Infragistics.Win;
 using Infragistics.Win.UltraWinDock;
 using Infragistics.Win.UltraWinGrid;
+using Infragistics.Win.UltraWinTree;
+using Microsoft.Practices.CompositeUI.Utility;
 using Xunit;
 
 namespace Views.Tests
@@ -72,10 +80,10 @@ namespace Views.Tests
                 {
                     var grid = (UltraGrid)editor.Controls.Find("grdList", true).Single();
                     listed.AddRange(grid.Rows.Select(r => r.Cells["name"].Value));
-                    // Deleted (to the recycle bin) and saved, it is no longer listed when the list opens again.
+                    // Deleted (to the recycle bin), it leaves the grid at once and is no longer listed when the list opens again.
                     grid.ActiveRow = grid.Rows.Single();
                     CloudSession.Press(editor, "Delete");
-                    CloudSession.Press(editor, "Save");
+                    listed.Add(grid.Rows.Count);
                     CloudSession.Press(editor, "Close");
                 });
                 new ctrVendors().ShowDialog("Vendors", false);
@@ -87,8 +95,98 @@ namespace Views.Tests
 
                 new ctrVendors().ShowDialog("Vendors", false);
 
-                Assert.Equal(new object[] { "Acme Supply", 0 }, listed);
+                Assert.Equal(new object[] { "Acme Supply", 0, 0 }, listed);
             }
         }
+
+        [Fact]
+        public void DescriptionsMadeWithTheirTypeAreOfferedByTheModelsDescriptionBox()
+        {
+            using (var session = new CloudSession("04_90"))
+            {
+                var errors = new System.Collections.Generic.List<string>();
+                session.WillAct("Descriptions", editor =>
+                {
+                    var grid = (UltraGrid)editor.Controls.Find("grdList", true).Single();
+                    foreach (var (text, type) in new[] { ("Hammer drill", "Tool"), ("Copper wire", "Material") })
+                    {
+                        CloudSession.Press(editor, "New");
+                        grid.ActiveRow.Cells["description"].Value = text;
+                        // Saved without its type, the error icon names it and nothing is saved.
+                        CloudSession.Press(editor, "Save");
+                        errors.Add(ErrorOf(editor));
+                        grid.ActiveRow.Cells["type"].Value = grid.DisplayLayout.Bands[0].Columns["type"].ValueList.ValueListItems.Single(i => i.DisplayText == type).DataValue;
+                        CloudSession.Press(editor, "Save");
+                    }
+                    CloudSession.Press(editor, "Close");
+                });
+                new ctrDescriptions().ShowDialog("Descriptions", false);
+
+                // As the tool browser's Add Item does: the model's Description box.
+                var models = session.Root.WorkItems.AddNew<ToolMasterWorkItem>("ToolMasterWorkItem");
+                models.Show(session.Workspace);
+                models.CreateNewToolMaster();
+                var description = (ListSearchComboBox)session.Workspace.SmartParts.OfType<ctrToolMaster>().Single().Controls.Find("cbxDescription", true).Single();
+                Assert.Equal(new[] { "Type: Required Field", "Type: Required Field" }, errors);
+                Assert.Equal(new[] { "Hammer drill", "Copper wire" }, new[] { "Ham", "Cop" }.SelectMany(q => description.SearchProvider.Search(q)).Select(d => d.Key));
+            }
+        }
+
+        [Fact]
+        public void CategoryWithoutItsDescriptionGetsTheErrorIconInsteadOfBeingSaved()
+        {
+            using (var session = new CloudSession("04_05"))
+            {
+                var errors = new System.Collections.Generic.List<string>();
+                session.WillAct("Categories", editor =>
+                {
+                    CloudSession.Press(editor, "New");
+                    CloudSession.Press(editor, "Save");
+                    errors.Add(ErrorOf(editor));
+                    ((UltraGrid)editor.Controls.Find("grdList", true).Single()).ActiveRow.Cells["description"].Value = "Saws";
+                    CloudSession.Press(editor, "Save");
+                    errors.Add(ErrorOf(editor));
+                    CloudSession.Press(editor, "Close");
+                });
+
+                new ctrCategories().ShowDialog("Categories", false);
+
+                Assert.Equal(new[] { "Description: Required Field", "" }, errors);
+                Assert.Equal("Saws", session.Cloud.Sent("CategoriesService/SaveCategory").Single().Arg<GARMEVIO.Lists.Contracts.CategoryDto>("dto").Description);
+            }
+        }
+
+        [Fact]
+        public void StockpointMadeInLocationsIsPlacedUnderTheUsersStockpointAndChosenInTheOrgTree()
+        {
+            using (var session = new CloudSession("04_55"))
+            {
+                session.WillAct("Locations", editor =>
+                {
+                    CloudSession.Press(editor, "New");
+                    var added = ((UltraGrid)editor.Controls.Find("grdList", true).Single()).ActiveRow;
+                    added.Cells["entityNumber"].Value = "NORTH";
+                    added.Cells["description"].Value = "North Yard";
+                    added.Cells["stockpoint"].Value = true;
+                    CloudSession.Press(editor, "Save");
+                    CloudSession.Press(editor, "Close");
+                });
+                new ctrLocations(null).ShowDialog("Locations", false);
+
+                var place = session.Cloud.Sent("EntitiesService/Update").Single().DataSetArg("ds").Tables["TWEntities"].Rows.Cast<DataRow>().Single(r => r.RowState == DataRowState.Added);
+                Assert.Equal(new[] { "L", session.Yard.Id, place["twEntityId"] }, new[] { place["entityType"], place["parentId"], place["stockpointId"] });
+                session.Root.Items.AddNew<ShellModuleInit>().Load();
+                ShellWorkItem.Instance.ShowOrgTreeEvent(null, new DataEventArgs<bool>(true));
+                var node = ((UltraTree)session.Workspace.SmartParts.OfType<ctrOrgTree>().Single().Controls.Find("ultraTree1", true).Single()).GetNodeByKey(place["twEntityId"].ToString());
+                Assert.Equal("Main", node.Parent.Text);
+                node.Selected = true;
+                Assert.Equal(place["twEntityId"], TWUser.Instance.CurrentStockpointId);
+            }
+        }
+
+        /// <summary>What the error icon of a list editor says.</summary>
+        private static string ErrorOf(Form editor) =>
+            ((ErrorProvider)typeof(ctrListEditor).GetField("errorProvider", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .GetValue(editor.Controls.OfType<ctrListEditor>().Single())).GetError(editor.Controls.Find("btnNew", true).Single());
     }
 }
