@@ -1,12 +1,16 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
+using GARMEVIO.Enterprise.Views.CAB;
 using GARMEVIO.Enterprise.Views.Item;
 using GARMEVIO.Enterprise.Views.Item.WorkItems;
+using GARMEVIO.Enterprise.Views.ListMaintenance;
 using GARMEVIO.Enterprise.Views.Share.PresentationHelpers;
 using GARMEVIO.Library.Entities;
 using GARMEVIO.Lists.Contracts;
 using GARMEVIO.Stock.Contracts;
+using Infragistics.Win.UltraWinDock;
+using Infragistics.Win.UltraWinGrid;
 using Xunit;
 
 namespace Views.Tests
@@ -41,6 +45,37 @@ namespace Views.Tests
                 var saved = session.Cloud.Sent("ModelsService/UpdateChangeSet").Single().Arg<ChangeSet<MastersEntity>>("changeSet").Inserts.Single();
                 Assert.Equal(drill.Id, saved.DescriptionId);
                 Assert.Equal("TM-1", saved.MasterNumber);
+            }
+        }
+
+        [Fact]
+        public void OpenModelRecordShowsItsCategoryAsRenamedInTheListsTab()
+        {
+            using (var session = new CloudSession("00_10", "04_05"))
+            {
+                var drills = new CategoryDto { Id = Guid.NewGuid(), OrgId = session.User.OrgId, Number = "C-1", Type = "T", Description = "Drills", CreatedBy = "Ann", ModifiedBy = "Ann" };
+                session.Cloud.Store.Put(drills);
+                var models = session.Root.WorkItems.AddNew<ToolMasterWorkItem>("ToolMasterWorkItem");
+                models.Show(session.Workspace);
+                models.CreateNewToolMaster();
+                var category = (ListSearchComboBox)session.Workspace.SmartParts.OfType<ctrToolMaster>().Single().Controls.Find("clpCategory", true).Single();
+                category.SelectedValue = drills.Id;
+
+                // Renamed in Lists > Categories while the record stays open.
+                var shell = session.Root.WorkItems.AddNew<ShellWorkItem>("ShellWorkItem");
+                var lists = CabManager.Show<ctrACTListMaintenance>(shell, session.Workspace, "ctrACTListMaintenance", "Lists", DockedLocation.DockedLeft);
+                session.WillAct("Categories", editor =>
+                {
+                    ((UltraGrid)editor.Controls.Find("grdList", true).Single()).Rows.Single().Cells["description"].Value = "Power drills";
+                    CloudSession.Press(editor, "Save");
+                    CloudSession.Press(editor, "Close");
+                });
+                var link = (LinkLabel)lists.Controls.Find("btn_04_05_00_Categories", true).Single();
+                typeof(LinkLabel).GetMethod("OnLinkClicked", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(link, new object[] { new LinkLabelLinkClickedEventArgs(link.Links[0]) });
+
+                Assert.Equal("Power drills", category.SelectedItemText);
+                Assert.Equal(drills.Id, category.SelectedValue);
             }
         }
     }

@@ -91,15 +91,17 @@ namespace GARMEVIO.Enterprise.Views.Item.SubControls
         }
 
         /// <summary>
-        /// A changed list is searched afresh by the box that shows it.
+        /// The box that shows a changed list reads its chosen entry again, so an entry changed in
+        /// the Lists tab shows as the list now holds it; new entries are found by its next search.
         /// </summary>
         public void ListChanged(ListType recordType)
         {
             foreach (var box in new[] { cbxDescription, cbxManufacturer, clpCategory })
             {
-                if (box.ListType == recordType)
+                if (box.ListType == recordType && box.SelectedId is Guid id)
                 {
-                    box.ListType = recordType;
+                    box.ClearItemsAndSelection(false);
+                    box.SelectedId = id;
                 }
             }
         }
