@@ -1,6 +1,6 @@
 // Stand-in for the cloud API: service requests and work orders. The client keeps them as rows of
 // its tables (ServiceRequests, WorkOrders, WorkOrderCharges, WorkOrderRequiredParts, ServiceTasks,
-// ServiceTasksPerformed): Update…(ds) and Save/UpdateWorkOrder(values) keep each row in the table
+// InspectionTasks, CalibrationTasks, ServiceTasksPerformed): Update…(ds) and Save/UpdateWorkOrder(values) keep each row in the table
 // of its name, the Get…By…Id reads answer that table's rows of the id, and the views answer the
 // rows with what they show beside them: the request's status, state and urgency, its service and
 // item (by its inventory key, as the stand-in's own browser read answers the item), the model
@@ -312,7 +312,7 @@ namespace CloudApi
     /// <summary>
     /// What a work order prints (GetWorkOrdersPrintData, GetPartsRequiredData, GetTasksService,
     /// GetTasksCalibration, GetTasksInspection(orgId, workOrderId)): its view row, its parts, its
-    /// service tasks (it keeps no calibration or inspection tasks).
+    /// service tasks (its calibration and inspection tasks print none).
     /// </summary>
     [Answers("WorkOrdersService.GetWorkOrdersPrintData")]
     [Answers("WorkOrdersService.GetPartsRequiredData")]
@@ -327,7 +327,10 @@ namespace CloudApi
         case "GetPartsRequiredData":
           return Base64(Unpacked(RequiredPartsView(call)));
         case "GetTasksService":
-          return Base64(Unpacked(TasksView(call)));
+          var tasks = Unpacked(TasksView(call));
+          foreach (var other in tasks.Select("taskType <> 'Service'"))
+            tasks.Rows.Remove(other);
+          return Base64(tasks);
         default:
           return Base64(new DataTable());
       }
