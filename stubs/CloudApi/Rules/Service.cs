@@ -1,8 +1,8 @@
 // Stand-in for the cloud API: service requests and work orders. The client keeps them as rows of
 // its tables (ServiceRequests, WorkOrders, WorkOrderCharges, WorkOrderRequiredParts, ServiceTasks,
-// InspectionTasks, CalibrationTasks, ServiceTasksPerformed): Update…(ds) and Save/UpdateWorkOrder(values) keep each row in the table
-// of its name, the Get…By…Id reads answer that table's rows of the id, and the views answer the
-// rows with what they show beside them: the request's status, state and urgency, its service and
+// InspectionTasks, CalibrationTasks, ServiceTasksPerformed): Update…(ds) and
+// Save/UpdateWorkOrder(values) keep each row in the table of its name, the Get…By…Id reads
+// answer that table's rows of the id, and the views answer the rows with what they show beside them: the request's status, state and urgency, its service and
 // item (by its inventory key, as the stand-in's own browser read answers the item), the model
 // and place of a part. Beside them: the parts a tool model names (its related models), what a
 // work order prints and the service schedule's work orders.
