@@ -24,6 +24,25 @@ namespace GARMEVIO.Enterprise.Views.Share
             InitializeComponent();
         }
 
+        /// <summary>The columns the chooser shows, in order, as key=caption; the view's others are hidden.</summary>
+        protected string[] ShownColumns = { "itemNumber=Number", "barCode=Bar Code", "description=Description", "model=Model", "category=Category", "assignedTo=Assigned To", "quantity=Qty" };
+
+        /// <summary>Shows the columns given as key=caption, in that order, and hides the table's others.</summary>
+        internal static void ShowColumns(UltraGridLayout layout, string[] shown)
+        {
+            var columns = layout.Bands[0].Columns;
+            foreach (UltraGridColumn column in columns)
+                column.Hidden = true;
+            for (var i = 0; i < shown.Length; i++)
+            {
+                var pair = shown[i].Split('=');
+                if (!columns.Exists(pair[0])) continue;
+                columns[pair[0]].Hidden = false;
+                columns[pair[0]].Header.Caption = pair[1];
+                columns[pair[0]].Header.VisiblePosition = i;
+            }
+        }
+
         public void LoadData(dsScanBoxView data)
         {
             grdItems.DataSource = data.ScanBoxView;
@@ -55,6 +74,8 @@ namespace GARMEVIO.Enterprise.Views.Share
             this.grdItems.Size = new Size(594, 355);
             this.grdItems.TabIndex = 0;
             this.grdItems.DoubleClickRow += (s, e) => Choose();
+            this.grdItems.DisplayLayout.Override.CellClickAction = CellClickAction.RowSelect;
+            this.grdItems.InitializeLayout += (s, e) => ShowColumns(e.Layout, ShownColumns);
             // 
             // btnSelect
             // 

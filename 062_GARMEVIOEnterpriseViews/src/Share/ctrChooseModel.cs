@@ -11,6 +11,7 @@ namespace GARMEVIO.Enterprise.Views.Share
     {
         public ctrChooseModel(dsScanBoxView data)
         {
+            ShownColumns = new[] { "masterNumber=Model ID", "description=Description", "manufacturer=Manufacturer", "model=Model", "category=Category" };
             var models = new dsScanBoxView();
             var seen = new HashSet<Guid>();
             foreach (dsScanBoxView.ScanBoxViewRow row in data.ScanBoxView.Rows)

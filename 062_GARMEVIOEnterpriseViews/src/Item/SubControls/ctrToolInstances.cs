@@ -69,6 +69,8 @@ namespace GARMEVIO.Enterprise.Views.Item.SubControls
             this.grdInstances.Dock = DockStyle.Fill;
             this.grdInstances.Name = "grdInstances";
             this.grdInstances.DoubleClickRow += (s, e) => OpenInstance();
+            this.grdInstances.DisplayLayout.Override.CellClickAction = CellClickAction.RowSelect;
+            this.grdInstances.InitializeLayout += (s, e) => Share.ctrChooseItem.ShowColumns(e.Layout, new[] { "itemNumber=Number", "barCode=Bar Code", "assignedTo=Assigned To", "quantity=Qty", "statusCodeNumber=Status" });
             this.Controls.Add(this.grdInstances);
             this.Name = "ctrToolInstances";
             this.Size = new Size(600, 300);

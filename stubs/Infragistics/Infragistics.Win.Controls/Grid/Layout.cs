@@ -279,6 +279,21 @@ namespace Infragistics.Win.UltraWinGrid
                         band.Columns.Add(column);
                 _bands.Clear();
             }
+            else if (this[band.Key] != null)
+            {
+                // A derived view's designer adds its band under the base view's key: its layout replaces the base's,
+                // whose other columns stay as hidden ones (the base view's code shows them).
+                var replaced = this[band.Key];
+                foreach (UltraGridColumn column in replaced.Columns)
+                    if (!band.Columns.Exists(column.Key))
+                    {
+                        column.Hidden = true;
+                        band.Columns.Add(column);
+                    }
+                _bands[_bands.IndexOf(replaced)] = band;
+                Layout.Changed();
+                return;
+            }
             _implicitBand = false;
             _bands.Add(band);
             Layout.Changed();

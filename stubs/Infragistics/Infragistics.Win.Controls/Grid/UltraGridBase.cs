@@ -28,7 +28,7 @@ namespace Infragistics.Win.UltraWinGrid
         private IBindingList _bindingList;
         private PropertyDescriptorCollection _properties;
         private int _initCount, _updateCount;
-        private bool _syncing, _layoutPending, _sortPending;
+        private bool _syncing, _layoutPending, _sortPending, _committingEdit;
         private UltraGridCell _activationCanceledCell;
         private UltraGridRow _pendingActiveRow;
         private Control _hostedEditor;
@@ -121,7 +121,8 @@ namespace Infragistics.Win.UltraWinGrid
                 var index = Rows.IndexOf(value);
                 // A row whose cell is being entered is becoming the active one already.
                 if (index < 0 || index == _enteringRow) return;
-                var column = _view.CurrentCell != null && _view.Columns[_view.CurrentCell.ColumnIndex].Visible
+                // Another row is entered at its first shown cell (an edit begun next starts there, not in the old column).
+                var column = _view.CurrentCell != null && _view.CurrentCell.RowIndex == index && _view.Columns[_view.CurrentCell.ColumnIndex].Visible
                     ? _view.CurrentCell.ColumnIndex : FirstVisibleColumnIndex();
                 var selected = value.Selected ? GetSelectedRows() : null; // a selected row made active keeps the rows selected with it
                 if (column >= 0 && _view.Rows[index].Visible)
@@ -214,10 +215,12 @@ namespace Infragistics.Win.UltraWinGrid
             Bind();
         }
 
-        /// <summary>Commits the cell being edited and the rows' pending edits to the data source.</summary>
+        /// <summary>Commits the cell being edited (which stays in edit, as typing goes on) and the rows' pending edits to the data source.</summary>
         public void UpdateData()
         {
-            CommitEdit();
+            CloseHostedEditor(true);
+            if (_view.IsCurrentCellInEditMode)
+                _view.CommitEdit(DataGridViewDataErrorContexts.Commit);
             foreach (var row in Rows.List)
                 (row.ListObject as IEditableObject)?.EndEdit();
             (_dataSource as BindingSource)?.EndEdit();
@@ -261,6 +264,18 @@ namespace Infragistics.Win.UltraWinGrid
         internal bool ClickSelectsRow(UltraGridBand band)
         {
             return DisplayLayout.Resolve(band, o => o.SelectTypeCell, SelectType.Default) == SelectType.None
+                   && DisplayLayout.Resolve(band, o => o.SelectTypeRow, SelectType.Extended) != SelectType.None;
+        }
+
+        /// <summary>
+        /// A click on a cell selects its row where rows may be selected and cells are not selected by a click (a
+        /// browser reads Selected.Rows as its double-click or Edit runs).
+        /// </summary>
+        internal bool CellClickSelectsRow(UltraGridBand band)
+        {
+            var cells = DisplayLayout.Resolve(band, o => o.SelectTypeCell, SelectType.Default);
+            return (cells == SelectType.Default || cells == SelectType.None)
+                   && DisplayLayout.Resolve(band, o => o.CellClickAction, CellClickAction.Edit) != CellClickAction.CellSelect
                    && DisplayLayout.Resolve(band, o => o.SelectTypeRow, SelectType.Extended) != SelectType.None;
         }
 
@@ -343,7 +358,7 @@ namespace Infragistics.Win.UltraWinGrid
                     if (column == null)
                     {
                         column = new UltraGridColumn(property.Name);
-                        if (DisplayLayout.NewColumnLoadStyle == NewColumnLoadStyle.Hide)
+                        if (DisplayLayout.NewColumnLoadStyle != NewColumnLoadStyle.Show)
                             column.Hidden = true;
                         band.Columns.Add(column);
                         _sourceColumns.Add(column);
@@ -398,6 +413,8 @@ namespace Infragistics.Win.UltraWinGrid
                 _viewColumns[column] = viewColumn;
             }
         }
+
+        private static readonly Image NoImage = new Bitmap(1, 1);
 
         private enum ViewColumnKind { Text, CheckBox, Button, Image, Combo }
 
@@ -825,7 +842,7 @@ namespace Infragistics.Win.UltraWinGrid
                 cell.Row.SetUnbound(column, value);
             // Rewriting the row also recomputes its formula cells; a cell being edited shows the new value in its editor.
             RefreshRow(cell.Row);
-            if (_view.IsCurrentCellInEditMode && _view.EditingControl != null && ActiveCell?.Row == cell.Row && ActiveCell.Column == column)
+            if (!_committingEdit && _view.IsCurrentCellInEditMode && _view.EditingControl != null && ActiveCell?.Row == cell.Row && ActiveCell.Column == column)
                 _view.RefreshEdit();
             cell.OnValueChanged();
         }
@@ -850,6 +867,7 @@ namespace Infragistics.Win.UltraWinGrid
         internal string GetCellText(UltraGridCell cell)
         {
             if (cell.ShowsNothing) return string.Empty;
+            if (_view.EditingControl is TextBox && IsEditing(cell)) return _view.EditingControl.Text; // the text being typed
             var value = cell.Value;
             var item = cell.Column.ValueList?.FindByDataValue(value);
             if (item != null) return item.ToString();
@@ -936,6 +954,10 @@ namespace Infragistics.Win.UltraWinGrid
                 var c = ka.CompareTo(kb);
                 return c != 0 ? c : a.Index.CompareTo(b.Index);
             });
+            // Hidden columns go after the shown ones: Mono's grid counts their widths as it scrolls to the current cell.
+            var hidden = ordered.FindAll(c => c.Hidden);
+            ordered.RemoveAll(c => c.Hidden);
+            ordered.AddRange(hidden);
             var defaultWidth = layout.Resolve(band, o => o.DefaultColWidth, 0);
             var readOnlyGrid = layout.Resolve(band, o => o.AllowUpdate, DefaultableBoolean.True) == DefaultableBoolean.False;
             var lastVisible = ordered.FindLast(c => !c.Hidden);
@@ -1537,6 +1559,7 @@ namespace Infragistics.Win.UltraWinGrid
                 var cell = CellAt(e.RowIndex, e.ColumnIndex);
                 if (cell == null) return;
                 var value = _view.Rows[e.RowIndex].Cells[e.ColumnIndex].Value;
+                _committingEdit = true; // the editor already shows the value: it is not reset (which selected the text typed)
                 try
                 {
                     cell.Value = value;
@@ -1546,6 +1569,10 @@ namespace Infragistics.Win.UltraWinGrid
                     MessageBox.Show(this, ex.Message, "Data Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     RefreshRow(cell.Row);
                     return;
+                }
+                finally
+                {
+                    _committingEdit = false;
                 }
                 _dirtyRows.Add(cell.Row);
                 AfterCellUpdate?.Invoke(this, new CellEventArgs(cell));
@@ -1570,6 +1597,8 @@ namespace Infragistics.Win.UltraWinGrid
                 {
                     text.TextChanged -= EditingTextChanged;
                     text.TextChanged += EditingTextChanged;
+                    text.DoubleClick -= EditingDoubleClick;
+                    text.DoubleClick += EditingDoubleClick;
                     if (cell.Column.CellClickAction == CellClickAction.EditAndSelectText
                         || DisplayLayout.Resolve(cell.Column.Band, o => o.CellClickAction, CellClickAction.Edit) == CellClickAction.EditAndSelectText)
                         text.SelectAll();
@@ -1680,9 +1709,14 @@ namespace Infragistics.Win.UltraWinGrid
                 if (cell == null) return;
                 if (cell.ShowsNothing)
                 {
-                    e.Value = _view.Columns[e.ColumnIndex] is DataGridViewImageColumn ? null : (object)string.Empty;
+                    e.Value = _view.Columns[e.ColumnIndex] is DataGridViewImageColumn ? NoImage : (object)string.Empty;
                     e.FormattingApplied = true;
                     return;
+                }
+                if (_view.Columns[e.ColumnIndex] is DataGridViewImageColumn && (e.Value == null || e.Value == DBNull.Value))
+                {
+                    e.Value = NoImage; // Mono's grid drew its broken-image icon for an empty image cell
+                    e.FormattingApplied = true;
                 }
                 var editor = ContainerOf(cell);
                 if (editor?.RenderingControl != null)
@@ -1779,6 +1813,14 @@ namespace Infragistics.Win.UltraWinGrid
                 CellChange?.Invoke(this, new CellEventArgs(cell));
         }
 
+        /// <summary>A double-click in the cell being edited is one on its row.</summary>
+        private void EditingDoubleClick(object sender, EventArgs e)
+        {
+            var row = ActiveRow;
+            if (row != null)
+                DoubleClickRow?.Invoke(this, new DoubleClickRowEventArgs(row));
+        }
+
         /// <summary>F4 opens (or closes) a value-list cell's drop-down.</summary>
         private static void EditingListKeyDown(object sender, KeyEventArgs e)
         {
@@ -1831,6 +1873,11 @@ namespace Infragistics.Win.UltraWinGrid
                 return PerformAction(action.Value) || true;
             if ((keyData == Keys.Tab || keyData == (Keys.Tab | Keys.Shift)) && _view.CurrentCell != null)
                 return MoveCurrent(0, keyData == Keys.Tab ? 1 : -1);
+            if (keyData == (Keys.Control | Keys.A) && !_view.IsCurrentCellInEditMode)
+            {
+                if (_view.MultiSelect) _view.SelectAll(); // selects, as Mono's grid began an edit with the A
+                return true;
+            }
             if (keyData == Keys.Delete && !_view.IsCurrentCellInEditMode && GetSelectedRows().Count > 0)
             {
                 DeleteSelectedRows(true);
@@ -1891,11 +1938,14 @@ namespace Infragistics.Win.UltraWinGrid
                 base.OnMouseDown(e);
                 var hit = HitTest(e.X, e.Y);
                 var cell = _owner.CellAt(hit.RowIndex, hit.ColumnIndex);
-                if (e.Button == MouseButtons.Left && cell != null && _owner.ClickSelectsRow(cell.Column.Band))
+                if (e.Button == MouseButtons.Left && cell != null && _owner.CellClickSelectsRow(cell.Column.Band))
                 {
                     if ((ModifierKeys & Keys.Control) == 0) ClearSelection();
                     Rows[hit.RowIndex].Selected = true;
                 }
+                // A press on a row selector makes its row the active one, as Mono's grid left the current row elsewhere.
+                else if (e.Button == MouseButtons.Left && hit.Type == DataGridViewHitTestType.RowHeader && hit.RowIndex >= 0 && CurrentCell?.RowIndex != hit.RowIndex)
+                    _owner.ActiveRow = _owner.Rows[hit.RowIndex];
             }
 
             /// <summary>
