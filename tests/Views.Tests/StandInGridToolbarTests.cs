@@ -6,6 +6,7 @@ using GARMEVIO.Enterprise.Views.Materials.MasterMaterialBrowser;
 using GARMEVIO.Enterprise.Views.Purchasing;
 using GARMEVIO.Enterprise.Views.Tools.MasterBrowser;
 using GARMEVIO.Enterprise.Views.Tools.ToolBrowser;
+using GARMEVIO.Enterprise.Views.Transfers;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinTree;
 using GARMEVIO.Enterprise.Views.LowLevelBrowser;
@@ -81,6 +82,148 @@ namespace Views.Tests
                 Assert.Equal("", CloudSession.Tool(view, "ExpanderLabel").Text);
                 Assert.Equal(ToolStripItemAlignment.Right, CloudSession.Tool(view, "Refresh").Alignment);
             }
+        }
+
+        [Fact]
+        public void TransferLineQuantityTypedDigitByDigitKeepsEveryDigit()
+        {
+            using (var session = new CloudSession("00_35", "00_30"))
+            {
+                Inventory.Material(session, "M-1", "Rags");
+                session.Root.Items.AddNew<ShellModuleInit>().Load();
+                Inventory.Stock(session, "M-1", 20);
+                ShellWorkItem.Instance.Navigate("sec_00_35_04_Transfer");
+                var transfer = session.Workspace.SmartParts.OfType<CtrXferTicket>().Single();
+                ((Button)transfer.Controls.Find("btnFromStock", true).Single()).PerformClick();
+                session.WillAct("Material Browser", popup =>
+                {
+                    Inventory.Row(Inventory.Search(popup), "M-1").Selected = true;
+                    CloudSession.Click(popup, "sec_00_30_01_CreateMaterial");
+                });
+                CloudSession.Click(transfer, "sec_00_35_04_AddMaterialToTransfer");
+                var lines = (UltraGrid)transfer.Controls.Find("transferLinesGrid", true).Single();
+
+                // 1 then 5 typed into the quantity: the view commits each change (UpdateData), and the cell stays in edit.
+                lines.ActiveCell = lines.Rows.Single().Cells["quantity"];
+                lines.PerformAction(UltraGridAction.EnterEditMode);
+                var editor = lines.Controls.OfType<DataGridView>().Single().EditingControl;
+                editor.Text = "1";
+                lines.UpdateData();
+                Assert.True(lines.ActiveCell.IsInEditMode);
+                editor.Text = "15";
+                lines.PerformAction(UltraGridAction.CommitRow);
+
+                Assert.Equal(15, Convert.ToInt32(lines.Rows.Single().Cells["quantity"].Value));
+            }
+        }
+
+        [Fact]
+        public void AClickedPurchaseOrderIsOpenedByEditWithItsLinesColumnsInPlace()
+        {
+            using (var session = new CloudSession("00_25", "00_30", "02_05", "02_10"))
+            {
+                session.WillAct("Vendors", editor =>
+                {
+                    CloudSession.Press(editor, "New");
+                    ((UltraGrid)editor.Controls.Find("grdList", true).Single()).Rows.Last().Cells["name"].Value = "Acme Supply";
+                    CloudSession.Press(editor, "Save");
+                    CloudSession.Press(editor, "Close");
+                });
+                new GARMEVIO.Enterprise.Views.ListMaintenance.ctrVendors().ShowDialog("Vendors", false);
+                Inventory.Material(session, "M-1", "Rags");
+                var browserItem = session.Root.WorkItems.AddNew<POBrowserWorkItem>("POBrowserWorkItem");
+                browserItem.Show(session.Workspace);
+                var browser = session.Workspace.SmartParts.OfType<ctrPOBrowser>().Single();
+                CloudSession.Click(browser, "sec_02_10_01_CreatePurchaseOrder");
+                var order = session.Workspace.SmartParts.OfType<ctrPODetail>().Single();
+                ((GARMEVIO.Enterprise.Views.Share.PresentationHelpers.ListSearchComboBox)order.Controls.Find("cboVendor", true).Single()).SelectedValue = (Guid)session.Cloud.Store.Tables("Vendors").Single().Rows[0]["vendorId"];
+                ((GARMEVIO.Enterprise.Views.Share.PresentationHelpers.ListSearchComboBox)order.Controls.Find("cboShipToEntity", true).Single()).SelectedValue = session.Yard.Id;
+                session.WillAct("Select Item", chooser =>
+                {
+                    ((RadioButton)chooser.Controls.Find("rdoAllItems", true).Single()).Checked = true;
+                    ((UltraGrid)chooser.Controls.Find("browserArea", true).Single()).Rows.Single().Selected = true;
+                    CloudSession.Press(chooser, "Ok");
+                });
+                CloudSession.Click(order, "sec_02_10_02_AddMaterialToPurchaseOrder");
+                var lines = (UltraGrid)order.Controls.Find("browserArea", true).Single();
+                // Hidden columns stand after the shown ones, so editing a shown cell scrolls nothing sideways.
+                var shown = lines.Controls.OfType<DataGridView>().Single().Columns.Cast<DataGridViewColumn>().OrderBy(c => c.DisplayIndex).ToList();
+                Assert.Equal(shown.OrderBy(c => c.Visible ? 0 : 1).ToList(), shown);
+                lines.Rows.Single().Cells["QuantityOrdered"].Value = 25;
+                session.WillAnswer("Yes");
+                CloudSession.Click(order, "sec_02_10_02_SavePurchaseOrder");
+
+                // Found, its selection cleared, then a click on its vendor's cell: Edit opens it.
+                browserItem.Show(session.Workspace);
+                ((Button)browser.Controls.Find("btnSearch", true).Single()).PerformClick();
+                var found = (UltraGrid)browser.Controls.Find("browserArea", true).Single();
+                found.Selected.Rows.Clear();
+                session.Workspace.Close(order);
+                ClickCell(found, 0, "vendorName");
+                CloudSession.Click(browser, "sec_02_10_02_EditPurchaseOrder");
+
+                lines = (UltraGrid)session.Workspace.SmartParts.OfType<ctrPODetail>().Single().Controls.Find("browserArea", true).Single();
+                Assert.Equal(25, Convert.ToInt32(lines.Rows.Single().Cells["QuantityOrdered"].Value));
+            }
+        }
+
+        [Fact]
+        public void KitBrowserShowsItsOwnLayoutsColumns()
+        {
+            using (var session = new CloudSession("00_15"))
+            {
+                session.Root.Items.AddNew<ShellModuleInit>().Load();
+
+                ShellWorkItem.Instance.Navigate("sec_00_15_00_BrowseKits");
+
+                var grid = (UltraGrid)session.Workspace.SmartParts.OfType<GARMEVIO.Enterprise.Views.Tools.ToolBrowser.KitBrowser.ctrKitBrowser>().Single().Controls.Find("browserArea", true).Single();
+                var columns = grid.DisplayLayout.Bands[0].Columns;
+                Assert.Equal("Category", columns["category"].Header.Caption);
+                Assert.True(columns["lastTransferNumber"].Hidden);
+                Assert.InRange(columns.Count(c => !c.Hidden), 5, 15);
+            }
+        }
+
+        [Fact]
+        public void ListEditorsNewEntryStartsAtItsFirstCellAndARowSelectorPicksTheEntryDeleted()
+        {
+            using (var session = new CloudSession("02_05"))
+            {
+                session.WillAct("Vendors", editor =>
+                {
+                    var grid = (UltraGrid)editor.Controls.Find("grdList", true).Single();
+                    CloudSession.Press(editor, "New");
+                    var first = grid.ActiveCell.Column.Key;
+                    grid.Rows.Last().Cells["name"].Value = "Acme Supply";
+                    typeof(Control).GetMethod("ProcessCmdKey", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                        .Invoke(grid.Controls.OfType<DataGridView>().Single(), new object[] { new Message(), Keys.Tab });
+                    CloudSession.Press(editor, "New");
+                    Assert.Equal(first, grid.ActiveCell.Column.Key);
+                    grid.Rows.Last().Cells["name"].Value = "Bolt Depot";
+                    CloudSession.Press(editor, "Save");
+
+                    // The first entry's row selector clicked, then Delete.
+                    ClickCell(grid, 0, null);
+                    session.WillAnswer("OK");
+                    CloudSession.Press(editor, "Delete");
+                    CloudSession.Press(editor, "Close");
+                });
+                new GARMEVIO.Enterprise.Views.ListMaintenance.ctrVendors().ShowDialog("Vendors", false);
+
+                var vendors = session.Cloud.Store.Tables("Vendors").Single().Rows.Cast<System.Data.DataRow>();
+                Assert.Equal(new[] { "Acme Supply" }, vendors.Where(r => Equals(r["deleted"], true)).Select(r => r["name"]));
+            }
+        }
+
+        /// <summary>A press and release of the left button on the cell of that column (or, with none, on the row selector) in that row, as the user clicks it.</summary>
+        private static void ClickCell(UltraGrid grid, int row, string key)
+        {
+            var view = grid.Controls.OfType<DataGridView>().Single();
+            var cell = key == null ? new System.Drawing.Rectangle(0, view.GetRowDisplayRectangle(row, false).Y, view.RowHeadersWidth, view.Rows[row].Height)
+                : view.GetCellDisplayRectangle(view.Columns[key].Index, row, false);
+            var click = new MouseEventArgs(MouseButtons.Left, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0);
+            foreach (var step in new[] { "OnMouseDown", "OnMouseUp" })
+                typeof(DataGridView).GetMethod(step, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(view, new object[] { click });
         }
 
         [Fact]
