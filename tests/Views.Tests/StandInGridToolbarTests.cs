@@ -215,6 +215,21 @@ namespace Views.Tests
             }
         }
 
+        [Fact]
+        public void TemplateBrowsersGridShowsItsHeadersBelowTheToolbarItsViewAdds()
+        {
+            using (var session = new CloudSession("00_75", "00_25"))
+            {
+                session.Root.Items.AddNew<ShellModuleInit>().Load();
+
+                ShellWorkItem.Instance.Navigate("sec_00_25_00_BrowseTemplates");
+
+                var view = session.Workspace.SmartParts.OfType<GARMEVIO.Enterprise.Views.Templates.ctrTemplateBrowser>().Single();
+                var grid = view.Controls.Find("browserArea", true).Single();
+                Assert.InRange(view.Controls.Find("_ctrMasterBrowser_Toolbars_Dock_Area_Top", true).Single().Bottom, 20, grid.Top);
+            }
+        }
+
         /// <summary>A press and release of the left button on the cell of that column (or, with none, on the row selector) in that row, as the user clicks it.</summary>
         private static void ClickCell(UltraGrid grid, int row, string key)
         {

@@ -181,10 +181,21 @@ namespace Infragistics.Win.UltraWinToolbars
         {
             var horizontal = Dock == DockStyle.Top || Dock == DockStyle.Bottom;
             var extent = 0;
+            var before = horizontal ? Height : Width;
             foreach (Control strip in Controls)
                 if (strip.Visible)
                     extent += horizontal ? strip.PreferredSize.Height : strip.PreferredSize.Width;
             if (horizontal) Height = extent; else Width = extent;
+            // A toolbar added at run time to a top area the designer left empty moves down what was laid out under it
+            // (the template browser's grid kept its column headers under the toolbar).
+            if (Dock == DockStyle.Top && Parent != null && before <= 1 && Height > before)
+                foreach (Control sibling in Parent.Controls)
+                    if (sibling.Dock == DockStyle.None && sibling.Top < Height)
+                    {
+                        var bottom = sibling.Bottom;
+                        sibling.Top = Height;
+                        if ((sibling.Anchor & AnchorStyles.Bottom) != 0) sibling.Height = Math.Max(0, bottom - sibling.Top);
+                    }
         }
     }
 
