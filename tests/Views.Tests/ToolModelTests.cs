@@ -21,6 +21,7 @@ namespace Views.Tests
             {
                 var drill = new DescriptionDto { Id = Guid.NewGuid(), OrgId = session.User.OrgId, Description = "Hammer drill", Type = "T" };
                 session.Cloud.Store.Put(drill);
+                session.Cloud.Store.Put(new DescriptionDto { Id = Guid.NewGuid(), OrgId = session.User.OrgId, Description = "Hammer grease", Type = "M" });
                 var drills = new CategoryDto { Id = Guid.NewGuid(), OrgId = session.User.OrgId, Number = "C-1", Type = "T", Description = "Drills" };
                 session.Cloud.Store.Put(drills);
                 // As the tool browser's Add Item does.
@@ -30,7 +31,8 @@ namespace Views.Tests
                 var view = session.Workspace.SmartParts.OfType<ctrToolMaster>().Single();
                 var description = (ListSearchComboBox)view.Controls.Find("cbxDescription", true).Single();
 
-                description.SearchProvider.Search("Ham");
+                // Only the tool descriptions are listed for a tool model.
+                Assert.Equal(new[] { "Hammer drill" }, description.SearchProvider.Search("Ham").Select(d => d.Key));
                 description.SelectedValue = drill.Id;
                 ((ListSearchComboBox)view.Controls.Find("clpCategory", true).Single()).SelectedValue = drills.Id;
                 view.Controls.Find("tbxMasterNumber", true).Single().Text = "TM-1";

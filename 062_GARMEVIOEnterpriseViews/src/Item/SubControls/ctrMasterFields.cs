@@ -88,6 +88,27 @@ namespace GARMEVIO.Enterprise.Views.Item.SubControls
         public void BindDescriptions()
         {
             cbxDescription.ListType = ListType.Descriptions;
+            cbxDescription.SearchProvider = new KindDescriptions(this);
+        }
+
+        /// <summary>The descriptions of the model's kind, of those the list service finds (it answers tools' and materials' alike).</summary>
+        private sealed class KindDescriptions : Business.Lists.Share.ListSearchProvider
+        {
+            private readonly ctrMasterFields _owner;
+
+            public KindDescriptions(ctrMasterFields owner) : base(ListType.Descriptions)
+            {
+                _owner = owner;
+            }
+
+            public override System.Collections.Generic.List<GARMEVIO.Enterprise.Share.TWKeyValuePair> Search(string query, bool isGlobal = false)
+            {
+                var descriptions = new Business.Description();
+                descriptions.GetAllDescriptions(true);
+                var kind = _owner.DisplayAs == AssetKind.Materials ? descriptions.GetMaterialDescriptions() : descriptions.GetToolDescriptions();
+                var ids = new System.Collections.Generic.HashSet<Guid>(System.Linq.Enumerable.Select(System.Linq.Enumerable.Cast<DataRowView>(kind), r => (Guid)r["descriptionId"]));
+                return base.Search(query, isGlobal).FindAll(kvp => ids.Contains(kvp.Value));
+            }
         }
 
         /// <summary>
