@@ -118,7 +118,7 @@ namespace Views.Tests
         }
 
         [Fact]
-        public void AClickedPurchaseOrderIsOpenedByEditWithItsLinesColumnsInPlace()
+        public void ADoubleClickedPurchaseOrderOpensWithItsLinesColumnsInPlace()
         {
             using (var session = new CloudSession("00_25", "00_30", "02_05", "02_10"))
             {
@@ -153,14 +153,16 @@ namespace Views.Tests
                 session.WillAnswer("Yes");
                 CloudSession.Click(order, "sec_02_10_02_SavePurchaseOrder");
 
-                // Found, its selection cleared, then a click on its vendor's cell: Edit opens it.
+                // Found, its selection cleared, then a double-click on its vendor's cell (the second press lands in the cell's editor) opens it.
                 browserItem.Show(session.Workspace);
                 ((Button)browser.Controls.Find("btnSearch", true).Single()).PerformClick();
                 var found = (UltraGrid)browser.Controls.Find("browserArea", true).Single();
                 found.Selected.Rows.Clear();
                 session.Workspace.Close(order);
                 ClickCell(found, 0, "vendorName");
-                CloudSession.Click(browser, "sec_02_10_02_EditPurchaseOrder");
+                session.WillAnswer("No");
+                typeof(Control).GetMethod("OnMouseDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(found.Controls.OfType<DataGridView>().Single().EditingControl, new object[] { new MouseEventArgs(MouseButtons.Left, 1, 2, 2, 0) });
 
                 lines = (UltraGrid)session.Workspace.SmartParts.OfType<ctrPODetail>().Single().Controls.Find("browserArea", true).Single();
                 Assert.Equal(25, Convert.ToInt32(lines.Rows.Single().Cells["QuantityOrdered"].Value));

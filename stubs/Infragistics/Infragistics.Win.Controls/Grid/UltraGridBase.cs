@@ -37,6 +37,7 @@ namespace Infragistics.Win.UltraWinGrid
         private readonly HashSet<UltraGridRow> _dirtyRows = new HashSet<UltraGridRow>();
         private readonly HashSet<UltraGridColumn> _sourceColumns = new HashSet<UltraGridColumn>();
         private int _enteringRow = -1;
+        private DateTime _cellPressed;
 
         protected UltraGridBase()
         {
@@ -1599,6 +1600,8 @@ namespace Infragistics.Win.UltraWinGrid
                     text.TextChanged += EditingTextChanged;
                     text.DoubleClick -= EditingDoubleClick;
                     text.DoubleClick += EditingDoubleClick;
+                    text.MouseDown -= EditingMouseDown;
+                    text.MouseDown += EditingMouseDown;
                     if (cell.Column.CellClickAction == CellClickAction.EditAndSelectText
                         || DisplayLayout.Resolve(cell.Column.Band, o => o.CellClickAction, CellClickAction.Edit) == CellClickAction.EditAndSelectText)
                         text.SelectAll();
@@ -1821,6 +1824,16 @@ namespace Infragistics.Win.UltraWinGrid
                 DoubleClickRow?.Invoke(this, new DoubleClickRowEventArgs(row));
         }
 
+        /// <summary>A press in the editor that a press on its cell opened just before is the second click of a double-click.</summary>
+        private void EditingMouseDown(object sender, MouseEventArgs e)
+        {
+            if (e.Button == MouseButtons.Left && (DateTime.Now - _cellPressed).TotalMilliseconds <= SystemInformation.DoubleClickTime)
+            {
+                _cellPressed = DateTime.MinValue;
+                EditingDoubleClick(sender, e);
+            }
+        }
+
         /// <summary>F4 opens (or closes) a value-list cell's drop-down.</summary>
         private static void EditingListKeyDown(object sender, KeyEventArgs e)
         {
@@ -1938,6 +1951,8 @@ namespace Infragistics.Win.UltraWinGrid
                 base.OnMouseDown(e);
                 var hit = HitTest(e.X, e.Y);
                 var cell = _owner.CellAt(hit.RowIndex, hit.ColumnIndex);
+                if (e.Button == MouseButtons.Left && cell != null)
+                    _owner._cellPressed = DateTime.Now;
                 if (e.Button == MouseButtons.Left && cell != null && _owner.CellClickSelectsRow(cell.Column.Band))
                 {
                     if ((ModifierKeys & Keys.Control) == 0) ClearSelection();
