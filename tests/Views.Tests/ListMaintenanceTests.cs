@@ -152,13 +152,17 @@ namespace Views.Tests
                 });
                 new ctrDescriptions().ShowDialog("Descriptions", false);
 
-                // As the tool browser's Add Item does: the model's Description box.
-                var models = session.Root.WorkItems.AddNew<ToolMasterWorkItem>("ToolMasterWorkItem");
-                models.Show(session.Workspace);
-                models.CreateNewToolMaster();
-                var description = (ListSearchComboBox)session.Workspace.SmartParts.OfType<ctrToolMaster>().Single().Controls.Find("cbxDescription", true).Single();
+                // As the browsers' Add Item does: the tool and the material model's Description boxes.
+                var tools = session.Root.WorkItems.AddNew<ToolMasterWorkItem>("ToolMasterWorkItem");
+                tools.Show(session.Workspace);
+                tools.CreateNewToolMaster();
+                var materials = session.Root.WorkItems.AddNew<MaterialMasterWorkItem>();
+                materials.Show(session.Workspace);
+                materials.CreateNew();
+                var boxes = new Control[] { session.Workspace.SmartParts.OfType<ctrToolMaster>().Single(), session.Workspace.SmartParts.OfType<ctrMaterialMaster>().Single() }
+                    .Select(model => (ListSearchComboBox)model.Controls.Find("cbxDescription", true).Single()).ToList();
                 Assert.Equal(new[] { "Type: Required Field", "Type: Required Field" }, errors);
-                Assert.Equal(new[] { "Hammer drill", "Copper wire" }, new[] { "Ham", "Cop" }.SelectMany(q => description.SearchProvider.Search(q)).Select(d => d.Key));
+                Assert.Equal(new[] { "Hammer drill", "Copper wire" }, new[] { boxes[0].SearchProvider.Search("Ham"), boxes[1].SearchProvider.Search("Cop") }.SelectMany(found => found).Select(d => d.Key));
             }
         }
 

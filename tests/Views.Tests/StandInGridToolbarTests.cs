@@ -125,7 +125,9 @@ namespace Views.Tests
                 session.WillAct("Vendors", editor =>
                 {
                     CloudSession.Press(editor, "New");
-                    ((UltraGrid)editor.Controls.Find("grdList", true).Single()).Rows.Last().Cells["name"].Value = "Acme Supply";
+                    var added = ((UltraGrid)editor.Controls.Find("grdList", true).Single()).Rows.Last();
+                    added.Cells["vendorNumber"].Value = "V-1";
+                    added.Cells["name"].Value = "Acme Supply";
                     CloudSession.Press(editor, "Save");
                     CloudSession.Press(editor, "Close");
                 });
@@ -196,11 +198,13 @@ namespace Views.Tests
                     var grid = (UltraGrid)editor.Controls.Find("grdList", true).Single();
                     CloudSession.Press(editor, "New");
                     var first = grid.ActiveCell.Column.Key;
+                    grid.Rows.Last().Cells["vendorNumber"].Value = "V-1";
                     grid.Rows.Last().Cells["name"].Value = "Acme Supply";
                     typeof(Control).GetMethod("ProcessCmdKey", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
                         .Invoke(grid.Controls.OfType<DataGridView>().Single(), new object[] { new Message(), Keys.Tab });
                     CloudSession.Press(editor, "New");
                     Assert.Equal(first, grid.ActiveCell.Column.Key);
+                    grid.Rows.Last().Cells["vendorNumber"].Value = "V-2";
                     grid.Rows.Last().Cells["name"].Value = "Bolt Depot";
                     CloudSession.Press(editor, "Save");
 
