@@ -19,6 +19,7 @@ namespace Views.Tests
             using (var session = new CloudSession("01_05", "01_10"))
             {
                 Inventory.Material(session, "M-1", "Saw blade");
+                Inventory.Material(session, "M-2", "Grease");
                 Inventory.Tool(session, "T-7", "Chop saw", "MM-1");
                 session.Root.Items.AddNew<ShellModuleInit>().Load();
 
@@ -73,6 +74,16 @@ namespace Views.Tests
                     CloudSession.Press(parts, "Add");
                 });
                 Inventory.Press(order, "Add Parts...");
+                // And one typed into the parts scan box.
+                var scan = Inventory.All(order.Controls.Find("partsScanBoxPanel", true).Single()).OfType<GARMEVIO.Enterprise.Views.Share.ctrScanBox>().First();
+                scan.Controls.Find("tbxInput", true).Single().Text = "MM-2";
+                session.WillAct("Select Model", chooser =>
+                {
+                    var models = (UltraGrid)chooser.Controls.Find("grdItems", true).Single();
+                    models.ActiveRow = Inventory.Row(models, "MM-2", "masterNumber");
+                    Inventory.Press(chooser, "Select");
+                });
+                Inventory.Press(scan, "Enter");
                 tabs.SelectedTab = tabs.Tabs["Charges"];
                 session.WillAct("Add Charge", charge =>
                 {
@@ -99,7 +110,7 @@ namespace Views.Tests
                 Assert.Equal("Sharpen the blade", again.Controls.Find("cbxSRequestDescription", true).Single().Text);
                 Assert.Equal("Replace the blade", Grid(again, "ultraGridTasks").Rows.Single().Cells["description"].Value);
                 Assert.Equal("Shop supplies", Grid(again, "ultraGridCharges").Rows.Single().Cells["description"].Value);
-                Assert.Equal("MM-1 Saw blade", string.Join(" ", Grid(again, "ultraGridRequiredParts").Rows.Single().Cells["masterNumber"].Value, Grid(again, "ultraGridRequiredParts").Rows.Single().Cells["masterDescription"].Value));
+                Assert.Equal(new[] { "MM-1 Saw blade", "MM-2 Grease" }, Grid(again, "ultraGridRequiredParts").Rows.Select(r => r.Cells["masterNumber"].Value + " " + r.Cells["masterDescription"].Value).OrderBy(p => p));
 
                 // The service schedule finds it on its date.
                 ShellWorkItem.Instance.Navigate("sec_01_00_00_BrowseServiceSchedule");
@@ -130,6 +141,40 @@ namespace Views.Tests
                 Assert.Contains(printed, l => l.Contains("T-7") && l.Contains("Chop saw"));
                 Assert.Contains(printed, l => l.Contains("MM-1") && l.Contains("Saw blade"));
                 Assert.Contains(printed, l => l.Contains("Replace the blade"));
+            }
+        }
+
+        [Fact]
+        public void ServicePlanEventOfAToolModelIsSavedAndListedOnTheModel()
+        {
+            using (var session = new CloudSession("00_10", "01_10"))
+            {
+                Inventory.Tool(session, "T-1", "Drill");
+                session.Root.Items.AddNew<ShellModuleInit>().Load();
+                ShellWorkItem.Instance.Navigate("sec_00_10_00_BrowseToolMasters");
+                var models = session.Workspace.SmartParts.OfType<GARMEVIO.Enterprise.Views.Tools.MasterBrowser.ctrMasterBrowser>().Single();
+                Inventory.Row(Inventory.Search(models), "MT-1", "masterNumber").Selected = true;
+                CloudSession.Click(models, "sec_00_10_02_EditToolMaster");
+                var model = session.Workspace.SmartParts.OfType<GARMEVIO.Enterprise.Views.Item.ctrToolMaster>().Last();
+
+                // Service > Service Plan > Add: the event's service and urgency, saved.
+                var pages = (UltraTabControl)model.Controls.Find("pageRepairParts", true).Single();
+                pages.SelectedTab = pages.Tabs["Service"];
+                var service = (UltraTabControl)model.Controls.Find("serviceTabs", true).Single();
+                service.SelectedTab = service.Tabs["ServicePlan"];
+                session.WillAct("Service Plan Event Detail", detail =>
+                {
+                    detail.Controls.Find("cbxSRequestDescription", true).Single().Text = "Oil change";
+                    var urgency = (ComboBox)detail.Controls.Find("cbxUrgency", true).Single();
+                    Assert.True(urgency.Visible);
+                    urgency.SelectedIndex = 0;
+                    Inventory.Press(detail, "Save");
+                    if (detail.Visible) detail.Close();
+                });
+                var plan = Inventory.All(model).OfType<ctrServicePlan>().Single();
+                Inventory.Press(plan, "Add");
+
+                Assert.Equal("Oil change", Grid(plan, "ultraGridEvents").Rows.Single().Cells["description"].Value);
             }
         }
 

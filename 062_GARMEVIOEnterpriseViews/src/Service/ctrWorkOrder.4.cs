@@ -84,9 +84,9 @@ namespace GARMEVIO.Enterprise.Views.Service {
                 tbxServicePerformed.Focus();
                 Model = Ioc.Resolve<WorkOrder>();
                 Model.CreateNew(null);
-                // A template order starts in the work-order-in-progress status rather than the
-                // default that CreateNew(null) sets, since it has no service request behind it.
-                Model.WorkOrderRow.statusId = ServiceRequestStatusesView.Instance[ServiceRequestStatus.In_Progress].statusId;
+                // A template order starts in the template status rather than the default that
+                // CreateNew(null) sets, since it has no service request behind it.
+                Model.WorkOrderRow.statusId = ServiceRequestStatusesView.Instance[ServiceRequestStatus.Template].statusId;
                 Model.WorkOrderRow.masterId = masterId;
                 // When itemId is null the row keeps whatever item value CreateNew gave it.
                 if(itemId.HasValue)

@@ -5,7 +5,7 @@
 // rows with what they show beside them: the request's status, state and urgency, its service and
 // item (by its inventory key, as the stand-in's own browser read answers the item), the model
 // and place of a part. Beside them: the parts a tool model names (its related models), what a
-// work order prints and the service schedule's work orders.
+// work order prints, the service schedule's work orders and a model's service events.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -218,6 +218,23 @@ namespace CloudApi
         values["assignedTo"] = NameOf(Convert.ToString(order["assignedToId"]));
         if (Passes(call, values, "workOrderId", "itemId", "statusId", "stateId", "requestDesc", "assignedToId") && CreatedBetween(call, order["createdOn"]))
           AddViewRow(view.WorkOrdersView, values);
+      }
+      return Base64(view);
+    }
+
+    /// <summary>GetServiceEventsView(orgId, masterId, itemId): the model's (or its item's) service events, with their work order's service and note.</summary>
+    [Answers("WorkOrdersService.GetServiceEventsView")]
+    private string ServiceEventsView(Call call)
+    {
+      var view = new dsServiceEventsView();
+      foreach (var serviceEvent in All<ServiceEventDto>().Where(e => Values.Same(e["MasterId"], call.Json("masterId")) && Values.Same(e["ItemId"], call.Json("itemId")))) {
+        var order = KeptRows("WorkOrders", "workOrderId", serviceEvent["WorkOrderId"]).FirstOrDefault();
+        var request = order == null ? null : KeptRows("ServiceRequests", "serviceRequestId", Convert.ToString(order["serviceRequestId"])).FirstOrDefault();
+        var values = request == null ? new Dictionary<string, object>() : RequestValues(call, request);
+        values["note"] = values.TryGetValue("serviceRequestNote", out var note) ? note : null;
+        foreach (var field in new[] { "ServiceEventId", "WorkOrderId", "ItemId" })
+          values[char.ToLower(field[0]) + field.Substring(1)] = Values.IsNull(serviceEvent[field]) ? null : (object)serviceEvent[field].ToString();
+        AddViewRow(view.ServiceEventsView, values);
       }
       return Base64(view);
     }
