@@ -86,6 +86,26 @@ namespace Views.Tests
         }
 
         [Fact]
+        public void ToolRateSheetLineTakesRatesOnceItsBaseValueIsTyped()
+        {
+            using (var session = new CloudSession("00_10", "08_05"))
+            {
+                Inventory.Tool(session, "T-1", "Drill");
+                WorkItemRegistry.Instance.RateSheetWI = null;
+                var browser = WorkItemRegistry.Instance.RateSheetBrowserWI = session.Root.WorkItems.AddNew<RateSheetBrowserWorkItem>("RateSheetBrowserWorkItem");
+                browser.Show(session.Workspace);
+                session.WillAct("Rate Sheet Rules", rules => CloudSession.Press(rules, "OK"));
+                CloudSession.Click(session.Workspace.SmartParts.OfType<ctrRateSheetBrowser>().Single(), "sec_08_05_01_AddToolRateSheet");
+                var line = ((UltraGrid)OpenedSheet(session).Controls.Find("ultraGridBilling", true).Single()).Rows.Single();
+
+                line.Cells["billingCalculationMethodsId"].Value = (int)GARMEVIO.Enterprise.Models.Common.E.BillingCalculationMethod.Calendar_Date;
+                Assert.Equal(Activation.Disabled, line.Cells["dailyRate"].Activation);
+                line.Cells["baseCost"].Value = 1000m;
+                Assert.Equal(Activation.AllowEdit, line.Cells["dailyRate"].Activation);
+            }
+        }
+
+        [Fact]
         public void CostCenterBillingIsCalculatedExportedPostedAndInvoiced()
         {
             using (var session = new CloudSession("04_20", "08_15", "08_20", "08_25", "08_30", "08_35", "08_45"))

@@ -93,6 +93,8 @@ namespace GARMEVIO.Enterprise.Views.Billing.RateSheet
 			ugr.Cells["dailyRatePercent"].SubObjectPropChanged += DailyRatePercentSectionController_SubObjectPropChanged;
 			ugr.Cells["dailyRate"].SubObjectPropChanged += DailyRatePerHourSectionController_SubObjectPropChanged;
 			ugr.Cells["billingCalculationMethodsId"].SubObjectPropChanged += CalculationMethodSectionController_SubObjectPropChanged;
+			// The cells wait for the base value as well as the method (see SetEnabledCells).
+			ugr.Cells["baseCost"].SubObjectPropChanged += CalculationMethodSectionController_SubObjectPropChanged;
 		}
 
 		/// <summary>
@@ -157,6 +159,7 @@ namespace GARMEVIO.Enterprise.Views.Billing.RateSheet
 			ugr.Cells["dailyRatePercent"].SubObjectPropChanged -= DailyRatePercentSectionController_SubObjectPropChanged;
 			ugr.Cells["dailyRate"].SubObjectPropChanged -= DailyRatePerHourSectionController_SubObjectPropChanged;
 			ugr.Cells["billingCalculationMethodsId"].SubObjectPropChanged -= CalculationMethodSectionController_SubObjectPropChanged;
+			ugr.Cells["baseCost"].SubObjectPropChanged -= CalculationMethodSectionController_SubObjectPropChanged;
 		}
 
 		/// <summary>
