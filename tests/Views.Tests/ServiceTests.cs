@@ -153,7 +153,8 @@ namespace Views.Tests
                 session.Root.Items.AddNew<ShellModuleInit>().Load();
                 ShellWorkItem.Instance.Navigate("sec_00_10_00_BrowseToolMasters");
                 var models = session.Workspace.SmartParts.OfType<GARMEVIO.Enterprise.Views.Tools.MasterBrowser.ctrMasterBrowser>().Single();
-                Inventory.Row(Inventory.Search(models), "MT-1", "masterNumber").Selected = true;
+                var found = Inventory.Row(Inventory.Search(models), "MT-1", "masterNumber");
+                found.Selected = true;
                 CloudSession.Click(models, "sec_00_10_02_EditToolMaster");
                 var model = session.Workspace.SmartParts.OfType<GARMEVIO.Enterprise.Views.Item.ctrToolMaster>().Last();
 
@@ -171,10 +172,18 @@ namespace Views.Tests
                     Inventory.Press(detail, "Save");
                     if (detail.Visible) detail.Close();
                 });
-                var plan = Inventory.All(model).OfType<ctrServicePlan>().Single();
-                Inventory.Press(plan, "Add");
+                Inventory.Press(Inventory.All(model).OfType<ctrServicePlan>().Single(), "Add");
 
-                Assert.Equal("Oil change", Grid(plan, "ultraGridEvents").Rows.Single().Cells["description"].Value);
+                // Listed on the model opened in a record of its own.
+                var record = session.Root.WorkItems.AddNew<GARMEVIO.Enterprise.Views.Item.WorkItems.ToolMasterWorkItem>();
+                record.Show(session.Workspace);
+                record.EditToolMaster((Guid)found.Cells["masterId"].Value, true);
+                model = session.Workspace.SmartParts.OfType<GARMEVIO.Enterprise.Views.Item.ctrToolMaster>().Last();
+                pages = (UltraTabControl)model.Controls.Find("pageRepairParts", true).Single();
+                pages.SelectedTab = pages.Tabs["Service"];
+                service = (UltraTabControl)model.Controls.Find("serviceTabs", true).Single();
+                service.SelectedTab = service.Tabs["ServicePlan"];
+                Assert.Equal("Oil change", Grid(model, "ultraGridEvents").Rows.Single().Cells["description"].Value);
             }
         }
 

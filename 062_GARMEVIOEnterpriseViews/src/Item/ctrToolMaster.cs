@@ -650,6 +650,7 @@ namespace GARMEVIO.Enterprise.Views.Item
             {
                 this._servicePlan = new ctrServicePlan(this, ctrServicePlan.DisplayMode.ModelLevel);
                 this._servicePlan.Dock = DockStyle.Fill;
+                this._servicePlan.LoadDisplay();
                 serviceTabs.Tabs["ServicePlan"].TabPage.Controls.Add(this._servicePlan);
             }
         }

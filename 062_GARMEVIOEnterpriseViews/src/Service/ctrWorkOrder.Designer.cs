@@ -1102,6 +1102,7 @@ namespace GARMEVIO.Enterprise.Views.Service
             this.spcHeaderAndTabs.Orientation = System.Windows.Forms.Orientation.Horizontal;
             this.spcHeaderAndTabs.Size = new System.Drawing.Size(800, 500);
             this.spcHeaderAndTabs.SplitterDistance = 100;
+            this.spcHeaderAndTabs.FixedPanel = System.Windows.Forms.FixedPanel.Panel1;
             this.spcHeaderAndTabs.TabIndex = 0;
             //
             // flpButtons
@@ -1223,6 +1224,7 @@ namespace GARMEVIO.Enterprise.Views.Service
             this.splitterMain.Dock = System.Windows.Forms.DockStyle.Fill;
             this.splitterMain.Orientation = System.Windows.Forms.Orientation.Horizontal;
             this.splitterMain.Panel2Collapsed = true;
+            this.splitterMain.FixedPanel = System.Windows.Forms.FixedPanel.Panel2;
             this.splitterMain.Size = new System.Drawing.Size(800, 565);
             this.splitterMain.SplitterDistance = 500;
             this.splitterMain.TabIndex = 0;
