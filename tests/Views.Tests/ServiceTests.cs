@@ -19,6 +19,7 @@ namespace Views.Tests
             using (var session = new CloudSession("01_05", "01_10"))
             {
                 Inventory.Material(session, "M-1", "Saw blade");
+                Inventory.Material(session, "M-2", "Grease");
                 Inventory.Tool(session, "T-7", "Chop saw", "MM-1");
                 session.Root.Items.AddNew<ShellModuleInit>().Load();
 
@@ -88,6 +89,16 @@ namespace Views.Tests
                     CloudSession.Press(parts, "Add");
                 });
                 Inventory.Press(order, "Add Parts...");
+                // And one typed into the parts scan box.
+                var scan = Inventory.All(order.Controls.Find("partsScanBoxPanel", true).Single()).OfType<GARMEVIO.Enterprise.Views.Share.ctrScanBox>().First();
+                scan.Controls.Find("tbxInput", true).Single().Text = "MM-2";
+                session.WillAct("Select Model", chooser =>
+                {
+                    var models = (UltraGrid)chooser.Controls.Find("grdItems", true).Single();
+                    models.ActiveRow = Inventory.Row(models, "MM-2", "masterNumber");
+                    Inventory.Press(chooser, "Select");
+                });
+                Inventory.Press(scan, "Enter");
                 tabs.SelectedTab = tabs.Tabs["Charges"];
                 session.WillAct("Add Charge", charge =>
                 {
@@ -121,7 +132,7 @@ namespace Views.Tests
                 Assert.Equal("Sharpen the blade", again.Controls.Find("cbxSRequestDescription", true).Single().Text);
                 Assert.Equal(new object[] { "Replace the blade", "Check the guard" }, Grid(again, "ultraGridTasks").Rows.Select(r => r.Cells["description"].Value));
                 Assert.Equal("Shop supplies", Grid(again, "ultraGridCharges").Rows.Single().Cells["description"].Value);
-                Assert.Equal("MM-1 Saw blade", string.Join(" ", Grid(again, "ultraGridRequiredParts").Rows.Single().Cells["masterNumber"].Value, Grid(again, "ultraGridRequiredParts").Rows.Single().Cells["masterDescription"].Value));
+                Assert.Equal(new[] { "MM-1 Saw blade", "MM-2 Grease" }, Grid(again, "ultraGridRequiredParts").Rows.Select(r => r.Cells["masterNumber"].Value + " " + r.Cells["masterDescription"].Value).OrderBy(p => p));
 
                 // The service schedule finds it on its date.
                 ShellWorkItem.Instance.Navigate("sec_01_00_00_BrowseServiceSchedule");
@@ -157,6 +168,49 @@ namespace Views.Tests
 
         private static decimal Measure(GARMEVIO.Enterprise.Business.Dashboards.DashboardMetric kpi) =>
             Convert.ToDecimal(((System.Data.DataSet)kpi.Execute()).Tables[0].Rows[0]["measure"]);
+
+        [Fact]
+        public void ServicePlanEventOfAToolModelIsSavedAndListedOnTheModel()
+        {
+            using (var session = new CloudSession("00_10", "01_10"))
+            {
+                Inventory.Tool(session, "T-1", "Drill");
+                session.Root.Items.AddNew<ShellModuleInit>().Load();
+                ShellWorkItem.Instance.Navigate("sec_00_10_00_BrowseToolMasters");
+                var models = session.Workspace.SmartParts.OfType<GARMEVIO.Enterprise.Views.Tools.MasterBrowser.ctrMasterBrowser>().Single();
+                var found = Inventory.Row(Inventory.Search(models), "MT-1", "masterNumber");
+                found.Selected = true;
+                CloudSession.Click(models, "sec_00_10_02_EditToolMaster");
+                var model = session.Workspace.SmartParts.OfType<GARMEVIO.Enterprise.Views.Item.ctrToolMaster>().Last();
+
+                // Service > Service Plan > Add: the event's service and urgency, saved.
+                var pages = (UltraTabControl)model.Controls.Find("pageRepairParts", true).Single();
+                pages.SelectedTab = pages.Tabs["Service"];
+                var service = (UltraTabControl)model.Controls.Find("serviceTabs", true).Single();
+                service.SelectedTab = service.Tabs["ServicePlan"];
+                session.WillAct("Service Plan Event Detail", detail =>
+                {
+                    detail.Controls.Find("cbxSRequestDescription", true).Single().Text = "Oil change";
+                    var urgency = (ComboBox)detail.Controls.Find("cbxUrgency", true).Single();
+                    Assert.True(urgency.Visible);
+                    urgency.SelectedIndex = 0;
+                    Inventory.Press(detail, "Save");
+                    if (detail.Visible) detail.Close();
+                });
+                Inventory.Press(Inventory.All(model).OfType<ctrServicePlan>().Single(), "Add");
+
+                // Listed on the model opened in a record of its own.
+                var record = session.Root.WorkItems.AddNew<GARMEVIO.Enterprise.Views.Item.WorkItems.ToolMasterWorkItem>();
+                record.Show(session.Workspace);
+                record.EditToolMaster((Guid)found.Cells["masterId"].Value, true);
+                model = session.Workspace.SmartParts.OfType<GARMEVIO.Enterprise.Views.Item.ctrToolMaster>().Last();
+                pages = (UltraTabControl)model.Controls.Find("pageRepairParts", true).Single();
+                pages.SelectedTab = pages.Tabs["Service"];
+                service = (UltraTabControl)model.Controls.Find("serviceTabs", true).Single();
+                service.SelectedTab = service.Tabs["ServicePlan"];
+                Assert.Equal("Oil change", Grid(model, "ultraGridEvents").Rows.Single().Cells["description"].Value);
+            }
+        }
 
         private static Button Command(Control view, string tag) => Inventory.All(view).OfType<Button>().First(b => Equals(b.Tag, tag));
 
