@@ -184,6 +184,13 @@ namespace Views.Tests
                 service = (UltraTabControl)model.Controls.Find("serviceTabs", true).Single();
                 service.SelectedTab = service.Tabs["ServicePlan"];
                 Assert.Equal("Oil change", Grid(model, "ultraGridEvents").Rows.Single().Cells["description"].Value);
+
+                // It is no work order the work orders browser finds.
+                ShellWorkItem.Instance.Navigate("sec_01_00_00_WorkOrdersBrowser");
+                var orders = session.Workspace.SmartParts.OfType<ctrWorkOrdersBrowser>().Single();
+                ((RadioButton)orders.Controls.Find("rbnAll", true).Single()).Checked = true;
+                Inventory.Press(orders, "Search");
+                Assert.Empty(Inventory.All(orders).OfType<UltraGrid>().First().Rows);
             }
         }
 

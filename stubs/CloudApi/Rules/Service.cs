@@ -216,7 +216,9 @@ namespace CloudApi
             values[column.ColumnName] = order[column];
         values["requestDesc"] = values.TryGetValue("serviceRequestDescriptionId", out var desc) ? desc : null;
         values["assignedTo"] = NameOf(Convert.ToString(order["assignedToId"]));
-        if (Passes(call, values, "workOrderId", "itemId", "statusId", "stateId", "requestDesc", "assignedToId") && CreatedBetween(call, order["createdOn"]))
+        // A service event's order (a template) is read by its id, never searched as a work order.
+        var template = call.Op.Command.EndsWith("BySearchCriteria") && values.TryGetValue("status", out var status) && Same(status, "Template");
+        if (!template && Passes(call, values, "workOrderId", "itemId", "statusId", "stateId", "requestDesc", "assignedToId") && CreatedBetween(call, order["createdOn"]))
           AddViewRow(view.WorkOrdersView, values);
       }
       return Base64(view);
