@@ -82,6 +82,34 @@ namespace Views.Tests
             }
         }
 
+        [Fact]
+        public void PrintSelectedOfTheToolModelBrowserPreviewsTheChosenModelOnly()
+        {
+            using (var session = new CloudSession("00_10"))
+            {
+                ToolsTests.Stocked(session, "T-1", "Chop saw");
+                ToolsTests.Stocked(session, "T-2", "Hammer drill");
+                ToolsTests.Shell(session).Navigate("sec_00_10_00_BrowseToolMasters");
+                var models = session.Workspace.SmartParts.OfType<GARMEVIO.Enterprise.Views.Tools.MasterBrowser.ctrMasterBrowser>().Single();
+                Inventory.Row(Inventory.Search(models), "M-T-1", "masterNumber").Selected = true;
+                List<string> printed = null;
+                session.WillAct("Report Options", options =>
+                {
+                    var layouts = (ComboBox)options.Controls.Find("cboLayout", true).Single();
+                    layouts.SelectedIndex = layouts.FindStringExact("Tool Model List");
+                    CloudSession.Press(options, "View Report");
+                    CloudSession.WaitUntil(() => Application.OpenForms.OfType<C1PrintPreviewDialog>().Any());
+                    var preview = Application.OpenForms.OfType<C1PrintPreviewDialog>().Single();
+                    printed = Lines(preview);
+                    preview.Close();
+                    CloudSession.Press(options, "Close");
+                });
+                CloudSession.Click(models, "PrintSelected");
+                Assert.Contains(printed, l => l.Contains("Chop saw"));
+                Assert.DoesNotContain(printed, l => l.Contains("Hammer drill"));
+            }
+        }
+
         /// <summary>
         /// Picks the report of that title in the reports screen's selected group, and the
         /// category of that index (0: all), then presses the button (View Report, Export Data).

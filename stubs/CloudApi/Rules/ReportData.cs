@@ -1,6 +1,6 @@
 // Stand-in for the cloud API: the rows of the tool model list report, built from what the saves
 // stored; the report's row filters (ViewParameter: a column, an operator, a value) narrow the rows
-// where the table has the column; the report header.
+// where the table has the column, as a browser's chosen rows (InClauseViewParameter: their ids) do; the report header.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -63,6 +63,12 @@ namespace CloudApi
         if (parameter.CriteriaField != null && table.Columns.Contains(parameter.CriteriaField) && !(parameter.Value is bool))
           foreach (var row in table.Rows.Cast<DataRow>().ToList())
             if (!Holds(Convert.ToString(row[parameter.CriteriaField], CultureInfo.InvariantCulture), parameter.Operator ?? "=", Convert.ToString(parameter.Value, CultureInfo.InvariantCulture)))
+              table.Rows.Remove(row);
+      // A browser's chosen rows come as an in-clause of their ids ("{id}"): the rows whose column holds none of them go.
+      foreach (var clause in call.Json("inClauses")?.ToObject<List<InClauseViewParameter>>() ?? new List<InClauseViewParameter>())
+        if (clause.FieldName != null && table.Columns.Contains(clause.FieldName))
+          foreach (var row in table.Rows.Cast<DataRow>().ToList())
+            if (!clause.Values.Any(v => string.Equals(v.Trim('{', '}'), Convert.ToString(row[clause.FieldName], CultureInfo.InvariantCulture), StringComparison.OrdinalIgnoreCase)))
               table.Rows.Remove(row);
     }
   }
