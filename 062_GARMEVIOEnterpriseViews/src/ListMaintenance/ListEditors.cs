@@ -47,6 +47,7 @@ namespace GARMEVIO.Enterprise.Views.ListMaintenance
         private readonly ComboBox cboToolRates = new ComboBox { Name = "cboToolRates", DropDownStyle = ComboBoxStyle.DropDownList, Width = 160 };
         private readonly ComboBox cboMaterialRates = new ComboBox { Name = "cboMaterialRates", DropDownStyle = ComboBoxStyle.DropDownList, Width = 160 };
         private dsCostCenterBillingRules _rules = new dsCostCenterBillingRules();
+        private DataRow _rulesRow;
 
         public ctrCostCenters() : base(ListType.CostCenters)
         {
@@ -71,6 +72,12 @@ namespace GARMEVIO.Enterprise.Views.ListMaintenance
         private void ShowRules()
         {
             var row = SelectedRow;
+            // A click on another cell of the same cost center is no new selection: keep the rate sheets picked.
+            if (row == _rulesRow)
+            {
+                return;
+            }
+            _rulesRow = row;
             _rules = CostCenterList.GetBillingRules(row == null || row.RowState == DataRowState.Deleted ? (Guid?)null : (Guid)row["costCenterId"]);
             var rules = _rules.CostCenterBillingRules.Count > 0 ? _rules.CostCenterBillingRules[0] : null;
             cboToolRates.SelectedValue = rules == null || rules.IsrateSheetToolsNull() ? Guid.Empty : rules.rateSheetTools;
