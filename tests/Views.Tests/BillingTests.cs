@@ -174,6 +174,85 @@ namespace Views.Tests
         }
 
         [Fact]
+        public void UsageLineIsBilledAtItsToolsHourlyRateBesideAMiscCharge()
+        {
+            using (var session = new CloudSession("04_20", "08_05", "08_15", "08_25", "08_35"))
+            {
+                Inventory.Tool(session, "T-1", "Drill");
+                // A tool rate sheet with an hourly rate for the tool.
+                WorkItemRegistry.Instance.RateSheetWI = null;
+                var sheets = WorkItemRegistry.Instance.RateSheetBrowserWI = session.Root.WorkItems.AddNew<RateSheetBrowserWorkItem>("RateSheetBrowserWorkItem");
+                sheets.Show(session.Workspace);
+                session.WillAct("Rate Sheet Rules", rules => CloudSession.Press(rules, "OK"));
+                CloudSession.Click(session.Workspace.SmartParts.OfType<ctrRateSheetBrowser>().Single(), "sec_08_05_01_AddToolRateSheet");
+                var sheet = OpenedSheet(session);
+                var line = ((UltraGrid)sheet.Controls.Find("ultraGridBilling", true).Single()).Rows.Single();
+                line.Cells["billingCalculationMethodsId"].Value = (int)BillingCalculationMethod.Hourly;
+                line.Cells["baseCost"].Value = 1000m;
+                line.Cells["hourlyRate"].Value = 25m;
+                sheet.Controls.Find("tbNumber", true).Single().Text = "RS-1";
+                sheet.Controls.Find("tbDescription", true).Single().Text = "Tool rates";
+                CloudSession.Click(sheet, "sec_08_05_02_EditRateSheet");
+                var rateSheet = session.Cloud.Sent("RateSheetService/SaveRateSheetHeader").Last().Arg<RateSheetHeaderDto>("header").RateSheetId;
+
+                // The cost center billed on it; the rate sheet picked, then another of its cells typed.
+                session.WillAct("Cost Centers", editor =>
+                {
+                    CloudSession.Press(editor, "New");
+                    var grid = (UltraGrid)editor.Controls.Find("grdList", true).Single();
+                    var added = grid.Rows.Last();
+                    added.Cells["costCenterNumber"].Value = "CC-1";
+                    ((ComboBox)editor.Controls.Find("cboToolRates", true).Single()).SelectedValue = rateSheet;
+                    grid.ActiveCell = added.Cells["description"];
+                    added.Cells["description"].Value = "Bridge job";
+                    added.Cells["useBilling"].Value = true;
+                    CloudSession.Press(editor, "Save");
+                    CloudSession.Press(editor, "Close");
+                });
+                new ctrCostCenters().ShowDialog("Cost Centers", false);
+
+                // Its usage line, typed by name in the Equipment Usage Log.
+                var log = new GARMEVIO.Enterprise.Views.Billing.Hourly_Usage.ctrHourlyUsage(session.Workspace);
+                session.Shell.Controls.Add(log);
+                ((Button)log.Controls.Find("btnAdd", true).Single()).PerformClick();
+                var usage = (UltraGrid)log.Controls.Find("grdUsage", true).Single();
+                foreach (var (column, name) in new[] { ("itemId", "T-1 Drill"), ("operator", "Ann Lee"), ("project", "Main"), ("costCenter", "Bridge job") })
+                    usage.Rows.Single().Cells[column].Value = usage.DisplayLayout.Bands[0].Columns[column].ValueList.ValueListItems.Single(i => i.DisplayText == name).DataValue;
+                usage.Rows.Single().Cells["hoursUsed"].Value = 4m;
+                ((Button)log.Controls.Find("btnSave", true).Single()).PerformClick();
+
+                // Calculated in the billing browser, then a misc charge added: both are listed.
+                var billing = session.Root.WorkItems.AddNew<BillingBrowserWorkItem>("BillingBrowserWorkItem");
+                billing.Show(session.Workspace);
+                var browser = session.Workspace.SmartParts.OfType<ctrBillingBrowser>().Single();
+                session.WillAct("Cost Center Calculation", calc =>
+                {
+                    ((CheckedListBox)calc.Controls.Find("clbCostCenters", true).Single()).SetItemChecked(0, true);
+                    CloudSession.Press(calc, "Calculate");
+                });
+                CloudSession.Click(browser, "sec_08_25_04_CalculateBilling");
+                session.WillAct("Misc. Charge / Credit", dialog =>
+                {
+                    var grid = (UltraGrid)dialog.Controls.Find("grdCharge", true).Single();
+                    var charge = ((DataTable)grid.DataSource).Rows[0];
+                    charge["charge"] = 40m;
+                    charge["description"] = "Crane delivery";
+                    grid.Rows[0].Cells["costCenterId"].IsInEditMode = true;
+                    var names = Nested(grid).OfType<ComboBox>().Single();
+                    names.SelectedIndex = names.FindStringExact("Bridge job");
+                    CloudSession.Press(dialog, "Save");
+                });
+                CloudSession.Click(browser, "sec_08_35_01_AddMiscChargeCredit");
+                var centers = (CheckedListBox)browser.Controls.Find("cblCostCenters", true).Single();
+                centers.SetItemChecked(0, true);
+                centers.SelectedIndex = 0;
+                var tabs = (Infragistics.Win.UltraWinTabControl.UltraTabControl)browser.Controls.Find("ultraTabControl1", true).Single();
+                var listed = tabs.Tabs[2].TabPage.Controls.OfType<ctrBillGrid>().Single().Grid.Rows;
+                Assert.Equal(new object[] { 40m, 100m }, listed.OrderBy(r => r.Cells["description"].Value).Select(r => r.Cells["extendedTotal"].Value));
+            }
+        }
+
+        [Fact]
         public void CostCenterBillingIsCalculatedExportedPostedAndInvoiced()
         {
             using (var session = new CloudSession("04_20", "08_15", "08_20", "08_25", "08_30", "08_35", "08_45"))

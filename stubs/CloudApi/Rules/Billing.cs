@@ -242,7 +242,7 @@ namespace CloudApi
     {
       var model = OfOrg<ModelDto>(call).FirstOrDefault(m => m.Id == line.ModelId);
       var center = CostCenters(call).FirstOrDefault(r => Equals(r["costCenterId"], entry.CostCenterId));
-      Store.Save(typeof(BillingBrowserViewDto), JObject.FromObject(new BillingBrowserViewDto {
+      Store.Save(Store.BucketOf(typeof(BillingBrowserViewDto)), BrowserKey, JObject.FromObject(new BillingBrowserViewDto {
         OrgId = call.OrgId, RecordId = entry.RecordId, ItemNumber = model?.Number, Description = line.Description ?? model?.Description, Category = model?.Category,
         CostCenter = center == null ? null : Convert.ToString(center["description"]), CostCenterId = entry.CostCenterId, Quantity = entry.Quantity,
         ChargeEach = entry.ChargeEach, ExtendedTotal = entry.Quantity * entry.ChargeEach, CostCodeId = entry.CostCodeId,
@@ -252,6 +252,9 @@ namespace CloudApi
         MasterId = line.ModelId, ItemGroupId = itemGroup, ItemType = itemGroup == (int)ItemGroup.Tools ? "T" : "M"
       }));
     }
+
+    /// <summary>A browser line is its entry's or charge's own (its first …Id, RelatedRecordId, is often empty).</summary>
+    private static readonly string[] BrowserKey = { "RecordId" };
 
     private void ForgetEntry(Guid recordId)
     {
@@ -270,7 +273,7 @@ namespace CloudApi
         if (charge.Posted)
           continue;
         var center = CostCenters(call).FirstOrDefault(r => Equals(r["costCenterId"], charge.CostCenterId));
-        Store.Save(typeof(BillingBrowserViewDto), JObject.FromObject(new BillingBrowserViewDto {
+        Store.Save(Store.BucketOf(typeof(BillingBrowserViewDto)), BrowserKey, JObject.FromObject(new BillingBrowserViewDto {
           OrgId = call.OrgId, RecordId = charge.MiscChargeId, Description = charge.Description, CostCenterId = charge.CostCenterId,
           CostCenter = center == null ? null : Convert.ToString(center["description"]), CostCodeId = charge.CostCodeId, Quantity = 1, ChargeEach = charge.Charge,
           ExtendedTotal = charge.Charge, StartTime = charge.CreatedOn, RateSheetEntryTypeId = charge.RateSheetEntryType, Postable = true,
