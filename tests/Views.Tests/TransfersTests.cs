@@ -87,7 +87,8 @@ namespace Views.Tests
                     CloudSession.Press(editor, "Save");
                     CloudSession.Press(editor, "Close");
                 });
-                // Lists > Employees, as the user opens it.
+                // Lists > Employees, as the user opens it, the Tool Browser open beside.
+                ShellWorkItem.Instance.Navigate("sec_00_15_00_BrowseTools");
                 var lists = CabManager.Show<GARMEVIO.Enterprise.Views.ListMaintenance.ctrACTListMaintenance>(ShellWorkItem.Instance, session.Workspace, "ctrACTListMaintenance", "Lists", Infragistics.Win.UltraWinDock.DockedLocation.DockedLeft);
                 var link = (LinkLabel)lists.Controls.Find("btn_04_45_00_Employees", true).Single();
                 typeof(LinkLabel).GetMethod("OnLinkClicked", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)

@@ -528,6 +528,7 @@ namespace GARMEVIO.Enterprise.Views.Tools.ToolBrowser
                     BuildInitialTree();
                     break;
                 case ListType.StockLocations: //Stockpoints
+                case ListType.Entities: // employees and locations made in the Lists tab
                     _entities = ListItemFactory.GetListItem(ListType.Entities);
                     _entities.Fill(null, true, ListOptions.All, true);
                     BuildInitialTree();
