@@ -1,8 +1,11 @@
-// Stand-in for the cloud API: the rate sheet workbook templates (Rate Sheets > Publish to Excel).
+// Stand-in for the cloud API: the rate sheet lines saved, one per model and entry type, and the
+// rate sheet workbook templates (Rate Sheets > Publish to Excel).
 // Each is an Excel workbook with a jobcost and a billing sheet whose first row holds the titles of
 // the columns the program fills, one line of the rate sheet a row below them (the program adds the
 // hidden reference sheet with the sheet's id and the calculation methods); made with NPOI.
 using System.IO;
+using System.Linq;
+using GARMEVIO.Billing.Contracts.Dtos;
 using NPOI.XSSF.UserModel;
 using Newtonsoft.Json.Linq;
 
@@ -22,6 +25,24 @@ namespace CloudApi
 
     private const string MaterialsConsumablesTitles = "Category|Item Description|Model ID|Model|Do Not Charge|Base Value|Initial Charge|Initial Charge %|Return Credit|"
       + "Return Credit %|Cost Code|GL Charge Account|GL Credit Account|Calculation Method|" + RateSheetIds;
+
+    /// <summary>
+    /// SaveRateSheetLines(lines): a sheet keeps one line of each model and entry type (related
+    /// charges aside); a line sent again under a new id (the sheet saved twice while open, or
+    /// imported back from Excel) replaces it.
+    /// </summary>
+    [Answers("RateSheetService.SaveRateSheetLines")]
+    private JToken SaveRateSheetLines(Call call)
+    {
+      foreach (var line in call.Json("lines").Children<JObject>()) {
+        var kept = OfOrg<RateSheetLineDto>(call).FirstOrDefault(l => !l.Deleted && !l.RelatedRow && !line["RelatedRow"].ToObject<bool>()
+          && Values.Same(l.RateSheetId, line["RateSheetId"]) && Values.Same(l.ModelId, line["ModelId"]) && (int)l.EntryType == line["EntryType"].ToObject<int>());
+        if (kept != null)
+          line["RateSheetLineId"] = kept.RateSheetLineId;
+        Store.Save(typeof(RateSheetLineDto), line);
+      }
+      return null;
+    }
 
     /// <summary>The template of that file name: tools_equipment.xlsm, else the materials and consumables one.</summary>
     [Answers("BillingClientService.GetRateSheetExcelSpreadSheet")]
