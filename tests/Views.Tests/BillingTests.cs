@@ -105,6 +105,10 @@ namespace Views.Tests
                 var sheet = OpenedSheet(session);
                 sheet.Controls.Find("tbNumber", true).Single().Text = "RS-4";
                 sheet.Controls.Find("tbDescription", true).Single().Text = "Shop supplies";
+                // Its base value typed, saved twice while open.
+                ((UltraGrid)sheet.Controls.Find("ultraGridJobCost", true).Single()).Rows.Single().Cells["baseCost"].Value = 10m;
+                CloudSession.Click(sheet, "sec_08_05_02_EditRateSheetNoClose");
+                CloudSession.Click(sheet, "sec_08_05_02_EditRateSheetNoClose");
 
                 // Published to a workbook, its base value changed there, imported back.
                 var file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid() + ".xlsm");
@@ -140,6 +144,9 @@ namespace Views.Tests
 
                 // Deleted from the browser: gone from it and from the sheets a cost center is offered.
                 CloudSession.Click(sheet, "sec_08_05_02_EditRateSheet");
+                // The sheet keeps one line of the model, with the value imported.
+                Assert.Equal(new[] { 12.5m }, session.Cloud.Store.All(CloudApi.Store.BucketOf(typeof(GARMEVIO.Billing.Contracts.Dtos.RateSheetLineDto)))
+                    .Where(l => (int)l["EntryType"] == (int)GARMEVIO.Billing.Contracts.Enums.RateSheetEntryType.JobCost).Select(l => (decimal)l["BaseCost"]));
                 var grid = (UltraGrid)browserView.Controls.Find("ultraGrid", true).Single();
                 var tree = (Infragistics.Win.UltraWinTree.UltraTree)browserView.Controls.Find("ultraTree1", true).Single();
                 tree.Nodes[0].Nodes.Cast<Infragistics.Win.UltraWinTree.UltraTreeNode>().Single(n => Equals(n.Tag, (byte)RateSheetType.MaterialsConsumables)).Selected = true;
