@@ -236,6 +236,32 @@ namespace Views.Tests
             }
         }
 
+        [Fact]
+        public void AScanChoosersClickedCellSelectsItsRowAndTakesNoKeystroke()
+        {
+            using (var session = new CloudSession())
+            {
+                var data = new GARMEVIO.Enterprise.Models.DataSets.Views.dsScanBoxView();
+                var item = data.ScanBoxView.NewScanBoxViewRow();
+                item.itemNumber = "1";
+                item.barCode = "B-1";
+                data.ScanBoxView.AddScanBoxViewRow(item);
+                var chooser = new GARMEVIO.Enterprise.Views.Share.ctrChooseItem();
+                chooser.LoadData(data);
+                session.WillAct("Select Item", dialog =>
+                {
+                    var grid = (UltraGrid)dialog.Controls.Find("grdItems", true).Single();
+                    ClickCell(grid, 0, "barCode");
+                    Assert.True(grid.Rows.Single().Selected);
+                    Assert.False(grid.Controls.OfType<DataGridView>().Single().BeginEdit(true)); // as a typed key would
+                    CloudSession.Press(dialog, "Cancel");
+                });
+                chooser.ShowDialog("Select Item", true);
+
+                Assert.Equal("B-1", item.barCode);
+            }
+        }
+
         /// <summary>A press and release of the left button on the cell of that column (or, with none, on the row selector) in that row, as the user clicks it.</summary>
         private static void ClickCell(UltraGrid grid, int row, string key)
         {

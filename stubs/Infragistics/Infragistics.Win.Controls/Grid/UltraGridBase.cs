@@ -966,6 +966,7 @@ namespace Infragistics.Win.UltraWinGrid
             ordered.AddRange(hidden);
             var defaultWidth = layout.Resolve(band, o => o.DefaultColWidth, 0);
             var readOnlyGrid = layout.Resolve(band, o => o.AllowUpdate, DefaultableBoolean.True) == DefaultableBoolean.False;
+            var bandClick = layout.Resolve(band, o => o.CellClickAction, CellClickAction.Edit);
             var lastVisible = ordered.FindLast(c => !c.Hidden);
             for (var i = 0; i < ordered.Count; i++)
             {
@@ -980,6 +981,7 @@ namespace Infragistics.Win.UltraWinGrid
                 if (width > 0) viewColumn.Width = width;
                 viewColumn.MinimumWidth = Math.Max(2, column.MinWidth);
                 viewColumn.ReadOnly = readOnlyGrid || column.CellActivation != Activation.AllowEdit || !string.IsNullOrEmpty(column.Formula)
+                    || (column.CellClickAction == CellClickAction.Default ? bandClick : column.CellClickAction) == CellClickAction.RowSelect // a click selects the row, no keystroke edits
                     || (column.Property != null && column.Property.IsReadOnly && !(column.Property.ComponentType == typeof(DataRowView)));
                 var type = System.Nullable.GetUnderlyingType(column.DataType) ?? column.DataType;
                 if (viewColumn is DataGridViewTextBoxColumn)
