@@ -24,17 +24,7 @@ namespace Views.Tests
             using (var session = new CloudSession("00_25", "02_05", "02_10", "02_20", "04_80"))
             {
                 // A vendor made in the Lists tab, two material models made in their record.
-                session.WillAct("Vendors", editor =>
-                {
-                    CloudSession.Press(editor, "New");
-                    var added = ((UltraGrid)editor.Controls.Find("grdList", true).Single()).Rows.Last();
-                    added.Cells["vendorNumber"].Value = "V-1";
-                    added.Cells["name"].Value = "Acme Supply";
-                    CloudSession.Press(editor, "Save");
-                    CloudSession.Press(editor, "Close");
-                });
-                new ctrVendors().ShowDialog("Vendors", false);
-                var vendor = (Guid)session.Cloud.Store.Tables("Vendors").Single().Rows[0]["vendorId"];
+                var vendor = Vendor(session);
                 var rags = Material(session, "M-1", "Rags");
                 var gloves = Material(session, "M-2", "Gloves");
 
@@ -129,6 +119,69 @@ namespace Views.Tests
                 Assert.Empty(listed.Rows);
                 Assert.Equal("PurchaseOrder", (string)session.Cloud.Store.All(CloudApi.Store.BucketOf(typeof(GARMEVIO.Lists.Contracts.RecycleBinViewDto))).Single()["RecordType"]);
             }
+        }
+
+        [Fact]
+        public void ToolsReceivedAreMadeWithTheNumberAndBarCodeTypedInTheNewToolWizard()
+        {
+            using (var session = new CloudSession("00_10", "00_15", "02_05", "02_10", "02_20"))
+            {
+                Inventory.Tool(session, "T-1", "Drill");
+                var vendor = Vendor(session);
+                session.Root.Items.AddNew<GARMEVIO.Enterprise.Views.CAB.ShellModuleInit>().Load();
+
+                // An order of the drill's model, received on a ticket.
+                var browserItem = session.Root.WorkItems.AddNew<POBrowserWorkItem>("POBrowserWorkItem");
+                browserItem.Show(session.Workspace);
+                var browser = session.Workspace.SmartParts.OfType<ctrPOBrowser>().Single();
+                CloudSession.Click(browser, "sec_02_10_01_CreatePurchaseOrder");
+                var order = session.Workspace.SmartParts.OfType<ctrPODetail>().Single();
+                ((ListSearchComboBox)order.Controls.Find("cboVendor", true).Single()).SelectedValue = vendor;
+                ((ListSearchComboBox)order.Controls.Find("cboShipToEntity", true).Single()).SelectedValue = session.Yard.Id;
+                session.WillAct("Select Item", chooser =>
+                {
+                    ((RadioButton)chooser.Controls.Find("rdoAllItems", true).Single()).Checked = true;
+                    ((UltraGrid)chooser.Controls.Find("browserArea", true).Single()).Rows.Single().Selected = true;
+                    CloudSession.Press(chooser, "Ok");
+                });
+                CloudSession.Click(order, "sec_02_10_02_AddToolToPurchaseOrder");
+                session.WillAnswer("Yes");
+                CloudSession.Click(order, "sec_02_10_02_SavePurchaseOrder");
+                browserItem.Show(session.Workspace);
+                ((Button)browser.Controls.Find("btnSearch", true).Single()).PerformClick();
+                CloudSession.Click(browser, "sec_02_20_04_ReceiveAgainstPO");
+                var ticket = session.Workspace.SmartParts.OfType<ctrReceivingTicket>().Single();
+                ((UltraGrid)ticket.Controls.Find("browserArea", true).Single()).Rows.Single().Cells["ubNewReceived"].Value = 1;
+                session.WillAct("New Tool Wizard...", wizard =>
+                {
+                    var tool = ((UltraGrid)wizard.Controls.Find("browserArea", true).Single()).Rows.Single();
+                    tool.Cells["toolNumber"].Value = "T-2";
+                    tool.Cells["barCode"].Value = "M-100";
+                    Inventory.Press(wizard, "Create Tools");
+                });
+                CloudSession.Click(ticket, "sec_02_20_04_SaveReceipt");
+
+                // The tool browser lists the new tool with its bar code.
+                GARMEVIO.Enterprise.Views.CAB.ShellWorkItem.Instance.Navigate("sec_00_15_00_BrowseTools");
+                var tools = session.Workspace.SmartParts.OfType<GARMEVIO.Enterprise.Views.Tools.ToolBrowser.ctrToolBrowser>().Single();
+                Assert.Equal("M-100", Inventory.Row(Inventory.Search(tools), "T-2").Cells["barCode"].Value);
+            }
+        }
+
+        /// <summary>A vendor made in the Lists tab's vendor editor; its id.</summary>
+        private static Guid Vendor(CloudSession session)
+        {
+            session.WillAct("Vendors", editor =>
+            {
+                CloudSession.Press(editor, "New");
+                var added = ((UltraGrid)editor.Controls.Find("grdList", true).Single()).Rows.Last();
+                added.Cells["vendorNumber"].Value = "V-1";
+                added.Cells["name"].Value = "Acme Supply";
+                CloudSession.Press(editor, "Save");
+                CloudSession.Press(editor, "Close");
+            });
+            new ctrVendors().ShowDialog("Vendors", false);
+            return (Guid)session.Cloud.Store.Tables("Vendors").Single().Rows[0]["vendorId"];
         }
 
         /// <summary>Picks that status in the browser's status list.</summary>

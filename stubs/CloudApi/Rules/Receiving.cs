@@ -1,7 +1,7 @@
 // Stand-in for the cloud API: receiving against purchase orders. A receiving ticket's header comes
 // as a table (UpdateReceiptHeaders) and is kept as a ReceiptHeaderDto; its items
 // (SaveReceiptItems) make its ReceiptLineDto records and add what was received to the order's
-// lines, and stocks the materials received at the cost paid. The receiving browser, an order's receipts and a
+// lines, and stocks the materials and tools received at the cost paid. The receiving browser, an order's receipts and a
 // receipt's lines are built from those.
 using System;
 using System.Linq;
@@ -57,6 +57,9 @@ namespace CloudApi
           Store.Save(typeof(PurchaseOrderLineDto), JObject.FromObject(line));
           if (first.ItemType == "M" || first.ItemType == "Q")
             Stock(call, first, line, quantity);
+          else if (first.ItemType == "T")
+            foreach (var tool in received)
+              Stock(call, tool, line, tool.QuantityReceived); // each tool received is made with the number and bar code typed for it
         }
       }
       return null;
@@ -76,7 +79,7 @@ namespace CloudApi
       if (item == null) {
         item = new ItemDto {
           Id = received.ItemId ?? Guid.NewGuid(), OrgId = call.OrgId, MasterId = line.MasterId.Value, Number = received.ItemNumber ?? line.ItemNumber,
-          Barcode = received.Barcode, IsBillable = true, CreatedOn = DateTime.Now, ModifiedOn = DateTime.Now
+          Barcode = received.Barcode, SerialNumber = received.SerialNumber, IsBillable = true, CreatedOn = DateTime.Now, ModifiedOn = DateTime.Now
         };
         Store.Save(typeof(ItemDto), JObject.FromObject(item));
       }
