@@ -237,7 +237,7 @@ namespace Views.Tests
         }
 
         [Fact]
-        public void AScanChoosersClickedCellSelectsItsRowAndTakesNoKeystroke()
+        public void AScanChooserShowsItsColumnsInItsOrderAndAClickedCellSelectsItsRowTakingNoKeystroke()
         {
             using (var session = new CloudSession())
             {
@@ -252,6 +252,8 @@ namespace Views.Tests
                 {
                     var grid = (UltraGrid)dialog.Controls.Find("grdItems", true).Single();
                     ClickCell(grid, 0, "barCode");
+                    var shown = grid.Controls.OfType<DataGridView>().Single().Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex);
+                    Assert.Equal(new[] { "Number", "Bar Code", "Description", "Model", "Category", "Assigned To", "Qty" }, shown.Select(c => c.HeaderText));
                     Assert.True(grid.Rows.Single().Selected);
                     Assert.False(grid.Controls.OfType<DataGridView>().Single().BeginEdit(true)); // as a typed key would
                     CloudSession.Press(dialog, "Cancel");

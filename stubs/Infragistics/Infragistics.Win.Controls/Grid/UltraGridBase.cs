@@ -972,7 +972,7 @@ namespace Infragistics.Win.UltraWinGrid
             {
                 var column = ordered[i];
                 var viewColumn = _viewColumns[column];
-                viewColumn.DisplayIndex = i;
+                viewColumn.DisplayIndex = ordered.Count; // to the end: Mono renumbers the order at once and breaks a tie its own way
                 viewColumn.HeaderText = column.Header.Caption;
                 viewColumn.ToolTipText = column.Header.ToolTipText ?? string.Empty;
                 viewColumn.Visible = !column.Hidden;
