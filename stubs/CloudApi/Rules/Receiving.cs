@@ -66,7 +66,7 @@ namespace CloudApi
     }
 
     /// <summary>
-    /// Materials received are stocked where the receipt took them in, on the item of the line's
+    /// Materials and tools received are stocked where the receipt took them in, on the item received of the line's
     /// model (made the first time one is received), owned by that place's stockpoint.
     /// </summary>
     private void Stock(Call call, ReceiptItemDto received, PurchaseOrderLineDto line, int quantity)
