@@ -966,12 +966,13 @@ namespace Infragistics.Win.UltraWinGrid
             ordered.AddRange(hidden);
             var defaultWidth = layout.Resolve(band, o => o.DefaultColWidth, 0);
             var readOnlyGrid = layout.Resolve(band, o => o.AllowUpdate, DefaultableBoolean.True) == DefaultableBoolean.False;
+            var bandClick = layout.Resolve(band, o => o.CellClickAction, CellClickAction.Edit);
             var lastVisible = ordered.FindLast(c => !c.Hidden);
             for (var i = 0; i < ordered.Count; i++)
             {
                 var column = ordered[i];
                 var viewColumn = _viewColumns[column];
-                viewColumn.DisplayIndex = i;
+                viewColumn.DisplayIndex = ordered.Count; // to the end: Mono renumbers the order at once and breaks a tie its own way
                 viewColumn.HeaderText = column.Header.Caption;
                 viewColumn.ToolTipText = column.Header.ToolTipText ?? string.Empty;
                 viewColumn.Visible = !column.Hidden;
@@ -980,6 +981,7 @@ namespace Infragistics.Win.UltraWinGrid
                 if (width > 0) viewColumn.Width = width;
                 viewColumn.MinimumWidth = Math.Max(2, column.MinWidth);
                 viewColumn.ReadOnly = readOnlyGrid || column.CellActivation != Activation.AllowEdit || !string.IsNullOrEmpty(column.Formula)
+                    || (column.CellClickAction == CellClickAction.Default ? bandClick : column.CellClickAction) == CellClickAction.RowSelect // a click selects the row, no keystroke edits
                     || (column.Property != null && column.Property.IsReadOnly && !(column.Property.ComponentType == typeof(DataRowView)));
                 var type = System.Nullable.GetUnderlyingType(column.DataType) ?? column.DataType;
                 if (viewColumn is DataGridViewTextBoxColumn)
