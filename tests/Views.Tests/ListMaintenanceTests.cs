@@ -163,6 +163,16 @@ namespace Views.Tests
                     .Select(model => (ListSearchComboBox)model.Controls.Find("cbxDescription", true).Single()).ToList();
                 Assert.Equal(new[] { "Type: Required Field", "Type: Required Field" }, errors);
                 Assert.Equal(new[] { "Hammer drill", "Copper wire" }, new[] { boxes[0].SearchProvider.Search("Ham"), boxes[1].SearchProvider.Search("Cop") }.SelectMany(found => found).Select(d => d.Key));
+
+                // Reopened, no entry is edited before one is chosen: what is typed first changes no saved description.
+                UltraGridCell active = null;
+                session.WillAct("Descriptions", editor =>
+                {
+                    active = ((UltraGrid)editor.Controls.Find("grdList", true).Single()).ActiveCell;
+                    CloudSession.Press(editor, "Close");
+                });
+                new ctrDescriptions().ShowDialog("Descriptions", false);
+                Assert.Null(active);
             }
         }
 

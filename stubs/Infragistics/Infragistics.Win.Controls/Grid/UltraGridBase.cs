@@ -1979,6 +1979,15 @@ namespace Infragistics.Win.UltraWinGrid
                 if (current == null && CurrentCell != null)
                     CurrentCell = null;
             }
+
+            /// <summary>Mono's grid makes its first cell current as its window is made (a dialog opened): one without an active row keeps none, so nothing typed before a cell is chosen edits an entry.</summary>
+            protected override void OnHandleCreated(EventArgs e)
+            {
+                var current = CurrentCell;
+                base.OnHandleCreated(e);
+                if (current == null && CurrentCell != null)
+                    CurrentCell = null;
+            }
         }
 
         #endregion
