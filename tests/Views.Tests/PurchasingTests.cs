@@ -84,9 +84,13 @@ namespace Views.Tests
                 var ticket = session.Workspace.SmartParts.OfType<ctrReceivingTicket>().Single();
                 var received = ((UltraGrid)ticket.Controls.Find("browserArea", true).Single()).Rows;
                 Assert.Equal(new object[] { 3, 5 }, received.Select(r => r.Cells["ubQuantityRemaining"].Value).OrderBy(q => q));
-                foreach (var line in received)
-                    line.Cells["ubNewReceived"].Value = line.Cells["QuantityOrdered"].Value;
+                // One line closed with a click on its Closed box (the rest of it received, the box stays ticked), the other typed in.
+                var view = ((UltraGrid)ticket.Controls.Find("browserArea", true).Single()).Controls.OfType<DataGridView>().Single();
+                view.CurrentCell = view.Rows[0].Cells["ubClosed"];
+                typeof(DataGridView).GetMethod("OnCellContentClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(view, new object[] { new DataGridViewCellEventArgs(view.CurrentCell.ColumnIndex, 0) });
+                received[1].Cells["ubNewReceived"].Value = received[1].Cells["QuantityOrdered"].Value;
                 Assert.Equal(new object[] { 0, 0 }, received.Select(r => r.Cells["ubQuantityRemaining"].Value));
+                Assert.Equal(true, received[0].Cells["ubClosed"].Value);
                 Assert.Equal(16m.ToString("C"), ticket.Controls.Find("txtSubTotal", true).Single().Text);
                 CloudSession.Click(ticket, "sec_02_20_04_SaveReceipt");
 

@@ -874,6 +874,7 @@ namespace Infragistics.Win.UltraWinGrid
         {
             if (cell.ShowsNothing) return string.Empty;
             if (_view.EditingControl is TextBox && IsEditing(cell)) return _view.EditingControl.Text; // the text being typed
+            if (_view.CurrentCell is DataGridViewCheckBoxCell box && box.IsInEditMode && ViewCell(cell) == box) return Convert.ToString(box.EditedFormattedValue, CultureInfo.CurrentCulture);
             var value = cell.Value;
             var item = cell.Column.ValueList?.FindByDataValue(value);
             if (item != null) return item.ToString();
@@ -1689,6 +1690,14 @@ namespace Infragistics.Win.UltraWinGrid
             };
             _view.CellContentClick += (s, e) =>
             {
+                // A click on a checkbox (Mono raises no dirty state) changes the cell during its edit, as the control's
+                // CellChange comes before the value is committed: its Text is the new state; then the value is committed.
+                if (e.RowIndex >= 0 && _view.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn && CellAt(e.RowIndex, e.ColumnIndex) is UltraGridCell box)
+                {
+                    CellChange?.Invoke(this, new CellEventArgs(box));
+                    _view.CommitEdit(DataGridViewDataErrorContexts.Commit);
+                    return;
+                }
                 if (e.RowIndex < 0 || !(_view.Columns[e.ColumnIndex] is DataGridViewButtonColumn)) return;
                 var cell = CellAt(e.RowIndex, e.ColumnIndex);
                 if (cell != null && !cell.ShowsNothing && cell.Activation != Activation.Disabled)
