@@ -1692,7 +1692,7 @@ namespace Infragistics.Win.UltraWinGrid
             {
                 // A click on a checkbox (Mono raises no dirty state) changes the cell during its edit, as the control's
                 // CellChange comes before the value is committed: its Text is the new state; then the value is committed.
-                if (e.RowIndex >= 0 && _view.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn && CellAt(e.RowIndex, e.ColumnIndex) is UltraGridCell box)
+                if (e.RowIndex >= 0 && _view.Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn && _view.IsCurrentCellInEditMode && CellAt(e.RowIndex, e.ColumnIndex) is UltraGridCell box)
                 {
                     CellChange?.Invoke(this, new CellEventArgs(box));
                     _view.CommitEdit(DataGridViewDataErrorContexts.Commit);
