@@ -80,5 +80,24 @@ namespace Views.Tests
                 Assert.Equal(drills.Id, category.SelectedValue);
             }
         }
+
+        [Fact]
+        public void MaterialModelOpenedFromMaterialModelsListsItsNeverStockedMaterialInItemInfo()
+        {
+            using (var session = new CloudSession("00_25", "00_30"))
+            {
+                Inventory.Material(session, "M-1", "Rags");
+                session.Root.Items.AddNew<ShellModuleInit>().Load();
+                ShellWorkItem.Instance.Navigate("sec_00_25_00_BrowseMaterialsMasters");
+                var browser = ToolsTests.View<GARMEVIO.Enterprise.Views.Materials.MasterMaterialBrowser.ctrMaterialMasterBrowser>(session);
+                ToolsTests.Select(browser, n => n.Key.EndsWith("*AllAssignments"));
+                ToolsTests.Grid(browser).Rows.Single().Selected = true;
+                browser.EditSelected();
+
+                var materials = (UltraGrid)session.Workspace.SmartParts.OfType<ctrMaterialMaster>().Last().Controls.Find("grdInstances", true).Single();
+                var row = materials.Rows.Single();
+                Assert.Equal(new object[] { "M-1", 0 }, new[] { "itemNumber", "quantity" }.Select(c => row.Cells[c].Value));
+            }
+        }
     }
 }
