@@ -229,26 +229,7 @@ namespace Views.Tests
                 ((Button)log.Controls.Find("btnSave", true).Single()).PerformClick();
 
                 // Calculated in the billing browser, then a misc charge added: both are listed.
-                var billing = session.Root.WorkItems.AddNew<BillingBrowserWorkItem>("BillingBrowserWorkItem");
-                billing.Show(session.Workspace);
-                var browser = session.Workspace.SmartParts.OfType<ctrBillingBrowser>().Single();
-                session.WillAct("Cost Center Calculation", calc =>
-                {
-                    ((CheckedListBox)calc.Controls.Find("clbCostCenters", true).Single()).SetItemChecked(0, true);
-                    CloudSession.Press(calc, "Calculate");
-                });
-                CloudSession.Click(browser, "sec_08_25_04_CalculateBilling");
-                session.WillAct("Misc. Charge / Credit", dialog =>
-                {
-                    var grid = (UltraGrid)dialog.Controls.Find("grdCharge", true).Single();
-                    var charge = ((DataTable)grid.DataSource).Rows[0];
-                    charge["charge"] = 40m;
-                    charge["description"] = "Crane delivery";
-                    grid.Rows[0].Cells["costCenterId"].IsInEditMode = true;
-                    var names = Nested(grid).OfType<ComboBox>().Single();
-                    names.SelectedIndex = names.FindStringExact("Bridge job");
-                    CloudSession.Press(dialog, "Save");
-                });
+                var browser = CalculatedWithACraneDeliveryToAdd(session);
                 CloudSession.Click(browser, "sec_08_35_01_AddMiscChargeCredit");
                 var centers = (CheckedListBox)browser.Controls.Find("cblCostCenters", true).Single();
                 centers.SetItemChecked(0, true);
@@ -278,27 +259,7 @@ namespace Views.Tests
                 new ctrCostCenters().ShowDialog("Cost Centers", false);
 
                 // The billing browser: the cost center calculated, a misc charge typed in.
-                var billing = session.Root.WorkItems.AddNew<BillingBrowserWorkItem>("BillingBrowserWorkItem");
-                billing.Show(session.Workspace);
-                var browser = session.Workspace.SmartParts.OfType<ctrBillingBrowser>().Single();
-                session.WillAct("Cost Center Calculation", calc =>
-                {
-                    ((CheckedListBox)calc.Controls.Find("clbCostCenters", true).Single()).SetItemChecked(0, true);
-                    CloudSession.Press(calc, "Calculate");
-                });
-                CloudSession.Click(browser, "sec_08_25_04_CalculateBilling");
-                session.WillAct("Misc. Charge / Credit", dialog =>
-                {
-                    var grid = (UltraGrid)dialog.Controls.Find("grdCharge", true).Single();
-                    var charge = ((DataTable)grid.DataSource).Rows[0];
-                    charge["charge"] = 40m;
-                    charge["description"] = "Crane delivery";
-                    // The cost center is picked by name from its cell's drop-down.
-                    grid.Rows[0].Cells["costCenterId"].IsInEditMode = true;
-                    var centers = Nested(grid).OfType<ComboBox>().Single();
-                    centers.SelectedIndex = centers.FindStringExact("Bridge job");
-                    CloudSession.Press(dialog, "Save");
-                });
+                var browser = CalculatedWithACraneDeliveryToAdd(session);
                 // Added on the Billing tab, the charge is billed.
                 var tabs = (Infragistics.Win.UltraWinTabControl.UltraTabControl)browser.Controls.Find("ultraTabControl1", true).Single();
                 tabs.SelectedTab = tabs.Tabs[1];
@@ -415,5 +376,33 @@ namespace Views.Tests
         private static object[] Listed(UltraGrid grid, string column) =>
             ((System.Data.DataView)grid.DataSource).Table.Rows.Cast<System.Data.DataRow>().Select(r => r[column]).ToArray();
 
+
+        /// <summary>
+        /// The billing browser shown and the first cost center calculated there; the next Misc. Charge /
+        /// Credit dialog gets a charge of 40 for "Crane delivery" to Bridge job, picked by name from its cell's drop-down.
+        /// </summary>
+        private static ctrBillingBrowser CalculatedWithACraneDeliveryToAdd(CloudSession session)
+        {
+            session.Root.WorkItems.AddNew<BillingBrowserWorkItem>("BillingBrowserWorkItem").Show(session.Workspace);
+            var browser = session.Workspace.SmartParts.OfType<ctrBillingBrowser>().Single();
+            session.WillAct("Cost Center Calculation", calc =>
+            {
+                ((CheckedListBox)calc.Controls.Find("clbCostCenters", true).Single()).SetItemChecked(0, true);
+                CloudSession.Press(calc, "Calculate");
+            });
+            CloudSession.Click(browser, "sec_08_25_04_CalculateBilling");
+            session.WillAct("Misc. Charge / Credit", dialog =>
+            {
+                var grid = (UltraGrid)dialog.Controls.Find("grdCharge", true).Single();
+                var charge = ((DataTable)grid.DataSource).Rows[0];
+                charge["charge"] = 40m;
+                charge["description"] = "Crane delivery";
+                grid.Rows[0].Cells["costCenterId"].IsInEditMode = true;
+                var centers = Nested(grid).OfType<ComboBox>().Single();
+                centers.SelectedIndex = centers.FindStringExact("Bridge job");
+                CloudSession.Press(dialog, "Save");
+            });
+            return browser;
+        }
     }
 }

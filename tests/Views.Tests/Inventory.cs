@@ -52,6 +52,22 @@ namespace Views.Tests
             CloudSession.Click(tool, "sec_00_15_02_EditTool");
         }
 
+        /// <summary>A vendor made in the Lists tab's vendor editor; its id.</summary>
+        public static Guid Vendor(CloudSession session)
+        {
+            session.WillAct("Vendors", editor =>
+            {
+                CloudSession.Press(editor, "New");
+                var added = ((UltraGrid)editor.Controls.Find("grdList", true).Single()).Rows.Last();
+                added.Cells["vendorNumber"].Value = "V-1";
+                added.Cells["name"].Value = "Acme Supply";
+                CloudSession.Press(editor, "Save");
+                CloudSession.Press(editor, "Close");
+            });
+            new GARMEVIO.Enterprise.Views.ListMaintenance.ctrVendors().ShowDialog("Vendors", false);
+            return (Guid)session.Cloud.Store.Tables("Vendors").Single().Rows[0]["vendorId"];
+        }
+
         /// <summary>A material model stocked at the user's stockpoint (its levels set) and one material of it there.</summary>
         public static void Material(CloudSession session, string number, string description)
         {

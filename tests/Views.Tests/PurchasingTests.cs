@@ -24,7 +24,7 @@ namespace Views.Tests
             using (var session = new CloudSession("00_25", "02_05", "02_10", "02_20", "04_80"))
             {
                 // A vendor made in the Lists tab, two material models made in their record.
-                var vendor = Vendor(session);
+                var vendor = Inventory.Vendor(session);
                 var rags = Material(session, "M-1", "Rags");
                 var gloves = Material(session, "M-2", "Gloves");
 
@@ -131,7 +131,7 @@ namespace Views.Tests
             using (var session = new CloudSession("00_10", "00_15", "02_05", "02_10", "02_20"))
             {
                 Inventory.Tool(session, "T-1", "Drill");
-                var vendor = Vendor(session);
+                var vendor = Inventory.Vendor(session);
                 session.Root.Items.AddNew<GARMEVIO.Enterprise.Views.CAB.ShellModuleInit>().Load();
 
                 // An order of the drill's model, received on a ticket.
@@ -170,22 +170,6 @@ namespace Views.Tests
                 var tools = session.Workspace.SmartParts.OfType<GARMEVIO.Enterprise.Views.Tools.ToolBrowser.ctrToolBrowser>().Single();
                 Assert.Equal("M-100", Inventory.Row(Inventory.Search(tools), "T-2").Cells["barCode"].Value);
             }
-        }
-
-        /// <summary>A vendor made in the Lists tab's vendor editor; its id.</summary>
-        private static Guid Vendor(CloudSession session)
-        {
-            session.WillAct("Vendors", editor =>
-            {
-                CloudSession.Press(editor, "New");
-                var added = ((UltraGrid)editor.Controls.Find("grdList", true).Single()).Rows.Last();
-                added.Cells["vendorNumber"].Value = "V-1";
-                added.Cells["name"].Value = "Acme Supply";
-                CloudSession.Press(editor, "Save");
-                CloudSession.Press(editor, "Close");
-            });
-            new ctrVendors().ShowDialog("Vendors", false);
-            return (Guid)session.Cloud.Store.Tables("Vendors").Single().Rows[0]["vendorId"];
         }
 
         /// <summary>Picks that status in the browser's status list.</summary>

@@ -122,23 +122,14 @@ namespace Views.Tests
         {
             using (var session = new CloudSession("00_25", "00_30", "02_05", "02_10"))
             {
-                session.WillAct("Vendors", editor =>
-                {
-                    CloudSession.Press(editor, "New");
-                    var added = ((UltraGrid)editor.Controls.Find("grdList", true).Single()).Rows.Last();
-                    added.Cells["vendorNumber"].Value = "V-1";
-                    added.Cells["name"].Value = "Acme Supply";
-                    CloudSession.Press(editor, "Save");
-                    CloudSession.Press(editor, "Close");
-                });
-                new GARMEVIO.Enterprise.Views.ListMaintenance.ctrVendors().ShowDialog("Vendors", false);
+                var vendor = Inventory.Vendor(session);
                 Inventory.Material(session, "M-1", "Rags");
                 var browserItem = session.Root.WorkItems.AddNew<POBrowserWorkItem>("POBrowserWorkItem");
                 browserItem.Show(session.Workspace);
                 var browser = session.Workspace.SmartParts.OfType<ctrPOBrowser>().Single();
                 CloudSession.Click(browser, "sec_02_10_01_CreatePurchaseOrder");
                 var order = session.Workspace.SmartParts.OfType<ctrPODetail>().Single();
-                ((GARMEVIO.Enterprise.Views.Share.PresentationHelpers.ListSearchComboBox)order.Controls.Find("cboVendor", true).Single()).SelectedValue = (Guid)session.Cloud.Store.Tables("Vendors").Single().Rows[0]["vendorId"];
+                ((GARMEVIO.Enterprise.Views.Share.PresentationHelpers.ListSearchComboBox)order.Controls.Find("cboVendor", true).Single()).SelectedValue = vendor;
                 ((GARMEVIO.Enterprise.Views.Share.PresentationHelpers.ListSearchComboBox)order.Controls.Find("cboShipToEntity", true).Single()).SelectedValue = session.Yard.Id;
                 session.WillAct("Select Item", chooser =>
                 {

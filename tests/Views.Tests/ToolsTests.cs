@@ -82,16 +82,7 @@ namespace Views.Tests
         {
             using (var session = new CloudSession("00_25", "00_30", "00_55", "00_96"))
             {
-                var screws = new DescriptionDto { Id = Guid.NewGuid(), OrgId = session.User.OrgId, Description = "Drywall screws", Type = "M" };
-                var fasteners = new CategoryDto { Id = Guid.NewGuid(), OrgId = session.User.OrgId, Number = "F-1", Type = "M", Description = "Fasteners" };
-                session.Cloud.Store.Put(screws);
-                session.Cloud.Store.Put(fasteners);
-                Shell(session).Navigate("sec_00_30_00_BrowseMaterials");
-                CloudSession.Click(View<ctrMaterialBrowser>(session), "sec_00_30_01_CreateMaterial");
-                var model = View<ctrMaterialMaster>(session);
-                Pick(model, "cbxDescription", screws);
-                Pick(model, "clpCategory", fasteners);
-                model.Controls.Find("tbxModel", true).Single().Text = "DS-1";
+                var (model, fasteners) = DrywallScrewsModel(session);
                 model.Controls.Find("tbxLow", true).Single().Text = "10";
                 model.Controls.Find("tbxTarget", true).Single().Text = "20";
                 session.WillAnswer("Yes");
@@ -230,16 +221,7 @@ namespace Views.Tests
         {
             using (var session = new CloudSession("00_25", "00_30"))
             {
-                var screws = new DescriptionDto { Id = Guid.NewGuid(), OrgId = session.User.OrgId, Description = "Drywall screws", Type = "M" };
-                var fasteners = new CategoryDto { Id = Guid.NewGuid(), OrgId = session.User.OrgId, Number = "F-1", Type = "M", Description = "Fasteners" };
-                session.Cloud.Store.Put(screws);
-                session.Cloud.Store.Put(fasteners);
-                Shell(session).Navigate("sec_00_30_00_BrowseMaterials");
-                CloudSession.Click(View<ctrMaterialBrowser>(session), "sec_00_30_01_CreateMaterial");
-                var model = View<ctrMaterialMaster>(session);
-                Pick(model, "cbxDescription", screws);
-                Pick(model, "clpCategory", fasteners);
-                model.Controls.Find("tbxModel", true).Single().Text = "DS-1";
+                var (model, fasteners) = DrywallScrewsModel(session);
                 session.WillAnswer("Yes");
                 CloudSession.Click(model, "sec_00_25_02_EditMaterial");
                 CloudSession.Click(View<ctrMaterial>(session), "sec_00_30_02_EditMaterial");
@@ -357,5 +339,24 @@ namespace Views.Tests
 
         internal static List<T> Stored<T>(CloudSession session) =>
             session.Cloud.Store.All(Store.BucketOf(typeof(T))).Select(r => r.ToObject<T>()).ToList();
+
+        /// <summary>
+        /// Materials > Add Item: a new material model (Drywall screws, model DS-1) of a description and
+        /// category (Fasteners) the org holds; the model record and the category.
+        /// </summary>
+        private static (ctrMaterialMaster, CategoryDto) DrywallScrewsModel(CloudSession session)
+        {
+            var screws = new DescriptionDto { Id = Guid.NewGuid(), OrgId = session.User.OrgId, Description = "Drywall screws", Type = "M" };
+            var fasteners = new CategoryDto { Id = Guid.NewGuid(), OrgId = session.User.OrgId, Number = "F-1", Type = "M", Description = "Fasteners" };
+            session.Cloud.Store.Put(screws);
+            session.Cloud.Store.Put(fasteners);
+            Shell(session).Navigate("sec_00_30_00_BrowseMaterials");
+            CloudSession.Click(View<ctrMaterialBrowser>(session), "sec_00_30_01_CreateMaterial");
+            var model = View<ctrMaterialMaster>(session);
+            Pick(model, "cbxDescription", screws);
+            Pick(model, "clpCategory", fasteners);
+            model.Controls.Find("tbxModel", true).Single().Text = "DS-1";
+            return (model, fasteners);
+        }
     }
 }
