@@ -74,7 +74,8 @@ namespace CloudApi
     public static PropertyInfo PropertyOf(Type type, DataColumn column)
     {
       var name = column.ColumnName;
-      if (KeyColumn(column.Table) == column)
+      // A key column the type has a property of the same name for is that property (a line's rateSheetId).
+      if (KeyColumn(column.Table) == column && type.GetProperty(name, BindingFlags.IgnoreCase | BindingFlags.Public | BindingFlags.Instance) == null)
         return Store.IdProperty(type);
       if (string.Equals(name, "organizationId", StringComparison.OrdinalIgnoreCase))
         name = "OrgId";

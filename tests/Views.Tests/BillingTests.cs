@@ -12,6 +12,7 @@ using GARMEVIO.Enterprise.Views.Billing.RateSheet;
 using GARMEVIO.Enterprise.Views.Billing.RateSheet.Browser;
 using GARMEVIO.Enterprise.Views.CAB;
 using GARMEVIO.Enterprise.Views.ListMaintenance;
+using GARMEVIO.Enterprise.Views.Share.PresentationHelpers;
 using GARMEVIO.Enterprise.Views.Reporting;
 using Infragistics.Win.UltraWinGrid;
 using Xunit;
@@ -352,6 +353,12 @@ namespace Views.Tests
                 Assert.Contains("1 invoice(s) generated", session.Messages);
                 var invoice = ((UltraGrid)invoiceBrowser.Controls.Find("ugInvoices", true).Single()).Rows.Single();
                 Assert.Equal("Bridge job", invoice.Cells["CostCenter"].Value);
+                // A search of the Job Cost charge type lists none of it.
+                ((RadioButton)invoiceBrowser.Controls.Find("rdChargeTypeJobCost", true).Single()).Checked = true;
+                ((Button)invoiceBrowser.Controls.Find("btnsearch", true).Single()).PerformClick();
+                Assert.Empty(((UltraGrid)invoiceBrowser.Controls.Find("ugInvoices", true).Single()).Rows);
+                ((RadioButton)invoiceBrowser.Controls.Find("rdChargeTypeBilling", true).Single()).Checked = true;
+                ((Button)invoiceBrowser.Controls.Find("btnsearch", true).Single()).PerformClick();
                 // Printed: the preview of the invoice with the charge it was generated from.
                 CloudSession.Click(invoiceBrowser, "sec_08_25_04_PrintInvoices");
                 var preview = Application.OpenForms.OfType<C1.Win.C1Preview.C1PrintPreviewDialog>().Single();
@@ -360,6 +367,158 @@ namespace Views.Tests
                 // What was posted leaves the billing browser.
                 CloudSession.Click(browser, "sec_08_20_00_RefreshBillingBrowser");
                 Assert.Empty(listed.Rows);
+            }
+        }
+
+        [Fact]
+        public void ToolTransferredToACostCenterIsBilledUnderItsNumberHeldOutOfPostingDetailedAndPosted()
+        {
+            using (var session = new CloudSession("00_35", "04_20", "08_05", "08_20", "08_25", "08_30"))
+            {
+                Inventory.Tool(session, "T-1", "Drill");
+                // A tool rate sheet with a daily rate for the tool, a cost center billed on it.
+                WorkItemRegistry.Instance.RateSheetWI = null;
+                var sheets = WorkItemRegistry.Instance.RateSheetBrowserWI = session.Root.WorkItems.AddNew<RateSheetBrowserWorkItem>("RateSheetBrowserWorkItem");
+                sheets.Show(session.Workspace);
+                session.WillAct("Rate Sheet Rules", rules => CloudSession.Press(rules, "OK"));
+                CloudSession.Click(session.Workspace.SmartParts.OfType<ctrRateSheetBrowser>().Single(), "sec_08_05_01_AddToolRateSheet");
+                var sheet = OpenedSheet(session);
+                var line = ((UltraGrid)sheet.Controls.Find("ultraGridBilling", true).Single()).Rows.Single();
+                line.Cells["billingCalculationMethodsId"].Value = (int)BillingCalculationMethod.Calendar_Date;
+                line.Cells["baseCost"].Value = 1000m;
+                line.Cells["dailyRate"].Value = 30m;
+                sheet.Controls.Find("tbNumber", true).Single().Text = "RS-1";
+                sheet.Controls.Find("tbDescription", true).Single().Text = "Tool rates";
+                CloudSession.Click(sheet, "sec_08_05_02_EditRateSheet");
+                var rateSheet = session.Cloud.Sent("RateSheetService/SaveRateSheetHeader").Last().Arg<RateSheetHeaderDto>("header").RateSheetId;
+                session.WillAct("Cost Centers", editor =>
+                {
+                    CloudSession.Press(editor, "New");
+                    var added = ((UltraGrid)editor.Controls.Find("grdList", true).Single()).Rows.Last();
+                    added.Cells["costCenterNumber"].Value = "CC-1";
+                    added.Cells["description"].Value = "Bridge job";
+                    ((ComboBox)editor.Controls.Find("cboToolRates", true).Single()).SelectedValue = rateSheet;
+                    CloudSession.Press(editor, "Save");
+                    CloudSession.Press(editor, "Close");
+                });
+                new ctrCostCenters().ShowDialog("Cost Centers", false);
+                var costCenter = session.Cloud.Store.All(CloudApi.Store.BucketOf(typeof(GARMEVIO.Lists.Contracts.CostCenterDto))).Single()["CostCenterId"].ToObject<Guid>();
+
+                // Transferred to a site for the cost center.
+                var site = session.AddStockpoint("North site");
+                session.Root.Items.AddNew<ShellModuleInit>().Load();
+                ShellWorkItem.Instance.Navigate("sec_00_35_04_Transfer");
+                var transfer = session.Workspace.SmartParts.OfType<GARMEVIO.Enterprise.Views.Transfers.CtrXferTicket>().Single();
+                ((Button)transfer.Controls.Find("btnFromStock", true).Single()).PerformClick();
+                ((ListSearchComboBox)transfer.Controls.Find("clpTransferTo", true).Single()).SelectedValue = site.Id;
+                ((ListSearchComboBox)transfer.Controls.Find("cbxToCenter", true).Single()).SelectedValue = costCenter;
+                transfer.Controls.Find("tbxInput", true).Single().Text = "T-1";
+                ((Button)transfer.Controls.Find("btnGo", true).Single()).PerformClick();
+                session.WillAnswer("Yes");
+                CloudSession.Click(transfer, "sec_00_35_04_Transfer");
+
+                // Calculated: a day of the tool, under its number, in the browser's All tab.
+                var browser = Calculated(session);
+                var centers = (CheckedListBox)browser.Controls.Find("cblCostCenters", true).Single();
+                centers.SetItemChecked(0, true);
+                centers.SelectedIndex = 0;
+                var tabs = (Infragistics.Win.UltraWinTabControl.UltraTabControl)browser.Controls.Find("ultraTabControl1", true).Single();
+                tabs.SelectedTab = tabs.Tabs[2];
+                var listed = tabs.Tabs[2].TabPage.Controls.OfType<ctrBillGrid>().Single().Grid;
+                var billed = listed.Rows.Single();
+                Assert.Equal(new object[] { "T-1", 30m }, new[] { billed.Cells["itemNumber"].Value, billed.Cells["extendedTotal"].Value });
+
+                // View Details: the transfer line it was calculated from.
+                billed.Selected = true;
+                object[] detail = null;
+                session.WillAct("Transaction Detail", dialog =>
+                {
+                    var row = ((DataTable)((UltraGrid)dialog.Controls.Find("grdDetail", true).Single()).DataSource).Rows.Cast<DataRow>().Single();
+                    detail = new[] { row["transactionType"], row["startTransactionNumber"], row["itemNumber"] };
+                    CloudSession.Press(dialog, "Close");
+                });
+                ((Button)browser.Controls.Find("btnDetails", true).Single()).PerformClick();
+                Assert.Equal(new object[] { "Transfer", "1", "T-1" }, detail);
+
+                // Held: shown held, and left out of posting until the hold is removed.
+                listed.Rows.Single().Selected = true;
+                ((Button)browser.Controls.Find("btnHold", true).Single()).PerformClick();
+                Assert.Equal(true, listed.Rows.Single().Cells["hold"].Value);
+                session.WillAct("Posting", post =>
+                {
+                    ((CheckedListBox)post.Controls.Find("clbCostCenters", true).Single()).SetItemChecked(0, true);
+                    CloudSession.Press(post, "Post");
+                });
+                CloudSession.Click(browser, "sec_08_30_04_PostBilling");
+                CloudSession.Click(browser, "sec_08_20_00_RefreshBillingBrowser");
+                listed.Rows.Single().Selected = true;
+                ((Button)browser.Controls.Find("btnRemoveHold", true).Single()).PerformClick();
+                Assert.Equal(false, listed.Rows.Single().Cells["hold"].Value);
+                session.WillAct("Posting", post =>
+                {
+                    ((CheckedListBox)post.Controls.Find("clbCostCenters", true).Single()).SetItemChecked(0, true);
+                    CloudSession.Press(post, "Post");
+                });
+                CloudSession.Click(browser, "sec_08_30_04_PostBilling");
+                CloudSession.Click(browser, "sec_08_20_00_RefreshBillingBrowser");
+                Assert.Empty(listed.Rows);
+            }
+        }
+
+        [Fact]
+        public void MiscChargeDetailsOpenTheChosenChargeAndADeletedChargeStaysDeleted()
+        {
+            using (var session = new CloudSession("04_20", "08_20", "08_25", "08_35"))
+            {
+                session.WillAct("Cost Centers", editor =>
+                {
+                    CloudSession.Press(editor, "New");
+                    var added = ((UltraGrid)editor.Controls.Find("grdList", true).Single()).Rows.Last();
+                    added.Cells["costCenterNumber"].Value = "CC-1";
+                    added.Cells["description"].Value = "Bridge job";
+                    CloudSession.Press(editor, "Save");
+                    CloudSession.Press(editor, "Close");
+                });
+                new ctrCostCenters().ShowDialog("Cost Centers", false);
+                // Two charges: a crane delivery, then fuel.
+                var browser = CalculatedWithACraneDeliveryToAdd(session);
+                CloudSession.Click(browser, "sec_08_35_01_AddMiscChargeCredit");
+                session.WillAct("Misc. Charge / Credit", dialog =>
+                {
+                    var grid = (UltraGrid)dialog.Controls.Find("grdCharge", true).Single();
+                    ((DataTable)grid.DataSource).Rows[0]["charge"] = 15m;
+                    ((DataTable)grid.DataSource).Rows[0]["description"] = "Fuel";
+                    grid.Rows[0].Cells["costCenterId"].IsInEditMode = true;
+                    var centers = Nested(grid).OfType<ComboBox>().Single();
+                    centers.SelectedIndex = centers.FindStringExact("Bridge job");
+                    CloudSession.Press(dialog, "Save");
+                });
+                CloudSession.Click(browser, "sec_08_35_01_AddMiscChargeCredit");
+                var checkedCenters = (CheckedListBox)browser.Controls.Find("cblCostCenters", true).Single();
+                checkedCenters.SetItemChecked(0, true);
+                checkedCenters.SelectedIndex = 0;
+                var tabs = (Infragistics.Win.UltraWinTabControl.UltraTabControl)browser.Controls.Find("ultraTabControl1", true).Single();
+                tabs.SelectedTab = tabs.Tabs[2];
+                var listed = tabs.Tabs[2].TabPage.Controls.OfType<ctrBillGrid>().Single().Grid;
+                UltraGridRow Charge(string description) => listed.Rows.Single(r => Equals(r.Cells["description"].Value, description));
+
+                // View Details of the fuel line opens that charge alone.
+                Charge("Fuel").Selected = true;
+                object[] opened = null;
+                session.WillAct("Misc. Charge / Credit", dialog =>
+                {
+                    opened = ((DataTable)((UltraGrid)dialog.Controls.Find("grdCharge", true).Single()).DataSource).Rows.Cast<DataRow>().Select(r => r["description"]).ToArray();
+                    CloudSession.Press(dialog, "Cancel");
+                });
+                ((Button)browser.Controls.Find("btnDetails", true).Single()).PerformClick();
+                Assert.Equal(new object[] { "Fuel" }, opened);
+
+                // The crane delivery deleted: gone after Refresh.
+                listed.Selected.Rows.Clear();
+                Charge("Crane delivery").Selected = true;
+                CloudSession.Click(browser, "sec_08_35_03_DeleteMiscChargeCredit");
+                CloudSession.Click(browser, "sec_08_20_00_RefreshBillingBrowser");
+                Assert.Equal(new object[] { "Fuel" }, listed.Rows.Select(r => r.Cells["description"].Value));
             }
         }
 
@@ -377,11 +536,8 @@ namespace Views.Tests
             ((System.Data.DataView)grid.DataSource).Table.Rows.Cast<System.Data.DataRow>().Select(r => r[column]).ToArray();
 
 
-        /// <summary>
-        /// The billing browser shown and the first cost center calculated there; the next Misc. Charge /
-        /// Credit dialog gets a charge of 40 for "Crane delivery" to Bridge job, picked by name from its cell's drop-down.
-        /// </summary>
-        private static ctrBillingBrowser CalculatedWithACraneDeliveryToAdd(CloudSession session)
+        /// <summary>The billing browser shown and the first cost center calculated there.</summary>
+        private static ctrBillingBrowser Calculated(CloudSession session)
         {
             session.Root.WorkItems.AddNew<BillingBrowserWorkItem>("BillingBrowserWorkItem").Show(session.Workspace);
             var browser = session.Workspace.SmartParts.OfType<ctrBillingBrowser>().Single();
@@ -391,6 +547,16 @@ namespace Views.Tests
                 CloudSession.Press(calc, "Calculate");
             });
             CloudSession.Click(browser, "sec_08_25_04_CalculateBilling");
+            return browser;
+        }
+
+        /// <summary>
+        /// The billing browser shown and the first cost center calculated there; the next Misc. Charge /
+        /// Credit dialog gets a charge of 40 for "Crane delivery" to Bridge job, picked by name from its cell's drop-down.
+        /// </summary>
+        private static ctrBillingBrowser CalculatedWithACraneDeliveryToAdd(CloudSession session)
+        {
+            var browser = Calculated(session);
             session.WillAct("Misc. Charge / Credit", dialog =>
             {
                 var grid = (UltraGrid)dialog.Controls.Find("grdCharge", true).Single();

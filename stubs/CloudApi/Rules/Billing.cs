@@ -24,6 +24,7 @@ using GARMEVIO.Enterprise.Models.GenDataSets.Client;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using BillingEntryDto = GARMEVIO.Billing.Contracts.BillingEntryDto;
+using BillingEntryDetailDto = GARMEVIO.Billing.Contracts.BillingEntryDetailDto;
 using BillingHourlyUsageDto = GARMEVIO.Billing.Contracts.BillingHourlyUsageDto;
 using CostCenterBillingRulesDto = GARMEVIO.Billing.Contracts.CostCenterBillingRulesDto;
 using ExportLayoutDto = GARMEVIO.Billing.Contracts.ExportLayoutDto;
@@ -71,6 +72,7 @@ namespace CloudApi
       foreach (var record in Store.All(Store.BucketOf(typeof(BillingBrowserViewDto))).Where(r => OfOrg(call, r))) {
         var row = Values.ToRow(view.BillingBrowserView.NewRow(), record, typeof(BillingBrowserViewDto));
         row["recordId"] = record["RecordId"].ToObject<Guid>();
+        row["hold"] = !Values.IsNull(record["TransactionId"]) && Held(call, record["TransactionId"].ToObject<Guid>());
         view.BillingBrowserView.Rows.Add(row);
       }
       view.AcceptChanges();
@@ -219,7 +221,7 @@ namespace CloudApi
     private IEnumerable<BillingEntryDto> TransferCharges(Call call, Guid costCenterId, DateTime cutOff, ItemGroup group, RateSheetLineDto line, List<BillingEntryDto> billed)
     {
       var transfers = OfOrg<HeaderDto>(call).Where(h => !h.Deleted && h.ToCenterId == costCenterId && h.AssignmentDate < cutOff).ToDictionary(h => h.Id);
-      foreach (var moved in OfOrg<LineViewDto>(call).Where(l => transfers.ContainsKey(l.TransferId) && (l.ItemType == 'M' || l.ItemType == 'Q') == (group == ItemGroup.Materials))) {
+      foreach (var moved in OfOrg<LineDto>(call).Where(l => transfers.ContainsKey(l.TransferId) && (l.ItemType == 'M' || l.ItemType == 'Q') == (group == ItemGroup.Materials))) {
         var itemId = moved.FromKey?.ItemId;
         if (ModelOf(call, itemId) != line.ModelId)
           continue;
@@ -241,9 +243,10 @@ namespace CloudApi
     private void ShowEntry(Call call, BillingEntryDto entry, int itemGroup, RateSheetLineDto line)
     {
       var model = OfOrg<ModelDto>(call).FirstOrDefault(m => m.Id == line.ModelId);
+      var item = OfOrg<ItemDto>(call).FirstOrDefault(i => i.Id == entry.ItemId);
       var center = CostCenters(call).FirstOrDefault(r => Equals(r["costCenterId"], entry.CostCenterId));
       Store.Save(Store.BucketOf(typeof(BillingBrowserViewDto)), BrowserKey, JObject.FromObject(new BillingBrowserViewDto {
-        OrgId = call.OrgId, RecordId = entry.RecordId, ItemNumber = model?.Number, Description = line.Description ?? model?.Description, Category = model?.Category,
+        OrgId = call.OrgId, RecordId = entry.RecordId, ItemNumber = item?.Number ?? model?.Number, Description = line.Description ?? model?.Description, Category = model?.Category,
         CostCenter = center == null ? null : Convert.ToString(center["description"]), CostCenterId = entry.CostCenterId, Quantity = entry.Quantity,
         ChargeEach = entry.ChargeEach, ExtendedTotal = entry.Quantity * entry.ChargeEach, CostCodeId = entry.CostCodeId,
         BillingCalcMethod = ((BillingCalculationMethod)entry.BillingCalcMethod).ToString().Replace('_', ' '), BillingCalculationMethodsId = entry.BillingCalcMethod,
@@ -285,6 +288,68 @@ namespace CloudApi
     }
 
     /// <summary>
+    /// GetDetailView(recordId): the lines the entry was calculated from: its usage line, or its
+    /// transfer's line from the assignment (or the last billed cut-off) to its end.
+    /// </summary>
+    [Answers("BillingEntryService.GetDetailView")]
+    private object GetDetailView(Call call)
+    {
+      var view = new GARMEVIO.Billing.Contracts.DataSets.dsBillingEntryDetailView();
+      var entry = OfOrg<BillingEntryDto>(call).FirstOrDefault(e => Values.Same(JToken.FromObject(e.RecordId), call.Json("recordId")));
+      var item = OfOrg<ItemDto>(call).FirstOrDefault(i => i.Id == entry?.ItemId);
+      var details = new List<BillingEntryDetailDto>();
+      if (entry?.HourDetailId != null)
+        details.AddRange(Store.Tables(new dsBillingHourlyUsageView().BillingHourlyUsageView.TableName).SelectMany(t => t.Rows.Cast<DataRow>())
+          .Select(r => Values.FromRow(r, typeof(BillingHourlyUsageDto)).ToObject<BillingHourlyUsageDto>()).Where(u => u.RecordId == entry.HourDetailId)
+          .Select(u => new BillingEntryDetailDto {
+            TransactionType = "Equipment Usage", StartTransactionNumber = u.Number, StartTime = u.StartDate, EndTime = u.EndDate, Hours = u.HoursUsed, Description = u.Description
+          }));
+      else if (entry?.TransactionRowId != null)
+        details.AddRange(OfOrg<LineDto>(call).Where(l => l.Id == entry.TransactionRowId).Select(l => new BillingEntryDetailDto {
+          TransactionType = "Transfer", StartTransactionNumber = OfOrg<HeaderDto>(call).FirstOrDefault(h => h.Id == l.TransferId)?.Number, StartTime = entry.StartTime,
+          EndTime = entry.EndTime ?? entry.StartTime, Hours = (decimal)((entry.EndTime ?? entry.StartTime) - entry.StartTime).TotalHours, Description = l.Description
+        }));
+      foreach (var detail in details) {
+        detail.ItemNumber = item?.Number;
+        detail.Quantity = entry.Quantity;
+        detail.ChargeEach = entry.ChargeEach;
+        detail.ExtendedTotal = entry.Quantity * entry.ChargeEach;
+        view.Tables[0].Rows.Add(Values.ToRow(view.Tables[0].NewRow(), JObject.FromObject(detail), typeof(BillingEntryDetailDto)));
+      }
+      view.AcceptChanges();
+      return Reply(call, view);
+    }
+
+    /// <summary>The stored rows of the misc charge of that id.</summary>
+    private IEnumerable<DataRow> MiscChargeRows(Call call) =>
+      Store.Tables(MiscTables[0]).SelectMany(t => t.Rows.Cast<DataRow>()).Where(r => Values.Same(JToken.FromObject(r["miscRecordId"]), call.Json("miscChargeId"))).ToList();
+
+    /// <summary>GetMiscCharge(miscChargeId): that charge alone, as its screen saved it.</summary>
+    [Answers("BillingMiscChargesService.GetMiscCharge")]
+    private object GetMiscCharge(Call call)
+    {
+      var ds = new GARMEVIO.Billing.Contracts.DataSets.dsBillingMiscCharges();
+      foreach (var row in MiscChargeRows(call))
+        ds.Tables[0].ImportRow(row);
+      ds.AcceptChanges();
+      return Reply(call, ds);
+    }
+
+    /// <summary>DeleteMiscCharge(miscChargeId): the charge leaves the store and the billing browser.</summary>
+    [Answers("BillingMiscChargesService.DeleteMiscCharge")]
+    private object DeleteMiscCharge(Call call)
+    {
+      foreach (var row in MiscChargeRows(call)) {
+        var ds = row.Table.DataSet;
+        row.Delete();
+        ds.AcceptChanges();
+        Store.Merge(ds.DataSetName, ds);
+      }
+      Store.Remove(Store.BucketOf(typeof(BillingBrowserViewDto)), r => Values.Same(r["RecordId"], call.Json("miscChargeId")));
+      return null;
+    }
+
+    /// <summary>
     /// GetNewMiscChargeView(billingEntryRecordId): a new misc charge (a charge, not a credit) for the
     /// cost center, cost code, item group and entry type of the billing entry it relates to.
     /// </summary>
@@ -303,6 +368,31 @@ namespace CloudApi
       }), typeof(MiscChargeDto));
       view.Tables[0].Rows.Add(row);
       return Reply(call, view);
+    }
+
+    private const string HoldsBucket = "BillingHoldService.Hold";
+
+    /// <summary>The transactions the org holds, with the cost center each was held on.</summary>
+    private List<JObject> Holds(Call call) => Store.All(HoldsBucket).Where(h => OfOrg(call, h)).ToList();
+
+    private bool Held(Call call, Guid transactionId) => Holds(call).Any(h => Values.Same(h["TransactionId"], JToken.FromObject(transactionId)));
+
+    /// <summary>HoldTransaction(transactionId, costCenterId, placedById): its charges are listed held and not posted until the hold is removed.</summary>
+    [Answers("BillingHoldService.HoldTransaction")]
+    private object HoldTransaction(Call call)
+    {
+      Store.Save(HoldsBucket, new[] { "OrgId", "TransactionId" }, new JObject {
+        ["OrgId"] = call.OrgId, ["TransactionId"] = call.Json("transactionId"), ["CostCenterId"] = call.Json("costCenterId"),
+        ["PlacedById"] = call.Json("placedById"), ["PlacedOn"] = DateTime.Now
+      });
+      return null;
+    }
+
+    [Answers("BillingHoldService.UnholdTransaction")]
+    private object UnholdTransaction(Call call)
+    {
+      Store.Remove(HoldsBucket, h => OfOrg(call, h) && Values.Same(h["TransactionId"], call.Json("transactionId")));
+      return null;
     }
 
     [Answers("BillingCalcQueueService.UpdateCostCenterLocks")]
@@ -357,7 +447,7 @@ namespace CloudApi
           row["createdBy"] = users.FirstOrDefault(u => u.Id == header.CreatedById)?.Description;
           row["createdOn"] = header.CreatedOn;
           row["cutOffDate"] = (object)header.CutOffDate ?? DBNull.Value;
-          row["transactionsOnHold"] = 0;
+          row["transactionsOnHold"] = Holds(call).Count(h => Values.Same(h["CostCenterId"], JToken.FromObject(id)));
         }
       }
       view.AcceptChanges();
@@ -378,6 +468,17 @@ namespace CloudApi
         var headers = OfOrg<BillingEntryHeaderDto>(call).Where(h => h.CostCenterId == costCenterId).ToList();
         var header = headers.FirstOrDefault(h => h.ItemGroupId == group && h.PostedOn == null)
           ?? new BillingEntryHeaderDto { BillingEntryHeaderId = Guid.NewGuid(), OrgId = call.OrgId, CreatedOn = postedOn, CostCenterId = costCenterId, ItemGroupId = group, Postable = true };
+        // The charges of a held transaction stay unposted, under a calculation of their own.
+        var held = OfOrg<BillingEntryDto>(call).Where(e => e.BillingEntryHeaderId == header.BillingEntryHeaderId && Held(call, e.TransactionId)).ToList();
+        if (held.Count > 0) {
+          var open = JObject.FromObject(header);
+          open["BillingEntryHeaderId"] = Guid.NewGuid();
+          Store.Save(typeof(BillingEntryHeaderDto), open);
+          foreach (var entry in held) {
+            entry.BillingEntryHeaderId = open["BillingEntryHeaderId"].ToObject<Guid>();
+            Store.Save(typeof(BillingEntryDto), JObject.FromObject(entry));
+          }
+        }
         header.Temp = false;
         header.PostedOn = postedOn;
         header.PostedById = SessionUser(call);

@@ -45,7 +45,7 @@ namespace CloudApi
       return Envelope(options.InvoiceOptionId, "Ok");
     }
 
-    /// <summary>The org's invoices in the criteria's number and date ranges, posted or not as asked.</summary>
+    /// <summary>The org's invoices in the criteria's number and date ranges, of its charge type, posted or not as asked.</summary>
     private IEnumerable<JObject> Invoices(Call call, InvoiceBrowserCriteria criteria)
     {
       bool Within(string value, string from, string to, Func<string, IComparable> parse) =>
@@ -55,7 +55,8 @@ namespace CloudApi
       return Store.All(InvoicesBucket).Where(i => Values.Same(i["OrgId"], criteria.OrgId ?? call.OrgId)).Where(record => {
         var i = record.ToObject<InvoiceBrowserDto>();
         return Within(i.InvoiceNumber, criteria.InvoiceNumberFrom, criteria.InvoiceNumberTo, Number)
-          && Within(i.InvoiceDate.ToString("o"), criteria.InvoiceDateFrom, criteria.InvoiceDateTo, Date) && (criteria.IsPosted == null || i.IsPosted == criteria.IsPosted);
+          && Within(i.InvoiceDate.ToString("o"), criteria.InvoiceDateFrom, criteria.InvoiceDateTo, Date) && (criteria.IsPosted == null || i.IsPosted == criteria.IsPosted)
+          && (criteria.RateSheetEntryTypeId == null || i.RateSheetEntryType == ((GARMEVIO.Billing.Contracts.Enums.RateSheetEntryType)criteria.RateSheetEntryTypeId).ToString());
       });
     }
 
