@@ -178,6 +178,7 @@ namespace CloudApi.Tests
             Assert.True(row.HasResult);
             var line = result.Tables["RateSheetView"].Rows.Cast<DataRow>().Single();
             Assert.Equal(model, line["masterId"]);
+            Assert.Equal(sheet.ToString(), line["rateSheetId"].ToString());
             Assert.Equal(4m, line["hourlyRate"]);
         }
 

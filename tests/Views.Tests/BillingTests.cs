@@ -376,7 +376,7 @@ namespace Views.Tests
             using (var session = new CloudSession("00_35", "04_20", "08_05", "08_20", "08_25", "08_30"))
             {
                 Inventory.Tool(session, "T-1", "Drill");
-                // A tool rate sheet with a daily rate for the tool, a cost center billed on it.
+                // A tool rate sheet with a daily rate for the tool (3.75 an hour, 8 hours a day), a cost center billed on it.
                 WorkItemRegistry.Instance.RateSheetWI = null;
                 var sheets = WorkItemRegistry.Instance.RateSheetBrowserWI = session.Root.WorkItems.AddNew<RateSheetBrowserWorkItem>("RateSheetBrowserWorkItem");
                 sheets.Show(session.Workspace);
@@ -386,7 +386,7 @@ namespace Views.Tests
                 var line = ((UltraGrid)sheet.Controls.Find("ultraGridBilling", true).Single()).Rows.Single();
                 line.Cells["billingCalculationMethodsId"].Value = (int)BillingCalculationMethod.Calendar_Date;
                 line.Cells["baseCost"].Value = 1000m;
-                line.Cells["dailyRate"].Value = 30m;
+                line.Cells["dailyRate"].Value = 3.75m;
                 sheet.Controls.Find("tbNumber", true).Single().Text = "RS-1";
                 sheet.Controls.Find("tbDescription", true).Single().Text = "Tool rates";
                 CloudSession.Click(sheet, "sec_08_05_02_EditRateSheet");

@@ -214,13 +214,15 @@ namespace CloudApi
         });
 
     /// <summary>
-    /// What transfers assigned to the cost center of the line's model: a tool by the day (from its
-    /// assignment, or the last cut-off it was billed to, to its return or this cut-off), a material
-    /// once by its quantity.
+    /// What transfers assigned to the cost center of the line's model: a tool by the day at the
+    /// line's daily rate (from its assignment, or the last cut-off it was billed to, to its return
+    /// or this cut-off), a material once by its quantity.
     /// </summary>
     private IEnumerable<BillingEntryDto> TransferCharges(Call call, Guid costCenterId, DateTime cutOff, ItemGroup group, RateSheetLineDto line, List<BillingEntryDto> billed)
     {
       var transfers = OfOrg<HeaderDto>(call).Where(h => !h.Deleted && h.ToCenterId == costCenterId && h.AssignmentDate < cutOff).ToDictionary(h => h.Id);
+      // A line's daily rate is by the hour (Effective Daily Rate Per Hour): a day is the sheet's hours in a day of it.
+      var hoursInDay = OfOrg<RateSheetHeaderDto>(call).Where(h => h.RateSheetId == line.RateSheetId).Select(h => h.HoursInDay).FirstOrDefault();
       foreach (var moved in OfOrg<LineDto>(call).Where(l => transfers.ContainsKey(l.TransferId) && (l.ItemType == 'M' || l.ItemType == 'Q') == (group == ItemGroup.Materials))) {
         var itemId = moved.FromKey?.ItemId;
         if (ModelOf(call, itemId) != line.ModelId)
@@ -234,7 +236,7 @@ namespace CloudApi
           EntryType = (int)BillingEntryType.Charge, ItemId = itemId ?? Guid.Empty, TransactionId = moved.TransferId, TransactionRowId = moved.Id,
           BillingCalcMethod = (int)(group == ItemGroup.Materials ? BillingCalculationMethod.Assignment : BillingCalculationMethod.Calendar_Date),
           Quantity = group == ItemGroup.Materials ? moved.Quantity : (int)Math.Ceiling((end - start).TotalDays) * Math.Max(1, moved.Quantity),
-          ChargeEach = group == ItemGroup.Materials ? line.BaseCost : line.DailyRate ?? 0, StartTime = start, EndTime = end, CostCodeId = moved.ToCodeId
+          ChargeEach = group == ItemGroup.Materials ? line.BaseCost : (line.DailyRate ?? 0) * hoursInDay, StartTime = start, EndTime = end, CostCodeId = moved.ToCodeId
         };
       }
     }
@@ -307,7 +309,7 @@ namespace CloudApi
       else if (entry?.TransactionRowId != null)
         details.AddRange(OfOrg<LineDto>(call).Where(l => l.Id == entry.TransactionRowId).Select(l => new BillingEntryDetailDto {
           TransactionType = "Transfer", StartTransactionNumber = OfOrg<HeaderDto>(call).FirstOrDefault(h => h.Id == l.TransferId)?.Number, StartTime = entry.StartTime,
-          EndTime = entry.EndTime ?? entry.StartTime, Hours = (decimal)((entry.EndTime ?? entry.StartTime) - entry.StartTime).TotalHours, Description = l.Description
+          EndTime = entry.EndTime ?? entry.StartTime, Hours = Math.Round((decimal)((entry.EndTime ?? entry.StartTime) - entry.StartTime).TotalHours, 2), Description = l.Description
         }));
       foreach (var detail in details) {
         detail.ItemNumber = item?.Number;
