@@ -5,7 +5,7 @@
 // answer that table's rows of the id, and the views answer the rows with what they show beside them: the request's status, state and urgency, its service and
 // item (by its inventory key, as the stand-in's own browser read answers the item), the model
 // and place of a part. Beside them: the parts a tool model names (its related models), what a
-// work order prints, the service schedule's work orders and a model's service events.
+// work order prints, the service schedule's work orders, a model's service events and a work order's.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -253,6 +253,17 @@ namespace CloudApi
         AddViewRow(view.ServiceEventsView, values);
       }
       return Base64(view);
+    }
+
+    /// <summary>GetServiceEventsByWorkOrderId(orgId, workOrderId): the service event of a (template) work order, as its plan saved it.</summary>
+    [Answers("WorkOrdersService.GetServiceEventsByWorkOrderId")]
+    private string ServiceEventsOfWorkOrder(Call call)
+    {
+      var events = new GARMEVIO.Enterprise.Models.DataSets.dsServiceEvents().ServiceEvents;
+      foreach (var serviceEvent in All<ServiceEventDto>().Where(e => Values.Same(e["WorkOrderId"], call.Json("workOrderId"))))
+        AddViewRow(events, serviceEvent.Properties().ToDictionary(p => char.ToLower(p.Name[0]) + p.Name.Substring(1), p => Values.IsNull(p.Value) ? null : (object)p.Value.ToString()));
+      events.DataSet.Tables.Remove(events);
+      return Base64(events);
     }
 
     /// <summary>GetRowByServiceRequestId(orgId, serviceRequestId): the request as a new work order of it starts, a work order view row.</summary>

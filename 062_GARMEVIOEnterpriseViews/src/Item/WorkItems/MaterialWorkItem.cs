@@ -39,9 +39,16 @@ namespace GARMEVIO.Enterprise.Views.Item.WorkItems
             _material.CreateNew(masterId);            
         }
 
+        /// <summary>
+        /// A new material is made of a model: the one picked with the model browser's create command.
+        /// </summary>
         public void CreateNewMaterial()
         {
-
+            ShowMasterBrowserPopup(masterIds =>
+            {
+                if (masterIds.Length > 0)
+                    CreateNewMaterialFromMaster(masterIds[0]);
+            }, E.AssetKind.Materials, false);
         }
 
         public void EditMaterial(InventoryKey key, bool activate)

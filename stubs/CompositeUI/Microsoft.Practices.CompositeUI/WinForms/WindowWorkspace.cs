@@ -101,6 +101,8 @@ namespace Microsoft.Practices.CompositeUI.WinForms
                     Math.Max(area.Top, Math.Min(area.Bottom - window.Height, centre.Top + (centre.Height - window.Height) / 2)));
                 window.ShowInTaskbar = false;
                 window.ShowDialog(owner);
+                // A closed dialog's window is destroyed with its view's: the view shown again is created (and loaded) anew.
+                typeof(Control).GetMethod("DestroyHandle", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(control, null);
                 window.Dispose();
             }
             else
