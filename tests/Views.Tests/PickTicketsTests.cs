@@ -86,9 +86,9 @@ namespace Views.Tests
                 Choose(session, template, "sec_00_25_00_AddToolToTemplate", "Tool Model Browser", "MT-7", null);
                 CloudSession.Click(template, "sec_00_25_00_SaveTemplate");
 
-                // The browser lists it under its category.
-                var browsed = Inventory.Search(templates);
-                Assert.Equal("Framing crew", browsed.Rows.Single().Cells["description"].Value);
+                // The browser lists it under its category, with its type and category.
+                var browsed = Inventory.Search(templates).Rows.Single();
+                Assert.Equal(new object[] { "Framing crew", "PT", "Job kits" }, new[] { "description", "ShortDescription", "categoryDescription" }.Select(c => browsed.Cells[c].Value));
             }
         }
 

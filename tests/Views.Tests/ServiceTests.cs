@@ -170,7 +170,7 @@ namespace Views.Tests
             Convert.ToDecimal(((System.Data.DataSet)kpi.Execute()).Tables[0].Rows[0]["measure"]);
 
         [Fact]
-        public void ServicePlanEventOfAToolModelIsSavedAndListedOnTheModel()
+        public void ServicePlanEventsOfAToolModelAreSavedEachWithItsWorkOrderAndListedOnTheModel()
         {
             using (var session = new CloudSession("00_10", "01_10"))
             {
@@ -183,23 +183,36 @@ namespace Views.Tests
                 CloudSession.Click(models, "sec_00_10_02_EditToolMaster");
                 var model = session.Workspace.SmartParts.OfType<GARMEVIO.Enterprise.Views.Item.ctrToolMaster>().Last();
 
-                // Service > Service Plan > Add: the event's service and urgency, saved.
+                // Service > Service Plan > Add, twice: each event's service, note and urgency, saved; its work order's number.
                 var pages = (UltraTabControl)model.Controls.Find("pageRepairParts", true).Single();
                 pages.SelectedTab = pages.Tabs["Service"];
                 var service = (UltraTabControl)model.Controls.Find("serviceTabs", true).Single();
                 service.SelectedTab = service.Tabs["ServicePlan"];
-                session.WillAct("Service Plan Event Detail", detail =>
+                string Add(string key, string requested, string note)
                 {
-                    detail.Controls.Find("cbxSRequestDescription", true).Single().Text = "Oil change";
-                    var urgency = (ComboBox)detail.Controls.Find("cbxUrgency", true).Single();
-                    Assert.True(urgency.Visible);
-                    urgency.SelectedIndex = 0;
-                    Inventory.Press(detail, "Save");
-                    if (detail.Visible) detail.Close();
-                });
-                Inventory.Press(Inventory.All(model).OfType<ctrServicePlan>().Single(), "Add");
+                    string number = null;
+                    session.WillAct("Service Plan Event Detail", detail =>
+                    {
+                        number = detail.Controls.Find("tbxWorkOrderNumber", true).Single().Text;
+                        if (requested != null)
+                            detail.Controls.Find("cbxSRequestDescription", true).Single().Text = requested;
+                        detail.Controls.Find("tbxNote", true).Single().Text = note;
+                        var urgency = (ComboBox)detail.Controls.Find("cbxUrgency", true).Single();
+                        Assert.True(urgency.Visible);
+                        urgency.SelectedIndex = 0;
+                        Inventory.Press(detail, "Save");
+                        if (detail.Visible) detail.Close();
+                    });
+                    Inventory.Press(Inventory.All(model).OfType<ctrServicePlan>().Single(), key);
+                    return number;
+                }
+                var first = Add("Add", "Oil change", "Monthly");
+                Assert.NotEqual(first, Add("Add", "Blade change", "Yearly"));
+                // Edit saves the event it opens.
+                Grid(model, "ultraGridEvents").Rows.First(r => Equals(r.Cells["description"].Value, "Oil change")).Selected = true;
+                Assert.Equal(first, Add("Edit", null, "Weekly"));
 
-                // Listed on the model opened in a record of its own.
+                // Listed on the model opened in a record of its own, each with its work order and recurrence.
                 var record = session.Root.WorkItems.AddNew<GARMEVIO.Enterprise.Views.Item.WorkItems.ToolMasterWorkItem>();
                 record.Show(session.Workspace);
                 record.EditToolMaster((Guid)found.Cells["masterId"].Value, true);
@@ -208,7 +221,10 @@ namespace Views.Tests
                 pages.SelectedTab = pages.Tabs["Service"];
                 service = (UltraTabControl)model.Controls.Find("serviceTabs", true).Single();
                 service.SelectedTab = service.Tabs["ServicePlan"];
-                Assert.Equal("Oil change", Grid(model, "ultraGridEvents").Rows.Single().Cells["description"].Value);
+                var events = Grid(model, "ultraGridEvents").Rows;
+                Assert.Equal(new[] { "Blade change Yearly", "Oil change Weekly" }, events.Select(r => r.Cells["description"].Value + " " + r.Cells["note"].Value).OrderBy(d => d));
+                Assert.Equal(2, events.Select(r => r.Cells["workOrderId"].Value).Distinct().Count());
+                Assert.Equal(2, ToolsTests.Stored<GARMEVIO.Service.Contracts.ServiceEventDto>(session).Select(e => e.RecurrenceId).Distinct().Count());
 
                 // It is no work order the work orders browser finds.
                 ShellWorkItem.Instance.Navigate("sec_01_00_00_WorkOrdersBrowser");
@@ -216,6 +232,7 @@ namespace Views.Tests
                 ((RadioButton)orders.Controls.Find("rbnAll", true).Single()).Checked = true;
                 Inventory.Press(orders, "Search");
                 Assert.Empty(Inventory.All(orders).OfType<UltraGrid>().First().Rows);
+                Assert.Equal(0m, Measure(new GARMEVIO.Enterprise.Business.Dashboards.KPI.NumberOfWorkOrdersCreated()));
             }
         }
 

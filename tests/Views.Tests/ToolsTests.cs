@@ -241,6 +241,34 @@ namespace Views.Tests
             }
         }
 
+        [Fact]
+        public void GoCreateMaterialMakesAMaterialOfThePickedModelThatIsSavedAndListed()
+        {
+            using (var session = new CloudSession("00_25", "00_30"))
+            {
+                var (model, _) = DrywallScrewsModel(session);
+                session.WillAnswer("No");
+                CloudSession.Click(model, "sec_00_25_02_EditMaterial");
+
+                // Go > Create Material: the model picked in the model browser, its new material record numbered and saved.
+                session.WillAct("Material Model Browser", popup =>
+                {
+                    Inventory.Search(popup).Rows.Single().Selected = true;
+                    CloudSession.Click(popup, "sec_00_30_01_CreateMaterial");
+                });
+                Shell(session).Navigate("sec_00_30_01_CreateMaterial");
+                var material = View<ctrMaterial>(session);
+                material.Controls.Find("tbxToolNumber", true).Single().Text = "DS-100";
+                CloudSession.Click(material, "sec_00_30_02_EditMaterial");
+
+                Shell(session).Navigate("sec_00_30_00_BrowseMaterials");
+                var materials = View<ctrMaterialBrowser>(session);
+                Select(materials, n => n.Key == "AllCategories*AllStockLocations");
+                var row = Grid(materials).Rows.Single();
+                Assert.Equal(new object[] { "DS-100", "Drywall screws" }, new[] { "itemNumber", "description" }.Select(c => row.Cells[c].Value));
+            }
+        }
+
         /// <summary>
         /// An item of a model of its own (a uniquely tracked tool unless another type is given), in
         /// stock at the user's stockpoint or the place given, as its records and its stock

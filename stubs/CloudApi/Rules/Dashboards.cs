@@ -292,7 +292,9 @@ namespace CloudApi
 
     private List<ServiceRequestDto> ServiceRequests(Call call) => KeptOfOrg<ServiceRequestDto>(call, "ServiceRequests").Where(r => !r.Deleted).ToList();
 
-    private List<WorkOrderDto> WorkOrders(Call call) => KeptOfOrg<WorkOrderDto>(call, "WorkOrders").Where(w => !w.Deleted).ToList();
+    /// <summary>The org's work orders; a service event's order (its plan's template) is none.</summary>
+    private List<WorkOrderDto> WorkOrders(Call call) =>
+      KeptOfOrg<WorkOrderDto>(call, "WorkOrders").Where(w => !w.Deleted && !All<ServiceEventDto>().Any(e => Values.Same(e["WorkOrderId"], w.WorkOrderId?.ToString()))).ToList();
 
     [Answers("KpisService.NumberOfPendingServiceRequests")]
     private object PendingServiceRequests(Call call) =>

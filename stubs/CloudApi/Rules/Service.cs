@@ -5,7 +5,7 @@
 // answer that table's rows of the id, and the views answer the rows with what they show beside them: the request's status, state and urgency, its service and
 // item (by its inventory key, as the stand-in's own browser read answers the item), the model
 // and place of a part. Beside them: the parts a tool model names (its related models), what a
-// work order prints, the service schedule's work orders, a model's service events and a work order's.
+// work order prints, the service schedule's work orders, a model's service events, a work order's and its recurrence.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -264,6 +264,16 @@ namespace CloudApi
         AddViewRow(events, serviceEvent.Properties().ToDictionary(p => char.ToLower(p.Name[0]) + p.Name.Substring(1), p => Values.IsNull(p.Value) ? null : (object)p.Value.ToString()));
       events.DataSet.Tables.Remove(events);
       return Base64(events);
+    }
+
+    /// <summary>GetRecurrenceByWorkOrderId, …ByServiceEventId(orgId, id): the recurrence of the service event of that work order (or id).</summary>
+    [Answers("WorkOrdersService.GetRecurrenceByWorkOrderId")]
+    [Answers("WorkOrdersService.GetRecurrenceByServiceEventId")]
+    private JToken RecurrenceOfEvent(Call call)
+    {
+      var by = call.Op.Command.EndsWith("WorkOrderId") ? "WorkOrderId" : "ServiceEventId";
+      var serviceEvent = All<ServiceEventDto>().FirstOrDefault(e => Values.Same(e[by], call.Json(char.ToLower(by[0]) + by.Substring(1))));
+      return serviceEvent == null ? null : All<RecurrenceDto>().FirstOrDefault(r => Values.Same(r["RecurrenceId"], serviceEvent["RecurrenceId"]));
     }
 
     /// <summary>GetRowByServiceRequestId(orgId, serviceRequestId): the request as a new work order of it starts, a work order view row.</summary>
