@@ -1,8 +1,10 @@
 // Stand-in for the cloud API: what the tool, material and kit rules share. A view of an asset
 // names its description, category, manufacturer, places and people as the org's lists name them
-// (ListsService/GetKvpById), as the cloud joins its tables.
+// (ListsService/GetKvpById), as the cloud joins its tables. A photo (BlobsService) is the image
+// saved under the model's or person's id; none is null.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using GARMEVIO.Lists.Contracts;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
@@ -21,5 +23,11 @@ namespace CloudApi
       }, null) as JToken;
       return Values.IsNull(found) ? null : (string)found["Key"];
     }
+
+    /// <summary>GetBytes(orgId, blobId): the image last saved under that id (SaveModelImage, SaveImage), else null.</summary>
+    [Answers("BlobsService.GetBytes")]
+    private JToken BlobBytes(Call call) =>
+      new[] { "BlobsService.ModelImage", "BlobsService.Image" }.SelectMany(Store.All)
+        .LastOrDefault(r => Values.Same(r["masterId"], call.Json("blobId")) && (r["orgId"] == null || Values.Same(r["orgId"], call.Json("orgId"))))?["image"];
   }
 }

@@ -2,10 +2,13 @@
 // (CountTicket), its lines (CountLineViewDto, each with its inventory key) and what is to be
 // counted (ToCountViewDto), less the lines and keys it deletes. What a count shows of an item at
 // its key is what the stand-in's own browser read answers for that key (its number, description,
-// model… and the quantity in stock). ProcessCounts posts a count: the key's quantity becomes the
-// count (by a stamped inventory adjustment) and the ticket's count of that key is processed.
+// model… and the quantity in stock), its bin the model's at the stockpoint that owns the key.
+// ProcessCounts posts a count: the key's quantity becomes the count (by a stamped inventory
+// adjustment) and the ticket's count of that key is processed. The count sheet report lists the
+// stock of the user's stockpoint as the browser's count sheet does.
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Linq;
 using GARMEVIO.Count.Contracts;
 using GARMEVIO.Stock.Contracts;
@@ -53,6 +56,7 @@ namespace CloudApi
         line.KitNumber = item.kitNumber;
         line.ItemStatus = item.itemStatus;
         line.ProductId = item.masterId;
+        line.Bin = DataAt(call, item.masterId, key.OwnerId)?.Bin;
       }
       line.CountedBy = NameOf(line.CountedById);
       var ticket = CountTickets().FirstOrDefault(t => t.Id == line.CountTicketId);
@@ -73,7 +77,7 @@ namespace CloudApi
         Category = item?.category, ItemNumber = item?.itemNumber, ItemDescription = item?.description, Barcode = item?.barcode, Manufacturer = item?.manufacturer,
         Model = item?.model, ModelId = item?.masterId ?? Guid.Empty, KitNumber = item?.kitNumber, ItemStatus = item?.itemStatus, ItemStatusId = key.StatusCodeId,
         Type = item?.itemType, itemType = item?.itemType, AssetInfo = item == null ? null : new AssetInfo(item.itemType), SerialNumber = item?.serialNumber,
-        MeterLevel = item?.meterLevel, replacementCost = item?.replacementCost,
+        MeterLevel = item?.meterLevel, replacementCost = item?.replacementCost, Bin = item == null ? null : DataAt(call, item.masterId, key.OwnerId)?.Bin,
         CountLines = lines.Select(l => LineView(call, l, key)).ToList(), Total = lines.Sum(l => l.Count)
       };
     }
@@ -201,6 +205,27 @@ namespace CloudApi
         Store.Save(ProcessedCounts, new[] { "CountTicketId", "Key" }, JObject.FromObject(new { count.CountTicketId, Key = (InventoryKeyDto)count.Key, ProcessedOn = call.Json("createdOn") }));
       }
       return null;
+    }
+
+    /// <summary>
+    /// The count sheet report (Reports > BrowserReports): a row of each item at its key in the
+    /// stock the user's stockpoint manages, in the columns the browser's own count sheet fills.
+    /// </summary>
+    [ReportView("CountSheet")]
+    private DataTable CountSheetRows(Call call)
+    {
+      var stockpoint = call.Json("principal")?["ActingAs"]?["CurrentStockpointId"]?.ToObject<Guid>() ?? Guid.Empty;
+      var table = new DataTable();
+      foreach (var column in new[] { "assignment", "category", "itemNumber", "itemNumberPadded", "barCode", "description", "manuf", "model", "bin", "countLocation" })
+        table.Columns.Add(column);
+      table.Columns.Add("inStock", typeof(int));
+      table.Columns.Add("lastCountedOn", typeof(DateTime));
+      table.Columns.Add("countLocationId", typeof(Guid));
+      foreach (var v in Browse(new BrowserCriteria { AssetTypes = AssetType.AllToolsAndMaterials, FilterBasedOnCurrentStockpoint = true, CurrentStockpoint = stockpoint }, call.OrgId)
+          .OrderBy(v => v.category).ThenBy(v => v.itemNumber))
+        table.Rows.Add(v.assignedTo, v.category, v.itemNumber, v.itemNumber?.Trim().PadLeft(50), v.barcode, v.description, v.manufacturer, v.model,
+          DataAt(call, v.masterId, v.ownerId)?.Bin, v.assignedTo, v.quantity, DBNull.Value, v.assignedToId);
+      return table;
     }
 
     private class SameKeyComparer : IEqualityComparer<InventoryKeyDto>

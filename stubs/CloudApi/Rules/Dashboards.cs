@@ -5,8 +5,9 @@
 // replacement or average cost (the average at the stockpoint that owns it, as its receipts left it). Transfers, retirements (stock transactions of that type), receipts,
 // purchase orders, pick tickets, service requests and work orders are counted as their saves kept
 // them. A figure is a DataSet of one table whose rows the dashboards read by name: measure, and
-// categoryName, entityName or dateId; a KPI's rows are its current and its previous figure (this
-// month and last, or today and the 30-day average), zero where there is nothing.
+// categoryName (a bar's label: a category, a place, a vendor) or dateId; a KPI's rows are its
+// current and its previous figure (this month and last, or today and the 30-day average), zero
+// where there is nothing.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -137,7 +138,7 @@ namespace CloudApi
     {
       var type = Arg<AssetType>(call, "assetType");
       var costType = call.Json("costType")?.ToObject<CostType?>() ?? CostType.Replacement;
-      return Figure(call, "entityName", Holdings(call).Where(h => OfType(h.Model, type)).GroupBy(h => h.Place.Description ?? "")
+      return Figure(call, "categoryName", Holdings(call).Where(h => OfType(h.Model, type)).GroupBy(h => h.Place.Description ?? "")
         .Select(g => ((object)g.Key, g.Sum(h => h.Quantity * Cost(h, costType)))).OrderByDescending(r => r.Item2).Take(10));
     }
 
@@ -201,7 +202,7 @@ namespace CloudApi
     private object TransferCountByAssignee(Call call)
     {
       var places = OfOrg<EntityDto>(call).ToDictionary(e => e.Id);
-      return Figure(call, "entityName", OfOrg<GARMEVIO.Stock.Contracts.HeaderDto>(call).Where(h => !h.Deleted).GroupBy(h => places.TryGetValue(h.ToId, out var p) ? p.Description : "")
+      return Figure(call, "categoryName", OfOrg<GARMEVIO.Stock.Contracts.HeaderDto>(call).Where(h => !h.Deleted).GroupBy(h => places.TryGetValue(h.ToId, out var p) ? p.Description : "")
         .Select(g => ((object)g.Key, (decimal)g.Count())).OrderByDescending(r => r.Item2));
     }
 

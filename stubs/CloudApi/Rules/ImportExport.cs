@@ -3,8 +3,9 @@
 // header names the columns (Item Number, Description, Category, Model Number, Serial Number,
 // Barcode); each row updates the org's tool of that item number, or makes it, in stock at the
 // user's stockpoint, of the tool model of that number or description (made, with its description
-// and category, where the org has none). A row without an item number, or that needs a new model
-// and names no category, and the rows of other kinds, are counted as errors. Each run is kept
+// and category, where the org has none), each with who made it as the screens' saves keep it. A
+// row without an item number, or that needs a new model and names no category, and the rows of
+// other kinds, are errors: counted, each with its reason in the run's message. Each run is kept
 // (bucket ImportExportService.Run) and listed in the loader's history. An export of unique tools
 // (Export: those in use; ExportAll: deleted and inactive ones too) and the create template have
 // those columns; other kinds export none.
@@ -32,18 +33,22 @@ namespace CloudApi
       var lines = call.Json("csvRows").ToObject<List<string>>().Where(l => !string.IsNullOrWhiteSpace(l)).ToList();
       var header = lines.Count == 0 ? new List<string>() : CsvFields(lines[0]).Select(h => h.Replace(" ", "").ToLowerInvariant()).ToList();
       var loaded = 0;
-      foreach (var line in lines.Skip(1)) {
+      var errors = new List<string>();
+      foreach (var (line, row) in lines.Select((l, i) => (l, i + 1)).Skip(1)) {
         var fields = CsvFields(line);
         string Field(string name) => header.IndexOf(name) is int i && i >= 0 && i < fields.Count && fields[i].Trim() != "" ? fields[i].Trim() : null;
-        if (kind == ImportExportObject.UniqueTools && Field("itemnumber") != null
-            && LoadTool(call, user, Field("itemnumber"), Field("description"), Field("category"), Field("modelnumber"), Field("serialnumber"), Field("barcode")))
+        var error = kind != ImportExportObject.UniqueTools ? $"{kind} are not loaded here" : Field("itemnumber") == null ? "no Item Number"
+          : LoadTool(call, user, Field("itemnumber"), Field("description"), Field("category"), Field("modelnumber"), Field("serialnumber"), Field("barcode"));
+        if (error == null)
           loaded++;
+        else
+          errors.Add($"line {row}: {error}");
       }
       var rows = Math.Max(lines.Count - 1, 0);
       var run = JObject.FromObject(new ImportExportRun {
         ImportExportRunRecordId = Guid.NewGuid(), OrgId = user.OrgId, UserId = user.EmployeeId, RunDate = DateTimeOffset.Now, ObjectType = kind,
         RunType = call.Op.Command == "BeginCreate" ? ImportExportRunType.Create : ImportExportRunType.Update,
-        OriginalRowsCount = rows, SuccessRowsCount = loaded, ErrorRowsCount = rows - loaded, ResultMessage = $"{loaded} of {rows} rows loaded"
+        OriginalRowsCount = rows, SuccessRowsCount = loaded, ErrorRowsCount = rows - loaded, ResultMessage = string.Join("; ", new[] { $"{loaded} of {rows} rows loaded" }.Concat(errors))
       });
       Store.Save(ImportRunsBucket, new[] { "ImportExportRunRecordId" }, run);
       return RunJob(call, $"{kind}: {run["ResultMessage"]}", (byte[])null);
@@ -74,9 +79,9 @@ namespace CloudApi
 
     /// <summary>
     /// The org's tool of that number with the row's values, made in stock at the user's stockpoint
-    /// where there is none; false where its model is to be made and no category is named.
+    /// where there is none; the reason where its model is to be made and no category is named.
     /// </summary>
-    private bool LoadTool(Call call, AuthenticatedUser user, string number, string description, string category, string modelNumber, string serialNumber, string barcode)
+    private string LoadTool(Call call, AuthenticatedUser user, string number, string description, string category, string modelNumber, string serialNumber, string barcode)
     {
       var models = Store.All(Store.BucketOf(typeof(ModelDto))).Select(m => m.ToObject<ModelDto>()).Where(m => m.OrgId == user.OrgId && m.ItemType == 'T' && !m.IsDeleted).ToList();
       var item = Store.All(Store.BucketOf(typeof(ItemDto))).Select(i => i.ToObject<ItemDto>()).FirstOrDefault(i => i.OrgId == user.OrgId && !i.IsDeleted && string.Equals(i.Number, number, StringComparison.OrdinalIgnoreCase));
@@ -84,18 +89,20 @@ namespace CloudApi
         ?? (description == null ? ModelOf(item?.MasterId) : models.FirstOrDefault(m => string.Equals(Named(m).Description, description, StringComparison.OrdinalIgnoreCase)))
         ?? (category == null ? null : ToolModel(user, modelNumber ?? number, description ?? number, category));
       if (model == null)
-        return false;
+        return $"{number}: no Category for its new model";
       var made = item == null;
-      item = item ?? new ItemDto { Id = Guid.NewGuid(), OrgId = user.OrgId, Number = number, IsBillable = true, CreatedById = user.EmployeeId, CreatedOn = DateTime.UtcNow };
+      var by = NameOf(JToken.FromObject(user.EmployeeId));
+      item = item ?? new ItemDto { Id = Guid.NewGuid(), OrgId = user.OrgId, Number = number, IsBillable = true, CreatedById = user.EmployeeId, CreatedBy = by, CreatedOn = DateTime.UtcNow };
       item.MasterId = model.Id;
       item.SerialNumber = serialNumber ?? item.SerialNumber;
       item.Barcode = barcode ?? item.Barcode;
       item.ModifiedById = user.EmployeeId;
+      item.ModifiedBy = by;
       item.ModifiedOn = DateTime.UtcNow;
       Store.Save(typeof(ItemDto), JObject.FromObject(item));
       if (made)
         Stamp(call, new InventoryKey(user.CurrentStockpointId, item.Id, user.CurrentStockpointId), 1, Guid.NewGuid());
-      return true;
+      return null;
     }
 
     /// <summary>A new tool model of that number, with the org's tool description and category of those texts.</summary>
@@ -104,6 +111,7 @@ namespace CloudApi
       var model = new ModelDto { Id = Guid.NewGuid(), OrgId = user.OrgId, Number = number, DescriptionId = ToolListEntry(typeof(DescriptionDto), user, description), Description = description,
         CategoryId = ToolListEntry(typeof(CategoryDto), user, category), ItemType = 'T', ItemTypeId = new AssetInfo('T').ItemTypeId,
         CreatedById = user.EmployeeId, CreatedOn = DateTime.UtcNow, ModifiedById = user.EmployeeId, ModifiedOn = DateTime.UtcNow };
+      model.CreatedBy = model.ModifiedBy = NameOf(JToken.FromObject(user.EmployeeId));
       model.MasterId = model.Id;
       Store.Save(typeof(ModelDto), JObject.FromObject(model));
       return model;

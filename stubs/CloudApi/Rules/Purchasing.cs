@@ -1,7 +1,7 @@
 // Stand-in for the cloud API: purchase orders. The statuses (GetStatuses) are the contract's
 // PurchaseOrderStatus members with their descriptions as the PO browser and the report parameter
-// read them: statusId, name, parentId; Open and Closed are the two groups (no parent), each other
-// status belongs to the group of the orders that hold it. An order's header is kept as a
+// read them: statusId, name, parentId; Open and Closed are the two groups, each status (they
+// too) belongs to the group of the orders that hold it. An order's header is kept as a
 // PurchaseOrderHeader (SavePurchaseOrderHeader), its lines come as a table (UpdateLines) and are
 // kept as PurchaseOrderLineDto records; the browser's rows and an order with its lines are built
 // from those records, the org's lists (vendor, cost center, place) and the order's status.
@@ -18,13 +18,11 @@ namespace CloudApi
 {
   public partial class Rules
   {
-    /// <summary>The group of a status: Open or Closed itself none, else the one its orders are in.</summary>
+    /// <summary>The group of a status: the one its orders are in (Open and Closed are each in their own).</summary>
     public static PurchaseOrderStatus? ParentOf(PurchaseOrderStatus status)
     {
       switch (status) {
-        case PurchaseOrderStatus.Open:
         case PurchaseOrderStatus.Closed:
-          return null;
         case PurchaseOrderStatus.Complete:
         case PurchaseOrderStatus.Incomplete:
         case PurchaseOrderStatus.Cancelled:

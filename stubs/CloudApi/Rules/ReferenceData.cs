@@ -23,7 +23,7 @@ namespace CloudApi
       foreach (var status in new[] { "1 Open 0", "2 Closed 0", "3 Pending 1", "4 In Progress 1", "5 Complete 2", "6 Partial 2", "7 Cancelled 2", "8 None 0", "9 Template 8" })
         AddStatus(status, (id, name, parentId, parentName) => requests.ServiceRequestStatusesView.AddServiceRequestStatusesViewRow(id, name, parentId, parentName));
       store.Merge(requests.DataSetName, requests);
-      foreach (var status in new[] { "1 Open 0", "2 Closed 0", "3 Draft 1", "4 Ready To Pick 1", "5 In Progress 1", "6 Done Picking 1", "7 Complete 2", "8 Incomplete 2", "9 Cancelled 2", "10 Requested 1" })
+      foreach (var status in new[] { "1 Open 0", "2 Closed 0", "3 Draft 1", "4 Ready to Pick 1", "5 In Progress 1", "6 Done Picking 1", "7 Complete 2", "8 Incomplete 2", "9 Cancelled 2", "10 Requested 1" })
         AddStatus(status, (id, name, parentId, parentName) => store.Save(typeof(PickTicketFullStatus),
           JObject.FromObject(new PickTicketFullStatus { StatusId = (PickTicketStatus)id, Name = name, ParentId = parentId, ParentName = parentName })));
       foreach (var level in new[] { PriorityLevel.Low, PriorityLevel.Normal, PriorityLevel.High })

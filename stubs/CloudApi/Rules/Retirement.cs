@@ -30,7 +30,7 @@ namespace CloudApi
         record["RetirementTypeId"] = JToken.FromObject(retire.RetirementTypeId ?? header?.RetirementTypeId);
         record["RetiredAtEntityId"] = JToken.FromObject(retire.RetiredAtEntityId ?? header?.RetiredAtEntityId);
         Store.Save(LostFoundBucket, new[] { "LostFoundId" }, record);
-        Stamp(call, retire.Key, -retire.Quantity, Guid.NewGuid());
+        Stamp(call, retire.Key, -retire.Quantity, Guid.NewGuid(), InventoryTransactionType.Retirement);
       }
       return RunJob(call, "Retire Tools", (byte[])null);
     }

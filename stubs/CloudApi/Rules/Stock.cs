@@ -311,7 +311,8 @@ namespace CloudApi
         && (c.DepartmentId == null || v.departmentId == c.DepartmentId)
         && (c.AssetHashes == null || c.AssetHashes.Count == 0 || c.AssetHashes.Contains(v.assetHash))
         && (c.Asset == null || (info.IsUniquelyTracked ? key.ItemId == c.Asset.Key.ItemId : key.Equals(new InventoryKey(c.Asset.Key.EntityId, c.Asset.Key.ItemId, c.Asset.Key.PersonalIssue, c.Asset.Key.StatusCodeId, c.Asset.Key.KitId, c.Asset.Key.OwnerId))))
-        && (!c.FilterBasedOnCurrentStockpoint || v.managerId == c.CurrentStockpoint);
+        // A place asked for by its id (a stockpoint of its own too) is listed whoever manages it.
+        && (!c.FilterBasedOnCurrentStockpoint || c.AssignedToId != null || v.managerId == c.CurrentStockpoint);
     }
 
     /// <summary>The browser's line of a key: its item, model, places and people by name.</summary>
