@@ -33,13 +33,13 @@ namespace Views.Tests
                 ((Button)ticket.Controls.Find("btnGo", true).Single()).PerformClick();
                 CloudSession.Click(ticket, "Save");
 
-                // Inventory Adjustments: the stockpoint's count found (10 in stock, 7 counted) and posted.
+                // Inventory Adjustments: the stockpoint's count found (10 in stock in bin A-3, 7 counted) and posted.
                 CloudSession.Click(tickets, "sec_00_81_04_ProcessCountInventory");
                 var adjustments = session.Workspace.SmartParts.OfType<AdjustmentsBrowser>().Single();
                 ((ListSearchComboBox)adjustments.Controls.Find("clpEntity", true).Single()).SelectedValue = session.Yard.Id;
                 ((Button)adjustments.Controls.Find("btnSearch", true).Single()).PerformClick();
                 var counted = ((UltraGrid)adjustments.Controls.Find("summariesGrid", true).Single()).Rows.Single();
-                Assert.Equal("M-1 Main 10 7", $"{counted.Cells["ItemNumber"].Value} {counted.Cells["Location"].Value} {counted.Cells["InStock"].Value} {counted.Cells["Total"].Value}");
+                Assert.Equal("M-1 Main 10 7 A-3", $"{counted.Cells["ItemNumber"].Value} {counted.Cells["Location"].Value} {counted.Cells["InStock"].Value} {counted.Cells["Total"].Value} {counted.Cells["Bin"].Value}");
                 counted.Selected = true;
                 CloudSession.Click(adjustments, "sec_00_81_04_ProcessCountInventory");
 

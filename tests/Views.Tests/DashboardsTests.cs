@@ -73,14 +73,7 @@ namespace Views.Tests
                 var dashboard = new ctrMaterialsDashboard();
                 session.Shell.Controls.Add(dashboard);
 
-                // Each section's Load, as the user clicks it.
-                foreach (var section in new[] { "DashboardSectionTopRight", "DashboardSectionKpi" }.Select(n => (CtrDashboardSection)dashboard.Controls.Find(n, true).Single()))
-                {
-                    var load = section.Controls.OfType<Control>().SelectMany(Nested).OfType<LinkLabel>().Single(l => l.Text == "Load");
-                    typeof(LinkLabel).GetMethod("OnLinkClicked", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                        .Invoke(load, new object[] { new LinkLabelLinkClickedEventArgs(load.Links[0]) });
-                    CloudSession.WaitUntil(() => section.RefreshLinkText == "Refresh");
-                }
+                Load(dashboard, "DashboardSectionTopRight", "DashboardSectionKpi", "DashboardSectionLeft");
 
                 var gauge = Nested(dashboard).OfType<Dundas.Gauges.WinControl.GaugeContainer>().Single();
                 Assert.Equal(25d, ((Dundas.Gauges.WinControl.CircularPointer)gauge.CircularGauges[0].Pointers[0]).Value);
@@ -89,10 +82,26 @@ namespace Views.Tests
                 Assert.Equal(15m, kpis["Materials In Stock"]);
                 Assert.Equal(5m, kpis["Materials Out"]);
                 Assert.Equal(0m, kpis["Materials Shrinkage"]);
+                // In Stock By Assignment: a bar labelled with each place's name.
+                var points = Nested(dashboard.Controls.Find("DashboardSectionLeft", true).Single()).OfType<Dundas.Charting.WinControl.Chart>().Single().Series[0].Points;
+                var bars = (System.Collections.Generic.List<System.Collections.Generic.KeyValuePair<object, double>>)points.GetType().GetProperty("Points", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(points);
+                Assert.Equal(new object[] { "Main", "North site" }, bars.Select(b => b.Key).OrderBy(k => k));
             }
         }
 
-        private static System.Collections.Generic.IEnumerable<Control> Nested(Control control) =>
+        /// <summary>Each section's Load, as the user clicks it.</summary>
+        internal static void Load(Control dashboard, params string[] sections)
+        {
+            foreach (var section in sections.Select(n => (CtrDashboardSection)dashboard.Controls.Find(n, true).Single()))
+            {
+                var load = section.Controls.OfType<Control>().SelectMany(Nested).OfType<LinkLabel>().Single(l => l.Text == "Load");
+                typeof(LinkLabel).GetMethod("OnLinkClicked", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(load, new object[] { new LinkLabelLinkClickedEventArgs(load.Links[0]) });
+                CloudSession.WaitUntil(() => section.RefreshLinkText == "Refresh");
+            }
+        }
+
+        internal static System.Collections.Generic.IEnumerable<Control> Nested(Control control) =>
             new[] { control }.Concat(control.Controls.Cast<Control>().SelectMany(Nested));
 
         [Fact]

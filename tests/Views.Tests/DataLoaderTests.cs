@@ -18,7 +18,7 @@ namespace Views.Tests
             using (var session = new CloudSession("07_30"))
             {
                 var csv = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".csv");
-                File.WriteAllLines(csv, new[] { "Item Number,Description,Category", "T-100,Hammer drill,Drills", "T-101,Hammer drill,Drills" });
+                File.WriteAllLines(csv, new[] { "Item Number,Description,Category", "T-100,Hammer drill,Drills", "T-101,Hammer drill,Drills", "T-102,Rotary hammer," });
                 var loader = session.Root.WorkItems.AddNew<DataLoaderWorkItem>("DataLoaderWorkItem");
                 loader.Show(session.Workspace);
                 var view = session.Workspace.SmartParts.OfType<ctrDataLoader>().Single();
@@ -35,11 +35,12 @@ namespace Views.Tests
                 session.WillAnswer("Yes");
                 ((Button)view.Controls.Find("btnUpdate", true).Single()).PerformClick();
 
-                // The job run, the history lists it; the tools are at the user's stockpoint.
+                // The job run, the history lists it with the reason of the row refused; the tools are at the user's stockpoint.
                 var history = (Infragistics.Win.UltraWinGrid.UltraGrid)view.Controls.Find("dataLoaderGrid", true).Single();
                 CloudSession.WaitUntil(() => history.Rows.Count == 1);
                 var run = (ImportExportRun)history.Rows.Single().ListObject;
-                Assert.Equal((ImportExportObject.UniqueTools, 2, 0), (run.ObjectType, run.SuccessRowsCount, run.ErrorRowsCount));
+                Assert.Equal((ImportExportObject.UniqueTools, 2, 1), (run.ObjectType, run.SuccessRowsCount, run.ErrorRowsCount));
+                Assert.EndsWith("line 4: T-102: no Category for its new model", run.ResultMessage);
 
                 // Exported, they come back in the columns the load reads.
                 var exported = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".csv");
@@ -52,8 +53,17 @@ namespace Views.Tests
                 Assert.Equal(new[] { "Item Number,Description,Category,Model Number,Serial Number,Barcode", "T-100,Hammer drill,Drills,T-100,,", "T-101,Hammer drill,Drills,T-100,," },
                     File.ReadAllLines(exported));
                 File.Delete(exported);
+                // A tool made from the model the load made, in the model browser.
+                ToolsTests.Shell(session).Navigate("sec_00_10_00_BrowseToolMasters");
+                var models = ToolsTests.View<GARMEVIO.Enterprise.Views.Tools.MasterBrowser.ctrMasterBrowser>(session);
+                ToolsTests.Select(models, n => n.Key == "All Model Records");
+                ToolsTests.Grid(models).Rows.Single().Selected = true;
+                CloudSession.Click(models, "sec_00_15_01_CreateToolFromMaster");
+                var tool = ToolsTests.View<GARMEVIO.Enterprise.Views.Item.ctrTool>(session);
+                tool.Controls.Find("tbxToolNumber", true).Single().Text = "T-102";
+                CloudSession.Click(tool, "sec_00_15_02_EditTool");
                 var tools = ToolsTests.Grid(ToolsTests.ToolsAt(session)).Rows;
-                Assert.Equal(new[] { "T-100 Hammer drill", "T-101 Hammer drill" }, tools.Select(r => r.Cells["itemNumber"].Value + " " + r.Cells["description"].Value).OrderBy(t => t));
+                Assert.Equal(new[] { "T-100 Hammer drill", "T-101 Hammer drill", "T-102 Hammer drill" }, tools.Select(r => r.Cells["itemNumber"].Value + " " + r.Cells["description"].Value).OrderBy(t => t));
                 File.Delete(csv);
 
                 // The category the load made is edited in Lists > Categories.

@@ -78,6 +78,7 @@ namespace Views.Tests
             Describe(session, model, number, description, "M");
             model.Controls.Find("tbxLow", true).Single().Text = "2";
             model.Controls.Find("tbxHigh", true).Single().Text = "50";
+            model.Controls.Find("tbxBin", true).Single().Text = "A-3";
             session.WillAnswer("Yes");
             CloudSession.Click(model, "sec_00_25_02_EditMaterial");
             var material = session.Workspace.SmartParts.OfType<ctrMaterial>().Last();

@@ -43,7 +43,7 @@ namespace Views.Tests
                 Inventory.Press(tickets, "Search");
                 var listed = ((UltraGrid)tickets.Controls.Find("ultraGrid", true).Single()).Rows.Single();
                 Assert.Equal("Main North site", listed.Cells["pickFrom"].Value + " " + listed.Cells["pickFor"].Value);
-                Assert.Equal("Ready To Pick", listed.Cells["status"].Value);
+                Assert.Equal("Ready to Pick", listed.Cells["status"].Value);
                 listed.Selected = true;
                 CloudSession.Click(tickets, "sec_00_75_00_ViewPickTicket");
                 var reopened = session.Workspace.SmartParts.OfType<ctrPickTicket>().Last();
@@ -57,6 +57,10 @@ namespace Views.Tests
                 preview.Close();
                 Assert.Contains(printed, l => l.Contains("MT-7") && l.Contains("Chop saw"));
                 Assert.Contains(printed, l => l.Contains("MM-1") && l.Contains("Rags"));
+
+                // Ready to pick, it is picked from the browser.
+                CloudSession.Click(tickets, "sec_00_75_04_Pick");
+                Assert.DoesNotContain(session.Messages, m => m.StartsWith("You cannot pick"));
             }
         }
 

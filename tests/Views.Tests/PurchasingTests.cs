@@ -62,6 +62,7 @@ namespace Views.Tests
                 // Found in the browser by its status, reopened with both lines.
                 browserItem.Show(session.Workspace);
                 var status = (ComboBox)browser.Controls.Find("cboStatus", true).Single();
+                Assert.Contains("Open", status.Items.Cast<DataRowView>().Select(s => (string)s["name"]));
                 Choose(status, PurchaseOrderStatus.WaitingForReceipts);
                 ((Button)browser.Controls.Find("btnSearch", true).Single()).PerformClick();
                 var found = ((UltraGrid)browser.Controls.Find("browserArea", true).Single()).Rows.Single();

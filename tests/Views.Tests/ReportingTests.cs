@@ -83,6 +83,36 @@ namespace Views.Tests
         }
 
         [Fact]
+        public void CountSheetOfTheReportsScreenPreviewsAndExportsTheStockpointsTools()
+        {
+            using (var session = new CloudSession("05_40"))
+            {
+                ToolsTests.Stocked(session, "T-1", "Chop saw");
+                ToolsTests.Shell(session).Navigate("Reporting");
+                GARMEVIO.Enterprise.Views.CAB.WorkItemRegistry.Instance.ReportingWI.SelectReportGroup(ReportGroupType.BrowserReports);
+                var screen = session.Workspace.SmartParts.OfType<GARMEVIO.Enterprise.Views.Reporting.ctrReporting>().Single();
+                var reports = (ListBox)screen.Controls.Find("lstReports", true).Single();
+                reports.SelectedItem = reports.Items.Cast<GARMEVIO.Enterprise.Models.Reporting.Reportable>().Single(r => r.Title == "Count Sheet");
+                ((Button)screen.Controls.Find("btnView", true).Single()).PerformClick();
+                CloudSession.WaitUntil(() => Application.OpenForms.OfType<C1PrintPreviewDialog>().Any());
+                var preview = Application.OpenForms.OfType<C1PrintPreviewDialog>().Single();
+                var printed = Lines(preview);
+                preview.Close();
+                Assert.Contains(printed, l => l.Contains("T-1") && l.Contains("Chop saw"));
+
+                var file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".csv");
+                session.WillAct("Save As", save =>
+                {
+                    Nested(save).OfType<ComboBox>().First(c => !c.Text.Contains("(")).Text = file;
+                    CloudSession.Press(save, "Save");
+                });
+                ((Button)screen.Controls.Find("btnExport", true).Single()).PerformClick();
+                Assert.Contains(File.ReadAllLines(file), l => l.Contains("T-1") && l.Contains("Chop saw"));
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
         public void PrintSelectedOfTheToolModelBrowserPreviewsTheChosenModelOnly()
         {
             using (var session = new CloudSession("00_10"))

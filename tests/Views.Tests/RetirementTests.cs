@@ -34,6 +34,12 @@ namespace Views.Tests
                 CloudSession.Click(tools, "sec_00_41_04_RetireTool");
                 CloudSession.WaitUntil(() => session.Messages.Contains("Retire Tools: Completed"));
                 ToolsTests.Refresh(tools, 0);
+                // The Tools Dashboard counts it among the tools retired this month.
+                var dashboard = new GARMEVIO.Enterprise.Views.Dashboards.ctrToolsDashboard();
+                session.Shell.Controls.Add(dashboard);
+                DashboardsTests.Load(dashboard, "DashboardSectionKpi");
+                Assert.Equal(1m, DashboardsTests.Nested(dashboard).OfType<ListView>().Single().Items.Cast<GARMEVIO.Enterprise.Views.Dashboards.Sections.Content.Kpi.Kpi>().Single(k => k.Indicator == "Tools Retired").Current);
+                dashboard.Dispose();
 
                 // Manage Retired Tools lists it with its reason; reinstated, it is back in service with Ann.
                 ToolsTests.Shell(session).Navigate("sec_00_45_00_BrowserLost");

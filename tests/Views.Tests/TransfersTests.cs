@@ -60,6 +60,13 @@ namespace Views.Tests
                 ShellWorkItem.Instance.Navigate("sec_00_30_00_BrowseMaterials");
                 var materials = session.Workspace.SmartParts.OfType<ctrMaterialBrowser>().Single();
                 Assert.Equal("Main 6", Located(Inventory.Row(Inventory.Search(materials), "M-1")));
+                // Stock Locations > the site (a stockpoint of its own) lists the 4 there.
+                var tree = (UltraTree)materials.Controls.Find("kittree", true).Single();
+                tree.GetNodeByKey("AllCategories").Expanded = true;
+                tree.GetNodeByKey("AllCategories*StockLocations").Expanded = true;
+                tree.GetNodeByKey("AllCategories*" + site.Id).Selected = true;
+                var located = (UltraGrid)materials.Controls.Find("browserArea", true).Single();
+                CloudSession.WaitUntil(() => located.Rows.Any(r => Located(r) == "North site 4"));
                 ShellWorkItem.Instance.ShowOrgTreeEvent(null, new DataEventArgs<bool>(true));
                 ((UltraTree)session.Workspace.SmartParts.OfType<ctrOrgTree>().Single().Controls.Find("ultraTree1", true).Single()).GetNodeByKey(site.Id.ToString()).Selected = true;
                 Assert.Equal("North site 4", Located(Inventory.Row(Inventory.Search(materials), "M-1")));
@@ -123,6 +130,13 @@ namespace Views.Tests
                 ((ListSearchComboBox)transfer.Controls.Find("clpTransferFrom", true).Single()).SelectedValue = bob;
                 Scan(transfer, "T-7");
                 Assert.DoesNotContain(session.Messages, m => m.Contains("Unknown"));
+                // Bob has no photo: once the cache has asked for it, choosing him again shows the placeholder.
+                var cache = GARMEVIO.Enterprise.Business.ImageCache.ImageCache.Instance;
+                CloudSession.WaitUntil(() => typeof(GARMEVIO.Enterprise.Business.ImageCache.ImageCache).GetField("_requestTask", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(cache) == null);
+                ((ListSearchComboBox)transfer.Controls.Find("clpTransferFrom", true).Single()).SelectedValue = session.User.Id;
+                ((ListSearchComboBox)transfer.Controls.Find("clpTransferFrom", true).Single()).SelectedValue = bob;
+                Assert.Same(cache.DefaultImage, ((PictureBox)transfer.Controls.Find("pbEmployeePhoto", true).Single()).Image);
+                Scan(transfer, "T-7");
                 var lines = (UltraGrid)transfer.Controls.Find("transferLinesGrid", true).Single();
                 Assert.Equal("T-7", lines.Rows.Single().Cells["itemNumber"].Value);
                 session.WillAnswer("Yes");
