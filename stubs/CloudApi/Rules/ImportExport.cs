@@ -109,7 +109,7 @@ namespace CloudApi
     private ModelDto ToolModel(AuthenticatedUser user, string number, string description, string category)
     {
       var model = new ModelDto { Id = Guid.NewGuid(), OrgId = user.OrgId, Number = number, DescriptionId = ToolListEntry(typeof(DescriptionDto), user, description), Description = description,
-        CategoryId = ToolListEntry(typeof(CategoryDto), user, category), ItemType = 'T', ItemTypeId = new AssetInfo('T').ItemTypeId,
+        CategoryId = ToolListEntry(typeof(CategoryDto), user, category), Category = category, ItemType = 'T', ItemTypeId = new AssetInfo('T').ItemTypeId,
         CreatedById = user.EmployeeId, CreatedOn = DateTime.UtcNow, ModifiedById = user.EmployeeId, ModifiedOn = DateTime.UtcNow };
       model.CreatedBy = model.ModifiedBy = NameOf(JToken.FromObject(user.EmployeeId));
       model.MasterId = model.Id;
