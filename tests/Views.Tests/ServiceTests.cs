@@ -166,6 +166,81 @@ namespace Views.Tests
             }
         }
 
+        [Fact]
+        public void AWorkOrdersServiceAndInspectionTasksArePerformedOneByOneAndTheOrderClosesComplete()
+        {
+            using (var session = new CloudSession("01_10"))
+            {
+                Inventory.Tool(session, "T-3", "Grinder");
+                session.Root.Items.AddNew<ShellModuleInit>().Load();
+                ShellWorkItem.Instance.Navigate("sec_01_00_00_WorkOrdersBrowser");
+                CloudSession.Click(session.Workspace.SmartParts.OfType<ctrWorkOrdersBrowser>().Single(), "sec_01_10_01_WCreateWorkOrder");
+                var order = session.Workspace.SmartParts.OfType<ctrWorkOrder>().Single();
+                var item = (TextBox)order.Controls.Find("tbxItemNumber", true).Single();
+                item.Text = "T-3";
+                typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(item, new object[] { new KeyEventArgs(Keys.Return) });
+                CloudSession.WaitUntil(() => order.Controls.Find("tbxItemNumber", true).Single().Text == "T-3" && !order.Controls.Find("tbxItemDescription", true).All(c => c.Text == ""));
+                foreach (var type in new[] { 0, 1 })
+                {
+                    session.WillAct("Add Task", task =>
+                    {
+                        ((ComboBox)task.Controls.Find("cbxTaskType", true).Single()).SelectedIndex = type;
+                        task.Controls.Find("tbxDescription", true).Single().Text = type == 0 ? "Replace the disc" : "Check the guard";
+                        if (type == 1) task.Controls.Find("tbxPassFailValue", true).Single().Text = "Guard fixed";
+                        CloudSession.Press(task, "OK");
+                    });
+                    Command(order, "AddTask").PerformClick();
+                }
+
+                // Each task chosen on the Tasks page, performed; the page is reached again by its tab after each.
+                var tasks = Grid(order, "ultraGridTasks");
+                var pages = (UltraTabControl)order.Controls.Find("utwTasks", true).Single();
+                foreach (var index in new[] { 0, 1 })
+                {
+                    ClickTab(pages, "Tasks");
+                    StandInGridToolbarTests.ClickCell(tasks, index, "description");
+                    session.WillAct("Perform Task", task =>
+                    {
+                        task.Controls.Find("tbxActualHours", true).Single().Text = "1";
+                        foreach (var pass in task.Controls.Find("rbnPass", true).OfType<RadioButton>()) pass.Checked = true;
+                        CloudSession.Press(task, "OK");
+                    });
+                    Command(order, "PerformTask").PerformClick();
+                    Assert.Equal("History", pages.SelectedTab.Key);
+                }
+                Assert.All(tasks.Rows, r => Assert.True((bool)r.Cells["isDone"].Value));
+                Assert.Equal(2, Grid(order, "ultraGridTasksPerformed").Rows.Count);
+                ClickTab(pages, "Tasks");
+                Assert.True(Command(order, "AddTask").Visible);
+
+                order.Controls.Find("cbxSRequestDescription", true).Single().Text = "Grinder service";
+                ((ComboBox)order.Controls.Find("cbxUrgency", true).Single()).SelectedIndex = 0;
+                session.WillAct("Save Work Order", save => CloudSession.Press(save, "No"));
+                session.WillAnswer("Yes");
+                CloudSession.Click(order, "sec_01_10_04_WSaveWorkOrder");
+                ShellWorkItem.Instance.Navigate("sec_01_00_00_WorkOrdersBrowser");
+                var orders = session.Workspace.SmartParts.OfType<ctrWorkOrdersBrowser>().Single();
+                ((RadioButton)orders.Controls.Find("rbnAll", true).Single()).Checked = true;
+                Inventory.Press(orders, "Search");
+                var closed = Inventory.All(orders).OfType<UltraGrid>().First().Rows.Single();
+                Assert.Equal("Complete", closed.Cells["status"].Value);
+            }
+        }
+
+        /// <summary>A click on the tab's header, as the user selects it, where nothing covers it.</summary>
+        private static void ClickTab(UltraTabControl control, string key)
+        {
+            var strip = control.Controls.OfType<TabControl>().Single();
+            var header = strip.GetTabRect(strip.TabPages.IndexOf(strip.TabPages.Cast<TabPage>().Single(p => p.Text == control.Tabs[key].Text)));
+            var at = strip.PointToScreen(new System.Drawing.Point(header.X + header.Width / 2, header.Y + header.Height / 2));
+            var top = control.FindForm().GetChildAtPoint(control.FindForm().PointToClient(at));
+            for (var next = top; next != null; next = next.GetChildAtPoint(next.PointToClient(at), GetChildAtPointSkip.Invisible))
+                top = next;
+            Assert.Same(strip, top);
+            typeof(Control).GetMethod("OnMouseDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(strip, new object[] { new MouseEventArgs(MouseButtons.Left, 1, header.X + header.Width / 2, header.Y + header.Height / 2, 0) });
+        }
+
         private static decimal Measure(GARMEVIO.Enterprise.Business.Dashboards.DashboardMetric kpi) =>
             Convert.ToDecimal(((System.Data.DataSet)kpi.Execute()).Tables[0].Rows[0]["measure"]);
 

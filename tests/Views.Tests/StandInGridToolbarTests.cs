@@ -256,7 +256,7 @@ namespace Views.Tests
         }
 
         /// <summary>A press and release of the left button on the cell of that column (or, with none, on the row selector) in that row, as the user clicks it.</summary>
-        private static void ClickCell(UltraGrid grid, int row, string key)
+        internal static void ClickCell(UltraGrid grid, int row, string key)
         {
             var view = grid.Controls.OfType<DataGridView>().Single();
             var cell = key == null ? new System.Drawing.Rectangle(0, view.GetRowDisplayRectangle(row, false).Y, view.RowHeadersWidth, view.Rows[row].Height)

@@ -418,8 +418,8 @@ namespace GARMEVIO.Enterprise.Views.Service
             //
             // utpTasks
             //
-            this.utpTasks.Controls.Add(this.lblTasks);
             this.utpTasks.Controls.Add(this.utwTasks);
+            this.utpTasks.Controls.Add(this.lblTasks);
             this.utpTasks.Name = "utpTasks";
             this.utpTasks.Size = new System.Drawing.Size(796, 220);
             //

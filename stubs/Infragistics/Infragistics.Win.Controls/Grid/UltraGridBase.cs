@@ -113,6 +113,8 @@ namespace Infragistics.Win.UltraWinGrid
             }
             set
             {
+                // A row whose cell is being entered stays the one becoming active (Mono's grid reads its row on after the events).
+                if (value == null && _enteringRow >= 0) return;
                 _pendingActiveRow = null;
                 if (value == null)
                 {
