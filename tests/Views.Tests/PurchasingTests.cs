@@ -126,6 +126,44 @@ namespace Views.Tests
         }
 
         [Fact]
+        public void AnEditedLineKeepsItsEditWhenItsCellWasInEditModeAsTheOrderIsSaved()
+        {
+            using (var session = new CloudSession("00_25", "00_30", "02_05", "02_10"))
+            {
+                var vendor = Inventory.Vendor(session);
+                Inventory.Material(session, "M-1", "Rags");
+                var browserItem = session.Root.WorkItems.AddNew<POBrowserWorkItem>("POBrowserWorkItem");
+                browserItem.Show(session.Workspace);
+                CloudSession.Click(session.Workspace.SmartParts.OfType<ctrPOBrowser>().Single(), "sec_02_10_01_CreatePurchaseOrder");
+                var order = session.Workspace.SmartParts.OfType<ctrPODetail>().Single();
+                ((ListSearchComboBox)order.Controls.Find("cboVendor", true).Single()).SelectedValue = vendor;
+                ((ListSearchComboBox)order.Controls.Find("cboShipToEntity", true).Single()).SelectedValue = session.Yard.Id;
+                session.WillAct("Select Item", chooser =>
+                {
+                    ((RadioButton)chooser.Controls.Find("rdoAllItems", true).Single()).Checked = true;
+                    ((UltraGrid)chooser.Controls.Find("browserArea", true).Single()).Rows.Single().Selected = true;
+                    CloudSession.Press(chooser, "Ok");
+                });
+                CloudSession.Click(order, "sec_02_10_02_AddMaterialToPurchaseOrder");
+                var lines = (UltraGrid)order.Controls.Find("browserArea", true).Single();
+
+                // The quantity cell clicked (it enters edit mode), then Edit Line changes the quantity, then Save.
+                StandInGridToolbarTests.ClickCell(lines, 0, "QuantityOrdered");
+                Assert.True(lines.ActiveCell.IsInEditMode);
+                session.WillAct("Item", item =>
+                {
+                    item.Controls.Find("tbxQuantity", true).Single().Text = "7";
+                    CloudSession.Press(item, "OK");
+                });
+                CloudSession.Click(order, "sec_02_10_02_EditPurchaseOrderItem");
+                session.WillAnswer("Yes");
+                CloudSession.Click(order, "sec_02_10_02_SavePurchaseOrder");
+
+                Assert.Equal(7, Convert.ToInt32(lines.Rows.Single().Cells["QuantityOrdered"].Value));
+            }
+        }
+
+        [Fact]
         public void ToolsReceivedAreMadeWithTheNumberAndBarCodeTypedInTheNewToolWizard()
         {
             using (var session = new CloudSession("00_10", "00_15", "02_05", "02_10", "02_20"))
