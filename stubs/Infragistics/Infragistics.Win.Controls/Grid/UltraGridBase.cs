@@ -754,7 +754,7 @@ namespace Infragistics.Win.UltraWinGrid
             if (index < 0 || index >= _view.Rows.Count) return;
             WriteRow(row, _view.Rows[index]);
             // A cell of the row in edit mode, with nothing typed, shows the new value (else ending the edit writes its old text back).
-            if (!_committingEdit && _view.IsCurrentCellInEditMode && !_view.IsCurrentCellDirty && _view.CurrentCell.RowIndex == index)
+            if (!_committingEdit && _view.IsCurrentCellInEditMode && _view.EditingControl != null && !_view.IsCurrentCellDirty && _view.CurrentCell.RowIndex == index)
                 _view.RefreshEdit();
         }
 
