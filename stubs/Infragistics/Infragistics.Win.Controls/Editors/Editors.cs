@@ -71,6 +71,10 @@ namespace Infragistics.Win.UltraWinEditors
         public UltraDateTimeEditor()
         {
             _picker = new DateTimePicker { Dock = DockStyle.Fill, Format = DateTimePickerFormat.Short, ShowCheckBox = true, Checked = false };
+            // As the calendar combo's: Mono's drop-down shows its day grid in an 8 point font (its font follows the picker's).
+            EventHandler calendarFont = (s, e) => _picker.CalendarFont = new System.Drawing.Font(_picker.Font.FontFamily, 8f);
+            calendarFont(null, EventArgs.Empty);
+            _picker.FontChanged += calendarFont;
             Controls.Add(_picker);
             Height = _picker.PreferredHeight;
             _picker.ValueChanged += (s, e) => { if (!_setting) OnValueChanged(EventArgs.Empty); };

@@ -50,6 +50,11 @@ namespace Infragistics.Win.UltraWinSchedule
         public UltraCalendarCombo()
         {
             _picker = new DateTimePicker { Dock = DockStyle.Fill, Format = DateTimePickerFormat.Short, ShowCheckBox = true, Checked = false };
+            // Mono's drop-down calendar leaves out its day grid in the 8.25 point default font (the days don't fit their
+            // cells), and takes the picker's font whenever that changes.
+            EventHandler calendarFont = (s, e) => _picker.CalendarFont = new System.Drawing.Font(_picker.Font.FontFamily, 8f);
+            calendarFont(null, EventArgs.Empty);
+            _picker.FontChanged += calendarFont;
             Controls.Add(_picker);
             Height = _picker.PreferredHeight;
             DateButtons = new DateButtonsCollection();
