@@ -1419,7 +1419,14 @@ namespace Infragistics.Win.UltraWinGrid
                 columnIndex = column.Index;
             }
             // The cell is scrolled into view before its edit begins (Mono placed the editor where the cell was before the scroll).
+            // Moving along the row selects nothing (Mono's grid selected the cell or row it moved to).
+            var selected = columnDelta != 0 ? GetSelectedRows() : null;
             SetCurrentCell(_view.Rows[rowIndex].Cells[columnIndex]);
+            if (selected != null)
+            {
+                _view.ClearSelection();
+                selected.ForEach(row => SelectRow(row, true));
+            }
             if (_view.EditMode == DataGridViewEditMode.EditOnEnter)
                 _view.BeginEdit(true);
             return true;
@@ -1946,6 +1953,7 @@ namespace Infragistics.Win.UltraWinGrid
         private sealed class GridView : DataGridView
         {
             private readonly UltraGridBase _owner;
+            private int _anchorRow = -1;
 
             public GridView(UltraGridBase owner)
             {
@@ -1972,7 +1980,17 @@ namespace Infragistics.Win.UltraWinGrid
                 var cell = _owner.CellAt(hit.RowIndex, hit.ColumnIndex);
                 if (e.Button == MouseButtons.Left && cell != null)
                     _owner._cellPressed = DateTime.Now;
-                if (e.Button == MouseButtons.Left && cell != null && _owner.CellClickSelectsRow(cell.Column.Band))
+                var rowClick = e.Button == MouseButtons.Left && hit.RowIndex >= 0 && (cell != null ? _owner.CellClickSelectsRow(cell.Column.Band) : hit.Type == DataGridViewHitTestType.RowHeader);
+                // Shift selects the rows from the one last clicked to this one.
+                if (rowClick && (ModifierKeys & Keys.Shift) != 0 && MultiSelect && _anchorRow >= 0 && _anchorRow < Rows.Count)
+                {
+                    if ((ModifierKeys & Keys.Control) == 0) ClearSelection();
+                    for (var i = Math.Min(_anchorRow, hit.RowIndex); i <= Math.Max(_anchorRow, hit.RowIndex); i++)
+                        if (Rows[i].Visible) Rows[i].Selected = true;
+                    return;
+                }
+                if (rowClick) _anchorRow = hit.RowIndex;
+                if (rowClick && cell != null)
                 {
                     if ((ModifierKeys & Keys.Control) == 0) ClearSelection();
                     Rows[hit.RowIndex].Selected = true;
