@@ -1622,7 +1622,10 @@ namespace Infragistics.Win.UltraWinGrid
                     text.MouseDown += EditingMouseDown;
                     if (cell.Column.CellClickAction == CellClickAction.EditAndSelectText
                         || DisplayLayout.Resolve(cell.Column.Band, o => o.CellClickAction, CellClickAction.Edit) == CellClickAction.EditAndSelectText)
+                    {
                         text.SelectAll();
+                        text.BeginInvoke((Action)text.SelectAll); // again once the click that began the edit is done with
+                    }
                 }
                 var combo = e.Control as ComboBox;
                 if (combo != null)
@@ -1856,6 +1859,9 @@ namespace Infragistics.Win.UltraWinGrid
             if (e.Button == MouseButtons.Left && (DateTime.Now - _cellPressed).TotalMilliseconds <= SystemInformation.DoubleClickTime)
             {
                 _cellPressed = DateTime.MinValue;
+                // The double-click selects the cell's text (after the editor put its caret where it was pressed), so typing replaces it.
+                var text = (TextBox)sender;
+                text.BeginInvoke((Action)text.SelectAll);
                 EditingDoubleClick(sender, e);
             }
         }
