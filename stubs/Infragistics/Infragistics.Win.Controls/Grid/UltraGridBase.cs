@@ -1634,6 +1634,9 @@ namespace Infragistics.Win.UltraWinGrid
                     combo.SelectionChangeCommitted += EditingListSelected;
                     combo.KeyDown -= EditingListKeyDown;
                     combo.KeyDown += EditingListKeyDown;
+                    // A click that begins the edit opens the list at once, as the cell's drop-down button does.
+                    if (MouseButtons == MouseButtons.Left)
+                        combo.BeginInvoke((Action)(() => { if (combo.Visible) combo.DroppedDown = true; }));
                 }
             };
             _view.CellBeginEdit += (s, e) =>
