@@ -113,6 +113,8 @@ namespace Infragistics.Win.UltraWinGrid
             }
             set
             {
+                // A row whose cell is being entered stays the one becoming active (Mono's grid reads its row on after the events).
+                if (value == null && _enteringRow >= 0) return;
                 _pendingActiveRow = null;
                 if (value == null)
                 {
@@ -749,8 +751,11 @@ namespace Infragistics.Win.UltraWinGrid
         private void RefreshRow(UltraGridRow row)
         {
             var index = Rows.IndexOf(row);
-            if (index >= 0 && index < _view.Rows.Count)
-                WriteRow(row, _view.Rows[index]);
+            if (index < 0 || index >= _view.Rows.Count) return;
+            WriteRow(row, _view.Rows[index]);
+            // A cell of the row in edit mode, with nothing typed, shows the new value (else ending the edit writes its old text back).
+            if (!_committingEdit && _view.IsCurrentCellInEditMode && _view.EditingControl != null && !_view.IsCurrentCellDirty && _view.CurrentCell.RowIndex == index)
+                _view.RefreshEdit();
         }
 
         internal UltraGridRow AddNewRow()
@@ -1414,7 +1419,14 @@ namespace Infragistics.Win.UltraWinGrid
                 columnIndex = column.Index;
             }
             // The cell is scrolled into view before its edit begins (Mono placed the editor where the cell was before the scroll).
+            // Moving along the row selects nothing (Mono's grid selected the cell or row it moved to).
+            var selected = columnDelta != 0 ? GetSelectedRows() : null;
             SetCurrentCell(_view.Rows[rowIndex].Cells[columnIndex]);
+            if (selected != null)
+            {
+                _view.ClearSelection();
+                selected.ForEach(row => SelectRow(row, true));
+            }
             if (_view.EditMode == DataGridViewEditMode.EditOnEnter)
                 _view.BeginEdit(true);
             return true;
@@ -1610,7 +1622,10 @@ namespace Infragistics.Win.UltraWinGrid
                     text.MouseDown += EditingMouseDown;
                     if (cell.Column.CellClickAction == CellClickAction.EditAndSelectText
                         || DisplayLayout.Resolve(cell.Column.Band, o => o.CellClickAction, CellClickAction.Edit) == CellClickAction.EditAndSelectText)
+                    {
                         text.SelectAll();
+                        text.BeginInvoke((Action)text.SelectAll); // again once the click that began the edit is done with
+                    }
                 }
                 var combo = e.Control as ComboBox;
                 if (combo != null)
@@ -1619,6 +1634,9 @@ namespace Infragistics.Win.UltraWinGrid
                     combo.SelectionChangeCommitted += EditingListSelected;
                     combo.KeyDown -= EditingListKeyDown;
                     combo.KeyDown += EditingListKeyDown;
+                    // A click that begins the edit opens the list at once, as the cell's drop-down button does.
+                    if (MouseButtons == MouseButtons.Left)
+                        combo.BeginInvoke((Action)(() => { if (combo.Visible) combo.DroppedDown = true; }));
                 }
             };
             _view.CellBeginEdit += (s, e) =>
@@ -1844,6 +1862,9 @@ namespace Infragistics.Win.UltraWinGrid
             if (e.Button == MouseButtons.Left && (DateTime.Now - _cellPressed).TotalMilliseconds <= SystemInformation.DoubleClickTime)
             {
                 _cellPressed = DateTime.MinValue;
+                // The double-click selects the cell's text (after the editor put its caret where it was pressed), so typing replaces it.
+                var text = (TextBox)sender;
+                text.BeginInvoke((Action)text.SelectAll);
                 EditingDoubleClick(sender, e);
             }
         }
@@ -1941,6 +1962,7 @@ namespace Infragistics.Win.UltraWinGrid
         private sealed class GridView : DataGridView
         {
             private readonly UltraGridBase _owner;
+            private int _anchorRow = -1;
 
             public GridView(UltraGridBase owner)
             {
@@ -1967,7 +1989,17 @@ namespace Infragistics.Win.UltraWinGrid
                 var cell = _owner.CellAt(hit.RowIndex, hit.ColumnIndex);
                 if (e.Button == MouseButtons.Left && cell != null)
                     _owner._cellPressed = DateTime.Now;
-                if (e.Button == MouseButtons.Left && cell != null && _owner.CellClickSelectsRow(cell.Column.Band))
+                var rowClick = e.Button == MouseButtons.Left && hit.RowIndex >= 0 && (cell != null ? _owner.CellClickSelectsRow(cell.Column.Band) : hit.Type == DataGridViewHitTestType.RowHeader);
+                // Shift selects the rows from the one last clicked to this one.
+                if (rowClick && (ModifierKeys & Keys.Shift) != 0 && MultiSelect && _anchorRow >= 0 && _anchorRow < Rows.Count)
+                {
+                    if ((ModifierKeys & Keys.Control) == 0) ClearSelection();
+                    for (var i = Math.Min(_anchorRow, hit.RowIndex); i <= Math.Max(_anchorRow, hit.RowIndex); i++)
+                        if (Rows[i].Visible) Rows[i].Selected = true;
+                    return;
+                }
+                if (rowClick) _anchorRow = hit.RowIndex;
+                if (rowClick && cell != null)
                 {
                     if ((ModifierKeys & Keys.Control) == 0) ClearSelection();
                     Rows[hit.RowIndex].Selected = true;
