@@ -162,6 +162,43 @@ namespace Views.Tests
         }
 
         [Fact]
+        public void RateSheetPublishedAfterAClickIntoARateCellHoldsEveryLine()
+        {
+            using (var session = new CloudSession("04_20", "08_05", "08_45"))
+            {
+                Inventory.Material(session, "M-1", "Rags");
+                Inventory.Material(session, "M-2", "Gloves");
+                WorkItemRegistry.Instance.RateSheetWI = null;
+                var browser = WorkItemRegistry.Instance.RateSheetBrowserWI = session.Root.WorkItems.AddNew<RateSheetBrowserWorkItem>("RateSheetBrowserWorkItem");
+                browser.Show(session.Workspace);
+                CloudSession.Click(session.Workspace.SmartParts.OfType<ctrRateSheetBrowser>().Single(), "sec_08_05_01_AddMaterialRateSheet");
+                var sheet = OpenedSheet(session);
+                sheet.Controls.Find("tbNumber", true).Single().Text = "RS-5";
+                var lines = (UltraGrid)sheet.Controls.Find("ultraGridJobCost", true).Single();
+                StandInGridToolbarTests.ClickCell(lines, 0, "baseCost");
+                Assert.Empty(lines.Selected.Rows);
+
+                var file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid() + ".xlsm");
+                session.WillAct("Save As", dialog =>
+                {
+                    Nested(dialog).OfType<ComboBox>().Single(c => c.Text == "MC_RS-5").Text = file;
+                    CloudSession.Press(dialog, "Save");
+                });
+                CloudSession.Click(sheet, "sec_08_45_04_PublishToExcel");
+                NPOI.XSSF.UserModel.XSSFWorkbook workbook = null;
+                CloudSession.WaitUntil(() =>
+                {
+                    try { using (var written = new System.IO.FileStream(file, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.None)) workbook = new NPOI.XSSF.UserModel.XSSFWorkbook(written); return true; }
+                    catch (Exception) { return false; }
+                });
+                var jobCost = workbook.GetSheet("jobcost");
+                var titles = jobCost.GetRow(0).Cells.ToDictionary(c => c.StringCellValue, c => c.ColumnIndex);
+                Assert.Equal(new[] { "Gloves", "Rags" }, Enumerable.Range(1, jobCost.LastRowNum).Select(i => jobCost.GetRow(i).GetCell(titles["Item Description"]).StringCellValue).OrderBy(d => d));
+                System.IO.File.Delete(file);
+            }
+        }
+
+        [Fact]
         public void ToolRateSheetLineTakesRatesOnceItsBaseValueIsTyped()
         {
             using (var session = new CloudSession("00_10", "08_05"))
