@@ -41,6 +41,9 @@ namespace Views.Tests
                 var run = (ImportExportRun)history.Rows.Single().ListObject;
                 Assert.Equal((ImportExportObject.UniqueTools, 2, 1), (run.ObjectType, run.SuccessRowsCount, run.ErrorRowsCount));
                 Assert.EndsWith("line 4: T-102: no Category for its new model", run.ResultMessage);
+                // Its columns fill the grid in proportion to their designed widths (the message's 203 against the type's 79).
+                var columns = history.Controls.OfType<DataGridView>().Single().Columns;
+                Assert.True(columns["ResultMessage"].Width > 2 * columns["RunTypeString"].Width);
 
                 // Exported, they come back in the columns the load reads.
                 var exported = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".csv");

@@ -34,6 +34,7 @@ namespace Infragistics.Win.UltraWinGrid
         private Control _hostedEditor;
         private UltraGridCell _hostedEditorCell;
         private UIElement _hoverElement;
+        private readonly ToolTip _cellTip = new ToolTip();
         private readonly HashSet<UltraGridRow> _dirtyRows = new HashSet<UltraGridRow>();
         private readonly HashSet<UltraGridColumn> _sourceColumns = new HashSet<UltraGridColumn>();
         private int _enteringRow = -1;
@@ -997,6 +998,7 @@ namespace Infragistics.Win.UltraWinGrid
                 }
                 viewColumn.AutoSizeMode = layout.AutoFitStyle == AutoFitStyle.ResizeAllColumns || (layout.AutoFitStyle == AutoFitStyle.ExtendLastColumn && column == lastVisible)
                     ? DataGridViewAutoSizeColumnMode.Fill : DataGridViewAutoSizeColumnMode.NotSet;
+                viewColumn.FillWeight = Math.Max(1, width > 0 ? width : viewColumn.Width); // columns fill the grid in proportion to their widths
                 var style = new DataGridViewCellStyle();
                 ApplyAppearance(style, column.CellAppearanceIfSet);
                 style.Format = FormatOf(column) ?? string.Empty;
@@ -1796,14 +1798,14 @@ namespace Infragistics.Win.UltraWinGrid
                 e.PaintContent(e.ClipBounds);
                 e.Handled = true;
             };
-            _view.CellToolTipTextNeeded += (s, e) =>
-            {
-                var cell = CellAt(e.RowIndex, e.ColumnIndex);
-                if (cell != null && !string.IsNullOrEmpty(cell.ToolTipText))
-                    e.ToolTipText = cell.ToolTipText;
-            };
             _view.CellMouseEnter += (s, e) =>
             {
+                // A hovered cell shows its tooltip, or its whole text where its column cuts it off (Mono's grid shows neither).
+                var tipCell = CellAt(e.RowIndex, e.ColumnIndex);
+                var tip = tipCell == null ? null : !string.IsNullOrEmpty(tipCell.ToolTipText) ? tipCell.ToolTipText : Convert.ToString(_view[e.ColumnIndex, e.RowIndex].FormattedValue);
+                var tipWidth = tip == null ? 0 : TextRenderer.MeasureText(tip, _view.Font).Width;
+                if (tip != null && (tip == tipCell.ToolTipText || tipWidth > _view.Columns[e.ColumnIndex].Width - 4)) // kept on the screen
+                    _cellTip.Show(tip, _view, _view.PointToClient(new Point(Math.Max(0, Math.Min(Cursor.Position.X, Screen.FromControl(_view).WorkingArea.Right - tipWidth - 12)), Cursor.Position.Y + 20)), 5000);
                 var element = ElementFor(CreateGridElement(), e.RowIndex, e.ColumnIndex);
                 if (element == null) return;
                 _hoverElement = element;
@@ -1811,6 +1813,7 @@ namespace Infragistics.Win.UltraWinGrid
             };
             _view.CellMouseLeave += (s, e) =>
             {
+                _cellTip.Hide(_view);
                 var element = _hoverElement;
                 _hoverElement = null;
                 if (element != null)
