@@ -258,19 +258,34 @@ namespace Views.Tests
                 CloudSession.Click(models, "sec_00_10_02_EditToolMaster");
                 var model = session.Workspace.SmartParts.OfType<GARMEVIO.Enterprise.Views.Item.ctrToolMaster>().Last();
 
-                // Service > Service Plan > Add, twice: each event's service, note and urgency, saved; its work order's number.
+                // Service > Service Plan > Add, twice: each event's service (blank as it opens, typed over the last one chosen),
+                // note, urgency and the first one's task, saved; its work order's number.
                 var pages = (UltraTabControl)model.Controls.Find("pageRepairParts", true).Single();
                 pages.SelectedTab = pages.Tabs["Service"];
                 var service = (UltraTabControl)model.Controls.Find("serviceTabs", true).Single();
                 service.SelectedTab = service.Tabs["ServicePlan"];
-                string Add(string key, string requested, string note)
+                string Add(string key, string requested, string note, string task = null)
                 {
                     string number = null;
                     session.WillAct("Service Plan Event Detail", detail =>
                     {
                         number = detail.Controls.Find("tbxWorkOrderNumber", true).Single().Text;
+                        var requestBox = (Infragistics.Win.UltraWinEditors.UltraComboEditor)detail.Controls.Find("cbxSRequestDescription", true).Single();
                         if (requested != null)
-                            detail.Controls.Find("cbxSRequestDescription", true).Single().Text = requested;
+                        {
+                            Assert.Equal("", requestBox.Text.Trim());
+                            requestBox.SelectedIndex = requestBox.Items.Count - 1;
+                            requestBox.Text = requested;
+                        }
+                        if (task != null)
+                        {
+                            session.WillAct("Add Task", added =>
+                            {
+                                added.Controls.Find("tbxDescription", true).Single().Text = task;
+                                CloudSession.Press(added, "OK");
+                            });
+                            Command(detail, "AddTask").PerformClick();
+                        }
                         detail.Controls.Find("tbxNote", true).Single().Text = note;
                         var urgency = (ComboBox)detail.Controls.Find("cbxUrgency", true).Single();
                         Assert.True(urgency.Visible);
@@ -281,7 +296,7 @@ namespace Views.Tests
                     Inventory.Press(Inventory.All(model).OfType<ctrServicePlan>().Single(), key);
                     return number;
                 }
-                var first = Add("Add", "Oil change", "Monthly");
+                var first = Add("Add", "Oil change", "Monthly", "Drain the oil");
                 Assert.NotEqual(first, Add("Add", "Blade change", "Yearly"));
                 // Edit saves the event it opens.
                 Grid(model, "ultraGridEvents").Rows.First(r => Equals(r.Cells["description"].Value, "Oil change")).Selected = true;

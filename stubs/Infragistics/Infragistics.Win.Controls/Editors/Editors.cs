@@ -195,7 +195,18 @@ namespace Infragistics.Win.UltraWinEditors
                 OnSelectionChanged(EventArgs.Empty);
                 OnValueChanged(EventArgs.Empty);
             };
-            _combo.TextChanged += (s, e) => OnTextChanged(e);
+            _combo.TextChanged += (s, e) =>
+            {
+                // Text other than the selected item's leaves no item selected, as the control's typed value does (Mono's combo kept the item).
+                if (_combo.SelectedIndex >= 0 && _combo.Text != _combo.GetItemText(_combo.SelectedItem))
+                {
+                    var text = _combo.Text;
+                    _combo.SelectedIndex = -1;
+                    _combo.Text = text;
+                    _combo.SelectionStart = text.Length;
+                }
+                OnTextChanged(e);
+            };
         }
 
         public event EventHandler ValueChanged;
@@ -217,7 +228,11 @@ namespace Infragistics.Win.UltraWinEditors
         public int SelectedIndex
         {
             get { return _combo.SelectedIndex; }
-            set { _combo.SelectedIndex = value; }
+            set
+            {
+                _combo.SelectedIndex = value;
+                if (value < 0) _combo.Text = string.Empty; // no item, no text: Mono's combo kept text it showed without an item
+            }
         }
 
         public object SelectedItem
@@ -234,7 +249,7 @@ namespace Infragistics.Win.UltraWinEditors
             {
                 var item = _valueList.FindByDataValue(value);
                 _combo.SelectedItem = item;
-                if (item == null) _combo.SelectedIndex = -1;
+                if (item == null) SelectedIndex = -1;
             }
         }
 
