@@ -58,6 +58,30 @@ namespace Views.Tests
         }
 
         [Fact]
+        public void SortByOfTheToolModelListListsItsColumnsAndOrdersThePreviewByTheChosenOne()
+        {
+            using (var session = new CloudSession("05_40"))
+            {
+                ToolsTests.Stocked(session, "T-1", "Hammer drill");
+                ToolsTests.Stocked(session, "T-2", "Chop saw");
+                ToolsTests.Shell(session).Navigate("Reporting");
+                GARMEVIO.Enterprise.Views.CAB.WorkItemRegistry.Instance.ReportingWI.SelectReportGroup(ReportGroupType.ToolReports);
+                var screen = session.Workspace.SmartParts.OfType<GARMEVIO.Enterprise.Views.Reporting.ctrReporting>().Single();
+                var reports = (ListBox)screen.Controls.Find("lstReports", true).Single();
+                CloudSession.WaitUntil(() => reports.Items.Count > 0);
+                reports.SelectedItem = reports.Items.Cast<GARMEVIO.Enterprise.Models.Reporting.Reportable>().Single(r => r.Title == "Tool Model List");
+                var sort = (ComboBox)screen.Controls.Find("cboSortBy", true).Single();
+                Assert.Equal(new[] { "Description", "Model ID", "Category", "Manufacturer", "Model" }, sort.Items.Cast<object>().Select(sort.GetItemText));
+                foreach (var by in new[] { "Description", "Model ID" })
+                {
+                    sort.SelectedIndex = sort.FindStringExact(by);
+                    var rows = Run(session, "Tool Model List").Where(l => l.StartsWith("M-T-")).ToList();
+                    Assert.Equal(by == "Description" ? new[] { "M-T-2", "M-T-1" } : new[] { "M-T-1", "M-T-2" }, rows.Select(l => l.Substring(0, 5)));
+                }
+            }
+        }
+
+        [Fact]
         public void PrintAllOfTheToolBrowserListsItsLayoutsAndPreviewsTheCountSheetOfItsTools()
         {
             using (var session = new CloudSession("00_15"))

@@ -3,7 +3,8 @@
 // report definitions that ship with the program (062's ReportDefs, copied beside CloudApi.exe): a
 // <Report> with a ReportGroup attribute is listed in that group; a <BrowserReport> (a layout of a
 // browser's Print, ctrBrowserReports) is also cross-referenced to the browser Context that asks
-// for it, with the key column its rows are picked by (PKColumnName). A report's rows are a job whose
+// for it, with the key column its rows are picked by (PKColumnName); a report's <SortOption>
+// children (DisplayValue, ColumnName) are its Sort By list. A report's rows are a job whose
 // result is a DataSet of one table, built by the method of the rules marked [ReportView] with the
 // report view's name from what the store holds; the header of every report is the org's name and
 // the address of the stockpoint it is run for.
@@ -49,7 +50,8 @@ namespace CloudApi
             Title = (string)report.Attribute("Title"), Description = (string)report.Attribute("Title"), DisplayOrder = ++order,
             DefaultReportContainer = Path.GetFileName(file), DefaultReportName = (string)report.Attribute("Name"),
             UserControl = (string)report.Attribute("Options"), ViewEnum = (ReportType)Enum.Parse(typeof(ReportType), (string)report.Attribute("View")),
-            Alternates = new List<ReportAlternateDto>(), Parameters = new List<ReportParameter>(), SortOptions = new List<ReportSortOption>()
+            Alternates = new List<ReportAlternateDto>(), Parameters = new List<ReportParameter>(),
+            SortOptions = report.Elements("SortOption").Select(o => new ReportSortOption((string)o.Attribute("DisplayValue"), (string)o.Attribute("ColumnName"))).ToList()
           };
           store.Save(bucket, new[] { "ReportId" }, JObject.FromObject(definition));
           if (report.Attribute("Context") != null)
