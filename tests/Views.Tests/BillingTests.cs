@@ -204,12 +204,7 @@ namespace Views.Tests
             using (var session = new CloudSession("00_10", "08_05"))
             {
                 Inventory.Tool(session, "T-1", "Drill");
-                WorkItemRegistry.Instance.RateSheetWI = null;
-                var browser = WorkItemRegistry.Instance.RateSheetBrowserWI = session.Root.WorkItems.AddNew<RateSheetBrowserWorkItem>("RateSheetBrowserWorkItem");
-                browser.Show(session.Workspace);
-                session.WillAct("Rate Sheet Rules", rules => CloudSession.Press(rules, "OK"));
-                CloudSession.Click(session.Workspace.SmartParts.OfType<ctrRateSheetBrowser>().Single(), "sec_08_05_01_AddToolRateSheet");
-                var line = ((UltraGrid)OpenedSheet(session).Controls.Find("ultraGridBilling", true).Single()).Rows.Single();
+                var line = BillingLine(NewToolRateSheet(session));
 
                 line.Cells["billingCalculationMethodsId"].Value = (int)GARMEVIO.Enterprise.Models.Common.E.BillingCalculationMethod.Calendar_Date;
                 Assert.Equal(Activation.Disabled, line.Cells["dailyRate"].Activation);
@@ -225,13 +220,8 @@ namespace Views.Tests
             {
                 Inventory.Tool(session, "T-1", "Drill");
                 // A tool rate sheet with an hourly rate for the tool.
-                WorkItemRegistry.Instance.RateSheetWI = null;
-                var sheets = WorkItemRegistry.Instance.RateSheetBrowserWI = session.Root.WorkItems.AddNew<RateSheetBrowserWorkItem>("RateSheetBrowserWorkItem");
-                sheets.Show(session.Workspace);
-                session.WillAct("Rate Sheet Rules", rules => CloudSession.Press(rules, "OK"));
-                CloudSession.Click(session.Workspace.SmartParts.OfType<ctrRateSheetBrowser>().Single(), "sec_08_05_01_AddToolRateSheet");
-                var sheet = OpenedSheet(session);
-                var line = ((UltraGrid)sheet.Controls.Find("ultraGridBilling", true).Single()).Rows.Single();
+                var sheet = NewToolRateSheet(session);
+                var line = BillingLine(sheet);
                 line.Cells["billingCalculationMethodsId"].Value = (int)BillingCalculationMethod.Hourly;
                 line.Cells["baseCost"].Value = 1000m;
                 line.Cells["hourlyRate"].Value = 25m;
@@ -414,13 +404,8 @@ namespace Views.Tests
             {
                 Inventory.Tool(session, "T-1", "Drill");
                 // A tool rate sheet with a daily rate for the tool (3.75 an hour, 8 hours a day), a cost center billed on it.
-                WorkItemRegistry.Instance.RateSheetWI = null;
-                var sheets = WorkItemRegistry.Instance.RateSheetBrowserWI = session.Root.WorkItems.AddNew<RateSheetBrowserWorkItem>("RateSheetBrowserWorkItem");
-                sheets.Show(session.Workspace);
-                session.WillAct("Rate Sheet Rules", rules => CloudSession.Press(rules, "OK"));
-                CloudSession.Click(session.Workspace.SmartParts.OfType<ctrRateSheetBrowser>().Single(), "sec_08_05_01_AddToolRateSheet");
-                var sheet = OpenedSheet(session);
-                var line = ((UltraGrid)sheet.Controls.Find("ultraGridBilling", true).Single()).Rows.Single();
+                var sheet = NewToolRateSheet(session);
+                var line = BillingLine(sheet);
                 line.Cells["billingCalculationMethodsId"].Value = (int)BillingCalculationMethod.Calendar_Date;
                 line.Cells["baseCost"].Value = 1000m;
                 line.Cells["dailyRate"].Value = 3.75m;
@@ -558,6 +543,20 @@ namespace Views.Tests
                 Assert.Equal(new object[] { "Fuel" }, listed.Rows.Select(r => r.Cells["description"].Value));
             }
         }
+
+        /// <summary>A new tool rate sheet, from the rate sheet browser's Add, its rules taken as offered.</summary>
+        private static CtrRateSheetView NewToolRateSheet(CloudSession session)
+        {
+            WorkItemRegistry.Instance.RateSheetWI = null;
+            var browser = WorkItemRegistry.Instance.RateSheetBrowserWI = session.Root.WorkItems.AddNew<RateSheetBrowserWorkItem>("RateSheetBrowserWorkItem");
+            browser.Show(session.Workspace);
+            session.WillAct("Rate Sheet Rules", rules => CloudSession.Press(rules, "OK"));
+            CloudSession.Click(session.Workspace.SmartParts.OfType<ctrRateSheetBrowser>().Single(), "sec_08_05_01_AddToolRateSheet");
+            return OpenedSheet(session);
+        }
+
+        private static UltraGridRow BillingLine(CtrRateSheetView sheet) =>
+            ((UltraGrid)sheet.Controls.Find("ultraGridBilling", true).Single()).Rows.Single();
 
         private static CtrRateSheetView OpenedSheet(CloudSession session)
         {

@@ -32,18 +32,7 @@ namespace Views.Tests
                 var browserItem = session.Root.WorkItems.AddNew<POBrowserWorkItem>("POBrowserWorkItem");
                 browserItem.Show(session.Workspace);
                 var browser = session.Workspace.SmartParts.OfType<ctrPOBrowser>().Single();
-                CloudSession.Click(browser, "sec_02_10_01_CreatePurchaseOrder");
-                var order = session.Workspace.SmartParts.OfType<ctrPODetail>().Single();
-                ((ListSearchComboBox)order.Controls.Find("cboVendor", true).Single()).SelectedValue = vendor;
-                ((ListSearchComboBox)order.Controls.Find("cboShipToEntity", true).Single()).SelectedValue = session.Yard.Id;
-                session.WillAct("Select Item", chooser =>
-                {
-                    ((RadioButton)chooser.Controls.Find("rdoAllItems", true).Single()).Checked = true;
-                    foreach (var row in ((UltraGrid)chooser.Controls.Find("browserArea", true).Single()).Rows)
-                        row.Selected = true;
-                    CloudSession.Press(chooser, "Ok");
-                });
-                CloudSession.Click(order, "sec_02_10_02_AddMaterialToPurchaseOrder");
+                var order = NewOrder(session, browser, vendor, "sec_02_10_02_AddMaterialToPurchaseOrder");
                 var lines = (UltraGrid)order.Controls.Find("browserArea", true).Single();
                 // The lines grid, bound through a binding source to the lines view's type, shows the lines' columns as its layout sets them.
                 var columns = lines.DisplayLayout.Bands[0].Columns;
@@ -133,19 +122,8 @@ namespace Views.Tests
             {
                 var vendor = Inventory.Vendor(session);
                 Inventory.Material(session, "M-1", "Rags");
-                var browserItem = session.Root.WorkItems.AddNew<POBrowserWorkItem>("POBrowserWorkItem");
-                browserItem.Show(session.Workspace);
-                CloudSession.Click(session.Workspace.SmartParts.OfType<ctrPOBrowser>().Single(), "sec_02_10_01_CreatePurchaseOrder");
-                var order = session.Workspace.SmartParts.OfType<ctrPODetail>().Single();
-                ((ListSearchComboBox)order.Controls.Find("cboVendor", true).Single()).SelectedValue = vendor;
-                ((ListSearchComboBox)order.Controls.Find("cboShipToEntity", true).Single()).SelectedValue = session.Yard.Id;
-                session.WillAct("Select Item", chooser =>
-                {
-                    ((RadioButton)chooser.Controls.Find("rdoAllItems", true).Single()).Checked = true;
-                    ((UltraGrid)chooser.Controls.Find("browserArea", true).Single()).Rows.Single().Selected = true;
-                    CloudSession.Press(chooser, "Ok");
-                });
-                CloudSession.Click(order, "sec_02_10_02_AddMaterialToPurchaseOrder");
+                session.Root.WorkItems.AddNew<POBrowserWorkItem>("POBrowserWorkItem").Show(session.Workspace);
+                var order = NewOrder(session, session.Workspace.SmartParts.OfType<ctrPOBrowser>().Single(), vendor, "sec_02_10_02_AddMaterialToPurchaseOrder");
                 var lines = (UltraGrid)order.Controls.Find("browserArea", true).Single();
 
                 // The quantity cell clicked (it enters edit mode), then Edit Line changes the quantity, then Save.
@@ -177,17 +155,7 @@ namespace Views.Tests
                 var browserItem = session.Root.WorkItems.AddNew<POBrowserWorkItem>("POBrowserWorkItem");
                 browserItem.Show(session.Workspace);
                 var browser = session.Workspace.SmartParts.OfType<ctrPOBrowser>().Single();
-                CloudSession.Click(browser, "sec_02_10_01_CreatePurchaseOrder");
-                var order = session.Workspace.SmartParts.OfType<ctrPODetail>().Single();
-                ((ListSearchComboBox)order.Controls.Find("cboVendor", true).Single()).SelectedValue = vendor;
-                ((ListSearchComboBox)order.Controls.Find("cboShipToEntity", true).Single()).SelectedValue = session.Yard.Id;
-                session.WillAct("Select Item", chooser =>
-                {
-                    ((RadioButton)chooser.Controls.Find("rdoAllItems", true).Single()).Checked = true;
-                    ((UltraGrid)chooser.Controls.Find("browserArea", true).Single()).Rows.Single().Selected = true;
-                    CloudSession.Press(chooser, "Ok");
-                });
-                CloudSession.Click(order, "sec_02_10_02_AddToolToPurchaseOrder");
+                var order = NewOrder(session, browser, vendor, "sec_02_10_02_AddToolToPurchaseOrder");
                 session.WillAnswer("Yes");
                 CloudSession.Click(order, "sec_02_10_02_SavePurchaseOrder");
                 browserItem.Show(session.Workspace);
@@ -209,6 +177,27 @@ namespace Views.Tests
                 var tools = session.Workspace.SmartParts.OfType<GARMEVIO.Enterprise.Views.Tools.ToolBrowser.ctrToolBrowser>().Single();
                 Assert.Equal("M-100", Inventory.Row(Inventory.Search(tools), "T-2").Cells["barCode"].Value);
             }
+        }
+
+        /// <summary>
+        /// A new order from the PO browser for the vendor, shipped to the yard, with every item the chooser lists
+        /// added by that command.
+        /// </summary>
+        internal static ctrPODetail NewOrder(CloudSession session, ctrPOBrowser browser, Guid vendor, string addCommand)
+        {
+            CloudSession.Click(browser, "sec_02_10_01_CreatePurchaseOrder");
+            var order = session.Workspace.SmartParts.OfType<ctrPODetail>().Single();
+            ((ListSearchComboBox)order.Controls.Find("cboVendor", true).Single()).SelectedValue = vendor;
+            ((ListSearchComboBox)order.Controls.Find("cboShipToEntity", true).Single()).SelectedValue = session.Yard.Id;
+            session.WillAct("Select Item", chooser =>
+            {
+                ((RadioButton)chooser.Controls.Find("rdoAllItems", true).Single()).Checked = true;
+                foreach (var row in ((UltraGrid)chooser.Controls.Find("browserArea", true).Single()).Rows)
+                    row.Selected = true;
+                CloudSession.Press(chooser, "Ok");
+            });
+            CloudSession.Click(order, addCommand);
+            return order;
         }
 
         /// <summary>Picks that status in the browser's status list.</summary>

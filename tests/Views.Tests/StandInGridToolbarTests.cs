@@ -127,17 +127,7 @@ namespace Views.Tests
                 var browserItem = session.Root.WorkItems.AddNew<POBrowserWorkItem>("POBrowserWorkItem");
                 browserItem.Show(session.Workspace);
                 var browser = session.Workspace.SmartParts.OfType<ctrPOBrowser>().Single();
-                CloudSession.Click(browser, "sec_02_10_01_CreatePurchaseOrder");
-                var order = session.Workspace.SmartParts.OfType<ctrPODetail>().Single();
-                ((GARMEVIO.Enterprise.Views.Share.PresentationHelpers.ListSearchComboBox)order.Controls.Find("cboVendor", true).Single()).SelectedValue = vendor;
-                ((GARMEVIO.Enterprise.Views.Share.PresentationHelpers.ListSearchComboBox)order.Controls.Find("cboShipToEntity", true).Single()).SelectedValue = session.Yard.Id;
-                session.WillAct("Select Item", chooser =>
-                {
-                    ((RadioButton)chooser.Controls.Find("rdoAllItems", true).Single()).Checked = true;
-                    ((UltraGrid)chooser.Controls.Find("browserArea", true).Single()).Rows.Single().Selected = true;
-                    CloudSession.Press(chooser, "Ok");
-                });
-                CloudSession.Click(order, "sec_02_10_02_AddMaterialToPurchaseOrder");
+                var order = PurchasingTests.NewOrder(session, browser, vendor, "sec_02_10_02_AddMaterialToPurchaseOrder");
                 var lines = (UltraGrid)order.Controls.Find("browserArea", true).Single();
                 // Hidden columns stand after the shown ones, so editing a shown cell scrolls nothing sideways.
                 var shown = lines.Controls.OfType<DataGridView>().Single().Columns.Cast<DataGridViewColumn>().OrderBy(c => c.DisplayIndex).ToList();
