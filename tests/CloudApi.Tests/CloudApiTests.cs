@@ -8,9 +8,11 @@ using System.Net;
 using System.Net.Sockets;
 using CloudApi;
 using GARMEVIO.Billing.Contracts.Dtos;
+using GARMEVIO.Count.Contracts;
 using GARMEVIO.CoreApi.Client;
 using GARMEVIO.Enterprise.Models.GenDataSets.Client;
 using GARMEVIO.Lists.Contracts;
+using GARMEVIO.Stock.Contracts;
 using GARMEVIO.Users.Client;
 using GARMEVIO.Users.Contracts;
 using GARMEVIO.Users.Contracts.Enums;
@@ -226,6 +228,92 @@ namespace CloudApi.Tests
             Assert.Equal(layout.billingExportLayoutId, read.Single().Id);
             Assert.Equal("GL Export 2", read.Single().Description);
             Assert.Empty(layouts.Get(Of("other")));
+        }
+    
+
+        /// <summary>A model of the org and an item of it, as the record screens keep them; the item's key at the place.</summary>
+        private static (InventoryKey Key, Guid ModelId) Item(Store store, string number, Guid place, char type = 'M', string orgId = "acme", bool deleted = false)
+        {
+            var model = new ModelDto { Id = Guid.NewGuid(), OrgId = orgId, Number = number, ItemType = type, IsDeleted = deleted };
+            var item = new ItemDto { Id = Guid.NewGuid(), OrgId = orgId, MasterId = model.Id, Number = number };
+            store.Put(model);
+            store.Put(item);
+            return (new InventoryKey(place, item.Id, place), model.Id);
+        }
+
+        /// <summary>An adjustment of the key as Adjust Inventory saves it: its row, then its stamp.</summary>
+        private static void Adjust(IApiUrl url, InventoryKey key, int from, int to, bool fullCount, DateTime on, string reason)
+        {
+            var keyId = new InvKeysServiceRemote(url, new ApiAuthToken()).GetKeyId("acme", key);
+            var adjustments = new dsInventoryAdjustment().InventoryAdjustments;
+            var row = adjustments.AddInventoryAdjustmentsRow(Guid.NewGuid(), "acme", keyId, key.EntityId, from, to, fullCount, on, on, "", Guid.Empty, reason);
+            var transactions = new InventoryTransactionServiceRemote(url, new ApiAuthToken());
+            transactions.UpdateInventoryAdjustments(adjustments);
+            transactions.StampTransaction("acme", on, key, to - from, row.inventoryAdjustmentId, InventoryTransactionType.InventoryAdjustment, Guid.NewGuid());
+        }
+
+        [Fact]
+        public void MaterialsHistoryIsItsAdjustmentsAndMovementsAndItsLevelWhatItsStockpointHolds()
+        {
+            var store = new Store(_folder);
+            var main = Guid.NewGuid();
+            var material = Item(store, "M-301", main);
+            var other = Item(store, "M-302", main);
+            var url = Start();
+            Adjust(url, material.Key, 0, 12, false, new DateTime(2026, 3, 1), "Received");
+            Adjust(url, material.Key, 12, 10, true, new DateTime(2026, 3, 2), "Counted");
+            Adjust(url, other.Key, 0, 5, false, new DateTime(2026, 3, 2), "Received");
+            new TransfersServiceRemote(url, new ApiAuthToken()).Process("acme",
+                new HeaderDto { Id = Guid.NewGuid(), OrgId = "acme", Number = "T-7", FromId = main, ToId = Guid.NewGuid(), AssignmentDate = new DateTime(2026, 3, 3) },
+                new List<LineViewDto> { new LineViewDto { Id = Guid.NewGuid(), FromKey = material.Key, Quantity = 4 } }, null);
+            var keyId = new InvKeysServiceRemote(url, new ApiAuthToken()).GetKeyId("acme", material.Key);
+
+            var adjustments = new InventoryAdjustmentServiceRemote(url, new ApiAuthToken()).GetAdjustmentViewsByItemId("acme", keyId);
+            var movements = new InventoryTransactionServiceRemote(url, new ApiAuthToken()).GetTransactionViewsByKey("acme", material.Key);
+            var data = new StockpointDataServiceRemote(url, new ApiAuthToken()).Get("acme", material.ModelId, main, false);
+
+            Assert.Equal(new[] { (12, 10, true, "Counted"), (0, 12, false, "Received") }, adjustments.Select(a => (a.CurrentQuantity, a.NewQuantity, a.FullCount, a.Reason)));
+            Assert.Equal(new[] { (-4, "Transfer", "T-7"), (-2, "InventoryAdjustment", (string)null), (12, "InventoryAdjustment", (string)null) },
+                movements.Select(t => (t.Quantity, t.TransactionType, t.TransferNumber)));
+            Assert.Equal(new DateTime(2026, 3, 3), movements[0].AssignmentDate);
+            Assert.Equal(6, data.CurrentLevel);
+        }
+
+        [Fact]
+        public void FindTemplatesIsTheOrgsModelsWhoseNumberHoldsTheSearchPageByPage()
+        {
+            var store = new Store(_folder);
+            Item(store, "M-3010", Guid.Empty);
+            Item(store, "M-301", Guid.Empty);
+            Item(store, "T-100", Guid.Empty, 'U');
+            Item(store, "M-3011", Guid.Empty, deleted: true);
+            Item(store, "M-3012", Guid.Empty, orgId: "other");
+            var models = new ModelsServiceRemote(Start(), new ApiAuthToken());
+
+            Assert.Equal(new[] { "M-301", "M-3010" }, models.FindTemplates("acme", 1, 1000, "m-301").Select(m => m.Number));
+            Assert.Equal(new[] { "M-3010" }, models.FindTemplates("acme", 2, 1, "M-301").Select(m => m.Number));
+            Assert.Empty(models.FindTemplates("acme", 1, 1000, "X-9"));
+            Assert.Equal(3, models.FindTemplates("acme", 1, 1000, null).Count);
+        }
+
+        [Fact]
+        public void LastCountedIsTheLatestPostedCountOrAdjustmentWithAFullCount()
+        {
+            var store = new Store(_folder);
+            var main = Guid.NewGuid();
+            var adjusted = Item(store, "M-1", main).Key;
+            var counted = Item(store, "M-2", main).Key;
+            var never = Item(store, "M-3", main).Key;
+            var url = Start();
+            Adjust(url, adjusted, 0, 9, true, new DateTime(2026, 3, 1), "Counted");
+            Adjust(url, adjusted, 9, 7, false, new DateTime(2026, 3, 2), "Broken");
+            Adjust(url, never, 0, 3, false, new DateTime(2026, 3, 2), "Received");
+            var counts = new CountInvServiceRemote(url, new ApiAuthToken());
+            counts.ProcessCounts("acme", new List<CountsToProcess> { new CountsToProcess { CountTicketId = Guid.NewGuid(), Key = counted, Count = 5 } }, new DateTime(2026, 3, 4));
+
+            var summaries = counts.GetSummaryViews("acme", new List<InventoryKey> { adjusted, counted, never }, true);
+
+            Assert.Equal(new DateTime?[] { new DateTime(2026, 3, 1), new DateTime(2026, 3, 4), null }, summaries.Select(s => s.LastAdjustmentDate));
         }
     }
 }

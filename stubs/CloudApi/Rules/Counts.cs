@@ -5,7 +5,8 @@
 // model… and the quantity in stock), its bin the model's at the stockpoint that owns the key.
 // ProcessCounts posts a count: the key's quantity becomes the count (by a stamped inventory
 // adjustment) and the ticket's count of that key is processed. The count sheet report lists the
-// stock of the user's stockpoint as the browser's count sheet does.
+// stock of the user's stockpoint as the browser's count sheet does. An item at its key was last
+// counted when its latest count was posted or adjustment with a full count taken was saved.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -78,8 +79,17 @@ namespace CloudApi
         Model = item?.model, ModelId = item?.masterId ?? Guid.Empty, KitNumber = item?.kitNumber, ItemStatus = item?.itemStatus, ItemStatusId = key.StatusCodeId,
         Type = item?.itemType, itemType = item?.itemType, AssetInfo = item == null ? null : new AssetInfo(item.itemType), SerialNumber = item?.serialNumber,
         MeterLevel = item?.meterLevel, replacementCost = item?.replacementCost, Bin = item == null ? null : DataAt(call, item.masterId, key.OwnerId)?.Bin,
-        CountLines = lines.Select(l => LineView(call, l, key)).ToList(), Total = lines.Sum(l => l.Count)
+        CountLines = lines.Select(l => LineView(call, l, key)).ToList(), Total = lines.Sum(l => l.Count), LastAdjustmentDate = LastCounted(call, key)
       };
+    }
+
+    /// <summary>When the item at the key was last counted: its latest posted count or adjustment with a full count taken.</summary>
+    private DateTime? LastCounted(Call call, InventoryKeyDto key)
+    {
+      var keyId = Keys().FirstOrDefault(k => SameKey(k, key))?.InventoryKeyId;
+      return Store.All(ProcessedCounts).Where(p => SameKey(p["Key"].ToObject<InventoryKeyDto>(), key)).Select(p => p["ProcessedOn"]?.ToObject<DateTime?>())
+        .Concat(Adjustments(call.OrgId).Where(r => r["fullCountTaken"] as bool? == true && r["inventoryId"] as Guid? == keyId).Select(r => r["createdOn"] as DateTime?))
+        .Max();
     }
 
     /// <summary>
@@ -224,7 +234,9 @@ namespace CloudApi
       foreach (var v in Browse(new BrowserCriteria { AssetTypes = AssetType.AllToolsAndMaterials, FilterBasedOnCurrentStockpoint = true, CurrentStockpoint = stockpoint }, call.OrgId)
           .OrderBy(v => v.category).ThenBy(v => v.itemNumber))
         table.Rows.Add(v.assignedTo, v.category, v.itemNumber, v.itemNumber?.Trim().PadLeft(50), v.barcode, v.description, v.manufacturer, v.model,
-          DataAt(call, v.masterId, v.ownerId)?.Bin, v.assignedTo, v.quantity, DBNull.Value, v.assignedToId);
+          DataAt(call, v.masterId, v.ownerId)?.Bin, v.assignedTo, v.quantity,
+          (object)LastCounted(call, new InventoryKeyDto { EntityId = v.assignedToId, ItemId = v.itemId, OwnerId = v.ownerId, PersonalIssue = v.personalIssue, StatusCodeId = v.itemStatusId, KitId = v.kitId }) ?? DBNull.Value,
+          v.assignedToId);
       return table;
     }
 

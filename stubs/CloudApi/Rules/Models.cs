@@ -54,6 +54,19 @@ namespace CloudApi
         .Select(JObject.FromObject));
     }
 
+    /// <summary>
+    /// FindTemplates(orgId, page, pageSize, search): the org's models (deleted ones left out) whose
+    /// number holds the search text, all with none, by number, the page asked for.
+    /// </summary>
+    [Answers("ModelsService.FindTemplates")]
+    private JToken FindTemplates(Call call)
+    {
+      var pageSize = call.Json("pageSize").ToObject<int>();
+      return new JArray(All<ModelDto>().Select(m => m.ToObject<ModelDto>())
+        .Where(m => m.OrgId == call.OrgId && !m.IsDeleted && (m.Number ?? "").IndexOf(call.Text("search") ?? "", StringComparison.OrdinalIgnoreCase) >= 0)
+        .OrderBy(m => m.Number).Skip((call.Json("page").ToObject<int>() - 1) * pageSize).Take(pageSize).Select(m => JObject.FromObject(Named(m))));
+    }
+
     [Answers("ModelsService.GetModelItemType")]
     private JToken ModelItemType(Call call) =>
       Store.All(Store.BucketOf(typeof(ModelDto))).Where(m => Values.Same(m["Id"], call.Json("masterId"))).Select(m => m["ItemType"]).FirstOrDefault();

@@ -3,11 +3,13 @@
 // kit, is an inventory key (InventoryKey, its hash the key's id); how many are there is the sum of
 // the stock transactions (InvTransaction) stamped on that key. The browsers list the keys that
 // hold stock, each as the BrowserView the cloud joins from the item, its model, the key's places
-// and people and the org's lists.
+// and people and the org's lists. A key's history is its stamps, and the adjustments saved on it.
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Data;
 using System.Linq;
+using System.Reflection;
 using GARMEVIO.Entities.Contracts;
 using GARMEVIO.Lists.Contracts;
 using GARMEVIO.Stock.Contracts;
@@ -195,8 +197,7 @@ namespace CloudApi
       var quantities = Quantities();
       var low = new List<StockLevelsViewDto>();
       foreach (var data in StockpointDataOf(stockpointId).Where(d => d.LowLevel != null)) {
-        var level = Keys().Where(k => Get<ItemDto>(k.ItemId)?.MasterId == data.ModelId && ManagerOf(k.EntityId) == stockpointId)
-          .Sum(k => quantities.TryGetValue(k.InventoryKeyId.Value, out var q) ? q : 0);
+        var level = LevelAt(data.ModelId, stockpointId, quantities);
         var model = ModelOf(data.ModelId);
         if (level >= data.LowLevel || model == null)
           continue;
@@ -211,11 +212,61 @@ namespace CloudApi
       return low;
     }
 
+    /// <summary>How many of the model the places that the stockpoint manages hold.</summary>
+    private int LevelAt(Guid modelId, Guid stockpointId, Dictionary<Guid, int> quantities) =>
+      Keys().Where(k => Get<ItemDto>(k.ItemId)?.MasterId == modelId && ManagerOf(k.EntityId) == stockpointId)
+        .Sum(k => quantities.TryGetValue(k.InventoryKeyId.Value, out var q) ? q : 0);
+
     /// <summary>The stockpoint that manages a place: the place itself if it is one, else its stockpoint.</summary>
     private Guid ManagerOf(Guid entityId)
     {
       var place = Get<EntityDto>(entityId);
       return place == null ? entityId : place.IsStockpoint ? place.Id : place.StockpointId;
+    }
+
+    // ---- history ----
+
+    /// <summary>The adjustments the org saved (UpdateInventoryAdjustments: rows of dsInventoryAdjustment).</summary>
+    private IEnumerable<DataRow> Adjustments(string orgId) =>
+      Store.Tables("InventoryAdjustments").SelectMany(t => t.Rows.Cast<DataRow>()).Where(r => r["orgId"] as string == orgId);
+
+    /// <summary>GetAdjustmentViewsByItemId(orgId, id): the adjustments of the inventory key of that id, newest first.</summary>
+    [Answers("InventoryAdjustmentService.GetAdjustmentViewsByItemId")]
+    private JToken AdjustmentViews(Call call) =>
+      new JArray(Adjustments(call.OrgId).Where(r => r["inventoryId"] as Guid? == call.Json("id").ToObject<Guid>()).OrderByDescending(r => r["createdOn"] as DateTime?)
+        .Select(r => JObject.FromObject(new AdjustmentView {
+          AdjustmentDate = r["createdOn"] as DateTime? ?? default(DateTime), CurrentQuantity = r["currentQty"] as int? ?? 0, NewQuantity = r["newQty"] as int? ?? 0,
+          Reason = r["reason"] as string, DocumentNumber = r["docNumber"] as string, FullCount = r["fullCountTaken"] as bool? ?? false
+        })));
+
+    /// <summary>
+    /// GetTransactionViewsByKey(orgId, key): the stamps on the key (of a uniquely tracked item, on
+    /// every key of it), newest first, each with its key's places and people, its type and, of a
+    /// transfer, the transfer's number and assignment date.
+    /// </summary>
+    [Answers("InventoryTransactionService.GetTransactionViewsByKey")]
+    private JToken TransactionViews(Call call)
+    {
+      var key = call.Json("key").ToObject<InventoryKey>();
+      var item = Get<ItemDto>(key.ItemId);
+      var model = ModelOf(item?.MasterId);
+      if (model == null)
+        return new JArray();
+      var unique = new AssetInfo(model.ItemType).IsUniquelyTracked;
+      var keys = Keys().Where(k => unique ? k.ItemId == key.ItemId : k.Equals(new InventoryKey(key.EntityId, key.ItemId, key.PersonalIssue, key.StatusCodeId, key.KitId, key.OwnerId)))
+        .ToDictionary(k => k.InventoryKeyId.Value);
+      return new JArray(Store.All(Store.BucketOf(typeof(InvTransaction))).Select(t => t.ToObject<InvTransaction>()).Where(t => keys.ContainsKey(t.InvKeyId))
+        .OrderByDescending(t => t.CreatedOn).Select(t => {
+          var view = ViewOf(keys[t.InvKeyId], item, Named(model), t.Quantity);
+          var type = (InventoryTransactionType)t.TypeId;
+          var transfer = type == InventoryTransactionType.Transfer ? Get<HeaderDto>(t.TransactionId) : null;
+          return JObject.FromObject(new TransactionView {
+            MasterDescription = view.description, AssignedTo = view.assignedTo, Status = view.itemStatus, PersonalIssue = view.personalIssue,
+            KitNumber = view.kitNumber, Owner = view.owner, TransactionDate = t.CreatedOn, Quantity = t.Quantity,
+            TransactionType = typeof(InventoryTransactionType).GetField(type.ToString())?.GetCustomAttribute<DescriptionAttribute>()?.Description ?? type.ToString(),
+            TransferNumber = transfer?.Number, AssignmentDate = transfer?.AssignmentDate
+          });
+        }));
     }
 
     // ---- browsers ----
