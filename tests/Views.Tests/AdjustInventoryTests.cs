@@ -2,6 +2,7 @@ using System.Linq;
 using System.Windows.Forms;
 using GARMEVIO.Enterprise.Views.CAB;
 using GARMEVIO.Enterprise.Views.Materials.MaterialBrowser;
+using Infragistics.Win.UltraWinGrid;
 using Xunit;
 
 namespace Views.Tests
@@ -23,6 +24,35 @@ namespace Views.Tests
                 var materials = Inventory.Search(session.Workspace.SmartParts.OfType<ctrMaterialBrowser>().Single());
                 Assert.Equal(15, Inventory.Row(materials, "M-1").Cells["quantity"].Value);
             }
+        }
+
+        [Fact]
+        public void MaterialAdjustedTwiceShowsItsAdjustmentsAndItsStampsInItsHistory()
+        {
+            using (var session = new CloudSession("00_30", "00_96"))
+            {
+                Inventory.Material(session, "M-1", "Rags");
+                session.Root.Items.AddNew<ShellModuleInit>().Load();
+                Inventory.Stock(session, "M-1", 12);
+                Inventory.Stock(session, "M-1", 15);
+
+                var materials = Inventory.Search(session.Workspace.SmartParts.OfType<ctrMaterialBrowser>().Single());
+                materials.Selected.Rows.Clear();
+                Inventory.Row(materials, "M-1").Selected = true;
+
+                Assert.Equal(new object[] { 15, 12 }, History(materials, "viewAdjustmentHistoryTsmi", "NewQuantity"));
+                Assert.Equal(new object[] { 3, 12, 0 }, History(materials, "viewTransactionHistoryTsmi", "Quantity"));
+            }
+        }
+
+        /// <summary>A column of the history window that the browser's menu item opens, which is then closed.</summary>
+        private static object[] History(UltraGrid browser, string menuItem, string column)
+        {
+            browser.ContextMenuStrip.Items[menuItem].PerformClick();
+            var window = Application.OpenForms.Cast<Form>().Last(f => f.Name.EndsWith("History"));
+            var values = ((UltraGrid)window.Controls.Find("grdHistory", true).Single()).Rows.Select(r => r.Cells[column].Value).ToArray();
+            window.Close();
+            return values;
         }
 
         [Fact]

@@ -92,12 +92,6 @@ namespace Views.Tests
                 // And one typed into the parts scan box.
                 var scan = Inventory.All(order.Controls.Find("partsScanBoxPanel", true).Single()).OfType<GARMEVIO.Enterprise.Views.Share.ctrScanBox>().First();
                 scan.Controls.Find("tbxInput", true).Single().Text = "MM-2";
-                session.WillAct("Select Model", chooser =>
-                {
-                    var models = (UltraGrid)chooser.Controls.Find("grdItems", true).Single();
-                    models.ActiveRow = Inventory.Row(models, "MM-2", "masterNumber");
-                    Inventory.Press(chooser, "Select");
-                });
                 Inventory.Press(scan, "Enter");
                 tabs.SelectedTab = tabs.Tabs["Charges"];
                 session.WillAct("Add Charge", charge =>
