@@ -177,6 +177,10 @@ namespace Views.Tests
                 var lines = (UltraGrid)sheet.Controls.Find("ultraGridJobCost", true).Single();
                 StandInGridToolbarTests.ClickCell(lines, 0, "baseCost");
                 Assert.Empty(lines.Selected.Rows);
+                ((TabControl)sheet.Controls.Find("tabControl1", true).Single()).SelectedIndex = 1; // and on the Billing tab
+                var billing = (UltraGrid)sheet.Controls.Find("ultraGridBilling", true).Single();
+                StandInGridToolbarTests.ClickCell(billing, 0, "baseCost");
+                Assert.Empty(billing.Selected.Rows);
 
                 var file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid() + ".xlsm");
                 session.WillAct("Save As", dialog =>
@@ -191,9 +195,11 @@ namespace Views.Tests
                     try { using (var written = new System.IO.FileStream(file, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.None)) workbook = new NPOI.XSSF.UserModel.XSSFWorkbook(written); return true; }
                     catch (Exception) { return false; }
                 });
-                var jobCost = workbook.GetSheet("jobcost");
-                var titles = jobCost.GetRow(0).Cells.ToDictionary(c => c.StringCellValue, c => c.ColumnIndex);
-                Assert.Equal(new[] { "Gloves", "Rags" }, Enumerable.Range(1, jobCost.LastRowNum).Select(i => jobCost.GetRow(i).GetCell(titles["Item Description"]).StringCellValue).OrderBy(d => d));
+                foreach (var written in new[] { workbook.GetSheet("jobcost"), workbook.GetSheet("billing") })
+                {
+                    var titles = written.GetRow(0).Cells.ToDictionary(c => c.StringCellValue, c => c.ColumnIndex);
+                    Assert.Equal(new[] { "Gloves", "Rags" }, Enumerable.Range(1, written.LastRowNum).Select(i => written.GetRow(i).GetCell(titles["Item Description"]).StringCellValue).OrderBy(d => d));
+                }
                 System.IO.File.Delete(file);
             }
         }

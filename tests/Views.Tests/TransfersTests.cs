@@ -147,6 +147,46 @@ namespace Views.Tests
         }
 
         [Fact]
+        public void ExpressCheckInWithThePreferenceCheckedComesUpTickedAndChecksEveryLineIn()
+        {
+            using (var session = new CloudSession("00_35"))
+            {
+                Inventory.Tool(session, "T-7", "Chop saw");
+                Inventory.Tool(session, "T-8", "Drill");
+                session.Root.Items.AddNew<ShellModuleInit>().Load();
+                // Both checked out to the user.
+                ShellWorkItem.Instance.Navigate("sec_00_35_04_Transfer");
+                var transfer = session.Workspace.SmartParts.OfType<CtrXferTicket>().Single();
+                ((Button)transfer.Controls.Find("btnFromStock", true).Single()).PerformClick();
+                ((ListSearchComboBox)transfer.Controls.Find("clpTransferTo", true).Single()).SelectedValue = session.User.Id;
+                Scan(transfer, "T-7");
+                Scan(transfer, "T-8");
+                session.WillAnswer("Yes");
+                CloudSession.Click(transfer, "sec_00_35_04_Transfer");
+
+                // User Preferences: Express Check-In lines initially Checked.
+                ShellWorkItem.Instance.Navigate("UserPreferences");
+                var preferences = session.Workspace.SmartParts.OfType<GARMEVIO.Enterprise.Views.Administration.UserPreferences.ctrUserPreferences>().Single();
+                ((CheckBox)preferences.Controls.Find("chkCheckedExpress", true).Single()).Checked = true;
+                session.WillAnswer("OK");
+                CloudSession.Click(preferences, "SaveUserPreferences");
+
+                // Express Check-In from the user: both lines come up ticked, and Process checks both in.
+                ShellWorkItem.Instance.Navigate("sec_00_35_04_Transfer");
+                transfer = session.Workspace.SmartParts.OfType<CtrXferTicket>().Single();
+                ((RadioButton)transfer.Controls.Find("rbExpressIn", true).Single()).Checked = true;
+                ((ListSearchComboBox)transfer.Controls.Find("clpTransferFrom", true).Single()).SelectedValue = session.User.Id;
+                var lines = ((UltraGrid)transfer.Controls.Find("transferLinesGrid", true).Single()).Rows;
+                Assert.Equal(new[] { (true, 1), (true, 1) }, lines.Select(l => ((bool)l.Cells["all"].Value, Convert.ToInt32(l.Cells["in"].Value))));
+                session.WillAnswer("Yes");
+                CloudSession.Click(transfer, "sec_00_35_04_Transfer");
+                ShellWorkItem.Instance.Navigate("sec_00_15_00_BrowseTools");
+                var tools = Inventory.Search(session.Workspace.SmartParts.OfType<ctrToolBrowser>().Single());
+                Assert.Equal(new[] { "Main 1", "Main 1" }, new[] { "T-7", "T-8" }.Select(t => Located(Inventory.Row(tools, t))));
+            }
+        }
+
+        [Fact]
         public void NewTransfersAreNumberedOneAfterAnother()
         {
             using (var session = new CloudSession("00_35"))

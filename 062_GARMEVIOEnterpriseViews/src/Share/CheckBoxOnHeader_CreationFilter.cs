@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Windows.Forms;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
@@ -7,9 +8,9 @@ using ColumnHeader = Infragistics.Win.UltraWinGrid.ColumnHeader;
 namespace GARMEVIO.Enterprise.Views.Share
 {
     /// <summary>
-    /// Grid creation filter that turns the header of each true/false column into a check box for
-    /// the whole column: clicking that header flips Checked and raises HeaderCheckBoxClicked, so
-    /// the grid's owner can check or uncheck every row.
+    /// Grid creation filter that puts a check box for the whole column on the header of each
+    /// true/false column: clicking that box flips Checked and raises HeaderCheckBoxClicked, so the
+    /// grid's owner can check or uncheck every row.
     /// </summary>
     public class CheckBoxOnHeader_CreationFilter : IUIElementCreationFilter
     {
@@ -30,10 +31,16 @@ namespace GARMEVIO.Enterprise.Views.Share
 
         private UltraGrid _grid;
 
+        private bool _checked;
+
         /// <summary>
-        /// The state of the header check boxes; setting it does not raise HeaderCheckBoxClicked.
+        /// The state of the header check boxes; setting it raises HeaderCheckBoxClicked, as a click does.
         /// </summary>
-        public bool Checked { get; set; }
+        public bool Checked
+        {
+            get { return _checked; }
+            set { SetChecked(null, value); }
+        }
 
         public bool BeforeCreateChildElements(UIElement parent)
         {
@@ -41,14 +48,21 @@ namespace GARMEVIO.Enterprise.Views.Share
         }
 
         /// <summary>
-        /// Once the grid builds a header of a true/false column, clicks on such headers are
-        /// watched.
+        /// The header of a true/false column gets a check box at its left, in the state of Checked;
+        /// once the grid builds one, clicks on such boxes are watched.
         /// </summary>
         public void AfterCreateChildElements(UIElement parent)
         {
             var header = parent.GetContext(typeof(ColumnHeader)) as ColumnHeader;
             var grid = parent.Control as UltraGrid;
-            if (header == null || grid == null || header.Column.DataType != typeof(bool) || grid == _grid)
+            if (header == null || grid == null || header.Column.DataType != typeof(bool))
+            {
+                return;
+            }
+
+            var box = new Rectangle(parent.Rect.X + 3, parent.Rect.Y + (parent.Rect.Height - 13) / 2, 13, 13);
+            parent.ChildElements.Add(new CheckBoxUIElement(parent, box) { CheckState = Checked ? CheckState.Checked : CheckState.Unchecked });
+            if (grid == _grid)
             {
                 return;
             }
@@ -59,15 +73,21 @@ namespace GARMEVIO.Enterprise.Views.Share
 
         private void GridMouseClick(object sender, MouseEventArgs e)
         {
-            var element = _grid.DisplayLayout.UIElement?.ElementFromPoint(e.Location);
+            var element = _grid.DisplayLayout.UIElement?.ElementFromPoint(e.Location) as CheckBoxUIElement;
             var header = element?.GetContext(typeof(ColumnHeader)) as ColumnHeader;
-            if (header == null || header.Column.DataType != typeof(bool))
+            if (header == null)
             {
                 return;
             }
 
-            Checked = !Checked;
-            HeaderCheckBoxClicked?.Invoke(this, new HeaderCheckBoxEventArgs(header.Column, Checked));
+            SetChecked(header.Column, !Checked);
+        }
+
+        private void SetChecked(UltraGridColumn column, bool value)
+        {
+            _checked = value;
+            _grid?.Invalidate(true);
+            HeaderCheckBoxClicked?.Invoke(this, new HeaderCheckBoxEventArgs(column, value));
         }
     }
 }

@@ -4,7 +4,9 @@ using System.Drawing;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
 using GARMEVIO.Enterprise.Business;
+using GARMEVIO.Enterprise.Data.Interfaces.TableAdapters;
 using GARMEVIO.Enterprise.Models;
+using GARMEVIO.Enterprise.Models.Common.E;
 using GARMEVIO.Enterprise.Views.Share;
 using GARMEVIO.Lists.Contracts;
 using GARMEVIO.Users.Client;
@@ -46,6 +48,13 @@ namespace GARMEVIO.Enterprise.Views.Administration.RecyclingBin
             }
 
             Ioc.Resolve<IRecycleBinService>().UnRecycle(MakePrincipal(), entry.RecycleBinId);
+            // A restored list entry's cached list is dropped, as a list editor's save drops it, so the lists show it again.
+            if (Enum.TryParse(((RecordType)entry.RecordTypeId).ToString(), out ListType kind))
+            {
+                Ioc.Resolve<IDaListItem>().ClearByType(kind);
+                if (kind == ListType.Employees || kind == ListType.Locations)
+                    Ioc.Resolve<IDaListItem>().ClearByType(ListType.Entities);
+            }
             RefreshBin();
         }
 

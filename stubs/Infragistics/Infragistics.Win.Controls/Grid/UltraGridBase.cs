@@ -10,6 +10,7 @@ using System.Data;
 using System.Drawing;
 using System.Globalization;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinCalcManager;
 using Infragistics.Win.UltraWinEditors;
@@ -75,7 +76,7 @@ namespace Infragistics.Win.UltraWinGrid
         /// <summary>Formulas of the columns are worked out only when a calc manager is set.</summary>
         public UltraCalcManager CalcManager { get; set; }
 
-        /// <summary>Held: the grid builds elements only for hit testing (DisplayLayout.UIElement), none for a filter to change.</summary>
+        /// <summary>Called as the grid builds a header's element (to draw the header and for hit testing): a check box it adds is drawn and hit.</summary>
         public IUIElementCreationFilter CreationFilter { get; set; }
 
         /// <summary>OnCellChange commits each change of a cell at once; otherwise when the cell is left.</summary>
@@ -272,15 +273,17 @@ namespace Infragistics.Win.UltraWinGrid
         }
 
         /// <summary>
-        /// A click on a cell selects its row where rows may be selected and cells are not selected by a click (a
-        /// browser reads Selected.Rows as its double-click or Edit runs).
+        /// A click on a cell selects its row where it selects rows (RowSelect), where cells may not be selected, or where
+        /// the grid sets how its rows are selected and not its cells (a browser reads Selected.Rows as its double-click or
+        /// Edit runs); in a grid that sets neither, a click into a cell only edits it (a rate sheet's billing lines).
         /// </summary>
         internal bool CellClickSelectsRow(UltraGridBand band)
         {
             var cells = DisplayLayout.Resolve(band, o => o.SelectTypeCell, SelectType.Default);
-            return (cells == SelectType.Default || cells == SelectType.None)
-                   && DisplayLayout.Resolve(band, o => o.CellClickAction, CellClickAction.Edit) != CellClickAction.CellSelect
-                   && DisplayLayout.Resolve(band, o => o.SelectTypeRow, SelectType.Extended) != SelectType.None;
+            var rows = DisplayLayout.Resolve(band, o => o.SelectTypeRow, SelectType.Default);
+            var click = DisplayLayout.Resolve(band, o => o.CellClickAction, CellClickAction.Edit);
+            return (click == CellClickAction.RowSelect || cells == SelectType.None || (cells == SelectType.Default && rows != SelectType.Default))
+                   && click != CellClickAction.CellSelect && rows != SelectType.None;
         }
 
         /// <summary>Runs a grid action (edit mode, commit, move to another cell or row).</summary>
@@ -998,7 +1001,7 @@ namespace Infragistics.Win.UltraWinGrid
                 }
                 viewColumn.AutoSizeMode = layout.AutoFitStyle == AutoFitStyle.ResizeAllColumns || (layout.AutoFitStyle == AutoFitStyle.ExtendLastColumn && column == lastVisible)
                     ? DataGridViewAutoSizeColumnMode.Fill : DataGridViewAutoSizeColumnMode.NotSet;
-                viewColumn.FillWeight = Math.Max(1, width > 0 ? width : viewColumn.Width); // columns fill the grid in proportion to their widths
+                viewColumn.FillWeight = width > 0 ? width : 100; // columns fill the grid in proportion to their widths, one given none as a default column
                 var style = new DataGridViewCellStyle();
                 ApplyAppearance(style, column.CellAppearanceIfSet);
                 style.Format = FormatOf(column) ?? string.Empty;
@@ -1551,7 +1554,8 @@ namespace Infragistics.Win.UltraWinGrid
                 var view = _grid._view;
                 var local = new Point(point.X - view.Left, point.Y - view.Top);
                 var hit = view.HitTest(local.X, local.Y);
-                return _grid.ElementFor(this, hit.RowIndex, hit.ColumnIndex) ?? this;
+                var element = _grid.ElementFor(this, hit.RowIndex, hit.ColumnIndex);
+                return element?.ElementFromPoint(point) ?? element ?? this;
             }
         }
 
@@ -1563,7 +1567,12 @@ namespace Infragistics.Win.UltraWinGrid
             var rect = _view.GetCellDisplayRectangle(columnIndex, rowIndex, false);
             rect.Offset(_view.Left, _view.Top);
             if (row == null)
-                return new UIElement(parent, this, rect, column.Header, column);
+            {
+                var header = new UIElement(parent, this, rect, column.Header, column);
+                if (CreationFilter != null && !CreationFilter.BeforeCreateChildElements(header))
+                    CreationFilter.AfterCreateChildElements(header);
+                return header;
+            }
             var rowElement = new UIElement(parent, this, rect, row);
             if (column == null) return rowElement;
             return new UIElement(rowElement, this, rect, row.Cells[column], column);
@@ -1733,7 +1742,9 @@ namespace Infragistics.Win.UltraWinGrid
             };
             _view.ColumnHeaderMouseClick += (s, e) =>
             {
-                if (e.Button == MouseButtons.Left) HeaderClicked(e.ColumnIndex);
+                var at = _view.GetCellDisplayRectangle(e.ColumnIndex, -1, false);
+                if (e.Button == MouseButtons.Left && !(CreateGridElement().ElementFromPoint(new Point(_view.Left + at.X + e.X, _view.Top + at.Y + e.Y)) is CheckBoxUIElement))
+                    HeaderClicked(e.ColumnIndex); // a click on a header's check box only ticks it
             };
             _view.SelectionChanged += (s, e) =>
             {
@@ -1782,6 +1793,17 @@ namespace Infragistics.Win.UltraWinGrid
             };
             _view.CellPainting += (s, e) =>
             {
+                var boxes = e.RowIndex < 0 && e.ColumnIndex >= 0 && CreationFilter != null ? ElementFor(CreateGridElement(), -1, e.ColumnIndex).ChildElements.OfType<CheckBoxUIElement>().ToList() : null;
+                if (boxes != null && boxes.Count > 0)
+                {
+                    e.Paint(e.ClipBounds, DataGridViewPaintParts.All & ~DataGridViewPaintParts.ContentForeground);
+                    foreach (var box in boxes)
+                        ControlPaint.DrawCheckBox(e.Graphics, box.Rect.X - _view.Left, box.Rect.Y - _view.Top, box.Rect.Width, box.Rect.Height, box.CheckState == CheckState.Checked ? ButtonState.Checked | ButtonState.Flat : ButtonState.Flat);
+                    var caption = Rectangle.FromLTRB(boxes.Max(b => b.Rect.Right) - _view.Left + 2, e.CellBounds.Top, e.CellBounds.Right, e.CellBounds.Bottom); // the caption right of the box
+                    TextRenderer.DrawText(e.Graphics, Convert.ToString(e.FormattedValue), e.CellStyle.Font, caption, e.CellStyle.ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
+                    e.Handled = true;
+                    return;
+                }
                 var cell = CellAt(e.RowIndex, e.ColumnIndex);
                 var background = cell?.AppearanceIfSet?.ImageBackground;
                 if (background == null || cell.ShowsNothing) return;

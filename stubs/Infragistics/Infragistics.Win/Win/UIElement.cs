@@ -51,6 +51,16 @@ namespace Infragistics.Win
         }
     }
 
+    /// <summary>A check box a creation filter adds to an element (a header's); the control draws it in its state.</summary>
+    public class CheckBoxUIElement : UIElement
+    {
+        public CheckBoxUIElement(UIElement parent, Rectangle rect) : base(parent, parent.Control, rect)
+        {
+        }
+
+        public CheckState CheckState { get; set; }
+    }
+
     /// <summary>Lets code add or replace child elements when a control builds its element tree.</summary>
     public interface IUIElementCreationFilter
     {
