@@ -8,8 +8,8 @@ using ColumnHeader = Infragistics.Win.UltraWinGrid.ColumnHeader;
 namespace GARMEVIO.Enterprise.Views.Share
 {
     /// <summary>
-    /// Grid creation filter that puts a check box for the whole column on the header of each
-    /// true/false column: clicking that box flips Checked and raises HeaderCheckBoxClicked, so the
+    /// Grid creation filter that puts a check box for the whole column on each header whose Tag holds
+    /// a CheckState (the owner marks it so): clicking that box flips Checked and raises HeaderCheckBoxClicked, so the
     /// grid's owner can check or uncheck every row.
     /// </summary>
     public class CheckBoxOnHeader_CreationFilter : IUIElementCreationFilter
@@ -48,14 +48,14 @@ namespace GARMEVIO.Enterprise.Views.Share
         }
 
         /// <summary>
-        /// The header of a true/false column gets a check box at its left, in the state of Checked;
+        /// A header tagged with a CheckState gets a check box at its left, in the state of Checked;
         /// once the grid builds one, clicks on such boxes are watched.
         /// </summary>
         public void AfterCreateChildElements(UIElement parent)
         {
             var header = parent.GetContext(typeof(ColumnHeader)) as ColumnHeader;
             var grid = parent.Control as UltraGrid;
-            if (header == null || grid == null || header.Column.DataType != typeof(bool))
+            if (header == null || grid == null || !(header.Tag is CheckState))
             {
                 return;
             }
