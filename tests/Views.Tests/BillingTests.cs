@@ -606,5 +606,118 @@ namespace Views.Tests
             });
             return browser;
         }
+
+        [Fact]
+        public void UsageLineIsExportedUnderItsToolsNumberSummedByCostCenterAndInvoicedWithItsHours()
+        {
+            using (var session = new CloudSession("04_20", "08_05", "08_15", "08_20", "08_25", "08_30", "08_35", "08_45"))
+            {
+                // T-1 at 25 an hour on the tool rate sheet of Bridge job, a 4 hour usage line logged for it there.
+                Inventory.Tool(session, "T-1", "Drill");
+                var sheet = NewToolRateSheet(session);
+                var line = BillingLine(sheet);
+                line.Cells["billingCalculationMethodsId"].Value = (int)BillingCalculationMethod.Hourly;
+                line.Cells["baseCost"].Value = 1000m;
+                line.Cells["hourlyRate"].Value = 25m;
+                sheet.Controls.Find("tbNumber", true).Single().Text = "RS-1";
+                sheet.Controls.Find("tbDescription", true).Single().Text = "Tool rates";
+                CloudSession.Click(sheet, "sec_08_05_02_EditRateSheet");
+                session.WillAct("Cost Centers", editor =>
+                {
+                    CloudSession.Press(editor, "New");
+                    var added = ((UltraGrid)editor.Controls.Find("grdList", true).Single()).Rows.Last();
+                    added.Cells["costCenterNumber"].Value = "CC-1";
+                    added.Cells["description"].Value = "Bridge job";
+                    ((ComboBox)editor.Controls.Find("cboToolRates", true).Single()).SelectedValue = session.Cloud.Sent("RateSheetService/SaveRateSheetHeader").Last().Arg<RateSheetHeaderDto>("header").RateSheetId;
+                    CloudSession.Press(editor, "Save");
+                    CloudSession.Press(editor, "Close");
+                });
+                new ctrCostCenters().ShowDialog("Cost Centers", false);
+                var log = new GARMEVIO.Enterprise.Views.Billing.Hourly_Usage.ctrHourlyUsage(session.Workspace);
+                session.Shell.Controls.Add(log);
+                ((Button)log.Controls.Find("btnAdd", true).Single()).PerformClick();
+                var usage = (UltraGrid)log.Controls.Find("grdUsage", true).Single();
+                foreach (var (column, name) in new[] { ("itemId", "T-1 Drill"), ("operator", "Ann Lee"), ("project", "Main"), ("costCenter", "Bridge job") })
+                    usage.Rows.Single().Cells[column].Value = usage.DisplayLayout.Bands[0].Columns[column].ValueList.ValueListItems.Single(i => i.DisplayText == name).DataValue;
+                usage.Rows.Single().Cells["hoursUsed"].Value = 4m;
+                ((Button)log.Controls.Find("btnSave", true).Single()).PerformClick();
+                // Calculated, and a misc charge of 40 billed beside it.
+                var browser = CalculatedWithACraneDeliveryToAdd(session);
+                var tabs = (Infragistics.Win.UltraWinTabControl.UltraTabControl)browser.Controls.Find("ultraTabControl1", true).Single();
+                tabs.SelectedTab = tabs.Tabs[1];
+                CloudSession.Click(browser, "sec_08_35_01_AddMiscChargeCredit");
+
+                // Exported: a Summary template has a line for the cost center with its sum, a Detail one the tool's own number.
+                string[] Exported(string type, params string[] fields)
+                {
+                    session.WillAct("Export Templates", list =>
+                    {
+                        CloudSession.Press(list, $"New {type}...");
+                        CloudSession.Press(list, "Close");
+                    });
+                    // A new template's editor is so titled whatever its type.
+                    session.WillAct("Summary Export Template", editor =>
+                    {
+                        editor.Controls.Find("tbxName", true).Single().Text = type;
+                        ((ComboBox)editor.Controls.Find("cbxDelimiter", true).Single()).SelectedItem = "Comma";
+                        foreach (var field in fields)
+                        {
+                            ((ListView)editor.Controls.Find("lvAvailableFields", true).Single()).Items.Cast<ListViewItem>().First(i => i.Text == field).Selected = true;
+                            ((Button)editor.Controls.Find("btnAddToFirstLine", true).Single()).PerformClick();
+                        }
+                        CloudSession.Press(editor, "Save");
+                    });
+                    new ctrExportLayoutsList().ShowDialog();
+                    var file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid() + ".csv");
+                    session.WillAct("Job Cost Data Export", export =>
+                    {
+                        ((RadioButton)export.Controls.Find("rbBillingData", true).Single()).Checked = true;
+                        ((RadioButton)export.Controls.Find($"rb{type}Templates", true).Single()).Checked = true;
+                        var layouts = (ComboBox)export.Controls.Find("cbxLayout", true).Single();
+                        layouts.SelectedItem = layouts.Items.Cast<object>().Single(l => l.ToString() == type);
+                        ((CheckedListBox)export.Controls.Find("clbCostCenters", true).Single()).SetItemChecked(0, true);
+                        ((ComboBox)export.Controls.Find("cbxPostedUnposted", true).Single()).SelectedIndex = 1;
+                        CloudSession.Press(export, "Export");
+                        CloudSession.Press(export, "Close");
+                    });
+                    session.WillAct("Save As", save =>
+                    {
+                        Nested(save).OfType<ComboBox>().First(c => !c.Text.Contains("(")).Text = file;
+                        CloudSession.Press(save, "Save");
+                    });
+                    new ctrExport().ShowDialog();
+                    var lines = System.IO.File.ReadAllLines(file);
+                    System.IO.File.Delete(file);
+                    return lines;
+                }
+                Assert.Equal(new[] { "CC-1,140" }, Exported("Summary", "Cost Center Number", "Charge Amount"));
+                Assert.Equal(new[] { ",40", "T-1,100" }, Exported("Detail", "Item Number", "Total Charge Amount").OrderBy(l => l));
+
+                // Posted and invoiced: the printed usage line names the tool and the 4 hours used.
+                session.WillAct("Posting", post =>
+                {
+                    ((CheckedListBox)post.Controls.Find("clbCostCenters", true).Single()).SetItemChecked(0, true);
+                    CloudSession.Press(post, "Post");
+                });
+                CloudSession.Click(browser, "sec_08_30_04_PostBilling");
+                session.Root.WorkItems.AddNew<InvoiceBrowserWorkItem>("InvoiceBrowser").Show(session.Workspace);
+                var invoiceBrowser = session.Workspace.SmartParts.OfType<ctrInvoiceBrowser>().Single();
+                session.WillAct("Generate Invoices", dialog =>
+                {
+                    dialog.Controls.Find("dtpTo", true).Single().Text = DateTime.Today.ToString();
+                    dialog.Controls.Find("dtpPaymentDue", true).Single().Text = DateTime.Today.AddDays(30).ToString();
+                    ((RadioButton)dialog.Controls.Find("rdBilling", true).Single()).Checked = true;
+                    ((List<GARMEVIO.Enterprise.Models.Common.Dto.CostCenterCustomerView>)((UltraGrid)dialog.Controls.Find("ugCostCenters", true).Single()).DataSource).Single().Selected = true;
+                    CloudSession.Press(dialog, "Generate");
+                });
+                CloudSession.Click(invoiceBrowser, "sec_08_25_04_GenerateInvoices");
+                ((Button)invoiceBrowser.Controls.Find("btnsearch", true).Single()).PerformClick();
+                CloudSession.Click(invoiceBrowser, "sec_08_25_04_PrintInvoices");
+                var preview = Application.OpenForms.OfType<C1.Win.C1Preview.C1PrintPreviewDialog>().Single();
+                var printed = ReportingTests.Lines(preview);
+                preview.Close();
+                Assert.Contains(printed, l => l.StartsWith("4 T-1 Drill HourlyUsage ") && l.EndsWith(" 4.0 25.0"));
+            }
+        }
     }
 }

@@ -202,9 +202,7 @@ namespace CloudApi
 
     /// <summary>The hourly usage lines of the cost center for the line's model: hours times its hourly rate.</summary>
     private IEnumerable<BillingEntryDto> HourlyCharges(Call call, Guid costCenterId, DateTime cutOff, RateSheetLineDto line, List<BillingEntryDto> billed) =>
-      Store.Tables(new GARMEVIO.Enterprise.Models.DataSets.Views.dsBillingHourlyUsageView().BillingHourlyUsageView.TableName)
-        .SelectMany(t => t.Rows.Cast<DataRow>()).Select(r => Values.FromRow(r, typeof(BillingHourlyUsageDto))).Where(r => OfOrg(call, r))
-        .Select(r => r.ToObject<BillingHourlyUsageDto>())
+      UsageLines(call)
         .Where(u => u.CostCenter == costCenterId && u.StartDate < cutOff && (u.MasterId ?? ModelOf(call, u.ItemId)) == line.ModelId)
         .Where(u => !billed.Any(e => e.HourDetailId == u.RecordId && e.RateSheetEntryType == (int)line.EntryType))
         .Select(u => new BillingEntryDto {
@@ -212,6 +210,11 @@ namespace CloudApi
           Quantity = (int)Math.Ceiling(u.HoursUsed), ChargeEach = line.HourlyRate ?? 0, StartTime = u.StartDate, EndTime = u.EndDate,
           HourDetailId = u.RecordId, TransactionId = u.RecordId, CostCodeId = u.CostCode
         });
+
+    /// <summary>The org's lines of the Equipment Usage Log.</summary>
+    private IEnumerable<BillingHourlyUsageDto> UsageLines(Call call) =>
+      Store.Tables(new dsBillingHourlyUsageView().BillingHourlyUsageView.TableName).SelectMany(t => t.Rows.Cast<DataRow>())
+        .Select(r => Values.FromRow(r, typeof(BillingHourlyUsageDto))).Where(r => OfOrg(call, r)).Select(r => r.ToObject<BillingHourlyUsageDto>());
 
     /// <summary>
     /// What transfers assigned to the cost center of the line's model: a tool by the day at the
@@ -301,8 +304,7 @@ namespace CloudApi
       var item = OfOrg<ItemDto>(call).FirstOrDefault(i => i.Id == entry?.ItemId);
       var details = new List<BillingEntryDetailDto>();
       if (entry?.HourDetailId != null)
-        details.AddRange(Store.Tables(new dsBillingHourlyUsageView().BillingHourlyUsageView.TableName).SelectMany(t => t.Rows.Cast<DataRow>())
-          .Select(r => Values.FromRow(r, typeof(BillingHourlyUsageDto)).ToObject<BillingHourlyUsageDto>()).Where(u => u.RecordId == entry.HourDetailId)
+        details.AddRange(UsageLines(call).Where(u => u.RecordId == entry.HourDetailId)
           .Select(u => new BillingEntryDetailDto {
             TransactionType = "Equipment Usage", StartTransactionNumber = u.Number, StartTime = u.StartDate, EndTime = u.EndDate, Hours = u.HoursUsed, Description = u.Description
           }));
@@ -615,7 +617,8 @@ namespace CloudApi
     /// <summary>
     /// BeginRunExportJob(c): a job whose result is the export file: a record for each entry and
     /// misc charge of the chosen cost centers, entry type and period, posted or not as asked, with
-    /// the layout's charge or credit columns (by their field names), separated by its delimiter.
+    /// the layout's charge or credit columns (by their field names), separated by its delimiter; a
+    /// Summary layout has one record for those its other columns show alike, their amounts summed.
     /// </summary>
     [Answers("BillingClientService.BeginRunExportJob")]
     private object ExportBillingData(Call call)
@@ -627,25 +630,30 @@ namespace CloudApi
         .TryGetValue(layout.Element("RecordDelimiter")?.Value ?? "", out var d) ? d : ",";
       var centers = CostCenters(call).ToList();
       var models = OfOrg<ModelDto>(call);
+      var items = OfOrg<ItemDto>(call);
       var headers = OfOrg<BillingEntryHeaderDto>(call).Where(h => (h.PostedOn != null) == criteria.Posted
         && (criteria.CostCenters == null || criteria.CostCenters.Count == 0 || criteria.CostCenters.Contains(h.CostCenterId))
         && (criteria.FromDate == null || (h.PostedOn ?? h.CreatedOn) >= criteria.FromDate.Value.Date)
         && (criteria.ToDate == null || (h.PostedOn ?? h.CreatedOn) < criteria.ToDate.Value.Date.AddDays(1))).ToDictionary(h => h.BillingEntryHeaderId);
       var records = OfOrg<BillingEntryDto>(call).Where(e => headers.ContainsKey(e.BillingEntryHeaderId))
         .Select(e => (Header: headers[e.BillingEntryHeaderId], e.CostCenterId, e.CostCodeId, e.EntryType, e.RateSheetEntryType, e.Quantity, e.ChargeEach,
-          Model: models.FirstOrDefault(m => m.Id == ModelOf(call, e.ItemId)), Description: (string)null, e.GlChargeNumber, e.GlCreditNumber))
+          Model: models.FirstOrDefault(m => m.Id == ModelOf(call, e.ItemId)), Number: items.FirstOrDefault(i => i.Id == e.ItemId)?.Number, Description: (string)null, e.GlChargeNumber, e.GlCreditNumber))
         .Concat(MiscCharges(call).Where(c => c.PostingHeaderId != null ? headers.ContainsKey(c.PostingHeaderId.Value) : !criteria.Posted
             && (criteria.CostCenters == null || criteria.CostCenters.Count == 0 || criteria.CostCenters.Contains(c.CostCenterId)))
           .Select(c => (Header: c.PostingHeaderId == null ? null : headers[c.PostingHeaderId.Value], c.CostCenterId, c.CostCodeId, c.EntryType, RateSheetEntryType: (int)c.RateSheetEntryType,
-            Quantity: 1, ChargeEach: c.Charge, Model: (ModelDto)null, c.Description, GlChargeNumber: c.GlCharge, GlCreditNumber: c.GlCredit)))
+            Quantity: 1, ChargeEach: c.Charge, Model: (ModelDto)null, Number: (string)null, c.Description, GlChargeNumber: c.GlCharge, GlCreditNumber: c.GlCredit)))
         .Where(r => criteria.RateSheetEntryTypeId == null || r.RateSheetEntryType == criteria.RateSheetEntryTypeId).ToList();
-      var lines = new List<string>();
+      var summary = criteria.BillingExportTypeId == (int)GARMEVIO.Enterprise.Models.Common.E.BillingExportType.Summary;
+      var amounts = new[] { "Charge Amount", "Credit Amount" };
+      var rows = new List<(string[] Columns, Dictionary<string, object> Values)>();
+      var alike = new Dictionary<string, Dictionary<string, object>>();
+      string Text(Dictionary<string, object> values, string column) => values.TryGetValue(column, out var v) ? Convert.ToString(v, System.Globalization.CultureInfo.InvariantCulture) : "";
       foreach (var record in records) {
         var credit = record.EntryType == (int)BillingEntryType.Credit || record.EntryType == (int)BillingEntryType.MiscCredit;
         var center = centers.FirstOrDefault(r => Equals(r["costCenterId"], record.CostCenterId));
         var total = record.Quantity * record.ChargeEach;
         var values = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase) {
-          ["Item Type"] = record.Model?.ItemType, ["Item Number"] = record.Model?.Number, ["Item Description"] = record.Model?.Description ?? record.Description,
+          ["Item Type"] = record.Model?.ItemType, ["Item Number"] = record.Number ?? record.Model?.Number, ["Item Description"] = record.Model?.Description ?? record.Description,
           ["Cost Center Number"] = center?["costCenterNumber"], ["Cost Center Description"] = center?["description"], ["Category Description"] = record.Model?.Category,
           ["Charge Account Number"] = record.GlChargeNumber, ["Credit Account Number"] = record.GlCreditNumber, ["Item Quantity"] = record.Quantity,
           ["Amount Each"] = record.ChargeEach, ["Charge Amount"] = credit ? 0 : total, ["Credit Amount"] = credit ? total : 0,
@@ -653,8 +661,15 @@ namespace CloudApi
           ["Cut-off Date"] = record.Header?.CutOffDate?.ToShortDateString(), ["Date Posted"] = record.Header?.PostedOn?.ToShortDateString(),
           ["Posting Number"] = record.Header?.PostingNumber, ["Today's Date"] = DateTime.Today.ToShortDateString()
         };
-        lines.Add(string.Join(delimiter, Columns(credit ? "CreditColumns" : "ChargeColumns").Select(c => values.TryGetValue(c, out var v) ? Convert.ToString(v, System.Globalization.CultureInfo.InvariantCulture) : "")));
+        var columns = Columns(credit ? "CreditColumns" : "ChargeColumns");
+        var key = credit + delimiter + string.Join(delimiter, columns.Where(c => !amounts.Contains(c)).Select(c => Text(values, c)));
+        if (summary && alike.TryGetValue(key, out var line))
+          foreach (var amount in amounts)
+            line[amount] = Convert.ToDecimal(line[amount]) + Convert.ToDecimal(values[amount]);
+        else
+          rows.Add((columns, alike[key] = values));
       }
+      var lines = rows.Select(r => string.Join(delimiter, r.Columns.Select(c => Text(r.Values, c)))).ToList();
       if (criteria.IncludeHeaders)
         lines.Insert(0, string.Join(delimiter, Columns("ChargeColumns")));
       return RunJob(call, "Billing export", System.Text.Encoding.UTF8.GetBytes(string.Join(Environment.NewLine, lines)));

@@ -84,7 +84,7 @@ namespace CloudApi
         var headers = record["BillingEntryHeaderIds"]?.ToObject<List<Guid>>() ?? new List<Guid>();
         var type = (int)Enum.Parse(typeof(GARMEVIO.Billing.Contracts.Enums.RateSheetEntryType), invoice.RateSheetEntryType);
         var center = OfOrg<CostCenterDto>(call).FirstOrDefault(c => Values.Same(record["CostCenterId"], JToken.FromObject(c.CostCenterId)));
-        InvoiceDetail Line(int quantity, decimal each, int entryType, DateTime start, DateTime? end, string number, string description) => new InvoiceDetail {
+        InvoiceDetail Line(int quantity, decimal each, int entryType, DateTime start, DateTime? end, string number, string description, decimal? hours = null) => new InvoiceDetail {
           organization = (string)org?["Name"], orgId = call.OrgId, remittanceName = options.AddressName ?? (string)org?["Name"], remittanceStreet1 = options.Address1,
           remittanceStreet2 = options.Address2, remittanceCity = options.City, remittanceState = options.State, remittancePostalCode = options.Zip,
           remittanceCityStateZip = string.Join(" ", new[] { options.City, options.State, options.Zip }.Where(p => !string.IsNullOrEmpty(p))),
@@ -92,15 +92,19 @@ namespace CloudApi
           invoiceNumber = invoice.InvoiceNumber, invoiceDate = invoice.InvoiceDate, paymentdue = invoice.PaymentDue, createdOn = invoice.InvoiceDate,
           billingPeriod = $"{invoice.BillingPeriodStart:d} - {invoice.BillingPeriodEnd:d}", customerName = center?.Customer ?? center?.Description,
           quantity = quantity, chargeEach = each, itemTransType = ((GARMEVIO.Billing.Contracts.BillingEntryType)entryType).ToString(),
-          itemTransStartDate = start, itemTransEndDate = end, itemHours = end == null ? 0 : (decimal)(end.Value - start).TotalHours, itemNumber = number,
+          itemTransStartDate = start, itemTransEndDate = end, itemHours = hours ?? (end == null ? 0 : (decimal)(end.Value - start).TotalHours), itemNumber = number,
           itemDescription = description, isPosted = invoice.IsPosted, postingType = invoice.PostingType, RateSheetEntryType = invoice.RateSheetEntryType
         };
         var models = OfOrg<GARMEVIO.Stock.Contracts.ModelDto>(call);
         var rated = OfOrg<GARMEVIO.Billing.Contracts.Dtos.RateSheetLineDto>(call);
+        var items = OfOrg<GARMEVIO.Stock.Contracts.ItemDto>(call);
+        var used = UsageLines(call).ToList();
         foreach (var entry in OfOrg<GARMEVIO.Billing.Contracts.BillingEntryDto>(call).Where(e => headers.Contains(e.BillingEntryHeaderId) && e.RateSheetEntryType == type)) {
           var line = rated.FirstOrDefault(l => l.RateSheetLineId == entry.RateSheetLineId);
           var model = models.FirstOrDefault(m => m.Id == line?.ModelId);
-          lines.Add(Line(entry.Quantity, entry.ChargeEach, entry.EntryType, entry.StartTime, entry.EndTime, model?.Number, line?.Description ?? model?.Description));
+          // A usage line's hours are those used that it was billed for.
+          lines.Add(Line(entry.Quantity, entry.ChargeEach, entry.EntryType, entry.StartTime, entry.EndTime, items.FirstOrDefault(i => i.Id == entry.ItemId)?.Number ?? model?.Number,
+            line?.Description ?? model?.Description, used.FirstOrDefault(u => u.RecordId == entry.HourDetailId)?.HoursUsed));
         }
         foreach (var charge in MiscCharges(call).Where(c => c.Posted && c.PostingHeaderId != null && headers.Contains(c.PostingHeaderId.Value) && c.RateSheetEntryType == type))
           lines.Add(Line(1, charge.Charge, charge.EntryType, charge.CreatedOn, null, null, charge.Description));
