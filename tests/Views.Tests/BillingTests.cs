@@ -220,9 +220,9 @@ namespace Views.Tests
         }
 
         [Fact]
-        public void UsageLineIsBilledAtItsToolsHourlyRateBesideAMiscCharge()
+        public void UsageLineIsBilledAtItsToolsHourlyRateBesideAMiscChargeExportedAndInvoicedWithItsHours()
         {
-            using (var session = new CloudSession("04_20", "08_05", "08_15", "08_25", "08_35"))
+            using (var session = new CloudSession("04_20", "08_05", "08_15", "08_20", "08_25", "08_30", "08_35", "08_45"))
             {
                 Inventory.Tool(session, "T-1", "Drill");
                 // A tool rate sheet with an hourly rate for the tool.
@@ -264,13 +264,26 @@ namespace Views.Tests
 
                 // Calculated in the billing browser, then a misc charge added: both are listed.
                 var browser = CalculatedWithACraneDeliveryToAdd(session);
+                var tabs = (Infragistics.Win.UltraWinTabControl.UltraTabControl)browser.Controls.Find("ultraTabControl1", true).Single();
+                tabs.SelectedTab = tabs.Tabs[1];
                 CloudSession.Click(browser, "sec_08_35_01_AddMiscChargeCredit");
                 var centers = (CheckedListBox)browser.Controls.Find("cblCostCenters", true).Single();
                 centers.SetItemChecked(0, true);
                 centers.SelectedIndex = 0;
-                var tabs = (Infragistics.Win.UltraWinTabControl.UltraTabControl)browser.Controls.Find("ultraTabControl1", true).Single();
                 var listed = tabs.Tabs[2].TabPage.Controls.OfType<ctrBillGrid>().Single().Grid.Rows;
                 Assert.Equal(new object[] { 40m, 100m }, listed.OrderBy(r => r.Cells["description"].Value).Select(r => r.Cells["extendedTotal"].Value));
+
+                // Exported: a Summary template has a line for the cost center with its sum, a Detail one the tool's own number.
+                Assert.Equal(new[] { "CC-1,140" }, Exported(session, "Summary", "Cost Center Number", "Charge Amount"));
+                Assert.Equal(new[] { ",40", "T-1,100" }, Exported(session, "Detail", "Item Number", "Total Charge Amount").OrderBy(l => l));
+
+                // Posted and invoiced: the printed usage line names the tool and the 4 hours used.
+                var invoiceBrowser = PostedAndInvoiced(session, browser);
+                CloudSession.Click(invoiceBrowser, "sec_08_25_04_PrintInvoices");
+                var preview = Application.OpenForms.OfType<C1.Win.C1Preview.C1PrintPreviewDialog>().Single();
+                var printed = ReportingTests.Lines(preview);
+                preview.Close();
+                Assert.Contains(printed, l => l.StartsWith("4 T-1 Drill HourlyUsage ") && l.EndsWith(" 4.0 25.0"));
             }
         }
 
@@ -323,66 +336,10 @@ namespace Views.Tests
                 Assert.Contains(ReportingTests.Run(session, "Unposted Billing Summary"), l => l.Contains("Bridge job") && l.Contains("MiscCharge") && l.Contains("40"));
 
                 // An export template saved, then chosen for Export Data.
-                session.WillAct("Export Templates", list =>
-                {
-                    CloudSession.Press(list, "New Summary...");
-                    CloudSession.Press(list, "Close");
-                });
-                session.WillAct("Summary Export Template", editor =>
-                {
-                    editor.Controls.Find("tbxName", true).Single().Text = "GL Export";
-                    ((ComboBox)editor.Controls.Find("cbxDelimiter", true).Single()).SelectedItem = "Comma";
-                    foreach (var field in new[] { "Cost Center Number", "Cost Center Description", "Charge Amount" })
-                    {
-                        var fields = (ListView)editor.Controls.Find("lvAvailableFields", true).Single();
-                        fields.Items.Cast<ListViewItem>().First(i => i.Text == field).Selected = true;
-                        ((Button)editor.Controls.Find("btnAddToFirstLine", true).Single()).PerformClick();
-                    }
-                    CloudSession.Press(editor, "Save");
-                });
-                new ctrExportLayoutsList().ShowDialog();
-                var file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid() + ".csv");
-                session.WillAct("Job Cost Data Export", export =>
-                {
-                    ((RadioButton)export.Controls.Find("rbBillingData", true).Single()).Checked = true;
-                    var layouts = (ComboBox)export.Controls.Find("cbxLayout", true).Single();
-                    layouts.SelectedItem = layouts.Items.Cast<object>().Single(l => l.ToString() == "GL Export");
-                    ((CheckedListBox)export.Controls.Find("clbCostCenters", true).Single()).SetItemChecked(0, true);
-                    ((ComboBox)export.Controls.Find("cbxPostedUnposted", true).Single()).SelectedIndex = 1;
-                    CloudSession.Press(export, "Export");
-                    CloudSession.Press(export, "Close");
-                });
-                session.WillAct("Save As", save =>
-                {
-                    Nested(save).OfType<ComboBox>().First(c => !c.Text.Contains("(")).Text = file;
-                    CloudSession.Press(save, "Save");
-                });
-                new ctrExport().ShowDialog();
-                Assert.Equal("CC-1,Bridge job,40", System.IO.File.ReadAllLines(file).Single());
-                System.IO.File.Delete(file);
+                Assert.Equal(new[] { "CC-1,Bridge job,40" }, Exported(session, "Summary", "Cost Center Number", "Cost Center Description", "Charge Amount"));
 
                 // Posted, then invoiced from the invoice browser.
-                session.WillAct("Posting", post =>
-                {
-                    ((CheckedListBox)post.Controls.Find("clbCostCenters", true).Single()).SetItemChecked(0, true);
-                    CloudSession.Press(post, "Post");
-                });
-                CloudSession.Click(browser, "sec_08_30_04_PostBilling");
-                var invoices = session.Root.WorkItems.AddNew<InvoiceBrowserWorkItem>("InvoiceBrowser");
-                invoices.Show(session.Workspace);
-                var invoiceBrowser = session.Workspace.SmartParts.OfType<ctrInvoiceBrowser>().Single();
-                session.WillAct("Generate Invoices", dialog =>
-                {
-                    dialog.Controls.Find("dtpTo", true).Single().Text = DateTime.Today.ToString();
-                    dialog.Controls.Find("dtpPaymentDue", true).Single().Text = DateTime.Today.AddDays(30).ToString();
-                    ((RadioButton)dialog.Controls.Find("rdBilling", true).Single()).Checked = true;
-                    var centers = (List<GARMEVIO.Enterprise.Models.Common.Dto.CostCenterCustomerView>)((UltraGrid)dialog.Controls.Find("ugCostCenters", true).Single()).DataSource;
-                    centers.Single(c => c.CostCenterNumber == "CC-1").Selected = true;
-                    CloudSession.Press(dialog, "Generate");
-                });
-                CloudSession.Click(invoiceBrowser, "sec_08_25_04_GenerateInvoices");
-                ((Button)invoiceBrowser.Controls.Find("btnsearch", true).Single()).PerformClick();
-
+                var invoiceBrowser = PostedAndInvoiced(session, browser);
                 Assert.Contains("1 invoice(s) generated", session.Messages);
                 var invoice = ((UltraGrid)invoiceBrowser.Controls.Find("ugInvoices", true).Single()).Rows.Single();
                 Assert.Equal("Bridge job", invoice.Cells["CostCenter"].Value);
@@ -578,6 +535,77 @@ namespace Views.Tests
             ((System.Data.DataView)grid.DataSource).Table.Rows.Cast<System.Data.DataRow>().Select(r => r[column]).ToArray();
 
 
+        /// <summary>
+        /// A new export template of the type with the fields on its first line, chosen for Export Data of the first
+        /// cost center's unposted billing: the lines of the file written.
+        /// </summary>
+        private static string[] Exported(CloudSession session, string type, params string[] fields)
+        {
+            session.WillAct("Export Templates", list =>
+            {
+                CloudSession.Press(list, $"New {type}...");
+                CloudSession.Press(list, "Close");
+            });
+            // A new template's editor is so titled whatever its type.
+            session.WillAct("Summary Export Template", editor =>
+            {
+                editor.Controls.Find("tbxName", true).Single().Text = type;
+                ((ComboBox)editor.Controls.Find("cbxDelimiter", true).Single()).SelectedItem = "Comma";
+                foreach (var field in fields)
+                {
+                    ((ListView)editor.Controls.Find("lvAvailableFields", true).Single()).Items.Cast<ListViewItem>().First(i => i.Text == field).Selected = true;
+                    ((Button)editor.Controls.Find("btnAddToFirstLine", true).Single()).PerformClick();
+                }
+                CloudSession.Press(editor, "Save");
+            });
+            new ctrExportLayoutsList().ShowDialog();
+            var file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid() + ".csv");
+            session.WillAct("Job Cost Data Export", export =>
+            {
+                ((RadioButton)export.Controls.Find("rbBillingData", true).Single()).Checked = true;
+                ((RadioButton)export.Controls.Find($"rb{type}Templates", true).Single()).Checked = true;
+                var layouts = (ComboBox)export.Controls.Find("cbxLayout", true).Single();
+                layouts.SelectedItem = layouts.Items.Cast<object>().Single(l => l.ToString() == type);
+                ((CheckedListBox)export.Controls.Find("clbCostCenters", true).Single()).SetItemChecked(0, true);
+                ((ComboBox)export.Controls.Find("cbxPostedUnposted", true).Single()).SelectedIndex = 1;
+                CloudSession.Press(export, "Export");
+                CloudSession.Press(export, "Close");
+            });
+            session.WillAct("Save As", save =>
+            {
+                Nested(save).OfType<ComboBox>().First(c => !c.Text.Contains("(")).Text = file;
+                CloudSession.Press(save, "Save");
+            });
+            new ctrExport().ShowDialog();
+            var lines = System.IO.File.ReadAllLines(file);
+            System.IO.File.Delete(file);
+            return lines;
+        }
+
+        /// <summary>The first cost center's billing posted, then invoiced from the invoice browser, which is searched.</summary>
+        private static ctrInvoiceBrowser PostedAndInvoiced(CloudSession session, ctrBillingBrowser browser)
+        {
+            session.WillAct("Posting", post =>
+            {
+                ((CheckedListBox)post.Controls.Find("clbCostCenters", true).Single()).SetItemChecked(0, true);
+                CloudSession.Press(post, "Post");
+            });
+            CloudSession.Click(browser, "sec_08_30_04_PostBilling");
+            session.Root.WorkItems.AddNew<InvoiceBrowserWorkItem>("InvoiceBrowser").Show(session.Workspace);
+            var invoiceBrowser = session.Workspace.SmartParts.OfType<ctrInvoiceBrowser>().Single();
+            session.WillAct("Generate Invoices", dialog =>
+            {
+                dialog.Controls.Find("dtpTo", true).Single().Text = DateTime.Today.ToString();
+                dialog.Controls.Find("dtpPaymentDue", true).Single().Text = DateTime.Today.AddDays(30).ToString();
+                ((RadioButton)dialog.Controls.Find("rdBilling", true).Single()).Checked = true;
+                ((List<GARMEVIO.Enterprise.Models.Common.Dto.CostCenterCustomerView>)((UltraGrid)dialog.Controls.Find("ugCostCenters", true).Single()).DataSource).Single().Selected = true;
+                CloudSession.Press(dialog, "Generate");
+            });
+            CloudSession.Click(invoiceBrowser, "sec_08_25_04_GenerateInvoices");
+            ((Button)invoiceBrowser.Controls.Find("btnsearch", true).Single()).PerformClick();
+            return invoiceBrowser;
+        }
+
         /// <summary>The billing browser shown and the first cost center calculated there.</summary>
         private static ctrBillingBrowser Calculated(CloudSession session)
         {
@@ -611,119 +639,6 @@ namespace Views.Tests
                 CloudSession.Press(dialog, "Save");
             });
             return browser;
-        }
-
-        [Fact]
-        public void UsageLineIsExportedUnderItsToolsNumberSummedByCostCenterAndInvoicedWithItsHours()
-        {
-            using (var session = new CloudSession("04_20", "08_05", "08_15", "08_20", "08_25", "08_30", "08_35", "08_45"))
-            {
-                // T-1 at 25 an hour on the tool rate sheet of Bridge job, a 4 hour usage line logged for it there.
-                Inventory.Tool(session, "T-1", "Drill");
-                var sheet = NewToolRateSheet(session);
-                var line = BillingLine(sheet);
-                line.Cells["billingCalculationMethodsId"].Value = (int)BillingCalculationMethod.Hourly;
-                line.Cells["baseCost"].Value = 1000m;
-                line.Cells["hourlyRate"].Value = 25m;
-                sheet.Controls.Find("tbNumber", true).Single().Text = "RS-1";
-                sheet.Controls.Find("tbDescription", true).Single().Text = "Tool rates";
-                CloudSession.Click(sheet, "sec_08_05_02_EditRateSheet");
-                session.WillAct("Cost Centers", editor =>
-                {
-                    CloudSession.Press(editor, "New");
-                    var added = ((UltraGrid)editor.Controls.Find("grdList", true).Single()).Rows.Last();
-                    added.Cells["costCenterNumber"].Value = "CC-1";
-                    added.Cells["description"].Value = "Bridge job";
-                    ((ComboBox)editor.Controls.Find("cboToolRates", true).Single()).SelectedValue = session.Cloud.Sent("RateSheetService/SaveRateSheetHeader").Last().Arg<RateSheetHeaderDto>("header").RateSheetId;
-                    CloudSession.Press(editor, "Save");
-                    CloudSession.Press(editor, "Close");
-                });
-                new ctrCostCenters().ShowDialog("Cost Centers", false);
-                var log = new GARMEVIO.Enterprise.Views.Billing.Hourly_Usage.ctrHourlyUsage(session.Workspace);
-                session.Shell.Controls.Add(log);
-                ((Button)log.Controls.Find("btnAdd", true).Single()).PerformClick();
-                var usage = (UltraGrid)log.Controls.Find("grdUsage", true).Single();
-                foreach (var (column, name) in new[] { ("itemId", "T-1 Drill"), ("operator", "Ann Lee"), ("project", "Main"), ("costCenter", "Bridge job") })
-                    usage.Rows.Single().Cells[column].Value = usage.DisplayLayout.Bands[0].Columns[column].ValueList.ValueListItems.Single(i => i.DisplayText == name).DataValue;
-                usage.Rows.Single().Cells["hoursUsed"].Value = 4m;
-                ((Button)log.Controls.Find("btnSave", true).Single()).PerformClick();
-                // Calculated, and a misc charge of 40 billed beside it.
-                var browser = CalculatedWithACraneDeliveryToAdd(session);
-                var tabs = (Infragistics.Win.UltraWinTabControl.UltraTabControl)browser.Controls.Find("ultraTabControl1", true).Single();
-                tabs.SelectedTab = tabs.Tabs[1];
-                CloudSession.Click(browser, "sec_08_35_01_AddMiscChargeCredit");
-
-                // Exported: a Summary template has a line for the cost center with its sum, a Detail one the tool's own number.
-                string[] Exported(string type, params string[] fields)
-                {
-                    session.WillAct("Export Templates", list =>
-                    {
-                        CloudSession.Press(list, $"New {type}...");
-                        CloudSession.Press(list, "Close");
-                    });
-                    // A new template's editor is so titled whatever its type.
-                    session.WillAct("Summary Export Template", editor =>
-                    {
-                        editor.Controls.Find("tbxName", true).Single().Text = type;
-                        ((ComboBox)editor.Controls.Find("cbxDelimiter", true).Single()).SelectedItem = "Comma";
-                        foreach (var field in fields)
-                        {
-                            ((ListView)editor.Controls.Find("lvAvailableFields", true).Single()).Items.Cast<ListViewItem>().First(i => i.Text == field).Selected = true;
-                            ((Button)editor.Controls.Find("btnAddToFirstLine", true).Single()).PerformClick();
-                        }
-                        CloudSession.Press(editor, "Save");
-                    });
-                    new ctrExportLayoutsList().ShowDialog();
-                    var file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid() + ".csv");
-                    session.WillAct("Job Cost Data Export", export =>
-                    {
-                        ((RadioButton)export.Controls.Find("rbBillingData", true).Single()).Checked = true;
-                        ((RadioButton)export.Controls.Find($"rb{type}Templates", true).Single()).Checked = true;
-                        var layouts = (ComboBox)export.Controls.Find("cbxLayout", true).Single();
-                        layouts.SelectedItem = layouts.Items.Cast<object>().Single(l => l.ToString() == type);
-                        ((CheckedListBox)export.Controls.Find("clbCostCenters", true).Single()).SetItemChecked(0, true);
-                        ((ComboBox)export.Controls.Find("cbxPostedUnposted", true).Single()).SelectedIndex = 1;
-                        CloudSession.Press(export, "Export");
-                        CloudSession.Press(export, "Close");
-                    });
-                    session.WillAct("Save As", save =>
-                    {
-                        Nested(save).OfType<ComboBox>().First(c => !c.Text.Contains("(")).Text = file;
-                        CloudSession.Press(save, "Save");
-                    });
-                    new ctrExport().ShowDialog();
-                    var lines = System.IO.File.ReadAllLines(file);
-                    System.IO.File.Delete(file);
-                    return lines;
-                }
-                Assert.Equal(new[] { "CC-1,140" }, Exported("Summary", "Cost Center Number", "Charge Amount"));
-                Assert.Equal(new[] { ",40", "T-1,100" }, Exported("Detail", "Item Number", "Total Charge Amount").OrderBy(l => l));
-
-                // Posted and invoiced: the printed usage line names the tool and the 4 hours used.
-                session.WillAct("Posting", post =>
-                {
-                    ((CheckedListBox)post.Controls.Find("clbCostCenters", true).Single()).SetItemChecked(0, true);
-                    CloudSession.Press(post, "Post");
-                });
-                CloudSession.Click(browser, "sec_08_30_04_PostBilling");
-                session.Root.WorkItems.AddNew<InvoiceBrowserWorkItem>("InvoiceBrowser").Show(session.Workspace);
-                var invoiceBrowser = session.Workspace.SmartParts.OfType<ctrInvoiceBrowser>().Single();
-                session.WillAct("Generate Invoices", dialog =>
-                {
-                    dialog.Controls.Find("dtpTo", true).Single().Text = DateTime.Today.ToString();
-                    dialog.Controls.Find("dtpPaymentDue", true).Single().Text = DateTime.Today.AddDays(30).ToString();
-                    ((RadioButton)dialog.Controls.Find("rdBilling", true).Single()).Checked = true;
-                    ((List<GARMEVIO.Enterprise.Models.Common.Dto.CostCenterCustomerView>)((UltraGrid)dialog.Controls.Find("ugCostCenters", true).Single()).DataSource).Single().Selected = true;
-                    CloudSession.Press(dialog, "Generate");
-                });
-                CloudSession.Click(invoiceBrowser, "sec_08_25_04_GenerateInvoices");
-                ((Button)invoiceBrowser.Controls.Find("btnsearch", true).Single()).PerformClick();
-                CloudSession.Click(invoiceBrowser, "sec_08_25_04_PrintInvoices");
-                var preview = Application.OpenForms.OfType<C1.Win.C1Preview.C1PrintPreviewDialog>().Single();
-                var printed = ReportingTests.Lines(preview);
-                preview.Close();
-                Assert.Contains(printed, l => l.StartsWith("4 T-1 Drill HourlyUsage ") && l.EndsWith(" 4.0 25.0"));
-            }
         }
     }
 }
