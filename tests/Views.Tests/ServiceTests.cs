@@ -109,7 +109,12 @@ namespace Views.Tests
                 });
                 Command(order, "AddCharge").PerformClick();
                 ((UltraCalendarCombo)order.Controls.Find("uccScheduledDate", true).Single()).Value = DateTime.Today.AddDays(7);
-                session.WillAct("Save Work Order", save => CloudSession.Press(save, "No"));
+                // Yes to the meter prompt with a new reading: the tool's meter.
+                session.WillAct("Save Work Order", save =>
+                {
+                    save.Controls.Find("tbxMeter", true).Single().Text = "90";
+                    CloudSession.Press(save, "Yes");
+                });
                 session.WillAnswer("No");
                 CloudSession.Click(order, "sec_01_10_04_WSaveWorkOrder");
                 Assert.Equal((1m, 0m), (Measure(new GARMEVIO.Enterprise.Business.Dashboards.KPI.NumberOfWorkOrdersCreated()), Measure(new GARMEVIO.Enterprise.Business.Dashboards.KPI.NumberOfPendingServiceRequests())));
@@ -147,6 +152,7 @@ namespace Views.Tests
                 Inventory.Row(Inventory.Search(tools), "T-7").Selected = true;
                 CloudSession.Click(tools, "sec_00_15_02_EditTool");
                 var tool = session.Workspace.SmartParts.OfType<GARMEVIO.Enterprise.Views.Item.ctrTool>().Last();
+                Assert.Equal("90", tool.Controls.Find("tbxMeter", true).Single().Text);
                 var pages = (UltraTabControl)tool.Controls.Find("tabs", true).Single();
                 pages.SelectedTab = pages.Tabs["Service"];
                 var service = (UltraTabControl)tool.Controls.Find("utcService", true).Single();
@@ -191,6 +197,12 @@ namespace Views.Tests
                     });
                     Command(order, "AddTask").PerformClick();
                 }
+                // Saved open, as its tasks are then kept.
+                order.Controls.Find("cbxSRequestDescription", true).Single().Text = "Grinder service";
+                ((ComboBox)order.Controls.Find("cbxUrgency", true).Single()).SelectedIndex = 0;
+                session.WillAct("Save Work Order", save => CloudSession.Press(save, "No"));
+                session.WillAnswer("No");
+                CloudSession.Click(order, "sec_01_10_04_WSaveWorkOrder");
 
                 // Each task chosen on the Tasks page, performed; the page is reached again by its tab after each.
                 var tasks = Grid(order, "ultraGridTasks");
@@ -213,8 +225,6 @@ namespace Views.Tests
                 ClickTab(pages, "Tasks");
                 Assert.True(Command(order, "AddTask").Visible);
 
-                order.Controls.Find("cbxSRequestDescription", true).Single().Text = "Grinder service";
-                ((ComboBox)order.Controls.Find("cbxUrgency", true).Single()).SelectedIndex = 0;
                 session.WillAct("Save Work Order", save => CloudSession.Press(save, "No"));
                 session.WillAnswer("Yes");
                 CloudSession.Click(order, "sec_01_10_04_WSaveWorkOrder");
@@ -222,8 +232,16 @@ namespace Views.Tests
                 var orders = session.Workspace.SmartParts.OfType<ctrWorkOrdersBrowser>().Single();
                 ((RadioButton)orders.Controls.Find("rbnAll", true).Single()).Checked = true;
                 Inventory.Press(orders, "Search");
-                var closed = Inventory.All(orders).OfType<UltraGrid>().First().Rows.Single();
+                var found = Inventory.All(orders).OfType<UltraGrid>().First();
+                var closed = found.Rows.Single();
                 Assert.Equal("Complete", closed.Cells["status"].Value);
+
+                // Reopened: both tasks done, both kept in its History.
+                found.ActiveRow = closed;
+                CloudSession.Click(orders, "sec_01_10_00_WViewWorkOrder");
+                var again = session.Workspace.SmartParts.OfType<ctrWorkOrder>().Last();
+                Assert.All(Grid(again, "ultraGridTasks").Rows, r => Assert.True((bool)r.Cells["isDone"].Value));
+                Assert.Equal(new object[] { "Check the guard", "Replace the disc" }, Grid(again, "ultraGridTasksPerformed").Rows.Select(r => r.Cells["description"].Value).OrderBy(d => d));
             }
         }
 

@@ -815,6 +815,7 @@ namespace GARMEVIO.Enterprise.Views.Service
                 return false;
 
             Model.WorkOrderRow.meterLevel = dRes.MeterNew;
+            tbxMeter.Text = dRes.MeterNew;
             // A null status choice clears statusCodeId rather than leaving the old value.
             if (dRes.StatusNew == null)
             {

@@ -1,6 +1,6 @@
 // Stand-in for the cloud API: service requests and work orders. The client keeps them as rows of
 // its tables (ServiceRequests, WorkOrders, WorkOrderCharges, WorkOrderRequiredParts, ServiceTasks,
-// InspectionTasks, CalibrationTasks, ServiceTasksPerformed): Update…(ds) and
+// InspectionTasks, CalibrationTasks and what was performed of each): Update…(ds) and
 // Save/UpdateWorkOrder(values) keep each row in the table of its name, the Get…By…Id reads
 // answer that table's rows of the id, and the views answer the rows with what they show beside them: the request's status, state and urgency, its service and
 // item (by its inventory key, as the stand-in's own browser read answers the item), the model
@@ -58,6 +58,8 @@ namespace CloudApi
     [Answers("WorkOrdersService.UpdateWorkOrderRequiredParts")]
     [Answers("WorkOrdersService.UpdateServiceTasks")]
     [Answers("WorkOrdersService.UpdateServiceTasksPerformed")]
+    [Answers("WorkOrdersService.UpdateInspectionTasksPerformed")]
+    [Answers("WorkOrdersService.UpdateCalibrationTasksPerformed")]
     [Answers("WorkOrdersService.UpdateInspectionTasks")]
     [Answers("WorkOrdersService.UpdateCalibrationTasks")]
     private JToken KeepServiceTables(Call call)
@@ -112,6 +114,8 @@ namespace CloudApi
     [Answers("WorkOrdersService.GetWorkOrderRequiredPartsByWorkOrderId")]
     [Answers("WorkOrdersService.GetServiceTasksByWorkOrderId")]
     [Answers("WorkOrdersService.GetServiceTasksPerformedByWorkOrderId")]
+    [Answers("WorkOrdersService.GetInspectionTasksPerformedByWorkOrderId")]
+    [Answers("WorkOrdersService.GetCalibrationTasksPerformedByWorkOrderId")]
     [Answers("WorkOrdersService.GetInspectionTasksByWorkOrderId")]
     [Answers("WorkOrdersService.GetCalibrationTasksByWorkOrderId")]
     private object KeptServiceRows(Call call)
@@ -122,8 +126,10 @@ namespace CloudApi
         ? KeptRows("WorkOrders", by, call.Json(by)).SelectMany(w => KeptRows(noun, "serviceRequestId", Convert.ToString(w["serviceRequestId"]))).ToList()
         : KeptRows(noun, by, call.Json(by));
       // A performed task is the work order's by its task.
-      if (noun == "ServiceTasksPerformed")
-        rows = KeptRows("ServiceTasks", by, call.Json(by)).SelectMany(t => KeptRows(noun, "serviceTaskId", Convert.ToString(t["serviceTaskId"]))).ToList();
+      if (noun.EndsWith("TasksPerformed")) {
+        var task = char.ToLower(noun[0]) + noun.Substring(1).Replace("sPerformed", "Id");
+        rows = KeptRows(noun.Replace("Performed", ""), by, call.Json(by)).SelectMany(t => KeptRows(noun, task, Convert.ToString(t[task]))).ToList();
+      }
       var result = Kept(noun).Clone();
       rows.ForEach(r => result.ImportRow(r));
       return call.Op.Reply == ReplyKind.DataTable ? (object)Base64(result) : JToken.FromObject(result);
@@ -328,7 +334,7 @@ namespace CloudApi
 
     /// <summary>
     /// GetTasksViewByWorkOrderId, GetTasksPerformedViewByWorkOrderId(orgId, workOrderId): the
-    /// service, inspection and calibration tasks, and what was done of the service tasks.
+    /// service, inspection and calibration tasks, and what was done of each.
     /// </summary>
     [Answers("WorkOrdersService.GetTasksViewByWorkOrderId")]
     [Answers("WorkOrdersService.GetTasksPerformedViewByWorkOrderId")]
@@ -337,11 +343,13 @@ namespace CloudApi
       var performed = call.Op.Command.Contains("Performed");
       DataSet view = performed ? (DataSet)new dsWorkOrdersTasksPerformedView() : new dsWorkOrdersTasksView();
       var tasks = new[] { "Service", "Inspection", "Calibration" }.SelectMany(type => KeptRows(type + "Tasks", "workOrderId", call.Json("workOrderId")).Select(t => new { Type = type, Task = t, Row = t }));
-      var rows = performed ? tasks.Where(t => t.Type == "Service").SelectMany(t => KeptRows("ServiceTasksPerformed", "serviceTaskId", Convert.ToString(t.Task["serviceTaskId"])).Select(p => new { t.Type, t.Task, Row = p })) : tasks;
+      var rows = performed ? tasks.SelectMany(t => KeptRows(t.Type + "TasksPerformed", t.Type.ToLower() + "TaskId", Convert.ToString(t.Task[t.Type.ToLower() + "TaskId"])).Select(p => new { t.Type, t.Task, Row = p })) : tasks;
       foreach (var row in rows) {
         var values = row.Row.Table.Columns.Cast<DataColumn>().ToDictionary(c => c.ColumnName, c => row.Row[c]);
         values["taskType"] = row.Type;
-        values["inspectionPassFailValue"] = values.TryGetValue("passFailValue", out var passFail) ? passFail : null;
+        // The view names a task's own values by its type.
+        foreach (var (own, shown) in new[] { ("passFailValue", "inspectionPassFailValue"), ("isPassedInspection", "inspectionIsPassedInspection"), ("isPassedCalibration", "calibrationIsPassedCalibration"), ("asFound", "calibrationAsFound"), ("asLeft", "calibrationAsLeft") })
+          values[shown] = values.TryGetValue(own, out var value) ? value : null;
         values["sequenceNumber"] = row.Task["sequenceNumber"];
         values["description"] = row.Task["description"];
         AddViewRow(view.Tables[0], values);
