@@ -29,6 +29,15 @@ namespace Microsoft.Practices.CompositeUI.WinForms
         private readonly List<object> _smartParts = new List<object>();
         private readonly Dictionary<object, Form> _windows = new Dictionary<object, Form>();
 
+        // As the desktop keeps a control taken out of its window on a hidden parking window, a closed window's view is
+        // kept on one: a view that its WorkItem keeps (a browser that answers a refresh) is still reached from another thread.
+        private static readonly Lazy<Control> Parking = new Lazy<Control>(() =>
+        {
+            var parking = new Control();
+            _ = parking.Handle;
+            return parking;
+        });
+
         public event EventHandler<WorkspaceEventArgs> SmartPartActivated;
 
         public ReadOnlyCollection<object> SmartParts => _smartParts.AsReadOnly();
@@ -81,10 +90,12 @@ namespace Microsoft.Practices.CompositeUI.WinForms
                 if (!activated)
                     SmartPartActivated?.Invoke(this, new WorkspaceEventArgs(smartPart));
             };
-            // The view leaves the window before the window is disposed (a modeless window disposes itself once closed).
+            // The view leaves the window, for the parking window with the size it had, before the window is disposed (a
+            // modeless window disposes itself once closed).
             window.FormClosed += (s, e) =>
             {
-                window.Controls.Remove(control);
+                control.Dock = DockStyle.None;
+                Parking.Value.Controls.Add(control);
                 _windows.Remove(smartPart);
                 _smartParts.Remove(smartPart);
             };
