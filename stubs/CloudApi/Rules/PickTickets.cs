@@ -73,7 +73,7 @@ namespace CloudApi
     [Answers("EntitiesService.GetDescriptions")]
     [Answers("EntitiesService.GetDescriptionById")]
     private JToken EntityNames(Call call) =>
-      call.Json("entityIds") is JArray ids ? new JObject(ids.Select(id => new JProperty(Values.Text(id), NameOf(id)))) : (JToken)NameOf(call.Json("entityId"));
+      call.Json("entityIds") is JArray ids ? new JObject(ids.Select(Values.Text).Distinct().Select(id => new JProperty(id, NameOf(id)))) : (JToken)NameOf(call.Json("entityId"));
 
     /// <summary>GetHeader(orgId, pickTicketId): the ticket's header, with the names of whom and where it is for.</summary>
     [Answers("PickTicketsService.GetHeader")]
