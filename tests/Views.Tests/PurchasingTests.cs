@@ -191,7 +191,10 @@ namespace Views.Tests
             ((ListSearchComboBox)order.Controls.Find("cboShipToEntity", true).Single()).SelectedValue = session.Yard.Id;
             session.WillAct("Select Item", chooser =>
             {
-                ((RadioButton)chooser.Controls.Find("rdoAllItems", true).Single()).Checked = true;
+                var all = (RadioButton)chooser.Controls.Find("rdoAllItems", true).Single();
+                // Its All items choice is in front where it stands (the vendor-only choice beside it was drawn over it).
+                Assert.Same(all, all.Parent.GetChildAtPoint(new System.Drawing.Point(all.Left + 6, all.Top + all.Height / 2)));
+                all.Checked = true;
                 foreach (var row in ((UltraGrid)chooser.Controls.Find("browserArea", true).Single()).Rows)
                     row.Selected = true;
                 CloudSession.Press(chooser, "Ok");

@@ -450,8 +450,8 @@ namespace GARMEVIO.Enterprise.Views.Purchasing
             // splitContainer1.Panel2
             // 
             splitContainer1.Panel2.Controls.Add(this.browserArea);
-            splitContainer1.Panel2.Controls.Add(this.rdoOnlyVendor);
             splitContainer1.Panel2.Controls.Add(this.rdoAllItems);
+            splitContainer1.Panel2.Controls.Add(this.rdoOnlyVendor);
             splitContainer1.Panel2.Controls.Add(label3);
             splitContainer1.Panel2.Padding = new System.Windows.Forms.Padding(10);
             splitContainer1.Size = new System.Drawing.Size(766, 429);
