@@ -176,6 +176,8 @@ namespace Views.Tests
                 ShellWorkItem.Instance.Navigate("sec_01_00_00_WorkOrdersBrowser");
                 CloudSession.Click(session.Workspace.SmartParts.OfType<ctrWorkOrdersBrowser>().Single(), "sec_01_10_01_WCreateWorkOrder");
                 var order = session.Workspace.SmartParts.OfType<ctrWorkOrder>().Single();
+                // Its toolbar sits above the order, not over its summary.
+                Assert.InRange(order.Controls.Find("splitterMain", true).Single().Top, 1, order.Height);
                 var item = (TextBox)order.Controls.Find("tbxItemNumber", true).Single();
                 item.Text = "T-3";
                 typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(item, new object[] { new KeyEventArgs(Keys.Return) });

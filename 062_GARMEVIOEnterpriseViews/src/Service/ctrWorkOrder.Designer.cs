@@ -1397,11 +1397,11 @@ namespace GARMEVIO.Enterprise.Views.Service
             //
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.Controls.Add(this.splitterMain);
             this.Controls.Add(this._ctrWorkOrder_Toolbars_Dock_Area_Left);
             this.Controls.Add(this._ctrWorkOrder_Toolbars_Dock_Area_Right);
             this.Controls.Add(this._ctrWorkOrder_Toolbars_Dock_Area_Top);
             this.Controls.Add(this._ctrWorkOrder_Toolbars_Dock_Area_Bottom);
-            this.Controls.Add(this.splitterMain);
             this.Controls.Add(this.pnlButtons);
             this.Name = "ctrWorkOrder";
             this.Size = new System.Drawing.Size(800, 600);

@@ -284,6 +284,11 @@ namespace Infragistics.Win.UltraWinDock
             var area = pane.Parent;
             if (area == null)
                 return;
+            // The tab after a selected one closed (else the one before) is selected first: Mono's tab control leaves the
+            // page that takes the closed one's place unselected and blank.
+            var index = area.Tabs.TabPages.IndexOf(pane.Page);
+            if (index >= 0 && area.Tabs.SelectedIndex == index && area.Tabs.TabCount > 1)
+                area.Tabs.SelectedIndex = index + 1 < area.Tabs.TabCount ? index + 1 : index - 1;
             area.Tabs.TabPages.Remove(pane.Page);
             area.UpdateCaption();
             if (area.Tabs.TabPages.Count == 0)

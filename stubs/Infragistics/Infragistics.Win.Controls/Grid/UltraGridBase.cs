@@ -1824,7 +1824,7 @@ namespace Infragistics.Win.UltraWinGrid
             {
                 // A hovered cell shows its tooltip, or its whole text where its column cuts it off (Mono's grid shows neither).
                 var tipCell = CellAt(e.RowIndex, e.ColumnIndex);
-                var tip = tipCell == null ? null : !string.IsNullOrEmpty(tipCell.ToolTipText) ? tipCell.ToolTipText : Convert.ToString(_view[e.ColumnIndex, e.RowIndex].FormattedValue);
+                var tip = tipCell == null ? null : !string.IsNullOrEmpty(tipCell.ToolTipText) ? tipCell.ToolTipText : _view[e.ColumnIndex, e.RowIndex].FormattedValue as string;
                 var tipWidth = tip == null ? 0 : TextRenderer.MeasureText(tip, _view.Font).Width;
                 if (tip != null && (tip == tipCell.ToolTipText || tipWidth > _view.Columns[e.ColumnIndex].Width - 4)) // kept on the screen
                     _cellTip.Show(tip, _view, _view.PointToClient(new Point(Math.Max(0, Math.Min(Cursor.Position.X, Screen.FromControl(_view).WorkingArea.Right - tipWidth - 12)), Cursor.Position.Y + 20)), 5000);
