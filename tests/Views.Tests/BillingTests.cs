@@ -273,8 +273,8 @@ namespace Views.Tests
                 var listed = tabs.Tabs[2].TabPage.Controls.OfType<ctrBillGrid>().Single().Grid.Rows;
                 Assert.Equal(new object[] { 40m, 100m }, listed.OrderBy(r => r.Cells["description"].Value).Select(r => r.Cells["extendedTotal"].Value));
 
-                // Exported: a Summary template has a line for the cost center with its sum, a Detail one the tool's own number.
-                Assert.Equal(new[] { "CC-1,140" }, Exported(session, "Summary", "Cost Center Number", "Charge Amount"));
+                // Exported: a Summary template has a line for the cost center with its units, their average cost and its sum, a Detail one the tool's own number.
+                Assert.Equal(new[] { "CC-1,5,28,140" }, Exported(session, "Summary", "Cost Center Number", "Total Number of Units", "Average Unit Cost", "Charge Amount"));
                 Assert.Equal(new[] { ",40", "T-1,100" }, Exported(session, "Detail", "Item Number", "Total Charge Amount").OrderBy(l => l));
 
                 // Posted and invoiced: the printed usage line names the tool and the 4 hours used.

@@ -49,6 +49,7 @@ namespace Views.Tests
                 var reopened = session.Workspace.SmartParts.OfType<ctrPickTicket>().Last();
                 var lines = (UltraGrid)reopened.Controls.Find("ugToPick", true).Single();
                 Assert.Equal(new[] { "Chop saw", "Rags" }, lines.Rows.Select(r => (string)r.Cells["description"].Value).OrderBy(d => d));
+                Assert.Equal("A-3", lines.Rows.Single(r => (string)r.Cells["description"].Value == "Rags").Cells["binId"].Value);
 
                 // Print previews its lines.
                 CloudSession.Click(reopened, "Print");

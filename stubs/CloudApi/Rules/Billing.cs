@@ -618,7 +618,8 @@ namespace CloudApi
     /// BeginRunExportJob(c): a job whose result is the export file: a record for each entry and
     /// misc charge of the chosen cost centers, entry type and period, posted or not as asked, with
     /// the layout's charge or credit columns (by their field names), separated by its delimiter; a
-    /// Summary layout has one record for those its other columns show alike, their amounts summed.
+    /// Summary layout has one record for those its other columns show alike, their amounts and units
+    /// summed and the unit cost their average.
     /// </summary>
     [Answers("BillingClientService.BeginRunExportJob")]
     private object ExportBillingData(Call call)
@@ -644,7 +645,7 @@ namespace CloudApi
             Quantity: 1, ChargeEach: c.Charge, Model: (ModelDto)null, Number: (string)null, c.Description, GlChargeNumber: c.GlCharge, GlCreditNumber: c.GlCredit)))
         .Where(r => criteria.RateSheetEntryTypeId == null || r.RateSheetEntryType == criteria.RateSheetEntryTypeId).ToList();
       var summary = criteria.BillingExportTypeId == (int)GARMEVIO.Enterprise.Models.Common.E.BillingExportType.Summary;
-      var amounts = new[] { "Charge Amount", "Credit Amount" };
+      var amounts = new[] { "Charge Amount", "Credit Amount", "Total Number of Units" };
       var rows = new List<(string[] Columns, Dictionary<string, object> Values)>();
       var alike = new Dictionary<string, Dictionary<string, object>>();
       string Text(Dictionary<string, object> values, string column) => values.TryGetValue(column, out var v) ? Convert.ToString(v, System.Globalization.CultureInfo.InvariantCulture) : "";
@@ -656,17 +657,19 @@ namespace CloudApi
           ["Item Type"] = record.Model?.ItemType, ["Item Number"] = record.Number ?? record.Model?.Number, ["Item Description"] = record.Model?.Description ?? record.Description,
           ["Cost Center Number"] = center?["costCenterNumber"], ["Cost Center Description"] = center?["description"], ["Category Description"] = record.Model?.Category,
           ["Charge Account Number"] = record.GlChargeNumber, ["Credit Account Number"] = record.GlCreditNumber, ["Item Quantity"] = record.Quantity,
-          ["Amount Each"] = record.ChargeEach, ["Charge Amount"] = credit ? 0 : total, ["Credit Amount"] = credit ? total : 0,
+          ["Amount Each"] = record.ChargeEach, ["Total Number of Units"] = record.Quantity, ["Average Unit Cost"] = record.ChargeEach, ["Charge Amount"] = credit ? 0 : total, ["Credit Amount"] = credit ? total : 0,
           ["Total Charge Amount"] = credit ? 0 : total, ["Total Credit Amount"] = credit ? total : 0, ["Billing Entry Type"] = ((BillingEntryType)record.EntryType).ToString(),
           ["Cut-off Date"] = record.Header?.CutOffDate?.ToShortDateString(), ["Date Posted"] = record.Header?.PostedOn?.ToShortDateString(),
           ["Posting Number"] = record.Header?.PostingNumber, ["Today's Date"] = DateTime.Today.ToShortDateString()
         };
         var columns = Columns(credit ? "CreditColumns" : "ChargeColumns");
-        var key = credit + delimiter + string.Join(delimiter, columns.Where(c => !amounts.Contains(c)).Select(c => Text(values, c)));
-        if (summary && alike.TryGetValue(key, out var line))
+        var key = credit + delimiter + string.Join(delimiter, columns.Where(c => !amounts.Contains(c) && c != "Average Unit Cost").Select(c => Text(values, c)));
+        if (summary && alike.TryGetValue(key, out var line)) {
           foreach (var amount in amounts)
             line[amount] = Convert.ToDecimal(line[amount]) + Convert.ToDecimal(values[amount]);
-        else
+          var units = Convert.ToDecimal(line["Total Number of Units"]);
+          line["Average Unit Cost"] = units == 0 ? 0 : Math.Round((Convert.ToDecimal(line["Charge Amount"]) + Convert.ToDecimal(line["Credit Amount"])) / units, 2);
+        } else
           rows.Add((columns, alike[key] = values));
       }
       var lines = rows.Select(r => string.Join(delimiter, r.Columns.Select(c => Text(r.Values, c)))).ToList();

@@ -92,7 +92,7 @@ namespace CloudApi
           invoiceNumber = invoice.InvoiceNumber, invoiceDate = invoice.InvoiceDate, paymentdue = invoice.PaymentDue, createdOn = invoice.InvoiceDate,
           billingPeriod = $"{invoice.BillingPeriodStart:d} - {invoice.BillingPeriodEnd:d}", customerName = center?.Customer ?? center?.Description,
           quantity = quantity, chargeEach = each, itemTransType = ((GARMEVIO.Billing.Contracts.BillingEntryType)entryType).ToString(),
-          itemTransStartDate = start, itemTransEndDate = end, itemHours = hours ?? (end == null ? 0 : (decimal)(end.Value - start).TotalHours), itemNumber = number,
+          itemTransStartDate = start, itemTransEndDate = end, itemHours = hours ?? (end == null ? 0 : Math.Round((decimal)(end.Value - start).TotalHours, 2)), itemNumber = number,
           itemDescription = description, isPosted = invoice.IsPosted, postingType = invoice.PostingType, RateSheetEntryType = invoice.RateSheetEntryType
         };
         var models = OfOrg<GARMEVIO.Stock.Contracts.ModelDto>(call);

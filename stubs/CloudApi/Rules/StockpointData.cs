@@ -2,7 +2,8 @@
 // org's record for that model (masterId is its ModelId) and stockpoint; with none kept, null when
 // the caller asks for it (returnNull), else a new record of that model and stockpoint with
 // nothing set yet, as the data layer reads and saves it back. Its current level is what the
-// places that the stockpoint manages hold of the model.
+// places that the stockpoint manages hold of the model. GetDictionary: the org's records of those
+// models at that stockpoint, by model.
 using System;
 using System.Linq;
 using GARMEVIO.Stock.Contracts;
@@ -26,5 +27,11 @@ namespace CloudApi
       data.CurrentLevel = LevelAt(data.ModelId, data.StockpointId, Quantities());
       return JObject.FromObject(data);
     }
+
+    [Answers("StockpointDataService.GetDictionary")]
+    private object GetDictionary(Call call) =>
+      new JObject(Store.All(Store.BucketOf(typeof(StockpointData))).Where(r => call.Json("masterIds").Any(id => Values.Same(r["ModelId"], id))
+        && Values.Same(r["StockpointId"], call.Json("stockpointId")) && (call.OrgId == null || Values.Same(r["OrgId"], call.OrgId)))
+        .GroupBy(r => Values.Text(r["ModelId"])).Select(g => new JProperty(g.Key, g.First())));
   }
 }
