@@ -124,7 +124,7 @@ namespace Views.Tests
                 var orders = session.Workspace.SmartParts.OfType<ctrWorkOrdersBrowser>().Single();
                 Inventory.Press(orders, "Search");
                 var listed = Inventory.All(orders).OfType<UltraGrid>().First().Rows.Single();
-                Assert.Equal("T-7", listed.Cells["itemNumber"].Value);
+                Assert.Equal(("T-7", "Item No."), (listed.Cells["itemNumber"].Value, listed.Cells["itemNumber"].Column.Header.Caption));
                 listed.Selected = true;
                 CloudSession.Click(orders, "sec_01_10_00_WViewWorkOrder");
                 var again = session.Workspace.SmartParts.OfType<ctrWorkOrder>().Last();
@@ -191,6 +191,7 @@ namespace Views.Tests
                     });
                     Command(order, "AddTask").PerformClick();
                 }
+                Assert.Equal(2, ((GARMEVIO.Enterprise.Views.CollectionCountLabel)order.Controls.Find("cclTasks", true).Single()).Count);
                 // Saved open, as its tasks are then kept.
                 order.Controls.Find("cbxSRequestDescription", true).Single().Text = "Grinder service";
                 ((ComboBox)order.Controls.Find("cbxUrgency", true).Single()).SelectedIndex = 0;

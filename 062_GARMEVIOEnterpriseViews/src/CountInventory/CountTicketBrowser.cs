@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Linq;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinToolbars;
@@ -99,10 +100,10 @@ namespace GARMEVIO.Enterprise.Views.CountInventory
         public void ShowSearchResults(BindingList<TicketView> tickets)
         {
             ticketsGrid.DataSource = tickets;
-            var columns = ticketsGrid.DisplayLayout.Bands[0].Columns;
-            foreach (var key in new[] { "Id", "CountLocationId", "IsDeleted", "ClosedOn" })
+            foreach (UltraGridColumn column in ticketsGrid.DisplayLayout.Bands[0].Columns)
             {
-                if (columns.Exists(key)) columns[key].Hidden = true;
+                column.Hidden |= new[] { "Id", "CountLocationId", "IsDeleted", "ClosedOn" }.Contains(column.Key);
+                column.Header.Caption = ctrChooseItem.CaptionOf(column.Key);
             }
         }
 

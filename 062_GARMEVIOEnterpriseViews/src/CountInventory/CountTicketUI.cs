@@ -1,5 +1,7 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
+using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinToolbars;
 using Microsoft.Practices.CompositeUI;
 using Microsoft.Practices.CompositeUI.SmartParts;
@@ -127,10 +129,10 @@ namespace GARMEVIO.Enterprise.Views.CountInventory
             foreach (var grid in new[] { summariesGrid, linesGrid })
             {
                 if (grid.DisplayLayout.Bands.Count == 0) continue;
-                var columns = grid.DisplayLayout.Bands[0].Columns;
-                foreach (var key in new[] { "Key", "Asset", "Id", "CountTicketId", "CountedById" })
+                foreach (UltraGridColumn column in grid.DisplayLayout.Bands[0].Columns)
                 {
-                    if (columns.Exists(key)) columns[key].Hidden = true;
+                    column.Hidden |= new[] { "Key", "Asset", "Id", "CountTicketId", "CountedById" }.Contains(column.Key);
+                    column.Header.Caption = ctrChooseItem.CaptionOf(column.Key);
                 }
             }
         }

@@ -226,7 +226,7 @@ namespace GARMEVIO.Enterprise.Views.ListMaintenance
                 foreach (UltraGridColumn column in e.Layout.Bands[0].Columns)
                 {
                     column.Hidden = column.DataType == typeof(Guid) || column.Key.EndsWith("Id") || AuditColumns.Contains(column.Key, StringComparer.OrdinalIgnoreCase);
-                    column.Header.Caption = captions.FirstOrDefault(c => c.Value == column.Key).Key ?? column.Header.Caption;
+                    column.Header.Caption = captions.FirstOrDefault(c => c.Value == column.Key).Key ?? Share.ctrChooseItem.CaptionOf(column.Key);
                 }
             };
             // 

@@ -662,6 +662,7 @@ namespace GARMEVIO.Enterprise.Views.Service
                 PersistInputs();
                 var dlg = new TaskDialog(TaskDialog.DisplayMode.CreatingNew, Model);
                 dlg.ShowDialog();
+                cclTasks.Count = Model.TasksView.Rows.Count;
             }
         }
 

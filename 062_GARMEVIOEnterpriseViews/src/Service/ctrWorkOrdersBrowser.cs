@@ -97,12 +97,6 @@ namespace GARMEVIO.Enterprise.Views.Service
                     null);
                 browserGrid.DataSource = _browser.DataTable;
             }
-
-            var columns = browserGrid.DisplayLayout.Bands[0].Columns;
-            foreach (UltraGridColumn column in columns)
-            {
-                column.Hidden = column.Key.EndsWith("Id") || column.Key == "inventoryKey";
-            }
         }
 
         private void ViewWorkOrder()

@@ -43,6 +43,10 @@ namespace GARMEVIO.Enterprise.Views.Share
             }
         }
 
+        /// <summary>A field's words as a column's caption, where a view names no caption of its own: startDate, StartDate: Start Date.</summary>
+        internal static string CaptionOf(string key) =>
+            System.Text.RegularExpressions.Regex.Replace(char.ToUpper(key[0]) + key.Substring(1), "(?<=[a-z])[A-Z]", " $0");
+
         public void LoadData(dsScanBoxView data)
         {
             grdItems.DataSource = data.ScanBoxView;
