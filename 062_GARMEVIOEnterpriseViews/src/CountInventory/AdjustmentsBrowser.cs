@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Linq;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinToolbars;
@@ -42,10 +43,10 @@ namespace GARMEVIO.Enterprise.Views.CountInventory
             set
             {
                 summariesGrid.DataSource = value;
-                var columns = summariesGrid.DisplayLayout.Bands[0].Columns;
-                foreach (var key in new[] { "Key", "TicketId", "LocationId", "ModelId", "Asset", "CountLines" })
+                foreach (UltraGridColumn column in summariesGrid.DisplayLayout.Bands[0].Columns)
                 {
-                    if (columns.Exists(key)) columns[key].Hidden = true;
+                    column.Hidden |= new[] { "Key", "TicketId", "LocationId", "ModelId", "Asset", "CountLines" }.Contains(column.Key);
+                    column.Header.Caption = ctrChooseItem.CaptionOf(column.Key);
                 }
             }
         }

@@ -573,6 +573,7 @@ namespace GARMEVIO.Enterprise.Views.Service
                         ultraGridTasks.ActiveRow.Cells["isDone"].Value = true;
 
                     utwTasks.SelectedTab = utwTasks.Tabs["History"];
+                    cclTasksPerformed.Count = Model.TasksPerformedView.Rows.Count;
 
                     ultraGridTasksPerformed.Selected.Rows.Clear();
                     ultraGridTasksPerformed.ActiveRow = null;
