@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using Infragistics.Win.UltraWinGrid;
 using GARMEVIO.Enterprise.Business.Master;
 using GARMEVIO.Enterprise.Views.Share;
@@ -29,10 +30,10 @@ namespace GARMEVIO.Enterprise.Views.Service
             if (partsGrid.DataSource == null)
                 return;
 
-            var columns = partsGrid.DisplayLayout.Bands[0].Columns;
-            foreach (var key in new[] { "recordId", "masterId", "relatedMasterId", "relationshipTypeId" })
+            foreach (UltraGridColumn column in partsGrid.DisplayLayout.Bands[0].Columns)
             {
-                if (columns.Exists(key)) columns[key].Hidden = true;
+                column.Hidden |= new[] { "recordId", "masterId", "relatedMasterId", "relationshipTypeId" }.Contains(column.Key);
+                column.Header.Caption = ctrChooseItem.CaptionOf(column.Key);
             }
         }
 
