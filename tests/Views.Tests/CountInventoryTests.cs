@@ -37,6 +37,8 @@ namespace Views.Tests
                 CloudSession.Click(tickets, "sec_00_81_04_ProcessCountInventory");
                 var adjustments = session.Workspace.SmartParts.OfType<AdjustmentsBrowser>().Single();
                 ((ListSearchComboBox)adjustments.Controls.Find("clpEntity", true).Single()).SelectedValue = session.Yard.Id;
+                // All chosen before the first search: the search shows every summary (the one counted).
+                ((RadioButton)adjustments.Controls.Find("rbnAll", true).Single()).Checked = true;
                 ((Button)adjustments.Controls.Find("btnSearch", true).Single()).PerformClick();
                 var counted = ((UltraGrid)adjustments.Controls.Find("summariesGrid", true).Single()).Rows.Single();
                 Assert.Equal("M-1 Main 10 7 A-3", $"{counted.Cells["ItemNumber"].Value} {counted.Cells["Location"].Value} {counted.Cells["InStock"].Value} {counted.Cells["Total"].Value} {counted.Cells["Bin"].Value}");

@@ -101,11 +101,15 @@ namespace GARMEVIO.Enterprise.Views.CountInventory
             }
         }
 
+        // The grid is bound from the start; the summaries are loaded by the first search.
+        private bool _searched;
+
         private void btnSearch_Click(object sender, EventArgs e)
         {
             using (new WaitCursorChanger(this))
             {
                 _wi.Search();
+                _searched = true;
             }
         }
 
@@ -117,7 +121,7 @@ namespace GARMEVIO.Enterprise.Views.CountInventory
         private void rbnState_CheckedChanged(object sender, EventArgs e)
         {
             // Only the newly checked button refilters the rows already loaded.
-            if (((RadioButton)sender).Checked && summariesGrid.DataSource != null)
+            if (((RadioButton)sender).Checked && _searched)
                 _wi.Filter();
         }
 
