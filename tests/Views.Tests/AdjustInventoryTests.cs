@@ -11,7 +11,7 @@ namespace Views.Tests
     public class AdjustInventoryTests
     {
         [Fact]
-        public void MaterialAdjustedFromTheMaterialBrowserHasItsNewCountThere()
+        public void MaterialAdjustedTwiceFromTheMaterialBrowserHasItsNewCountThereAndItsAdjustmentsAndStampsInItsHistory()
         {
             using (var session = new CloudSession("00_30", "00_96"))
             {
@@ -23,23 +23,9 @@ namespace Views.Tests
 
                 var materials = Inventory.Search(session.Workspace.SmartParts.OfType<ctrMaterialBrowser>().Single());
                 Assert.Equal(15, Inventory.Row(materials, "M-1").Cells["quantity"].Value);
-            }
-        }
 
-        [Fact]
-        public void MaterialAdjustedTwiceShowsItsAdjustmentsAndItsStampsInItsHistory()
-        {
-            using (var session = new CloudSession("00_30", "00_96"))
-            {
-                Inventory.Material(session, "M-1", "Rags");
-                session.Root.Items.AddNew<ShellModuleInit>().Load();
-                Inventory.Stock(session, "M-1", 12);
-                Inventory.Stock(session, "M-1", 15);
-
-                var materials = Inventory.Search(session.Workspace.SmartParts.OfType<ctrMaterialBrowser>().Single());
                 materials.Selected.Rows.Clear();
                 Inventory.Row(materials, "M-1").Selected = true;
-
                 Assert.Equal(new object[] { 15, 12 }, History(materials, "viewAdjustmentHistoryTsmi", "NewQuantity"));
                 Assert.Equal(new object[] { 3, 12, 0 }, History(materials, "viewTransactionHistoryTsmi", "Quantity"));
             }

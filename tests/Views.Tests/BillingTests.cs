@@ -113,19 +113,7 @@ namespace Views.Tests
 
                 // Published to a workbook, its base value changed there, imported back.
                 var file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid() + ".xlsm");
-                session.WillAct("Save As", dialog =>
-                {
-                    Nested(dialog).OfType<ComboBox>().Single(c => c.Text == "MC_RS-4").Text = file;
-                    CloudSession.Press(dialog, "Save");
-                });
-                CloudSession.Click(sheet, "sec_08_45_04_PublishToExcel");
-                NPOI.XSSF.UserModel.XSSFWorkbook workbook = null;
-                // Written in the background: read once the writer has closed it.
-                CloudSession.WaitUntil(() =>
-                {
-                    try { using (var written = new System.IO.FileStream(file, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.None)) workbook = new NPOI.XSSF.UserModel.XSSFWorkbook(written); return true; }
-                    catch (Exception) { return false; }
-                });
+                var workbook = Published(session, sheet, "MC_RS-4", file);
                 var jobCost = workbook.GetSheet("jobcost");
                 var titles = jobCost.GetRow(0).Cells.ToDictionary(c => c.StringCellValue, c => c.ColumnIndex);
                 Assert.Equal("Rags", jobCost.GetRow(1).GetCell(titles["Item Description"]).StringCellValue);
@@ -183,18 +171,7 @@ namespace Views.Tests
                 Assert.Empty(billing.Selected.Rows);
 
                 var file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid() + ".xlsm");
-                session.WillAct("Save As", dialog =>
-                {
-                    Nested(dialog).OfType<ComboBox>().Single(c => c.Text == "MC_RS-5").Text = file;
-                    CloudSession.Press(dialog, "Save");
-                });
-                CloudSession.Click(sheet, "sec_08_45_04_PublishToExcel");
-                NPOI.XSSF.UserModel.XSSFWorkbook workbook = null;
-                CloudSession.WaitUntil(() =>
-                {
-                    try { using (var written = new System.IO.FileStream(file, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.None)) workbook = new NPOI.XSSF.UserModel.XSSFWorkbook(written); return true; }
-                    catch (Exception) { return false; }
-                });
+                var workbook = Published(session, sheet, "MC_RS-5", file);
                 foreach (var written in new[] { workbook.GetSheet("jobcost"), workbook.GetSheet("billing") })
                 {
                     var titles = written.GetRow(0).Cells.ToDictionary(c => c.StringCellValue, c => c.ColumnIndex);
@@ -526,6 +503,25 @@ namespace Views.Tests
             var sheet = session.Workspace.SmartParts.OfType<CtrRateSheetView>().Single(v => v.Visible);
             CloudSession.WaitUntil(() => CloudSession.Tool(sheet, "sec_08_05_02_EditRateSheet").Owner.Enabled);
             return sheet;
+        }
+
+        /// <summary>The sheet published to Excel, saved under the file name for the one it proposes, and read back.</summary>
+        private static NPOI.XSSF.UserModel.XSSFWorkbook Published(CloudSession session, CtrRateSheetView sheet, string proposed, string file)
+        {
+            session.WillAct("Save As", dialog =>
+            {
+                Nested(dialog).OfType<ComboBox>().Single(c => c.Text == proposed).Text = file;
+                CloudSession.Press(dialog, "Save");
+            });
+            CloudSession.Click(sheet, "sec_08_45_04_PublishToExcel");
+            NPOI.XSSF.UserModel.XSSFWorkbook workbook = null;
+            // Written in the background: read once the writer has closed it.
+            CloudSession.WaitUntil(() =>
+            {
+                try { using (var written = new System.IO.FileStream(file, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.None)) workbook = new NPOI.XSSF.UserModel.XSSFWorkbook(written); return true; }
+                catch (Exception) { return false; }
+            });
+            return workbook;
         }
 
         private static IEnumerable<Control> Nested(Control control) =>
