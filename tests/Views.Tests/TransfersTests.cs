@@ -153,14 +153,20 @@ namespace Views.Tests
             {
                 Inventory.Tool(session, "T-7", "Chop saw");
                 Inventory.Tool(session, "T-8", "Drill");
+                Inventory.Tool(session, "T-9", "Level");
                 session.Root.Items.AddNew<ShellModuleInit>().Load();
-                // Both checked out to the user.
+                // Three scanned, the middle line clicked and taken off with the toolbar's Remove Line: the two left are checked out to the user.
                 ShellWorkItem.Instance.Navigate("sec_00_35_04_Transfer");
                 var transfer = session.Workspace.SmartParts.OfType<CtrXferTicket>().Single();
                 ((Button)transfer.Controls.Find("btnFromStock", true).Single()).PerformClick();
                 ((ListSearchComboBox)transfer.Controls.Find("clpTransferTo", true).Single()).SelectedValue = session.User.Id;
                 Scan(transfer, "T-7");
+                Scan(transfer, "T-9");
                 Scan(transfer, "T-8");
+                var scanned = (UltraGrid)transfer.Controls.Find("transferLinesGrid", true).Single();
+                StandInGridToolbarTests.ClickCell(scanned, 1, "itemNumber");
+                CloudSession.Click(transfer, "RemoveLine");
+                Assert.Equal(new[] { "T-7", "T-8" }, scanned.Rows.Select(r => r.Cells["itemNumber"].Value));
                 session.WillAnswer("Yes");
                 CloudSession.Click(transfer, "sec_00_35_04_Transfer");
 

@@ -152,15 +152,16 @@ namespace Infragistics.Win.UltraWinGrid
             }
             set
             {
-                if (value == null)
-                {
-                    _view.CurrentCell = null;
-                    return;
-                }
+                // The selected rows stay as they were (Mono's grid clears its selection with the current cell).
+                var selected = GetSelectedRows();
                 DataGridViewColumn viewColumn;
-                var index = Rows.IndexOf(value.Row);
-                if (index >= 0 && _viewColumns.TryGetValue(value.Column, out viewColumn) && viewColumn.Visible && _view.Rows[index].Visible)
+                var index = value == null ? -1 : Rows.IndexOf(value.Row);
+                if (value == null)
+                    _view.CurrentCell = null;
+                else if (index >= 0 && _viewColumns.TryGetValue(value.Column, out viewColumn) && viewColumn.Visible && _view.Rows[index].Visible)
                     SetCurrentCell(_view.Rows[index].Cells[viewColumn.Index]);
+                _view.ClearSelection();
+                selected.ForEach(row => SelectRow(row, true));
             }
         }
 
