@@ -12,6 +12,7 @@ using GARMEVIO.Count.Contracts;
 using GARMEVIO.CoreApi.Client;
 using GARMEVIO.Enterprise.Models.GenDataSets.Client;
 using GARMEVIO.Lists.Contracts;
+using GARMEVIO.Notifications.Contracts;
 using GARMEVIO.Stock.Contracts;
 using GARMEVIO.Users.Client;
 using GARMEVIO.Users.Contracts;
@@ -314,6 +315,64 @@ namespace CloudApi.Tests
             var summaries = counts.GetSummaryViews("acme", new List<InventoryKey> { adjusted, counted, never }, true);
 
             Assert.Equal(new DateTime?[] { new DateTime(2026, 3, 1), new DateTime(2026, 3, 4), null }, summaries.Select(s => s.LastAdjustmentDate));
+        }
+
+        [Fact]
+        public void MergeJobMarksTheMergedCustomerDeletedAndPointsItsRecordsAtTheKeptOne()
+        {
+            var url = Start();
+            var customers = new dsCustomer();
+            Guid Customer(string name)
+            {
+                var row = customers.Customers.NewCustomersRow();
+                row.customerId = Guid.NewGuid();
+                row.name = name;
+                row.organizationId = "acme";
+                row.inactive = row.deleted = false;
+                customers.Customers.AddCustomersRow(row);
+                return row.customerId;
+            }
+            var merged = Customer("Summit Homes");
+            var kept = Customer("Riverside Builders");
+            new CustomersServiceRemote(url, new ApiAuthToken()).Update(Of("acme"), customers);
+            var costCenters = new CostCentersServiceRemote(url, new ApiAuthToken());
+            var costCenter = new CostCenterDto { CostCenterId = Guid.NewGuid(), OrgId = "acme", Description = "Job 12", CustomerId = merged };
+            costCenters.SaveCostCenter(Of("acme"), costCenter);
+
+            var job = new DataConversionServiceRemote(url, new ApiAuthToken()).BeginMergeRowsJob(Of("acme"), "acme", "Customers", "customerId", new List<Guid> { merged }, kept, Guid.Empty);
+
+            Assert.Equal((byte)GARMEVIO.Jobs.Contracts.JobState.Completed, new JobsServiceRemote(url, new ApiAuthToken()).GetAsyncJobRow(Of("acme"), job).AsyncJobStateId);
+            var left = new ListsServiceRemote(url, new ApiAuthToken()).GetListItems(Of("acme"), ListTypes.Customers, null, null, false);
+            Assert.Equal(new object[] { kept }, left.Rows.Cast<DataRow>().Select(r => r["customerId"]));
+            Assert.Equal(kept, costCenters.Get(Of("acme"), costCenter.CostCenterId).CustomerId);
+        }
+
+        [Fact]
+        public void PhoneIsVerifiedOnlyByTheCodeTheStandInLoggedAndKeptUntilRemoved()
+        {
+            new SignIn(new Store(_folder)).Seed("Acme", "ann@acme.test", "secret", "Ann", "Lee");
+            var url = Start();
+            var session = new SessionsServiceRemote(url, new ApiAuthToken()).CreateSessionResult(new SessionCredentialsDto { Email = "ann@acme.test", Password = "secret" }).Session;
+            var token = new ApiAuthToken();
+            token.UpdateAuthToken(session.Token);
+            var sms = new SMSVerificationServiceRemote(url, token);
+            var log = new StringWriter();
+            var console = Console.Out;
+            Console.SetOut(log);
+            Guid attempt;
+            try {
+                attempt = sms.SendVerificationCode(null, "555-0100");
+            } finally {
+                Console.SetOut(console);
+            }
+            var code = System.Text.RegularExpressions.Regex.Match(log.ToString(), @"555-0100\D*(\d{6})").Groups[1].Value;
+
+            Assert.Equal(SMSVerifyCodeResult.Unsuccessful, sms.VerifyCode(null, attempt, "12345"));
+            Assert.Null(new NotificationsServiceRemote(url, token).GetNotificationPreferences("acme", session.UserId).VerifiedSMSPhone);
+            Assert.Equal(SMSVerifyCodeResult.Successful, sms.VerifyCode(null, attempt, code));
+            Assert.Equal("555-0100", new NotificationsServiceRemote(Start(), token).GetNotificationPreferences("acme", session.UserId).VerifiedSMSPhone);
+            sms.RemoveVerifiedSMSPhone(null);
+            Assert.Null(new NotificationsServiceRemote(url, token).GetNotificationPreferences("acme", session.UserId).VerifiedSMSPhone);
         }
     }
 }
