@@ -103,14 +103,19 @@ namespace Views.Tests
                 });
                 Command(order, "AddCharge").PerformClick();
                 ((UltraCalendarCombo)order.Controls.Find("uccScheduledDate", true).Single()).Value = DateTime.Today.AddDays(7);
-                // Yes to the meter prompt with a new reading: the tool's meter.
+                // Yes to the meter prompt with a new reading: the tool's meter; "abc" is refused as in the order's Meter box.
+                var refused = false;
                 session.WillAct("Save Work Order", save =>
                 {
+                    save.Controls.Find("tbxMeter", true).Single().Text = "abc";
+                    CloudSession.Press(save, "Yes");
+                    refused = save.DialogResult == DialogResult.None;
                     save.Controls.Find("tbxMeter", true).Single().Text = "90";
                     CloudSession.Press(save, "Yes");
                 });
                 session.WillAnswer("No");
                 CloudSession.Click(order, "sec_01_10_04_WSaveWorkOrder");
+                Assert.True(refused);
                 Assert.Equal((1m, 0m), (Measure(new GARMEVIO.Enterprise.Business.Dashboards.KPI.NumberOfWorkOrdersCreated()), Measure(new GARMEVIO.Enterprise.Business.Dashboards.KPI.NumberOfPendingServiceRequests())));
 
                 // The created order moved its request on: it is converted already.
@@ -155,7 +160,7 @@ namespace Views.Tests
                 Assert.Equal(listed.Cells["number"].Value, open.Rows.Single().Cells["number"].Value);
                 Assert.True(open.DisplayLayout.Bands[0].Columns["workOrderId"].Hidden);
 
-                // Its print preview shows the order, its part and its task.
+                // Its print preview shows the order, its part and its tasks by their names, not their ids.
                 CloudSession.Click(again, "Print");
                 var preview = Application.OpenForms.OfType<C1.Win.C1Preview.C1PrintPreviewDialog>().Single(f => f.Text == "WorkOrder Print" && f.Visible);
                 var printed = ReportingTests.Lines(preview);
@@ -163,6 +168,9 @@ namespace Views.Tests
                 Assert.Contains(printed, l => l.Contains("T-7") && l.Contains("Chop saw"));
                 Assert.Contains(printed, l => l.Contains("MM-1") && l.Contains("Saw blade"));
                 Assert.Contains(printed, l => l.Contains("Replace the blade"));
+                Assert.Contains(printed, l => l.Contains("Check the guard") && l.Contains("Guard fixed"));
+                Assert.Contains(printed, l => l.Contains("Requested Service") && l.Contains("Sharpen the blade"));
+                Assert.DoesNotContain(printed, l => System.Text.RegularExpressions.Regex.IsMatch(l, "[0-9a-f]{8}-[0-9a-f]{4}-"));
             }
         }
 

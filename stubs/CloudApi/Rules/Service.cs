@@ -359,8 +359,8 @@ namespace CloudApi
 
     /// <summary>
     /// What a work order prints (GetWorkOrdersPrintData, GetPartsRequiredData, GetTasksService,
-    /// GetTasksCalibration, GetTasksInspection(orgId, workOrderId)): its view row, its parts, its
-    /// service tasks (its calibration and inspection tasks print none).
+    /// GetTasksCalibration, GetTasksInspection(orgId, workOrderId)): its view row with the name of
+    /// its requested service, its parts, its tasks of each kind.
     /// </summary>
     [Answers("WorkOrdersService.GetWorkOrdersPrintData")]
     [Answers("WorkOrdersService.GetPartsRequiredData")]
@@ -371,16 +371,18 @@ namespace CloudApi
     {
       switch (call.Op.Command) {
         case "GetWorkOrdersPrintData":
-          return Base64(Unpacked(WorkOrdersView(call)));
+          var order = Unpacked(WorkOrdersView(call));
+          order.Columns.Add("requestedService");
+          foreach (DataRow row in order.Rows)
+            row["requestedService"] = NameOf(Convert.ToString(row["serviceRequestDescriptionId"]));
+          return Base64(order);
         case "GetPartsRequiredData":
           return Base64(Unpacked(RequiredPartsView(call)));
-        case "GetTasksService":
+        default:
           var tasks = Unpacked(TasksView(call));
-          foreach (var other in tasks.Select("taskType <> 'Service'"))
+          foreach (var other in tasks.Select("taskType <> '" + call.Op.Command.Substring("GetTasks".Length) + "'"))
             tasks.Rows.Remove(other);
           return Base64(tasks);
-        default:
-          return Base64(new DataTable());
       }
     }
 
