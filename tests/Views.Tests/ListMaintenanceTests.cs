@@ -100,6 +100,38 @@ namespace Views.Tests
         }
 
         [Fact]
+        public void ClassAndContractorSavedWithOnlyTheirNumberAndNameAreListedWhenTheirListsOpenAgain()
+        {
+            using (var session = new CloudSession("04_15", "04_85"))
+            {
+                var listed = new System.Collections.Generic.List<object>();
+                foreach (var (title, open, number, name) in new (string, Func<ctrListEditor>, string, string)[]
+                    { ("Classes", () => new ctrClasses(), "classNumber", "description"), ("Contractors", () => new ctrContractors(), "contractorNumber", "name") })
+                {
+                    session.WillAct(title, editor =>
+                    {
+                        CloudSession.Press(editor, "New");
+                        var added = ((UltraGrid)editor.Controls.Find("grdList", true).Single()).ActiveRow;
+                        added.Cells[number].Value = "7";
+                        added.Cells[name].Value = "Night crew";
+                        CloudSession.Press(editor, "Save");
+                        CloudSession.Press(editor, "Close");
+                    });
+                    open().ShowDialog(title, false);
+                    session.WillAct(title, editor =>
+                    {
+                        listed.AddRange(((UltraGrid)editor.Controls.Find("grdList", true).Single()).Rows.Select(r => r.Cells[name].Value));
+                        CloudSession.Press(editor, "Close");
+                    });
+                    open().ShowDialog(title, false);
+                }
+
+                Assert.Equal(new[] { "Classes", "Classes", "Contractors", "Contractors" }, session.Messages);
+                Assert.Equal(new object[] { "Night crew", "Night crew" }, listed);
+            }
+        }
+
+        [Fact]
         public void ShippingMethodSavedInItsListEditorIsDeletedToTheRecycleBin()
         {
             using (var session = new CloudSession("04_65"))

@@ -1,4 +1,9 @@
+using System;
+using System.Text.RegularExpressions;
+using Infragistics.Win;
+using Infragistics.Win.UltraWinGrid;
 using GARMEVIO.Enterprise.Business;
+using GARMEVIO.Enterprise.Models.Common.E;
 using GARMEVIO.Enterprise.Models.DataSets.Views;
 
 namespace GARMEVIO.Enterprise.Views.ListMaintenance
@@ -15,6 +20,19 @@ namespace GARMEVIO.Enterprise.Views.ListMaintenance
         {
             btnNew.Visible = false;
             btnDelete.Visible = false;
+            // Each row's sequence is shown by its number type's name, as Descriptions show their type.
+            grdList.InitializeLayout += (s, e) =>
+            {
+                var types = new ValueList();
+                foreach (NumberType type in Enum.GetValues(typeof(NumberType)))
+                    types.ValueListItems.Add((int)type, Regex.Replace(type.ToString(), "(\\B[A-Z])", " $1"));
+                var column = e.Layout.Bands[0].Columns["typeId"];
+                column.ValueList = types;
+                column.Hidden = false;
+                column.Header.Caption = "Type";
+                column.Width = 180;
+                column.CellActivation = Activation.NoEdit;
+            };
             LoadData();
         }
 

@@ -204,6 +204,7 @@ namespace GARMEVIO.Enterprise.Views.Item.SubControls
         {
             validator.IsString(tbxMasterNumber);
             validator.IsValueSelected(cbxDescription);
+            validator.IsValueSelected(clpCategory);
         }
 
         private void LookForExistingModel()
