@@ -1,16 +1,15 @@
 using System;
-using System.Text.RegularExpressions;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using GARMEVIO.Enterprise.Business;
-using GARMEVIO.Enterprise.Models.Common.E;
+using GARMEVIO.Enterprise.Share;
 using GARMEVIO.Enterprise.Models.DataSets.Views;
 
 namespace GARMEVIO.Enterprise.Views.ListMaintenance
 {
     /// <summary>
-    /// The organization's number sequences: the next number and range of each number type are
-    /// edited in the grid and saved. Sequences are neither added nor deleted here.
+    /// The organization's number sequences: the last number used and range of each number type
+    /// are edited in the grid and saved. Sequences are neither added nor deleted here.
     /// </summary>
     public class ctrNumberBlocks : ctrListEditor
     {
@@ -20,12 +19,12 @@ namespace GARMEVIO.Enterprise.Views.ListMaintenance
         {
             btnNew.Visible = false;
             btnDelete.Visible = false;
-            // Each row's sequence is shown by its number type's name, as Descriptions show their type.
+            // Each row's sequence is shown by its number type's label, as Descriptions show their type.
             grdList.InitializeLayout += (s, e) =>
             {
                 var types = new ValueList();
-                foreach (NumberType type in Enum.GetValues(typeof(NumberType)))
-                    types.ValueListItems.Add((int)type, Regex.Replace(type.ToString(), "(\\B[A-Z])", " $1"));
+                foreach (GARMEVIO.Lists.Contracts.NumberType type in Enum.GetValues(typeof(GARMEVIO.Lists.Contracts.NumberType)))
+                    types.ValueListItems.Add((int)type, type.GetDescription());
                 var column = e.Layout.Bands[0].Columns["typeId"];
                 column.ValueList = types;
                 column.Hidden = false;
