@@ -342,7 +342,7 @@ namespace CloudApi.Tests
             var job = new DataConversionServiceRemote(url, new ApiAuthToken()).BeginMergeRowsJob(Of("acme"), "acme", "Customers", "customerId", new List<Guid> { merged }, kept, Guid.Empty);
 
             Assert.Equal((byte)GARMEVIO.Jobs.Contracts.JobState.Completed, new JobsServiceRemote(url, new ApiAuthToken()).GetAsyncJobRow(Of("acme"), job).AsyncJobStateId);
-            var left = new ListsServiceRemote(url, new ApiAuthToken()).GetListItems(Of("acme"), ListTypes.Customers, null, null, false);
+            var left = new ListsServiceRemote(url, new ApiAuthToken()).GetListItems(Of("acme"), ListTypes.Customers, null, false);
             Assert.Equal(new object[] { kept }, left.Rows.Cast<DataRow>().Select(r => r["customerId"]));
             Assert.Equal(kept, costCenters.Get(Of("acme"), costCenter.CostCenterId).CustomerId);
         }
