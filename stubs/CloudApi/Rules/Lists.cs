@@ -166,15 +166,16 @@ namespace CloudApi
     private static KeyValue KeyValueOf(DataRow row) => new KeyValue(Convert.ToString(row[Display(row.Table)]), (Guid)row[row.Table.PrimaryKey[0]]);
 
     /// <summary>
-    /// A list asked for with no deleted filter holds the entries in use (the Data Merge Utility, the model
-    /// browser's trees, a grid's value list); a deleted entry is still found by its id.
+    /// A list asked for its active entries with no deleted filter (ListOptions.Active: the Data Merge Utility,
+    /// the model browser's trees, a grid's value list) holds no deleted entry; with no filter at all
+    /// (ListOptions.All) it holds every entry, and a deleted entry is still found by its id.
     /// </summary>
     [Answers("ListsService.GetListItems")]
     [Answers("ListsService.GetListLiteItems")]
     private object GetListItems(Call call)
     {
       var table = ListItems(call, call.Json("type").ToObject<ListTypes>());
-      foreach (var row in table.Rows.Cast<DataRow>().Where(r => Values.IsNull(call.Json("deleted")) && Is(r, "deleted")).ToList())
+      foreach (var row in table.Rows.Cast<DataRow>().Where(r => Values.IsNull(call.Json("deleted")) && Values.Same(call.Json("inactive"), false) && Is(r, "deleted")).ToList())
         table.Rows.Remove(row);
       return Dispatcher.ToBase64(table);
     }
