@@ -434,7 +434,7 @@ namespace GARMEVIO.Enterprise.Views.Service
             // tbxServicePerformed
             //
             this.tbxServicePerformed.Name = "tbxServicePerformed";
-            this.tbxServicePerformed.Location = new System.Drawing.Point(100, 46);
+            this.tbxServicePerformed.Location = new System.Drawing.Point(115, 46);
             this.tbxServicePerformed.TabIndex = 30;
             this.tbxServicePerformed.Multiline = true;
             this.tbxServicePerformed.Size = new System.Drawing.Size(575, 40);
