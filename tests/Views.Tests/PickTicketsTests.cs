@@ -22,6 +22,7 @@ namespace Views.Tests
                 var site = session.AddStockpoint("North site");
                 Inventory.Tool(session, "T-7", "Chop saw");
                 Inventory.Material(session, "M-1", "Rags");
+                Inventory.Tool(session, "T-8", "Drill");
                 session.Root.Items.AddNew<ShellModuleInit>().Load();
 
                 // Pick Tickets > Create Ticket: from the user's stockpoint for the site, a line of each model chosen in its model browser.
@@ -34,8 +35,14 @@ namespace Views.Tests
                 // Pick For finds people as well as places.
                 Assert.Equal(new[] { "Ann Lee", "North site" }, new[] { "Ann", "North" }.SelectMany(q => pickFor.SearchProvider.Search(q).Select(k => k.Key)));
                 pickFor.SelectedValue = site.Id;
-                Choose(session, ticket, "sec_00_75_00_AddToolToPickTicket", "Tool Model Browser", "MT-7", null);
-                Choose(session, ticket, "sec_00_75_00_AddMaterialToPickTicket", "Material Model Browser", "MM-1", "sec_00_30_01_CreateMaterial");
+                Choose(session, ticket, "sec_00_75_00_AddToolToPickTicket", "Tool Model Browser", null, "MT-7", "MT-8");
+                Choose(session, ticket, "sec_00_75_00_AddMaterialToPickTicket", "Material Model Browser", "sec_00_30_01_CreateMaterial", "MM-1");
+                // The drill's line, clicked, is taken off with the toolbar's Remove Line.
+                var drafted = (UltraGrid)ticket.Controls.Find("ugToPick", true).Single();
+                StandInGridToolbarTests.ClickCell(drafted, drafted.Rows.IndexOf(drafted.Rows.Single(r => (string)r.Cells["description"].Value == "Drill")), "description");
+                session.WillAnswer("Yes");
+                CloudSession.Click(ticket, "RemoveLine");
+                Assert.Equal(new[] { "Chop saw", "Rags" }, drafted.Rows.Select(r => (string)r.Cells["description"].Value).OrderBy(d => d));
                 session.WillAnswer("Yes");
                 CloudSession.Click(ticket, "sec_00_75_01_SavePickTicket");
 
@@ -88,7 +95,7 @@ namespace Views.Tests
                 var template = session.Workspace.SmartParts.OfType<ctrTemplateDetail>().Single();
                 ((ListSearchComboBox)template.Controls.Find("cbxCategory", true).Single()).SelectedValue = kits.Id;
                 template.Controls.Find("cboDescription", true).Single().Text = "Framing crew";
-                Choose(session, template, "sec_00_25_00_AddToolToTemplate", "Tool Model Browser", "MT-7", null);
+                Choose(session, template, "sec_00_25_00_AddToolToTemplate", "Tool Model Browser", null, "MT-7");
                 CloudSession.Click(template, "sec_00_25_00_SaveTemplate");
 
                 // The browser lists it under its category, with its type and category.
@@ -98,14 +105,16 @@ namespace Views.Tests
         }
 
         /// <summary>
-        /// Adds a line of the model of that number, chosen in the model browser the toolbar's key
+        /// Adds a line of each model of those numbers, chosen in the model browser the toolbar's key
         /// opens (confirmed by its add tool, else its OK button).
         /// </summary>
-        private static void Choose(CloudSession session, Control ticket, string key, string browser, string modelNumber, string addKey)
+        private static void Choose(CloudSession session, Control ticket, string key, string browser, string addKey, params string[] modelNumbers)
         {
             session.WillAct(browser, popup =>
             {
-                Inventory.Row(Inventory.Search(popup), modelNumber, "masterNumber").Selected = true;
+                var models = Inventory.Search(popup);
+                foreach (var number in modelNumbers)
+                    Inventory.Row(models, number, "masterNumber").Selected = true;
                 if (addKey == null)
                     Inventory.Press(popup, "OK");
                 else

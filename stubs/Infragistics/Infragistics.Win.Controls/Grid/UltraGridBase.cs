@@ -1989,6 +1989,8 @@ namespace Infragistics.Win.UltraWinGrid
         {
             private readonly UltraGridBase _owner;
             private int _anchorRow = -1;
+            private bool _selectionChanged;
+            private List<UltraGridRow> _clickSelection;
 
             public GridView(UltraGridBase owner)
             {
@@ -2010,6 +2012,8 @@ namespace Infragistics.Win.UltraWinGrid
                 }
                 if (!_owner.AllowSelectAt(e.Location))
                     return;
+                _selectionChanged = false;
+                _clickSelection = null;
                 base.OnMouseDown(e);
                 var hit = HitTest(e.X, e.Y);
                 var cell = _owner.CellAt(hit.RowIndex, hit.ColumnIndex);
@@ -2025,7 +2029,13 @@ namespace Infragistics.Win.UltraWinGrid
                     return;
                 }
                 if (rowClick) _anchorRow = hit.RowIndex;
-                if (rowClick && cell != null)
+                // The rows the program selected as the press entered or clicked a cell stand (Mono's grid then selected the clicked cell alone).
+                if (_clickSelection != null)
+                {
+                    ClearSelection();
+                    _clickSelection.ForEach(row => _owner.SelectRow(row, true));
+                }
+                else if (rowClick && cell != null)
                 {
                     if ((ModifierKeys & Keys.Control) == 0) ClearSelection();
                     Rows[hit.RowIndex].Selected = true;
@@ -2033,6 +2043,18 @@ namespace Infragistics.Win.UltraWinGrid
                 // A press on a row selector makes its row the active one, as Mono's grid left the current row elsewhere.
                 else if (e.Button == MouseButtons.Left && hit.Type == DataGridViewHitTestType.RowHeader && hit.RowIndex >= 0 && CurrentCell?.RowIndex != hit.RowIndex)
                     _owner.ActiveRow = _owner.Rows[hit.RowIndex];
+            }
+
+            protected override void OnSelectionChanged(EventArgs e)
+            {
+                _selectionChanged = true;
+                base.OnSelectionChanged(e);
+            }
+
+            protected override void OnCellClick(DataGridViewCellEventArgs e)
+            {
+                base.OnCellClick(e);
+                _clickSelection = _selectionChanged ? _owner.GetSelectedRows() : null;
             }
 
             /// <summary>
