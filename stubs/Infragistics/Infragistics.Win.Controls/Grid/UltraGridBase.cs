@@ -1678,6 +1678,7 @@ namespace Infragistics.Win.UltraWinGrid
                 }
                 var args = new CancelableCellEventArgs(cell);
                 _enteringRow = e.RowIndex;
+                _view.Raising = true;
                 try
                 {
                     OnBeforeCellActivate(args);
@@ -1685,6 +1686,7 @@ namespace Infragistics.Win.UltraWinGrid
                 finally
                 {
                     _enteringRow = -1;
+                    _view.Raising = false;
                 }
                 _activationCanceledCell = args.Cancel ? cell : null;
             };
@@ -1991,6 +1993,8 @@ namespace Infragistics.Win.UltraWinGrid
             private int _anchorRow = -1;
             private bool _selectionChanged;
             private List<UltraGridRow> _clickSelection;
+            /// <summary>While the program's handlers of the press run: what they select is theirs.</summary>
+            internal bool Raising;
 
             public GridView(UltraGridBase owner)
             {
@@ -2047,13 +2051,15 @@ namespace Infragistics.Win.UltraWinGrid
 
             protected override void OnSelectionChanged(EventArgs e)
             {
-                _selectionChanged = true;
+                _selectionChanged |= Raising;
                 base.OnSelectionChanged(e);
             }
 
             protected override void OnCellClick(DataGridViewCellEventArgs e)
             {
+                Raising = true;
                 base.OnCellClick(e);
+                Raising = false;
                 _clickSelection = _selectionChanged ? _owner.GetSelectedRows() : null;
             }
 
