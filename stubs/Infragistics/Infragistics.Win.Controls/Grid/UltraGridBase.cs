@@ -1678,6 +1678,7 @@ namespace Infragistics.Win.UltraWinGrid
                 }
                 var args = new CancelableCellEventArgs(cell);
                 _enteringRow = e.RowIndex;
+                _view.Raising = true;
                 try
                 {
                     OnBeforeCellActivate(args);
@@ -1685,6 +1686,7 @@ namespace Infragistics.Win.UltraWinGrid
                 finally
                 {
                     _enteringRow = -1;
+                    _view.Raising = false;
                 }
                 _activationCanceledCell = args.Cancel ? cell : null;
             };
@@ -1989,6 +1991,10 @@ namespace Infragistics.Win.UltraWinGrid
         {
             private readonly UltraGridBase _owner;
             private int _anchorRow = -1;
+            private bool _selectionChanged;
+            private List<UltraGridRow> _clickSelection;
+            /// <summary>While the program's handlers of the press run: what they select is theirs.</summary>
+            internal bool Raising;
 
             public GridView(UltraGridBase owner)
             {
@@ -2010,6 +2016,8 @@ namespace Infragistics.Win.UltraWinGrid
                 }
                 if (!_owner.AllowSelectAt(e.Location))
                     return;
+                _selectionChanged = false;
+                _clickSelection = null;
                 base.OnMouseDown(e);
                 var hit = HitTest(e.X, e.Y);
                 var cell = _owner.CellAt(hit.RowIndex, hit.ColumnIndex);
@@ -2025,7 +2033,13 @@ namespace Infragistics.Win.UltraWinGrid
                     return;
                 }
                 if (rowClick) _anchorRow = hit.RowIndex;
-                if (rowClick && cell != null)
+                // The rows the program selected as the press entered or clicked a cell stand (Mono's grid then selected the clicked cell alone).
+                if (_clickSelection != null)
+                {
+                    ClearSelection();
+                    _clickSelection.ForEach(row => _owner.SelectRow(row, true));
+                }
+                else if (rowClick && cell != null)
                 {
                     if ((ModifierKeys & Keys.Control) == 0) ClearSelection();
                     Rows[hit.RowIndex].Selected = true;
@@ -2033,6 +2047,20 @@ namespace Infragistics.Win.UltraWinGrid
                 // A press on a row selector makes its row the active one, as Mono's grid left the current row elsewhere.
                 else if (e.Button == MouseButtons.Left && hit.Type == DataGridViewHitTestType.RowHeader && hit.RowIndex >= 0 && CurrentCell?.RowIndex != hit.RowIndex)
                     _owner.ActiveRow = _owner.Rows[hit.RowIndex];
+            }
+
+            protected override void OnSelectionChanged(EventArgs e)
+            {
+                _selectionChanged |= Raising;
+                base.OnSelectionChanged(e);
+            }
+
+            protected override void OnCellClick(DataGridViewCellEventArgs e)
+            {
+                Raising = true;
+                base.OnCellClick(e);
+                Raising = false;
+                _clickSelection = _selectionChanged ? _owner.GetSelectedRows() : null;
             }
 
             /// <summary>
