@@ -14,7 +14,7 @@ namespace Views.Tests
     public class ServiceTests
     {
         [Fact]
-        public void ServiceRequestForAToolBecomesAWorkOrderThatIsSavedBrowsedReopenedScheduledAndPrinted()
+        public void ServiceRequestForAToolBecomesAWorkOrderThatIsSavedBrowsedReopenedAndPrinted()
         {
             using (var session = new CloudSession("01_05", "01_10"))
             {
@@ -133,13 +133,6 @@ namespace Views.Tests
                 Assert.Equal("Shop supplies", Grid(again, "ultraGridCharges").Rows.Single().Cells["description"].Value);
                 Assert.Equal(new[] { "MM-1 Saw blade", "MM-2 Grease" }, Grid(again, "ultraGridRequiredParts").Rows.Select(r => r.Cells["masterNumber"].Value + " " + r.Cells["masterDescription"].Value).OrderBy(p => p));
 
-                // The service schedule finds it on its date.
-                ShellWorkItem.Instance.Navigate("sec_01_00_00_BrowseServiceSchedule");
-                var schedule = session.Workspace.SmartParts.OfType<ctrServiceSchedule>().Single();
-                var due = Grid(schedule, "scheduleGrid").Rows.Single();
-                Assert.Equal("T-7", due.Cells["itemNumber"].Value);
-                Assert.Equal(DateTime.Today.AddDays(7), due.Cells["onDate"].Value);
-
                 // The tool's Open Work Orders tab lists it.
                 ShellWorkItem.Instance.Navigate("sec_00_15_00_BrowseTools");
                 var tools = session.Workspace.SmartParts.OfType<GARMEVIO.Enterprise.Views.Tools.ToolBrowser.ctrToolBrowser>().Single();
@@ -173,15 +166,9 @@ namespace Views.Tests
             {
                 Inventory.Tool(session, "T-3", "Grinder");
                 session.Root.Items.AddNew<ShellModuleInit>().Load();
-                ShellWorkItem.Instance.Navigate("sec_01_00_00_WorkOrdersBrowser");
-                CloudSession.Click(session.Workspace.SmartParts.OfType<ctrWorkOrdersBrowser>().Single(), "sec_01_10_01_WCreateWorkOrder");
-                var order = session.Workspace.SmartParts.OfType<ctrWorkOrder>().Single();
+                var order = NewOrder(session, "T-3");
                 // Its toolbar sits above the order, not over its summary.
                 Assert.InRange(order.Controls.Find("splitterMain", true).Single().Top, 1, order.Height);
-                var item = (TextBox)order.Controls.Find("tbxItemNumber", true).Single();
-                item.Text = "T-3";
-                typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(item, new object[] { new KeyEventArgs(Keys.Return) });
-                CloudSession.WaitUntil(() => order.Controls.Find("tbxItemNumber", true).Single().Text == "T-3" && !order.Controls.Find("tbxItemDescription", true).All(c => c.Text == ""));
                 foreach (var type in new[] { 0, 1 })
                 {
                     session.WillAct("Add Task", task =>
@@ -240,6 +227,159 @@ namespace Views.Tests
                 Assert.All(Grid(again, "ultraGridTasks").Rows, r => Assert.True((bool)r.Cells["isDone"].Value));
                 Assert.Equal(new object[] { "Check the guard", "Replace the disc" }, Grid(again, "ultraGridTasksPerformed").Rows.Select(r => r.Cells["description"].Value).OrderBy(d => d));
             }
+        }
+
+        [Fact]
+        public void ACalibrationSpecSavedOnAToolModelIsKeptAndAWorkOrdersCalibrationTaskOfItIsPerformedAndClosed()
+        {
+            using (var session = new CloudSession("00_10", "01_10"))
+            {
+                Inventory.Tool(session, "T-4", "Torque wrench");
+                session.Root.Items.AddNew<ShellModuleInit>().Load();
+
+                // The model's Service > Calibration Specs: two specs added in its grid, saved with the model; there on reopen, where one is deleted.
+                var model = ModelService(session, "MT-4", "CalibrationSpecs");
+                foreach (var torque in new[] { 50, 90 })
+                {
+                    Inventory.Press(Inventory.All(model).OfType<GARMEVIO.Enterprise.Views.Item.SubControls.ctrCalibrations>().Single(), "Add");
+                    var spec = Grid(model, "grdSpecs").Rows.Last();
+                    foreach (var (column, value) in new (string, object)[] { ("description", $"Torque at {torque} Nm"), ("unit", "Nm"), ("stdMin", torque - 0.5), ("stdMax", torque + 0.5) })
+                        spec.Cells[column].Value = value;
+                }
+                CloudSession.Click(model, "sec_00_10_02_EditToolMaster");
+                model = ModelService(session, "MT-4", "CalibrationSpecs");
+                var specs = Grid(model, "grdSpecs");
+                Assert.Equal(new object[] { "Torque at 50 Nm", "Torque at 90 Nm" }, specs.Rows.Select(r => r.Cells["description"].Value).OrderBy(d => d));
+                specs.ActiveRow = specs.Rows.Single(r => Equals(r.Cells["description"].Value, "Torque at 90 Nm"));
+                Inventory.Press(Inventory.All(model).OfType<GARMEVIO.Enterprise.Views.Item.SubControls.ctrCalibrations>().Single(), "Delete");
+                model = ModelService(session, "MT-4", "CalibrationSpecs");
+                Assert.Equal("Torque at 50 Nm", Grid(model, "grdSpecs").Rows.Single().Cells["description"].Value);
+
+                // A work order of its tool: Add Task > Calibration offers the spec; saved open, the task performed, the order closed.
+                var order = NewOrder(session, "T-4");
+                string offered = null;
+                session.WillAct("Add Task", task =>
+                {
+                    ((ComboBox)task.Controls.Find("cbxTaskType", true).Single()).SelectedIndex = 2;
+                    task.Controls.Find("tbxDescription", true).Single().Text = "Calibrate";
+                    offered = ((ComboBox)task.Controls.Find("cbxCalibrationSpec", true).Single()).Items.Count + " " + string.Join(" ", new[] { "cbxCalibrationSpec", "tbxStandardMin", "tbxStandardMax", "tbxUnit" }.Select(n => task.Controls.Find(n, true).Single().Text));
+                    CloudSession.Press(task, "OK");
+                });
+                Command(order, "AddTask").PerformClick();
+                // The one spec left, as the cloud keeps it.
+                Assert.Equal("1 Torque at 50 Nm 49.5 50.5 Nm", offered);
+                order.Controls.Find("cbxSRequestDescription", true).Single().Text = "Calibration";
+                ((ComboBox)order.Controls.Find("cbxUrgency", true).Single()).SelectedIndex = 0;
+                session.WillAct("Save Work Order", save => CloudSession.Press(save, "No"));
+                session.WillAnswer("No");
+                CloudSession.Click(order, "sec_01_10_04_WSaveWorkOrder");
+                ClickTab((UltraTabControl)order.Controls.Find("utwTasks", true).Single(), "Tasks");
+                StandInGridToolbarTests.ClickCell(Grid(order, "ultraGridTasks"), 0, "description");
+                session.WillAct("Perform Task", task =>
+                {
+                    task.Controls.Find("tbxActualHours", true).Single().Text = "1";
+                    task.Controls.Find("tbxAsFound", true).Single().Text = "51";
+                    task.Controls.Find("tbxAsLeft", true).Single().Text = "50";
+                    CloudSession.Press(task, "OK");
+                });
+                Command(order, "PerformTask").PerformClick();
+                var performed = Grid(order, "ultraGridTasksPerformed").Rows.Single();
+                Assert.Equal(new object[] { "Torque at 50 Nm", 50.0, true }, new[] { "description", "calibrationAsLeft", "calibrationIsPassedCalibration" }.Select(c => performed.Cells[c].Value));
+                session.WillAct("Save Work Order", save => CloudSession.Press(save, "No"));
+                session.WillAnswer("Yes");
+                CloudSession.Click(order, "sec_01_10_04_WSaveWorkOrder");
+                ShellWorkItem.Instance.Navigate("sec_01_00_00_WorkOrdersBrowser");
+                var orders = session.Workspace.SmartParts.OfType<ctrWorkOrdersBrowser>().Single();
+                ((RadioButton)orders.Controls.Find("rbnAll", true).Single()).Checked = true;
+                Inventory.Press(orders, "Search");
+                Assert.Equal("Complete", Inventory.All(orders).OfType<UltraGrid>().First().Rows.Single().Cells["status"].Value);
+            }
+        }
+
+        [Fact]
+        public void TheServiceScheduleListsEachToolsPlanEventsWhenNextDueAndTheOpenWorkOrderMadeForOne()
+        {
+            using (var session = new CloudSession("00_10", "00_15", "01_10"))
+            {
+                Inventory.Tool(session, "T-1", "Drill");
+                session.Root.Items.AddNew<ShellModuleInit>().Load();
+                // A second tool of the model, made from the model browser.
+                ShellWorkItem.Instance.Navigate("sec_00_10_00_BrowseToolMasters");
+                var models = session.Workspace.SmartParts.OfType<GARMEVIO.Enterprise.Views.Tools.MasterBrowser.ctrMasterBrowser>().Single();
+                Inventory.Row(Inventory.Search(models), "MT-1", "masterNumber").Selected = true;
+                CloudSession.Click(models, "sec_00_15_01_CreateToolFromMaster");
+                var tool = session.Workspace.SmartParts.OfType<GARMEVIO.Enterprise.Views.Item.ctrTool>().Last();
+                tool.Controls.Find("tbxToolNumber", true).Single().Text = "T-2";
+                CloudSession.Click(tool, "sec_00_15_02_EditTool");
+
+                // The model's service plan: an oil change every 30 days, a greasing every 50 on the meter.
+                var model = ModelService(session, "MT-1", "ServicePlan");
+                foreach (var (service, by, every) in new[] { ("Oil change", "rbnByDate", "30"), ("Greasing", "rbnByMeter", "50") })
+                {
+                    session.WillAct("Service Plan Event Detail", detail =>
+                    {
+                        var requested = (Infragistics.Win.UltraWinEditors.UltraComboEditor)detail.Controls.Find("cbxSRequestDescription", true).Single();
+                        requested.SelectedIndex = requested.Items.Count - 1;
+                        requested.Text = service;
+                        ((ComboBox)detail.Controls.Find("cbxUrgency", true).Single()).SelectedIndex = 0;
+                        session.WillAct("Event Recurrence", recurrence =>
+                        {
+                            ((RadioButton)recurrence.Controls.Find(by, true).Single()).Checked = true;
+                            recurrence.Controls.Find(by == "rbnByDate" ? "txtPatternIntervalDaily" : "tbxMeterRecurrance", true).Single().Text = every;
+                            CloudSession.Press(recurrence, "OK");
+                        });
+                        Inventory.Press(detail, "Recurrence...");
+                        Inventory.Press(detail, "Save");
+                        if (detail.Visible) detail.Close();
+                    });
+                    Inventory.Press(Inventory.All(model).OfType<ctrServicePlan>().Single(), "Add");
+                }
+
+                // Each tool's two events, next due from the plan's start; the oil change of T-1 due 30 days on once a work order is made for it, open.
+                ShellWorkItem.Instance.Navigate("sec_01_00_00_BrowseServiceSchedule");
+                var schedule = session.Workspace.SmartParts.OfType<ctrServiceSchedule>().Single();
+                string Due() => string.Join(" | ", Grid(schedule, "scheduleGrid").Rows.Select(r => string.Join(" ", new[] { "itemNumber", "serviceRequestDescription", "onDate", "onMeter", "openWONumber" }
+                    .Select(c => r.Cells[c].Value is DateTime on ? (on - DateTime.Today).Days + "d" : r.Cells[c].Value))).OrderBy(r => r));
+                Assert.Equal("T-1 Greasing  50  | T-1 Oil change 0d   | T-2 Greasing  50  | T-2 Oil change 0d  ", Due());
+                var order = NewOrder(session, "T-1");
+                order.Controls.Find("cbxSRequestDescription", true).Single().Text = "Oil change";
+                ((ComboBox)order.Controls.Find("cbxUrgency", true).Single()).SelectedIndex = 0;
+                session.WillAct("Save Work Order", save => CloudSession.Press(save, "No"));
+                session.WillAnswer("No");
+                CloudSession.Click(order, "sec_01_10_04_WSaveWorkOrder");
+                ShellWorkItem.Instance.Navigate("sec_01_00_00_BrowseServiceSchedule");
+                Inventory.Press(schedule, "Search");
+                Assert.Equal("T-1 Greasing  50  | T-1 Oil change 30d  " + order.Controls.Find("tbxWorkOrderNumber", true).Single().Text + " | T-2 Greasing  50  | T-2 Oil change 0d  ", Due());
+            }
+        }
+
+        /// <summary>A new work order (Work Orders > Create Work Order) of the tool of that number, typed in its item box.</summary>
+        private static ctrWorkOrder NewOrder(CloudSession session, string number)
+        {
+            ShellWorkItem.Instance.Navigate("sec_01_00_00_WorkOrdersBrowser");
+            CloudSession.Click(session.Workspace.SmartParts.OfType<ctrWorkOrdersBrowser>().Single(), "sec_01_10_01_WCreateWorkOrder");
+            var order = session.Workspace.SmartParts.OfType<ctrWorkOrder>().Last();
+            var item = (TextBox)order.Controls.Find("tbxItemNumber", true).Single();
+            item.Text = number;
+            typeof(Control).GetMethod("OnKeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(item, new object[] { new KeyEventArgs(Keys.Return) });
+            CloudSession.WaitUntil(() => order.Controls.Find("tbxItemNumber", true).Single().Text == number && !order.Controls.Find("tbxItemDescription", true).All(c => c.Text == ""));
+            return order;
+        }
+
+        /// <summary>The tool model of that number opened from the model browser, on that page of its Service tab.</summary>
+        private static GARMEVIO.Enterprise.Views.Item.ctrToolMaster ModelService(CloudSession session, string number, string page)
+        {
+            ShellWorkItem.Instance.Navigate("sec_00_10_00_BrowseToolMasters");
+            var models = session.Workspace.SmartParts.OfType<GARMEVIO.Enterprise.Views.Tools.MasterBrowser.ctrMasterBrowser>().Single();
+            var grid = (UltraGrid)models.Controls.Find("browserArea", true).Single();
+            Inventory.Row(grid.Rows.Count > 0 ? grid : Inventory.Search(models), number, "masterNumber").Selected = true;
+            CloudSession.Click(models, "sec_00_10_02_EditToolMaster");
+            var model = session.Workspace.SmartParts.OfType<GARMEVIO.Enterprise.Views.Item.ctrToolMaster>().Last();
+            var pages = (UltraTabControl)model.Controls.Find("pageRepairParts", true).Single();
+            pages.SelectedTab = pages.Tabs["Service"];
+            var service = (UltraTabControl)model.Controls.Find("serviceTabs", true).Single();
+            service.SelectedTab = service.Tabs[page];
+            return model;
         }
 
         /// <summary>A click on the tab's header, as the user selects it, where nothing covers it.</summary>

@@ -5,7 +5,8 @@
 // answer that table's rows of the id, and the views answer the rows with what they show beside them: the request's status, state and urgency, its service and
 // item (by its inventory key, as the stand-in's own browser read answers the item), the model
 // and place of a part. Beside them: the parts a tool model names (its related models), what a
-// work order prints, the service schedule's work orders, a model's service events, a work order's and its recurrence.
+// work order prints, the service schedule's plan events of each item, a model's service events, a work order's and its recurrence,
+// a model's calibration specs.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -394,29 +395,72 @@ namespace CloudApi
       }
     }
 
+    /// <summary>The calibration specs the model's screen kept (UpdateCalibrationSpecs(ds)) whose column holds the argument of its name.</summary>
+    private List<DataRow> CalibrationSpecs(Call call, string column) =>
+      Store.Tables("CalibrationSpecs").SelectMany(t => t.Rows.Cast<DataRow>()).Where(r => Same(r[column], call.Json(column))).ToList();
+
+    /// <summary>GetCalibrationsSpecsByMasterId(orgId, masterId): the model's kept specs.</summary>
+    [Answers("WorkOrdersService.GetCalibrationsSpecsByMasterId")]
+    private JToken CalibrationSpecsOfModel(Call call) => new JArray(CalibrationSpecs(call, "masterId").Select(r => Values.FromRow(r, typeof(CalibrationSpecDto))));
+
+    /// <summary>DeleteCalibrationSpec(orgId, calibrationSpecId): that spec leaves the kept ones.</summary>
+    [Answers("WorkOrdersService.DeleteCalibrationSpec")]
+    private JToken DeleteCalibrationSpec(Call call)
+    {
+      var specs = CalibrationSpecs(call, "calibrationSpecId");
+      foreach (var spec in specs) {
+        var ds = spec.Table.DataSet;
+        spec.Delete();
+        ds.AcceptChanges();
+        Store.Merge(ds.DataSetName, ds);
+      }
+      return new JValue(specs.Count > 0);
+    }
+
     /// <summary>
-    /// GetPagedServiceScheduleView(orgId, criteria): the org's work orders as the service schedule
-    /// lists them (a work order with a scheduled date is scheduled on that date), filtered by the
-    /// criteria's dates, item, model, work order number, assignment, open and scheduled state, a
-    /// page of them.
+    /// GetPagedServiceScheduleView(orgId, criteria): a row for each service plan event of each item
+    /// it is of (its own item, else each item of its model), with when it is next due by its
+    /// recurrence, from the last work order made for it (the item's order of the event's service)
+    /// or from the event's start: by date the first occurrence of its pattern after that order,
+    /// by meter that order's meter and the interval, by turns its turns; and that order while it
+    /// is open. Filtered by the criteria's dates, item, model, work order number, assignment, open
+    /// and scheduled state, a page of them.
     /// </summary>
     [Answers("ServiceScheduleService.GetPagedServiceScheduleView")]
     private JToken ServiceSchedule(Call call)
     {
       var criteria = call.Json("criteria")?.ToObject<ServiceScheduleSearchCriteria>() ?? new ServiceScheduleSearchCriteria();
       bool Has(string value, string part) => string.IsNullOrEmpty(part) || (value ?? "").IndexOf(part, StringComparison.OrdinalIgnoreCase) >= 0;
-      var view = Unpacked(WorkOrdersView(call));
-      var rows = view.Rows.Cast<DataRow>().Select(r => new ServiceScheduleViewRow {
-          ItemId = r["itemId"] as Guid? ?? Guid.Empty, MasterId = r["masterId"] as Guid?, Priority = r["priorityLevel"] as string, RequestedService = NameOf(Convert.ToString(r["serviceRequestDescriptionId"])),
-          LastWorkOrderId = (Guid)r["workOrderId"], LastWorkOrderNumber = Convert.ToString(r["number"]), LastWorkOrderCreatedOn = r["createdOn"] as DateTime?,
-          IsOpen = Equals(r["state"], "Open"), OnDate = r["scheduledDate"] as DateTime?, IsScheduled = r["scheduledDate"] is DateTime, ItemNumber = r["itemNumber"] as string, Description = r["itemDescription"] as string, Manufacturer = r["manufacturer"] as string,
-          Model = r["model"] as string, AssignedTo = NameOf(Convert.ToString(r["assignedToId"])), CurrentMeter = r["meterLevel"] as string,
-          Explanation = Equals(r["state"], "Open") ? "Open work order" : "Last work order", IsScheduledExplanation = r["scheduledDate"] is DateTime ? "Scheduled" : "Not scheduled"
-        })
-        .Where(r => Has(r.ItemNumber, criteria.ItemNumber) && Has(r.Model, criteria.Model) && Has(r.LastWorkOrderNumber, criteria.WorkOrderNumber)
+      var orders = Unpacked(WorkOrdersView(call)).Rows.Cast<DataRow>().ToList();
+      var rows = new List<ServiceScheduleViewRow>();
+      foreach (var serviceEvent in All<ServiceEventDto>().Select(e => e.ToObject<ServiceEventDto>())) {
+        var plan = orders.FirstOrDefault(o => Equals(o["workOrderId"], serviceEvent.WorkOrderId));
+        var recurrence = All<RecurrenceDto>().Select(r => r.ToObject<RecurrenceDto>()).FirstOrDefault(r => r.RecurrenceId == serviceEvent.RecurrenceId) ?? new RecurrenceDto();
+        var type = (RecurrenceType)recurrence.RecurrenceTypeId;
+        bool By(RecurrenceType by) => type == by || type == RecurrenceType.ByWhicheverComesFirst;
+        var items = Browse(new BrowserCriteria { ItemIds = new[] { serviceEvent.ItemId }.OfType<Guid>().ToList(), MasterId = serviceEvent.MasterId, AssignedToId = criteria.AssignedToId, IncludeKitContents = true }, call.OrgId);
+        foreach (var item in plan == null ? new List<BrowserView>() : items.GroupBy(v => v.itemId).Select(g => g.First())) {
+          var last = orders.Where(o => Equals(o["itemId"], item.itemId) && !Equals(o["status"], "Template") && Equals(o["serviceRequestDescriptionId"], plan["serviceRequestDescriptionId"]))
+            .OrderBy(o => o["createdOn"] as DateTime?).LastOrDefault();
+          var made = last?["createdOn"] as DateTime?;
+          var onDate = By(RecurrenceType.ByDate) ? recurrence.RangeStartDate?.Date : null;
+          for (var every = Math.Max(recurrence.PatternInterval ?? 1, 1); onDate <= made;)
+            onDate = recurrence.PatternFrequency == 1 ? onDate?.AddDays(7 * every) : recurrence.PatternFrequency == 2 ? onDate?.AddMonths(every) : recurrence.PatternFrequency == 3 ? onDate?.AddYears(1) : onDate?.AddDays(every);
+          double.TryParse(last == null ? null : Convert.ToString(KeptRows("WorkOrders", "workOrderId", Convert.ToString(last["workOrderId"])).First()["meterLevel"]), out var meter);
+          var onMeter = By(RecurrenceType.ByMeter) && double.TryParse(recurrence.Meter, out var interval) ? meter + interval : (double?)null;
+          var onTurn = By(RecurrenceType.ByTurns) ? recurrence.Turns : null;
+          rows.Add(new ServiceScheduleViewRow {
+            ServiceEventId = serviceEvent.ServiceEventId, ItemId = item.itemId, MasterId = item.masterId, InsertedOn = serviceEvent.InsertedOn, TemplateWorkOrderId = serviceEvent.WorkOrderId,
+            Priority = plan["priorityLevel"] as string, RequestedService = NameOf(Convert.ToString(plan["serviceRequestDescriptionId"])),
+            LastWorkOrderId = last?["workOrderId"] as Guid?, LastWorkOrderNumber = last?["number"]?.ToString(), LastWorkOrderCreatedOn = made, IsOpen = Equals(last?["state"], "Open"),
+            OnDate = onDate, OnMeter = onMeter, OnTurn = onTurn, IsScheduled = onDate != null || onMeter != null || onTurn != null, CurrentMeter = item.meterLevel,
+            ItemNumber = item.itemNumber, SerialNumber = item.serialNumber, Barcode = item.barcode, Description = item.description, Manufacturer = item.manufacturer, Model = item.model, AssignedTo = item.assignedTo
+          });
+        }
+      }
+      rows = rows.Where(r => Has(r.ItemNumber, criteria.ItemNumber) && Has(r.Model, criteria.Model) && Has(r.LastWorkOrderNumber, criteria.WorkOrderNumber)
           && (criteria.IsOpen == null || criteria.IsOpen == r.IsOpen) && (criteria.IsScheduled == null || criteria.IsScheduled == r.IsScheduled)
-          && (criteria.OnDateFrom == null || r.OnDate >= criteria.OnDateFrom) && (criteria.OnDateTo == null || r.OnDate <= criteria.OnDateTo)
-          && (criteria.AssignedToId == null || view.Rows.Cast<DataRow>().Any(v => Equals(v["workOrderId"], r.LastWorkOrderId) && Equals(v["assignedToId"], criteria.AssignedToId))))
+          && !(r.OnDate < criteria.OnDateFrom) && !(r.OnDate > criteria.OnDateTo))
         .ToList();
       var size = criteria.PageSize ?? Math.Max(rows.Count, 1);
       var page = criteria.Page ?? 1;
