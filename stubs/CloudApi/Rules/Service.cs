@@ -447,7 +447,7 @@ namespace CloudApi
           var made = last?["createdOn"] as DateTime?;
           var onDate = By(RecurrenceType.ByDate) ? recurrence.RangeStartDate?.Date : null;
           for (var every = Math.Max(recurrence.PatternInterval ?? 1, 1); onDate <= made;)
-            onDate = recurrence.PatternFrequency == 1 ? onDate?.AddDays(7 * every) : recurrence.PatternFrequency == 2 ? onDate?.AddMonths(every) : recurrence.PatternFrequency == 3 ? onDate?.AddYears(1) : onDate?.AddDays(every);
+            onDate = recurrence.PatternFrequency == 1 ? onDate?.AddDays(7 * every) : recurrence.PatternFrequency == 2 ? onDate?.AddMonths(every) : recurrence.PatternFrequency == 3 ? onDate?.AddYears(every) : onDate?.AddDays(every);
           double.TryParse(last == null ? null : Convert.ToString(KeptRows("WorkOrders", "workOrderId", Convert.ToString(last["workOrderId"])).First()["meterLevel"]), out var meter);
           var onMeter = By(RecurrenceType.ByMeter) && double.TryParse(recurrence.Meter, out var interval) ? meter + interval : (double?)null;
           var onTurn = By(RecurrenceType.ByTurns) ? recurrence.Turns : null;
