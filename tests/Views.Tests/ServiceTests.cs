@@ -414,19 +414,9 @@ namespace Views.Tests
             {
                 Inventory.Tool(session, "T-1", "Drill");
                 session.Root.Items.AddNew<ShellModuleInit>().Load();
-                ShellWorkItem.Instance.Navigate("sec_00_10_00_BrowseToolMasters");
-                var models = session.Workspace.SmartParts.OfType<GARMEVIO.Enterprise.Views.Tools.MasterBrowser.ctrMasterBrowser>().Single();
-                var found = Inventory.Row(Inventory.Search(models), "MT-1", "masterNumber");
-                found.Selected = true;
-                CloudSession.Click(models, "sec_00_10_02_EditToolMaster");
-                var model = session.Workspace.SmartParts.OfType<GARMEVIO.Enterprise.Views.Item.ctrToolMaster>().Last();
-
                 // Service > Service Plan > Add, twice: each event's service (blank as it opens, typed over the last one chosen),
                 // note, urgency and the first one's task, saved; its work order's number.
-                var pages = (UltraTabControl)model.Controls.Find("pageRepairParts", true).Single();
-                pages.SelectedTab = pages.Tabs["Service"];
-                var service = (UltraTabControl)model.Controls.Find("serviceTabs", true).Single();
-                service.SelectedTab = service.Tabs["ServicePlan"];
+                var model = ModelService(session, "MT-1", "ServicePlan");
                 string Add(string key, string requested, string note, string task = null)
                 {
                     string number = null;
@@ -465,15 +455,8 @@ namespace Views.Tests
                 Grid(model, "ultraGridEvents").Rows.First(r => Equals(r.Cells["description"].Value, "Oil change")).Selected = true;
                 Assert.Equal(first, Add("Edit", null, "Weekly"));
 
-                // Listed on the model opened in a record of its own, each with its work order and recurrence.
-                var record = session.Root.WorkItems.AddNew<GARMEVIO.Enterprise.Views.Item.WorkItems.ToolMasterWorkItem>();
-                record.Show(session.Workspace);
-                record.EditToolMaster((Guid)found.Cells["masterId"].Value, true);
-                model = session.Workspace.SmartParts.OfType<GARMEVIO.Enterprise.Views.Item.ctrToolMaster>().Last();
-                pages = (UltraTabControl)model.Controls.Find("pageRepairParts", true).Single();
-                pages.SelectedTab = pages.Tabs["Service"];
-                service = (UltraTabControl)model.Controls.Find("serviceTabs", true).Single();
-                service.SelectedTab = service.Tabs["ServicePlan"];
+                // Listed on the model opened again, each with its work order and recurrence.
+                model = ModelService(session, "MT-1", "ServicePlan");
                 var events = Grid(model, "ultraGridEvents").Rows;
                 Assert.Equal(new[] { "Blade change Yearly", "Oil change Weekly" }, events.Select(r => r.Cells["description"].Value + " " + r.Cells["note"].Value).OrderBy(d => d));
                 Assert.Equal(2, events.Select(r => r.Cells["workOrderId"].Value).Distinct().Count());

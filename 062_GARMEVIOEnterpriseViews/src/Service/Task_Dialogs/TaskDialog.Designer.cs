@@ -90,7 +90,7 @@ namespace GARMEVIO.Enterprise.Views.Service.Task_Dialogs
             //
             this.pnlContent.Name = "pnlContent";
             this.pnlContent.Location = new System.Drawing.Point(12, 95);
-            this.pnlContent.Size = new System.Drawing.Size(440, 130);
+            this.pnlContent.Size = new System.Drawing.Size(502, 130);
             this.pnlContent.TabIndex = 40;
             //
             // lblActualHours
@@ -167,7 +167,7 @@ namespace GARMEVIO.Enterprise.Views.Service.Task_Dialogs
             this.Controls.Add(this.lblTaskType);
             this.AcceptButton = this.btnOk;
             this.CancelButton = this.btnCancel;
-            this.ClientSize = new System.Drawing.Size(464, 335);
+            this.ClientSize = new System.Drawing.Size(526, 335);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
