@@ -424,7 +424,7 @@ namespace CloudApi
     /// it is of (its own item, else each item of its model), with when it is next due by its
     /// recurrence, from the last work order made for it (the item's order of the event's service)
     /// or from the event's start: by date the first occurrence of its pattern after that order,
-    /// by meter that order's meter and the interval, by turns its turns; and that order while it
+    /// by meter that order's meter and the interval (else its Start At, else the interval), by turns its turns; and that order while it
     /// is open. Filtered by the criteria's dates, item, model, work order number, assignment, open
     /// and scheduled state, a page of them.
     /// </summary>
@@ -449,7 +449,7 @@ namespace CloudApi
           for (var every = Math.Max(recurrence.PatternInterval ?? 1, 1); onDate <= made;)
             onDate = recurrence.PatternFrequency == 1 ? onDate?.AddDays(7 * every) : recurrence.PatternFrequency == 2 ? onDate?.AddMonths(every) : recurrence.PatternFrequency == 3 ? onDate?.AddYears(every) : onDate?.AddDays(every);
           double.TryParse(last == null ? null : Convert.ToString(KeptRows("WorkOrders", "workOrderId", Convert.ToString(last["workOrderId"])).First()["meterLevel"]), out var meter);
-          var onMeter = By(RecurrenceType.ByMeter) && double.TryParse(recurrence.Meter, out var interval) ? meter + interval : (double?)null;
+          var onMeter = By(RecurrenceType.ByMeter) && double.TryParse(recurrence.Meter, out var interval) ? (last == null && recurrence.TargetMeter != null ? recurrence.TargetMeter.Value : meter + interval) : (double?)null;
           var onTurn = By(RecurrenceType.ByTurns) ? recurrence.Turns : null;
           rows.Add(new ServiceScheduleViewRow {
             ServiceEventId = serviceEvent.ServiceEventId, ItemId = item.itemId, MasterId = item.masterId, InsertedOn = serviceEvent.InsertedOn, TemplateWorkOrderId = serviceEvent.WorkOrderId,
