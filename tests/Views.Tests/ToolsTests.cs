@@ -6,6 +6,7 @@ using CloudApi;
 using GARMEVIO.Enterprise.Views.CAB;
 using GARMEVIO.Enterprise.Views.Item;
 using GARMEVIO.Enterprise.Views.KitDetail;
+using GARMEVIO.Enterprise.Views.ListMaintenance;
 using GARMEVIO.Enterprise.Views.Materials.MaterialBrowser;
 using GARMEVIO.Enterprise.Views.Share.PresentationHelpers;
 using GARMEVIO.Enterprise.Views.Tools.MasterBrowser;
@@ -168,9 +169,9 @@ namespace Views.Tests
         }
 
         [Fact]
-        public void DeletedToolIsFoundInTheRecycleBinAndRestored()
+        public void DeletedToolAndToolCategoryAreFoundInTheRecycleBinAndRestored()
         {
-            using (var session = new CloudSession("00_15", "00_46"))
+            using (var session = new CloudSession("00_15", "00_46", "04_05"))
             {
                 var saw = Stocked(session, "T-1", "Chop saw");
                 var tools = ToolsAt(session);
@@ -180,18 +181,38 @@ namespace Views.Tests
                 CloudSession.Click(View<ctrTool>(session), "sec_00_15_03_DeleteItem");
                 Assert.True(Stored<ItemDto>(session).Single().IsDeleted);
                 Refresh(tools, 0);
+                // Lists > Categories: its tool category is deleted too.
+                session.WillAct("Categories", editor =>
+                {
+                    var grid = (UltraGrid)editor.Controls.Find("grdList", true).Single();
+                    grid.ActiveRow = grid.Rows.Single();
+                    CloudSession.Press(editor, "Delete");
+                    CloudSession.Press(editor, "Close");
+                });
+                new ctrCategories().ShowDialog("Categories", false);
 
                 Shell(session).Navigate("sec_00_46_00_RecycleBin");
                 var bin = View<GARMEVIO.Enterprise.Views.Administration.RecyclingBin.ctrRecycleBin>(session);
-                var entry = Grid(bin).Rows.Single();
+                var entry = Grid(bin).Rows.Single(r => ((RecycleBinViewDto)r.ListObject).DeletedRecordId == saw.Id);
                 var deleted = (RecycleBinViewDto)entry.ListObject;
                 Assert.Equal((saw.Id, "Chop saw", session.Yard.Description), (deleted.DeletedRecordId, deleted.Description, deleted.Stockpoint));
                 Grid(bin).ActiveRow = entry;
+                ((Button)bin.Controls.Find("btnRestore", true).Single()).PerformClick();
+                Grid(bin).ActiveRow = Grid(bin).Rows.Single(r => ((RecycleBinViewDto)r.ListObject).Description == "Saws");
                 ((Button)bin.Controls.Find("btnRestore", true).Single()).PerformClick();
 
                 Assert.Empty(Descendants(bin).OfType<UltraGrid>().Single().Rows);
                 Refresh(tools, 1);
                 Assert.Equal("T-1", Grid(tools).Rows.Single().Cells["itemNumber"].Value);
+                // The Categories editor opened after the restore lists the category again.
+                var listed = new List<object>();
+                session.WillAct("Categories", editor =>
+                {
+                    listed.AddRange(((UltraGrid)editor.Controls.Find("grdList", true).Single()).Rows.Select(r => r.Cells["description"].Value));
+                    CloudSession.Press(editor, "Close");
+                });
+                new ctrCategories().ShowDialog("Categories", false);
+                Assert.Equal(new object[] { "Saws" }, listed);
             }
         }
 

@@ -55,6 +55,10 @@ namespace GARMEVIO.Enterprise.Views.Administration.RecyclingBin
                 if (kind == ListType.Employees || kind == ListType.Locations)
                     Ioc.Resolve<IDaListItem>().ClearByType(ListType.Entities);
             }
+            // A category's lists are named per kind; the entry names no kind, so each kind's is dropped.
+            if (entry.RecordTypeId == (byte)RecordType.Categories)
+                foreach (var categories in new[] { ListType.CategoriesTools, ListType.CategoriesMaterials, ListType.CategoriesTemplates })
+                    Ioc.Resolve<IDaListItem>().ClearByType(categories);
             RefreshBin();
         }
 
