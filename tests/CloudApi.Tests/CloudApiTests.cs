@@ -348,6 +348,47 @@ namespace CloudApi.Tests
         }
 
         [Fact]
+        public void MergeJobPointsEveryFieldThatHoldsTheMergedEmployeeAtTheKeptOneButItsOwnRecord()
+        {
+            var store = new Store(_folder);
+            var main = Guid.NewGuid();
+            var tool = Item(store, "501", main, 'T');
+            var url = Start();
+            var entities = new dsEntityView();
+            Guid Employee(string name)
+            {
+                var row = entities.TWEntities.NewTWEntitiesRow();
+                row.twEntityId = Guid.NewGuid();
+                row.description = name;
+                row.entityType = "E";
+                row.organizationId = "acme";
+                row.inactive = row.deleted = false;
+                entities.TWEntities.AddTWEntitiesRow(row);
+                return row.twEntityId;
+            }
+            var merged = Employee("D. Ortiz");
+            var kept = Employee("Dana Ortiz");
+            new EntitiesServiceRemote(url, new ApiAuthToken()).Update(Of("acme"), entities);
+            Adjust(url, tool.Key, 0, 1, false, new DateTime(2026, 3, 1), "Received");
+            new TransfersServiceRemote(url, new ApiAuthToken()).Process("acme",
+                new HeaderDto { Id = Guid.NewGuid(), OrgId = "acme", Number = "1", FromId = main, ToId = merged, AssignmentDate = new DateTime(2026, 3, 2) },
+                new List<LineViewDto> { new LineViewDto { Id = Guid.NewGuid(), FromKey = tool.Key, Quantity = 1 } }, null);
+            var workOrders = new WorkOrdersServiceRemote(url, new ApiAuthToken());
+            var workOrder = Guid.NewGuid();
+            workOrders.Save(workOrder, "acme", 1, Guid.NewGuid(), "Check", merged, null, null, null, null, Guid.Empty, "ann", DateTime.Now, null, null, null, null, null);
+
+            new DataConversionServiceRemote(url, new ApiAuthToken()).BeginMergeRowsJob(Of("acme"), "acme", "TWEntities", "twEntityId", new List<Guid> { merged }, kept, Guid.Empty);
+
+            Assert.Equal("Dana Ortiz", new TransfersServiceRemote(url, new ApiAuthToken()).GetTransferBrowsers("acme", null, null, null, null, null, null, null, false, false, null).Single().TwEntityTo);
+            var held = new BrowserServiceRemote(url, new ApiAuthToken()).Get(new BrowserCriteria { AssetTypes = AssetType.Tools }, "acme").Single();
+            Assert.Equal((kept, "Dana Ortiz"), (held.assignedToId, held.assignedTo));
+            Assert.Equal(kept, workOrders.GetWorkOrdersByWorkOrderId("acme", workOrder).Single().assignedToId);
+            var all = new ListsServiceRemote(url, new ApiAuthToken()).GetListItems(Of("acme"), ListTypes.Employee, null, null);
+            Assert.Equal(new[] { (merged, "D. Ortiz", true), (kept, "Dana Ortiz", false) },
+                all.Rows.Cast<DataRow>().Select(r => ((Guid)r["twEntityId"], (string)r["description"], (bool)r["deleted"])).OrderBy(e => e.Item2));
+        }
+
+        [Fact]
         public void PhoneIsVerifiedOnlyByTheCodeTheStandInLoggedAndKeptUntilRemoved()
         {
             new SignIn(new Store(_folder)).Seed("Acme", "ann@acme.test", "secret", "Ann", "Lee");
