@@ -129,6 +129,8 @@ namespace CloudApi
 
     public IEnumerable<DataSet> DataSets => _dataSets.Values;
 
+    public IEnumerable<string> DataSetBuckets => _dataSets.Keys;
+
     /// <summary>The kept tables of that name, of whichever DataSet class saved them.</summary>
     public IEnumerable<DataTable> Tables(string tableName) =>
       _dataSets.Values.Where(ds => ds.Tables.Contains(tableName)).Select(ds => ds.Tables[tableName]);

@@ -382,7 +382,7 @@ namespace CloudApi.Tests
             Assert.Equal("Dana Ortiz", new TransfersServiceRemote(url, new ApiAuthToken()).GetTransferBrowsers("acme", null, null, null, null, null, null, null, false, false, null).Single().TwEntityTo);
             var held = new BrowserServiceRemote(url, new ApiAuthToken()).Get(new BrowserCriteria { AssetTypes = AssetType.Tools }, "acme").Single();
             Assert.Equal((kept, "Dana Ortiz"), (held.assignedToId, held.assignedTo));
-            Assert.Equal(kept, workOrders.GetWorkOrdersByWorkOrderId("acme", workOrder).Single().assignedToId);
+            Assert.Equal(kept, new WorkOrdersServiceRemote(Start(), new ApiAuthToken()).GetWorkOrdersByWorkOrderId("acme", workOrder).Single().assignedToId);
             var all = new ListsServiceRemote(url, new ApiAuthToken()).GetListItems(Of("acme"), ListTypes.Employee, null, null);
             Assert.Equal(new[] { (merged, "D. Ortiz", true), (kept, "Dana Ortiz", false) },
                 all.Rows.Cast<DataRow>().Select(r => ((Guid)r["twEntityId"], (string)r["description"], (bool)r["deleted"])).OrderBy(e => e.Item2));

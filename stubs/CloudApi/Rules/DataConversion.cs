@@ -22,13 +22,13 @@ namespace CloudApi
         : value is JValue token && replaceThese.Any(id => Values.Same(token, id.ToString()));
       foreach (var id in replaceThese)
         MarkListEntryDeleted(id, true);
-      foreach (var ds in Store.DataSets.ToList()) {
-        var cells = ds.Tables.Cast<DataTable>().SelectMany(t => t.Rows.Cast<DataRow>())
+      foreach (var bucket in Store.DataSetBuckets.ToList()) {
+        var cells = Store.DataSet(bucket).Tables.Cast<DataTable>().SelectMany(t => t.Rows.Cast<DataRow>())
           .Where(r => !(Values.KeyColumn(r.Table) is DataColumn key && Merged(r[key])))
           .SelectMany(r => r.Table.Columns.Cast<DataColumn>().Where(c => Merged(r[c])).Select(c => new { Row = r, Column = c })).ToList();
         cells.ForEach(cell => cell.Row[cell.Column] = replaceWith);
         if (cells.Count > 0)
-          Store.Merge(ds.DataSetName, ds);
+          Store.Merge(bucket, Store.DataSet(bucket));
       }
       // A list's own record (an entity, a customer) is known by its id property.
       var own = ListSources.Values.Where(s => s.Records != null).Select(s => s.Records).Distinct().ToDictionary(Store.BucketOf, t => Store.IdProperty(t).Name);
