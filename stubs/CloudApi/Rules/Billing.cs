@@ -2,7 +2,8 @@
 // stored. The rate sheet browser lists the org's saved rate sheet headers; a rate sheet's view and
 // the billing browser are jobs (see Jobs) whose result is the view's DataSet with the saved lines
 // of that sheet and entry type, or the org's billing entries; the export layouts that the layout
-// editor saved (a dsBillingExportLayouts) come back as layouts.
+// editor saved (a dsBillingExportLayouts) come back as layouts. The Equipment Usage Log's lines are
+// the rows its screen saved (a dsBillingHourlyUsageView); a line it deletes leaves them.
 // Calculation, posting and invoicing: a calculation of a cost center and item group (tools 1,
 // materials 2) up to a cut-off date makes an unposted BillingEntryHeaderDto with a BillingEntryDto
 // for each charge of each entry type its rate sheet (the cost center's CostCenterBillingRulesDto)
@@ -215,6 +216,20 @@ namespace CloudApi
     private IEnumerable<BillingHourlyUsageDto> UsageLines(Call call) =>
       Store.Tables(new dsBillingHourlyUsageView().BillingHourlyUsageView.TableName).SelectMany(t => t.Rows.Cast<DataRow>())
         .Select(r => Values.FromRow(r, typeof(BillingHourlyUsageDto))).Where(r => OfOrg(call, r)).Select(r => r.ToObject<BillingHourlyUsageDto>());
+
+    /// <summary>DeleteBillingHourlyUsage(recordId): that line of the org's Equipment Usage Log leaves its kept rows.</summary>
+    [Answers("BillingHourlyUsageService.DeleteBillingHourlyUsage")]
+    private object DeleteUsageLine(Call call)
+    {
+      foreach (var row in Store.Tables(new dsBillingHourlyUsageView().BillingHourlyUsageView.TableName).SelectMany(t => t.Rows.Cast<DataRow>())
+        .Where(r => Values.Same(JToken.FromObject(r["recordId"]), call.Json("recordId")) && OfOrg(call, Values.FromRow(r, typeof(BillingHourlyUsageDto)))).ToList()) {
+        var ds = row.Table.DataSet;
+        row.Delete();
+        ds.AcceptChanges();
+        Store.Merge(ds.DataSetName, ds);
+      }
+      return null;
+    }
 
     /// <summary>
     /// What transfers assigned to the cost center of the line's model: a tool by the day at the
