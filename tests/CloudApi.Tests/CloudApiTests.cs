@@ -374,5 +374,51 @@ namespace CloudApi.Tests
             sms.RemoveVerifiedSMSPhone(null);
             Assert.Null(new NotificationsServiceRemote(url, token).GetNotificationPreferences("acme", session.UserId).VerifiedSMSPhone);
         }
+
+        [Fact]
+        public void DeletedUsageLineLeavesTheKeptLog()
+        {
+            var url = Start();
+            var log = new GARMEVIO.Billing.Contracts.DataSets.dsBillingHourlyUsageView();
+            Guid Line(string number) =>
+                log.BillingHourlyUsageView.AddBillingHourlyUsageViewRow(Guid.NewGuid(), "acme", number, DateTime.Today, DateTime.Today, Guid.Empty, Guid.Empty, Guid.NewGuid(), Guid.Empty, Guid.NewGuid(), 4, false).recordId;
+            Line("U-1");
+            var deleted = Line("U-2");
+            var usage = new BillingHourlyUsageServiceRemote(url, new ApiAuthToken());
+            usage.Save(Of("acme"), log);
+
+            usage.DeleteBillingHourlyUsage(Of("acme"), deleted);
+
+            Assert.Equal(new[] { "U-1" }, new BillingHourlyUsageServiceRemote(Start(), new ApiAuthToken()).GetBillingHourlyUsageView(Of("acme")).BillingHourlyUsageView.Select(r => r.number));
+        }
+
+        [Fact]
+        public void TemplateReportIsARowPerLineWithItsModelAndTheTemplatesNames()
+        {
+            var store = new Store(_folder);
+            var drill = new ModelDto { Id = Guid.NewGuid(), OrgId = "acme", Number = "2", ItemType = 'T', Model = "HD-450" };
+            var ladder = new ModelDto { Id = Guid.NewGuid(), OrgId = "acme", Number = "3", ItemType = 'T', Model = "LD-8" };
+            var type = new GARMEVIO.Pick.Contracts.TemplateTypeDto { Id = Guid.NewGuid(), Description = "Pick Ticket", ShortDescription = "PT" };
+            var name = new DescriptionDto { Id = Guid.NewGuid(), OrgId = "acme", Description = "Site Kit", Type = "A" };
+            var category = new CategoryDto { Id = Guid.NewGuid(), OrgId = "acme", Number = "2", Type = "A", Description = "Job Site" };
+            store.Put(drill);
+            store.Put(ladder);
+            store.Put(type);
+            store.Put(name);
+            store.Put(category);
+            var url = Start();
+            var template = new dsTemplate();
+            var header = template.TemplateHeader.AddTemplateHeaderRow(Guid.NewGuid(), "acme", "1", category.Id, type.Id, name.Id, "", Guid.Empty, "", DateTime.Now, Guid.Empty, "", DateTime.Now);
+            template.TemplateLines.AddTemplateLinesRow(false, drill.Id, 1, header.TemplateHeaderId, Guid.NewGuid(), "", Guid.Empty, DateTime.Now, "", Guid.Empty, DateTime.Now);
+            template.TemplateLines.AddTemplateLinesRow(true, ladder.Id, 3, header.TemplateHeaderId, Guid.NewGuid(), "", Guid.Empty, DateTime.Now, "", Guid.Empty, DateTime.Now);
+            template.TemplateLines.AddTemplateLinesRow(false, drill.Id, 5, Guid.NewGuid(), Guid.NewGuid(), "", Guid.Empty, DateTime.Now, "", Guid.Empty, DateTime.Now);
+            var templates = new TemplateServiceRemote(url, new ApiAuthToken());
+            templates.Update(Of("acme"), template);
+
+            var report = templates.GetReportDetail("acme", header.TemplateHeaderId);
+
+            Assert.Equal(new[] { ("T", "2", "HD-450", 1, "No"), ("T", "3", "LD-8", 3, "Yes") }, report.Select(r => (r.ItemType, r.ModelId, r.ModelNumber, r.Quantity, r.Generic)).OrderBy(r => r.ModelId));
+            Assert.All(report, r => Assert.Equal(("1", "Site Kit", "Job Site", "Pick Ticket"), (r.TemplateNumber, r.TemplateName, r.Category, r.TemplateType)));
+        }
     }
 }

@@ -4,7 +4,8 @@
 // from ToId, PickFor from PickForId…), the status and state (its parent) by the seeded
 // PickTicketFullStatus list, and the model's number, description and manufacturer on a line.
 // Templates are read back from the rows the template screen saves (TemplateHeader,
-// TemplateLines). Beside them, the names of records by id that the other areas' views use too.
+// TemplateLines), their report from those and the lines' models. Beside them, the names of
+// records by id that the other areas' views use too.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -171,8 +172,34 @@ namespace CloudApi
 
     /// <summary>GetLines(orgId, headerId): the template's lines (its TemplateLines rows).</summary>
     [Answers("TemplateService.GetLines")]
-    private JToken TemplateLines(Call call) =>
-      new JArray(Store.Tables("TemplateLines").SelectMany(t => t.Rows.Cast<DataRow>()).Where(l => Same(l["TemplateHeaderId"], call.Json("headerId")))
-        .Select(l => RecordOf(l, typeof(TemplateLineDto), "Id=TemplateLineId", "HeaderId=TemplateHeaderId")));
+    private JToken TemplateLines(Call call) => new JArray(TemplateLines(call.Json("headerId")));
+
+    private IEnumerable<JObject> TemplateLines(JToken headerId) =>
+      Store.Tables("TemplateLines").SelectMany(t => t.Rows.Cast<DataRow>()).Where(l => Same(l["TemplateHeaderId"], headerId))
+        .Select(l => RecordOf(l, typeof(TemplateLineDto), "Id=TemplateLineId", "HeaderId=TemplateHeaderId"));
+
+    /// <summary>
+    /// GetReportDetail(orgId, templateHeaderId): a row per line of the template, with its model's
+    /// type, number, description, manufacturer and model number, and the template's number, name,
+    /// category and type.
+    /// </summary>
+    [Answers("TemplateService.GetReportDetail")]
+    private JToken TemplateReportDetail(Call call)
+    {
+      var header = TemplateHeaders().FirstOrDefault(h => Same(h["TemplateHeaderId"], call.Json("templateHeaderId")) && (call.OrgId == null || Same(h["organizationId"], call.OrgId)));
+      if (header == null)
+        return new JArray();
+      var template = TemplateHeader(header).ToObject<TemplateHeaderDto>();
+      var type = All<TemplateTypeDto>().FirstOrDefault(t => Values.Same(t["Id"], JToken.FromObject(template.TemplateTypeId)));
+      return new JArray(TemplateLines(call.Json("templateHeaderId")).Select(l => l.ToObject<TemplateLineDto>()).Select(line => {
+        var model = All<ModelDto>().Where(m => Values.Same(m["Id"], JToken.FromObject(line.MasterId))).Select(m => Named(m.ToObject<ModelDto>())).First();
+        return JObject.FromObject(new TemplateDetailReportDto {
+          ItemType = model.ItemType.ToString(), ModelId = model.Number, ItemDescription = model.Description, Manufacturer = model.Manufacturer ?? model.ManufacturerDescription,
+          ModelNumber = model.Model, Quantity = line.Quantity, Generic = line.IsGeneric ? "Yes" : "No", TemplateNumber = template.Number,
+          TemplateName = ListName(template.OrgId, template.DescriptionId, GARMEVIO.Lists.Contracts.ListTypes.DescriptionTemplates),
+          Category = ListName(template.OrgId, template.CategoryId, GARMEVIO.Lists.Contracts.ListTypes.CategoryAll), TemplateType = Values.Text(type?["Description"])
+        });
+      }));
+    }
   }
 }
