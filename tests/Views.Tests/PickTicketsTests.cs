@@ -43,6 +43,7 @@ namespace Views.Tests
                 session.WillAnswer("Yes");
                 CloudSession.Click(ticket, "RemoveLine");
                 Assert.Equal(new[] { "Chop saw", "Rags" }, drafted.Rows.Select(r => (string)r.Cells["description"].Value).OrderBy(d => d));
+                Assert.DoesNotContain(drafted.Rows, r => r.Cells["description"].IsInEditMode); // no editor left where the line that moved up was
                 session.WillAnswer("Yes");
                 CloudSession.Click(ticket, "sec_00_75_01_SavePickTicket");
 

@@ -705,15 +705,32 @@ namespace Infragistics.Win.UltraWinGrid
                 var key = KeyOf(item);
                 if (key != null) present.Add(key);
             }
-            _syncing = true;
+            bool Stays(UltraGridRow r)
+            {
+                var key = KeyOf(r.ListObject);
+                var row = key as DataRow;
+                return present.Contains(key) && (row == null || row.RowState != DataRowState.Deleted && row.RowState != DataRowState.Detached);
+            }
+            // Mono's grid leaves an open editor where its cell was as rows above it go, over another row, and makes the
+            // next row's cell current as the current row goes, with an edit in EditOnEnter mode placed the same way: an
+            // editor on or below a row that goes is closed first (its value kept if its row stays), and none begins.
+            var edited = _hostedEditorCell?.Row ?? (_view.IsCurrentCellInEditMode ? RowAt(_view.CurrentCell.RowIndex) : null);
+            var mode = _view.EditMode;
+            _view.EditMode = DataGridViewEditMode.EditOnKeystrokeOrF2;
             try
             {
+                if (edited != null && Rows.List.Take(Rows.IndexOf(edited) + 1).Any(r => !Stays(r)))
+                {
+                    _syncing = !Stays(edited);
+                    if (_syncing) CloseHostedEditor(false);
+                    CommitEdit();
+                }
+                _syncing = true;
                 for (var i = Rows.List.Count - 1; i >= 0; i--)
                 {
-                    var key = KeyOf(Rows.List[i].ListObject);
-                    var row = key as DataRow;
-                    if (present.Contains(key) && (row == null || row.RowState != DataRowState.Deleted && row.RowState != DataRowState.Detached))
+                    if (Stays(Rows.List[i]))
                         continue;
+                    var key = KeyOf(Rows.List[i].ListObject);
                     _rowsByKey.Remove(key);
                     _dirtyRows.Remove(Rows.List[i]);
                     Rows.List.RemoveAt(i);
@@ -723,6 +740,7 @@ namespace Infragistics.Win.UltraWinGrid
             finally
             {
                 _syncing = false;
+                _view.EditMode = mode;
             }
         }
 
@@ -1849,7 +1867,19 @@ namespace Infragistics.Win.UltraWinGrid
                 e.ThrowException = false;
                 e.Cancel = false;
             };
-            _view.Scroll += (s, e) => CloseHostedEditor(true);
+            _view.Scroll += (s, e) =>
+            {
+                CloseHostedEditor(true);
+                // The cell's open editor follows it, or closes once it is scrolled out of sight (Mono's grid left it where
+                // the cell was, over another column or row).
+                var current = _view.CurrentCell;
+                if (!_view.IsCurrentCellInEditMode || _view.EditingControl == null) return;
+                var bounds = _view.GetCellDisplayRectangle(current.ColumnIndex, current.RowIndex, false);
+                if (bounds.Width > 0 && bounds.Height > 0)
+                    current.PositionEditingControl(true, true, bounds, bounds, current.InheritedStyle, false, false, false, false);
+                else
+                    CommitEdit();
+            };
             _view.CurrentCellChanged += (s, e) =>
             {
                 if (_hostedEditorCell != null && _hostedEditorCell != ActiveCell)
