@@ -46,9 +46,12 @@ namespace App.Tests
             if (login != null)
             {
                 shell.Invoke((MethodInvoker)(() => (menu = shell.MainMenuStrip).Show()));
-                Thread.Sleep(500);
-                atMenu = (Control)shell.Invoke((Func<Control>)(() =>
-                    shell.Controls.Cast<Control>().First(c => c.Visible && c.Bounds.Contains(menu.Left + 10, menu.Top + 5))));
+                for (var i = 0; i < 50 && atMenu != menu; i++)
+                {
+                    Thread.Sleep(200);
+                    atMenu = (Control)shell.Invoke((Func<Control>)(() =>
+                        shell.Controls.Cast<Control>().First(c => c.Visible && c.Bounds.Contains(menu.Left + 10, menu.Top + 5))));
+                }
             }
 
             if (shell != null && ui.IsAlive)
