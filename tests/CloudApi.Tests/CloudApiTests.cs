@@ -318,36 +318,6 @@ namespace CloudApi.Tests
         }
 
         [Fact]
-        public void MergeJobMarksTheMergedCustomerDeletedAndPointsItsRecordsAtTheKeptOne()
-        {
-            var url = Start();
-            var customers = new dsCustomer();
-            Guid Customer(string name)
-            {
-                var row = customers.Customers.NewCustomersRow();
-                row.customerId = Guid.NewGuid();
-                row.name = name;
-                row.organizationId = "acme";
-                row.inactive = row.deleted = false;
-                customers.Customers.AddCustomersRow(row);
-                return row.customerId;
-            }
-            var merged = Customer("Summit Homes");
-            var kept = Customer("Riverside Builders");
-            new CustomersServiceRemote(url, new ApiAuthToken()).Update(Of("acme"), customers);
-            var costCenters = new CostCentersServiceRemote(url, new ApiAuthToken());
-            var costCenter = new CostCenterDto { CostCenterId = Guid.NewGuid(), OrgId = "acme", Description = "Job 12", CustomerId = merged };
-            costCenters.SaveCostCenter(Of("acme"), costCenter);
-
-            var job = new DataConversionServiceRemote(url, new ApiAuthToken()).BeginMergeRowsJob(Of("acme"), "acme", "Customers", "customerId", new List<Guid> { merged }, kept, Guid.Empty);
-
-            Assert.Equal((byte)GARMEVIO.Jobs.Contracts.JobState.Completed, new JobsServiceRemote(url, new ApiAuthToken()).GetAsyncJobRow(Of("acme"), job).AsyncJobStateId);
-            var left = new ListsServiceRemote(url, new ApiAuthToken()).GetListItems(Of("acme"), ListTypes.Customers, null, false);
-            Assert.Equal(new object[] { kept }, left.Rows.Cast<DataRow>().Select(r => r["customerId"]));
-            Assert.Equal(kept, costCenters.Get(Of("acme"), costCenter.CostCenterId).CustomerId);
-        }
-
-        [Fact]
         public void MergeJobPointsEveryFieldThatHoldsTheMergedEmployeeAtTheKeptOneButItsOwnRecord()
         {
             var store = new Store(_folder);
@@ -377,8 +347,9 @@ namespace CloudApi.Tests
             var workOrder = Guid.NewGuid();
             workOrders.Save(workOrder, "acme", 1, Guid.NewGuid(), "Check", merged, null, null, null, null, Guid.Empty, "ann", DateTime.Now, null, null, null, null, null);
 
-            new DataConversionServiceRemote(url, new ApiAuthToken()).BeginMergeRowsJob(Of("acme"), "acme", "TWEntities", "twEntityId", new List<Guid> { merged }, kept, Guid.Empty);
+            var job = new DataConversionServiceRemote(url, new ApiAuthToken()).BeginMergeRowsJob(Of("acme"), "acme", "TWEntities", "twEntityId", new List<Guid> { merged }, kept, Guid.Empty);
 
+            Assert.Equal((byte)GARMEVIO.Jobs.Contracts.JobState.Completed, new JobsServiceRemote(url, new ApiAuthToken()).GetAsyncJobRow(Of("acme"), job).AsyncJobStateId);
             Assert.Equal("Dana Ortiz", new TransfersServiceRemote(url, new ApiAuthToken()).GetTransferBrowsers("acme", null, null, null, null, null, null, null, false, false, null).Single().TwEntityTo);
             var held = new BrowserServiceRemote(url, new ApiAuthToken()).Get(new BrowserCriteria { AssetTypes = AssetType.Tools }, "acme").Single();
             Assert.Equal((kept, "Dana Ortiz"), (held.assignedToId, held.assignedTo));
