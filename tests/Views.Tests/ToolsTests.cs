@@ -51,7 +51,7 @@ namespace Views.Tests
                 var models = View<ctrMasterBrowser>(session);
                 Select(models, n => n.Key == "All Model Records");
                 var row = Grid(models).Rows.Single();
-                Assert.Equal(new object[] { "Hammer drill", "Drills", "Hilti", "TE 7-C" }, new[] { "description", "category", "manufacturer", "model" }.Select(c => row.Cells[c].Value));
+                Assert.Equal(new object[] { "Hammer drill", "Drills", "Hilti", "Hilti", "TE 7-C" }, new[] { "description", "category", "manufacturer", "manufacturerDescription", "model" }.Select(c => row.Cells[c].Value));
                 row.Selected = true;
                 CloudSession.Click(models, "sec_00_10_02_EditToolMaster");
                 model = View<ctrToolMaster>(session);

@@ -1,7 +1,7 @@
 // Stand-in for the cloud API: tool and material models. The model record saves a change set of
 // MastersEntity rows (ModelsService/UpdateChangeSet); the store keeps each as a ModelDto (its Id
 // is its MasterId), and the model reads answer those with the names that the org's lists give
-// their description, category and manufacturer.
+// their description, category and manufacturer (as Manufacturer and ManufacturerDescription).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -99,7 +99,9 @@ namespace CloudApi
     {
       model.Description = ListName(model.OrgId, model.DescriptionId, model.ItemType == 'M' ? ListTypes.DescriptionMaterials : ListTypes.DescriptionTools) ?? model.Description;
       model.Category = ListName(model.OrgId, model.CategoryId, ListTypes.CategoryAll) ?? model.Category;
-      model.Manufacturer = ListName(model.OrgId, model.ManufacturerId, ListTypes.Manufacturer) ?? model.Manufacturer;
+      var manufacturer = ListName(model.OrgId, model.ManufacturerId, ListTypes.Manufacturer);
+      model.Manufacturer = manufacturer ?? model.Manufacturer;
+      model.ManufacturerDescription = manufacturer ?? model.ManufacturerDescription;
       return model;
     }
   }
