@@ -2096,13 +2096,17 @@ namespace Infragistics.Win.UltraWinGrid
             /// <summary>
             /// Mono's DataGridView makes its first cell current when the grid is put under a parent (after a view's Load
             /// bound it); a grid without an active row keeps none. A value-list cell's drop-down asks for the form's
-            /// binding context as it opens: the cell being edited stays current.
+            /// binding context as it opens: the cell being edited stays current. Its rebinding selects no row of the
+            /// user's, so it raises no AfterSelectChange (a browser shown beside a new pane reloaded that pane).
             /// </summary>
             protected override void OnBindingContextChanged(EventArgs e)
             {
                 if (IsCurrentCellInEditMode) return;
                 var current = CurrentCell;
-                base.OnBindingContextChanged(e);
+                var was = _owner._syncing;
+                _owner._syncing = true;
+                try { base.OnBindingContextChanged(e); }
+                finally { _owner._syncing = was; }
                 if (current == null && CurrentCell != null)
                     CurrentCell = null;
             }
