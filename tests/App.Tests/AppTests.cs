@@ -43,6 +43,9 @@ namespace App.Tests
                         .FirstOrDefault(c => c.Visible && c.FindForm() == shell)));
             }
             // The menu strip as sign-in shows it: once laid out, under the mouse on it is the strip itself, nothing over it.
+            // Bounds are read from the window system first (UpdateBounds): on a starved machine Mono may keep a strip's
+            // bounds from a stale window event while its window stands where the layout put it.
+            var updateBounds = typeof(Control).GetMethod("UpdateBounds", BindingFlags.NonPublic | BindingFlags.Instance, null, Type.EmptyTypes, null);
             if (login != null)
             {
                 shell.Invoke((MethodInvoker)(() => (menu = shell.MainMenuStrip).Show()));
@@ -50,7 +53,11 @@ namespace App.Tests
                 {
                     Thread.Sleep(200);
                     atMenu = (Control)shell.Invoke((Func<Control>)(() =>
-                        shell.Controls.Cast<Control>().First(c => c.Visible && c.Bounds.Contains(menu.Left + 10, menu.Top + 5))));
+                    {
+                        foreach (Control c in shell.Controls)
+                            updateBounds.Invoke(c, null);
+                        return shell.Controls.Cast<Control>().First(c => c.Visible && c.Bounds.Contains(menu.Left + 10, menu.Top + 5));
+                    }));
                 }
             }
 
