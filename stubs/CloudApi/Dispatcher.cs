@@ -139,7 +139,8 @@ namespace CloudApi
 
     /// <summary>
     /// The record type of the service that the command's noun names (Category, Categories:
-    /// CategoryDto), if most of the values the call passes are properties of it.
+    /// CategoryDto), if most of the values the call passes are properties of it; of two it names
+    /// (ToPick: ToPickDto, ToPickViewDto), one whose records the store holds.
     /// </summary>
     private Type TypeOfNoun(Call call)
     {
@@ -150,6 +151,7 @@ namespace CloudApi
       var keys = call.Op.Args.Where(a => a.Kind == ArgKind.Json && a.Type.Name != "Principal").Select(a => a.Key).ToList();
       return RecordTypes(call.Op.Service)
         .Where(t => names.Any(n => string.Equals(Store.Stem(t), n, StringComparison.OrdinalIgnoreCase)))
+        .OrderByDescending(t => Store.All(Store.BucketOf(t)).Count > 0)
         .FirstOrDefault(t => keys.Count(k => Property(t, k) != null) * 2 > keys.Count || keys.Count == 0);
     }
 

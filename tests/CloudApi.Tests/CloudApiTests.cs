@@ -18,6 +18,8 @@ using GARMEVIO.Users.Client;
 using GARMEVIO.Users.Contracts;
 using GARMEVIO.Users.Contracts.Enums;
 using Xunit;
+using PickedDto = GARMEVIO.Pick.Contracts.PickedDto;
+using ToPickDto = GARMEVIO.Pick.Contracts.ToPickDto;
 
 namespace CloudApi.Tests
 {
@@ -431,6 +433,20 @@ namespace CloudApi.Tests
 
             Assert.Equal(new[] { ("T", "2", "HD-450", 1, "No"), ("T", "3", "LD-8", 3, "Yes") }, report.Select(r => (r.ItemType, r.ModelId, r.ModelNumber, r.Quantity, r.Generic)).OrderBy(r => r.ModelId));
             Assert.All(report, r => Assert.Equal(("1", "Site Kit", "Job Site", "Pick Ticket"), (r.TemplateNumber, r.TemplateName, r.Category, r.TemplateType)));
+        }
+
+        [Fact]
+        public void DeletedLineToPickLeavesTheSavedTicket()
+        {
+            var url = Start();
+            var ticket = new GARMEVIO.Pick.Contracts.HeaderDto { Id = Guid.NewGuid(), OrgId = "acme", Number = 1 };
+            var lines = new[] { Guid.NewGuid(), Guid.NewGuid() }.Select(id => new ToPickDto { LineId = id, PickTicketId = ticket.Id, OrgId = "acme", RequiredQty = 1 }).ToList();
+            var tickets = new PickTicketsServiceRemote(url, new ApiAuthToken());
+            tickets.SavePickTicket(Of("acme"), ticket, lines, new List<PickedDto>(), false);
+
+            tickets.DeleteToPick(lines[1].LineId, "acme");
+
+            Assert.Equal(new[] { lines[0].LineId }, tickets.GetToPick("acme", ticket.Id).Select(l => l.LineId));
         }
     }
 }
