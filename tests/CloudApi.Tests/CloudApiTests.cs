@@ -19,6 +19,7 @@ using GARMEVIO.Users.Contracts;
 using GARMEVIO.Users.Contracts.Enums;
 using Xunit;
 using PickedDto = GARMEVIO.Pick.Contracts.PickedDto;
+using ServiceRequestStatus = GARMEVIO.Service.Contracts.ServiceRequestStatus;
 using ToPickDto = GARMEVIO.Pick.Contracts.ToPickDto;
 
 namespace CloudApi.Tests
@@ -447,6 +448,51 @@ namespace CloudApi.Tests
             tickets.DeleteToPick(lines[1].LineId, "acme");
 
             Assert.Equal(new[] { lines[0].LineId }, tickets.GetToPick("acme", ticket.Id).Select(l => l.LineId));
+        }
+
+        /// <summary>A pending service request and a work order of it, as their screens save them.</summary>
+        private static Guid WorkOrderOfARequest(WorkOrdersServiceRemote workOrders)
+        {
+            var requests = new GARMEVIO.Service.Contracts.DataSets.dsServiceRequests();
+            var request = requests.ServiceRequests.NewServiceRequestsRow();
+            request.serviceRequestId = Guid.NewGuid();
+            request.organizationId = "acme";
+            request.priorityLevelId = 2;
+            request.statusId = (byte)ServiceRequestStatus.Pending;
+            requests.ServiceRequests.AddServiceRequestsRow(request);
+            workOrders.UpdateServiceRequests(requests);
+            var order = Guid.NewGuid();
+            workOrders.Save(order, "acme", 7, request.serviceRequestId, "Check", null, null, null, null, null, Guid.Empty, "ann", DateTime.Now, null, null, null, null, null);
+            return order;
+        }
+
+        [Fact]
+        public void RecycledWorkOrderIsNotListedUntilItIsRestored()
+        {
+            var url = Start();
+            var workOrders = new WorkOrdersServiceRemote(url, new ApiAuthToken());
+            var order = WorkOrderOfARequest(workOrders);
+            var bin = new RecycleBinServiceRemote(url, new ApiAuthToken());
+            var p = new Principal { ActingAs = new AuthenticatedUser { OrgId = "acme" } };
+            IEnumerable<object> Listed() => workOrders.GetWorkOrdersViewBySearchCriteria("acme", null, null, null, null, null, null, null, true, "Charges", false, null, null).Tables[0].Rows.Cast<DataRow>().Select(r => r["workOrderId"]);
+
+            bin.Recycle(p, "acme", Guid.Empty, order, "7", "Check", (byte)GARMEVIO.Enterprise.Models.Common.E.RecordType.WorkOrders, true);
+            var recycled = Listed().ToList();
+            bin.UnRecycle(p, bin.GetViewsByStockpoints(p, new List<Guid>(), null, null, null).Single().RecycleBinId);
+
+            Assert.Empty(recycled);
+            Assert.Equal(new object[] { order }, Listed());
+        }
+
+        [Fact]
+        public void RequestStatusIsSetOnTheRequestItsWorkOrderCameFrom()
+        {
+            var workOrders = new WorkOrdersServiceRemote(Start(), new ApiAuthToken());
+            var order = WorkOrderOfARequest(workOrders);
+
+            workOrders.UpdateServiceRequestStatus("acme", order, ServiceRequestStatus.Pending);
+
+            Assert.Equal((byte)ServiceRequestStatus.Pending, workOrders.GetServiceRequestsByWorkOrderId("acme", order).Single().statusId);
         }
     }
 }

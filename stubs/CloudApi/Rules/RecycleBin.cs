@@ -1,6 +1,6 @@
 // Stand-in for the cloud API: the recycle bin. Deleting a tool (ItemDeletionService) marks its
 // item deleted, takes its stock off its keys and keeps a recycle bin entry with that stock;
-// deleting a model, a list entry, a purchase order or a rate sheet (RecycleBinService.Recycle) marks it deleted. The bin lists the entries
+// deleting a model, a list entry, a purchase order, a rate sheet or a work order (RecycleBinService.Recycle) marks it deleted. The bin lists the entries
 // of the stockpoints asked for; restoring one undoes the delete and takes it out of the bin.
 using System;
 using System.Collections.Generic;
@@ -104,13 +104,19 @@ namespace CloudApi
       }
     }
 
-    /// <summary>Marks the purchase order or rate sheet of that id deleted (or not), as their browsers read them.</summary>
+    /// <summary>Marks the purchase order, rate sheet or work order of that id deleted (or not), as their browsers read them.</summary>
     private void MarkRecordDeleted(Guid id, bool deleted)
     {
       foreach (var type in new[] { typeof(PurchaseOrderHeader), typeof(RateSheetHeaderDto) }) {
         var idName = Store.IdProperty(type).Name;
         if (Store.All(Store.BucketOf(type)).Any(r => Values.Same(r[idName], id.ToString())))
           Store.Save(type, new JObject { [idName] = id, ["Deleted"] = deleted });
+      }
+      foreach (var order in KeptRows("WorkOrders", "workOrderId", id.ToString())) {
+        if (!order.Table.Columns.Contains("deleted"))
+          order.Table.Columns.Add("deleted", typeof(bool));
+        order["deleted"] = deleted;
+        Store.Merge("WorkOrdersService.WorkOrders", order.Table.DataSet);
       }
     }
 

@@ -97,14 +97,29 @@ namespace CloudApi
           row["modified" + field] = row["created" + field];
       orders.WorkOrders.Rows.Add(row);
       Store.Merge("WorkOrdersService.WorkOrders", orders);
-      foreach (var request in KeptRows("ServiceRequests", "serviceRequestId", call.Json("serviceRequestId")).Where(r => Same(r["statusId"], (int)ServiceRequestStatus.Pending))) {
-        var moved = new DataSet("ServiceRequests");
-        moved.Tables.Add(request.Table.Clone());
-        moved.Tables[0].ImportRow(request);
-        moved.Tables[0].Rows[0]["statusId"] = Convert.ChangeType((int)ServiceRequestStatus.InProgress, request.Table.Columns["statusId"].DataType);
-        Store.Merge("WorkOrdersService.ServiceRequests", moved);
-      }
+      foreach (var request in KeptRows("ServiceRequests", "serviceRequestId", call.Json("serviceRequestId")).Where(r => Same(r["statusId"], (int)ServiceRequestStatus.Pending)))
+        SetRequestStatus(request, ServiceRequestStatus.InProgress);
       return null;
+    }
+
+    /// <summary>UpdateServiceRequestStatus(orgId, workOrderId, status): the request the work order was made from takes that status.</summary>
+    [Answers("WorkOrdersService.UpdateServiceRequestStatus")]
+    private JToken UpdateRequestStatus(Call call)
+    {
+      foreach (var order in KeptRows("WorkOrders", "workOrderId", call.Json("workOrderId")))
+        foreach (var request in KeptRows("ServiceRequests", "serviceRequestId", Convert.ToString(order["serviceRequestId"])))
+          SetRequestStatus(request, call.Json("status").ToObject<ServiceRequestStatus>());
+      return null;
+    }
+
+    /// <summary>The kept request, with that status.</summary>
+    private void SetRequestStatus(DataRow request, ServiceRequestStatus status)
+    {
+      var moved = new DataSet("ServiceRequests");
+      moved.Tables.Add(request.Table.Clone());
+      moved.Tables[0].ImportRow(request);
+      moved.Tables[0].Rows[0]["statusId"] = Convert.ChangeType((int)status, request.Table.Columns["statusId"].DataType);
+      Store.Merge("WorkOrdersService.ServiceRequests", moved);
     }
 
     /// <summary>Get…By…Id(orgId, id) of a table: its kept rows of that id (a work order's request by its work order).</summary>
@@ -239,7 +254,9 @@ namespace CloudApi
         values["assignedTo"] = NameOf(Convert.ToString(order["assignedToId"]));
         // A service event's order (a template) is read by its id, never searched as a work order.
         var template = call.Op.Command.EndsWith("BySearchCriteria") && values.TryGetValue("status", out var status) && Same(status, "Template");
-        if (!template && Passes(call, values, "workOrderId", "itemId", "statusId", "stateId", "requestDesc", "assignedToId") && CreatedBetween(call, order["createdOn"]))
+        // A recycled order (see MarkRecordDeleted) is none until it is restored.
+        var recycled = order.Table.Columns.Contains("deleted") && Equals(order["deleted"], true) && call.Json("includeDeleted")?.Value<bool>() != true;
+        if (!template && !recycled && Passes(call, values, "workOrderId", "itemId", "statusId", "stateId", "requestDesc", "assignedToId") && CreatedBetween(call, order["createdOn"]))
           AddViewRow(view.WorkOrdersView, values);
       }
       return Base64(view);
