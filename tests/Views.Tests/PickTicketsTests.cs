@@ -37,24 +37,26 @@ namespace Views.Tests
                 pickFor.SelectedValue = site.Id;
                 Choose(session, ticket, "sec_00_75_00_AddToolToPickTicket", "Tool Model Browser", null, "MT-7", "MT-8");
                 Choose(session, ticket, "sec_00_75_00_AddMaterialToPickTicket", "Material Model Browser", "sec_00_30_01_CreateMaterial", "MM-1");
-                // The drill's line, clicked, is taken off with the toolbar's Remove Line.
-                var drafted = (UltraGrid)ticket.Controls.Find("ugToPick", true).Single();
+                // Saved as a draft (not ready to pick) and reopened, the drill's line, clicked, is taken off with the Delete key.
+                session.WillAnswer("No");
+                CloudSession.Click(ticket, "sec_00_75_01_SavePickTicket");
+                var draft = Reopen(session, tickets);
+                var drafted = (UltraGrid)draft.Controls.Find("ugToPick", true).Single();
                 StandInGridToolbarTests.ClickCell(drafted, drafted.Rows.IndexOf(drafted.Rows.Single(r => (string)r.Cells["description"].Value == "Drill")), "description");
                 session.WillAnswer("Yes");
-                CloudSession.Click(ticket, "RemoveLine");
+                typeof(Control).GetMethod("ProcessCmdKey", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(drafted.Controls.OfType<DataGridView>().Single(), new object[] { new Message(), Keys.Delete });
+                Assert.Equal("Are you sure you want to remove this line?", session.Messages.Last());
                 Assert.Equal(new[] { "Chop saw", "Rags" }, drafted.Rows.Select(r => (string)r.Cells["description"].Value).OrderBy(d => d));
                 Assert.DoesNotContain(drafted.Rows, r => r.Cells["description"].IsInEditMode); // no editor left where the line that moved up was
                 session.WillAnswer("Yes");
-                CloudSession.Click(ticket, "sec_00_75_01_SavePickTicket");
+                CloudSession.Click(draft, "sec_00_75_01_SavePickTicket");
 
-                // The browser lists it, ready to pick with its two lines; View Ticket reopens it with them.
-                Inventory.Press(tickets, "Search");
+                // The browser lists it, ready to pick; View Ticket reopens it with its two lines.
+                var reopened = Reopen(session, tickets);
                 var listed = ((UltraGrid)tickets.Controls.Find("ultraGrid", true).Single()).Rows.Single();
                 Assert.Equal("Main North site", listed.Cells["pickFrom"].Value + " " + listed.Cells["pickFor"].Value);
                 Assert.Equal("Ready to Pick", listed.Cells["status"].Value);
-                listed.Selected = true;
-                CloudSession.Click(tickets, "sec_00_75_00_ViewPickTicket");
-                var reopened = session.Workspace.SmartParts.OfType<ctrPickTicket>().Last();
                 var lines = (UltraGrid)reopened.Controls.Find("ugToPick", true).Single();
                 Assert.Equal(new[] { "Chop saw", "Rags" }, lines.Rows.Select(r => (string)r.Cells["description"].Value).OrderBy(d => d));
                 Assert.Equal("A-3", lines.Rows.Single(r => (string)r.Cells["description"].Value == "Rags").Cells["binId"].Value);
@@ -103,6 +105,15 @@ namespace Views.Tests
                 var browsed = Inventory.Search(templates).Rows.Single();
                 Assert.Equal(new object[] { "Framing crew", "PT", "Job kits" }, new[] { "description", "ShortDescription", "categoryDescription" }.Select(c => browsed.Cells[c].Value));
             }
+        }
+
+        /// <summary>The browser's one ticket, found by Search and opened with View Ticket.</summary>
+        private static ctrPickTicket Reopen(CloudSession session, Control tickets)
+        {
+            Inventory.Press(tickets, "Search");
+            ((UltraGrid)tickets.Controls.Find("ultraGrid", true).Single()).Rows.Single().Selected = true;
+            CloudSession.Click(tickets, "sec_00_75_00_ViewPickTicket");
+            return session.Workspace.SmartParts.OfType<ctrPickTicket>().Last();
         }
 
         /// <summary>

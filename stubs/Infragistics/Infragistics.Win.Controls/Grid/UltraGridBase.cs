@@ -1968,7 +1968,8 @@ namespace Infragistics.Win.UltraWinGrid
 
         /// <summary>
         /// Keys: the key action mappings first, then Tab (Shift+Tab) moves to the next (previous) cell of the row, or
-        /// leaves the grid from its last (first), and Delete deletes the selected rows.
+        /// leaves the grid from its last (first), and Delete deletes the selected rows. The grid's KeyDown comes
+        /// before each of these: a key its handler marks Handled is not the grid's.
         /// </summary>
         internal bool HandleKey(Keys keyData)
         {
@@ -1976,20 +1977,27 @@ namespace Infragistics.Win.UltraWinGrid
                 return false;
             var action = KeyActionMappings.Find(keyData);
             if (action.HasValue && _view.CurrentCell != null)
-                return PerformAction(action.Value) || true;
+                return KeyDownHandled(keyData) || PerformAction(action.Value) || true;
             if ((keyData == Keys.Tab || keyData == (Keys.Tab | Keys.Shift)) && _view.CurrentCell != null)
-                return MoveCurrent(0, keyData == Keys.Tab ? 1 : -1);
+                return KeyDownHandled(keyData) || MoveCurrent(0, keyData == Keys.Tab ? 1 : -1);
             if (keyData == (Keys.Control | Keys.A) && !_view.IsCurrentCellInEditMode)
             {
-                if (_view.MultiSelect) _view.SelectAll(); // selects, as Mono's grid began an edit with the A
+                if (!KeyDownHandled(keyData) && _view.MultiSelect) _view.SelectAll(); // selects, as Mono's grid began an edit with the A
                 return true;
             }
             if (keyData == Keys.Delete && !_view.IsCurrentCellInEditMode && GetSelectedRows().Count > 0)
             {
-                DeleteSelectedRows(true);
+                if (!KeyDownHandled(keyData)) DeleteSelectedRows(true);
                 return true;
             }
             return false;
+        }
+
+        private bool KeyDownHandled(Keys keyData)
+        {
+            var e = new KeyEventArgs(keyData);
+            OnKeyDown(e);
+            return e.Handled;
         }
 
         /// <summary>A mouse press on a row header or, with row selection, on a cell: BeforeSelectChange may cancel the selection.</summary>
