@@ -168,7 +168,7 @@ namespace Views.Tests
         }
 
         [Fact]
-        public void AWorkOrdersServiceAndInspectionTasksArePerformedOneByOneAndTheOrderClosesComplete()
+        public void AWorkOrdersServiceAndInspectionTasksArePerformedOneByOneAndTheOrderClosesCompleteWithoutATaskRemovedBeforeItsFirstSave()
         {
             using (var session = new CloudSession("01_10"))
             {
@@ -189,15 +189,30 @@ namespace Views.Tests
                     Command(order, "AddTask").PerformClick();
                 }
                 Assert.Equal(2, ((GARMEVIO.Enterprise.Views.CollectionCountLabel)order.Controls.Find("cclTasks", true).Single()).Count);
+                // A third, removed again before the order is first saved: never stored nor printed.
+                session.WillAct("Add Task", task =>
+                {
+                    task.Controls.Find("tbxDescription", true).Single().Text = "Oil the gears";
+                    CloudSession.Press(task, "OK");
+                });
+                Command(order, "AddTask").PerformClick();
+                var tasks = Grid(order, "ultraGridTasks");
+                StandInGridToolbarTests.ClickCell(tasks, 2, "description");
+                Command(order, "DeleteTask").PerformClick();
                 // Saved open, as its tasks are then kept.
                 order.Controls.Find("cbxSRequestDescription", true).Single().Text = "Grinder service";
                 ((ComboBox)order.Controls.Find("cbxUrgency", true).Single()).SelectedIndex = 0;
                 session.WillAct("Save Work Order", save => CloudSession.Press(save, "No"));
                 session.WillAnswer("No");
                 CloudSession.Click(order, "sec_01_10_04_WSaveWorkOrder");
+                CloudSession.Click(order, "Print");
+                var preview = Application.OpenForms.OfType<C1.Win.C1Preview.C1PrintPreviewDialog>().Single(f => f.Text == "WorkOrder Print" && f.Visible);
+                var printed = ReportingTests.Lines(preview);
+                preview.Close();
+                Assert.Contains(printed, l => l.Contains("Replace the disc"));
+                Assert.DoesNotContain(printed, l => l.Contains("Delete") || l.Contains("Oil the gears"));
 
                 // Each task chosen on the Tasks page, performed; the page is reached again by its tab after each.
-                var tasks = Grid(order, "ultraGridTasks");
                 var pages = (UltraTabControl)order.Controls.Find("utwTasks", true).Single();
                 foreach (var index in new[] { 0, 1 })
                 {
@@ -212,7 +227,7 @@ namespace Views.Tests
                     Command(order, "PerformTask").PerformClick();
                     Assert.Equal("History", pages.SelectedTab.Key);
                 }
-                Assert.All(tasks.Rows, r => Assert.True((bool)r.Cells["isDone"].Value));
+                Assert.All(tasks.Rows.Where(r => !r.Hidden), r => Assert.True((bool)r.Cells["isDone"].Value));
                 Assert.Equal(2, Grid(order, "ultraGridTasksPerformed").Rows.Count);
                 ClickTab(pages, "Tasks");
                 Assert.True(Command(order, "AddTask").Visible);

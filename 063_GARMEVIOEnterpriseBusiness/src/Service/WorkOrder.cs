@@ -113,7 +113,7 @@ namespace GARMEVIO.Enterprise.Business.Service
       get
       {
         foreach (dsWorkOrdersTasksView.WorkOrdersTasksViewRow row in TasksView)
-          if (!row.isDone)
+          if (!row.isDone && !(row.description == "Delete" && row.estimatedHours < 0))
             return false;
         return true;
       }
@@ -652,16 +652,16 @@ namespace GARMEVIO.Enterprise.Business.Service
           continue;
 
         var calibrationRow = calibrationTasks.DataTable.FindBycalibrationTaskId ( row.calibrationTaskId );
+        if ( row.description == "Delete" && row.estimatedHours < 0 ) // delete or remove row
+        {
+          calibrationRow?.Delete();
+          continue;
+        }
         if ( calibrationRow == null )
         {
           calibrationRow = calibrationTasks.DataTable.NewCalibrationTasksRow ();
           calibrationRow.calibrationTaskId = row.calibrationTaskId;
           calibrationRow.workOrderId = WorkOrderRow.workOrderId;
-        }
-        else if ( row.description == "Delete" && row.estimatedHours < 0 )// delete or remove row
-        {
-          calibrationRow.Delete();
-          continue;
         }
         calibrationRow.calibrationSpecId = row.calibrationSpecId;
         calibrationRow.createdBy = row.createdBy;
@@ -696,15 +696,15 @@ namespace GARMEVIO.Enterprise.Business.Service
           continue;
 
         var inspectionTaskRow = inspectionTasks.DataTable.FindByinspectionTaskId ( row.inspectionTaskId );
+        if ( row.description == "Delete" && row.estimatedHours < 0 ) // delete or remove row
+        {
+          inspectionTaskRow?.Delete();
+          continue;
+        }
         if ( inspectionTaskRow == null )
         {
           inspectionTaskRow = inspectionTasks.DataTable.NewInspectionTasksRow ();
           inspectionTaskRow.workOrderId = WorkOrderRow.workOrderId;
-        }
-        else if ( row.description == "Delete" && row.estimatedHours < 0 ) // delete or remove row
-        {
-          inspectionTaskRow.Delete();
-          continue;
         }
         inspectionTaskRow.passFailValue = row.inspectionPassFailValue;
         inspectionTaskRow.createdBy = row.createdBy;
@@ -743,16 +743,16 @@ namespace GARMEVIO.Enterprise.Business.Service
         if ( row.taskType != "Service" )
           continue;
         var serviceRow = serviceTasks.DataTable.FindByserviceTaskId ( row.serviceTaskId );
+        if ( row.description == "Delete" && row.estimatedHours < 0 ) // delete or remove row
+        {
+          serviceRow?.Delete();
+          continue;
+        }
         if ( serviceRow == null )
         {
           serviceRow = serviceTasks.DataTable.NewServiceTasksRow ();
           serviceRow.serviceTaskId = row.serviceTaskId;
           serviceRow.workOrderId = WorkOrderRow.workOrderId;
-        }
-        else if ( row.description == "Delete" && row.estimatedHours < 0 ) // delete or remove row
-        {
-          serviceRow.Delete();
-          continue;
         }
         serviceRow.createdBy = row.createdBy;
         serviceRow.createdById = row.createdById;
