@@ -652,16 +652,18 @@ namespace GARMEVIO.Enterprise.Business.Service
           continue;
 
         var calibrationRow = calibrationTasks.DataTable.FindBycalibrationTaskId ( row.calibrationTaskId );
-        if ( row.description == "Delete" && row.estimatedHours < 0 ) // delete or remove row
-        {
-          calibrationRow?.Delete();
-          continue;
-        }
         if ( calibrationRow == null )
         {
+          if ( row.description == "Delete" && row.estimatedHours < 0 ) // removed before it was stored
+            continue;
           calibrationRow = calibrationTasks.DataTable.NewCalibrationTasksRow ();
           calibrationRow.calibrationTaskId = row.calibrationTaskId;
           calibrationRow.workOrderId = WorkOrderRow.workOrderId;
+        }
+        else if ( row.description == "Delete" && row.estimatedHours < 0 )// delete or remove row
+        {
+          calibrationRow.Delete();
+          continue;
         }
         calibrationRow.calibrationSpecId = row.calibrationSpecId;
         calibrationRow.createdBy = row.createdBy;
@@ -696,15 +698,17 @@ namespace GARMEVIO.Enterprise.Business.Service
           continue;
 
         var inspectionTaskRow = inspectionTasks.DataTable.FindByinspectionTaskId ( row.inspectionTaskId );
-        if ( row.description == "Delete" && row.estimatedHours < 0 ) // delete or remove row
-        {
-          inspectionTaskRow?.Delete();
-          continue;
-        }
         if ( inspectionTaskRow == null )
         {
+          if ( row.description == "Delete" && row.estimatedHours < 0 ) // removed before it was stored
+            continue;
           inspectionTaskRow = inspectionTasks.DataTable.NewInspectionTasksRow ();
           inspectionTaskRow.workOrderId = WorkOrderRow.workOrderId;
+        }
+        else if ( row.description == "Delete" && row.estimatedHours < 0 ) // delete or remove row
+        {
+          inspectionTaskRow.Delete();
+          continue;
         }
         inspectionTaskRow.passFailValue = row.inspectionPassFailValue;
         inspectionTaskRow.createdBy = row.createdBy;
@@ -743,16 +747,18 @@ namespace GARMEVIO.Enterprise.Business.Service
         if ( row.taskType != "Service" )
           continue;
         var serviceRow = serviceTasks.DataTable.FindByserviceTaskId ( row.serviceTaskId );
-        if ( row.description == "Delete" && row.estimatedHours < 0 ) // delete or remove row
-        {
-          serviceRow?.Delete();
-          continue;
-        }
         if ( serviceRow == null )
         {
+          if ( row.description == "Delete" && row.estimatedHours < 0 ) // removed before it was stored
+            continue;
           serviceRow = serviceTasks.DataTable.NewServiceTasksRow ();
           serviceRow.serviceTaskId = row.serviceTaskId;
           serviceRow.workOrderId = WorkOrderRow.workOrderId;
+        }
+        else if ( row.description == "Delete" && row.estimatedHours < 0 ) // delete or remove row
+        {
+          serviceRow.Delete();
+          continue;
         }
         serviceRow.createdBy = row.createdBy;
         serviceRow.createdById = row.createdById;
