@@ -113,7 +113,7 @@ namespace GARMEVIO.Enterprise.Business.Service
       get
       {
         foreach (dsWorkOrdersTasksView.WorkOrdersTasksViewRow row in TasksView)
-          if (!row.isDone)
+          if (!row.isDone && !(row.description == "Delete" && row.estimatedHours < 0))
             return false;
         return true;
       }
@@ -654,6 +654,8 @@ namespace GARMEVIO.Enterprise.Business.Service
         var calibrationRow = calibrationTasks.DataTable.FindBycalibrationTaskId ( row.calibrationTaskId );
         if ( calibrationRow == null )
         {
+          if ( row.description == "Delete" && row.estimatedHours < 0 ) // removed before it was stored
+            continue;
           calibrationRow = calibrationTasks.DataTable.NewCalibrationTasksRow ();
           calibrationRow.calibrationTaskId = row.calibrationTaskId;
           calibrationRow.workOrderId = WorkOrderRow.workOrderId;
@@ -698,6 +700,8 @@ namespace GARMEVIO.Enterprise.Business.Service
         var inspectionTaskRow = inspectionTasks.DataTable.FindByinspectionTaskId ( row.inspectionTaskId );
         if ( inspectionTaskRow == null )
         {
+          if ( row.description == "Delete" && row.estimatedHours < 0 ) // removed before it was stored
+            continue;
           inspectionTaskRow = inspectionTasks.DataTable.NewInspectionTasksRow ();
           inspectionTaskRow.workOrderId = WorkOrderRow.workOrderId;
         }
@@ -745,6 +749,8 @@ namespace GARMEVIO.Enterprise.Business.Service
         var serviceRow = serviceTasks.DataTable.FindByserviceTaskId ( row.serviceTaskId );
         if ( serviceRow == null )
         {
+          if ( row.description == "Delete" && row.estimatedHours < 0 ) // removed before it was stored
+            continue;
           serviceRow = serviceTasks.DataTable.NewServiceTasksRow ();
           serviceRow.serviceTaskId = row.serviceTaskId;
           serviceRow.workOrderId = WorkOrderRow.workOrderId;
