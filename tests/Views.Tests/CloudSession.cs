@@ -200,13 +200,27 @@ namespace Views.Tests
             return place;
         }
 
-        /// <summary>Runs the window's messages (background work finishing) until the condition holds.</summary>
+        /// <summary>
+        /// Runs the window's messages (background work finishing) until the condition holds; a lookup
+        /// in it that finds nothing yet (First, Single) is waited on as a condition not yet true.
+        /// </summary>
         public static void WaitUntil(Func<bool> condition)
         {
             var until = DateTime.Now.AddSeconds(30);
-            while (!condition())
+            while (true)
             {
-                Assert(DateTime.Now < until, "Timed out waiting for the view.");
+                Exception notYet = null;
+                try
+                {
+                    if (condition())
+                        return;
+                }
+                catch (InvalidOperationException e)
+                {
+                    notYet = e;
+                }
+                if (DateTime.Now >= until)
+                    throw new InvalidOperationException("Timed out waiting for the view.", notYet);
                 Application.DoEvents();
                 System.Threading.Thread.Sleep(10);
             }
@@ -237,6 +251,11 @@ namespace Views.Tests
         private static System.Collections.Generic.IEnumerable<ToolStripItem> Items(ToolStripItemCollection items) =>
             items.Cast<ToolStripItem>().SelectMany(i => new[] { i }.Concat(i is ToolStripDropDownItem drop ? Items(drop.DropDownItems) : Enumerable.Empty<ToolStripItem>()));
 
+        /// <summary>The background workers of a control and of the controls on it.</summary>
+        private static System.Collections.Generic.IEnumerable<System.ComponentModel.BackgroundWorker> Workers(Control control) =>
+            control.GetType().GetFields(Private).Select(f => f.GetValue(control)).OfType<System.ComponentModel.BackgroundWorker>()
+                .Concat(control.Controls.Cast<Control>().SelectMany(Workers));
+
         private static void Assert(bool condition, string message)
         {
             if (!condition)
@@ -245,6 +264,11 @@ namespace Views.Tests
 
         public void Dispose()
         {
+            // The views' background work ends while their cloud still answers (a test may fail while a
+            // rate sheet loads): a progress dialog polling a cloud that is gone never closes, and its modal
+            // loop on a worker thread takes the display's events that later tests wait for.
+            for (var until = DateTime.Now.AddSeconds(30); Workers(Shell).Any(w => w.IsBusy) && DateTime.Now < until; System.Threading.Thread.Sleep(10))
+                Application.DoEvents();
             _dialogs.Dispose();
             _logins.ForEach(f => f.Dispose());
             Shell.Dispose();
