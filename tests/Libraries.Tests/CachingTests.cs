@@ -3,6 +3,11 @@ using GARMEVIO.Library.Caching;
 using GARMEVIO.Library.Share;
 using Xunit;
 
+// One test at a time: test classes run side by side load the libraries they test at once, and Mono
+// (6.8) crashes the test host now and then when one thread loads an assembly while another does
+// (a SIGSEGV in mono_domain_assembly_search), more often on a busy machine.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Libraries.Tests
 {
     public class CachingTests
