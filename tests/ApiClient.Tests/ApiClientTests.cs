@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net;
-using System.Net.Sockets;
 using System.Text;
 using System.Threading.Tasks;
 using GARMEVIO.CoreApi.Client;
@@ -26,11 +25,7 @@ namespace ApiClient.Tests
 
             public OneRequestServer(int status, string reply)
             {
-                var listener = new TcpListener(IPAddress.Loopback, 0);
-                listener.Start();
-                var port = ((IPEndPoint)listener.LocalEndpoint).Port;
-                listener.Stop();
-
+                var port = FreePort.Next();
                 Url = $"http://127.0.0.1:{port}/api";
                 _listener.Prefixes.Add($"http://127.0.0.1:{port}/");
                 _listener.Start();

@@ -4,7 +4,6 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using System.Net;
-using System.Net.Sockets;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Text;
 using System.Threading;
@@ -47,11 +46,7 @@ namespace Business.Tests
         public FakeCloud()
         {
             _dispatcher = new Dispatcher(new Catalog(), new Store(null));
-            var probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            var port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
-
+            var port = FreePort.Next();
             Url = $"http://127.0.0.1:{port}/api";
             _listener.Prefixes.Add($"http://127.0.0.1:{port}/");
             _listener.Start();

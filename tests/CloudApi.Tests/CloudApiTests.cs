@@ -5,7 +5,6 @@ using System.IO;
 using System.IO.Compression;
 using System.Linq;
 using System.Net;
-using System.Net.Sockets;
 using CloudApi;
 using GARMEVIO.Billing.Contracts.Dtos;
 using GARMEVIO.Count.Contracts;
@@ -29,10 +28,7 @@ namespace CloudApi.Tests
         /// <summary>Starts the stand-in on a free port of 127.0.0.1 over the test's store folder.</summary>
         private ApiUrl Start()
         {
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            var port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
+            var port = FreePort.Next();
             var server = new Server(new Dispatcher(new Catalog(), new Store(_folder)), port);
             server.Start();
             _servers.Add(server);

@@ -4,7 +4,6 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Http;
-using System.Net.Sockets;
 using System.Reflection;
 using ConnectorsHub;
 using GARMEVIO.Connectors.Contracts;
@@ -22,7 +21,7 @@ namespace Connector.Tests
 
     private readonly Hub _hub = new Hub();
     private readonly HubServer _hubServer;
-    private readonly int _hubPort = FreePort();
+    private readonly int _hubPort = FreePort.Next();
     private readonly Guid _connectorId = Guid.NewGuid();
     private IntegrationService _service;
     private string _selfUrl;
@@ -49,18 +48,9 @@ namespace Connector.Tests
     private void StartConnector(string apiUrl)
     {
       _service?.Stop();
-      _selfUrl = $"http://localhost:{FreePort()}/";
+      _selfUrl = $"http://localhost:{FreePort.Next()}/";
       _service = new IntegrationService(_connectorId, apiUrl, _selfUrl);
       _service.Start();
-    }
-
-    private static int FreePort()
-    {
-      var listener = new TcpListener(IPAddress.Loopback, 0);
-      listener.Start();
-      var port = ((IPEndPoint)listener.LocalEndpoint).Port;
-      listener.Stop();
-      return port;
     }
 
     private HttpResponseMessage Get(string path)

@@ -3,7 +3,6 @@ using System.IO;
 using System.Net;
 using System.Net.Http;
 using System.Net.Security;
-using System.Net.Sockets;
 using System.Security.Cryptography.X509Certificates;
 using System.Threading.Tasks;
 using GARMEVIO.Library.Http;
@@ -22,21 +21,12 @@ namespace Libraries.Tests
             if (Directory.Exists(_root)) Directory.Delete(_root, true);
         }
 
-        private static int FreePort()
-        {
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            var port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            return port;
-        }
-
         [Fact]
         public async Task StoredFilesAreServedOnLoopback()
         {
             var storage = new LocalDiskStorage(_root);
             storage.SaveText("docs/a.txt", "hello");
-            var url = $"http://127.0.0.1:{FreePort()}/";
+            var url = $"http://127.0.0.1:{FreePort.Next()}/";
 
             using (new HttpStorageRunner(new Startup(new HttpStorageHandler(storage))).Run(url))
             using (var client = new HttpClient())
