@@ -637,7 +637,9 @@ namespace GARMEVIO.Enterprise.Business.ImageCache
 
             if (_requestTask == null)
             {
-                _requestTask = Task.Run(() => ProcessQueue());
+                // Set before it runs: a queue drained at once (this thread held up) clears it after, not before.
+                _requestTask = new Task(ProcessQueue);
+                _requestTask.Start(TaskScheduler.Default);
             }
         }
 
