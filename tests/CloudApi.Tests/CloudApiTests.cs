@@ -280,6 +280,20 @@ namespace CloudApi.Tests
         }
 
         [Fact]
+        public void ItemNumbersAreEachIdsKeptNumberAndNoneForAnIdOfNoItemOfTheOrg()
+        {
+            var store = new Store(_folder);
+            var drill = Item(store, "501", Guid.Empty, 'T').Key.ItemId;
+            var hose = Item(store, "M-302", Guid.Empty).Key.ItemId;
+            var elsewhere = Item(store, "601", Guid.Empty, 'T', "other").Key.ItemId;
+            var gone = Guid.NewGuid();
+
+            var numbers = new ItemsServiceRemote(Start(), new ApiAuthToken()).GetItemNumber("acme", new List<Guid> { drill, hose, elsewhere, gone, drill });
+
+            Assert.Equal(new Dictionary<Guid, string> { [drill] = "501", [hose] = "M-302", [elsewhere] = null, [gone] = null }, numbers);
+        }
+
+        [Fact]
         public void FindTemplatesIsTheOrgsModelsWhoseNumberHoldsTheSearchPageByPage()
         {
             var store = new Store(_folder);

@@ -43,6 +43,17 @@ namespace CloudApi
       return null;
     }
 
+    /// <summary>
+    /// GetItemNumbersById(orgId, itemIds): each id's item number; none (null) for an id of no item
+    /// the org keeps, as the pick ticket views read a number for every id they pass.
+    /// </summary>
+    [Answers("ItemsService.GetItemNumbersById")]
+    private JToken ItemNumbers(Call call)
+    {
+      var items = OfOrg<ItemDto>(call);
+      return new JObject(call.Json("itemIds").ToObject<List<Guid>>().Distinct().Select(id => new JProperty(id.ToString(), items.FirstOrDefault(i => i.Id == id)?.Number)));
+    }
+
     /// <summary>Each item: no message where it can have a responsible party (a uniquely tracked tool).</summary>
     [Answers("ResponsibilityService.Check")]
     private JToken CheckResponsibility(Call call) =>
