@@ -460,6 +460,29 @@ namespace CloudApi.Tests
             Assert.Equal(new[] { lines[0].LineId }, tickets.GetToPick("acme", ticket.Id).Select(l => l.LineId));
         }
 
+        [Fact]
+        public void TransferLineThatNamesAPickRecordsTheTransferOnThatPickOnly()
+        {
+            var store = new Store(_folder);
+            var main = Guid.NewGuid();
+            var tee = Item(store, "M-1", main).Key;
+            var clamp = Item(store, "M-2", main).Key;
+            var url = Start();
+            var ticket = new GARMEVIO.Pick.Contracts.HeaderDto { Id = Guid.NewGuid(), OrgId = "acme", Number = 1 };
+            var picks = new[] { (tee, 12), (clamp, 30) }.Select(p => new PickedDto { Id = Guid.NewGuid(), PickTicketId = ticket.Id, OrgId = "acme", EntityId = main, ItemId = p.Item1.ItemId, OwnerId = main, PickedQty = p.Item2 }).ToList();
+            var tickets = new PickTicketsServiceRemote(url, new ApiAuthToken());
+            tickets.SavePickTicket(Of("acme"), ticket, new List<ToPickDto>(), picks, false);
+            var transfer = new HeaderDto { Id = Guid.NewGuid(), OrgId = "acme", Number = "T-1", FromId = main, ToId = Guid.NewGuid(), AssignmentDate = DateTime.Now };
+
+            new TransfersServiceRemote(url, new ApiAuthToken()).Process("acme", transfer, new List<LineViewDto> {
+                new LineViewDto { Id = Guid.NewGuid(), FromKey = tee, Quantity = 12, PickTicketPickedId = picks[0].Id },
+                new LineViewDto { Id = Guid.NewGuid(), FromKey = clamp, Quantity = 30 }
+            }, null);
+            tickets.SavePickTicket(Of("acme"), ticket, new List<ToPickDto>(), picks, false);
+
+            Assert.Equal(new Guid?[] { transfer.Id, null }, tickets.GetPicked("acme", ticket.Id).OrderBy(p => p.PickedQty).Select(p => p.TransferId));
+        }
+
         /// <summary>A pending service request and a work order of it, as their screens save them.</summary>
         private static Guid WorkOrderOfARequest(WorkOrdersServiceRemote workOrders)
         {

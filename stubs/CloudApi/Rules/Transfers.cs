@@ -2,7 +2,8 @@
 // lines (LineDto) and moves each line's quantity from its key to the same item's key at the place
 // it goes to, by the stand-in's own InventoryTransactionService/StampTransaction (the quantity of
 // a key is what its transactions stamp). The transfer browser, the header and the lines read
-// those records back, with the names of the places and people they point at.
+// those records back, with the names of the places and people they point at. A line that carries
+// a pick's id (PickTicketPickedId) records the transfer on that pick (PickedDto.TransferId).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -11,6 +12,7 @@ using GARMEVIO.Enterprise.Models.GenDataSets.Client;
 using GARMEVIO.Stock.Contracts;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
+using PickedDto = GARMEVIO.Pick.Contracts.PickedDto;
 
 namespace CloudApi
 {
@@ -31,7 +33,8 @@ namespace CloudApi
     /// <summary>
     /// Process(orgId, header, lines) and ProcessTransfer(p, header, lines): the transfer is kept,
     /// and each line's quantity leaves its key for the key of the place it goes to (owned there
-    /// when that place is a stockpoint, out of its kit when broken from it).
+    /// when that place is a stockpoint, out of its kit when broken from it); the pick a line names
+    /// is marked moved by this transfer.
     /// </summary>
     [Answers("TransfersService.Process")]
     [Answers("TransfersService.ProcessTransfer")]
@@ -46,6 +49,8 @@ namespace CloudApi
         line.TransferId = header.Id;
         line.OrgId = line.OrgId ?? header.OrgId;
         Store.Save(typeof(LineDto), JObject.FromObject(line));
+        if (line.PickTicketPickedId is Guid picked && All<PickedDto>().Any(p => Values.Same(p["Id"], picked)))
+          Store.Save(typeof(PickedDto), new JObject { ["Id"] = picked, ["TransferId"] = header.Id });
         var from = line.FromKey;
         var moved = new InventoryKeyDto {
           EntityId = header.ToId, ItemId = from.ItemId, OwnerId = to?["stockpoint"] is bool stockpoint && stockpoint ? header.ToId : from.OwnerId,
