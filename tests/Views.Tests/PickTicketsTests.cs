@@ -107,6 +107,84 @@ namespace Views.Tests
             }
         }
 
+        [Fact]
+        public void PickedLinesTransferredFromTheTicketReopenWithTheirTransferAndAreNotOfferedToASecondTransfer()
+        {
+            using (var session = new CloudSession("00_75", "00_30", "00_35"))
+            {
+                Inventory.Material(session, "M-1", "Tee fitting");
+                Inventory.Material(session, "M-2", "Hose clamp");
+                session.Root.Items.AddNew<ShellModuleInit>().Load();
+                Inventory.Stock(session, "M-1", 50);
+                Inventory.Stock(session, "M-2", 80);
+
+                // A ticket from the user's stockpoint for the user, a line of each material model; ready to pick, then picked.
+                ShellWorkItem.Instance.Navigate("sec_00_75_00_BrowsePickTickets");
+                var tickets = session.Workspace.SmartParts.OfType<ctrPickTicketBrowser>().Single();
+                CloudSession.Click(tickets, "sec_00_75_01_CreatePickTicket");
+                var ticket = session.Workspace.SmartParts.OfType<ctrPickTicket>().Single();
+                ((ListSearchComboBox)ticket.Controls.Find("clpPickFrom", true).Single()).SelectedValue = session.Yard.Id;
+                ((ListSearchComboBox)ticket.Controls.Find("clpPickFor", true).Single()).SelectedValue = session.User.Id;
+                foreach (var model in new[] { "MM-1", "MM-2" })
+                {
+                    session.WillAct("Material Model Browser", popup =>
+                    {
+                        var models = (UltraGrid)popup.Controls.Find("browserArea", true).Single();
+                        if (models.Rows.Count == 0)
+                            Inventory.Search(popup);
+                        models.Selected.Rows.Clear();
+                        Inventory.Row(models, model, "masterNumber").Selected = true;
+                        CloudSession.Click(popup, "sec_00_30_01_CreateMaterial");
+                    });
+                    CloudSession.Click(ticket, "sec_00_75_00_AddMaterialToPickTicket");
+                }
+                session.WillAnswer("Yes");
+                CloudSession.Click(ticket, "sec_00_75_01_SavePickTicket");
+                Inventory.Press(tickets, "Search");
+                ((UltraGrid)tickets.Controls.Find("ultraGrid", true).Single()).Rows.Single().Selected = true;
+                CloudSession.Click(tickets, "sec_00_75_04_Pick");
+                ticket = session.Workspace.SmartParts.OfType<ctrPickTicket>().Last();
+
+                // Each line selected, its material picked from the Material Browser (Pick for Pick Ticket); 12 and 30 picked.
+                var toPick = (UltraGrid)ticket.Controls.Find("ugToPick", true).Single();
+                foreach (var number in new[] { "M-1", "M-2" })
+                {
+                    toPick.Selected.Rows.Clear();
+                    toPick.Rows.Single(r => (string)r.Cells["masterNumber"].Value == "M" + number).Selected = true;
+                    ShellWorkItem.Instance.Navigate("sec_00_30_00_BrowseMaterials");
+                    var materials = Inventory.Search(session.Workspace.SmartParts.OfType<GARMEVIO.Enterprise.Views.Materials.MaterialBrowser.ctrMaterialBrowser>().Single());
+                    materials.Selected.Rows.Clear();
+                    Inventory.Row(materials, number).Selected = true;
+                    materials.ContextMenuStrip.Items["menuPickForPickTicket"].PerformClick();
+                }
+                var picked = (UltraGrid)ticket.Controls.Find("ugPicked", true).Single();
+                Inventory.Row(picked, "M-1").Cells["pickedQty"].Value = 12;
+                Inventory.Row(picked, "M-2").Cells["pickedQty"].Value = 30;
+
+                // Saved: transferred, not closed; the transfer screen lists both lines and processes them.
+                session.WillAnswer("Yes", "No");
+                CloudSession.Click(ticket, "sec_00_75_01_SavePickTicket");
+                var transfer = session.Workspace.SmartParts.OfType<GARMEVIO.Enterprise.Views.Transfers.CtrXferTicket>().Single();
+                CloudSession.Click(transfer, "sec_00_35_04_Transfer");
+
+                // Reopened still in progress, its picked lines show their item numbers and the transfer; a second Transfer finds none to move.
+                Assert.Equal(new[] { "M-1 12 1", "M-2 30 1" }, Picked(Reopen(session, tickets)));
+                session.WillAnswer("Yes", "Yes");
+                CloudSession.Click(session.Workspace.SmartParts.OfType<ctrPickTicket>().Last(), "sec_00_75_01_SavePickTicket");
+                Assert.Equal("There are no lines to be transfered.", session.Messages.Last());
+
+                // Closed, it reopens from the closed tickets with both lines and the transfer.
+                ShellWorkItem.Instance.Navigate("sec_00_75_00_BrowsePickTickets");
+                ((RadioButton)tickets.Controls.Find("rbnClosed", true).Single()).PerformClick();
+                Assert.Equal(new[] { "M-1 12 1", "M-2 30 1" }, Picked(Reopen(session, tickets)));
+            }
+        }
+
+        /// <summary>The ticket's Picked Items: each line's item number, quantity and transfer number.</summary>
+        private static System.Collections.Generic.IEnumerable<string> Picked(Control ticket) =>
+            ((UltraGrid)ticket.Controls.Find("ugPicked", true).Single()).Rows
+                .Select(r => r.Cells["itemNumber"].Value + " " + r.Cells["pickedQty"].Value + " " + r.Cells["transferNumber"].Value).OrderBy(l => l);
+
         /// <summary>The browser's one ticket, found by Search and opened with View Ticket.</summary>
         private static ctrPickTicket Reopen(CloudSession session, Control tickets)
         {
