@@ -107,6 +107,38 @@ namespace Views.Tests
             }
         }
 
+        [Fact]
+        public void DraftsLineWhoseCellIsClickedTwiceIsTakenOffWithTheDeleteKey()
+        {
+            using (var session = new CloudSession("00_75"))
+            {
+                var site = session.AddStockpoint("North site");
+                Inventory.Tool(session, "T-7", "Chop saw");
+                Inventory.Tool(session, "T-8", "Drill");
+                session.Root.Items.AddNew<ShellModuleInit>().Load();
+                ShellWorkItem.Instance.Navigate("sec_00_75_00_BrowsePickTickets");
+                var tickets = session.Workspace.SmartParts.OfType<ctrPickTicketBrowser>().Single();
+                CloudSession.Click(tickets, "sec_00_75_01_CreatePickTicket");
+                var ticket = session.Workspace.SmartParts.OfType<ctrPickTicket>().Single();
+                ((ListSearchComboBox)ticket.Controls.Find("clpPickFrom", true).Single()).SelectedValue = session.Yard.Id;
+                ((ListSearchComboBox)ticket.Controls.Find("clpPickFor", true).Single()).SelectedValue = site.Id;
+                Choose(session, ticket, "sec_00_75_00_AddToolToPickTicket", "Tool Model Browser", null, "MT-7", "MT-8");
+                session.WillAnswer("No");
+                CloudSession.Click(ticket, "sec_00_75_01_SavePickTicket");
+
+                // The drill's description clicked a second time: its line stays selected, and the Delete key (Yes) takes it off.
+                var lines = (UltraGrid)Reopen(session, tickets).Controls.Find("ugToPick", true).Single();
+                var drill = lines.Rows.IndexOf(lines.Rows.Single(r => (string)r.Cells["description"].Value == "Drill"));
+                StandInGridToolbarTests.ClickCell(lines, drill, "description");
+                StandInGridToolbarTests.ClickCell(lines, drill, "description");
+                session.WillAnswer("Yes");
+                typeof(Control).GetMethod("ProcessCmdKey", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(lines.Controls.OfType<DataGridView>().Single(), new object[] { new Message(), Keys.Delete });
+                Assert.Equal("Are you sure you want to remove this line?", session.Messages.Last());
+                Assert.Equal(new[] { "Chop saw" }, lines.Rows.Select(r => (string)r.Cells["description"].Value));
+            }
+        }
+
         /// <summary>The browser's one ticket, found by Search and opened with View Ticket.</summary>
         private static ctrPickTicket Reopen(CloudSession session, Control tickets)
         {

@@ -2056,6 +2056,8 @@ namespace Infragistics.Win.UltraWinGrid
                     return;
                 _selectionChanged = false;
                 _clickSelection = null;
+                var current = CurrentCell;
+                var selected = _owner.GetSelectedRows();
                 base.OnMouseDown(e);
                 var hit = HitTest(e.X, e.Y);
                 var cell = _owner.CellAt(hit.RowIndex, hit.ColumnIndex);
@@ -2071,6 +2073,9 @@ namespace Infragistics.Win.UltraWinGrid
                     return;
                 }
                 if (rowClick) _anchorRow = hit.RowIndex;
+                // A press on the cell already current enters none (no BeforeCellActivate): the rows selected before stand.
+                if (_clickSelection == null && !rowClick && selected.Count > 0 && current?.RowIndex == hit.RowIndex && current.ColumnIndex == hit.ColumnIndex)
+                    _clickSelection = selected;
                 // The rows the program selected as the press entered or clicked a cell stand (Mono's grid then selected the clicked cell alone).
                 if (_clickSelection != null)
                 {
