@@ -23,6 +23,7 @@ namespace Views.Tests
                 Inventory.Tool(session, "T-7", "Chop saw");
                 Inventory.Material(session, "M-1", "Rags");
                 Inventory.Tool(session, "T-8", "Drill");
+                Inventory.Tool(session, "T-9", "Level");
                 session.Root.Items.AddNew<ShellModuleInit>().Load();
 
                 // Pick Tickets > Create Ticket: from the user's stockpoint for the site, a line of each model chosen in its model browser.
@@ -35,7 +36,7 @@ namespace Views.Tests
                 // Pick For finds people as well as places.
                 Assert.Equal(new[] { "Ann Lee", "North site" }, new[] { "Ann", "North" }.SelectMany(q => pickFor.SearchProvider.Search(q).Select(k => k.Key)));
                 pickFor.SelectedValue = site.Id;
-                Choose(session, ticket, "sec_00_75_00_AddToolToPickTicket", "Tool Model Browser", null, "MT-7", "MT-8");
+                Choose(session, ticket, "sec_00_75_00_AddToolToPickTicket", "Tool Model Browser", null, "MT-7", "MT-8", "MT-9");
                 Choose(session, ticket, "sec_00_75_00_AddMaterialToPickTicket", "Material Model Browser", "sec_00_30_01_CreateMaterial", "MM-1");
                 // Saved as a draft (not ready to pick) and reopened, the drill's line, clicked, is taken off with the Delete key.
                 session.WillAnswer("No");
@@ -47,8 +48,14 @@ namespace Views.Tests
                 typeof(Control).GetMethod("ProcessCmdKey", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
                     .Invoke(drafted.Controls.OfType<DataGridView>().Single(), new object[] { new Message(), Keys.Delete });
                 Assert.Equal("Are you sure you want to remove this line?", session.Messages.Last());
-                Assert.Equal(new[] { "Chop saw", "Rags" }, drafted.Rows.Select(r => (string)r.Cells["description"].Value).OrderBy(d => d));
+                Assert.Equal(new[] { "Chop saw", "Level", "Rags" }, drafted.Rows.Select(r => (string)r.Cells["description"].Value).OrderBy(d => d));
                 Assert.DoesNotContain(drafted.Rows, r => r.Cells["description"].IsInEditMode); // no editor left where the line that moved up was
+                // After the question, the level's line, clicked, takes the Delete key typed next (a key goes to the control with the focus).
+                StandInGridToolbarTests.ClickCell(drafted, drafted.Rows.IndexOf(drafted.Rows.Single(r => (string)r.Cells["description"].Value == "Level")), "description");
+                session.WillAnswer("Yes");
+                var delete = Message.Create(IntPtr.Zero, 0x100, (IntPtr)Keys.Delete, IntPtr.Zero); // WM_KEYDOWN
+                Inventory.All(session.Shell).Single(c => c.Focused).PreProcessMessage(ref delete);
+                Assert.Equal(new[] { "Chop saw", "Rags" }, drafted.Rows.Select(r => (string)r.Cells["description"].Value).OrderBy(d => d));
                 session.WillAnswer("Yes");
                 CloudSession.Click(draft, "sec_00_75_01_SavePickTicket");
 

@@ -2052,6 +2052,9 @@ namespace Infragistics.Win.UltraWinGrid
                     _owner.OnMouseDown(_owner.Translate(e)); // a right press keeps the selection (Mono's grid would reselect)
                     return;
                 }
+                // A press gives the grid the keyboard focus: Mono's press only makes it its container's active control, which gets
+                // the focus while the form holds it, not after a dialog has closed (a line clicked then took no Delete).
+                if (!ContainsFocus) Focus();
                 if (!_owner.AllowSelectAt(e.Location))
                     return;
                 _selectionChanged = false;
