@@ -50,8 +50,11 @@ namespace Views.Tests
                 Assert.Equal("Are you sure you want to remove this line?", session.Messages.Last());
                 Assert.Equal(new[] { "Chop saw", "Level", "Rags" }, drafted.Rows.Select(r => (string)r.Cells["description"].Value).OrderBy(d => d));
                 Assert.DoesNotContain(drafted.Rows, r => r.Cells["description"].IsInEditMode); // no editor left where the line that moved up was
-                // After the question, the level's line, clicked, takes the Delete key typed next (a key goes to the control with the focus).
-                StandInGridToolbarTests.ClickCell(drafted, drafted.Rows.IndexOf(drafted.Rows.Single(r => (string)r.Cells["description"].Value == "Level")), "description");
+                // After the question, the level's line, clicked (its cell twice: the line stays selected), takes the Delete key typed next
+                // (a key goes to the control with the focus).
+                var level = drafted.Rows.IndexOf(drafted.Rows.Single(r => (string)r.Cells["description"].Value == "Level"));
+                StandInGridToolbarTests.ClickCell(drafted, level, "description");
+                StandInGridToolbarTests.ClickCell(drafted, level, "description");
                 session.WillAnswer("Yes");
                 var delete = Message.Create(IntPtr.Zero, 0x100, (IntPtr)Keys.Delete, IntPtr.Zero); // WM_KEYDOWN
                 Inventory.All(session.Shell).Single(c => c.Focused).PreProcessMessage(ref delete);
@@ -193,7 +196,7 @@ namespace Views.Tests
                 .Select(r => r.Cells["itemNumber"].Value + " " + r.Cells["pickedQty"].Value + " " + r.Cells["transferNumber"].Value).OrderBy(l => l);
 
         [Fact]
-        public void DraftsLineWhoseCellIsClickedTwiceIsTakenOffWithTheDeleteKey()
+        public void DraftsLineThatTakesARemovedLinesPlaceIsTakenOffWithTheDeleteKey()
         {
             using (var session = new CloudSession("00_75"))
             {
@@ -211,16 +214,16 @@ namespace Views.Tests
                 session.WillAnswer("No");
                 CloudSession.Click(ticket, "sec_00_75_01_SavePickTicket");
 
-                // The drill's description clicked a second time: its line stays selected, and the Delete key (Yes) takes it off.
+                // The first line taken off with the Delete key; the line that moved up into its place, clicked, is taken off the same way.
                 var lines = (UltraGrid)Reopen(session, tickets).Controls.Find("ugToPick", true).Single();
-                var drill = lines.Rows.IndexOf(lines.Rows.Single(r => (string)r.Cells["description"].Value == "Drill"));
-                StandInGridToolbarTests.ClickCell(lines, drill, "description");
-                StandInGridToolbarTests.ClickCell(lines, drill, "description");
-                session.WillAnswer("Yes");
-                typeof(Control).GetMethod("ProcessCmdKey", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                    .Invoke(lines.Controls.OfType<DataGridView>().Single(), new object[] { new Message(), Keys.Delete });
-                Assert.Equal("Are you sure you want to remove this line?", session.Messages.Last());
-                Assert.Equal(new[] { "Chop saw" }, lines.Rows.Select(r => (string)r.Cells["description"].Value));
+                foreach (var left in new[] { 1, 0 })
+                {
+                    StandInGridToolbarTests.ClickCell(lines, 0, "description");
+                    session.WillAnswer("Yes");
+                    typeof(Control).GetMethod("ProcessCmdKey", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                        .Invoke(lines.Controls.OfType<DataGridView>().Single(), new object[] { new Message(), Keys.Delete });
+                    Assert.Equal(left, lines.Rows.Count);
+                }
             }
         }
 

@@ -713,7 +713,9 @@ namespace Infragistics.Win.UltraWinGrid
             }
             // Mono's grid leaves an open editor where its cell was as rows above it go, over another row, and makes the
             // next row's cell current as the current row goes, with an edit in EditOnEnter mode placed the same way: an
-            // editor on or below a row that goes is closed first (its value kept if its row stays), and none begins.
+            // editor on or below a row that goes is closed first (its value kept if its row stays), and none begins; no cell
+            // is current after the current row has gone (a press on the row that took its place then activates it).
+            var currentGoes = _view.CurrentCell != null && RowAt(_view.CurrentCell.RowIndex) is UltraGridRow current && !Stays(current);
             var edited = _hostedEditorCell?.Row ?? (_view.IsCurrentCellInEditMode ? RowAt(_view.CurrentCell.RowIndex) : null);
             var mode = _view.EditMode;
             _view.EditMode = DataGridViewEditMode.EditOnKeystrokeOrF2;
@@ -736,6 +738,7 @@ namespace Infragistics.Win.UltraWinGrid
                     Rows.List.RemoveAt(i);
                     _view.Rows.RemoveAt(i);
                 }
+                if (currentGoes) _view.CurrentCell = null;
             }
             finally
             {
