@@ -27,11 +27,7 @@ namespace Views.Tests
                 session.Root.Items.AddNew<ShellModuleInit>().Load();
 
                 // Pick Tickets > Create Ticket: from the user's stockpoint for the site, a line of each model chosen in its model browser.
-                ShellWorkItem.Instance.Navigate("sec_00_75_00_BrowsePickTickets");
-                var tickets = session.Workspace.SmartParts.OfType<ctrPickTicketBrowser>().Single();
-                CloudSession.Click(tickets, "sec_00_75_01_CreatePickTicket");
-                var ticket = session.Workspace.SmartParts.OfType<ctrPickTicket>().Single();
-                ((ListSearchComboBox)ticket.Controls.Find("clpPickFrom", true).Single()).SelectedValue = session.Yard.Id;
+                var ticket = Create(session, out var tickets);
                 var pickFor = (ListSearchComboBox)ticket.Controls.Find("clpPickFor", true).Single();
                 // Pick For finds people as well as places.
                 Assert.Equal(new[] { "Ann Lee", "North site" }, new[] { "Ann", "North" }.SelectMany(q => pickFor.SearchProvider.Search(q).Select(k => k.Key)));
@@ -129,11 +125,7 @@ namespace Views.Tests
                 Inventory.Stock(session, "M-2", 80);
 
                 // A ticket from the user's stockpoint for the user, a line of each material model; ready to pick, then picked.
-                ShellWorkItem.Instance.Navigate("sec_00_75_00_BrowsePickTickets");
-                var tickets = session.Workspace.SmartParts.OfType<ctrPickTicketBrowser>().Single();
-                CloudSession.Click(tickets, "sec_00_75_01_CreatePickTicket");
-                var ticket = session.Workspace.SmartParts.OfType<ctrPickTicket>().Single();
-                ((ListSearchComboBox)ticket.Controls.Find("clpPickFrom", true).Single()).SelectedValue = session.Yard.Id;
+                var ticket = Create(session, out var tickets);
                 ((ListSearchComboBox)ticket.Controls.Find("clpPickFor", true).Single()).SelectedValue = session.User.Id;
                 foreach (var model in new[] { "MM-1", "MM-2" })
                 {
@@ -204,11 +196,7 @@ namespace Views.Tests
                 Inventory.Tool(session, "T-7", "Chop saw");
                 Inventory.Tool(session, "T-8", "Drill");
                 session.Root.Items.AddNew<ShellModuleInit>().Load();
-                ShellWorkItem.Instance.Navigate("sec_00_75_00_BrowsePickTickets");
-                var tickets = session.Workspace.SmartParts.OfType<ctrPickTicketBrowser>().Single();
-                CloudSession.Click(tickets, "sec_00_75_01_CreatePickTicket");
-                var ticket = session.Workspace.SmartParts.OfType<ctrPickTicket>().Single();
-                ((ListSearchComboBox)ticket.Controls.Find("clpPickFrom", true).Single()).SelectedValue = session.Yard.Id;
+                var ticket = Create(session, out var tickets);
                 ((ListSearchComboBox)ticket.Controls.Find("clpPickFor", true).Single()).SelectedValue = site.Id;
                 Choose(session, ticket, "sec_00_75_00_AddToolToPickTicket", "Tool Model Browser", null, "MT-7", "MT-8");
                 session.WillAnswer("No");
@@ -225,6 +213,17 @@ namespace Views.Tests
                     Assert.Equal(left, lines.Rows.Count);
                 }
             }
+        }
+
+        /// <summary>Pick Tickets > Create Ticket, from the user's stockpoint; the browser is handed out.</summary>
+        private static ctrPickTicket Create(CloudSession session, out ctrPickTicketBrowser tickets)
+        {
+            ShellWorkItem.Instance.Navigate("sec_00_75_00_BrowsePickTickets");
+            tickets = session.Workspace.SmartParts.OfType<ctrPickTicketBrowser>().Single();
+            CloudSession.Click(tickets, "sec_00_75_01_CreatePickTicket");
+            var ticket = session.Workspace.SmartParts.OfType<ctrPickTicket>().Single();
+            ((ListSearchComboBox)ticket.Controls.Find("clpPickFrom", true).Single()).SelectedValue = session.Yard.Id;
+            return ticket;
         }
 
         /// <summary>The browser's one ticket, found by Search and opened with View Ticket.</summary>
