@@ -120,7 +120,7 @@ namespace CloudApi.Tests
         }
 
         [Fact]
-        public void EntityListsHoldTheKindOfEntityTheirTypeNames()
+        public void EntityListsHoldTheKindOfEntityTheirTypeNamesButFindAnyEntityByItsId()
         {
             new SignIn(new Store(_folder)).Seed("Acme", "ann@acme.test", "secret", "Ann", "Lee");
             var lists = new ListsServiceRemote(Start(), new ApiAuthToken());
@@ -130,6 +130,7 @@ namespace CloudApi.Tests
 
             Assert.Equal(new[] { "Acme", "Main" }, stockpoints.Select(kv => kv.Key));
             Assert.Equal(new[] { "ann@acme.test" }, employees.Rows.Cast<DataRow>().Select(r => r["email"]));
+            Assert.Equal(employees.Rows[0]["description"], lists.GetKvpById(Of("acme"), (Guid)employees.Rows[0]["twEntityId"], ListTypes.Stockpoints).Key);
         }
 
         [Fact]

@@ -123,6 +123,19 @@ namespace Views.Tests
                 var browsed = (UltraGrid)tools.Controls.Find("browserArea", true).Single();
                 CloudSession.WaitUntil(() => browsed.Rows.Count > 0);
                 Assert.Equal("Bob Hale 1", Located(Inventory.Row(browsed, "T-7")));
+                // Opened from there, the tool shows Bob as Assigned To; its serial number edited is saved and shows reopened.
+                GARMEVIO.Enterprise.Views.Item.ctrTool Open()
+                {
+                    Inventory.Row(browsed, "T-7").Selected = true;
+                    CloudSession.Click(tools, "sec_00_15_02_EditTool");
+                    var opened = ToolsTests.View<GARMEVIO.Enterprise.Views.Item.ctrTool>(session);
+                    Assert.Equal("Bob Hale", opened.Controls.Find("clpAsignedTo", true).Single().Text);
+                    return opened;
+                }
+                var tool = Open();
+                tool.Controls.Find("tbxSerialNumber", true).Single().Text = "SN-1";
+                CloudSession.Click(tool, "sec_00_15_02_EditTool");
+                Assert.Equal("SN-1", Open().Controls.Find("tbxSerialNumber", true).Single().Text);
 
                 // Express Check-In from Bob: the tool scanned is taken back to the stockpoint.
                 ShellWorkItem.Instance.Navigate("sec_00_35_04_Transfer");

@@ -193,10 +193,12 @@ namespace CloudApi
       return new JArray(found.Select(KeyValueOf).OrderBy(kv => kv.Key).Select(JObject.FromObject));
     }
 
+    /// <summary>The entry of that id in the list's table; a list of entities finds an entity of any kind (a tool's Assigned To).</summary>
     [Answers("ListsService.GetKvpById")]
     private object GetKvpById(Call call)
     {
-      var table = ListItems(call, call.Json("type").ToObject<ListTypes>());
+      var type = call.Json("type").ToObject<ListTypes>();
+      var table = ListItems(call, ListSources.TryGetValue(type, out var source) && source.Records == typeof(EntityDto) ? ListTypes.Entities : type);
       var row = table.PrimaryKey.Length == 0 ? null : table.Rows.Find(call.Json("id").ToObject<Guid>());
       return row == null ? null : JObject.FromObject(KeyValueOf(row));
     }
