@@ -229,6 +229,21 @@ namespace CloudApi.Tests
             Assert.Equal("GL Export 2", read.Single().Description);
             Assert.Empty(layouts.Get(Of("other")));
         }
+
+        [Fact]
+        public void UomsAreTheOrgsUnitsOfThoseIdsAsItsUnitsOfMeasureListKeepsThem()
+        {
+            var units = new dsUnitsOfMeasure();
+            var box = units.Uom.AddUomRow(Guid.NewGuid(), "BX", "Box", "acme", Guid.Empty, "", DateTime.Now, Guid.Empty, "", DateTime.Now, false, false);
+            units.Uom.AddUomRow(Guid.NewGuid(), "EA", "Each", "acme", Guid.Empty, "", DateTime.Now, Guid.Empty, "", DateTime.Now, false, false);
+            var other = units.Uom.AddUomRow(Guid.NewGuid(), "BX", "Box", "other", Guid.Empty, "", DateTime.Now, Guid.Empty, "", DateTime.Now, false, false);
+            var uoms = new UomServiceRemote(Start(), new ApiAuthToken());
+            uoms.Update(Of("acme"), units);
+
+            var read = uoms.GetUoms("acme", new[] { box.uomId, other.uomId });
+
+            Assert.Equal(new[] { (box.uomId, "BX", "Box", "acme") }, read.Select(u => (u.UomId, u.UomNumber, u.Description, u.OrgId)));
+        }
     
 
         /// <summary>A model of the org and an item of it, as the record screens keep them; the item's key at the place.</summary>

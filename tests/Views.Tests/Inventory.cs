@@ -68,8 +68,8 @@ namespace Views.Tests
             return (Guid)session.Cloud.Store.Tables("Vendors").Single().Rows[0]["vendorId"];
         }
 
-        /// <summary>A material model stocked at the user's stockpoint (its levels set) and one material of it there.</summary>
-        public static void Material(CloudSession session, string number, string description)
+        /// <summary>A material model stocked at the user's stockpoint (its levels set, its unit if given) and one material of it there.</summary>
+        public static void Material(CloudSession session, string number, string description, Guid? uom = null)
         {
             var models = session.Root.WorkItems.AddNew<MaterialMasterWorkItem>();
             models.Show(session.Workspace);
@@ -79,6 +79,8 @@ namespace Views.Tests
             model.Controls.Find("tbxLow", true).Single().Text = "2";
             model.Controls.Find("tbxHigh", true).Single().Text = "50";
             model.Controls.Find("tbxBin", true).Single().Text = "A-3";
+            if (uom != null)
+                ((ListSearchComboBox)model.Controls.Find("clpUom", true).Single()).SelectedValue = uom;
             session.WillAnswer("Yes");
             CloudSession.Click(model, "sec_00_25_02_EditMaterial");
             var material = session.Workspace.SmartParts.OfType<ctrMaterial>().Last();

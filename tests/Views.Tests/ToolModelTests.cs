@@ -82,16 +82,28 @@ namespace Views.Tests
         }
 
         [Fact]
-        public void MaterialModelOpenedFromMaterialModelsListsItsNeverStockedMaterialInItemInfo()
+        public void MaterialModelOfAUnitSavedOnTheListsScreenIsListedWithItAndOpenedListsItsNeverStockedMaterialInItemInfo()
         {
-            using (var session = new CloudSession("00_25", "00_30"))
+            using (var session = new CloudSession("00_25", "00_30", "04_75"))
             {
-                Inventory.Material(session, "M-1", "Rags");
+                session.WillAct("Units Of Measure", editor =>
+                {
+                    CloudSession.Press(editor, "New");
+                    var added = ((UltraGrid)editor.Controls.Find("grdList", true).Single()).ActiveRow;
+                    added.Cells["uomNumber"].Value = "BX";
+                    added.Cells["description"].Value = "Box";
+                    CloudSession.Press(editor, "Save");
+                    CloudSession.Press(editor, "Close");
+                });
+                new ctrUnitsOfMeasure().ShowDialog("Units Of Measure", false);
+                Inventory.Material(session, "M-1", "Rags", (Guid)session.Cloud.Store.Tables("Uom").Single().Rows[0]["uomId"]);
                 session.Root.Items.AddNew<ShellModuleInit>().Load();
                 ShellWorkItem.Instance.Navigate("sec_00_25_00_BrowseMaterialsMasters");
                 var browser = ToolsTests.View<GARMEVIO.Enterprise.Views.Materials.MasterMaterialBrowser.ctrMaterialMasterBrowser>(session);
-                ToolsTests.Select(browser, n => n.Key.EndsWith("*AllAssignments"));
-                ToolsTests.Grid(browser).Rows.Single().Selected = true;
+                ToolsTests.Select(browser, n => n.Key == "AllCategories*AllAssignments");
+                var listed = ToolsTests.Grid(browser).Rows.Single();
+                Assert.Equal(("Rags", "Box"), ((string)listed.Cells["description"].Value, (string)listed.Cells["uom"].Value));
+                listed.Selected = true;
                 browser.EditSelected();
 
                 var materials = (UltraGrid)session.Workspace.SmartParts.OfType<ctrMaterialMaster>().Last().Controls.Find("grdInstances", true).Single();

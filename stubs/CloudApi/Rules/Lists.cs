@@ -145,6 +145,15 @@ namespace CloudApi
         .Where(r => Values.IsNull(call.Json("shippingMethodId")) || Values.Same(Convert.ToString(r["shippingMethodId"]), call.Json("shippingMethodId")))
         .Select(r => Values.FromRow(r, typeof(GARMEVIO.Purchasing.Contracts.ShippingMethod))));
 
+    /// <summary>GetUoms(orgId, ids): those of the org's units of measure, as its list keeps them.</summary>
+    [Answers("UomService.GetUoms")]
+    private JToken GetUoms(Call call)
+    {
+      var ids = call.Json("ids") as JArray ?? new JArray();
+      return new JArray(ListItems(call, ListTypes.Uom).Rows.Cast<DataRow>()
+        .Where(r => ids.Any(id => Values.Same(id, JToken.FromObject(r["uomId"])))).Select(r => Values.FromRow(r, typeof(UomDto))));
+    }
+
     /// <summary>Marks the list entry of that id deleted (or not) in the tables its editor saved and among its records.</summary>
     private void MarkListEntryDeleted(Guid id, bool deleted)
     {
