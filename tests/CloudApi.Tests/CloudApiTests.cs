@@ -483,6 +483,50 @@ namespace CloudApi.Tests
             Assert.Equal(new Guid?[] { transfer.Id, null }, tickets.GetPicked("acme", ticket.Id).OrderBy(p => p.PickedQty).Select(p => p.TransferId));
         }
 
+        [Fact]
+        public void ToolMovedOnIsChargedToEachCostCenterForItsOwnDaysAlsoWhenCalculatedAgainAfterPosting()
+        {
+            var store = new Store(_folder);
+            var tool = Item(store, "T-200", Guid.NewGuid(), 'T');
+            var url = Start();
+            var sheet = Guid.NewGuid();
+            var rates = new RateSheetServiceRemote(url, new ApiAuthToken());
+            rates.SaveRateSheetHeader(Of("acme"), new RateSheetHeaderDto { RateSheetId = sheet, OrgId = "acme", HoursInDay = 8 });
+            rates.SaveRateSheetLine(Of("acme"), new RateSheetLineDto { RateSheetLineId = Guid.NewGuid(), OrgId = "acme", RateSheetId = sheet, ModelId = tool.ModelId,
+                EntryType = GARMEVIO.Billing.Contracts.Enums.RateSheetEntryType.Billing, DailyRate = 5 });
+            var bridge = Guid.NewGuid();
+            var plant = Guid.NewGuid();
+            foreach (var center in new[] { bridge, plant })
+                new CostCenterBillingRulesServiceRemote(url, new ApiAuthToken()).Save(Of("acme"),
+                    new GARMEVIO.Billing.Contracts.CostCenterBillingRulesDto { Id = Guid.NewGuid(), OrgId = "acme", CostCenterId = center, RateSheetTools = sheet });
+            var from = tool.Key;
+            foreach (var (center, on) in new[] { (bridge, new DateTime(2026, 12, 1)), (plant, new DateTime(2026, 12, 10)) })
+            {
+                var header = new HeaderDto { Id = Guid.NewGuid(), OrgId = "acme", Number = on.Day.ToString(), FromId = from.EntityId, ToId = Guid.NewGuid(), ToCenterId = center, AssignmentDate = on };
+                new TransfersServiceRemote(url, new ApiAuthToken()).Process("acme", header,
+                    new List<LineViewDto> { new LineViewDto { Id = Guid.NewGuid(), FromKey = from, ItemType = 'T', Quantity = 1 } }, null);
+                from = new InventoryKey(header.ToId, from.ItemId, from.OwnerId);
+            }
+            var queue = new BillingCalcQueueServiceRemote(url, new ApiAuthToken());
+            var jobs = new JobsServiceRemote(url, new ApiAuthToken());
+            IEnumerable<(Guid, int, DateTime)> Charged(DateTime cutOff)
+            {
+                queue.AddTools(Of("acme"), cutOff, new[] { bridge, plant }, false, Guid.NewGuid(), null);
+                var result = new DataSet();
+                using (var zipped = new GZipStream(jobs.GetResult(Of("acme"), new BillingClientServiceRemote(url, new ApiAuthToken()).GetBillingBrowserView(Of("acme"))), CompressionMode.Decompress))
+                    result.ReadXml(zipped);
+                return result.Tables["BillingBrowserView"].Rows.Cast<DataRow>().Select(r => (Guid.Parse(r["costCenterId"].ToString()), Convert.ToInt32(r["quantity"]), Convert.ToDateTime(r["startTime"])))
+                    .OrderBy(c => c.Item3).ToList();
+            }
+
+            var first = Charged(new DateTime(2026, 12, 16));
+            queue.SubmitPostRequest(Of("acme"), new[] { bridge, plant }, 1, null);
+            var second = Charged(new DateTime(2026, 12, 18));
+
+            Assert.Equal(new[] { (bridge, 9, new DateTime(2026, 12, 1)), (plant, 7, new DateTime(2026, 12, 10)) }, first);
+            Assert.Equal(new[] { (plant, 2, new DateTime(2026, 12, 17)) }, second);
+        }
+
         /// <summary>A pending service request and a work order of it, as their screens save them.</summary>
         private static Guid WorkOrderOfARequest(WorkOrdersServiceRemote workOrders)
         {

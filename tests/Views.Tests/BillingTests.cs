@@ -338,12 +338,12 @@ namespace Views.Tests
         }
 
         [Fact]
-        public void ToolTransferredToACostCenterIsBilledUnderItsNumberHeldOutOfPostingDetailedAndPosted()
+        public void ToolMovedOnToAnotherCostCenterIsBilledToEachForItsOwnDaysUnderItsNumberHeldOutOfPostingDetailedAndPosted()
         {
             using (var session = new CloudSession("00_35", "04_20", "08_05", "08_20", "08_25", "08_30"))
             {
                 Inventory.Tool(session, "T-1", "Drill");
-                // A tool rate sheet with a daily rate for the tool (3.75 an hour, 8 hours a day), a cost center billed on it.
+                // A tool rate sheet with a daily rate for the tool (3.75 an hour, 8 hours a day), two cost centers billed on it.
                 var sheet = NewToolRateSheet(session);
                 var line = BillingLine(sheet);
                 line.Cells["billingCalculationMethodsId"].Value = (int)BillingCalculationMethod.Calendar_Date;
@@ -355,31 +355,41 @@ namespace Views.Tests
                 var rateSheet = session.Cloud.Sent("RateSheetService/SaveRateSheetHeader").Last().Arg<RateSheetHeaderDto>("header").RateSheetId;
                 session.WillAct("Cost Centers", editor =>
                 {
-                    CloudSession.Press(editor, "New");
-                    var added = ((UltraGrid)editor.Controls.Find("grdList", true).Single()).Rows.Last();
-                    added.Cells["costCenterNumber"].Value = "CC-1";
-                    added.Cells["description"].Value = "Bridge job";
-                    ((ComboBox)editor.Controls.Find("cboToolRates", true).Single()).SelectedValue = rateSheet;
-                    CloudSession.Press(editor, "Save");
+                    foreach (var (number, description) in new[] { ("CC-1", "Bridge job"), ("CC-2", "Plant") })
+                    {
+                        CloudSession.Press(editor, "New");
+                        var added = ((UltraGrid)editor.Controls.Find("grdList", true).Single()).Rows.Last();
+                        added.Cells["costCenterNumber"].Value = number;
+                        added.Cells["description"].Value = description;
+                        ((ComboBox)editor.Controls.Find("cboToolRates", true).Single()).SelectedValue = rateSheet;
+                        CloudSession.Press(editor, "Save");
+                    }
                     CloudSession.Press(editor, "Close");
                 });
                 new ctrCostCenters().ShowDialog("Cost Centers", false);
-                var costCenter = session.Cloud.Store.All(CloudApi.Store.BucketOf(typeof(GARMEVIO.Lists.Contracts.CostCenterDto))).Single()["CostCenterId"].ToObject<Guid>();
+                var costCenters = session.Cloud.Store.All(CloudApi.Store.BucketOf(typeof(GARMEVIO.Lists.Contracts.CostCenterDto))).ToDictionary(c => (string)c["Description"], c => c["CostCenterId"].ToObject<Guid>());
 
-                // Transferred to a site for the cost center.
+                // Transferred to the user for the first cost center 9 days ago, moved on from the user to a site for the other 3 days ago.
                 var site = session.AddStockpoint("North site");
                 session.Root.Items.AddNew<ShellModuleInit>().Load();
-                ShellWorkItem.Instance.Navigate("sec_00_35_04_Transfer");
-                var transfer = session.Workspace.SmartParts.OfType<GARMEVIO.Enterprise.Views.Transfers.CtrXferTicket>().Single();
-                ((Button)transfer.Controls.Find("btnFromStock", true).Single()).PerformClick();
-                ((ListSearchComboBox)transfer.Controls.Find("clpTransferTo", true).Single()).SelectedValue = site.Id;
-                ((ListSearchComboBox)transfer.Controls.Find("cbxToCenter", true).Single()).SelectedValue = costCenter;
-                transfer.Controls.Find("tbxInput", true).Single().Text = "T-1";
-                ((Button)transfer.Controls.Find("btnGo", true).Single()).PerformClick();
-                session.WillAnswer("Yes");
-                CloudSession.Click(transfer, "sec_00_35_04_Transfer");
+                foreach (var (to, center, daysAgo) in new[] { (session.User.Id, "Bridge job", 9), (site.Id, "Plant", 3) })
+                {
+                    ShellWorkItem.Instance.Navigate("sec_00_35_04_Transfer");
+                    var transfer = session.Workspace.SmartParts.OfType<GARMEVIO.Enterprise.Views.Transfers.CtrXferTicket>().Single();
+                    if (to == site.Id)
+                        ((ListSearchComboBox)transfer.Controls.Find("clpTransferFrom", true).Single()).SelectedValue = session.User.Id;
+                    else
+                        ((Button)transfer.Controls.Find("btnFromStock", true).Single()).PerformClick();
+                    ((ListSearchComboBox)transfer.Controls.Find("clpTransferTo", true).Single()).SelectedValue = to;
+                    ((ListSearchComboBox)transfer.Controls.Find("cbxToCenter", true).Single()).SelectedValue = costCenters[center];
+                    ((Infragistics.Win.UltraWinEditors.UltraDateTimeEditor)transfer.Controls.Find("udtAssignedOn", true).Single()).Value = DateTime.Today.AddDays(-daysAgo);
+                    transfer.Controls.Find("tbxInput", true).Single().Text = "T-1";
+                    ((Button)transfer.Controls.Find("btnGo", true).Single()).PerformClick();
+                    session.WillAnswer("Yes");
+                    CloudSession.Click(transfer, "sec_00_35_04_Transfer");
+                }
 
-                // Calculated: a day of the tool, under its number, in the browser's All tab.
+                // The first calculated: the tool's 6 days there up to the move, under its number, in the browser's All tab.
                 var browser = Calculated(session);
                 var centers = (CheckedListBox)browser.Controls.Find("cblCostCenters", true).Single();
                 centers.SetItemChecked(0, true);
@@ -388,7 +398,7 @@ namespace Views.Tests
                 tabs.SelectedTab = tabs.Tabs[2];
                 var listed = tabs.Tabs[2].TabPage.Controls.OfType<ctrBillGrid>().Single().Grid;
                 var billed = listed.Rows.Single();
-                Assert.Equal(new object[] { "T-1", 30m }, new[] { billed.Cells["itemNumber"].Value, billed.Cells["extendedTotal"].Value });
+                Assert.Equal(new object[] { "T-1", 180m }, new[] { billed.Cells["itemNumber"].Value, billed.Cells["extendedTotal"].Value });
 
                 // View Details: the transfer line it was calculated from.
                 billed.Selected = true;
@@ -424,6 +434,19 @@ namespace Views.Tests
                 CloudSession.Click(browser, "sec_08_30_04_PostBilling");
                 CloudSession.Click(browser, "sec_08_20_00_RefreshBillingBrowser");
                 Assert.Empty(listed.Rows);
+
+                // Both calculated 2 days on: the first has nothing more, the other the 6 days since the move.
+                session.WillAct("Cost Center Calculation", calc =>
+                {
+                    ((DateTimePicker)calc.Controls.Find("dtpCutOff", true).Single()).Value = DateTime.Today.AddDays(2);
+                    ((CheckedListBox)calc.Controls.Find("clbCostCenters", true).Single()).SetItemChecked(0, true);
+                    ((CheckedListBox)calc.Controls.Find("clbCostCenters", true).Single()).SetItemChecked(1, true);
+                    CloudSession.Press(calc, "Calculate");
+                });
+                CloudSession.Click(browser, "sec_08_25_04_CalculateBilling");
+                centers.SetItemChecked(1, true);
+                centers.SelectedIndex = 1;
+                Assert.Equal(new[] { ("Plant", 180m) }, listed.Rows.Select(r => ((string)r.Cells["costCenter"].Value, (decimal)r.Cells["extendedTotal"].Value)));
             }
         }
 

@@ -233,12 +233,14 @@ namespace CloudApi
 
     /// <summary>
     /// What transfers assigned to the cost center of the line's model: a tool by the day at the
-    /// line's daily rate (from its assignment, or the last cut-off it was billed to, to its return
-    /// or this cut-off), a material once by its quantity.
+    /// line's daily rate (from its assignment, or the last cut-off it was billed to, to the
+    /// assignment of the next transfer that moves it on, its return or this cut-off, whichever is
+    /// first), a material once by its quantity.
     /// </summary>
     private IEnumerable<BillingEntryDto> TransferCharges(Call call, Guid costCenterId, DateTime cutOff, ItemGroup group, RateSheetLineDto line, List<BillingEntryDto> billed)
     {
-      var transfers = OfOrg<HeaderDto>(call).Where(h => !h.Deleted && h.ToCenterId == costCenterId && h.AssignmentDate < cutOff).ToDictionary(h => h.Id);
+      var processed = OfOrg<HeaderDto>(call).Where(h => !h.Deleted).ToDictionary(h => h.Id);
+      var transfers = processed.Values.Where(h => h.ToCenterId == costCenterId && h.AssignmentDate < cutOff).ToDictionary(h => h.Id);
       // A line's daily rate is by the hour (Effective Daily Rate Per Hour): a day is the sheet's hours in a day of it.
       var hoursInDay = OfOrg<RateSheetHeaderDto>(call).Where(h => h.RateSheetId == line.RateSheetId).Select(h => h.HoursInDay).FirstOrDefault();
       foreach (var moved in OfOrg<LineDto>(call).Where(l => transfers.ContainsKey(l.TransferId) && (l.ItemType == 'M' || l.ItemType == 'Q') == (group == ItemGroup.Materials))) {
@@ -247,7 +249,9 @@ namespace CloudApi
           continue;
         var before = billed.Where(e => e.TransactionId == moved.TransferId && e.ItemId == itemId && e.RateSheetEntryType == (int)line.EntryType).ToList();
         var start = before.Count == 0 ? transfers[moved.TransferId].AssignmentDate : before.Max(e => e.EndTime ?? e.StartTime);
-        var end = moved.ReturnDate != null && moved.ReturnDate < cutOff ? moved.ReturnDate.Value : cutOff;
+        var next = OfOrg<LineDto>(call).Where(l => l.FromKey?.ItemId == itemId && processed.ContainsKey(l.TransferId)).Select(l => (DateTime?)processed[l.TransferId].AssignmentDate)
+          .Where(d => d > transfers[moved.TransferId].AssignmentDate).Min();
+        var end = new[] { next, moved.ReturnDate, cutOff }.Min().Value;
         if (group == ItemGroup.Materials ? before.Count > 0 : end <= start)
           continue;
         yield return new BillingEntryDto {
