@@ -17,6 +17,7 @@ using GARMEVIO.Users.Client;
 using GARMEVIO.Users.Contracts;
 using GARMEVIO.Users.Contracts.Enums;
 using Xunit;
+using MeterTransactionType = GARMEVIO.Service.Contracts.MeterTransactionType;
 using PickedDto = GARMEVIO.Pick.Contracts.PickedDto;
 using ServiceRequestStatus = GARMEVIO.Service.Contracts.ServiceRequestStatus;
 using ToPickDto = GARMEVIO.Pick.Contracts.ToPickDto;
@@ -291,6 +292,25 @@ namespace CloudApi.Tests
             var numbers = new ItemsServiceRemote(Start(), new ApiAuthToken()).GetItemNumber("acme", new List<Guid> { drill, hose, elsewhere, gone, drill });
 
             Assert.Equal(new Dictionary<Guid, string> { [drill] = "501", [hose] = "M-302", [elsewhere] = null, [gone] = null }, numbers);
+        }
+
+        [Fact]
+        public void MeterSetOnAToolIsItsLevelAndATransactionOfItsHistoryTimedNowWhereNoTimeIsSent()
+        {
+            var tool = Item(new Store(_folder), "501", Guid.Empty, 'T').Key.ItemId;
+            var (user, transfer, before) = (Guid.NewGuid(), Guid.NewGuid(), DateTime.Now);
+            var url = Start();
+            var meters = new MetersServiceRemote(url, new ApiAuthToken());
+
+            var set = meters.SetMeter("130", tool, "acme", GARMEVIO.Metrics.Contracts.Source.Mobile, new DateTime(2026, 3, 1), user, null, null, 0);
+            var unstamped = meters.SetMeterNoCreatedOn("150", tool, "acme", GARMEVIO.Metrics.Contracts.Source.Desktop, user, transfer, MeterTransactionType.TransferLine);
+
+            var history = meters.GetTransactions("acme", tool);
+            Assert.Equal(new[] { (set, "acme", "130", (byte)1, (Guid?)user, (Guid?)null, (byte)0), (unstamped, "acme", "150", (byte)0, user, transfer, (byte)1) },
+                history.Select(t => (t.Id, t.OrgId, t.MeterLevel, t.SourceId, t.CreatedById, t.TransactionId, t.TransactionTypeId)));
+            Assert.Equal(new DateTime(2026, 3, 1), history[0].CreatedOn);
+            Assert.InRange(history[1].CreatedOn, before, DateTime.Now);
+            Assert.Equal("150", new ItemsServiceRemote(url, new ApiAuthToken()).GetItem(tool, "acme").MeterLevel);
         }
 
         [Fact]

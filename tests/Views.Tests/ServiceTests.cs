@@ -376,6 +376,51 @@ namespace Views.Tests
             }
         }
 
+        [Fact]
+        public void MeterReadingsSetOnAToolsRecordAndGivenWhenItsWorkOrderIsSavedAndClosedAreInItsMeterHistory()
+        {
+            using (var session = new CloudSession("00_15", "01_10"))
+            {
+                Inventory.Tool(session, "T-4", "Welder");
+                session.Root.Items.AddNew<ShellModuleInit>().Load();
+                // The tool reopened from the Tool Browser, its meter set and saved.
+                ShellWorkItem.Instance.Navigate("sec_00_15_00_BrowseTools");
+                var tools = session.Workspace.SmartParts.OfType<GARMEVIO.Enterprise.Views.Tools.ToolBrowser.ctrToolBrowser>().Single();
+                Inventory.Row(Inventory.Search(tools), "T-4").Selected = true;
+                CloudSession.Click(tools, "sec_00_15_02_EditTool");
+                var tool = session.Workspace.SmartParts.OfType<GARMEVIO.Enterprise.Views.Item.ctrTool>().Last();
+                tool.Controls.Find("tbxMeter", true).Single().Text = "130";
+                CloudSession.Click(tool, "sec_00_15_02_EditTool");
+
+                // A work order of it saved open with a reading, then closed with another.
+                var order = NewOrder(session, "T-4");
+                order.Controls.Find("cbxSRequestDescription", true).Single().Text = "Welder service";
+                ((ComboBox)order.Controls.Find("cbxUrgency", true).Single()).SelectedIndex = 0;
+                foreach (var (meter, close) in new[] { ("140", "No"), ("150", "Yes") })
+                {
+                    session.WillAct("Save Work Order", save =>
+                    {
+                        save.Controls.Find("tbxMeter", true).Single().Text = meter;
+                        CloudSession.Press(save, "Yes");
+                    });
+                    session.WillAnswer(close);
+                    CloudSession.Click(order, "sec_01_10_04_WSaveWorkOrder");
+                }
+
+                // Tool Browser: the tool's row right-clicked, View Meter History.
+                ShellWorkItem.Instance.Navigate("sec_00_15_00_BrowseTools");
+                var view = Inventory.Search(tools).Controls.OfType<DataGridView>().Single();
+                var cell = view.GetCellDisplayRectangle(view.Columns["itemNumber"].Index, 0, false);
+                typeof(Control).GetMethod("OnMouseClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(view, new object[] { new MouseEventArgs(MouseButtons.Right, 1, cell.X + 2, cell.Y + 2, 0) });
+                ((ContextMenuStrip)typeof(GARMEVIO.Enterprise.Views.Tools.ToolBrowser.ctrToolBrowser).GetField("contextMenuStrip1", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(tools))
+                    .Items["viewMeterHistoryTsmi"].PerformClick();
+                var history = Application.OpenForms.OfType<GARMEVIO.Enterprise.Views.Meter.ctrMeterHistory>().Single();
+                Assert.Equal(new object[] { "130", "140", "150" }, Grid(history, "grdHistory").Rows.Select(r => r.Cells["MeterLevel"].Value));
+                history.Close();
+            }
+        }
+
         /// <summary>A new work order (Work Orders > Create Work Order) of the tool of that number, typed in its item box.</summary>
         private static ctrWorkOrder NewOrder(CloudSession session, string number)
         {

@@ -2,7 +2,8 @@
 // reading: the tool's item number (or bar code), then its meter reading; a first row that names
 // the columns (ItemNumber,MeterLevel) is skipped. Validation answers each row with the tool's model,
 // description and current reading, and a message where the tool is unknown, the reading no number
-// or below the current one; the import stores each reading on its item and as a meter transaction.
+// or below the current one; the import stores each reading on its item and as a meter transaction,
+// as a reading set on its own (SetMeter, SetMeterNoCreatedOn) is.
 using System;
 using System.Globalization;
 using System.Linq;
@@ -49,18 +50,34 @@ namespace CloudApi
     [Answers("MetersService.Import")]
     private JToken ImportMeters(Call call)
     {
-      foreach (var row in call.Json("dtos").ToObject<MeterImportDto[]>()) {
-        var item = Get<ItemDto>(row.ItemId);
-        if (item == null)
-          continue;
-        item.MeterLevel = row.MeterLevel;
-        Store.Save(typeof(ItemDto), JObject.FromObject(item));
-        Store.Save(typeof(MeterTransactionDto), JObject.FromObject(new MeterTransactionDto {
-          OrgId = item.OrgId, ItemId = item.Id, MeterLevel = row.MeterLevel, SourceId = row.SourceId, CreatedOn = row.CreatedOn,
-          CreatedById = call.Session?["UserId"]?.ToObject<Guid>()
-        }));
-      }
+      foreach (var row in call.Json("dtos").ToObject<MeterImportDto[]>())
+        SetMeter(row.ItemId, new MeterTransactionDto {
+          MeterLevel = row.MeterLevel, SourceId = row.SourceId, CreatedOn = row.CreatedOn, CreatedById = call.Session?["UserId"]?.ToObject<Guid>()
+        });
       return null;
+    }
+
+    // A reading set on a tool's record or given when its work order closes; without a time, now.
+    [Answers("MetersService.SetMeter")]
+    [Answers("MetersService.SetMeterNoCreatedOn")]
+    private JToken SetMeter(Call call) =>
+      SetMeter(call.Json("itemId").ToObject<Guid>(), new MeterTransactionDto {
+        MeterLevel = call.Text("meterLevel"), SourceId = call.Json("source").ToObject<byte>(),
+        CreatedOn = call.Json("createdOn")?.ToObject<DateTime?>() ?? DateTime.Now, CreatedById = call.Json("createdById")?.ToObject<Guid?>(),
+        TransactionId = call.Json("transactionId")?.ToObject<Guid?>(), TransactionTypeId = call.Json("transactionTypeId")?.ToObject<byte?>() ?? 0
+      });
+
+    /// <summary>Stores the reading on its item and as the item's meter transaction: the transaction's id (none for an unknown item).</summary>
+    private JToken SetMeter(Guid itemId, MeterTransactionDto reading)
+    {
+      var item = Get<ItemDto>(itemId);
+      if (item == null)
+        return null;
+      item.MeterLevel = reading.MeterLevel;
+      Store.Save(typeof(ItemDto), JObject.FromObject(item));
+      reading.OrgId = item.OrgId;
+      reading.ItemId = item.Id;
+      return Store.Save(typeof(MeterTransactionDto), JObject.FromObject(reading))["Id"];
     }
   }
 }
