@@ -500,6 +500,27 @@ namespace CloudApi.Tests
         }
 
         [Fact]
+        public void RequiredToolsSentInAnUnnamedDataSetAreAnsweredByTheirWorkOrderWithTheirModel()
+        {
+            var store = new Store(_folder);
+            var wrench = new ModelDto { Id = Guid.NewGuid(), OrgId = "acme", Number = "TW-250", ItemType = 'T', Description = "Torque wrench" };
+            store.Put(wrench);
+            var workOrders = new WorkOrdersServiceRemote(Start(), new ApiAuthToken());
+            var orders = new[] { Guid.NewGuid(), Guid.NewGuid() };
+            var tools = new dsWorkOrderRequiredTools();
+            foreach (var order in orders)
+                tools.WorkOrderRequiredTools.AddWorkOrderRequiredToolsRow(Guid.NewGuid(), false, wrench.Id, 2, order);
+            var sent = new DataSet(); // as the work order's save sends them
+            sent.Merge(tools);
+
+            workOrders.UpdateWorkOrderRequiredTools(sent);
+
+            Assert.Equal(new[] { (wrench.Id, 2) }, workOrders.GetWorkOrderRequiredToolsByWorkOrderId("acme", orders[0]).Select(t => (t.masterId, t.requiredQty)));
+            var shown = workOrders.GetRequiredToolsViewByWorkOrderId("acme", orders[0]).Tables[0].Rows.Cast<DataRow>().Single();
+            Assert.Equal(("TW-250", "Torque wrench", "T", 2), ((string)shown["masterNumber"], (string)shown["description"], (string)shown["itemType"], (int)shown["requiredQty"]));
+        }
+
+        [Fact]
         public void RecycledWorkOrderIsNotListedUntilItIsRestored()
         {
             var url = Start();

@@ -47,13 +47,14 @@ namespace Views.Tests
                 Assert.Equal(new[] { "Chop saw", "Level", "Rags" }, drafted.Rows.Select(r => (string)r.Cells["description"].Value).OrderBy(d => d));
                 Assert.DoesNotContain(drafted.Rows, r => r.Cells["description"].IsInEditMode); // no editor left where the line that moved up was
                 // After the question, the level's line, clicked (its cell twice: the line stays selected), takes the Delete key typed next
-                // (a key goes to the control with the focus).
+                // (a key goes to the control with the focus); answered No, it stays, and the grid takes the Delete typed again.
                 var level = drafted.Rows.IndexOf(drafted.Rows.Single(r => (string)r.Cells["description"].Value == "Level"));
                 StandInGridToolbarTests.ClickCell(drafted, level, "description");
                 StandInGridToolbarTests.ClickCell(drafted, level, "description");
-                session.WillAnswer("Yes");
-                var delete = Message.Create(IntPtr.Zero, 0x100, (IntPtr)Keys.Delete, IntPtr.Zero); // WM_KEYDOWN
-                Inventory.All(session.Shell).Single(c => c.Focused).PreProcessMessage(ref delete);
+                session.WillAnswer("No", "Yes");
+                StandInGridToolbarTests.PressKey(session.Shell, Keys.Delete);
+                Assert.Equal(3, drafted.Rows.Count);
+                StandInGridToolbarTests.PressKey(session.Shell, Keys.Delete);
                 Assert.Equal(new[] { "Chop saw", "Rags" }, drafted.Rows.Select(r => (string)r.Cells["description"].Value).OrderBy(d => d));
                 session.WillAnswer("Yes");
                 CloudSession.Click(draft, "sec_00_75_01_SavePickTicket");

@@ -199,6 +199,17 @@ namespace Views.Tests
                 var tasks = Grid(order, "ultraGridTasks");
                 StandInGridToolbarTests.ClickCell(tasks, 2, "description");
                 Command(order, "DeleteTask").PerformClick();
+                // The grinder's model required on the Tools page.
+                var workspace = (UltraTabControl)order.Controls.Find("tabWorkspace", true).Single();
+                var shown = workspace.SelectedTab;
+                workspace.SelectedTab = workspace.Tabs["Tools"];
+                session.WillAct("Tool Model Browser", models =>
+                {
+                    Inventory.Row(Inventory.Search(models), "MT-3", "masterNumber").Selected = true;
+                    Inventory.Press(models, "OK");
+                });
+                Inventory.Press(order, "Add Tools...");
+                workspace.SelectedTab = shown;
                 // Saved open, as its tasks are then kept.
                 order.Controls.Find("cbxSRequestDescription", true).Single().Text = "Grinder service";
                 ((ComboBox)order.Controls.Find("cbxUrgency", true).Single()).SelectedIndex = 0;
@@ -243,12 +254,13 @@ namespace Views.Tests
                 var closed = found.Rows.Single();
                 Assert.Equal("Complete", closed.Cells["status"].Value);
 
-                // Reopened: both tasks done, both kept in its History.
+                // Reopened: both tasks done, both kept in its History; its tool kept.
                 found.ActiveRow = closed;
                 CloudSession.Click(orders, "sec_01_10_00_WViewWorkOrder");
                 var again = session.Workspace.SmartParts.OfType<ctrWorkOrder>().Last();
                 Assert.All(Grid(again, "ultraGridTasks").Rows, r => Assert.True((bool)r.Cells["isDone"].Value));
                 Assert.Equal(new object[] { "Check the guard", "Replace the disc" }, Grid(again, "ultraGridTasksPerformed").Rows.Select(r => r.Cells["description"].Value).OrderBy(d => d));
+                Assert.Equal("MT-3 Grinder 1", string.Join(" | ", Grid(again, "ultraGridRequiredTools").Rows.Select(r => r.Cells["masterNumber"].Value + " " + r.Cells["description"].Value + " " + r.Cells["requiredQty"].Value)));
             }
         }
 

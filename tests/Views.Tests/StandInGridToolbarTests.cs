@@ -170,7 +170,7 @@ namespace Views.Tests
         }
 
         [Fact]
-        public void ListEditorsNewEntryStartsAtItsFirstCellAndARowSelectorPicksTheEntryDeleted()
+        public void ListEditorsNewEntryStartsAtItsFirstCellAnEscapedEditKeepsTheKeysAndARowSelectorPicksTheEntryDeleted()
         {
             using (var session = new CloudSession("02_05"))
             {
@@ -188,6 +188,12 @@ namespace Views.Tests
                     grid.Rows.Last().Cells["vendorNumber"].Value = "V-2";
                     grid.Rows.Last().Cells["name"].Value = "Bolt Depot";
                     CloudSession.Press(editor, "Save");
+                    // A name edited then Escape: the old name is back and Down moves to the next entry.
+                    ClickCell(grid, 0, "name");
+                    grid.Controls.OfType<DataGridView>().Single().EditingControl.Text = "Acme";
+                    PressKey(editor, Keys.Escape);
+                    PressKey(editor, Keys.Down);
+                    Assert.Equal(("Acme Supply", 1), (grid.Rows[0].Cells["name"].Value, grid.ActiveRow.Index));
 
                     // The first entry's row selector clicked, then Delete.
                     ClickCell(grid, 0, null);
@@ -254,6 +260,15 @@ namespace Views.Tests
             var click = new MouseEventArgs(MouseButtons.Left, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0);
             foreach (var step in new[] { "OnMouseDown", "OnMouseUp" })
                 typeof(DataGridView).GetMethod(step, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(view, new object[] { click });
+        }
+
+        /// <summary>A key pressed as the user presses it: the control with the focus takes it, as a command or dialog key, else in its window.</summary>
+        internal static void PressKey(Control root, Keys key)
+        {
+            var down = Message.Create(IntPtr.Zero, 0x100, (IntPtr)key, IntPtr.Zero); // WM_KEYDOWN
+            var focused = Inventory.All(root).Single(c => c.Focused);
+            if (!focused.PreProcessMessage(ref down))
+                typeof(Control).GetMethod("WndProc", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(focused, new object[] { down });
         }
 
         [Fact]

@@ -1,10 +1,10 @@
 // Stand-in for the cloud API: service requests and work orders. The client keeps them as rows of
-// its tables (ServiceRequests, WorkOrders, WorkOrderCharges, WorkOrderRequiredParts, ServiceTasks,
+// its tables (ServiceRequests, WorkOrders, WorkOrderCharges, WorkOrderRequiredParts and -Tools, ServiceTasks,
 // InspectionTasks, CalibrationTasks and what was performed of each): Update…(ds) and
 // Save/UpdateWorkOrder(values) keep each row in the table of its name, the Get…By…Id reads
 // answer that table's rows of the id, and the views answer the rows with what they show beside them: the request's status, state and urgency, its service and
 // item (by its inventory key, as the stand-in's own browser read answers the item), the model
-// and place of a part. Beside them: the parts a tool model names (its related models), what a
+// and place of a part, the model of a tool. Beside them: the parts a tool model names (its related models), what a
 // work order prints, the service schedule's plan events of each item, a model's service events, a work order's and its recurrence,
 // a model's calibration specs.
 using System;
@@ -57,6 +57,7 @@ namespace CloudApi
     [Answers("WorkOrdersService.UpdateServiceRequests")]
     [Answers("WorkOrdersService.UpdateWorkOrderCharges")]
     [Answers("WorkOrdersService.UpdateWorkOrderRequiredParts")]
+    [Answers("WorkOrdersService.UpdateWorkOrderRequiredTools")]
     [Answers("WorkOrdersService.UpdateServiceTasks")]
     [Answers("WorkOrdersService.UpdateServiceTasksPerformed")]
     [Answers("WorkOrdersService.UpdateInspectionTasksPerformed")]
@@ -128,6 +129,7 @@ namespace CloudApi
     [Answers("WorkOrdersService.GetServiceRequestsByWorkOrderId")]
     [Answers("WorkOrdersService.GetWorkOrderChargesByWorkOrderId")]
     [Answers("WorkOrdersService.GetWorkOrderRequiredPartsByWorkOrderId")]
+    [Answers("WorkOrdersService.GetWorkOrderRequiredToolsByWorkOrderId")]
     [Answers("WorkOrdersService.GetServiceTasksByWorkOrderId")]
     [Answers("WorkOrdersService.GetServiceTasksPerformedByWorkOrderId")]
     [Answers("WorkOrdersService.GetInspectionTasksPerformedByWorkOrderId")]
@@ -346,6 +348,21 @@ namespace CloudApi
         values["costCode"] = NameOf(Convert.ToString(part["costCodeId"]));
         values["serviceClass"] = NameOf(Convert.ToString(part["serviceClassId"]));
         AddViewRow(view.WorkOrderRequiredPartsView, values);
+      }
+      return Base64(view);
+    }
+
+    /// <summary>GetRequiredToolsViewByWorkOrderId(orgId, workOrderId): the tools, with their model.</summary>
+    [Answers("WorkOrdersService.GetRequiredToolsViewByWorkOrderId")]
+    private string RequiredToolsView(Call call)
+    {
+      var view = new dsWorkOrderRequiredToolsView();
+      foreach (var tool in KeptRows("WorkOrderRequiredTools", "workOrderId", call.Json("workOrderId"))) {
+        var values = tool.Table.Columns.Cast<DataColumn>().ToDictionary(c => c.ColumnName, c => tool[c]);
+        var model = All<ModelDto>().FirstOrDefault(m => Same(tool["masterId"], m["Id"]));
+        foreach (var (own, shown) in new[] { ("Number", "masterNumber"), ("Description", "description"), ("Model", "model"), ("Manufacturer", "manufacturer"), ("ItemType", "itemType") })
+          values[shown] = model?[own]?.ToString();
+        AddViewRow(view.WorkOrderRequiredToolsView, values);
       }
       return Base64(view);
     }

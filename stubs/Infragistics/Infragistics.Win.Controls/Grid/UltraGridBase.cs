@@ -1991,6 +1991,7 @@ namespace Infragistics.Win.UltraWinGrid
             if (keyData == Keys.Delete && !_view.IsCurrentCellInEditMode && GetSelectedRows().Count > 0)
             {
                 if (!KeyDownHandled(keyData)) DeleteSelectedRows(true);
+                if (!_view.ContainsFocus) _view.Focus(); // the question it asked, closed, gives the keys back to the grid
                 return true;
             }
             return false;
@@ -2046,6 +2047,14 @@ namespace Infragistics.Win.UltraWinGrid
             protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
             {
                 return _owner.HandleKey(keyData) || base.ProcessCmdKey(ref msg, keyData);
+            }
+
+            protected override bool ProcessDialogKey(Keys keyData)
+            {
+                var editing = IsCurrentCellInEditMode;
+                var done = base.ProcessDialogKey(keyData);
+                if (editing && !IsCurrentCellInEditMode && !ContainsFocus) Focus(); // Escape: Mono's grid dropped the keys with the editor it closed
+                return done;
             }
 
             protected override void OnMouseDown(MouseEventArgs e)
