@@ -520,7 +520,7 @@ namespace CloudApi.Tests
         }
 
         [Fact]
-        public void ToolMovedOnIsChargedToEachCostCenterForItsOwnDaysAlsoWhenCalculatedAgainAfterPosting()
+        public void ToolMovedOnIsChargedToEachCostCenterForItsOwnDaysItsDayOfMoveOnceAlsoWhenCalculatedAgainAfterPosting()
         {
             var store = new Store(_folder);
             var tool = Item(store, "T-200", Guid.NewGuid(), 'T');
@@ -536,7 +536,7 @@ namespace CloudApi.Tests
                 new CostCenterBillingRulesServiceRemote(url, new ApiAuthToken()).Save(Of("acme"),
                     new GARMEVIO.Billing.Contracts.CostCenterBillingRulesDto { Id = Guid.NewGuid(), OrgId = "acme", CostCenterId = center, RateSheetTools = sheet });
             var from = tool.Key;
-            foreach (var (center, on) in new[] { (bridge, new DateTime(2026, 12, 1)), (plant, new DateTime(2026, 12, 10)) })
+            foreach (var (center, on) in new[] { (bridge, new DateTime(2026, 12, 1, 9, 0, 0)), (plant, new DateTime(2026, 12, 10, 9, 2, 0)) })
             {
                 var header = new HeaderDto { Id = Guid.NewGuid(), OrgId = "acme", Number = on.Day.ToString(), FromId = from.EntityId, ToId = Guid.NewGuid(), ToCenterId = center, AssignmentDate = on };
                 new TransfersServiceRemote(url, new ApiAuthToken()).Process("acme", header,
@@ -559,7 +559,7 @@ namespace CloudApi.Tests
             queue.SubmitPostRequest(Of("acme"), new[] { bridge, plant }, 1, null);
             var second = Charged(new DateTime(2026, 12, 18));
 
-            Assert.Equal(new[] { (bridge, 9, new DateTime(2026, 12, 1)), (plant, 7, new DateTime(2026, 12, 10)) }, first);
+            Assert.Equal(new[] { (bridge, 9, new DateTime(2026, 12, 1, 9, 0, 0)), (plant, 7, new DateTime(2026, 12, 10, 9, 2, 0)) }, first);
             Assert.Equal(new[] { (plant, 2, new DateTime(2026, 12, 17)) }, second);
         }
 

@@ -233,9 +233,9 @@ namespace CloudApi
 
     /// <summary>
     /// What transfers assigned to the cost center of the line's model: a tool by the day at the
-    /// line's daily rate (from its assignment, or the last cut-off it was billed to, to the
-    /// assignment of the next transfer that moves it on, its return or this cut-off, whichever is
-    /// first), a material once by its quantity.
+    /// line's daily rate (from its assignment, or the last cut-off it was billed to, to the day of
+    /// the next transfer that moves it on, its return or this cut-off, whichever is first), a
+    /// material once by its quantity.
     /// </summary>
     private IEnumerable<BillingEntryDto> TransferCharges(Call call, Guid costCenterId, DateTime cutOff, ItemGroup group, RateSheetLineDto line, List<BillingEntryDto> billed)
     {
@@ -251,7 +251,7 @@ namespace CloudApi
         var start = before.Count == 0 ? transfers[moved.TransferId].AssignmentDate : before.Max(e => e.EndTime ?? e.StartTime);
         var next = OfOrg<LineDto>(call).Where(l => l.FromKey?.ItemId == itemId && processed.ContainsKey(l.TransferId)).Select(l => (DateTime?)processed[l.TransferId].AssignmentDate)
           .Where(d => d > transfers[moved.TransferId].AssignmentDate).Min();
-        var end = new[] { next, moved.ReturnDate, cutOff }.Min().Value;
+        var end = new[] { next?.Date, moved.ReturnDate, cutOff }.Min().Value;
         if (group == ItemGroup.Materials ? before.Count > 0 : end <= start)
           continue;
         yield return new BillingEntryDto {
