@@ -253,6 +253,90 @@ namespace Views.Tests
         }
 
         [Fact]
+        public void AWorkOrdersGridsTakeTheEditsItLetsThroughAndItsChargesFollowThemButAreNotEditedInline()
+        {
+            using (var session = new CloudSession("01_10"))
+            {
+                Inventory.Material(session, "M-1", "O-ring");
+                Inventory.Tool(session, "T-2", "Torque wrench", "MM-1");
+                session.Root.Items.AddNew<ShellModuleInit>().Load();
+                var order = NewOrder(session, "T-2");
+                session.WillAct("Add Task", task =>
+                {
+                    task.Controls.Find("tbxDescription", true).Single().Text = "Replace the seal";
+                    CloudSession.Press(task, "OK");
+                });
+                Command(order, "AddTask").PerformClick();
+                var tabs = (UltraTabControl)order.Controls.Find("tabWorkspace", true).Single();
+                tabs.SelectedTab = tabs.Tabs["Parts"];
+                session.WillAct("Materials Inventory", parts =>
+                {
+                    ((UltraGrid)parts.Controls.Find("partsGrid", true).Single()).Rows.Single().Selected = true;
+                    CloudSession.Press(parts, "Add");
+                });
+                Inventory.Press(order, "Add Parts...");
+
+                // The part's Used box ticked, then 2 typed over its Used Qty: its charge follows (as the Tasks tab is clicked).
+                var parts = Grid(order, "ultraGridRequiredParts");
+                StandInGridToolbarTests.ClickCell(parts, 0, "isUsed");
+                Assert.Equal(new[] { "M 1" }, Charges(order));
+                Edit(parts, 0, "actualQty", "2");
+                ClickTab(tabs, "Tasks");
+                Assert.Equal(new[] { "M 2" }, Charges(order));
+                // The task's Done box ticked opens Perform Task; 1 hour, then 3 typed over its Hours: its labour charge follows.
+                session.WillAct("Perform Task", task =>
+                {
+                    task.Controls.Find("tbxActualHours", true).Single().Text = "1";
+                    CloudSession.Press(task, "OK");
+                });
+                var asked = session.Messages.Count;
+                StandInGridToolbarTests.ClickCell(Grid(order, "ultraGridTasks"), 0, "isDone");
+                Assert.Equal(new[] { "Perform Task" }, session.Messages.Skip(asked));
+                var performed = Grid(order, "ultraGridTasksPerformed");
+                Edit(performed, 0, "actualHours", "3");
+                // Its Service Class list opens on the click.
+                StandInGridToolbarTests.ClickCell(performed, 0, "serviceClassId");
+                Assert.IsAssignableFrom<ComboBox>(performed.Controls.OfType<DataGridView>().Single().EditingControl);
+                tabs.SelectedTab = tabs.Tabs["Charges"];
+                // No charge is edited inline.
+                var charges = Grid(order, "ultraGridCharges");
+                StandInGridToolbarTests.ClickCell(charges, 0, "qty");
+                Assert.False(charges.Controls.OfType<DataGridView>().Single().BeginEdit(true)); // as F2 would
+
+                order.Controls.Find("cbxSRequestDescription", true).Single().Text = "Seal service";
+                ((ComboBox)order.Controls.Find("cbxUrgency", true).Single()).SelectedIndex = 0;
+                session.WillAct("Save Work Order", save => CloudSession.Press(save, "No"));
+                session.WillAnswer("No");
+                CloudSession.Click(order, "sec_01_10_04_WSaveWorkOrder");
+                ShellWorkItem.Instance.Navigate("sec_01_00_00_WorkOrdersBrowser");
+                var orders = session.Workspace.SmartParts.OfType<ctrWorkOrdersBrowser>().Single();
+                Inventory.Press(orders, "Search");
+                Inventory.All(orders).OfType<UltraGrid>().First().Rows.Single().Selected = true;
+                CloudSession.Click(orders, "sec_01_10_00_WViewWorkOrder");
+                var again = session.Workspace.SmartParts.OfType<ctrWorkOrder>().Last();
+                Assert.Equal((object)2, Grid(again, "ultraGridRequiredParts").Rows.Single().Cells["actualQty"].Value);
+                Assert.True((bool)Grid(again, "ultraGridTasks").Rows.Single().Cells["isDone"].Value);
+                Assert.Equal((object)3.0, Grid(again, "ultraGridTasksPerformed").Rows.Single().Cells["actualHours"].Value);
+                Assert.Equal(new[] { "L 3", "M 2" }, Charges(again));
+            }
+        }
+
+        /// <summary>The order's charges: each one's type and quantity.</summary>
+        private static string[] Charges(ctrWorkOrder order) =>
+            Grid(order, "ultraGridCharges").Rows.Select(r => r.Cells["chargeType"].Value + " " + r.Cells["qty"].Value).OrderBy(c => c).ToArray();
+
+        /// <summary>The cell clicked, F2, the text typed, Tab.</summary>
+        private static void Edit(UltraGrid grid, int row, string key, string text)
+        {
+            StandInGridToolbarTests.ClickCell(grid, row, key);
+            var view = grid.Controls.OfType<DataGridView>().Single();
+            typeof(DataGridView).GetMethod("ProcessDataGridViewKey", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(view, new object[] { new KeyEventArgs(Keys.F2) });
+            Assert.True(view.IsCurrentCellInEditMode);
+            view.EditingControl.Text = text;
+            typeof(Control).GetMethod("ProcessCmdKey", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(view, new object[] { new Message(), Keys.Tab });
+        }
+
+        [Fact]
         public void ACalibrationSpecSavedOnAToolModelIsKeptAndAWorkOrdersCalibrationTaskOfItIsPerformedAndClosed()
         {
             using (var session = new CloudSession("00_10", "01_10"))

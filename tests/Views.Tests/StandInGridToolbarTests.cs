@@ -252,7 +252,7 @@ namespace Views.Tests
             var cell = key == null ? new System.Drawing.Rectangle(0, view.GetRowDisplayRectangle(row, false).Y, view.RowHeadersWidth, view.Rows[row].Height)
                 : view.GetCellDisplayRectangle(view.Columns[key].Index, row, false);
             var click = new MouseEventArgs(MouseButtons.Left, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0);
-            foreach (var step in new[] { "OnMouseDown", "OnMouseUp" })
+            foreach (var step in new[] { "OnMouseDown", "OnMouseUp", "OnMouseClick" })
                 typeof(DataGridView).GetMethod(step, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(view, new object[] { click });
         }
 

@@ -221,7 +221,7 @@ namespace Infragistics.Win.UltraWinGrid
             Bind();
         }
 
-        /// <summary>Commits the cell being edited (which stays in edit, as typing goes on) and the rows' pending edits to the data source.</summary>
+        /// <summary>Commits the cell being edited (which stays in edit, as typing goes on) and the rows' pending edits to the data source, and updates the edited rows.</summary>
         public void UpdateData()
         {
             CloseHostedEditor(true);
@@ -230,6 +230,19 @@ namespace Infragistics.Win.UltraWinGrid
             foreach (var row in Rows.List)
                 (row.ListObject as IEditableObject)?.EndEdit();
             (_dataSource as BindingSource)?.EndEdit();
+            new List<UltraGridRow>(_dirtyRows).ForEach(row => UpdateRow(row));
+        }
+
+        /// <summary>An edited row is updated: BeforeRowUpdate may cancel, else AfterRowUpdate follows.</summary>
+        private bool UpdateRow(UltraGridRow row)
+        {
+            if (_syncing || row == null || !_dirtyRows.Contains(row)) return true;
+            var args = new CancelableRowEventArgs(row);
+            BeforeRowUpdate?.Invoke(this, args);
+            if (args.Cancel) return false;
+            _dirtyRows.Remove(row);
+            AfterRowUpdate?.Invoke(this, new RowEventArgs(row));
+            return true;
         }
 
         public void BeginUpdate()
@@ -285,6 +298,11 @@ namespace Infragistics.Win.UltraWinGrid
             var click = DisplayLayout.Resolve(band, o => o.CellClickAction, CellClickAction.Edit);
             return (click == CellClickAction.RowSelect || cells == SelectType.None || (cells == SelectType.Default && rows != SelectType.Default))
                    && click != CellClickAction.CellSelect && rows != SelectType.None;
+        }
+
+        private bool RowSelects(UltraGridColumn column)
+        {
+            return (column.CellClickAction == CellClickAction.Default ? DisplayLayout.Resolve(column.Band, o => o.CellClickAction, CellClickAction.Edit) : column.CellClickAction) == CellClickAction.RowSelect;
         }
 
         /// <summary>Runs a grid action (edit mode, commit, move to another cell or row).</summary>
@@ -779,8 +797,9 @@ namespace Infragistics.Win.UltraWinGrid
             var index = Rows.IndexOf(row);
             if (index < 0 || index >= _view.Rows.Count) return;
             WriteRow(row, _view.Rows[index]);
-            // A cell of the row in edit mode, with nothing typed, shows the new value (else ending the edit writes its old text back).
-            if (!_committingEdit && _view.IsCurrentCellInEditMode && _view.EditingControl != null && !_view.IsCurrentCellDirty && _view.CurrentCell.RowIndex == index)
+            // A cell of the row in edit mode, with nothing typed, shows the new value (else ending the edit writes its old text back);
+            // Mono's editor marks no cell dirty as it is typed in, only itself changed (EditingTextChanged).
+            if (!_committingEdit && _view.IsCurrentCellInEditMode && _view.EditingControl is IDataGridViewEditingControl editor && !editor.EditingControlValueChanged && _view.CurrentCell.RowIndex == index)
                 _view.RefreshEdit();
         }
 
@@ -879,6 +898,9 @@ namespace Infragistics.Win.UltraWinGrid
             RefreshRow(cell.Row);
             if (!_committingEdit && _view.IsCurrentCellInEditMode && _view.EditingControl != null && ActiveCell?.Row == cell.Row && ActiveCell.Column == column)
                 _view.RefreshEdit();
+            // A check box being edited takes it too (its click's handler wrote back the old state for a dialog to decide).
+            else if (!_committingEdit && _view.CurrentCell is DataGridViewCheckBoxCell box && box.IsInEditMode && ViewCell(cell) == box)
+                box.EditingCellFormattedValue = ToViewValue(column, box.OwningColumn, value);
             cell.OnValueChanged();
             // A value set in code is an update as much as one typed.
             AfterCellUpdate?.Invoke(this, new CellEventArgs(cell));
@@ -998,7 +1020,6 @@ namespace Infragistics.Win.UltraWinGrid
             ordered.AddRange(hidden);
             var defaultWidth = layout.Resolve(band, o => o.DefaultColWidth, 0);
             var readOnlyGrid = layout.Resolve(band, o => o.AllowUpdate, DefaultableBoolean.True) == DefaultableBoolean.False;
-            var bandClick = layout.Resolve(band, o => o.CellClickAction, CellClickAction.Edit);
             var lastVisible = ordered.FindLast(c => !c.Hidden);
             for (var i = 0; i < ordered.Count; i++)
             {
@@ -1013,7 +1034,6 @@ namespace Infragistics.Win.UltraWinGrid
                 if (width > 0) viewColumn.Width = width;
                 viewColumn.MinimumWidth = Math.Max(2, column.MinWidth);
                 viewColumn.ReadOnly = readOnlyGrid || column.CellActivation != Activation.AllowEdit || !string.IsNullOrEmpty(column.Formula)
-                    || (column.CellClickAction == CellClickAction.Default ? bandClick : column.CellClickAction) == CellClickAction.RowSelect // a click selects the row, no keystroke edits
                     || (column.Property != null && column.Property.IsReadOnly && !(column.Property.ComponentType == typeof(DataRowView)));
                 var type = System.Nullable.GetUnderlyingType(column.DataType) ?? column.DataType;
                 if (viewColumn is DataGridViewTextBoxColumn)
@@ -1710,6 +1730,10 @@ namespace Infragistics.Win.UltraWinGrid
                     _view.Raising = false;
                 }
                 _activationCanceledCell = args.Cancel ? cell : null;
+                // A row-select grid's click selects the row; its cell takes the edits its column allows (a check box's click, a key)
+                // only where the program's BeforeCellActivate lets it activate.
+                if (RowSelects(cell.Column))
+                    _view[e.ColumnIndex, e.RowIndex].ReadOnly = args.Cancel || BeforeCellActivate == null || _view.Columns[e.ColumnIndex].ReadOnly;
             };
             _view.CellValidating += (s, e) =>
             {
@@ -1719,19 +1743,8 @@ namespace Infragistics.Win.UltraWinGrid
                 OnBeforeCellDeactivate(args);
                 if (args.Cancel) e.Cancel = true;
             };
-            _view.RowValidating += (s, e) =>
-            {
-                var row = RowAt(e.RowIndex);
-                if (_syncing || row == null || !_dirtyRows.Contains(row)) return;
-                var args = new CancelableRowEventArgs(row);
-                BeforeRowUpdate?.Invoke(this, args);
-                if (args.Cancel) e.Cancel = true;
-                else
-                {
-                    _dirtyRows.Remove(row);
-                    AfterRowUpdate?.Invoke(this, new RowEventArgs(row));
-                }
-            };
+            _view.RowValidating += (s, e) => e.Cancel = !UpdateRow(RowAt(e.RowIndex));
+            _view.Leave += (s, e) => UpdateData(); // the grid losing the focus updates its edited row (Mono's grid raises no RowValidating)
             _view.CellClick += (s, e) =>
             {
                 var cell = CellAt(e.RowIndex, e.ColumnIndex);
@@ -1905,6 +1918,7 @@ namespace Infragistics.Win.UltraWinGrid
         {
             var current = _view.CurrentCell;
             var cell = current == null ? null : CellAt(current.RowIndex, current.ColumnIndex);
+            ((IDataGridViewEditingControl)sender).EditingControlValueChanged = true; // before a handler rewrites the row (Mono marks it after)
             if (cell != null)
                 CellChange?.Invoke(this, new CellEventArgs(cell));
         }
@@ -2069,6 +2083,9 @@ namespace Infragistics.Win.UltraWinGrid
                 var cell = _owner.CellAt(hit.RowIndex, hit.ColumnIndex);
                 if (e.Button == MouseButtons.Left && cell != null)
                     _owner._cellPressed = DateTime.Now;
+                // A row-select grid's drop-down cell that the press made current goes into its edit (its list opens), as its check box does.
+                if (e.Button == MouseButtons.Left && cell != null && _owner.RowSelects(cell.Column) && Columns[hit.ColumnIndex] is DataGridViewComboBoxColumn && CurrentCell == this[hit.ColumnIndex, hit.RowIndex])
+                    BeginEdit(true);
                 var rowClick = e.Button == MouseButtons.Left && hit.RowIndex >= 0 && (cell != null ? _owner.CellClickSelectsRow(cell.Column.Band) : hit.Type == DataGridViewHitTestType.RowHeader);
                 // Shift selects the rows from the one last clicked to this one.
                 if (rowClick && (ModifierKeys & Keys.Shift) != 0 && MultiSelect && _anchorRow >= 0 && _anchorRow < Rows.Count)
