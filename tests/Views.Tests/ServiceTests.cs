@@ -199,7 +199,7 @@ namespace Views.Tests
                 var tasks = Grid(order, "ultraGridTasks");
                 StandInGridToolbarTests.ClickCell(tasks, 2, "description");
                 Command(order, "DeleteTask").PerformClick();
-                // The grinder's model required on the Tools page.
+                // The grinder's model required on the Tools page, 2 of it.
                 var workspace = (UltraTabControl)order.Controls.Find("tabWorkspace", true).Single();
                 var shown = workspace.SelectedTab;
                 workspace.SelectedTab = workspace.Tabs["Tools"];
@@ -209,6 +209,7 @@ namespace Views.Tests
                     Inventory.Press(models, "OK");
                 });
                 Inventory.Press(order, "Add Tools...");
+                Edit(Grid(order, "ultraGridRequiredTools"), 0, "requiredQty", "2");
                 workspace.SelectedTab = shown;
                 // Saved open, as its tasks are then kept.
                 order.Controls.Find("cbxSRequestDescription", true).Single().Text = "Grinder service";
@@ -260,7 +261,7 @@ namespace Views.Tests
                 var again = session.Workspace.SmartParts.OfType<ctrWorkOrder>().Last();
                 Assert.All(Grid(again, "ultraGridTasks").Rows, r => Assert.True((bool)r.Cells["isDone"].Value));
                 Assert.Equal(new object[] { "Check the guard", "Replace the disc" }, Grid(again, "ultraGridTasksPerformed").Rows.Select(r => r.Cells["description"].Value).OrderBy(d => d));
-                Assert.Equal("MT-3 Grinder 1", string.Join(" | ", Grid(again, "ultraGridRequiredTools").Rows.Select(r => r.Cells["masterNumber"].Value + " " + r.Cells["description"].Value + " " + r.Cells["requiredQty"].Value)));
+                Assert.Equal("MT-3 Grinder 2", string.Join(" | ", Grid(again, "ultraGridRequiredTools").Rows.Select(r => r.Cells["masterNumber"].Value + " " + r.Cells["description"].Value + " " + r.Cells["requiredQty"].Value)));
             }
         }
 
