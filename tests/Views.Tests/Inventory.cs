@@ -68,8 +68,8 @@ namespace Views.Tests
             return (Guid)session.Cloud.Store.Tables("Vendors").Single().Rows[0]["vendorId"];
         }
 
-        /// <summary>A material model stocked at the user's stockpoint (its levels set, its unit if given) and one material of it there.</summary>
-        public static void Material(CloudSession session, string number, string description, Guid? uom = null)
+        /// <summary>A material model stocked at the user's stockpoint (its levels set, its unit and Item Base Value if given) and one material of it there.</summary>
+        public static void Material(CloudSession session, string number, string description, Guid? uom = null, string baseValue = null)
         {
             var models = session.Root.WorkItems.AddNew<MaterialMasterWorkItem>();
             models.Show(session.Workspace);
@@ -81,6 +81,8 @@ namespace Views.Tests
             model.Controls.Find("tbxBin", true).Single().Text = "A-3";
             if (uom != null)
                 ((ListSearchComboBox)model.Controls.Find("clpUom", true).Single()).SelectedValue = uom;
+            if (baseValue != null)
+                model.Controls.Find("tbxItemBaseValue", true).Single().Text = baseValue;
             session.WillAnswer("Yes");
             CloudSession.Click(model, "sec_00_25_02_EditMaterial");
             var material = session.Workspace.SmartParts.OfType<ctrMaterial>().Last();
@@ -106,7 +108,7 @@ namespace Views.Tests
         }
 
         /// <summary>The model's number, its description and category, as the org's lists hold them.</summary>
-        private static void Describe(CloudSession session, Control model, string number, string description, string type)
+        internal static void Describe(CloudSession session, Control model, string number, string description, string type)
         {
             var text = new DescriptionDto { Id = Guid.NewGuid(), OrgId = session.User.OrgId, Description = description, Type = type };
             session.Cloud.Store.Put(text);

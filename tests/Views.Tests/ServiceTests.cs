@@ -270,7 +270,7 @@ namespace Views.Tests
         {
             using (var session = new CloudSession("01_10"))
             {
-                Inventory.Material(session, "M-1", "O-ring");
+                Inventory.Material(session, "M-1", "O-ring", baseValue: "2.25");
                 Inventory.Tool(session, "T-2", "Torque wrench", "MM-1");
                 session.Root.Items.AddNew<ShellModuleInit>().Load();
                 var order = NewOrder(session, "T-2");
@@ -331,6 +331,8 @@ namespace Views.Tests
                 Assert.True((bool)Grid(again, "ultraGridTasks").Rows.Single().Cells["isDone"].Value);
                 Assert.Equal((object)3.0, Grid(again, "ultraGridTasksPerformed").Rows.Single().Cells["actualHours"].Value);
                 Assert.Equal(new[] { "L 3", "M 2" }, Charges(again));
+                // The material charge costs the model's Item Base Value a unit.
+                Assert.Equal((object)2.25, Grid(again, "ultraGridCharges").Rows.Single(r => (string)r.Cells["chargeType"].Value == "M").Cells["cost"].Value);
             }
         }
 

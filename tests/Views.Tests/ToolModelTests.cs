@@ -111,5 +111,33 @@ namespace Views.Tests
                 Assert.Equal(new object[] { "M-1", 0 }, new[] { "itemNumber", "quantity" }.Select(c => row.Cells[c].Value));
             }
         }
+
+        [Fact]
+        public void CostsTypedOnAMaterialModelOpenedAfterAToolModelAreKeptAfterReopening()
+        {
+            using (var session = new CloudSession("00_10", "00_25"))
+            {
+                // Tool Models > Add Model - Classic, then Material Models > Add Item - Classic: the costs typed on Cost Info, saved.
+                ToolsTests.Shell(session).Navigate("sec_00_10_01_CreateToolMaster");
+                ToolsTests.Shell(session).Navigate("sec_00_25_01_CreateMaterialMaster");
+                var model = ToolsTests.View<ctrMaterialMaster>(session);
+                Inventory.Describe(session, model, "OR-12", "O-ring", "M");
+                var costs = new[] { "tbxMSRP", "tbxReplacementCost", "tbxItemBaseValue" };
+                foreach (var (box, text) in costs.Zip(new[] { "4.50", "3.75", "2.25" }, (b, t) => (b, t)))
+                    model.Controls.Find(box, true).Single().Text = text;
+                session.WillAnswer("No");
+                CloudSession.Click(model, "sec_00_25_02_EditMaterial");
+
+                var stored = ToolsTests.Stored<ModelDto>(session).Single(m => m.ItemType == 'M');
+                Assert.Equal(new decimal?[] { 4.5m, 3.75m, 2.25m }, new[] { stored.Msrp, stored.ReplacementCost, stored.Cost });
+                ToolsTests.Shell(session).Navigate("sec_00_25_00_BrowseMaterialsMasters");
+                var browser = ToolsTests.View<GARMEVIO.Enterprise.Views.Materials.MasterMaterialBrowser.ctrMaterialMasterBrowser>(session);
+                ToolsTests.Select(browser, n => n.Key == "AllCategories*AllAssignments");
+                ToolsTests.Grid(browser).Rows.Single().Selected = true;
+                browser.EditSelected();
+                model = ToolsTests.View<ctrMaterialMaster>(session);
+                Assert.Equal(new[] { 4.5m, 3.75m, 2.25m }, costs.Select(c => decimal.Parse(model.Controls.Find(c, true).Single().Text, System.Globalization.NumberStyles.Currency)));
+            }
+        }
     }
 }

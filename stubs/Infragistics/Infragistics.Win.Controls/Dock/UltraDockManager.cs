@@ -126,6 +126,9 @@ namespace Infragistics.Win.UltraWinDock
             {
                 pane = new DockableControlPane(this, control);
                 ControlPanes.Add(pane);
+                // The host's binding context, before the control is made: Mono hands it on at creation only as far as the
+                // first child that already took it (a nested user control does), leaving the bindings beyond unbound.
+                control.BindingContext = _hostControl?.BindingContext;
             }
             pane.Text = text ?? control.Text;
             if (pane.Parent == null || pane.Closed)
