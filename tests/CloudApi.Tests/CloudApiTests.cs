@@ -601,6 +601,40 @@ namespace CloudApi.Tests
         }
 
         [Fact]
+        public void ServiceEventCopiedToAnItemIsANewEventWithANewlyNumberedCopyOfItsWorkOrderItsRowsAndItsRecurrence()
+        {
+            var workOrders = new WorkOrdersServiceRemote(Start(), new ApiAuthToken());
+            var order = WorkOrderOfARequest(workOrders);
+            var tasks = new dsServiceTasks();
+            tasks.ServiceTasks.AddServiceTasksRow(Guid.NewGuid(), order, "ann", Guid.Empty, DateTime.Now, "Test the battery", 1, false, "ann", Guid.Empty, DateTime.Now, 1);
+            workOrders.UpdateServiceTasks(tasks);
+            var parts = new dsWorkOrderRequiredParts();
+            var part = parts.WorkOrderRequiredParts.AddWorkOrderRequiredPartsRow(Guid.NewGuid(), order, Guid.NewGuid(), 1, 0, Guid.Empty, Guid.Empty, Guid.Empty, Guid.Empty, DateTime.Now);
+            workOrders.UpdateWorkOrderRequiredParts(parts);
+            var charges = new dsWorkOrderCharges();
+            charges.WorkOrderCharges.AddWorkOrderChargesRow(Guid.NewGuid(), order, "Battery", 1, 40, Guid.Empty, Guid.Empty, Guid.Empty, 0, part.workOrderRequiredPartId, DateTime.Now, Guid.Empty);
+            workOrders.UpdateWorkOrderCharges(charges);
+            var recurrence = new GARMEVIO.Service.Contracts.RecurrenceDto { RecurrenceId = Guid.NewGuid(), OrgId = "acme", RecurrenceTypeId = 2, Meter = "50", TargetMeter = 100 };
+            workOrders.SaveRecurrence("acme", recurrence);
+            var (model, item) = (Guid.NewGuid(), Guid.NewGuid());
+            var planned = new GARMEVIO.Service.Contracts.ServiceEventDto { ServiceEventId = Guid.NewGuid(), OrgId = "acme", MasterId = model, WorkOrderId = order, RecurrenceId = recurrence.RecurrenceId };
+            workOrders.SaveServiceEvent("acme", planned);
+
+            var copy = workOrders.CopyServiceEventDto("acme", planned.ServiceEventId, model, item);
+
+            var copied = workOrders.GetWorkOrdersByWorkOrderId("acme", copy.WorkOrderId).Single();
+            Assert.Equal((model, item, 1, "Check"), (copy.MasterId, copy.ItemId, copied.number, copied.instructions));
+            Assert.NotEqual(workOrders.GetServiceRequestsByWorkOrderId("acme", order).Single().serviceRequestId, workOrders.GetServiceRequestsByWorkOrderId("acme", copy.WorkOrderId).Single().serviceRequestId);
+            Assert.Equal("Test the battery", workOrders.GetServiceTasksByWorkOrderId(copy.WorkOrderId).Rows.Cast<DataRow>().Single()["description"]);
+            var copiedPart = workOrders.GetWorkOrderRequiredPartsByWorkOrderId("acme", copy.WorkOrderId).Single().workOrderRequiredPartId;
+            Assert.NotEqual(part.workOrderRequiredPartId, copiedPart);
+            Assert.Equal(copiedPart, workOrders.GetWorkOrderChargesByWorkOrderId("acme", copy.WorkOrderId).Single().workOrderRequiredPartId);
+            var recurred = workOrders.GetRecurrenceByServiceEventId("acme", copy.ServiceEventId);
+            Assert.Equal(("50", 100), (recurred.Meter, recurred.TargetMeter));
+            Assert.NotEqual(recurrence.RecurrenceId, recurred.RecurrenceId);
+        }
+
+        [Fact]
         public void RecycledWorkOrderIsNotListedUntilItIsRestored()
         {
             var url = Start();

@@ -629,6 +629,87 @@ namespace Views.Tests
             }
         }
 
+        [Fact]
+        public void AddFromModelCopiesTheModelsPlanEventsToAToolWithTheirTasksAndRecurrenceAndTheScheduleListsThemForIt()
+        {
+            using (var session = new CloudSession("00_10", "00_15", "01_10"))
+            {
+                Inventory.Tool(session, "T-1", "Drill");
+                session.Root.Items.AddNew<ShellModuleInit>().Load();
+                // The model's plan: a battery check every 30 days, a greasing every 50 on the meter from 100, each with its task.
+                var model = ModelService(session, "MT-1", "ServicePlan");
+                foreach (var (service, by, task) in new[] { ("Battery check", "rbnByDate", "Test the battery"), ("Greasing", "rbnByMeter", "Grease the gearbox") })
+                {
+                    session.WillAct("Service Plan Event Detail", detail =>
+                    {
+                        var requested = (Infragistics.Win.UltraWinEditors.UltraComboEditor)detail.Controls.Find("cbxSRequestDescription", true).Single();
+                        requested.SelectedIndex = requested.Items.Count - 1;
+                        requested.Text = service;
+                        ((ComboBox)detail.Controls.Find("cbxUrgency", true).Single()).SelectedIndex = 0;
+                        session.WillAct("Add Task", added =>
+                        {
+                            added.Controls.Find("tbxDescription", true).Single().Text = task;
+                            CloudSession.Press(added, "OK");
+                        });
+                        Command(detail, "AddTask").PerformClick();
+                        session.WillAct("Event Recurrence", recurrence =>
+                        {
+                            ((RadioButton)recurrence.Controls.Find(by, true).Single()).Checked = true;
+                            foreach (var (box, value) in by == "rbnByDate" ? new[] { ("txtPatternIntervalDaily", "30") } : new[] { ("txtTargetMeter", "100"), ("tbxMeterRecurrance", "50") })
+                                recurrence.Controls.Find(box, true).Single().Text = value;
+                            CloudSession.Press(recurrence, "OK");
+                        });
+                        Inventory.Press(detail, "Recurrence...");
+                        Inventory.Press(detail, "Save");
+                        if (detail.Visible) detail.Close();
+                    });
+                    Inventory.Press(Inventory.All(model).OfType<ctrServicePlan>().Single(), "Add");
+                }
+                var planOrders = Grid(model, "ultraGridEvents").Rows.Select(r => r.Cells["workOrderId"].Value).ToList();
+
+                // The tool's record, Service > Service Plan: right-click, Add From Model, both events chosen.
+                UltraGrid Plan()
+                {
+                    ShellWorkItem.Instance.Navigate("sec_00_15_00_BrowseTools");
+                    var tools = session.Workspace.SmartParts.OfType<GARMEVIO.Enterprise.Views.Tools.ToolBrowser.ctrToolBrowser>().Single();
+                    Inventory.Row(Inventory.Search(tools), "T-1").Selected = true;
+                    CloudSession.Click(tools, "sec_00_15_02_EditTool");
+                    var tool = session.Workspace.SmartParts.OfType<GARMEVIO.Enterprise.Views.Item.ctrTool>().Last();
+                    var pages = (UltraTabControl)tool.Controls.Find("tabs", true).Single();
+                    pages.SelectedTab = pages.Tabs["Service"];
+                    var service = (UltraTabControl)tool.Controls.Find("utcService", true).Single();
+                    service.SelectedTab = service.Tabs["ServicePlan"];
+                    return Grid(tool, "ultraGridEvents");
+                }
+                session.WillAct("Add Service Events From Model", chooser =>
+                {
+                    foreach (var row in Grid(chooser, "eventsGrid").Rows)
+                        row.Selected = true;
+                    CloudSession.Press(chooser, "OK");
+                });
+                Plan().ContextMenuStrip.Items["addFromModelTsmi"].PerformClick();
+
+                // Listed on the tool opened again, each with its recurrence and a work order of its own with the event's task.
+                var events = Plan();
+                Assert.Equal(new[] { "Battery check By Date", "Greasing By Meter" }, events.Rows.Select(r => r.Cells["description"].Value + " " + r.Cells["recurrenceMethod"].Value).OrderBy(d => d));
+                Assert.Empty(events.Rows.Select(r => r.Cells["workOrderId"].Value).Intersect(planOrders));
+                string tasks = null;
+                session.WillAct("Service Plan Event Detail", detail =>
+                {
+                    tasks = string.Join(" ", Grid(detail, "ultraGridTasks").Rows.Select(r => r.Cells["description"].Value));
+                    Inventory.Press(detail, "Cancel");
+                });
+                events.Rows.Single(r => Equals(r.Cells["description"].Value, "Greasing")).Selected = true;
+                events.ContextMenuStrip.Items["editTsmi"].PerformClick();
+                Assert.Equal("Grease the gearbox", tasks);
+
+                // The Service Schedule lists each for the tool.
+                ShellWorkItem.Instance.Navigate("sec_01_00_00_BrowseServiceSchedule");
+                var schedule = Grid(session.Workspace.SmartParts.OfType<ctrServiceSchedule>().Single(), "scheduleGrid");
+                Assert.All(events.Rows, e => Assert.Contains(schedule.Rows, r => Equals(r.Cells["serviceEventId"].Value, e.Cells["serviceEventId"].Value) && Equals(r.Cells["itemNumber"].Value, "T-1")));
+            }
+        }
+
         private static Button Command(Control view, string tag) => Inventory.All(view).OfType<Button>().First(b => Equals(b.Tag, tag));
 
         private static UltraGrid Grid(Control view, string name) => (UltraGrid)view.Controls.Find(name, true).Single();

@@ -6,7 +6,7 @@
 // item (by its inventory key, as the stand-in's own browser read answers the item), the model
 // and place of a part, the model of a tool. Beside them: the parts a tool model names (its related models), what a
 // work order prints, the service schedule's plan events of each item, a model's service events, a work order's and its recurrence,
-// a model's calibration specs.
+// a model's calibration specs, a plan event copied to an item.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -300,6 +300,49 @@ namespace CloudApi
       var by = call.Op.Command.EndsWith("WorkOrderId") ? "WorkOrderId" : "ServiceEventId";
       var serviceEvent = All<ServiceEventDto>().FirstOrDefault(e => Values.Same(e[by], call.Json(char.ToLower(by[0]) + by.Substring(1))));
       return serviceEvent == null ? null : All<RecurrenceDto>().FirstOrDefault(r => Values.Same(r["RecurrenceId"], serviceEvent["RecurrenceId"]));
+    }
+
+    /// <summary>
+    /// CopyServiceEventDto(orgId, serviceEventId, masterId, itemId): the event copied to that model
+    /// and item: a new template work order, numbered as a new one is, with a copy of each row its
+    /// plan keeps of the event's one (its request, tasks, parts, tools and charges), and a copy of
+    /// its recurrence; the copy's event.
+    /// </summary>
+    [Answers("WorkOrdersService.CopyServiceEventDto")]
+    private JToken CopyServiceEvent(Call call)
+    {
+      var serviceEvent = All<ServiceEventDto>().FirstOrDefault(e => Values.Same(e["ServiceEventId"], call.Json("serviceEventId")));
+      if (serviceEvent == null)
+        return null;
+      var orders = KeptRows("WorkOrders", "workOrderId", serviceEvent["WorkOrderId"]);
+      var rows = orders.Select(o => ("WorkOrders", o))
+        .Concat(orders.SelectMany(o => KeptRows("ServiceRequests", "serviceRequestId", Convert.ToString(o["serviceRequestId"]))).Select(r => ("ServiceRequests", r)))
+        .Concat(new[] { "ServiceTasks", "InspectionTasks", "CalibrationTasks", "WorkOrderRequiredParts", "WorkOrderRequiredTools", "WorkOrderCharges" }
+          .SelectMany(t => KeptRows(t, "workOrderId", serviceEvent["WorkOrderId"]).Select(r => (t, r))))
+        .ToList();
+      // Each row copied takes a new id; a value that names a copied row names its copy.
+      var ids = rows.Select(r => r.Item2).ToDictionary(r => r[Values.KeyColumn(r.Table)], r => (object)Guid.NewGuid());
+      foreach (var (table, row) in rows) {
+        var copy = new DataSet(table);
+        copy.Tables.Add(row.Table.Clone());
+        var copied = copy.Tables[0].Rows.Add(row.ItemArray.Select(v => ids.TryGetValue(v, out var id) ? id : v).ToArray());
+        if (table == "WorkOrders")
+          copied["number"] = (int)Send(call, "NumbersService", "GetNextNumber", new { orgId = call.OrgId, entityId = Guid.Empty, type = GARMEVIO.Lists.Contracts.NumberType.ServiceRequestNumber });
+        Store.Merge("WorkOrdersService." + table, copy);
+      }
+      var recurrence = (JObject)All<RecurrenceDto>().FirstOrDefault(r => Values.Same(r["RecurrenceId"], serviceEvent["RecurrenceId"]))?.DeepClone();
+      if (recurrence != null) {
+        recurrence["RecurrenceId"] = Guid.NewGuid();
+        Store.Save(typeof(RecurrenceDto), recurrence);
+      }
+      var copyEvent = (JObject)serviceEvent.DeepClone();
+      copyEvent["ServiceEventId"] = Guid.NewGuid();
+      copyEvent["MasterId"] = call.Json("masterId");
+      copyEvent["ItemId"] = call.Json("itemId");
+      copyEvent["WorkOrderId"] = (Guid)ids[orders.Single()["workOrderId"]];
+      copyEvent["RecurrenceId"] = recurrence?["RecurrenceId"];
+      copyEvent["OpenWorkOrderId"] = null;
+      return Store.Save(typeof(ServiceEventDto), copyEvent);
     }
 
     /// <summary>GetRowByServiceRequestId(orgId, serviceRequestId): the request as a new work order of it starts, a work order view row.</summary>
