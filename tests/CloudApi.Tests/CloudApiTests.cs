@@ -313,8 +313,10 @@ namespace CloudApi.Tests
         [Fact]
         public void MeterSetOnAToolIsItsLevelAndATransactionOfItsHistoryTimedNowWhereNoTimeIsSent()
         {
-            var tool = Item(new Store(_folder), "501", Guid.Empty, 'T').Key.ItemId;
+            var store = new Store(_folder);
+            var tool = Item(store, "501", Guid.Empty, 'T').Key.ItemId;
             var (user, transfer, before) = (Guid.NewGuid(), Guid.NewGuid(), DateTime.Now);
+            store.Put(new GARMEVIO.Entities.Contracts.EntityDto { Id = user, OrgId = "acme", EntityType = "E", Description = "Ann Lee" });
             var url = Start();
             var meters = new MetersServiceRemote(url, new ApiAuthToken());
 
@@ -326,6 +328,7 @@ namespace CloudApi.Tests
                 history.Select(t => (t.Id, t.OrgId, t.MeterLevel, t.SourceId, t.CreatedById, t.TransactionId, t.TransactionTypeId)));
             Assert.Equal(new DateTime(2026, 3, 1), history[0].CreatedOn);
             Assert.InRange(history[1].CreatedOn, before, DateTime.Now);
+            Assert.Equal(new[] { "Ann Lee", "Ann Lee" }, history.Select(t => t.CreatedBy));
             Assert.Equal("150", new ItemsServiceRemote(url, new ApiAuthToken()).GetItem(tool, "acme").MeterLevel);
         }
 
@@ -520,7 +523,7 @@ namespace CloudApi.Tests
         }
 
         [Fact]
-        public void ToolMovedOnIsChargedToEachCostCenterForItsOwnDaysItsDayOfMoveOnceAlsoWhenCalculatedAgainAfterPosting()
+        public void ToolMovedOnIsChargedToEachCostCenterForItsOwnDaysItsDayOfMoveOnceAlsoWhenCalculatedAgainAfterItsFirstPostingNumberedOne()
         {
             var store = new Store(_folder);
             var tool = Item(store, "T-200", Guid.NewGuid(), 'T');
@@ -558,13 +561,18 @@ namespace CloudApi.Tests
             var first = Charged(new DateTime(2026, 12, 16));
             queue.SubmitPostRequest(Of("acme"), new[] { bridge, plant }, 1, null);
             var second = Charged(new DateTime(2026, 12, 18));
+            var export = new BillingClientServiceRemote(url, new ApiAuthToken()).BeginRunExportJob(Of("acme"), new GARMEVIO.Billing.Contracts.BillingExportCriteria {
+                OrgId = "acme", Posted = true, Layout = "<Layout><ChargeColumns><Column>Posting Number</Column></ChargeColumns></Layout>" });
 
             Assert.Equal(new[] { (bridge, 9, new DateTime(2026, 12, 1, 9, 0, 0)), (plant, 7, new DateTime(2026, 12, 10, 9, 2, 0)) }, first);
             Assert.Equal(new[] { (plant, 2, new DateTime(2026, 12, 17)) }, second);
+            // Each cost center's first posting is number 1.
+            using (var posted = new StreamReader(new GZipStream(jobs.GetResult(Of("acme"), export), CompressionMode.Decompress)))
+                Assert.Equal(new[] { "1", "1" }, posted.ReadToEnd().Split(new[] { Environment.NewLine }, StringSplitOptions.None));
         }
 
-        /// <summary>A pending service request and a work order of it, as their screens save them.</summary>
-        private static Guid WorkOrderOfARequest(WorkOrdersServiceRemote workOrders)
+        /// <summary>A pending service request (of the inventory key given) and a work order of it, as their screens save them.</summary>
+        private static Guid WorkOrderOfARequest(WorkOrdersServiceRemote workOrders, Guid? inventoryKey = null)
         {
             var requests = new GARMEVIO.Service.Contracts.DataSets.dsServiceRequests();
             var request = requests.ServiceRequests.NewServiceRequestsRow();
@@ -572,6 +580,8 @@ namespace CloudApi.Tests
             request.organizationId = "acme";
             request.priorityLevelId = 2;
             request.statusId = (byte)ServiceRequestStatus.Pending;
+            if (inventoryKey != null)
+                request.inventoryKey = inventoryKey.Value;
             requests.ServiceRequests.AddServiceRequestsRow(request);
             workOrders.UpdateServiceRequests(requests);
             var order = Guid.NewGuid();
@@ -598,6 +608,26 @@ namespace CloudApi.Tests
             Assert.Equal(new[] { (wrench.Id, 2) }, workOrders.GetWorkOrderRequiredToolsByWorkOrderId("acme", orders[0]).Select(t => (t.masterId, t.requiredQty)));
             var shown = workOrders.GetRequiredToolsViewByWorkOrderId("acme", orders[0]).Tables[0].Rows.Cast<DataRow>().Single();
             Assert.Equal(("TW-250", "Torque wrench", "T", 2), ((string)shown["masterNumber"], (string)shown["description"], (string)shown["itemType"], (int)shown["requiredQty"]));
+        }
+
+        [Fact]
+        public void OpenWorkOrdersExistWhileAnOrderOfTheOrgIsOpenForAToolAtOneOfTheStockpointsSent()
+        {
+            var store = new Store(_folder);
+            Rules.SeedReferenceData(store);
+            var (yard, north) = (Guid.NewGuid(), Guid.NewGuid());
+            var key = Item(store, "T-1", yard, 'T').Key;
+            key.InventoryKeyId = Guid.NewGuid();
+            store.Put(key);
+            var workOrders = new WorkOrdersServiceRemote(Start(), new ApiAuthToken());
+            var order = WorkOrderOfARequest(workOrders, key.InventoryKeyId);
+
+            var open = (workOrders.OpenWorkOrdersExist("acme", north, new List<Guid> { north, yard }), workOrders.OpenWorkOrdersExist("acme", north, new List<Guid> { north }),
+                workOrders.OpenWorkOrdersExist("other", yard, new List<Guid> { yard }));
+            workOrders.UpdateServiceRequestStatus("acme", order, ServiceRequestStatus.Complete);
+
+            Assert.Equal((true, false, false), open);
+            Assert.False(workOrders.OpenWorkOrdersExist("acme", yard, new List<Guid> { yard }));
         }
 
         [Fact]

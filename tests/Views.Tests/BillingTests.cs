@@ -251,8 +251,8 @@ namespace Views.Tests
                 Assert.Equal(new object[] { 40m, 100m }, listed.OrderBy(r => r.Cells["description"].Value).Select(r => r.Cells["extendedTotal"].Value));
 
                 // Exported: a Summary template has a line for the cost center with its units, their average cost and its sum, a Detail one the tool's own number.
-                Assert.Equal(new[] { "CC-1,5,28,140" }, Exported(session, "Summary", "Cost Center Number", "Total Number of Units", "Average Unit Cost", "Charge Amount"));
-                Assert.Equal(new[] { ",40", "T-1,100" }, Exported(session, "Detail", "Item Number", "Total Charge Amount").OrderBy(l => l));
+                Assert.Equal(new[] { "CC-1,5,28,140" }, Exported(session, "Summary", false, "Cost Center Number", "Total Number of Units", "Average Unit Cost", "Charge Amount"));
+                Assert.Equal(new[] { ",40", "T-1,100" }, Exported(session, "Detail", false, "Item Number", "Total Charge Amount").OrderBy(l => l));
 
                 // Posted and invoiced: the printed usage line names the tool and the 4 hours used.
                 var invoiceBrowser = PostedAndInvoiced(session, browser);
@@ -313,11 +313,13 @@ namespace Views.Tests
                 Assert.Contains(ReportingTests.Run(session, "Unposted Billing Summary"), l => l.Contains("Bridge job") && l.Contains("MiscCharge") && l.Contains("40"));
 
                 // An export template saved, then chosen for Export Data.
-                Assert.Equal(new[] { "CC-1,Bridge job,40" }, Exported(session, "Summary", "Cost Center Number", "Cost Center Description", "Charge Amount"));
+                Assert.Equal(new[] { "CC-1,Bridge job,40" }, Exported(session, "Summary", false, "Cost Center Number", "Cost Center Description", "Charge Amount"));
 
                 // Posted, then invoiced from the invoice browser.
                 var invoiceBrowser = PostedAndInvoiced(session, browser);
                 Assert.Contains("1 invoice(s) generated", session.Messages);
+                // Its first posting is number 1.
+                Assert.Equal(new[] { "1,40" }, Exported(session, "Detail", true, "Posting Number", "Total Charge Amount"));
                 var invoice = ((UltraGrid)invoiceBrowser.Controls.Find("ugInvoices", true).Single()).Rows.Single();
                 Assert.Equal("Bridge job", invoice.Cells["CostCenter"].Value);
                 // A search of the Job Cost charge type lists none of it.
@@ -556,9 +558,9 @@ namespace Views.Tests
 
         /// <summary>
         /// A new export template of the type with the fields on its first line, chosen for Export Data of the first
-        /// cost center's unposted billing: the lines of the file written.
+        /// cost center's posted or unposted billing: the lines of the file written.
         /// </summary>
-        private static string[] Exported(CloudSession session, string type, params string[] fields)
+        private static string[] Exported(CloudSession session, string type, bool posted, params string[] fields)
         {
             session.WillAct("Export Templates", list =>
             {
@@ -586,7 +588,7 @@ namespace Views.Tests
                 var layouts = (ComboBox)export.Controls.Find("cbxLayout", true).Single();
                 layouts.SelectedItem = layouts.Items.Cast<object>().Single(l => l.ToString() == type);
                 ((CheckedListBox)export.Controls.Find("clbCostCenters", true).Single()).SetItemChecked(0, true);
-                ((ComboBox)export.Controls.Find("cbxPostedUnposted", true).Single()).SelectedIndex = 1;
+                ((ComboBox)export.Controls.Find("cbxPostedUnposted", true).Single()).SelectedIndex = posted ? 0 : 1;
                 CloudSession.Press(export, "Export");
                 CloudSession.Press(export, "Close");
             });

@@ -9,11 +9,13 @@ using GARMEVIO.Enterprise.Views.Dashboards;
 using GARMEVIO.Enterprise.Views.Dashboards.Sections;
 using GARMEVIO.Enterprise.Views.Dashboards.Sections.Content.Favorites;
 using GARMEVIO.Enterprise.Views.Dashboards.Sections.Content.Kpi;
+using GARMEVIO.Enterprise.Views.Service;
 using GARMEVIO.Enterprise.Views.Share;
 using GARMEVIO.Stock.Contracts;
 using GARMEVIO.Users.Contracts;
 using GARMEVIO.Users.Contracts.Enums;
 using Infragistics.Win.UltraWinDock;
+using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinExplorerBar;
 using Xunit;
 
@@ -89,20 +91,61 @@ namespace Views.Tests
             }
         }
 
-        /// <summary>Each section's Load, as the user clicks it.</summary>
+        /// <summary>Each section's Load (or Refresh), as the user clicks it.</summary>
         internal static void Load(Control dashboard, params string[] sections)
         {
             foreach (var section in sections.Select(n => (CtrDashboardSection)dashboard.Controls.Find(n, true).Single()))
             {
-                var load = section.Controls.OfType<Control>().SelectMany(Nested).OfType<LinkLabel>().Single(l => l.Text == "Load");
-                typeof(LinkLabel).GetMethod("OnLinkClicked", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                    .Invoke(load, new object[] { new LinkLabelLinkClickedEventArgs(load.Links[0]) });
-                CloudSession.WaitUntil(() => section.RefreshLinkText == "Refresh");
+                var load = section.Controls.OfType<Control>().SelectMany(Nested).OfType<LinkLabel>().Single(l => l.Text == "Load" || l.Text == "Refresh");
+                Click(load);
+                CloudSession.WaitUntil(() => section.RefreshLinkText == "Refresh" && load.Enabled);
             }
         }
 
+        private static void Click(LinkLabel link) =>
+            typeof(LinkLabel).GetMethod("OnLinkClicked", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(link, new object[] { new LinkLabelLinkClickedEventArgs(link.Links[0]) });
+
         internal static System.Collections.Generic.IEnumerable<Control> Nested(Control control) =>
             new[] { control }.Concat(control.Controls.Cast<Control>().SelectMany(Nested));
+
+        [Fact]
+        public void MessageCenterTellsOfToolsNeedingServiceWhileTheirWorkOrderIsOpenAndItsLinkOpensTheOpenOrders()
+        {
+            using (var session = new CloudSession("01_10"))
+            {
+                Inventory.Tool(session, "T-1", "Drill");
+                session.Root.Items.AddNew<ShellModuleInit>().Load();
+                // A work order of the tool saved open.
+                var order = ServiceTests.NewOrder(session, "T-1");
+                order.Controls.Find("cbxSRequestDescription", true).Single().Text = "Drill service";
+                ((ComboBox)order.Controls.Find("cbxUrgency", true).Single()).SelectedIndex = 0;
+                session.WillAct("Save Work Order", save => CloudSession.Press(save, "No"));
+                session.WillAnswer("No");
+                CloudSession.Click(order, "sec_01_10_04_WSaveWorkOrder");
+
+                // The Service dashboard's Message Center, loaded: its message opens the Work Order Browser on the open orders.
+                ShellWorkItem.Instance.Navigate("S_And_C");
+                var dashboard = session.Workspace.SmartParts.OfType<CtrDashboardContainer>().Single();
+                LinkLabel Message()
+                {
+                    Load(dashboard, "DashboardSectionMessageCenter");
+                    return Nested(dashboard).OfType<LinkLabel>().SingleOrDefault(l => l.Text == "There are tools needing to be serviced");
+                }
+                Click(Message());
+                var orders = session.Workspace.SmartParts.OfType<ctrWorkOrdersBrowser>().Single();
+                var found = Inventory.All(orders).OfType<UltraGrid>().First();
+                Assert.Equal(order.Controls.Find("tbxWorkOrderNumber", true).Single().Text, Convert.ToString(found.Rows.Single().Cells["number"].Value));
+
+                // Reopened from there and closed: told of no more.
+                found.ActiveRow = found.Rows.Single();
+                CloudSession.Click(orders, "sec_01_10_00_WViewWorkOrder");
+                session.WillAct("Save Work Order", save => CloudSession.Press(save, "No"));
+                session.WillAnswer("Yes");
+                CloudSession.Click(session.Workspace.SmartParts.OfType<ctrWorkOrder>().Last(), "sec_01_10_04_WSaveWorkOrder");
+                Assert.Null(Message());
+            }
+        }
 
         [Fact]
         public void NavigatorShowsTheCustomReportsOfAnOrgWhoseFlagIsSet()

@@ -513,13 +513,13 @@ namespace Views.Tests
                 ((ContextMenuStrip)typeof(GARMEVIO.Enterprise.Views.Tools.ToolBrowser.ctrToolBrowser).GetField("contextMenuStrip1", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(tools))
                     .Items["viewMeterHistoryTsmi"].PerformClick();
                 var history = Application.OpenForms.OfType<GARMEVIO.Enterprise.Views.Meter.ctrMeterHistory>().Single();
-                Assert.Equal(new object[] { "130", "140", "150" }, Grid(history, "grdHistory").Rows.Select(r => r.Cells["MeterLevel"].Value));
+                Assert.Equal(new[] { "130 Ann Lee", "140 Ann Lee", "150 Ann Lee" }, Grid(history, "grdHistory").Rows.Select(r => r.Cells["MeterLevel"].Value + " " + r.Cells["CreatedBy"].Value));
                 history.Close();
             }
         }
 
         /// <summary>A new work order (Work Orders > Create Work Order) of the tool of that number, typed in its item box.</summary>
-        private static ctrWorkOrder NewOrder(CloudSession session, string number)
+        internal static ctrWorkOrder NewOrder(CloudSession session, string number)
         {
             ShellWorkItem.Instance.Navigate("sec_01_00_00_WorkOrdersBrowser");
             CloudSession.Click(session.Workspace.SmartParts.OfType<ctrWorkOrdersBrowser>().Single(), "sec_01_10_01_WCreateWorkOrder");

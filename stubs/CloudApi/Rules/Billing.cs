@@ -503,9 +503,9 @@ namespace CloudApi
           }
         }
         header.Temp = false;
+        header.PostingNumber = headers.Count(h => h.PostedOn != null) + 1;
         header.PostedOn = postedOn;
         header.PostedById = SessionUser(call);
-        header.PostingNumber = headers.Count(h => h.PostedOn != null) + 1;
         Store.Save(typeof(BillingEntryHeaderDto), JObject.FromObject(header));
         foreach (var entry in OfOrg<BillingEntryDto>(call).Where(e => e.BillingEntryHeaderId == header.BillingEntryHeaderId))
           Store.Remove(Store.BucketOf(typeof(BillingBrowserViewDto)), r => Values.Same(r["RecordId"], JToken.FromObject(entry.RecordId)));

@@ -7,7 +7,7 @@
 // them. A figure is a DataSet of one table whose rows the dashboards read by name: measure, and
 // categoryName (a bar's label: a category, a place, a vendor) or dateId; a KPI's rows are its
 // current and its previous figure (this month and last, or today and the 30-day average), zero
-// where there is nothing.
+// where there is nothing. Beside them, whether the Message Center tells of open work orders.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -18,6 +18,7 @@ using GARMEVIO.Pick.Contracts;
 using GARMEVIO.Purchasing.Contracts;
 using GARMEVIO.Service.Contracts;
 using GARMEVIO.Stock.Contracts;
+using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 
 namespace CloudApi
@@ -296,6 +297,23 @@ namespace CloudApi
     /// <summary>The org's work orders; a service event's order (its plan's template) is none.</summary>
     private List<WorkOrderDto> WorkOrders(Call call) =>
       KeptOfOrg<WorkOrderDto>(call, "WorkOrders").Where(w => !w.Deleted && !All<ServiceEventDto>().Any(e => Values.Same(e["WorkOrderId"], w.WorkOrderId?.ToString()))).ToList();
+
+    /// <summary>
+    /// OpenWorkOrdersExist(orgId, stockpoint, visibleStockpoints): of the org's work orders, one the
+    /// Work Order Browser lists open is of an item whose inventory key is at a place one of those
+    /// stockpoints manages.
+    /// </summary>
+    [Answers("WorkOrdersService.OpenWorkOrdersExist")]
+    private JToken OpenWorkOrdersExist(Call call)
+    {
+      var orders = WorkOrders(call).Select(w => w.WorkOrderId).ToList();
+      var open = Unpacked((string)Dispatcher.Handle("WorkOrdersService", "GetWorkOrdersViewBySearchCriteria", new Dictionary<string, string> {
+        ["orgId"] = JsonConvert.SerializeObject(call.OrgId), ["stateId"] = JsonConvert.SerializeObject(ServiceRequestStatus.Open) }, Values.Text(call.Session?["Token"])));
+      var stockpoints = call.Json("visibleStockpoints").ToObject<List<Guid>>().Append(call.Json("stockpoint").ToObject<Guid>()).ToList();
+      var keys = Keys().ToDictionary(k => k.InventoryKeyId.ToString());
+      return new JValue(open.Rows.Cast<DataRow>().Any(r => orders.Contains(r["workOrderId"] as Guid?)
+        && keys.TryGetValue(Convert.ToString(r["inventoryKey"]), out var key) && stockpoints.Contains(ManagerOf(key.EntityId))));
+    }
 
     [Answers("KpisService.NumberOfPendingServiceRequests")]
     private object PendingServiceRequests(Call call) =>

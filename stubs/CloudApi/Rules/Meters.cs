@@ -3,7 +3,8 @@
 // the columns (ItemNumber,MeterLevel) is skipped. Validation answers each row with the tool's model,
 // description and current reading, and a message where the tool is unknown, the reading no number
 // or below the current one; the import stores each reading on its item and as a meter transaction,
-// as a reading set on its own (SetMeter, SetMeterNoCreatedOn) is.
+// as a reading set on its own (SetMeter, SetMeterNoCreatedOn) is. An item's transactions are read
+// with the name of whom each was set by.
 using System;
 using System.Globalization;
 using System.Linq;
@@ -66,6 +67,11 @@ namespace CloudApi
         CreatedOn = call.Json("createdOn")?.ToObject<DateTime?>() ?? DateTime.Now, CreatedById = call.Json("createdById")?.ToObject<Guid?>(),
         TransactionId = call.Json("transactionId")?.ToObject<Guid?>(), TransactionTypeId = call.Json("transactionTypeId")?.ToObject<byte?>() ?? 0
       });
+
+    /// <summary>GetTransactions(orgId, itemId): the item's readings as the plain read finds them, each with the name of whom it was set by.</summary>
+    [Answers("MetersService.GetTransactions")]
+    private JToken MeterTransactions(Call call) =>
+      new JArray(Dispatcher.ReadJson(call, call.Op.ReplyType).Select(t => ViewOf(typeof(MeterTransactionDto), (JObject)t)));
 
     /// <summary>Stores the reading on its item and as the item's meter transaction: the transaction's id (none for an unknown item).</summary>
     private JToken SetMeter(Guid itemId, MeterTransactionDto reading)
