@@ -23,6 +23,8 @@ namespace Views.Tests
         {
             using (var session = new CloudSession("00_25", "02_05", "02_10", "02_20", "04_80"))
             {
+                // The program's shell form is in Tahoma, which its screens take on as they are docked.
+                session.Shell.Font = new System.Drawing.Font("Tahoma", 8.25f);
                 // A vendor made in the Lists tab, two material models made in their record.
                 var vendor = Inventory.Vendor(session);
                 var rags = Material(session, "M-1", "Rags");
@@ -58,6 +60,10 @@ namespace Views.Tests
                 Assert.Equal("Acme Supply", found.Cells["vendorName"].Value);
                 CloudSession.Click(browser, "sec_02_10_02_EditPurchaseOrder");
                 Assert.Equal(new object[] { "Gloves", "Rags" }, lines.Rows.Select(r => r.Cells["description"].Value).OrderBy(d => d));
+                // Its Sub Total and Total under the lines, in the window and above the Notes box.
+                Func<Control, System.Drawing.Rectangle> onScreen = c => c.RectangleToScreen(c.ClientRectangle);
+                foreach (var total in new[] { "txtSubTotal", "txtTotal" }.Select(t => order.Controls.Find(t, true).Single()))
+                    Assert.True(onScreen(order).Contains(onScreen(total)) && onScreen(total).Top >= onScreen(lines).Bottom && onScreen(total).Bottom <= onScreen(order.Controls.Find("txtNotes", true).Single()).Top, total.Name + " is hidden");
 
                 // Received in full on a receiving ticket, which shows each line's remaining quantity and the sub total.
                 CloudSession.Click(browser, "sec_02_20_04_ReceiveAgainstPO");
@@ -112,6 +118,27 @@ namespace Views.Tests
                 ((Button)browser.Controls.Find("btnSearch", true).Single()).PerformClick();
                 Assert.Empty(listed.Rows);
                 Assert.Equal("PurchaseOrder", (string)session.Cloud.Store.All(CloudApi.Store.BucketOf(typeof(GARMEVIO.Lists.Contracts.RecycleBinViewDto))).Single()["RecordType"]);
+
+                // A second order received in two tickets on the same ticket screen, with no question about a ticket saved before.
+                var second = NewOrder(session, browser, vendor, "sec_02_10_02_AddMaterialToPurchaseOrder");
+                foreach (var line in ((UltraGrid)second.Controls.Find("browserArea", true).Single()).Rows)
+                    line.Cells["QuantityOrdered"].Value = 2;
+                session.WillAnswer("Yes");
+                CloudSession.Click(second, "sec_02_10_02_SavePurchaseOrder");
+                browserItem.Show(session.Workspace);
+                ((RadioButton)browser.Controls.Find("rdoOpen", true).Single()).Checked = true;
+                for (var part = 0; part < 2; part++)
+                {
+                    ((Button)browser.Controls.Find("btnSearch", true).Single()).PerformClick();
+                    listed.Rows.Single().Selected = true;
+                    CloudSession.Click(browser, "sec_02_20_04_ReceiveAgainstPO");
+                    foreach (var line in ((UltraGrid)ticket.Controls.Find("browserArea", true).Single()).Rows)
+                        line.Cells["ubNewReceived"].Value = 1;
+                    CloudSession.Click(ticket, "sec_02_20_04_SaveReceipt");
+                }
+                Assert.DoesNotContain("Want to save now?", session.Messages);
+                Assert.Equal(7, GARMEVIO.Enterprise.Business.Tools.ToolBrowserView.GetQuantityIn(rags, session.Yard.Id));
+                Assert.Equal(5, GARMEVIO.Enterprise.Business.Tools.ToolBrowserView.GetQuantityIn(gloves, session.Yard.Id));
             }
         }
 

@@ -54,6 +54,10 @@ namespace GARMEVIO.Enterprise.Views.Purchasing
             // ReceiptHeader table (a new receipt is a row of it), Mono a list of the type itself.
             bsHeader.DataSource = new dsReceiptHeader();
             bsHeader.DataMember = "ReceiptHeader";
+            // .NET's BindingSource raises BindingComplete as its bindings take up the row at a new
+            // position (a new receipt's among them); Mono's never raises it, so the change of
+            // position, on which Mono's bindings push, stands for it.
+            bsHeader.PositionChanged += (sender, e) => bsHeader_BindingComplete(sender, null);
 
             // Set the tab order of the controls.
             TabOrderManager tab = new TabOrderManager(this);

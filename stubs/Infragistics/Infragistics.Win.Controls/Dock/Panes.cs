@@ -81,7 +81,10 @@ namespace Infragistics.Win.UltraWinDock
         {
             Control = control;
             Window = new DockableWindow(this) { Dock = DockStyle.Fill };
-            Page = new TabPage { Padding = Padding.Empty, UseVisualStyleBackColor = true };
+            // At the control's own size until its area lays it out: squeezed into a new page's default size, its
+            // anchored children would be clamped, and Mono takes their anchors afresh from there when it rescales
+            // the control to the font of the form it is docked on.
+            Page = new TabPage { Padding = Padding.Empty, UseVisualStyleBackColor = true, Size = control.Size };
             Page.Controls.Add(Window);
             control.Dock = DockStyle.Fill;
             Window.Controls.Add(control);
