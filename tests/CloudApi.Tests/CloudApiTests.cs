@@ -645,6 +645,31 @@ namespace CloudApi.Tests
         }
 
         [Fact]
+        public void ServiceScheduleListsAModelsEventForEachItemOfItButOneThatHasItsCopyListedByTheCopyOnce()
+        {
+            var store = new Store(_folder);
+            var yard = Guid.NewGuid();
+            var (first, model) = Item(store, "T-1", yard, 'T');
+            var second = new ItemDto { Id = Guid.NewGuid(), OrgId = "acme", MasterId = model, Number = "T-2" };
+            store.Put(second);
+            foreach (var key in new[] { first, new InventoryKey(yard, second.Id, yard) })
+            {
+                key.InventoryKeyId = Guid.NewGuid();
+                store.Put(key);
+                store.Put(new InvTransaction { Id = Guid.NewGuid(), InvKeyId = key.InventoryKeyId.Value, Quantity = 1, OrgId = "acme", CreatedOn = DateTime.Now });
+            }
+            var url = Start();
+            var workOrders = new WorkOrdersServiceRemote(url, new ApiAuthToken());
+            var planned = new GARMEVIO.Service.Contracts.ServiceEventDto { ServiceEventId = Guid.NewGuid(), OrgId = "acme", MasterId = model, WorkOrderId = WorkOrderOfARequest(workOrders) };
+            workOrders.SaveServiceEvent("acme", planned);
+
+            var copy = workOrders.CopyServiceEventDto("acme", planned.ServiceEventId, model, first.ItemId);
+
+            var scheduled = new ServiceScheduleServiceRemote(url, new ApiAuthToken()).GetPagedServiceScheduleView("acme", new GARMEVIO.Service.Contracts.ServiceScheduleSearchCriteria()).Result;
+            Assert.Equal(new[] { (first.ItemId, copy.ServiceEventId), (second.Id, planned.ServiceEventId) }.OrderBy(r => r.Item1), scheduled.Select(r => (r.ItemId, r.ServiceEventId)).OrderBy(r => r.Item1));
+        }
+
+        [Fact]
         public void OpenWorkOrdersExistWhileAnOrderOfTheOrgIsOpenForAToolAtOneOfTheStockpointsSent()
         {
             var store = new Store(_folder);

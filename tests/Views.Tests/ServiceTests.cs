@@ -705,10 +705,11 @@ namespace Views.Tests
                 events.ContextMenuStrip.Items["editTsmi"].PerformClick();
                 Assert.Equal("Grease the gearbox", tasks);
 
-                // The Service Schedule lists each for the tool.
+                // The Service Schedule lists each once for the tool: its copy, no longer the model's event.
                 ShellWorkItem.Instance.Navigate("sec_01_00_00_BrowseServiceSchedule");
                 var schedule = Grid(session.Workspace.SmartParts.OfType<ctrServiceSchedule>().Single(), "scheduleGrid");
-                Assert.All(events.Rows, e => Assert.Contains(schedule.Rows, r => Equals(r.Cells["serviceEventId"].Value, e.Cells["serviceEventId"].Value) && Equals(r.Cells["itemNumber"].Value, "T-1")));
+                Assert.Equal(events.Rows.Select(e => e.Cells["serviceEventId"].Value.ToString()).OrderBy(e => e),
+                    schedule.Rows.Where(r => Equals(r.Cells["itemNumber"].Value, "T-1")).Select(r => r.Cells["serviceEventId"].Value.ToString()).OrderBy(e => e));
             }
         }
 

@@ -498,7 +498,7 @@ namespace CloudApi
 
     /// <summary>
     /// GetPagedServiceScheduleView(orgId, criteria): a row for each service plan event of each item
-    /// it is of (its own item, else each item of its model), with when it is next due by its
+    /// it is of (its own item, else each item of its model that has no events of its own), with when it is next due by its
     /// recurrence, from the last work order made for it (the item's order of the event's service)
     /// or from the event's start: by date the first occurrence of its pattern after that order,
     /// by meter that order's meter and the interval (else its Start At, else the interval), by turns its turns; and that order while it
@@ -512,13 +512,14 @@ namespace CloudApi
       bool Has(string value, string part) => string.IsNullOrEmpty(part) || (value ?? "").IndexOf(part, StringComparison.OrdinalIgnoreCase) >= 0;
       var orders = Unpacked(WorkOrdersView(call)).Rows.Cast<DataRow>().ToList();
       var rows = new List<ServiceScheduleViewRow>();
-      foreach (var serviceEvent in All<ServiceEventDto>().Select(e => e.ToObject<ServiceEventDto>())) {
+      var events = All<ServiceEventDto>().Select(e => e.ToObject<ServiceEventDto>()).ToList();
+      foreach (var serviceEvent in events) {
         var plan = orders.FirstOrDefault(o => Equals(o["workOrderId"], serviceEvent.WorkOrderId));
         var recurrence = All<RecurrenceDto>().Select(r => r.ToObject<RecurrenceDto>()).FirstOrDefault(r => r.RecurrenceId == serviceEvent.RecurrenceId) ?? new RecurrenceDto();
         var type = (RecurrenceType)recurrence.RecurrenceTypeId;
         bool By(RecurrenceType by) => type == by || type == RecurrenceType.ByWhicheverComesFirst;
         var items = Browse(new BrowserCriteria { ItemIds = new[] { serviceEvent.ItemId }.OfType<Guid>().ToList(), MasterId = serviceEvent.MasterId, AssignedToId = criteria.AssignedToId, IncludeKitContents = true }, call.OrgId);
-        foreach (var item in plan == null ? new List<BrowserView>() : items.GroupBy(v => v.itemId).Select(g => g.First())) {
+        foreach (var item in plan == null ? new List<BrowserView>() : items.GroupBy(v => v.itemId).Select(g => g.First()).Where(v => serviceEvent.ItemId != null || !events.Any(e => e.ItemId == v.itemId))) {
           var last = orders.Where(o => Equals(o["itemId"], item.itemId) && !Equals(o["status"], "Template") && Equals(o["serviceRequestDescriptionId"], plan["serviceRequestDescriptionId"]))
             .OrderBy(o => o["createdOn"] as DateTime?).LastOrDefault();
           var made = last?["createdOn"] as DateTime?;
