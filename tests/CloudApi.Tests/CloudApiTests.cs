@@ -571,6 +571,31 @@ namespace CloudApi.Tests
                 Assert.Equal(new[] { "1", "1" }, posted.ReadToEnd().Split(new[] { Environment.NewLine }, StringSplitOptions.None));
         }
 
+        [Fact]
+        public void PostAllIsOnePostingAndTheCostCenterKeepsItsLastPostingNumberCutOffAndCalculationDate()
+        {
+            var url = Start();
+            var center = Guid.NewGuid();
+            ICostCentersService centers = new CostCentersServiceRemote(url, new ApiAuthToken());
+            centers.Save(new CostCenterDto { CostCenterId = center, OrgId = "acme", Number = "CC-1", Description = "Bridge job" }, Guid.NewGuid());
+            var queue = new BillingCalcQueueServiceRemote(url, new ApiAuthToken());
+            var posted = new List<int>();
+            // Calculated and posted All (tools and materials at one post time), then calculated to a later cut-off and posted again.
+            foreach (var (cutOff, groups) in new[] { (new DateTime(2026, 12, 16), new[] { 1, 2 }), (new DateTime(2026, 12, 18), new[] { 1 }) })
+            {
+                queue.AddToolsAndMaterials(Of("acme"), cutOff, new[] { center }, false, Guid.NewGuid(), new DateTime(2026, 12, 20, 8, 0, 0));
+                var now = DateTime.Now;
+                foreach (var group in groups)
+                    queue.SubmitPostRequest(Of("acme"), new[] { center }, group, now);
+                posted.Add(centers.Get(center, "acme").LastPostingNumber);
+            }
+
+            var kept = centers.Get(center, "acme");
+            Assert.Equal(new[] { 1, 2 }, posted);
+            Assert.Equal((new DateTime(2026, 12, 18), new DateTime(2026, 12, 20, 8, 0, 0)), (kept.CutoffDate, kept.LastCalcDate));
+            Assert.Equal("Bridge job", kept.Description);
+        }
+
         /// <summary>A pending service request (of the inventory key given) and a work order of it, as their screens save them.</summary>
         private static Guid WorkOrderOfARequest(WorkOrdersServiceRemote workOrders, Guid? inventoryKey = null)
         {

@@ -340,7 +340,7 @@ namespace Views.Tests
         }
 
         [Fact]
-        public void ToolMovedOnToAnotherCostCenterIsBilledToEachForItsOwnDaysUnderItsNumberHeldOutOfPostingDetailedAndPosted()
+        public void ToolMovedOnToAnotherCostCenterIsBilledToEachForItsOwnDaysUnderItsNumberHeldOutOfPostingDetailedPostedAndListedWithItsLastPosting()
         {
             using (var session = new CloudSession("00_35", "04_20", "08_05", "08_20", "08_25", "08_30"))
             {
@@ -449,6 +449,19 @@ namespace Views.Tests
                 centers.SetItemChecked(1, true);
                 centers.SelectedIndex = 1;
                 Assert.Equal(new[] { ("Plant", 180m) }, listed.Rows.Select(r => ((string)r.Cells["costCenter"].Value, (decimal)r.Cells["extendedTotal"].Value)));
+
+                // Lists > Cost Centers, after the shell's Refresh > Lists: the first one's Post All and second Post were postings 1 and 2;
+                // each keeps its last calculation's cut-off and date.
+                GARMEVIO.Enterprise.Data.TableAdapters.Utility.ListCache.Refresh();
+                object shown = null;
+                session.WillAct("Cost Centers", editor =>
+                {
+                    shown = ((UltraGrid)editor.Controls.Find("grdList", true).Single()).Rows.Select(r => (r.Cells["description"].Value, r.Cells["lastPostingNumber"].Value,
+                        r.Cells["cutoffDate"].Value, (r.Cells["lastCalcDate"].Value as DateTime?)?.Date)).ToArray();
+                    CloudSession.Press(editor, "Close");
+                });
+                new ctrCostCenters().ShowDialog("Cost Centers", false);
+                Assert.Equal(new (object, object, object, DateTime?)[] { ("Bridge job", 2, DateTime.Today.AddDays(2), DateTime.Today), ("Plant", 0, DateTime.Today.AddDays(2), DateTime.Today) }, shown);
             }
         }
 

@@ -128,6 +128,14 @@ namespace CloudApi
     /// <summary>The org's cost centers in its cost center list.</summary>
     private IEnumerable<DataRow> CostCenters(Call call) => ListItems(call, GARMEVIO.Lists.Contracts.ListTypes.CostCenter).Rows.Cast<DataRow>();
 
+    /// <summary>Keeps what billing last did (cut-off, calculation date, posting number) on the org's cost center record, as the Cost Centers list shows it.</summary>
+    private void Billed(Call call, Guid costCenterId, JObject values)
+    {
+      values["CostCenterId"] = costCenterId;
+      if (OfOrg<GARMEVIO.Lists.Contracts.CostCenterDto>(call).Any(c => c.CostCenterId == costCenterId))
+        Store.Save(typeof(GARMEVIO.Lists.Contracts.CostCenterDto), values);
+    }
+
     /// <summary>The misc charges the org's misc charge screen saved.</summary>
     private List<MiscChargeDto> MiscCharges(Call call) =>
       Store.Tables(MiscTables[0]).SelectMany(t => t.Rows.Cast<DataRow>()).Select(r => Values.FromRow(r, typeof(MiscChargeDto)))
@@ -156,7 +164,7 @@ namespace CloudApi
 
     /// <summary>
     /// Calculates each cost center's item groups up to the cut-off date, replacing what an earlier
-    /// unposted calculation of the same ones made.
+    /// unposted calculation of the same ones made; the cost center keeps the cut-off and calculation date.
     /// </summary>
     private object Calculate(Call call, params ItemGroup[] groups)
     {
@@ -165,6 +173,7 @@ namespace CloudApi
       foreach (var costCenterId in call.Json("costCenters").ToObject<Guid[]>()) {
         if (call.Json("locking")?.Value<bool>() == true)
           Lock(call, costCenterId, true);
+        Billed(call, costCenterId, new JObject { ["CutoffDate"] = cutOff.AddDays(-1), ["LastCalcDate"] = now });
         foreach (var group in groups) {
           foreach (var old in OfOrg<BillingEntryHeaderDto>(call).Where(h => h.CostCenterId == costCenterId && h.ItemGroupId == (int)group && h.PostedOn == null)) {
             Store.Remove(Store.BucketOf(typeof(BillingEntryHeaderDto)), r => Values.Same(r["BillingEntryHeaderId"], JToken.FromObject(old.BillingEntryHeaderId)));
@@ -479,7 +488,8 @@ namespace CloudApi
 
     /// <summary>
     /// SubmitPostRequest(costCenterIds, itemGroupId, postTime): posts each cost center's calculation
-    /// of the item group and its misc charges under the next posting number of the cost center.
+    /// of the item group and its misc charges under the next posting number of the cost center (that
+    /// of what it posted at the same post time), which it keeps as its last posting number.
     /// </summary>
     [Answers("BillingCalcQueueService.SubmitPostRequest")]
     private object Post(Call call)
@@ -503,7 +513,9 @@ namespace CloudApi
           }
         }
         header.Temp = false;
-        header.PostingNumber = headers.Count(h => h.PostedOn != null) + 1;
+        // The item groups posted at the same post time (Post "All") are one posting.
+        header.PostingNumber = headers.Where(h => h.PostedOn != null && h.PostedOn != postedOn).Select(h => h.PostedOn).Distinct().Count() + 1;
+        Billed(call, costCenterId, new JObject { ["LastPostingNumber"] = header.PostingNumber });
         header.PostedOn = postedOn;
         header.PostedById = SessionUser(call);
         Store.Save(typeof(BillingEntryHeaderDto), JObject.FromObject(header));
