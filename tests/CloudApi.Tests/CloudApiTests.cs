@@ -297,6 +297,28 @@ namespace CloudApi.Tests
         }
 
         [Fact]
+        public void AverageCostAfterAReceiptWeighsTheStockHeldBeforeItWithTheQuantityReceived()
+        {
+            var store = new Store(_folder);
+            var yard = new GARMEVIO.Entities.Contracts.EntityDto { Id = Guid.NewGuid(), OrgId = "acme", EntityType = "L", Description = "Yard", IsStockpoint = true };
+            var model = new ModelDto { Id = Guid.NewGuid(), OrgId = "acme", Number = "WA-38", ItemType = 'M' };
+            var line = new GARMEVIO.Purchasing.Contracts.PurchaseOrderLineDto { LineId = Guid.NewGuid(), PurchaseOrderId = Guid.NewGuid(), OrgId = "acme", MasterId = model.Id, ItemType = 'M', QuantityOrdered = 80 };
+            var headers = new[] { 1, 2, 3 }.Select(n => new GARMEVIO.Purchasing.Contracts.ReceiptHeaderDto { Id = Guid.NewGuid(), OrgId = "acme", Number = n.ToString(), PurchaseOrderId = line.PurchaseOrderId, ReceivedAtLocationId = yard.Id }).ToList();
+            store.Put(yard);
+            store.Put(model);
+            store.Put(line);
+            headers.ForEach(store.Put);
+            var url = Start();
+            var receipts = new ReceiptsServiceRemote(url, new ApiAuthToken());
+
+            foreach (var (header, quantity, price) in new[] { (headers[0], 20, 0.92m), (headers[1], 30, 0.92m), (headers[2], 30, 0.88m) })
+                receipts.SaveReceiptItems(Of("acme"), new List<GARMEVIO.Purchasing.Contracts.ReceiptItemDto> { new GARMEVIO.Purchasing.Contracts.ReceiptItemDto {
+                    PurchaseOrderId = line.PurchaseOrderId, PurchaseOrderLineId = line.LineId.Value, ItemType = "M", QuantityReceived = quantity, ActualPrice = price } }, header.Id, false);
+
+            Assert.Equal(0.905m, new StockpointDataServiceRemote(url, new ApiAuthToken()).Get("acme", model.Id, yard.Id, true).AverageCost);
+        }
+
+        [Fact]
         public void ItemNumbersAreEachIdsKeptNumberAndNoneForAnIdOfNoItemOfTheOrg()
         {
             var store = new Store(_folder);
@@ -497,6 +519,21 @@ namespace CloudApi.Tests
             tickets.DeleteToPick(lines[1].LineId, "acme");
 
             Assert.Equal(new[] { lines[0].LineId }, tickets.GetToPick("acme", ticket.Id).Select(l => l.LineId));
+        }
+
+        [Fact]
+        public void DeletedTicketLeavesTheStoreWithItsLinesAndTheOtherTicketStays()
+        {
+            var tickets = new PickTicketsServiceRemote(Start(), new ApiAuthToken());
+            var saved = new[] { 1, 2 }.Select(n => new GARMEVIO.Pick.Contracts.HeaderDto { Id = Guid.NewGuid(), OrgId = "acme", Number = n }).ToList();
+            foreach (var ticket in saved)
+                tickets.SavePickTicket(Of("acme"), ticket, new List<ToPickDto> { new ToPickDto { LineId = Guid.NewGuid(), PickTicketId = ticket.Id, OrgId = "acme", RequiredQty = 1 } }, new List<PickedDto>(), false);
+
+            tickets.DeleteHeader("acme", saved[0].Id);
+
+            Assert.Equal(new[] { 2 }, tickets.GetPickTicketBrowserViews("acme", null, null, null, null, null, null, null, null, null, null, null, null).Select(t => t.Number));
+            Assert.Empty(tickets.GetToPick("acme", saved[0].Id));
+            Assert.Single(tickets.GetToPick("acme", saved[1].Id));
         }
 
         [Fact]

@@ -216,6 +216,31 @@ namespace Views.Tests
             }
         }
 
+        [Fact]
+        public void DraftTicketDeletedFromTheBrowserLeavesIt()
+        {
+            using (var session = new CloudSession("00_75"))
+            {
+                Inventory.Tool(session, "T-7", "Chop saw");
+                session.Root.Items.AddNew<ShellModuleInit>().Load();
+                var ticket = Create(session, out var tickets);
+                ((ListSearchComboBox)ticket.Controls.Find("clpPickFor", true).Single()).SelectedValue = session.User.Id;
+                Choose(session, ticket, "sec_00_75_00_AddToolToPickTicket", "Tool Model Browser", null, "MT-7");
+                session.WillAnswer("No");
+                CloudSession.Click(ticket, "sec_00_75_01_SavePickTicket");
+
+                // The draft, selected in the browser: Delete Ticket, Yes; the browser searches again and no longer lists it.
+                ShellWorkItem.Instance.Navigate("sec_00_75_00_BrowsePickTickets");
+                Inventory.Press(tickets, "Search");
+                var listed = (UltraGrid)tickets.Controls.Find("ultraGrid", true).Single();
+                listed.Rows.Single().Selected = true;
+                session.WillAnswer("Yes");
+                CloudSession.Click(tickets, "sec_00_75_03_DeletePickTicket");
+                Assert.Equal("Are you sure you want to delete this ticket?", session.Messages.Last());
+                Assert.Empty(listed.Rows);
+            }
+        }
+
         /// <summary>Pick Tickets > Create Ticket, from the user's stockpoint; the browser is handed out.</summary>
         private static ctrPickTicket Create(CloudSession session, out ctrPickTicketBrowser tickets)
         {

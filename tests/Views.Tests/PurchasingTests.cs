@@ -170,6 +170,45 @@ namespace Views.Tests
         }
 
         [Fact]
+        public void MaterialReceivedOnTwoOrdersAtTwoPricesIsValuedAtTheirWeightedAverage()
+        {
+            using (var session = new CloudSession("00_25", "02_05", "02_10", "02_20"))
+            {
+                var vendor = Inventory.Vendor(session);
+                Material(session, "M-1", "Rags");
+                var browserItem = session.Root.WorkItems.AddNew<POBrowserWorkItem>("POBrowserWorkItem");
+                browserItem.Show(session.Workspace);
+                var browser = session.Workspace.SmartParts.OfType<ctrPOBrowser>().Single();
+
+                // Rags ordered and received: 2 at 2.00, then 2 at 3.00 on a second order.
+                foreach (var cost in new[] { 2m, 3m })
+                {
+                    var order = NewOrder(session, browser, vendor, "sec_02_10_02_AddMaterialToPurchaseOrder");
+                    var line = ((UltraGrid)order.Controls.Find("browserArea", true).Single()).Rows.Single();
+                    line.Cells["QuantityOrdered"].Value = 2;
+                    line.Cells["cost"].Value = cost;
+                    session.WillAnswer("Yes");
+                    CloudSession.Click(order, "sec_02_10_02_SavePurchaseOrder");
+                    browserItem.Show(session.Workspace);
+                    ((RadioButton)browser.Controls.Find("rdoOpen", true).Single()).Checked = true;
+                    ((Button)browser.Controls.Find("btnSearch", true).Single()).PerformClick();
+                    ((UltraGrid)browser.Controls.Find("browserArea", true).Single()).Rows.Single().Selected = true;
+                    CloudSession.Click(browser, "sec_02_20_04_ReceiveAgainstPO");
+                    var ticket = session.Workspace.SmartParts.OfType<ctrReceivingTicket>().Last();
+                    ((UltraGrid)ticket.Controls.Find("browserArea", true).Single()).Rows.Single().Cells["ubNewReceived"].Value = 2;
+                    CloudSession.Click(ticket, "sec_02_20_04_SaveReceipt");
+                }
+
+                // The materials dashboard values the 4 held at their average cost, 2.50.
+                var dashboard = new GARMEVIO.Enterprise.Views.Dashboards.ctrMaterialsDashboard();
+                session.Shell.Controls.Add(dashboard);
+                DashboardsTests.Load(dashboard, "DashboardSectionKpi");
+                var kpis = DashboardsTests.Nested(dashboard).OfType<ListView>().Single().Items.Cast<GARMEVIO.Enterprise.Views.Dashboards.Sections.Content.Kpi.Kpi>();
+                Assert.Equal(10m, kpis.Single(k => k.Indicator == "Total Material Value").Current);
+            }
+        }
+
+        [Fact]
         public void ToolsReceivedAreMadeWithTheNumberAndBarCodeTypedInTheNewToolWizard()
         {
             using (var session = new CloudSession("00_10", "00_15", "02_05", "02_10", "02_20"))

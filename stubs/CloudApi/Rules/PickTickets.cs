@@ -1,5 +1,6 @@
 // Stand-in for the cloud API: pick tickets and their templates. SavePickTicket keeps the header
-// (HeaderDto), its lines to pick (ToPickDto) and picked rows (PickedDto) by the plain rules; the
+// (HeaderDto), its lines to pick (ToPickDto) and picked rows (PickedDto) by the plain rules, and
+// DeleteHeader takes all three out; the
 // reads answer views of those records: each with the names of the records its ids point at (To
 // from ToId, PickFor from PickForId…), the status and state (its parent) by the seeded
 // PickTicketFullStatus list, and the model's number, description and manufacturer on a line.
@@ -137,6 +138,16 @@ namespace CloudApi
           ReturnDate = h.Header.ReturnDate, OriginationId = h.Header.OriginationId, OriginationType = h.Header.OriginationType,
           ItemCount = lines.Count(l => Values.Same(l["PickTicketId"], h.Header.Id))
         }))));
+    }
+
+    /// <summary>DeleteHeader(orgId, pickTicketId): the org's ticket leaves the store, with its lines to pick and what was picked for it.</summary>
+    [Answers("PickTicketsService.DeleteHeader")]
+    private object DeletePickTicket(Call call)
+    {
+      if (Store.Remove(Store.BucketOf(typeof(HeaderDto)), h => OfOrg(call, h) && Values.Same(h["Id"], call.Json("pickTicketId"))) > 0)
+        foreach (var lines in new[] { typeof(ToPickDto), typeof(PickedDto) })
+          Store.Remove(Store.BucketOf(lines), l => Values.Same(l["PickTicketId"], call.Json("pickTicketId")));
+      return null;
     }
 
     /// <summary>A record of the kept row: each property from the column of its name (or the one given for it).</summary>

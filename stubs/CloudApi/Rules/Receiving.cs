@@ -100,7 +100,7 @@ namespace CloudApi
     {
       var data = DataAt(call, modelId, stockpoint) ?? new StockpointData { OrgId = call.OrgId, ModelId = modelId, StockpointId = stockpoint, RecordId = Guid.NewGuid() };
       var held = Holdings(call).Where(h => h.Model.Id == modelId && (h.Place.StockpointId == Guid.Empty ? h.Place.Id : h.Place.StockpointId) == stockpoint)
-        .Sum(h => h.Quantity) - quantity;
+        .Sum(h => h.Quantity);
       data.AverageCost = held > 0 && data.AverageCost != null ? (data.AverageCost * held + price * quantity) / (held + quantity) : price;
       data.LastCost = price;
       data.LastCostDate = DateTime.Now;
