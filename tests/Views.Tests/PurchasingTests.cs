@@ -68,6 +68,7 @@ namespace Views.Tests
                 // Received in full on a receiving ticket, which shows each line's remaining quantity and the sub total.
                 CloudSession.Click(browser, "sec_02_20_04_ReceiveAgainstPO");
                 var ticket = session.Workspace.SmartParts.OfType<ctrReceivingTicket>().Single();
+                var receivedOn = new[] { NewRowsDate(ticket, "dtpReceivedDate", "ReceivedOn") }.ToList();
                 var received = ((UltraGrid)ticket.Controls.Find("browserArea", true).Single()).Rows;
                 Assert.Equal(new object[] { 3, 5 }, received.Select(r => r.Cells["ubQuantityRemaining"].Value).OrderBy(q => q));
                 // One line closed with a click on its Closed box (the rest of it received, the box stays ticked), the other typed in.
@@ -121,6 +122,7 @@ namespace Views.Tests
 
                 // A second order received in two tickets on the same ticket screen, with no question about a ticket saved before.
                 var second = NewOrder(session, browser, vendor, "sec_02_10_02_AddMaterialToPurchaseOrder");
+                var orderedOn = NewRowsDate(second, "dtpOrderDate", "OrderDate");
                 foreach (var line in ((UltraGrid)second.Controls.Find("browserArea", true).Single()).Rows)
                     line.Cells["QuantityOrdered"].Value = 2;
                 session.WillAnswer("Yes");
@@ -132,11 +134,16 @@ namespace Views.Tests
                     ((Button)browser.Controls.Find("btnSearch", true).Single()).PerformClick();
                     listed.Rows.Single().Selected = true;
                     CloudSession.Click(browser, "sec_02_20_04_ReceiveAgainstPO");
+                    receivedOn.Add(NewRowsDate(ticket, "dtpReceivedDate", "ReceivedOn"));
                     foreach (var line in ((UltraGrid)ticket.Controls.Find("browserArea", true).Single()).Rows)
                         line.Cells["ubNewReceived"].Value = 1;
                     CloudSession.Click(ticket, "sec_02_20_04_SaveReceipt");
                 }
                 Assert.DoesNotContain("Want to save now?", session.Messages);
+                // Each ticket and the later order are stored with the dates their new rows were given (an order's to the second).
+                var stored = session.Cloud.Store.All(CloudApi.Store.BucketOf(typeof(GARMEVIO.Purchasing.Contracts.ReceiptHeaderDto))).Select(r => r["ReceivedOn"].ToObject<DateTime>());
+                Assert.Equal(receivedOn, stored.Where(receivedOn.Contains).OrderBy(d => d));
+                Assert.Contains(orderedOn.AddTicks(-orderedOn.Ticks % TimeSpan.TicksPerSecond), session.Cloud.Store.All(CloudApi.Store.BucketOf(typeof(GARMEVIO.Purchasing.Contracts.PurchaseOrderHeader))).Select(h => h["OrderDate"].ToObject<DateTime>()));
                 Assert.Equal(7, GARMEVIO.Enterprise.Business.Tools.ToolBrowserView.GetQuantityIn(rags, session.Yard.Id));
                 Assert.Equal(5, GARMEVIO.Enterprise.Business.Tools.ToolBrowserView.GetQuantityIn(gloves, session.Yard.Id));
             }
@@ -228,6 +235,15 @@ namespace Views.Tests
             });
             CloudSession.Click(order, addCommand);
             return order;
+        }
+
+        /// <summary>The date the view's new header row was given, which its date box shows.</summary>
+        private static DateTime NewRowsDate(Control view, string box, string column)
+        {
+            var picker = (DateTimePicker)view.Controls.Find(box, true).Single();
+            var given = (DateTime)((DataRowView)((BindingSource)picker.DataBindings["Value"].DataSource).Current)[column];
+            Assert.Equal(given, picker.Value);
+            return given;
         }
 
         /// <summary>Picks that status in the browser's status list.</summary>

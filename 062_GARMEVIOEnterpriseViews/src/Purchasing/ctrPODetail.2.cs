@@ -206,6 +206,9 @@ namespace GARMEVIO.Enterprise.Views.Purchasing
             Header["organizationId"] = TWUser.Instance.OrgId;
             Header["orderedById"] = TWUser.Instance.EntityId;
             Header["OrderDate"] = DateTime.Now;
+            // .NET's bindings take up a value given to the current row; Mono's do not, so the Order
+            // Date box would keep the last order's date, which Save writes back.
+            dtpOrderDate.DataBindings["Value"].ReadValue();
             Header["StatusId"] = PurchaseOrderStatus.Open;
             lblStatus.Text = PurchaseOrderStatus.Open.ToString();
             // The PO number is taken from the number service as soon as the form is created,

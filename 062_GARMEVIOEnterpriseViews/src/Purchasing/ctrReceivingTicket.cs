@@ -987,6 +987,9 @@ namespace GARMEVIO.Enterprise.Views.Purchasing
             _currentReceiptHeaderId = Guid.NewGuid();
             drv["receiptHeaderId"] = _currentReceiptHeaderId;
             drv["ReceivedOn"] = DateTime.Now;
+            // .NET's bindings take up a value given to the current row; Mono's do not, so the date
+            // box would keep the last ticket's date, which Save writes back.
+            dtpReceivedDate.DataBindings["Value"].ReadValue();
 
             PurchaseOrder po = new PurchaseOrder();
             // Records this user as the receiver, so others opening the order are warned in
