@@ -372,6 +372,23 @@ namespace CloudApi.Tests
         }
 
         [Fact]
+        public void LoadedToolTakesTheToolDescriptionTheDescriptionsScreenSaved()
+        {
+            var url = Start();
+            var saved = new dsDescription();
+            var drill = saved.Descriptions.AddDescriptionsRow("acme", Guid.NewGuid(), "Drill, cordless", DateTime.Now, DateTime.Now, DescriptionTypes.ToolType, false);
+            var descriptions = new DescriptionsServiceRemote(url, new ApiAuthToken());
+            descriptions.UpdateDescriptions(saved.Descriptions);
+            var p = new Principal { ActingAs = new AuthenticatedUser { OrgId = "acme" } };
+
+            new ImportExportServiceRemote(url, new ApiAuthToken()).BeginCreate(p, GARMEVIO.ImportExport.Contracts.ImportExportObject.UniqueTools,
+                new List<string> { "Item Number,Description,Category", "T-100,\"Drill, cordless\",Power Tools" });
+
+            Assert.Equal(new[] { drill.descriptionId }, descriptions.Get(p, "Drill, cordless", null, false).Select(d => d.Id));
+            Assert.Equal(drill.descriptionId, new ModelsServiceRemote(url, new ApiAuthToken()).GetAll("acme").Single().DescriptionId);
+        }
+
+        [Fact]
         public void LastCountedIsTheLatestPostedCountOrAdjustmentWithAFullCount()
         {
             var store = new Store(_folder);

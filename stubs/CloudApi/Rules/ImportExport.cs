@@ -117,10 +117,11 @@ namespace CloudApi
       return model;
     }
 
-    /// <summary>The id of the org's tool description or category (the record type) of that text, made where there is none.</summary>
+    /// <summary>The id of the org's tool description or category (the record type) of that text among its list's rows and records, made where there is none.</summary>
     private Guid ToolListEntry(Type type, AuthenticatedUser user, string text)
     {
-      var found = Store.All(Store.BucketOf(type)).FirstOrDefault(r => (string)r["OrgId"] == user.OrgId && (string)r["Type"] == DescriptionTypes.ToolType
+      var found = Filled(ListSources.Values.First(s => s.Records == type).Table(), type).Rows.Cast<System.Data.DataRow>().Select(r => Values.FromRow(r, type))
+        .FirstOrDefault(r => (string)r["OrgId"] == user.OrgId && (string)r["Type"] == DescriptionTypes.ToolType
         && string.Equals((string)r["Description"], text, StringComparison.OrdinalIgnoreCase));
       if (found != null)
         return found["Id"].ToObject<Guid>();
