@@ -779,5 +779,24 @@ namespace CloudApi.Tests
 
             Assert.Equal((byte)ServiceRequestStatus.Pending, workOrders.GetServiceRequestsByWorkOrderId("acme", order).Single().statusId);
         }
+
+        [Fact]
+        public void ValueOfItemsReceivedDatesEachLineByItsReceivingTicketsReceivedDate()
+        {
+            var store = new Store(_folder);
+            var line = new GARMEVIO.Purchasing.Contracts.PurchaseOrderLineDto { LineId = Guid.NewGuid(), PurchaseOrderId = Guid.NewGuid(), OrgId = "acme", ItemType = 'M', QuantityOrdered = 20 };
+            var headers = new[] { DateTime.Today.AddDays(-2), DateTime.Today }.Select(on => new GARMEVIO.Purchasing.Contracts.ReceiptHeaderDto { Id = Guid.NewGuid(), OrgId = "acme", Number = on.Day.ToString(), PurchaseOrderId = line.PurchaseOrderId, ReceivedOn = on }).ToList();
+            store.Put(line);
+            headers.ForEach(store.Put);
+            var url = Start();
+            var receipts = new ReceiptsServiceRemote(url, new ApiAuthToken());
+
+            foreach (var (header, price) in new[] { (headers[0], 3m), (headers[1], 2m) })
+                receipts.SaveReceiptItems(Of("acme"), new List<GARMEVIO.Purchasing.Contracts.ReceiptItemDto> { new GARMEVIO.Purchasing.Contracts.ReceiptItemDto {
+                    PurchaseOrderId = line.PurchaseOrderId, PurchaseOrderLineId = line.LineId.Value, ItemType = "M", QuantityReceived = 10, ActualPrice = price } }, header.Id, false);
+
+            var figure = new KpisServiceRemote(url, new ApiAuthToken()).ValueOfItemsReceivedInPeriod("acme").Tables[0];
+            Assert.Equal(new[] { 20m, 1m }, figure.Rows.Cast<DataRow>().Select(r => Convert.ToDecimal(r["measure"])));
+        }
     }
 }

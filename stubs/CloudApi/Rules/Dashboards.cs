@@ -249,8 +249,12 @@ namespace CloudApi
     }
 
     [Answers("KpisService.ValueOfItemsReceivedInPeriod")]
-    private object ValueOfItemsReceived(Call call) =>
-      TodayVs30DayAverage(call, OfOrg<ReceiptLineDto>(call), l => l.CreatedOn, ls => ls.Sum(l => l.QuantityReceived * (decimal)l.ActualPrice));
+    private object ValueOfItemsReceived(Call call)
+    {
+      var headers = OfOrg<ReceiptHeaderDto>(call).ToDictionary(r => r.Id);
+      return TodayVs30DayAverage(call, OfOrg<ReceiptLineDto>(call).Where(l => headers.ContainsKey(l.ReceiptHeaderId)), l => headers[l.ReceiptHeaderId].ReceivedOn,
+        ls => ls.Sum(l => l.QuantityReceived * (decimal)l.ActualPrice));
+    }
 
     [Answers("ChartsService.TotalValueOfPOsByVendor")]
     private object TotalValueOfPOsByVendor(Call call)
