@@ -216,6 +216,51 @@ namespace Views.Tests
         }
 
         [Fact]
+        public void TheReceivedDateClickedAfterAQuantityIsTypedTakesTheKeysAndTheTicketIsStoredOnIt()
+        {
+            using (var session = new CloudSession("00_25", "02_05", "02_10", "02_20"))
+            {
+                var vendor = Inventory.Vendor(session);
+                var rags = Material(session, "M-1", "Rags");
+                var browserItem = session.Root.WorkItems.AddNew<POBrowserWorkItem>("POBrowserWorkItem");
+                browserItem.Show(session.Workspace);
+                var browser = session.Workspace.SmartParts.OfType<ctrPOBrowser>().Single();
+                var order = NewOrder(session, browser, vendor, "sec_02_10_02_AddMaterialToPurchaseOrder");
+                ((UltraGrid)order.Controls.Find("browserArea", true).Single()).Rows.Single().Cells["QuantityOrdered"].Value = 2;
+                session.WillAnswer("Yes");
+                CloudSession.Click(order, "sec_02_10_02_SavePurchaseOrder");
+                browserItem.Show(session.Workspace);
+                ((RadioButton)browser.Controls.Find("rdoOpen", true).Single()).Checked = true;
+                ((Button)browser.Controls.Find("btnSearch", true).Single()).PerformClick();
+                ((UltraGrid)browser.Controls.Find("browserArea", true).Single()).Rows.Single().Selected = true;
+                CloudSession.Click(browser, "sec_02_20_04_ReceiveAgainstPO");
+                var ticket = session.Workspace.SmartParts.OfType<ctrReceivingTicket>().Single();
+                var lines = (UltraGrid)ticket.Controls.Find("browserArea", true).Single();
+
+                // The line's quantity typed in its Receive cell, then the Received Date box clicked on its month, and Down pressed.
+                StandInGridToolbarTests.ClickCell(lines, 0, "ubNewReceived");
+                var view = lines.Controls.OfType<DataGridView>().Single();
+                view.BeginEdit(true); // as the first key typed does
+                view.EditingControl.Text = "2";
+                var date = (DateTimePicker)ticket.Controls.Find("dtpReceivedDate", true).Single();
+                var given = date.Value;
+                foreach (var message in new[] { 0x201, 0x202 }) // WM_LBUTTONDOWN, WM_LBUTTONUP
+                {
+                    typeof(Control).GetMethod("WndProc", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                        .Invoke(date, new object[] { Message.Create(date.Handle, message, (IntPtr)(message == 0x201 ? 1 : 0), (IntPtr)((10 << 16) | 8)) });
+                    Application.DoEvents();
+                }
+                Assert.True(date.Focused);
+                StandInGridToolbarTests.PressKey(session.Shell, Keys.Down);
+                CloudSession.Click(ticket, "sec_02_20_04_SaveReceipt");
+
+                var stored = session.Cloud.Store.All(CloudApi.Store.BucketOf(typeof(GARMEVIO.Purchasing.Contracts.ReceiptHeaderDto))).Single();
+                Assert.Equal(given.AddMonths(-1).Date, stored["ReceivedOn"].ToObject<DateTime>().Date);
+                Assert.Equal(2, GARMEVIO.Enterprise.Business.Tools.ToolBrowserView.GetQuantityIn(rags, session.Yard.Id));
+            }
+        }
+
+        [Fact]
         public void ToolsReceivedAreMadeWithTheNumberAndBarCodeTypedInTheNewToolWizard()
         {
             using (var session = new CloudSession("00_10", "00_15", "02_05", "02_10", "02_20"))

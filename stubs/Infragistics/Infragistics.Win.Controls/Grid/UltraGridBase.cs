@@ -2071,6 +2071,25 @@ namespace Infragistics.Win.UltraWinGrid
                 return done;
             }
 
+            /// <summary>
+            /// Mono's grid ends an edit as it loses the focus by disposing its editor, which holds the keyboard: the form is
+            /// left without the focus, and the control clicked, made active, took no keys. Once the click is done it is given them.
+            /// </summary>
+            protected override void OnLeave(EventArgs e)
+            {
+                var held = ContainsFocus;
+                base.OnLeave(e);
+                var form = FindForm();
+                if (held && form != null && !form.ContainsFocus)
+                    BeginInvoke(new Action(() =>
+                    {
+                        Control active = form;
+                        while (active is ContainerControl container && container.ActiveControl != null)
+                            active = container.ActiveControl;
+                        if (!form.ContainsFocus) active.Focus();
+                    }));
+            }
+
             protected override void OnMouseDown(MouseEventArgs e)
             {
                 if (e.Button == MouseButtons.Right)
