@@ -185,23 +185,11 @@ namespace Views.Tests
                 Material(session, "M-1", "Rags");
                 var browserItem = session.Root.WorkItems.AddNew<POBrowserWorkItem>("POBrowserWorkItem");
                 browserItem.Show(session.Workspace);
-                var browser = session.Workspace.SmartParts.OfType<ctrPOBrowser>().Single();
 
                 // Rags ordered and received: 2 at 2.00, then 2 at 3.00 on a second order.
                 foreach (var cost in new[] { 2m, 3m })
                 {
-                    var order = NewOrder(session, browser, vendor, "sec_02_10_02_AddMaterialToPurchaseOrder");
-                    var line = ((UltraGrid)order.Controls.Find("browserArea", true).Single()).Rows.Single();
-                    line.Cells["QuantityOrdered"].Value = 2;
-                    line.Cells["cost"].Value = cost;
-                    session.WillAnswer("Yes");
-                    CloudSession.Click(order, "sec_02_10_02_SavePurchaseOrder");
-                    browserItem.Show(session.Workspace);
-                    ((RadioButton)browser.Controls.Find("rdoOpen", true).Single()).Checked = true;
-                    ((Button)browser.Controls.Find("btnSearch", true).Single()).PerformClick();
-                    ((UltraGrid)browser.Controls.Find("browserArea", true).Single()).Rows.Single().Selected = true;
-                    CloudSession.Click(browser, "sec_02_20_04_ReceiveAgainstPO");
-                    var ticket = session.Workspace.SmartParts.OfType<ctrReceivingTicket>().Last();
+                    var ticket = TicketOfNewOrder(session, browserItem, vendor, cost);
                     ((UltraGrid)ticket.Controls.Find("browserArea", true).Single()).Rows.Single().Cells["ubNewReceived"].Value = 2;
                     CloudSession.Click(ticket, "sec_02_20_04_SaveReceipt");
                 }
@@ -224,17 +212,7 @@ namespace Views.Tests
                 var rags = Material(session, "M-1", "Rags");
                 var browserItem = session.Root.WorkItems.AddNew<POBrowserWorkItem>("POBrowserWorkItem");
                 browserItem.Show(session.Workspace);
-                var browser = session.Workspace.SmartParts.OfType<ctrPOBrowser>().Single();
-                var order = NewOrder(session, browser, vendor, "sec_02_10_02_AddMaterialToPurchaseOrder");
-                ((UltraGrid)order.Controls.Find("browserArea", true).Single()).Rows.Single().Cells["QuantityOrdered"].Value = 2;
-                session.WillAnswer("Yes");
-                CloudSession.Click(order, "sec_02_10_02_SavePurchaseOrder");
-                browserItem.Show(session.Workspace);
-                ((RadioButton)browser.Controls.Find("rdoOpen", true).Single()).Checked = true;
-                ((Button)browser.Controls.Find("btnSearch", true).Single()).PerformClick();
-                ((UltraGrid)browser.Controls.Find("browserArea", true).Single()).Rows.Single().Selected = true;
-                CloudSession.Click(browser, "sec_02_20_04_ReceiveAgainstPO");
-                var ticket = session.Workspace.SmartParts.OfType<ctrReceivingTicket>().Single();
+                var ticket = TicketOfNewOrder(session, browserItem, vendor, 2m);
                 var lines = (UltraGrid)ticket.Controls.Find("browserArea", true).Single();
 
                 // The line's quantity typed in its Receive cell, then the Received Date box clicked on its month, and Down pressed.
@@ -319,6 +297,24 @@ namespace Views.Tests
             });
             CloudSession.Click(order, addCommand);
             return order;
+        }
+
+        /// <summary>A new order of the one material model, 2 at that cost, saved ready for purchase, found in the browser, and its receiving ticket.</summary>
+        private static ctrReceivingTicket TicketOfNewOrder(CloudSession session, POBrowserWorkItem browserItem, Guid vendor, decimal cost)
+        {
+            var browser = session.Workspace.SmartParts.OfType<ctrPOBrowser>().Single();
+            var order = NewOrder(session, browser, vendor, "sec_02_10_02_AddMaterialToPurchaseOrder");
+            var line = ((UltraGrid)order.Controls.Find("browserArea", true).Single()).Rows.Single();
+            line.Cells["QuantityOrdered"].Value = 2;
+            line.Cells["cost"].Value = cost;
+            session.WillAnswer("Yes");
+            CloudSession.Click(order, "sec_02_10_02_SavePurchaseOrder");
+            browserItem.Show(session.Workspace);
+            ((RadioButton)browser.Controls.Find("rdoOpen", true).Single()).Checked = true;
+            ((Button)browser.Controls.Find("btnSearch", true).Single()).PerformClick();
+            ((UltraGrid)browser.Controls.Find("browserArea", true).Single()).Rows.Single().Selected = true;
+            CloudSession.Click(browser, "sec_02_20_04_ReceiveAgainstPO");
+            return session.Workspace.SmartParts.OfType<ctrReceivingTicket>().Last();
         }
 
         /// <summary>The date the view's new header row was given, which its date box shows.</summary>
