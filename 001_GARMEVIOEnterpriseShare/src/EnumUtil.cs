@@ -99,6 +99,8 @@ namespace GARMEVIO.Enterprise.Share
 		{
 			// Get the field info which corresponds to the value for the enum object that was passed in.
 			var fieldInfo = enumValue.GetType().GetField(enumValue.ToString());
+			if (fieldInfo == null)
+				return null;
 
 			var attributes = (DescriptionAttribute[])fieldInfo.GetCustomAttributes(typeof(DescriptionAttribute), false);
 			return attributes.Length > 0 ?  attributes[0].Description : null;
