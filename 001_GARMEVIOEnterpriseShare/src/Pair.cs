@@ -14,7 +14,7 @@ namespace GARMEVIO.Enterprise.Share
 
 		public override int GetHashCode()
 		{
-			return First.GetHashCode() ^ Second.GetHashCode();
+			return (First == null ? 0 : First.GetHashCode()) ^ (Second == null ? 0 : Second.GetHashCode());
 		}
 
 		public override bool Equals(object obj)
@@ -24,7 +24,7 @@ namespace GARMEVIO.Enterprise.Share
 
 		public static bool operator ==(Pair<T, U> lhs, Pair<T, U> rhs)
 		{
-			return lhs.First.Equals(rhs.First) && lhs.Second.Equals(rhs.Second);
+			return object.Equals(lhs.First, rhs.First) && object.Equals(lhs.Second, rhs.Second);
 		}
 
 		public static bool operator !=(Pair<T, U> lhs, Pair<T, U> rhs)
