@@ -43,7 +43,7 @@ namespace GARMEVIO.Enterprise.Share
 					}
 				}
 			}
-			name = stuff.ToString().Substring(0, stuff.Length - 1);
+			name = stuff.Length > 0 ? stuff.ToString().Substring(0, stuff.Length - 1) : string.Empty;
 
 			return name;
 		}
