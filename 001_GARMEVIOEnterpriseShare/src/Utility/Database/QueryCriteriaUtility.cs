@@ -71,6 +71,9 @@ namespace GARMEVIO.Enterprise.Share.Utility.Database
 			if (lessThanEndDatePlusOneDay)
 			{
 				endDate = endDate.Value.AddDays(1);
+				AppendTableColumnLessThanValueCriteriaStr(queryStrBuilder, tableName, dateColumnName,
+					string.Format(ValueInQuotes, ParamUtilShare.ToSqlString(endDate)));
+				return;
 			}
 
 			AppendTableColumnLessThanEqualValueInQuotesCriteriaStr(queryStrBuilder, tableName, dateColumnName, 
