@@ -54,7 +54,7 @@ namespace GARMEVIO.Enterprise.Share.Utility
 
 			using (FileStream srcFile = new FileStream(srcPath, FileMode.Open))
 			{
-				using (FileStream dstFile = new FileStream(dstPath, FileMode.OpenOrCreate))
+				using (FileStream dstFile = new FileStream(dstPath, FileMode.Create))
 				{
 					using (System.IO.Compression.GZipStream gzipstream = new System.IO.Compression.GZipStream(srcFile, System.IO.Compression.CompressionMode.Decompress))
 					{
