@@ -34,13 +34,7 @@ namespace GARMEVIO.Enterprise.Share.Utility.Threading
 		{
 			get
 			{
-				switch (_worker.ThreadState)
-				{
-					case System.Threading.ThreadState.AbortRequested:
-					case System.Threading.ThreadState.Aborted:
-						return true;
-				}
-				return false;
+				return (_worker.ThreadState & (System.Threading.ThreadState.AbortRequested | System.Threading.ThreadState.Aborted)) != 0;
 			}
 		}
 
