@@ -18,6 +18,8 @@ namespace GARMEVIO.Enterprise.Share.Utility.Threading
 		/// </summary>
 		public List<Thread> Threads { get; set; }
 
+		private readonly object _threadsLock = new object();
+
 		/// <summary>
 		/// Construct a Worker thread
 		/// </summary>
@@ -32,7 +34,12 @@ namespace GARMEVIO.Enterprise.Share.Utility.Threading
 		public void Abort()
 		{
 			// shut down all active threads
-			foreach (Thread t in Threads)
+			Thread[] snapshot;
+			lock (_threadsLock)
+			{
+				snapshot = Threads.ToArray();
+			}
+			foreach (Thread t in snapshot)
 			{
 				try
 				{
@@ -53,7 +60,10 @@ namespace GARMEVIO.Enterprise.Share.Utility.Threading
 		/// <param name="addend">The Thread to add to the tracking object.</param>
 		public void Add(Thread addend)
 		{
-			Threads.Add(addend);
+			lock (_threadsLock)
+			{
+				Threads.Add(addend);
+			}
 		}
 	}
 }
