@@ -26,9 +26,9 @@ namespace GARMEVIO.Library.Messaging.InMemoryBus
                     return;
                 }
 
-                var subscribers = _topicSubscribers[topic];
-                // Subscribers run inside the lock, so a subscriber that calls Sub or Unsub on this
-                // bus mutates the list mid-enumeration and throws.
+                var subscribers = _topicSubscribers[topic].ToArray();
+                // Subscribers run inside the lock; a copy of the list is enumerated so a subscriber
+                // that calls Sub or Unsub on this bus does not disturb delivery.
                 foreach (var subscriber in subscribers)
                 {
                     subscriber.OnMessage(topic, data);
