@@ -31,6 +31,11 @@ namespace GARMEVIO.Library.Messaging.InMemoryBus
             {
                 // Listening is set before subscribing so delivery that starts right after Sub is
                 // not ignored.
+                if (Listening)
+                {
+                    return;
+                }
+
                 Listening = true;
                 _messageBus.Sub(TopicUrl, this);
             }
