@@ -78,10 +78,11 @@ namespace GARMEVIO.Library.Messaging.InMemoryQueue
                         continue;
                     }
 
-                    var subscribers = _topicSubscribers[topic];
+                    var subscribers = _topicSubscribers[topic].ToArray();
                     var queuedMessages = _topicMessages[topic];
+                    var pendingMessages = queuedMessages.ToArray();
 
-                    foreach (var message in queuedMessages)
+                    foreach (var message in pendingMessages)
                     {
                         foreach (var subscriber in subscribers)
                         {
@@ -91,7 +92,7 @@ namespace GARMEVIO.Library.Messaging.InMemoryQueue
                         }
                     }
 
-                    queuedMessages.Clear();
+                    queuedMessages.RemoveRange(0, pendingMessages.Length);
                 }
             }
         }
