@@ -30,7 +30,7 @@ namespace GARMEVIO.Enterprise.Data
             // Only the first header returned for this id is used.
             var header = _service.FindPurchaseOrders(UserInfo.OrgId, purchaseOrderId, null).FirstOrDefault();
 
-            if (header.Equals(null)) return;
+            if (header.Equals(default(PurchaseOrder))) return;
 
             // Empty master ids are dropped so the models service is asked only for real ids; with
             // no such ids the service is not called at all.
