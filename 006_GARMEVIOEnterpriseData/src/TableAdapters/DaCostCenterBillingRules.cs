@@ -73,8 +73,7 @@ namespace GARMEVIO.Enterprise.Data.TableAdapters
 			dto.ReturnedBeforeNoBill = row.IsreturnedBeforeNoBillNull() ? default(DateTime?) : row.returnedBeforeNoBill;
 			dto.RateSheetMaterials = row.IsrateSheetMaterialsNull() ? default(Guid?) : row.rateSheetMaterials;
 			dto.RateSheetTools = row.IsrateSheetToolsNull() ? default(Guid?) : row.rateSheetTools;
-			// Rate sheet labor is always sent as null, whatever the row holds.
-			dto.RateSheetLabor = null;
+			dto.RateSheetLabor = row.IsrateSheetLaborNull() ? default(Guid?) : row.rateSheetLabor;
             return dto;
         }
     }
