@@ -173,6 +173,8 @@ namespace GARMEVIO.Enterprise.Data.TableAdapters
         {
             var items = _items.GetByMasterId(UserInfo.OrgId, (Guid)masterId);
 
+            dataTable.Clear();
+
             foreach(var item in items)
             {
                 dataTable.AddItemsRow(Convert(item, dataTable.NewItemsRow()));
