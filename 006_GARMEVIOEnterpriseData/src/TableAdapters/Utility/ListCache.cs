@@ -26,12 +26,13 @@ namespace GARMEVIO.Enterprise.Data.TableAdapters.Utility
         }
 
         /// <summary>
-        /// Reads the dictionary without taking the lock and returns criteria even for entries whose
+        /// Reads the dictionary under the lock and returns criteria even for entries whose
         /// table has already been cleared.
         /// </summary>
         public static System.Collections.Generic.List<Data.TableAdapters.Utility.ListCriteria> GetListCriteriaByType(Models.Common.E.ListType listType)
         {
             List<ListCriteria> list = new System.Collections.Generic.List<Data.TableAdapters.Utility.ListCriteria>();
+            lock (ListCache._cacheLock)
             foreach (ListCacheInfo info in ListCache._cachedData.Values)
             {
                 if (info.ListCriteria.ListType == listType)
@@ -218,6 +219,7 @@ namespace GARMEVIO.Enterprise.Data.TableAdapters.Utility
             var usedLists = new List<ListCriteria>();
 
             // Sorting by LoadOrder keeps the saved criteria in the order they were first added.
+            lock (ListCache._cacheLock)
             foreach (ListCacheInfo info in ListCache._cachedData.Values.OrderBy(lc => lc.LoadOrder))
             {
                 if (info.UsageCount > 0)
