@@ -106,7 +106,7 @@ namespace GARMEVIO.Library.Entities
 
       // All commands go to the database together in one call, in the order built here: inserts,
       // then updates, then deletes.
-      return this._db.Execute(orgId, commands, IsolationLevel.ReadUncommitted);
+      return this._db.Execute(orgId, commands, IsolationLevel.ReadCommitted);
     }
   }
 }
