@@ -45,9 +45,9 @@ namespace GARMEVIO.Enterprise.Models.Common
         {
             if (obj is null) return false;
             if (ReferenceEquals(this, obj)) return true;
-            // Exact type check, so a UniqueTool or any other subclass never equals anything
-            // through object.Equals, while Equals(Asset) does compare them.
-            if (obj.GetType() != typeof(Asset)) return false;
+            // Any Asset, a UniqueTool or any other subclass included, compares
+            // through Equals(Asset).
+            if (!(obj is Asset)) return false;
             return Equals((Asset)obj);
         }
         /// <summary>
