@@ -114,8 +114,11 @@ namespace GARMEVIO.Enterprise.Models.Common.Criteria
             string[] filters = querystring.TrimStart(C.QUESTION_MARK).Split(C.DELIMITERS);
             foreach (string filter in filters)
             {
-                string key = filter.Split(C.EQUALS)[0].ToLowerInvariant();
-                string value = filter.Split(C.EQUALS)[1].ToLowerInvariant();
+                if (filter.Length == 0)
+                    continue;
+                string[] pair = filter.Split(C.EQUALS);
+                string key = pair[0].ToLowerInvariant();
+                string value = pair.Length > 1 ? pair[1].ToLowerInvariant() : string.Empty;
 
                 if (Filters.Valid.Contains(key))
                 {
@@ -125,10 +128,21 @@ namespace GARMEVIO.Enterprise.Models.Common.Criteria
                     {
                         if (key.Equals(prop.Name.ToLowerInvariant()))
                         {
-                            prop.SetValue(this, value);
-                            // Dictionary.Add throws if the same filter key appears twice in one
-                            // query string.
-                            Filters.Set.Add(key, value);
+                            object parsed = value;
+                            if (prop.PropertyType == typeof(Guid))
+                            {
+                                Guid guid;
+                                if (!Guid.TryParse(value, out guid))
+                                {
+                                    Filters.Invalid.Add(key);
+                                    break;
+                                }
+                                parsed = guid;
+                            }
+                            prop.SetValue(this, parsed);
+                            // If the same filter key appears twice in one query string, the
+                            // later value wins.
+                            Filters.Set[key] = value;
                             Filters.Missing.Remove(key);
                         }
                     }
