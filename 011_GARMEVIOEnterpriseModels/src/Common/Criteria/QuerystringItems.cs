@@ -31,8 +31,13 @@ namespace GARMEVIO.Enterprise.Models.Common.Criteria
                 string[] filters = querystring.TrimStart(C.QUESTION_MARK).Split(C.DELIMITERS);
                 foreach (string filter in filters)
                 {
-                    var key = filter.Split(C.EQUALS)[0].ToLowerInvariant();
-                    var value = filter.Split(C.EQUALS)[1].ToLowerInvariant();
+                    if (filter.Length == 0)
+                    {
+                        continue;
+                    }
+                    var parts = filter.Split(C.EQUALS);
+                    var key = parts[0].ToLowerInvariant();
+                    var value = parts.Length > 1 ? parts[1].ToLowerInvariant() : "";
 
                     // Keys are compared lower-cased, so "Columns" and "COLUMNS" both select
                     // columns.
