@@ -47,10 +47,11 @@ namespace GARMEVIO.Enterprise.Models.Common.Dto
         }
 
         /// <summary>
-        /// Hashes the whole key, stockpoint included.
+        /// Uniquely tracked assets hash by ItemId alone. Others hash the whole key, stockpoint included.
         /// </summary>
         public override int GetHashCode()
         {
+            if (Info != null && Info.IsUniquelyTracked) return Key.ItemId.GetHashCode();
             return Key.GetHashCode();
         }
 
