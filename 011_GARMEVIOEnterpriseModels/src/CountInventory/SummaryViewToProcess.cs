@@ -57,7 +57,7 @@ namespace GARMEVIO.Enterprise.Models.CountInventory
         }
 
         /// <summary>
-        /// Throws NullReferenceException when Asset is null, even though Equals accepts a null
+        /// A null Asset contributes zero to the hash, consistent with Equals accepting a null
         /// Asset.
         /// </summary>
         public override int GetHashCode()
@@ -67,7 +67,7 @@ namespace GARMEVIO.Enterprise.Models.CountInventory
                 // unchecked lets the multiply wrap on overflow instead of throwing in checked
                 // builds.
                 int result = TicketId.GetHashCode();
-                result = (result * 397) ^ Asset.GetHashCode();
+                result = (result * 397) ^ (Asset?.GetHashCode() ?? 0);
                 return result;
             }
         }
