@@ -828,6 +828,7 @@ namespace GARMEVIO.Enterprise.Models.DataSets.Views {
                         monthlyRate,
                         maintenanceRate,
                         idleRate,
+                        maxPeriod,
                         minChargeEnabled,
                         minCharge,
                         maxChargeEnabled,
@@ -846,6 +847,7 @@ namespace GARMEVIO.Enterprise.Models.DataSets.Views {
                         maintenanceRateEnabled,
                         costCodeId,
                         idleRateEnabled,
+                        maxPeriodEnabled,
                         itemType,
                         employeeTypeId,
                         lossChargeDeductFromTotal,
@@ -867,9 +869,7 @@ namespace GARMEVIO.Enterprise.Models.DataSets.Views {
                         lossChargePercent,
                         monthlyRatePercent,
                         weeklyRatePercent,
-                        relatedRow,
-                        maxPeriod,
-                        maxPeriodEnabled};
+                        relatedRow};
                 rowRateSheetViewRow.ItemArray = columnValuesArray;
                 this.Rows.Add(rowRateSheetViewRow);
                 return rowRateSheetViewRow;
