@@ -591,6 +591,7 @@ namespace GARMEVIO.Enterprise.Models.GenDataSets.Client {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             public MastersRow AddMastersRow(System.Guid masterId, string masterNumber, string organizationId, string itemType, System.Guid descriptionId, System.Guid categoryId, System.Guid manufacturerId, string manufacturerDescription, string manufacturerPartNumber, string model, string upc, string specifications, decimal cost, System.DateTime costDate, decimal msrp, System.DateTime msrpDate, System.Guid defaultClassId, System.Guid defaultCertificationId, System.Guid uomId, System.Guid createdById, string createdBy, System.DateTime createdOn, System.Guid modifiedById, string modifiedBy, System.DateTime modifiedOn, System.Guid DataSourceId, System.Guid vendorId, bool deleted, bool inactive, bool isDoNotBill, decimal replacementCost, string modelYear, byte itemTypeId, System.Uri imageUrl) {
                 MastersRow rowMastersRow = ((MastersRow)(this.NewRow()));
+                int parsedModelYear;
                 object[] columnValuesArray = new object[] {
                         masterId,
                         masterNumber,
@@ -623,7 +624,7 @@ namespace GARMEVIO.Enterprise.Models.GenDataSets.Client {
                         inactive,
                         isDoNotBill,
                         replacementCost,
-                        modelYear,
+                        (int.TryParse(modelYear, out parsedModelYear) ? ((object)(parsedModelYear)) : global::System.Convert.DBNull),
                         itemTypeId,
                         imageUrl};
                 rowMastersRow.ItemArray = columnValuesArray;
