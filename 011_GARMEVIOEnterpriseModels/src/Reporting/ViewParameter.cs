@@ -162,7 +162,7 @@ namespace GARMEVIO.Enterprise.Models.Reporting
         /// </summary>
         public static string ToSqlString(DateTime parm)
         {
-            return parm.ToString("yyyy-MM-dd HH:mm:ss.fff");
+            return parm.ToString("yyyy-MM-dd HH:mm:ss.fff", CultureInfo.InvariantCulture);
         }
 
         /// <summary>
@@ -171,7 +171,7 @@ namespace GARMEVIO.Enterprise.Models.Reporting
         /// </summary>
         public static string ToSqlString(object parm)
         {
-            var x = parm.ToString();
+            var x = parm == null ? string.Empty : parm.ToString();
             return x.Replace("'", "''");
         }
     }
