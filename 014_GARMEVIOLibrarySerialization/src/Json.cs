@@ -118,6 +118,9 @@ namespace GARMEVIO.Library.Serialization
                 throw new Exception("Cannot convert null value to " + objType);
             }
 
+            if (reader.Value is DateTime)
+                return reader.Value;
+
             var text = reader.Value.ToString();
 
             // An empty string becomes null only for DateTime?. For plain DateTime, an empty string
