@@ -13,10 +13,10 @@ namespace GARMEVIO.Integration.Contracts.GpsInsight
         private string _category;
 
         /// <summary>
-        /// These setters trim without a null check, so a null id or vin throws.
+        /// The id setter trims without a null check, so a null id throws.
         /// </summary>
         public string id { get => _id; set => _id = value.Trim(); }
-        public string vin { get => _vin; set => _vin = value.Trim(); }
+        public string vin { get => _vin; set => _vin = value?.Trim(); }
         public string label { get; set; }
         public long serial_number { get; set; }
         public string license_state { get; set; }
@@ -34,7 +34,7 @@ namespace GARMEVIO.Integration.Contracts.GpsInsight
         }
         public string MappingValue()
         {
-            return vin.ToString();
+            return vin;
         }
         public string MappingEntryDescription()
         {
