@@ -40,9 +40,9 @@ namespace GARMEVIO.Integration.Contracts.Intacct
         public string GetNumber() { return STANDARDTASKID; }
         public bool GetInactive(IIntegrationSettings settings)
         {
-            // The comparison is case-sensitive and untrimmed, unlike the job task rule; "Active"
-            // counts as inactive.
-            return TASKSTATUS != "active";
+            // The comparison ignores case, like the job task rule; "Active"
+            // counts as active.
+            return !string.Equals(TASKSTATUS, "active", StringComparison.OrdinalIgnoreCase);
         }
         public string GetCodeGroup() { return null; }
         public string GetParentId()  { return null; }
