@@ -48,9 +48,9 @@ namespace GARMEVIO.Integration.Contracts.Procore
 
         public string GetNumber()
         {
-            // Throws NullReferenceException when Number was never set or set to null; the Trim is
+            // Returns null when Number was never set or set to null; the Trim is
             // otherwise a no-op.
-            return _number.Trim();
+            return _number?.Trim();
         }
 
         public string GetDescription()
@@ -91,7 +91,7 @@ namespace GARMEVIO.Integration.Contracts.Procore
         /// </summary>
         public string GetBarCode()
         {
-            return _number.Trim();
+            return _number?.Trim();
         }
 
         public string GetPhone()
