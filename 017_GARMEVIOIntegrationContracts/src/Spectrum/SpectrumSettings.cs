@@ -128,9 +128,9 @@ namespace GARMEVIO.Integration.Contracts.Spectrum
                 return status.ToUpper() != "A";
             }
 
-            // Entries are not trimmed, so "A, I" gives " I", which will not match "I". The match
+            // Entries are trimmed, so "A, I" gives "I", which will match "I". The match
             // is also case-sensitive.
-            var statuses = ActiveJobStatuses.Split(',');
+            var statuses = ActiveJobStatuses.Split(',').Select(s => s.Trim());
             return !statuses.Contains(status); // Only configured active statuses will be active in GARMEVIO
         }
         
