@@ -18,7 +18,7 @@ namespace GARMEVIO.Integration.Contracts.Vista
         public string RecordType { get; set; } = "POHB";
 
         /// <summary>
-        /// job and vendor must be non-null; jobPhase may be null, which leaves Job null.
+        /// job and vendor must be non-null; jobPhase may be null.
         /// </summary>
         public VistaPOHeader(VistaSettings settings, VistaJob job, VistaVendor vendor, VistaJobPhase jobPhase, PurchaseOrderExportDto po)
         {
@@ -28,9 +28,8 @@ namespace GARMEVIO.Integration.Contracts.Vista
             this.Status = 0;
             this.POCo = _settings.CompanyCode;
             this.JCCo = job.JCCo;
-            // Job comes from the phase and not from the job argument, so a null phase gives a null
-            // Job.
-            this.Job = jobPhase?.Job;
+            // Prefers the job's own number and falls back to the phase's job, as the items do.
+            this.Job = job.Job ?? jobPhase?.Job;
             this.PO = po.Number;
             this.Vendor = vendor.Vendor;
             this.OrderDate = po.OrderDate;
