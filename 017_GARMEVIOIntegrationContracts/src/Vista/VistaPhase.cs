@@ -63,7 +63,7 @@ namespace GARMEVIO.Integration.Contracts.Vista
         public string Phase
         {
             get { return _phase; }
-            // Assigning null throws, since these setters trim without a null check.
+            // Assigning null throws, since the Phase and Description setters trim without a null check.
             set { _phase = value.Trim(); }
         }
 
@@ -76,7 +76,7 @@ namespace GARMEVIO.Integration.Contracts.Vista
         public string Notes
         {
             get { return _notes; }
-            set { _notes = value.Trim(); }
+            set { _notes = value == null ? null : value.Trim(); }
         }
 
         public int KeyId { get; set; }
