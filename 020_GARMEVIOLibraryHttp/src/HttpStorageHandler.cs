@@ -56,13 +56,20 @@ namespace GARMEVIO.Library.Http
                         if( !string.IsNullOrEmpty(contentType) )
                         {
                             context.Response.ContentType = contentType;
+                            context.Response.Headers["Content-Security-Policy"] = "sandbox";
+                            context.Response.Headers["X-Content-Type-Options"] = "nosniff";
                         }
 
                         using( var stream = this._fileStorage.GetFile(path) )
                         {
                             var length = stream.Length;
                             var byteArray = new byte[length];
-                            stream.Read(byteArray, 0, (int)length);
+                            int offset = 0;
+                            int read;
+                            while( offset < length && (read = stream.Read(byteArray, offset, (int)length - offset)) > 0 )
+                            {
+                                offset += read;
+                            }
                             result = context.Response.WriteAsync(byteArray);
                         }
                     }
