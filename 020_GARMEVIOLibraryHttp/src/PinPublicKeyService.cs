@@ -56,6 +56,11 @@ namespace GARMEVIO.Library.Http
             string domain = requestMessage.RequestUri.Authority.ToLower();
             if (_domainsToVerify.Contains(domain))
             {
+                if (sslPolicyErrors != SslPolicyErrors.None)
+                {
+                    return false;
+                }
+
                 X509ChainElement chainElement = chain.ChainElements[chain.ChainElements.Count - 1];
                 X509Certificate2 cert = chainElement.Certificate;
 
