@@ -34,7 +34,7 @@ namespace GARMEVIO.Library.Data
             t.AppendLine("No org Id specified in database command.");
             t.AppendLine("Stack Trace:");
             var trace = new StackTrace(2, true);
-            for (var i = 0; i < 5; i++)
+            for (var i = 0; i < 5 && i < trace.FrameCount; i++)
             {
                 var frame = trace.GetFrame(i);
                 var m = frame.GetMethod();
