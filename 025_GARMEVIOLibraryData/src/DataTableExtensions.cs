@@ -270,7 +270,7 @@ namespace GARMEVIO.Library.Data
             using (var stream = new MemoryStream())
             {
                 binFormatter.Serialize(stream, dataTableCopy);
-                return Convert.ToBase64String(stream.GetBuffer());               
+                return Convert.ToBase64String(stream.GetBuffer(), 0, (int)stream.Length);               
             }
         }
 
@@ -289,7 +289,7 @@ namespace GARMEVIO.Library.Data
             using (var stream = new MemoryStream())
             {
                 binFormatter.Serialize(stream, dataSetCopy);
-                return Convert.ToBase64String(stream.GetBuffer());
+                return Convert.ToBase64String(stream.GetBuffer(), 0, (int)stream.Length);
             }
         }
 
