@@ -33,35 +33,37 @@ namespace GARMEVIO.Library.Data {
         /// <summary>
         /// Builds columns from the reader's schema and then adds rows. Without rows the table gets
         /// neither columns nor rows. The table must not already have columns with these names, and
-        /// the reader is left undisposed.
+        /// the reader is disposed when done.
         /// </summary>
         public static void Fill(this DbCommand command, DataTable table) {
-            var reader = command.ExecuteReader();
-            if (!reader.HasRows) {
-                return;
-            }
+            using (var reader = command.ExecuteReader()) {
+                if (!reader.HasRows) {
+                    return;
+                }
 
-            AddColumns(table, reader);
+                AddColumns(table, reader);
 
-            var values = new object[reader.FieldCount];
-            while (reader.Read()) {
-                reader.GetValues(values);
-                table.Rows.Add(values);
+                var values = new object[reader.FieldCount];
+                while (reader.Read()) {
+                    reader.GetValues(values);
+                    table.Rows.Add(values);
+                }
             }
         }
 
         public static async Task FillAsync(this DbCommand command, DataTable table) {
-            var reader = await command.ExecuteReaderAsync();
-            if (!reader.HasRows) {
-                return;
-            }
+            using (var reader = await command.ExecuteReaderAsync()) {
+                if (!reader.HasRows) {
+                    return;
+                }
 
-            AddColumns(table, reader);
+                AddColumns(table, reader);
 
-            var values = new object[reader.FieldCount];
-            while (await reader.ReadAsync()) {
-                reader.GetValues(values);
-                table.Rows.Add(values);
+                var values = new object[reader.FieldCount];
+                while (await reader.ReadAsync()) {
+                    reader.GetValues(values);
+                    table.Rows.Add(values);
+                }
             }
         }
 
