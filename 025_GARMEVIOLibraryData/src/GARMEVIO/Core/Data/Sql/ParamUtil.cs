@@ -12,7 +12,7 @@ namespace GARMEVIO.Core.Data.Sql
 
 		public static string ToSqlString(DateTime? parm)
 		{
-		    return ToSqlString((DateTime) parm);
+		    return parm.HasValue ? ToSqlString(parm.Value) : "NULL";
 		}
 
 
