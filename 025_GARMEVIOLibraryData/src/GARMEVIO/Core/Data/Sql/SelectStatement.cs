@@ -83,7 +83,7 @@ namespace GARMEVIO.Core.Data.Sql
             }
             else
             {
-                Where = new StringBuilder(" WHERE    " + whereConditions);
+                Where = new StringBuilder(" WHERE    ( " + whereConditions + " ) ");
             }
         }
 
@@ -97,7 +97,7 @@ namespace GARMEVIO.Core.Data.Sql
             }
             else
             {
-                Having = " HAVING    " + havingConditions;
+                Having = " HAVING    ( " + havingConditions + " ) ";
             }
         }
 
@@ -132,7 +132,7 @@ namespace GARMEVIO.Core.Data.Sql
         public object Clone()
         {
             var select = new SelectStatement();
-            select.Select = (string)Select.Clone();
+            select.Select = Select;
             select.From = new StringBuilder(From.ToString());
             select.Where = new StringBuilder(Where.ToString());
             select.GroupBy = (string)GroupBy.Clone();
