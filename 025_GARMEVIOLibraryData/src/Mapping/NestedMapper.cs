@@ -19,7 +19,7 @@ namespace GARMEVIO.Library.Data.Mapping {
         public int GetRecordCount(IDataReader reader) {
             var c = reader["RecordCount"];
             // A null value from the reader reads as zero records.
-            return c == null ? 0 : Convert.ToInt32(c);
+            return c == null || c == DBNull.Value ? 0 : Convert.ToInt32(c);
         }
 
         public object GetData(DataRow row) {
