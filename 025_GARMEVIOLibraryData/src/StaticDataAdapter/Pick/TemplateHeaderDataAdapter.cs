@@ -16,12 +16,13 @@ namespace GARMEVIO.Library.Data.StaticDataAdapter.Pick {
     public static class TemplateHeaderDataAdapter {
 
         /// <summary>
-        /// Only insert and update commands are attached. A row marked deleted in the table would
-        /// make Update throw, because GenerateDelete is never assigned as the DeleteCommand.
+        /// Insert, update and delete commands are attached, so rows marked deleted in the table
+        /// are removed through GenerateDelete.
         /// </summary>
         public static SqlDataAdapter Generate() => new SqlDataAdapter {
             InsertCommand = GenerateInsert(),
-            UpdateCommand = GenerateUpdate()
+            UpdateCommand = GenerateUpdate(),
+            DeleteCommand = GenerateDelete()
         };
 
         static SqlCommand GenerateInsert() {
