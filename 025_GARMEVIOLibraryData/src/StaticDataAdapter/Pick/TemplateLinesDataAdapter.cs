@@ -15,12 +15,12 @@ namespace GARMEVIO.Library.Data.StaticDataAdapter.Pick {
     public static class TemplateLinesDataAdapter {
 
         /// <summary>
-        /// There is no DeleteCommand, so removing a line through this adapter fails when Update
-        /// runs.
+        /// Removing a line through this adapter runs the DeleteCommand, keyed by TemplateLineId.
         /// </summary>
         public static SqlDataAdapter Generate() => new SqlDataAdapter {
             InsertCommand = GenerateInsert(),
-            UpdateCommand = GenerateUpdate()
+            UpdateCommand = GenerateUpdate(),
+            DeleteCommand = GenerateDelete()
         };
 
         static SqlCommand GenerateInsert() {
