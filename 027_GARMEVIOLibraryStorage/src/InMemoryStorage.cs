@@ -6,8 +6,8 @@ using System.Linq;
 namespace GARMEVIO.Library.Storage
 {
     /// <summary>
-    /// Keeps whole files as byte arrays keyed by the exact path string. Only SaveFile takes the
-    /// lock; other members read the dictionary without it.
+    /// Keeps whole files as byte arrays keyed by the exact path string. Only SaveFile and
+    /// DeleteFile take the lock; other members read the dictionary without it.
     /// </summary>
     public class InMemoryStorage : IStorageService
     {
@@ -65,7 +65,10 @@ namespace GARMEVIO.Library.Storage
             {
                 throw new FileNotFoundException();
             }
-            _files.Remove(path);
+            lock (_files)
+            {
+                _files.Remove(path);
+            }
         }
 
         /// <summary>
