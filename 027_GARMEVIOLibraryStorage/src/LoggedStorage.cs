@@ -22,9 +22,9 @@ namespace GARMEVIO.Library.Storage
 
         public void SaveFile(string path, Stream stream)
         {
-            // Reading Length throws on streams that cannot seek, so non-seekable streams fail here
-            // before any save.
-            _log.Trace($"Storage save path={path} bytes={stream.Length}");
+            // Length is only read on streams that can seek, so non-seekable streams are saved
+            // without a byte count.
+            _log.Trace($"Storage save path={path} bytes={(stream.CanSeek ? stream.Length : (long?)null)}");
             _storage.SaveFile(path, stream);
         }
 
@@ -32,8 +32,8 @@ namespace GARMEVIO.Library.Storage
         {
             var result = _storage.GetFile(path);
             // Logs after the read so the returned length can be shown; the null check keeps a null
-            // result from throwing.
-            _log.Trace($"Storage got path={path} bytes={result?.Length}");
+            // result from throwing, and Length is only read on streams that can seek.
+            _log.Trace($"Storage got path={path} bytes={(result != null && result.CanSeek ? result.Length : (long?)null)}");
             return result;
         }
 
