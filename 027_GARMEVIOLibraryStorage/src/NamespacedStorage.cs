@@ -77,9 +77,9 @@ namespace GARMEVIO.Library.Storage
         private string DedupePrefix(string path)
         {
             // Collapses a doubled prefix, e.g. "a/a/x" becomes "a/x", so a path already carrying
-            // the prefix is not nested twice. It replaces every occurrence, not only the leading
-            // one.
-            return !string.IsNullOrEmpty(_prefix) ? path?.Replace(_prefix + _prefix, _prefix) : path;
+            // the prefix is not nested twice. Only the leading occurrence is collapsed.
+            if (string.IsNullOrEmpty(_prefix) || path == null) return path;
+            return path.StartsWith(_prefix + _prefix, StringComparison.Ordinal) ? path.Substring(_prefix.Length) : path;
         }
 
         /// <summary>
