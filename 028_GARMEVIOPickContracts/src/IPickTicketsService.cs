@@ -72,7 +72,7 @@ namespace GARMEVIO.Pick.Contracts
         // out a ticket.
         [TWExport(null, true, true, false, false, false, new[] { "AddPickTicket", "EditPickTicket", "DeletePickTicket", "ExecutePickTicket" }, new string[] { })]
         void Save(Principal p, HeaderDto header, List<ToPickDto> toPick = null, List<PickedDto> picked = null, bool close = false, bool isRequisition = false);
-        void Save(HeaderDto header, List<ToPickDto> toPick = null, List<PickedDto> picked = null, bool close = false, string orgId = "dev08", bool isRequisition = false, bool isScheduling = false);
+        void Save(HeaderDto header, List<ToPickDto> toPick = null, List<PickedDto> picked = null, bool close = false, string orgId = null, bool isRequisition = false, bool isScheduling = false);
         void SaveToPick(string orgId, ToPickDto toPick);
         void SetStatus(Guid pickTicketId, PickTicketStatus newStatus, string orgId);
         // Sets or clears the Picked flag of one line to pick.
