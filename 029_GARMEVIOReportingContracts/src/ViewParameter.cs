@@ -134,7 +134,7 @@ namespace GARMEVIO.Reporting.Contracts
 			if (!(value is Enum) && !(value is string))
 			{
 				TypeCode code = Convert.GetTypeCode(value);
-				if (code >= TypeCode.SByte && code <= TypeCode.DateTime)
+				if (code >= TypeCode.SByte && code <= TypeCode.Decimal)
 					return val;
 			}
 			decimal number;
@@ -153,6 +153,8 @@ namespace GARMEVIO.Reporting.Contracts
 		{
 			if (parm is System.DateTime)
 				return ((System.DateTime)parm).ToString("yyyy-MM-dd HH:mm:ss.fff");
+			else if (parm is IFormattable)
+				return ((IFormattable)parm).ToString(null, CultureInfo.InvariantCulture).Replace("'", "''");
 			else
 				return parm.ToString().Replace("'", "''");
 		}
