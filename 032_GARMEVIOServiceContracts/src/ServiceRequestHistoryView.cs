@@ -14,7 +14,7 @@ namespace GARMEVIO.Service.Contracts
         public Guid? InventoryKey { get; set; }
         public string Note { get; set; }
         /// <summary>
-        /// Nullable, yet Status reads it through Value.
+        /// Nullable; Status reads a null one as None.
         /// </summary>
         public ServiceRequestStatus? StatusId { get; set; }
         public int? Number { get; set; }
@@ -22,8 +22,8 @@ namespace GARMEVIO.Service.Contracts
         public DateTime CreatedOn { get; set; }
         public ServiceRequestStatus Status
         {
-            // Throws InvalidOperationException when StatusId is null.
-            get => StatusId.Value;
+            // Returns None when StatusId is null.
+            get => StatusId ?? ServiceRequestStatus.None;
         }
         public DateTimeOffset RecordTimestamp { get; set; }
         public long RecordIndex { get; set; }
