@@ -12,8 +12,8 @@ namespace GARMEVIO.Library.Share.Email
     }
 
     static readonly Regex _styleTagsRegex = new Regex(
-      @"<style>[^<]*<\/style>",
-      RegexOptions.Compiled
+      @"<style\b[^>]*>[^<]*<\/style>",
+      RegexOptions.Compiled | RegexOptions.IgnoreCase
     );
 
     static readonly Regex _htmlTagsRegex = new Regex(
