@@ -25,8 +25,11 @@ namespace GARMEVIO.Library.Share.Passwords
       var saltBytes = Convert.FromBase64String(salt);
       var hashBytes = BufferUtil.Combine(saltBytes, passwordBytes);
 
-      var hashAlgorithm = HashAlgorithm.Create("SHA512");
-      var hashOutputBytes = hashAlgorithm.ComputeHash(hashBytes);
+      byte[] hashOutputBytes;
+      using (var hashAlgorithm = HashAlgorithm.Create("SHA512"))
+      {
+        hashOutputBytes = hashAlgorithm.ComputeHash(hashBytes);
+      }
 
       var hash = Convert.ToBase64String(hashOutputBytes);
       return hash;
