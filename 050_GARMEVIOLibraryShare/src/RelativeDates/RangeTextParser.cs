@@ -10,6 +10,7 @@ namespace GARMEVIO.Library.Share.RelativeDates
     public static string[] Separator = new[] { RelativeDateRange.Delimiter };
 
     readonly string[] _tokens;
+    readonly int _offset;
     readonly string _rangeType;
     readonly string _rangeText;
     readonly Func<int, RelativeDateRange> _createRange;
@@ -40,6 +41,7 @@ namespace GARMEVIO.Library.Share.RelativeDates
     {
       _tokens = rangeText.Split(Separator, StringSplitOptions.None);
       _rangeType = rangeType;
+      _offset = 1;
       _rangeText = rangeText;
       _createRange = createRange;
 
@@ -74,16 +76,16 @@ namespace GARMEVIO.Library.Share.RelativeDates
 
     private void ParseRange()
     {
-      var fromRange = _createRange(Int32.Parse(_tokens[0]));
+      var fromRange = _createRange(Int32.Parse(_tokens[_offset]));
       From = fromRange.From;
 
-      var toRange = _createRange(Int32.Parse(_tokens[1]));
+      var toRange = _createRange(Int32.Parse(_tokens[_offset + 1]));
       To = toRange.To;
     }
 
     private void ParseSingle()
     {
-      var singleRange = _createRange(Int32.Parse(_tokens[0]));
+      var singleRange = _createRange(Int32.Parse(_tokens[_offset]));
       From = singleRange.From;
       To = singleRange.To;
     }
