@@ -94,6 +94,7 @@ namespace GARMEVIO.Library.Share
                     {
                         // Existence is checked again because a file may have been removed after it
                         // was added.
+                        file.Refresh();
                         if (!file.Exists)
                             continue;
                         var entry = TarEntry.CreateEntryFromFile(file.FullName);
