@@ -25,7 +25,12 @@ public class ApplicationService
   public void ApplicationEnd()
   {
     _log.Info("Application_End");
-    foreach (var target in threads)
+    WeakReference[] snapshot;
+    lock (threads)
+    {
+      snapshot = threads.ToArray();
+    }
+    foreach (var target in snapshot)
     {
       try
       {
@@ -60,6 +65,9 @@ public class ApplicationService
 
   public static void RegisterWorker(Thread t)
   {
-    threads.Add(new WeakReference(t));
+    lock (threads)
+    {
+      threads.Add(new WeakReference(t));
+    }
   }
 }
