@@ -57,7 +57,15 @@ public class IntervalRunner
     {
       if (_thread.IsAlive)
       {
-        _thread.Abort();
+        try
+        {
+          _thread.Abort();
+        }
+        catch (PlatformNotSupportedException)
+        {
+          // Abort is unavailable on this runtime; ask the loop to end after its current cycle.
+          Running = false;
+        }
       }
     }
 
