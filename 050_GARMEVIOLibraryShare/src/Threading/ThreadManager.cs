@@ -51,6 +51,7 @@ namespace GARMEVIO.Library.Share.Threading
           {
             if (SwallowExceptions == false)
             {
+              _running = false;
               throw;
             }
 
