@@ -92,7 +92,7 @@ public static class CsvUtility
       }
       else if (valueString.Contains("\"")) return WrapInQuotes(EscapeDoubleQuotes(value));
       else if (valueString.Contains(this._delimeter.ToString())) return WrapInQuotes(value);
-      else if (valueString.Contains("\r\n")) return WrapInQuotes(value);
+      else if (valueString.Contains("\r") || valueString.Contains("\n")) return WrapInQuotes(value);
       else return valueString;
     }
 
