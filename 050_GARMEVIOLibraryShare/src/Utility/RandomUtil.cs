@@ -165,8 +165,8 @@ public static class RandomUtil
     var chars = new StringBuilder();
     for (var i = 0; i < length; i++)
     {
-      // Length - 1 is passed as the exclusive bound, so the last character ('Z') is never picked.
-      var index = RandomInt("1234567890abcdefghijklmnopqrstuvwxyzABCDEFGHIJKLMNOPQRSTUVWXYZ".Length - 1);
+      // Length is passed as the exclusive bound, so every character, including 'Z', can be picked.
+      var index = RandomInt("1234567890abcdefghijklmnopqrstuvwxyzABCDEFGHIJKLMNOPQRSTUVWXYZ".Length);
       chars.Append("1234567890abcdefghijklmnopqrstuvwxyzABCDEFGHIJKLMNOPQRSTUVWXYZ"[index]);
     }
 
@@ -178,8 +178,8 @@ public static class RandomUtil
     var chars = new StringBuilder();
     for (var i = 0; i < length; i++)
     {
-      // As above, 'Z' is never produced.
-      var index = RandomInt("abcdefghijklmnopqrstuvwxyzABCDEFGHIJKLMNOPQRSTUVWXYZ".Length - 1);
+      // As above, every letter, including 'Z', can be produced.
+      var index = RandomInt("abcdefghijklmnopqrstuvwxyzABCDEFGHIJKLMNOPQRSTUVWXYZ".Length);
       chars.Append("abcdefghijklmnopqrstuvwxyzABCDEFGHIJKLMNOPQRSTUVWXYZ"[index]);
     }
 
