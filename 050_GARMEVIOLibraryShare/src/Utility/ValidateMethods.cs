@@ -16,10 +16,10 @@ public static class ValidateMethods
   public static  string MultipleEmailRegexPattern = @"^[a-zA-Z0-9'$^&*!._%+?#|-]+@[a-zA-Z0-9.-]+\.[a-zA-Z]{2,}(?:;\s*[a-zA-Z0-9'$^&*!._%+?#|-]+@[a-zA-Z0-9.-]+\.[a-zA-Z]{2,})*$";
 
   /// <summary>
-  /// TimeSpan(100) is 100 ticks, which is 10 microseconds, so long inputs can hit
+  /// The match timeout is 100 milliseconds; inputs that exceed it raise
   /// RegexMatchTimeoutException.
   /// </summary>
-  public static  Regex _multilpeEmailRegex = new Regex(MultipleEmailRegexPattern, RegexOptions.IgnoreCase, new TimeSpan(100));
+  public static  Regex _multilpeEmailRegex = new Regex(MultipleEmailRegexPattern, RegexOptions.IgnoreCase, TimeSpan.FromMilliseconds(100));
 
   public static bool IsValidEmail(string email)
   {
