@@ -65,7 +65,7 @@ namespace GARMEVIO.Library.Database
             var list = new List<T>();
             foreach (DataRow row in result.Table.Rows)
             {
-                list.Add((T)row[0]);
+                list.Add(row[0] == DBNull.Value ? default(T) : (T)row[0]);
             }
             return list;
         }
@@ -124,7 +124,7 @@ namespace GARMEVIO.Library.Database
 
         public static bool IsPartitionedDatabase(this IDatabase db)
         {
-            return !db.DbName.StartsWith("safet",StringComparison.InvariantCultureIgnoreCase);
+            return db.DbName != null && !db.DbName.StartsWith("safet",StringComparison.InvariantCultureIgnoreCase);
         }
 
         private class DictionaryResult<TKey, TResult>
