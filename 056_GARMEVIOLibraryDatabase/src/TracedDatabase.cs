@@ -37,7 +37,7 @@ namespace GARMEVIO.Library.Database
         private void WriteTraces(List<DatabaseCommand> commands)
         {
             var now = DateTimeOffset.UtcNow;
-            var filename = now.Ticks + ".sqltrace";
+            var filename = now.Ticks + "_" + Guid.NewGuid().ToString("N") + ".sqltrace";
             var fullpath = Path.Combine(_tracesFolder, filename);
             var trace = new StringBuilder();
             foreach (var c in commands)
