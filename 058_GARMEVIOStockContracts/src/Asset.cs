@@ -45,9 +45,9 @@ namespace GARMEVIO.Stock.Contracts
         }
 
         /// <summary>
-        /// Hashes the full key even when equality uses only the item id.
+        /// Hashes the item id alone, since both equality rules require matching item ids.
         /// </summary>
-        public override int GetHashCode() => Key.GetHashCode();
+        public override int GetHashCode() => (Key.ItemId as object)?.GetHashCode() ?? 0;
 
         public static bool operator ==(Asset left, Asset right) => Equals(left, right);
 
