@@ -65,7 +65,7 @@ namespace GARMEVIO.Stock.Contracts
             // Null or empty input throws rather than falling through to the default case.
             if (string.IsNullOrEmpty(itemType)) throw new ArgumentException();
 
-            itemType = itemType.Trim().ToUpper();
+            itemType = itemType.Trim().ToUpperInvariant();
             switch (itemType)
             {
                 case "T":
