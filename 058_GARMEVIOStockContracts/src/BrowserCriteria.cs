@@ -178,7 +178,7 @@ namespace GARMEVIO.Stock.Contracts
             set
             {
                 // Masters cannot be searched through this criteria and are rejected at assignment.
-                if (value == AssetType.Masters) {
+                if ((value & AssetType.Masters) != 0) {
                     throw new NotSupportedException();
                 }
                 _assetTypes = value;
