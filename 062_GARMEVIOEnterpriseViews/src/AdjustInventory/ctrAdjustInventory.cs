@@ -161,11 +161,16 @@ namespace GARMEVIO.Enterprise.Views.AdjustInventory
             this.btnCancel.Enabled = false;
             Cursor.Current = Cursors.WaitCursor;
 
-            this._wi.SaveAdjustment();
-
-            Cursor.Current = Cursors.Default;
-            this.btnSave.Enabled = true;
-            this.btnCancel.Enabled = true;
+            try
+            {
+                this._wi.SaveAdjustment();
+            }
+            finally
+            {
+                Cursor.Current = Cursors.Default;
+                this.btnSave.Enabled = true;
+                this.btnCancel.Enabled = true;
+            }
         }
 
         /// <summary>
