@@ -57,7 +57,7 @@ namespace GARMEVIO.Enterprise.Views.Administration.DataLoader
             }
             set
             {
-                cbTable.SelectedItem = value.ToString();
+                cbTable.SelectedItem = value.GetDescription();
             }
         }
 
