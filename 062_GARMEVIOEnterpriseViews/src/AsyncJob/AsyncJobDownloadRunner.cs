@@ -168,11 +168,13 @@ namespace GARMEVIO.Enterprise.Views.AsyncJob
                 {
                     _onProgress("Download Cancelled", 100);
                     _onNotCompleted("Download Cancelled");
+                    File.Delete(file);
                 }
                 else if (e.Error != null)
                 {
                     _onProgress("Download Error", 100);
                     _onNotCompleted(e.Error.Message);
+                    File.Delete(file);
                 }
                 else
                 {
