@@ -87,6 +87,7 @@ namespace GARMEVIO.Enterprise.Views.Attachments
       {
         txtLocation.Text = fd.FileName;
       }
+      fd.Dispose();
     }
 
     private void btnCancel_Click(object sender, EventArgs e)
@@ -175,14 +176,14 @@ namespace GARMEVIO.Enterprise.Views.Attachments
     {
       this.InvokeIfRequired(() =>
       {
-        // ProgressPercentage runs from 0 to 100, which fits the bar's default range.
-        progressBar1.Value = e.ProgressPercentage;
+        // The share of bytes sent runs from 0 to 100, which fits the bar's default range.
+        progressBar1.Value = e.TotalBytesToSend > 0 ? (int) (e.BytesSent * 100 / e.TotalBytesToSend) : 0;
         lblProgress.Text = string.Format("Transferred {0} / {1}", ProgressUtility.GetPrettyFileSize(e.BytesSent), ProgressUtility.GetPrettyFileSize(e.TotalBytesToSend));
       });
     }
 
     /// <summary>
-    /// The argument is not read, so the link path passes null. Closing casts Parent to Form, so the
+    /// The link path passes null, as it has no upload to report. Closing casts Parent to Form, so the
     /// control must sit directly on a form.
     /// </summary>
     private void UploadComplete(AsyncCompletedEventArgs e)
@@ -192,6 +193,10 @@ namespace GARMEVIO.Enterprise.Views.Attachments
       {
         SetFormState(Controls, true);
         grpProgress.Visible = false;
+        if(e != null && (e.Error != null || e.Cancelled))
+        {
+          MessageBox.Show(this, "The file could not be uploaded.", "Upload", MessageBoxButtons.OK, MessageBoxIcon.Error);
+        }
         ((Form) Parent).Close();
       });
     }
