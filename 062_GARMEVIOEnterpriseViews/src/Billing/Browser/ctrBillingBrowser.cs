@@ -193,6 +193,7 @@ namespace GARMEVIO.Enterprise.Views.Billing.Browser
             this.cblCostCenters.DataSource = costCenters.DataTable;
             this.cblCostCenters.DisplayMember = costCenters.DisplayMember;
             this.cblCostCenters.ValueMember = costCenters.ValueMember;
+            this.cblCostCenters.SelectedIndexChanged -= new EventHandler(this.cblCostCenters_SelectedIndexChanged);
             this.cblCostCenters.SelectedIndexChanged += new EventHandler(this.cblCostCenters_SelectedIndexChanged);
         }
 
@@ -354,6 +355,7 @@ namespace GARMEVIO.Enterprise.Views.Billing.Browser
                 else
                 {
                     this.lbBillTotal.Text = decimal.Zero.ToString("c");
+                    this.lbBillTotal.ForeColor = Color.Black;
                 }
 
                 // Same calculation as the billing total, but using the Job Cost view's filter.
@@ -374,6 +376,7 @@ namespace GARMEVIO.Enterprise.Views.Billing.Browser
                 else
                 {
                     this.lbJCTotal.Text = decimal.Zero.ToString("c");
+                    this.lbJCTotal.ForeColor = Color.Black;
                 }
             }
         }
@@ -502,6 +505,11 @@ namespace GARMEVIO.Enterprise.Views.Billing.Browser
                     if (item.IstransactionIdNull())
                     {
                         MessageBox.Show(this, "Misc. Charge/Credits can't be put on hold.", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                        return;
+                    }
+                    if (item.itemType != 'T'.ToString())
+                    {
+                        MessageBox.Show(this, "Only unique tools can be put on hold.", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         return;
                     }
                 }
