@@ -117,11 +117,13 @@ namespace GARMEVIO.Enterprise.Views.Billing.Export
         {
             // The edited values replace ExportFieldValues only when the sub-dialog returns OK.
             // Cancel keeps the old ones.
-            var ctrsetup = new ctrExportFieldValuesSetup(Result.ExportFieldValues);
-            var result = ctrsetup.ShowDialog();
-            if (result == DialogResult.OK)
+            using (var ctrsetup = new ctrExportFieldValuesSetup(Result.ExportFieldValues))
             {
-                Result.ExportFieldValues = ctrsetup.Result;
+                var result = ctrsetup.ShowDialog();
+                if (result == DialogResult.OK)
+                {
+                    Result.ExportFieldValues = ctrsetup.Result;
+                }
             }
         }
         bool IsValid()
