@@ -181,9 +181,9 @@ namespace GARMEVIO.Enterprise.Views.Billing.InvoiceBrowser
             {
                 foreach(var row in ugInvoices.Selected.Rows)
                 {
-                    // The cell at index 14 is cast straight to bool, so a null or non-bool value
+                    // The HasRates cell is cast straight to bool, so a null or non-bool value
                     // there throws; a false value counts the row as lacking rates.
-                    if((bool)row.Cells[14].Value == false)
+                    if((bool)row.Cells["HasRates"].Value == false)
                     {
                         missingRates = false;
                         missingRateCount = missingRateCount + 1;
