@@ -112,11 +112,11 @@ namespace GARMEVIO.Enterprise.Views.Billing.InvoiceBrowser
 
         private List<string> GetSelectedCostCenterIds()
         {
-            // The grid's DataSource must be a List<CostCenterCustomerView> for this cast to work.
-            // RefreshCostCenterGrid sets it to result.Data on OK, or to an empty list on status
-            // 991.
-            var costcenters = (List<CostCenterCustomerView>) ugCostCenters.DataSource;
+            // RefreshCostCenterGrid sets the grid's DataSource to result.Data on OK, or to an
+            // empty list on status 991; any other DataSource counts as no cost center selected.
+            var costcenters = ugCostCenters.DataSource as List<CostCenterCustomerView>;
             var selectedCostCenterIds = new List<string>();
+            if (costcenters == null) return selectedCostCenterIds;
             foreach (var costCenter in costcenters)
             {
                 if (costCenter.Selected) selectedCostCenterIds.Add(costCenter.CostCenterId.ToString());
