@@ -172,6 +172,7 @@ namespace GARMEVIO.Enterprise.Views.Billing.RateSheet
                     grid.DisplayLayout.Bands[0].Columns["weeklyRatePercent"].Hidden = true;
                     grid.DisplayLayout.Bands[0].Columns["weeklyRate"].Hidden = true;
                     grid.DisplayLayout.Bands[0].Columns["maintenanceRatePromoteAtPercent"].Hidden = true;
+                    grid.DisplayLayout.Bands[0].Columns["maxPeriodEnabled"].Hidden = true;
                     break;
             }
         }
