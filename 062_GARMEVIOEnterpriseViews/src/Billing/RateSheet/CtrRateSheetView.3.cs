@@ -500,7 +500,7 @@ namespace GARMEVIO.Enterprise.Views.Billing.RateSheet
             ultraGridColumn15.CellAppearance = appearance38;
             appearance39.BackColor = System.Drawing.Color.FromArgb(180, 190, 214);
             appearance39.BackColor2 = System.Drawing.Color.FromArgb(74, 96, 138);
-            appearance39.BackHatchStyle = Infragistics.Win.BackHatchStyle.Vertical;
+            appearance39.BackGradientStyle = Infragistics.Win.GradientStyle.Vertical;
             appearance39.FontData.BoldAsString = "False";
             appearance39.ForeColor = System.Drawing.Color.White;
             appearance39.TextHAlignAsString = "Center";
