@@ -60,8 +60,8 @@ namespace GARMEVIO.Enterprise.Views.Billing.RateSheet.PublishExcel
 			var result = false;
 
 			var refSheet = workbook.GetSheet("Reference");
-			var headerRow = refSheet.GetRow(1);
-			var cell = headerRow.GetCell(6);
+			var headerRow = refSheet?.GetRow(1);
+			var cell = headerRow?.GetCell(6);
 
 			if (cell != null)
 			{
@@ -114,12 +114,10 @@ namespace GARMEVIO.Enterprise.Views.Billing.RateSheet.PublishExcel
 			{
 				if (!(rowIterator.Current is IRow dataRow)) return dataTableToPopulate;
 
-				// Reading stops at the first row with too few cells, so later rows are not
-				// imported; a missing "Updated In Excel" column gives -1 and never stops it.
-				if (updatedInExcelFlagIndex >= dataRow.Cells.Count)
-					return dataTableToPopulate;
-
-				Debug.Print($@"Cell # {updatedInExcelFlagIndex} : {dataRow.Cells[updatedInExcelFlagIndex].CellType}");
+				// The flag cell is only printed when the row has enough cells; shorter rows are
+				// still imported.
+				if (updatedInExcelFlagIndex < dataRow.Cells.Count)
+					Debug.Print($@"Cell # {updatedInExcelFlagIndex} : {dataRow.Cells[updatedInExcelFlagIndex].CellType}");
 				var row = dataTableToPopulate.NewRow();
 
 				foreach (var cell in dataRow.Cells)
@@ -210,12 +208,12 @@ namespace GARMEVIO.Enterprise.Views.Billing.RateSheet.PublishExcel
 											//modify for percent column
 											if (mapping.WorksheetColumnName.Contains("%"))
 											{
-												// Only text like "0.5" (digits, a dot, one digit) is
-												// read as a fraction: 0.5 becomes 50; any other text
-												// becomes 0.
-												if (System.Text.RegularExpressions.Regex.IsMatch(cell.StringCellValue, "^[0-9]*\\.[0-9]$"))
+												// Only text like "0.5" or "1" (digits with an optional
+												// dot) is read as a fraction: 0.5 becomes 50; any other
+												// text becomes 0.
+												if (System.Text.RegularExpressions.Regex.IsMatch(cell.StringCellValue, "^[0-9]*\\.?[0-9]+$"))
 												{
-													row[column] = Convert.ToDouble(cell.StringCellValue) * 100;
+													row[column] = Convert.ToDouble(cell.StringCellValue, CultureInfo.InvariantCulture) * 100;
 												}
 												else
 													row[column] = 0.0;
@@ -246,7 +244,7 @@ namespace GARMEVIO.Enterprise.Views.Billing.RateSheet.PublishExcel
 						}
 						catch (Exception e)
 						{
-							Debug.WriteLine($"{e.Message}:: {cell.StringCellValue} , {cell.GetType()}");
+							Debug.WriteLine($"{e.Message}:: {cell} , {cell.GetType()}");
 							throw;
 						}
 					}
@@ -312,9 +310,9 @@ namespace GARMEVIO.Enterprise.Views.Billing.RateSheet.PublishExcel
 							var updateHasNoMatch = sourceRow[columnName].ToString();
 							var updateIsMissing = string.IsNullOrEmpty(updateHasNoMatch);
 							var updateNotFlaggedAsUnmatched = (!updateIsMissing && updateHasNoMatch != unmatchedFlag);
-							// The existing cost code is kept only when both values are set and the
-							// update carries the unmatched flag.
-							var updateOverWrite = isMissingFromUpdate || updateIsMissing || updateNotFlaggedAsUnmatched;
+							// The existing cost code is kept whenever the update carries the
+							// unmatched flag.
+							var updateOverWrite = (isMissingFromUpdate && updateHasNoMatch != unmatchedFlag) || updateIsMissing || updateNotFlaggedAsUnmatched;
 
 							if (updateOverWrite)
 							{
