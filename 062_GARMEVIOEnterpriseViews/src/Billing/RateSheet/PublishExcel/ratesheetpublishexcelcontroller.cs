@@ -189,6 +189,13 @@ namespace GARMEVIO.Enterprise.Views.Billing.RateSheet.PublishExcel
 			{
 				PopulateAndSaveWorkbook(ratesheetDataset, workbook, fileName);
 			};
+			backgroundWorker.RunWorkerCompleted += delegate(object sender, RunWorkerCompletedEventArgs e)
+			{
+				if (e.Error != null)
+				{
+					MessageBox.Show(e.Error.Message);
+				}
+			};
 			backgroundWorker.RunWorkerAsync();
 		}
 
@@ -219,13 +226,19 @@ namespace GARMEVIO.Enterprise.Views.Billing.RateSheet.PublishExcel
 				cellStyle2.Alignment = HorizontalAlignment.Right;
 				ICellStyle cellStyle3 = workbook.CreateCellStyle();
 				cellStyle3.IsLocked = false;
-				// cellStyle3 is the fallback style. Several branches change its alignment, and
-				// that change reaches every cell sharing it.
+				// cellStyle3 is the fallback style. Branches that need another alignment use a
+				// copy of it, so the change does not reach other cells sharing it.
 				cellStyle3.DataFormat = dataFormat.GetFormat("####");
 				cellStyle3.Alignment = HorizontalAlignment.Right;
 				ICellStyle cellStyle4 = workbook.CreateCellStyle();
 				cellStyle4.IsLocked = false;
 				cellStyle4.DataFormat = workbook.CreateDataFormat().GetFormat("text");
+				ICellStyle cellStyle5 = workbook.CreateCellStyle();
+				cellStyle5.CloneStyleFrom(cellStyle3);
+				cellStyle5.Alignment = HorizontalAlignment.Center;
+				ICellStyle cellStyle6 = workbook.CreateCellStyle();
+				cellStyle6.CloneStyleFrom(cellStyle3);
+				cellStyle6.Alignment = HorizontalAlignment.Left;
 				IRow row = worksheet.GetRow(0);
 				foreach (ICell cell in row.Cells)
 				{
@@ -269,7 +282,7 @@ namespace GARMEVIO.Enterprise.Views.Billing.RateSheet.PublishExcel
 							{
 								case TypeCode.Boolean:
 									cell2.SetCellValue(dataRow[column] != DBNull.Value && Convert.ToBoolean(dataRow[column]));
-									cell2.CellStyle = cellStyle3;
+									cell2.CellStyle = cellStyle5;
 									cell2.CellStyle.Alignment = HorizontalAlignment.Center;
 									break;
 								case TypeCode.Byte:
@@ -303,6 +316,7 @@ namespace GARMEVIO.Enterprise.Views.Billing.RateSheet.PublishExcel
 									else if (mappingByDataColumnName.WorksheetCellType == CellType.String)
 									{
 										cell2.SetCellValue(dataRow[column].ToString());
+										cell2.CellStyle = cellStyle6;
 										cell2.CellStyle.Alignment = HorizontalAlignment.Left;
 									}
 									else if (mappingByDataColumnName.WorksheetCellType == CellType.Numeric && mappingByDataColumnName.WorksheetColumnName.Contains("%"))
@@ -347,8 +361,9 @@ namespace GARMEVIO.Enterprise.Views.Billing.RateSheet.PublishExcel
 		public void SaveWorkbookToDisk(IWorkbook workbook, string saveWorkbookPath)
 		{
 			FileStream fileStream = null;
-			// The save is tried at most three times. Each IOException, such as the file being open
-			// in Excel, asks the user to retry, and Cancel stops without saving.
+			// The save is tried at most three times. Each IOException before the last, such as the
+			// file being open in Excel, asks the user to retry, and Cancel stops without saving.
+			// The last IOException is rethrown.
 			for (int i = 0; i < 3; i++)
 			{
 				try
@@ -360,6 +375,10 @@ namespace GARMEVIO.Enterprise.Views.Billing.RateSheet.PublishExcel
 				}
 				catch (IOException)
 				{
+					if (i == 2)
+					{
+						throw;
+					}
 					if (_rateSheetView.OpenRetrySaveDialog() == DialogResult.Cancel)
 					{
 						break;
