@@ -51,8 +51,6 @@ namespace GARMEVIO.Enterprise.Views.Billing.RateSheet.PublishExcel
 		{
 			IRow firstRow = referenceSheet.GetRow(0);
 			firstRow.CreateCell(0, CellType.String).SetCellValue("Hours");
-			// Merges C1:D1 across the two calculation method headers.
-			referenceSheet.AddMergedRegion(new CellRangeAddress(0, 0, 2, 3));
 
 			// AddRefHours creates rows 1 to 3. AddCalculationMethods reuses them, and
 			// AddRatesheetId expects row 1 to exist.
