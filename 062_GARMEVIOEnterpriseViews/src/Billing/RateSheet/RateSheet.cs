@@ -122,6 +122,7 @@ namespace GARMEVIO.Enterprise.Views.Billing.RateSheet
                 // wired to rows until Setup runs.
                 _rsCellEvents = new RateSheetCellEvents(this.HeaderRow);
             }
+            asyncDialog.Dispose();
         }
 
         public void BindDataSource()
@@ -230,7 +231,7 @@ namespace GARMEVIO.Enterprise.Views.Billing.RateSheet
                 masterCharges.TryGetValue(item.Value, out masterRow);
                 if (!object.Equals(masterRow, null))
                 {
-                    _grid.Rows.Move(item.Key, masterRow.Index);
+                    _grid.Rows.Move(item.Key, item.Key.Index > masterRow.Index ? masterRow.Index + 1 : masterRow.Index);
                 }
             }
         }
