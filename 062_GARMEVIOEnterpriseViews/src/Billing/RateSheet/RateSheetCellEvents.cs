@@ -246,6 +246,7 @@ namespace GARMEVIO.Enterprise.Views.Billing.RateSheet
             // Related rows with no item type are given "T" before the switch, so the "T" branches
             // below apply to them.
             if ((row.IsitemTypeNull())&&(row.relatedRow)) row.itemType = "T";
+            var itemType = row.IsitemTypeNull() ? null : row.itemType;
 
 			// Base, GL and cost code are enabled for every method; the switch only decides the
 			// method-specific sections.
@@ -283,11 +284,11 @@ namespace GARMEVIO.Enterprise.Views.Billing.RateSheet
 				    RateSheetCell.Enable(rsk.ListMinimum, ultraRow);
 				    // Maintenance is only opened for "T" items; other item types keep whatever
 				    // state the maintenance section already had.
-				    if (string.Compare(row.itemType, "T") == 0)
+				    if (string.Compare(itemType, "T") == 0)
 				    {
 				        RateSheetCell.Enable(rsk.ListMaintenance, ultraRow);
 				    }
-				    else if (string.Compare(row.itemType, "Q") == 0)
+				    else if (string.Compare(itemType, "Q") == 0)
 				    {
 				        RateSheetCell.Disable(rsk.ListReturnCredit, ultraRow);
 				        RateSheetCell.Disable(rsk.ListMaintenance, ultraRow);
@@ -302,14 +303,14 @@ namespace GARMEVIO.Enterprise.Views.Billing.RateSheet
 					RateSheetCell.Disable(rsk.ListInitialCharge, ultraRow);
 				    // Under hourly usage, maximum, maintenance, minimum and idle are opened only
 				    // for "T" items and closed for "Q" items.
-				    if (string.Compare(row.itemType, "T") == 0)
+				    if (string.Compare(itemType, "T") == 0)
 				    {
 				        RateSheetCell.Enable(rsk.ListMaximum, ultraRow);
 				        RateSheetCell.Enable(rsk.ListMaintenance, ultraRow);
 				        RateSheetCell.Enable(rsk.ListMinimum, ultraRow);
 				        RateSheetCell.Enable(rsk.ListIdle, ultraRow);
 				    }
-				    else if (string.Compare(row.itemType, "Q") == 0)
+				    else if (string.Compare(itemType, "Q") == 0)
 				    {
 				        RateSheetCell.Disable(rsk.ListMaximum, ultraRow);
 				        RateSheetCell.Disable(rsk.ListReturnCredit, ultraRow);
@@ -322,7 +323,7 @@ namespace GARMEVIO.Enterprise.Views.Billing.RateSheet
 			}
 		    // Applied after the switch so that it wins over any Enable of the maximum section
 		    // above: "Q" rows never get the max-charge checkbox.
-		    if (string.Compare(row.itemType, "Q") == 0)
+		    if (string.Compare(itemType, "Q") == 0)
             {
                 RateSheetCell.Disable(ultraRow.Cells["maxChargeEnabled"]);
             }
