@@ -22,8 +22,9 @@ namespace GARMEVIO.Enterprise.Views.Billing.RateSheet
 
             //Hook on BeforePaneButtonClick event of workspace to capture the Close button click         
             UltraDockWorkspace udw = (UltraDockWorkspace)_workspace;
-            // The handler is added on every Show call and never removed, so repeated calls can
-            // prompt more than once per close.
+            // Any handler added by an earlier Show call is removed first, so each close prompts
+            // only once.
+            udw.BeforePaneButtonClick -= Udw_BeforePaneButtonClick;
             udw.BeforePaneButtonClick += Udw_BeforePaneButtonClick;
             _ctr = Items.Get<CtrRateSheetView>("ctrRateSheet");
             // Only a control newly created by CabManager.Show gets bound; an existing one keeps
