@@ -110,9 +110,16 @@ namespace GARMEVIO.Enterprise.Views.CAB
             if (_lastTabClosed == e.Pane)
                 return;
 
-            // The top entry is the pane being closed, since activating it pushed it; the entry
-            // below it is the tab to bring back.
-            _lastTabClosed = _tabOrder.Pop();
+            // The top entry is usually the pane being closed, since activating it pushed it; the
+            // entry below it is the tab to bring back. When another pane is on top, it stays there.
+            _lastTabClosed = currentTabPane;
+            DockableControlPane topPane = _tabOrder.Pop();
+            if (topPane != currentTabPane)
+            {
+                if (topPane != null)
+                    _tabOrder.Push(topPane);
+                return;
+            }
             DockableControlPane nextPane =  _tabOrder.Pop();
             if (nextPane == null)
                 return;
