@@ -118,6 +118,11 @@ namespace GARMEVIO.Enterprise.Views
         {
             protected override bool OnBeforeBrowse(CefSharp.IWebBrowser browserControl, CefSharp.IBrowser browser, IFrame frame, IRequest request, bool userGesture, bool isRedirect)
             {
+                if (!userGesture)
+                {
+                    return false;
+                }
+
                 OpenInSystemBrowser(request.Url);
                 return true;
             }
