@@ -32,6 +32,7 @@ namespace GARMEVIO.Enterprise.Views
 
                 MessageBox.Show("Your credentials are invalid");
                 Subsytems.Instance.ShutDown();
+                return false;
             }
             catch (NetworkConnectionException e)
             {
