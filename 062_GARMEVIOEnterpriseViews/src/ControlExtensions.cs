@@ -9,8 +9,8 @@ namespace GARMEVIO.Enterprise.Views
     public static class ControlExtensions
     {
         /// <summary>
-        /// When no marshalling is needed, the action runs on a thread-pool task rather than inline,
-        /// so it is not on the UI thread and the caller does not wait for it.
+        /// When no marshalling is needed, the action runs inline on the current thread,
+        /// which already owns the control.
         /// </summary>
         public static void BeginInvokeIfRequired(this System.ComponentModel.ISynchronizeInvoke obj, System.Action action)
         {
@@ -20,7 +20,7 @@ namespace GARMEVIO.Enterprise.Views
                 obj.BeginInvoke(action, args);
             }
             else
-                Task.Run(action);
+                action();
         }
 
         /// <summary>
