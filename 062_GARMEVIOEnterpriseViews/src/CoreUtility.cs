@@ -16,13 +16,13 @@ namespace GARMEVIO.Enterprise.Views
             string tagId = null;
 
             if (sender is Control)
-                tagId = ((Control)sender).Tag.ToString();
+                tagId = ((Control)sender).Tag?.ToString();
             else if (sender is ToolStripMenuItem)
-                tagId = ((ToolStripMenuItem)sender).Tag.ToString();
+                tagId = ((ToolStripMenuItem)sender).Tag?.ToString();
             else
                 throw new ArgumentException("Unknown sender type");
 
-            return Role.StripRole(tagId);
+            return Role.StripRole(tagId ?? "");
         }
 
     }
