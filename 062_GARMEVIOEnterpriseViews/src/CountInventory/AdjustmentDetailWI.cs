@@ -29,7 +29,14 @@ namespace GARMEVIO.Enterprise.Views.CountInventory
             Lines = new BindingList<LineViewToProcess>(svc.ToLineViewToProcessList(view));
             _control = new AdjustmentDetail(this);
             _control.Lines = Lines;
-            _control.ShowDialog();
+            try
+            {
+                _control.ShowDialog();
+            }
+            finally
+            {
+                _control.Dispose();
+            }
         }
 
         public void AddLine()
