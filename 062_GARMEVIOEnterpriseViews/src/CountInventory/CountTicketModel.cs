@@ -252,6 +252,14 @@ namespace GARMEVIO.Enterprise.Views.CountInventory
 				allAssets.Add(current);
 				UpdateSummary(current);
 			}
+
+			foreach (var summary in SummaryList.ToList())
+			{
+				if (!allAssets.Contains(summary.Asset))
+				{
+					UpdateSummary(summary.Asset);
+				}
+			}
 		}
 
 		/// <summary>
