@@ -130,8 +130,9 @@ namespace GARMEVIO.Enterprise.Views.CountInventory
 
             if (dr == DialogResult.Yes)
             {
-                // If validation fails inside SaveData, nothing is saved, yet the method still
-                // returns true and the new ticket replaces the old one.
+                // If validation fails, nothing is saved and the open ticket stays in place.
+                if (!_control.ValidateData())
+                    return false;
                 SaveData(false);
             }
             if (dr == DialogResult.Cancel)
