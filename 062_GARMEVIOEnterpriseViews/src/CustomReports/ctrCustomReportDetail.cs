@@ -133,11 +133,11 @@ namespace GARMEVIO.Enterprise.Views.CustomReports
                 }
             }
 
-            // These sortings go into the report's list, not the orderings grid. LatchData in
-            // LoadPreviewData then replaces that list with the grid contents.
+            // These sortings go into the orderings grid, so LatchData in LoadPreviewData copies
+            // them into the report's list.
             foreach (OrderByColumn column in _report.TemplateOrderByColumns)
             {
-                _report.OrderByColumns.Add(column);
+                this.orderingsGrid.Rows.Add(new object[] { column, true });
             }
             this.LoadPreviewData();
         }
@@ -661,6 +661,7 @@ namespace GARMEVIO.Enterprise.Views.CustomReports
             DataGridViewRow row = this.orderingsGrid.SelectedRows[0];
             var orderedColumn = row.Cells[0].Value as OrderByColumn;
             this.orderingsGrid.Rows.RemoveAt(row.Index);            
+            LoadPreviewData();
         }
 
         private void CbxOrderings_SelectionChangeCommitted(object sender, EventArgs e)
