@@ -14,6 +14,7 @@ namespace GARMEVIO.Enterprise.Views.CustomReports
     public partial class ctrCustomReportResults : TWUserControl 
     {
         private CustomReport _report;
+        private System.Drawing.Point _cloudLocation;
 
         /// <summary>
         /// Builds a new report results control
@@ -21,6 +22,7 @@ namespace GARMEVIO.Enterprise.Views.CustomReports
         public ctrCustomReportResults() : base()
         {
             InitializeComponent();
+            _cloudLocation = ctrCustomReportCloud.Location;
             // RunLoaded may be raised off the UI thread, so OnRunLoaded marshals back before
             // touching controls.
             ctrCustomReportCloud.RunLoaded += OnRunLoaded;
@@ -53,6 +55,8 @@ namespace GARMEVIO.Enterprise.Views.CustomReports
         private void ShowData()
         {
             lblFeedback.Text = "Generating your report...";
+            lblFeedback.Visible = true;
+            ctrCustomReportCloud.Location = _cloudLocation;
             ctrCustomReportCloud.Cursor = Cursors.WaitCursor;
             ctrCustomReportResults_Fill_Panel.Cursor = Cursors.WaitCursor;
             // The wait cursors set above stay until RunLoaded fires; if it never fires, they are
@@ -63,8 +67,7 @@ namespace GARMEVIO.Enterprise.Views.CustomReports
         private void OnRunLoaded(object sender, EventArgs e)
         {
             Action runLoaded = () => {
-                // Only hidden here, never shown again, so a later ShowReport sets the text on a
-                // label that stays hidden.
+                // Hidden once the run has loaded; ShowData shows it again for the next report.
                 lblFeedback.Visible = false;                
                 // Moves the results up into the freed space: lblFeedback sits at (3,3) and the
                 // cloud starts at (3,22), so the results gain 19 pixels of height.
