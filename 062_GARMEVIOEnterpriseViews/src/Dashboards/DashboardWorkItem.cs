@@ -24,11 +24,11 @@ namespace GARMEVIO.Enterprise.Views.Dashboards {
 
         /// <summary>
         /// Forwards a stockpoint change to the open dashboard. Before any Show...Dashboard call
-        /// _container is null, so this handler would throw.
+        /// _container is null, so this handler does nothing.
         /// </summary>
         [EventSubscription("topic://Core/CurrentStockpointChangeEvent", Thread = ThreadOption.UserInterface)]
         public void OnStockpointChange(object sender, DataEventArgs<Guid> e) {
-            _container.NotifyOfCabEvent("topic://Core/CurrentStockpointChangeEvent");
+            _container?.NotifyOfCabEvent("topic://Core/CurrentStockpointChangeEvent");
         }
 
         /// <summary>
@@ -37,7 +37,7 @@ namespace GARMEVIO.Enterprise.Views.Dashboards {
         /// </summary>
         [EventSubscription("TransferProcessedEvent", Thread = ThreadOption.UserInterface)]
         public void TransferProcessedEvent(object sender, DataEventArgs<bool> e) {
-            _container.NotifyOfCabEvent("topic://TWSCShell/SyncSuccessfulEvent");
+            _container?.NotifyOfCabEvent("topic://TWSCShell/SyncSuccessfulEvent");
         }
 
         public void ChangeNavigation(string navConstant) {
