@@ -106,7 +106,7 @@ namespace GARMEVIO.Enterprise.Views.Dashboards.Sections.Content.Chart
             // Y is pinned to 0 through 100 whatever the data holds.
             chart.ChartAreas[0].AxisY.Minimum = 0;
             chart.ChartAreas[0].AxisY.Maximum = 100;
-            chart.ChartAreas[0].AxisY.LabelStyle.Format = "p0";
+            chart.ChartAreas[0].AxisY.LabelStyle.Format = "0'%'";
             chart.ChartAreas[0].AxisX.Interval = 1;
             chart.ChartAreas[0].AxisX.LabelStyle.Format = "MMM yy";
             chart.ChartAreas[0].AxisX.IntervalType = DateTimeIntervalType.Months;
