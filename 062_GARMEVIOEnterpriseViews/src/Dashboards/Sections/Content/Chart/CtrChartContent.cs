@@ -57,7 +57,13 @@ namespace GARMEVIO.Enterprise.Views.Dashboards.Sections.Content.Chart
 
             control.Dock = DockStyle.Fill;
 
+            Control[] oldControls = new Control[Controls.Count];
+            Controls.CopyTo(oldControls, 0);
             Controls.Clear();
+            foreach (Control oldControl in oldControls)
+            {
+                oldControl.Dispose();
+            }
             Controls.Add(control);
         }
 
