@@ -57,6 +57,11 @@ namespace GARMEVIO.Enterprise.Views.Dashboards.Sections.Content.Favorites {
 			} else {
 				var selected = (FavoriteListItem)lbxMain.SelectedItem;
 				Favorite fav = FavoritesCollection.Instance.GetByName(selected.Name);
+				foreach (dsFavorites.FavoritesRow existing in _favorites.DataTable) {
+					if ((existing.RowState & DataRowState.Deleted) == 0 && Equals(existing.navKey, fav.NavKey)) {
+						return;
+					}
+				}
 
 				// Add to database
 				dsFavorites.FavoritesRow newRow = _favorites.DataTable.NewFavoritesRow();
@@ -296,7 +301,7 @@ namespace GARMEVIO.Enterprise.Views.Dashboards.Sections.Content.Favorites {
 		/// <summary>
 		/// Looked up by name on every read.
 		/// </summary>
-		public Favorite Favorite { get { return FavoritesCollection.Instance[_name]; } }
+		public Favorite Favorite { get { return FavoritesCollection.Instance.GetByName(_name); } }
 		public string Name { get { return _name; } }
 		public object Tag { get { return _tag; } }
 
