@@ -61,6 +61,10 @@ namespace GARMEVIO.Enterprise.Views.Dashboards.Sections.Content.Favorites
                 return;
             }
 
+            while (pnlFlowLayout.Controls.Count > 0)
+            {
+                pnlFlowLayout.Controls[0].Dispose();
+            }
             pnlFlowLayout.Controls.Clear();
             _favorites.GetBySearchCriteria(TWUser.Instance.EntityId, _module);
             // Favourites are listed in the user's saved order, taken from the sorting-key column.
@@ -69,6 +73,10 @@ namespace GARMEVIO.Enterprise.Views.Dashboards.Sections.Content.Favorites
             {
                 dsFavorites.FavoritesRow favorite = (dsFavorites.FavoritesRow)favoriteRow.Row;
                 Favorite f = FavoritesCollection.Instance[favorite.navKey];
+                if (f == null)
+                {
+                    continue;
+                }
                 // Favourites the user has no permission for are skipped, but their saved rows are
                 // left in place.
                 bool blnShowItem = TWUser.Instance.Permitted(f.NavConstant);
@@ -107,6 +115,7 @@ namespace GARMEVIO.Enterprise.Views.Dashboards.Sections.Content.Favorites
                 _favorites.Update();
                 RefreshContent();
             }
+            dlg.Dispose();
             
         }
     }
