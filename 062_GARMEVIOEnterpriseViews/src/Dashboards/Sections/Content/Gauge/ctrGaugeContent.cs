@@ -57,7 +57,11 @@ namespace GARMEVIO.Enterprise.Views.Dashboards.Sections.Content.Gauge
                 // Data is null when no metric is set, so GaugeFactory can receive null.
                 var control = GaugeFactory.Create(metricId, e.Data);
                 control.Dock = DockStyle.Fill;
+                var previous = new Control[Controls.Count];
+                Controls.CopyTo(previous, 0);
                 Controls.Clear();
+                foreach (Control old in previous)
+                    old.Dispose();
                 Controls.Add(control);
             }
         }
