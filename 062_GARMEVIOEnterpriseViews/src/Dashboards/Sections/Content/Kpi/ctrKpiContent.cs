@@ -182,22 +182,25 @@ namespace GARMEVIO.Enterprise.Views.Dashboards.Sections.Content.Kpi
 
             var foreColor = e.Item.Selected ? SystemColors.HighlightText : ForeColor;
 
-            var format = new StringFormat();
+            using (var format = new StringFormat())
+            using (var brush = new SolidBrush(foreColor))
+            {
             // Only cells whose Tag holds a non-null decimal are right-aligned. A boxed null
             // decimal fails this test, so an empty value is drawn left-aligned like text.
             if (e.SubItem.Tag is decimal?)
             {
                 format.Alignment = StringAlignment.Far;
-                e.Graphics.DrawString(e.SubItem.Text, e.SubItem.Font, new
-                SolidBrush(foreColor),
+                e.Graphics.DrawString(e.SubItem.Text, e.SubItem.Font,
+                brush,
                 e.SubItem.Bounds.Right - e.Item.ListView.Margin.Right, e.SubItem.Bounds.Y, format);
             }
             else
             {
                 format.Alignment = StringAlignment.Near;
-                e.Graphics.DrawString(e.SubItem.Text, e.SubItem.Font, new
-                SolidBrush(foreColor),
+                e.Graphics.DrawString(e.SubItem.Text, e.SubItem.Font,
+                brush,
                 e.SubItem.Bounds.Left + e.Item.ListView.Margin.Left,  e.SubItem.Bounds.Y, format);
+            }
             }
         }
 
@@ -325,7 +328,7 @@ namespace GARMEVIO.Enterprise.Views.Dashboards.Sections.Content.Kpi
         }
 
         /// <summary>
-        /// Same result as the overload above. Here a failure only goes to debug output, and Current
+        /// Same result as the overload above. Here a failure is also logged, and Current
         /// and Previous stay null.
         /// </summary>
         private MetricRetrievedEventArgs RetrieveDataPoints(DashboardMetric metric)
@@ -351,7 +354,7 @@ namespace GARMEVIO.Enterprise.Views.Dashboards.Sections.Content.Kpi
             }
             catch(Exception ex)
             {
-                Debug.WriteLine(ex.Message);
+                GARMEVIO.Enterprise.Business.Ioc.Resolve<ILog>().Error(ex);
             }
 
             return eventArgs;
