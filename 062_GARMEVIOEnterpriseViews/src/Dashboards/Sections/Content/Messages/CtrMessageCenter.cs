@@ -241,7 +241,7 @@ namespace GARMEVIO.Enterprise.Views.Dashboards.Sections.Content.Messages
 
             SuspendLayout();
 
-            pnlFlowLayout.Controls.Clear();
+            _ClearLinks();
 
             pnlFlowLayout.Controls.AddRange(_links.ToArray());
 
@@ -275,7 +275,39 @@ namespace GARMEVIO.Enterprise.Views.Dashboards.Sections.Content.Messages
 
         public override void ClearContents()
         {
+            _ClearLinks();
+        }
+
+        private void _ClearLinks()
+        {
+            // A font differing from the panel's was set on the label and is owned by it.
+            var oldControls = new List<Control>();
+            var ownFonts = new List<Font>();
+            foreach (Control control in pnlFlowLayout.Controls)
+            {
+                oldControls.Add(control);
+                if (!ReferenceEquals(control.Font, pnlFlowLayout.Font))
+                {
+                    ownFonts.Add(control.Font);
+                }
+            }
+
             pnlFlowLayout.Controls.Clear();
+
+            foreach (Control control in oldControls)
+            {
+                var linkLabel = control as LinkLabel;
+                if (linkLabel != null)
+                {
+                    linkLabel.LinkClicked -= LinkClicked;
+                }
+                control.Dispose();
+            }
+
+            foreach (Font font in ownFonts)
+            {
+                font.Dispose();
+            }
         }
 
         protected override void Dispose(bool disposing)
