@@ -130,10 +130,10 @@ namespace GARMEVIO.Enterprise.Views.Dashboards.Sections
 
         private void AllControlsEnabled(bool enabled)
         {
-            // Only controls that are currently disabled go through EnableControl. This leaves
-            // alone whatever state a control already has.
+            // Only controls whose state differs from the requested one go through EnableControl.
+            // Controls already in the requested state are left alone.
             foreach (Control control in Controls)
-            if (!control.Enabled)
+            if (control.Enabled != enabled)
                 TWUser.Instance.EnableControl(control, enabled);
         }
 
