@@ -58,7 +58,20 @@ namespace GARMEVIO.Enterprise.Views.Item.SubControls
         {
             InitializeComponent();
 
-            btnOK.Click += (s, e) => this.DialogResult = DialogResult.OK;
+            btnOK.Click += (s, e) =>
+            {
+                int days;
+                if (string.IsNullOrEmpty(tbxMeterInterval.Text) || int.TryParse(tbxMeterInterval.Text, out days))
+                {
+                    this.DialogResult = DialogResult.OK;
+                }
+                else
+                {
+                    MessageBox.Show(this, "Enter a whole number of days.", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    tbxMeterInterval.Focus();
+                    tbxMeterInterval.SelectAll();
+                }
+            };
             btnCancel.Click += (s, e) => this.DialogResult = DialogResult.Cancel;
         }
 
