@@ -137,9 +137,9 @@ namespace GARMEVIO.Enterprise.Views.Item.WorkItems
                 if (WorkItemRegistry.Instance.MasterBrowserWI == null)
                     WorkItemRegistry.Instance.MasterBrowserWI = this.WorkItems.AddNew<GARMEVIO.Enterprise.Views.Tools.MasterBrowser.MasterBrowserWorkItem>("MasterBrowserWorkItem");
 
-                // The tool browser is always opened in multi-select mode; allowMultiple is not
-                // passed on.
-                WorkItemRegistry.Instance.MasterBrowserWI.ShowPopup(dgCallback, true);
+                // The tool browser opens in the selection mode the caller asks for through
+                // allowMultiple.
+                WorkItemRegistry.Instance.MasterBrowserWI.ShowPopup(dgCallback, allowMultiple);
             }
         }
 
