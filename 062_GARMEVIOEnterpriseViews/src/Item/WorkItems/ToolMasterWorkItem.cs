@@ -42,11 +42,10 @@ namespace GARMEVIO.Enterprise.Views.Item.WorkItems
 
         public void EditToolMaster(Guid masterId, bool activate)
         {
-            // Hidden views ignore edit requests, and _master must already be set by Show.
-            if (!_master.IsVisible) return;
-
+            // Without activate, views that are hidden or not yet shown ignore edit requests.
             if (activate)
                 Show(_workspace);
+            else if (_master == null || !_master.IsVisible) return;
 
             _master.EditMaster(masterId);
         }
@@ -126,8 +125,8 @@ namespace GARMEVIO.Enterprise.Views.Item.WorkItems
                 if (WorkItemRegistry.Instance.MasterBrowserWI == null)
                     WorkItemRegistry.Instance.MasterBrowserWI = this.WorkItems.AddNew<GARMEVIO.Enterprise.Views.Tools.MasterBrowser.MasterBrowserWorkItem>("MasterBrowserWorkItem");
 
-                // Tool model browsing is always multi-select here, whatever AllowMultiple says.
-                WorkItemRegistry.Instance.MasterBrowserWI.ShowPopup(dgCallback, true);
+                // Tool model browsing follows the caller's AllowMultiple choice.
+                WorkItemRegistry.Instance.MasterBrowserWI.ShowPopup(dgCallback, AllowMultiple);
             }
         }
 
