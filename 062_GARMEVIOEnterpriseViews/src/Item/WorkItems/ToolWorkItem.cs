@@ -47,10 +47,11 @@ namespace GARMEVIO.Enterprise.Views.Item.WorkItems
         }
         public void EditTool(ma.InventoryKey key, bool activate, bool readOnly)
         {
-            // Editing only happens while the control is visible, so a call made before Show has
-            // run, or after the pane has closed, is ignored and no record is loaded.
-            if (!_tool.IsVisible) return;
+            // Editing only happens while the control is visible, so unless activate shows it first,
+            // a call made before Show has run, or after the pane has closed, is ignored and no
+            // record is loaded.
             if (activate) Show(_workspace);
+            if (_tool == null || !_tool.IsVisible) return;
             _tool.Edit(key, readOnly);
         }
         public void EditTransfer(ma.InventoryKey key)
