@@ -108,6 +108,9 @@ namespace GARMEVIO.Enterprise.Views.Item {
         /// OwnerIsRootForQuantityTools is on.
         /// </summary>
         private void OwnerChanged() {
+            if (this._ignoreChangeEvents)
+                return;
+
             if (this.State == DetailState.CreatingNew && this.Asset.Info.ItemType == E.ItemType.QuantityTool
                 && !Ioc.Resolve<IFlagsAdapter>().GetFlag("OwnerIsRootForQuantityTools", false)) {
                 this.clpAssignedTo.SelectedValue = this.clpOwner.SelectedValue;
@@ -606,6 +609,11 @@ namespace GARMEVIO.Enterprise.Views.Item {
 
                 Load_Master(masterId);
                 Load_Item(key.ItemId);
+                if (this.ItemRow == null || this.ItemRow.ItemId != key.ItemId) {
+                    _ignoreChangeEvents = false;
+                    Cursor.Current = Cursors.Default;
+                    return;
+                }
                 Load_Misc(Asset);
 
                 try {
@@ -736,6 +744,7 @@ namespace GARMEVIO.Enterprise.Views.Item {
                 if (iBO.DataTable.Count < 1) {
                     MessageBox.Show("Item not found", "Missing Item", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     CloseMe();
+                    return;
                 }
                 ItemRow = iBO.DataTable[0];
                 this.nextNumberControl.Text = ItemRow.ItemNumber;
@@ -1118,14 +1127,14 @@ namespace GARMEVIO.Enterprise.Views.Item {
             this._validator.IsValueSelected(this.clpOwner);
 
 
+            // The meter may be empty. If filled, it must be an integer.
+            if (tbxMeter.Text != "")
+                this._validator.IsInt(this.tbxMeter);
+
             // Tool info failures take priority over all sub tabs.
             string keyOfFirstInvalid = null;
             if (!this._validator.AllTestsPassed)
                 keyOfFirstInvalid = "ToolInfo";
-
-            // The meter may be empty. If filled, it must be an integer.
-            if (tbxMeter.Text != "")
-                this._validator.IsInt(this.tbxMeter);
 
             // Sub tabs never opened are null and are skipped, since they hold no edits.
             this.IsValid(this._repairParts, "RepairParts", ref keyOfFirstInvalid);
@@ -1135,6 +1144,11 @@ namespace GARMEVIO.Enterprise.Views.Item {
             this.IsValid(this._serviceHistory, "ServiceHistory", ref keyOfFirstInvalid);
             this.IsValid(this._purchaseAndCostInfo, "PurchaseAndCostInfo", ref keyOfFirstInvalid);
             this.IsValid(this._leaseInfo, "LeaseRental", ref keyOfFirstInvalid);
+
+            if (keyOfFirstInvalid == "ServiceSchedule" || keyOfFirstInvalid == "ServiceHistory") {
+                this.utcService.Tabs[keyOfFirstInvalid].Selected = true;
+                keyOfFirstInvalid = "Service";
+            }
 
             if (keyOfFirstInvalid != null)
                 this.tabs.Tabs[keyOfFirstInvalid].Selected = true;
