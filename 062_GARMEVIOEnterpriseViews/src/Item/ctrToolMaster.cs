@@ -247,7 +247,7 @@ namespace GARMEVIO.Enterprise.Views.Item
             if (MasterRow != null)
             {
                 newModel = false;
-                LoadMaster(MasterRow.masterId, false, true);
+                LoadMaster(masterId, false, true);
             }
             else
             {
