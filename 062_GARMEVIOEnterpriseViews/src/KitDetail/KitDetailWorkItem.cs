@@ -31,7 +31,6 @@ namespace GARMEVIO.Enterprise.Views.KitDetail
         {
             ILog _log = Ioc.Resolve<ILog>();
             _log.Debug("Create kit");
-            Ioc.Resolve<ILog>().Debug("Create kit");
             _mainView.CreateNewKit();
         }
 
