@@ -189,7 +189,10 @@ namespace GARMEVIO.Enterprise.Views.KitDetail
                 // Reloads the current kit from storage, which drops any unsaved changes in the
                 // grid.
                 case "Refresh":                  
-                    EditKit(_kitId);
+                    if (!_isNewKit)
+                    {
+                        EditKit(_kitId);
+                    }
                     break;
             }
         }
@@ -257,7 +260,7 @@ namespace GARMEVIO.Enterprise.Views.KitDetail
 
         private void ultraGrid1_AfterCellUpdate(object sender, CellEventArgs e)
         {
-            IsDirty = false;
+            IsDirty = true;
         }
 
         #region Public Functions
@@ -723,10 +726,10 @@ namespace GARMEVIO.Enterprise.Views.KitDetail
         {
             if (ultraGrid1.Selected.Rows.Count > 0)
             {
-                for (int index = 0; index < ultraGrid1.Selected.Rows.Count; index++)
+                for (int index = ultraGrid1.Selected.Rows.Count; index > 0; index--)
                 {
-                    // Always takes index 0 of the current selection and counts against
-                    // Selected.Rows.Count on each pass. The loop relies on _kits.Remove dropping
+                    // Always takes index 0 of the current selection and makes one pass per row
+                    // selected at the start. The loop relies on _kits.Remove dropping
                     // the row from the bound view so the next selected row moves to index 0. If
                     // removal does not shrink the selection, the same row is handled again.
                     UltraGridRow row = ultraGrid1.Selected.Rows[0];
