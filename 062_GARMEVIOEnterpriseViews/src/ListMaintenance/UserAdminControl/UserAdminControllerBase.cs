@@ -67,10 +67,13 @@ namespace GARMEVIO.Enterprise.Views.ListMaintenance.UserAdminControl
 
             foreach (UltraGridRow row in View.RolesGrid.Rows)
             {
-                // Checked rows are added as new UserRoles rows with fresh record ids; unchecked
-                // rows are removed by user and role id.
+                // Checked rows not already stored are added as new UserRoles rows with fresh record
+                // ids; unchecked rows are removed by user and role id.
                 if (Boolean.Parse(row.Cells["checkBox"].Value.ToString()))
                 {
+                    Guid checkedRoleId = new Guid(row.Cells["RoleId"].Value.ToString());
+                    if (_dsUserRoles.UserRoles.Cast<dsUserRoles.UserRolesRow>().Any(r => r.roleId == checkedRoleId))
+                        continue;
                     GARMEVIO.Enterprise.Models.GenDataSets.Client.dsUserRoles.UserRolesRow nRow = _dsUserRoles.UserRoles.NewUserRolesRow();
                     nRow.recordId = Guid.NewGuid();
                     nRow.roleId = new Guid(row.Cells["RoleId"].Value.ToString());
