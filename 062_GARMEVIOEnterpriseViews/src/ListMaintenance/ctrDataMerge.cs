@@ -87,6 +87,18 @@ namespace GARMEVIO.Enterprise.Views.ListMaintenance
 			var settings = (ListDisplaySettings)lvReplaceThis.Tag;
 			foreach (ListViewItem item in lvReplaceThis.SelectedItems)
 			{
+				var alreadyAdded = false;
+				foreach (ListViewItem w in lvReplaceWith.Items)
+				{
+					if (((DataRow)w.Tag)[settings.IDColumn].Equals(((DataRow)item.Tag)[settings.IDColumn]))
+					{
+						alreadyAdded = true;
+					}
+				}
+				if (alreadyAdded)
+				{
+					continue;
+				}
 				var li = new ListViewItem
 				{
 					Text = ((DataRow)item.Tag)[settings.PrimaryUserColumn].ToString(), 
