@@ -52,10 +52,15 @@ namespace GARMEVIO.Enterprise.Views
 
                 return returnVal;
             }
-            else
+            else if (SortOrder == SortOrder.Descending)
             {
                 //Descending sort is selected, return negative result of compare operation.
                 return (-returnVal);
+            }
+            else
+            {
+                //No sort order is selected, treat items as equal.
+                return 0;
             }
         }
     }
