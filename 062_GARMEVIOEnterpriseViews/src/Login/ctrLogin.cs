@@ -141,7 +141,18 @@ namespace GARMEVIO.Enterprise.Views.Login
 
       // See if this is an SSO user.  If so, we do the magic.
       TWUser.Instance.Email = tbxUserName.Text.Trim();
-      if (TrySsoLogin())
+      bool ssoStarted;
+      try
+      {
+        ssoStarted = TrySsoLogin();
+      }
+      catch (Exception ex)
+      {
+        OnError(ex.Message);
+        Cursor = Cursors.Arrow;
+        return;
+      }
+      if (ssoStarted)
       {
         Cursor = Cursors.Arrow;
         return;
@@ -401,9 +412,7 @@ namespace GARMEVIO.Enterprise.Views.Login
 
       if (string.IsNullOrEmpty(tbxPassword.Text))
       {
-        lblError.Text += lblError.Text.Length == 0
-          ? "Password cannot be blank"
-          : " and Password cannot be blank";
+        lblError.Text = "Password cannot be blank";
 
         pnlUserInput.Enabled = true;
       }
@@ -435,7 +444,7 @@ namespace GARMEVIO.Enterprise.Views.Login
     private bool IsEmailValid()
     {
       const string pattern =
-        @"^([0-9a-zA-Z]([-.\w\+\']*[0-9a-zA-Z])*@([0-9a-zA-Z][-\w]*[0-9a-zA-Z]\.)+[0-9a-zA-Z]+)$";
+        @"^([0-9a-zA-Z]([-.\w\+\']*[0-9a-zA-Z])?@([0-9a-zA-Z][-\w]*[0-9a-zA-Z]\.)+[0-9a-zA-Z]+)$";
 
       // Could be sent an email with pipes in it.
       var splitEmail = tbxUserName.Text.Split('|');
