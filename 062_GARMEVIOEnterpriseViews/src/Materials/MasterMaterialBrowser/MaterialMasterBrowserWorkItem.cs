@@ -199,7 +199,14 @@ namespace GARMEVIO.Enterprise.Views.Materials.MasterMaterialBrowser
             Ioc.Resolve<ILog>().Debug("New material");
             if (WorkItemRegistry.Instance.MaterialMasterWI == null)
             {
-                WorkItemRegistry.Instance.MaterialMasterWI = base.WorkItems.AddNew<MaterialMasterWorkItem>("MaterialMasterWorkItem");
+                if (!base.WorkItems.Contains("MaterialMasterWorkItem"))
+                {
+                    WorkItemRegistry.Instance.MaterialMasterWI = base.WorkItems.AddNew<MaterialMasterWorkItem>("MaterialMasterWorkItem");
+                }
+                else
+                {
+                    WorkItemRegistry.Instance.MaterialMasterWI = base.WorkItems.Get<MaterialMasterWorkItem>("MaterialMasterWorkItem");
+                }
             }
             WorkItemRegistry.Instance.MaterialMasterWI.Show(_workspace);
             WorkItemRegistry.Instance.MaterialMasterWI.CreateNew();
