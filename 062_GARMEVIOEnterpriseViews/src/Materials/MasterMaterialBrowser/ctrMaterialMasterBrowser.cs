@@ -132,7 +132,7 @@ namespace GARMEVIO.Enterprise.Views.Materials.MasterMaterialBrowser
             }
             // The grid fills only for the "All ..." leaf and for per-manufacturer leaves. The
             // root, the category nodes and the "Manufacturers" grouping node fall through to
-            // UnBindBrowser, which only hides the count label.
+            // UnBindBrowser, which blanks the grid and hides the count label.
             if (manufacturerId != "Categories" && categoryId != "" && categoryId != "Manufacturers")
             //only fill browser if this is an "AllAssignments" (allcategories, all manufacturers, or combination)
             {
@@ -678,6 +678,7 @@ namespace GARMEVIO.Enterprise.Views.Materials.MasterMaterialBrowser
             browserArea.ActiveRow = null;
 
             cclSearchResults.Count = _browserFill.Data.MasterBrowserView.Rows.Count;
+            cclSearchResults.Visible = true;
         }
 
         private void IfRefreshingClearBrowserBeforeFill()
@@ -691,6 +692,7 @@ namespace GARMEVIO.Enterprise.Views.Materials.MasterMaterialBrowser
 
         private void UnBindBrowser()
         {
+            browserArea.DataSource = _blankView;
             cclSearchResults.Visible = false;
         }
 
