@@ -944,6 +944,9 @@ namespace GARMEVIO.Enterprise.Views.Materials.MaterialBrowser
             }
             else
             {
+                // A completion from a run that has since been replaced is ignored.
+                if (!ReferenceEquals(sender, _runner))
+                    return;
                 // A new view is built over each result, so any earlier kit RowFilter is dropped.
                 _browserFill = _runner.Result.DataTable;
                 _browserView = new DataView(_browserFill);
