@@ -1135,6 +1135,8 @@ namespace GARMEVIO.Enterprise.Views.PickTickets
         /// </summary>
         public void Pick(Guid pickTicketId)
         {
+            CleanForm();
+
             Headers = new PickTicketHeaders();
             Headers.GetPickTicketHeader(pickTicketId);
             Header = Headers.Data.PickTicketHeaders.FindBypickTicketId(pickTicketId);
@@ -1159,6 +1161,9 @@ namespace GARMEVIO.Enterprise.Views.PickTickets
 
             // load the new ticket on the form 
             LoadTicket();
+
+            // update toolbars with the save verbiage
+            UpdateToolBars();
         }
 
         /// <summary>
@@ -1389,11 +1394,14 @@ namespace GARMEVIO.Enterprise.Views.PickTickets
             set
             {
                 _isDirty = value;
-                // Becoming dirty appends "*" to the title. Becoming clean removes one trailing "*"
-                // if there is one.
+                // Becoming dirty appends "*" to the title unless it already ends in one. Becoming
+                // clean removes one trailing "*" if there is one.
                 if (_isDirty)
                 {
-                    Text += "*";
+                    if (!Text.EndsWith("*"))
+                    {
+                        Text += "*";
+                    }
                 }
                 else
                 {
