@@ -247,8 +247,9 @@ namespace GARMEVIO.Enterprise.Views.PickTickets
         {
           Ioc.Resolve<ILog>().Debug("PickTicketBrowser Search");
           // Disabled while Fill runs so a second click cannot start another search. It is enabled
-          // again only when the search completes normally.
+          // again when the search ends, whether it completes or throws.
           btnSearch.Enabled = false;
+          try {
           DateTime? dateFrom = null;
           // An empty-string Value, which the designer sets, counts as no date, just like null.
           if ((dtpFrom.Value != null) && (!string.IsNullOrEmpty(dtpFrom.Value.ToString()))) { dateFrom = Convert.ToDateTime(dtpFrom.Value); }
@@ -295,7 +296,9 @@ namespace GARMEVIO.Enterprise.Views.PickTickets
           this.ultraGrid.Selected.Rows.Clear();
           this.ultraGrid.ActiveRow = null;
           collectionCountLabel.Count = this.ultraGrid.Rows.Count;
+          } finally {
           btnSearch.Enabled = true;
+          }
         }
 
         private void ViewPickTicket()
