@@ -32,6 +32,7 @@ namespace GARMEVIO.Enterprise.Views
 
         public static int ProgressPercentage(long bytes, long totalBytes)
         {
+            if (totalBytes == 0) { return 0; }
             var calc = (double) bytes/(double) totalBytes;
             return Math.Min((int) (calc*100), 100);
         }
