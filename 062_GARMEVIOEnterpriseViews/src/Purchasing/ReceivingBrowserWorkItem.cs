@@ -29,14 +29,14 @@ namespace GARMEVIO.Enterprise.Views.Purchasing
             _workspace = dockWorkspace;
 
             //Check if the Browser has been loaded before - if not only then Init and BindMe
-            ctrReceivingBrowser ucReceivingBrowser = Items.Get<ctrReceivingBrowser>("ctrReceivingBrowser");
+            ctrReceivingBrowser ucReceivingBrowser = Items.Get<ctrReceivingBrowser>("ctrPOBrowser");
             if (ucReceivingBrowser == null)
             {
                 _init = true;
             }
 
-            // The view is shown under the name "ctrPOBrowser" while the lookup above uses
-            // "ctrReceivingBrowser", so the two names differ.
+            // The view is shown under the name "ctrPOBrowser", the same name the lookup
+            // above uses.
             ucReceivingBrowser = CabManager.Show<ctrReceivingBrowser>(this, _workspace, "ctrPOBrowser", "Receiving Browser");
 
             if (_init)
