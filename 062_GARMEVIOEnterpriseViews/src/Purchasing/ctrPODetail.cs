@@ -302,6 +302,7 @@ namespace GARMEVIO.Enterprise.Views.Purchasing
                     // instead of the typed table.
                     crtl.Init((this._pOrder.Header.Rows.Count == 0 ? new Guid(Header["purchaseOrderId"].ToString()) : this._pOrder.Header[0].PurchaseOrderId), false);
                     crtl.ShowDialog();
+                    crtl.Dispose();
                     break;
                 case "sec_02_10_02_AddToolToPurchaseOrder":
                     if (CanAddItem())
@@ -536,7 +537,7 @@ namespace GARMEVIO.Enterprise.Views.Purchasing
         }
         /// <summary>
         /// The vendor is accepted but never used. Without a location the price is 0, so repricing
-        /// with no ship-to selected sets every line's cost to zero.
+        /// skips that case and keeps the existing line costs.
         /// </summary>
         private decimal GetPrice(Guid? vendorId, Guid? newLocationId, Guid masterId)
         {
@@ -549,13 +550,15 @@ namespace GARMEVIO.Enterprise.Views.Purchasing
             return price;
         }
         /// <summary>
-        /// Overwrites cost on every row, including deleted ones, and reads MasterId as a non-null
-        /// Guid, so a line without a MasterId throws an invalid cast.
+        /// Overwrites cost on each line that is not deleted and has a MasterId. Does nothing when
+        /// no ship-to location is given.
         /// </summary>
         private void UpdateLinesPrices(Guid? vendorId, Guid? newLocationId)
         {
+            if (newLocationId == null) return;
             foreach (DataRow row in _pOrder.LinesView.Rows)
             {
+                if (row.RowState == DataRowState.Deleted || row.IsNull("MasterId")) continue;
                 var id = (Guid)row["MasterId"];
                 var price = GetPrice(vendorId, newLocationId, id);
                 row["cost"] = price;
