@@ -350,7 +350,7 @@ namespace GARMEVIO.Enterprise.Views.Purchasing
             // 
             // dtpReceivedDate
             // 
-            this.dtpReceivedDate.CustomFormat = "M/d/yyyy h:mm:ss";
+            this.dtpReceivedDate.CustomFormat = "M/d/yyyy h:mm:ss tt";
             this.dtpReceivedDate.DataBindings.Add(new System.Windows.Forms.Binding("Value", this.bsHeader, "ReceivedOn", true));
             this.dtpReceivedDate.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.dtpReceivedDate.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
