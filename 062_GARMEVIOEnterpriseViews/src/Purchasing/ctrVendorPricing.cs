@@ -126,6 +126,11 @@ namespace GARMEVIO.Enterprise.Views.Purchasing
 
         void Import()
         {
+            if (_integration == null)
+            {
+                MessageBox.Show("No price integration is set up for this organisation.", "Import File", MessageBoxButtons.OK);
+                return;
+            }
             OpenFileDialog dlg = new OpenFileDialog();
             DialogResult result = dlg.ShowDialog(this);
             if (result == DialogResult.OK)
