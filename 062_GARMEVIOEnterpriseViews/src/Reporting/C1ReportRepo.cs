@@ -30,7 +30,10 @@ namespace GARMEVIO.Enterprise.Views.Reporting
             if (ApplicationDeployment.IsNetworkDeployed)
             {
                 //load report definitions
-                xmlDocument.Load(new StreamReader(Path.GetDirectoryName(Application.ExecutablePath) + "\\ReportDefs\\" + container));
+                using (var reader = new StreamReader(Path.GetDirectoryName(Application.ExecutablePath) + "\\ReportDefs\\" + container))
+                {
+                    xmlDocument.Load(reader);
+                }
             }
             else
             {
