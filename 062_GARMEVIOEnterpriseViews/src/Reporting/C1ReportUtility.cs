@@ -55,7 +55,13 @@ namespace GARMEVIO.Enterprise.Views.Reporting
         /// </summary>
         static void SetReportItemVisibility(GroupCollection groups, string name, bool visible)
         {
-            foreach (Group group in groups)
+            List<Group> snapshot = new List<Group>();
+            foreach (Group item in groups)
+            {
+                snapshot.Add(item);
+            }
+
+            foreach (Group group in snapshot)
             {
                 if (group.Name.StartsWith(name))
                 {
