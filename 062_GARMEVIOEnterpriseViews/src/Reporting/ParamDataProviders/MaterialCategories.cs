@@ -92,6 +92,10 @@ namespace GARMEVIO.Enterprise.Views.Reporting.ParamDataProviders
                     // becomes 'O''Brien'.
                     dv.RowFilter = "type = '" + _itemType.Replace("'", "''") + "'";
                 }
+                else
+                {
+                    dv.RowFilter = string.Empty;
+                }
                 return dv;
             }
         }
