@@ -1514,7 +1514,7 @@ namespace GARMEVIO.Enterprise.Views.Reporting.ParamDataProviders
           // Single quotes in the item type are doubled so the value stays one string literal
           // inside the RowFilter expression; "O'Brien" becomes type = 'O''Brien'. A null item type
           // leaves any filter already on the shared default view in place.
-          dv.RowFilter = "type = '" + _itemType.Replace("'", "''") + "'";
+          dv.RowFilter = "type = '" + _itemType.Replace("'", "''") + "' OR masterCategoryId = '" + Guid.Empty.ToString() + "'";
         }
         return dv;
       }
