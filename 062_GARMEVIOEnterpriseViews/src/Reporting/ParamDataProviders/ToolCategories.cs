@@ -91,6 +91,10 @@ namespace GARMEVIO.Enterprise.Views.Reporting.ParamDataProviders
                     // Single quotes are doubled to keep the filter expression valid.
                     dv.RowFilter = "type = '" + _itemType.Replace("'", "''") + "'";
                 }
+                else
+                {
+                    dv.RowFilter = string.Empty;
+                }
                 return dv;
             }
         }
