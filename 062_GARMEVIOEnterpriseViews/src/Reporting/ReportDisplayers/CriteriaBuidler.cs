@@ -67,10 +67,9 @@ namespace GARMEVIO.Enterprise.Views.Reporting.ReportDisplayers
 
                 if (ctrl.Controls[0] is Panel)
                 {
-                    // The break stops the outer loop, so any sibling panels after the first nested
-                    // panel are not read.
+                    // After the nested panel is read, the outer loop goes on to the sibling panels.
                     DoBuild(ctrl);
-                    break;
+                    continue;
                 }
 
                 if (!(ctrl.Controls[0] is Label))
@@ -131,7 +130,8 @@ namespace GARMEVIO.Enterprise.Views.Reporting.ReportDisplayers
 
         private void BuildRptTextBox(Control control)
         {
-            _result.CriteriaList.Append(control.Name);
+            _result.CriteriaList.Append(" " + control.Controls[0].Text.Replace("?", string.Empty) + " ");
+            _result.CriteriaList.Append(control.Controls[1].Text + " ");
         }
 
         private static bool IsValidCriteriaCheckBoxLabelText(View viewType, string criteriaLabelText)
