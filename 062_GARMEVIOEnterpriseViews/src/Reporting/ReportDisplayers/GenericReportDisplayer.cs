@@ -237,6 +237,7 @@ namespace GARMEVIO.Enterprise.Views.Reporting.ReportDisplayers
                     ReportingEngine.PostProcessToolBrowserDetailReport(result, spec.View, reportParamsInfo.KeyValuePairParameters);
                 }
             }
+            dialog.Dispose();
 
             return result;
         }
@@ -261,6 +262,7 @@ namespace GARMEVIO.Enterprise.Views.Reporting.ReportDisplayers
                 result.ReadXml(dialog.ResultPath);
                 result = ReportingEngine.PostProcess(result, spec.View);
             }
+            dialog.Dispose();
 
             return result;
         }
