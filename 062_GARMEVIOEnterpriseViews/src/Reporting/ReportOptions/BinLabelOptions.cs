@@ -69,12 +69,22 @@ namespace GARMEVIO.Enterprise.Views.Reporting.ReportOptions
             System.Windows.Forms.Application.DoEvents();
             _reportId = reportId;
 
-            MasterCategories mc = new MasterCategories();
-            mc.AddSelectRow = false;
             // Reads the radio state so a reload keeps the category list matching the item type the
             // user last picked.
-            mc.ItemType = rdoTools.Checked ? rdoTools.Tag.ToString() : rdoConsumable.Tag.ToString(); 
-            lstMasters.DataProvider = mc;
+            if (rdoTools.Checked)
+            {
+                MasterCategories mc = new MasterCategories();
+                mc.AddSelectRow = false;
+                mc.ItemType = rdoTools.Tag.ToString();
+                lstMasters.DataProvider = mc;
+            }
+            else
+            {
+                MaterialCategories mc = new MaterialCategories();
+                mc.AddSelectRow = false;
+                mc.ItemType = rdoConsumable.Tag.ToString();
+                lstMasters.DataProvider = mc;
+            }
             lstMasters.Populate();
 
             ReportChooser ds5 = new ReportChooser();
