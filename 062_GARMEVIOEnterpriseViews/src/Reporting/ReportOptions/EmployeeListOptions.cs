@@ -55,8 +55,10 @@ namespace GARMEVIO.Enterprise.Views.Reporting.ReportOptions
 			so.ReportId = this._reportId;
 			cboSortBy.DataProvider  = so;
 			cboSortBy.Populate();
-			this.Load += delegate { this.refreshDisplay(); };
-			this.chkDetail.CheckedChanged += delegate { this.refreshDisplay(); };
+			this.Load -= this.onRefreshDisplay;
+			this.Load += this.onRefreshDisplay;
+			this.chkDetail.CheckedChanged -= this.onRefreshDisplay;
+			this.chkDetail.CheckedChanged += this.onRefreshDisplay;
 		}
 
 		public override void Init(Reportable report)
@@ -148,6 +150,11 @@ namespace GARMEVIO.Enterprise.Views.Reporting.ReportOptions
 		#endregion
 
 		#region Event Handlers
+		private void onRefreshDisplay(object sender, EventArgs e)
+		{
+			this.refreshDisplay();
+		}
+
 		private void refreshDisplay() {
 			// Detail implies bar codes; the bar-code box stays locked while detail is on.
 			chkBarcode.Checked = chkDetail.Checked;
