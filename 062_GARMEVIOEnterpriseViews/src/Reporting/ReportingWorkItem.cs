@@ -150,7 +150,10 @@ namespace GARMEVIO.Enterprise.Views.Reporting
                     // the path comes from the location of this assembly's first module.
                     if (ApplicationDeployment.IsNetworkDeployed)
                     {
-                        doc.Load(new StreamReader(Path.GetDirectoryName(Application.ExecutablePath) + @"\ReportDefs\Transfer_Reports.xml"));
+                        using (var reader = new StreamReader(Path.GetDirectoryName(Application.ExecutablePath) + @"\ReportDefs\Transfer_Reports.xml"))
+                        {
+                            doc.Load(reader);
+                        }
                     }
                     else
                     {
@@ -177,10 +180,15 @@ namespace GARMEVIO.Enterprise.Views.Reporting
                         transfers.Sort = string.Empty;
                     }                                
                 };
-                // The preview opens even if DoWork threw. In that case args.Error is set and the
-                // report may be empty.
+                // If DoWork threw, args.Error is set; the error is submitted and no preview
+                // opens.
                 worker.RunWorkerCompleted += (sender, args) =>
                 {
+                    if (args.Error != null)
+                    {
+                        Errors.Submit(args.Error, ErrorCode.Unexpected);
+                        return;
+                    }
                     var previewer = new C1PrintPreviewDialog
                                         {
                                             Document = c1Report.Document,
@@ -204,7 +212,10 @@ namespace GARMEVIO.Enterprise.Views.Reporting
 
             if (ApplicationDeployment.IsNetworkDeployed)
             {
-                doc.Load(new StreamReader(Path.GetDirectoryName(Application.ExecutablePath) + @"\ReportDefs\Transfer_Reports.xml"));
+                using (var reader = new StreamReader(Path.GetDirectoryName(Application.ExecutablePath) + @"\ReportDefs\Transfer_Reports.xml"))
+                {
+                    doc.Load(reader);
+                }
             }
             else
             {
@@ -242,13 +253,16 @@ namespace GARMEVIO.Enterprise.Views.Reporting
 
         /// <summary>
         /// Wraps the first table of the fetched set in a view. The table is named after the view
-        /// enum. If the job dialog was cancelled the set has no tables, and Tables[0] throws.
+        /// enum. If the job dialog was cancelled the set has no tables, and the view is empty.
         /// </summary>
         private static DataView GetReportData(View rptView, InClause addtlCriteria)
         {
             var table = new DataTable(rptView.ToString());
             DataSet detailSrc = GetReportDataSet(rptView, new List<object> { addtlCriteria });
-            table.Merge(detailSrc.Tables[0]);
+            if (detailSrc.Tables.Count > 0)
+            {
+                table.Merge(detailSrc.Tables[0]);
+            }
 
             return new DataView(table);
         }
@@ -273,11 +287,12 @@ namespace GARMEVIO.Enterprise.Views.Reporting
             // nullable, so no null check is done.
             var jobId = ReportingEngine.GetReportJobId(viewType, parameters, null, new Dictionary<string, object>());
             var dataSrc = new DataSet();
-            AsyncJobProgressDialog diag = new AsyncJobProgressDialog(jobId, "", true);
-
-            if (diag.ShowDialog() == DialogResult.OK)
+            using (AsyncJobProgressDialog diag = new AsyncJobProgressDialog(jobId, "", true))
             {
-                dataSrc.ReadXml(diag.ResultPath);
+                if (diag.ShowDialog() == DialogResult.OK)
+                {
+                    dataSrc.ReadXml(diag.ResultPath);
+                }
             }
             return dataSrc;
         }
@@ -291,12 +306,13 @@ namespace GARMEVIO.Enterprise.Views.Reporting
             {
                 return dataSrc;
             }
-            AsyncJobProgressDialog diag = new AsyncJobProgressDialog(jobId.Value, "", true);
-
-            if (diag.ShowDialog() == DialogResult.OK)
+            using (AsyncJobProgressDialog diag = new AsyncJobProgressDialog(jobId.Value, "", true))
             {
-                dataSrc.ReadXml(diag.ResultPath);
-                dataSrc = ReportingEngine.PostProcess(dataSrc, viewType);
+                if (diag.ShowDialog() == DialogResult.OK)
+                {
+                    dataSrc.ReadXml(diag.ResultPath);
+                    dataSrc = ReportingEngine.PostProcess(dataSrc, viewType);
+                }
             }
             return dataSrc;
         }
