@@ -206,7 +206,10 @@ namespace GARMEVIO.Enterprise.Views.Reporting
          // Old options are cleared first so SelectedOptions, which reads the first child of
          // gbxOptions, only ever sees the current layout's control, or null when no report row is
          // found.
+         ctrReportOptionsBase oldOptions = SelectedOptions;
          gbxOptions.Controls.Clear();
+         if (oldOptions != null)
+            oldOptions.Dispose();
          Reportable currentRow = SelectedReportsRow;
          if (currentRow == null)
             return;
@@ -296,6 +299,7 @@ namespace GARMEVIO.Enterprise.Views.Reporting
          // ShowDialog blocks until btnClose closes this parent form, which btnClose_Click reaches
          // through Parent.
          parent.ShowDialog();
+         parent.Dispose();
       }
 
       #endregion Methods 
