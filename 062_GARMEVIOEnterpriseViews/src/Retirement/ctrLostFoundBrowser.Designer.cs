@@ -595,7 +595,7 @@ namespace GARMEVIO.Enterprise.Views.Retirement
             ultraGridColumn162.RowLayoutColumnInfo.SpanY = 2;
             ultraGridColumn163.Header.Caption = "PI";
             ultraGridColumn163.Header.VisiblePosition = 15;
-            ultraGridColumn163.RowLayoutColumnInfo.OriginX = 22;
+            ultraGridColumn163.RowLayoutColumnInfo.OriginX = 40;
             ultraGridColumn163.RowLayoutColumnInfo.OriginY = 0;
             ultraGridColumn163.RowLayoutColumnInfo.PreferredCellSize = new System.Drawing.Size(35, 0);
             ultraGridColumn163.RowLayoutColumnInfo.SpanX = 2;
