@@ -264,13 +264,13 @@ namespace GARMEVIO.Enterprise.Views.Service
             }
             if (rbnMonthly.Checked)
             {
-                _validator.IsInt(utePatternDayOfMonthMonthly);
+                _validator.IsInt(utePatternDayOfMonthMonthly, 1, 31);
                 _validator.IsPositiveInt(utePatternIntervalExplicitMonthly);
                 _validator.IsPositiveInt(utePatternIntervalCalculatedMonthly);
             }
             if (rbnYearly.Checked)
             {
-                _validator.IsInt(utePatternDayOfMonthYearly);
+                _validator.IsInt(utePatternDayOfMonthYearly, 1, 31);
             }
             // Max occurrences is checked whatever pattern or type is chosen, even when the range
             // group is hidden or disabled.
