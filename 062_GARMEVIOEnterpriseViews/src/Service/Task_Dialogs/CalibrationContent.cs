@@ -14,6 +14,7 @@ namespace GARMEVIO.Enterprise.Views.Service.Task_Dialogs
         private readonly WorkOrder _workOrder;
         private CalibrationSpecs _calibrationSpecs;
         private TaskDialog.DisplayMode _displayAs;
+        private Guid? _taskSpecId;
 
         /// <summary>
         /// Passes only when the as-left reading parses as a double and lies inside the standard
@@ -27,7 +28,9 @@ namespace GARMEVIO.Enterprise.Views.Service.Task_Dialogs
                 double asLeft;
                 var isDouble = double.TryParse(tbxAsLeft.Text, out asLeft);
                 if (!isDouble) return false;
-                return asLeft <= double.Parse(tbxStandardMax.Text) && asLeft >= double.Parse(tbxStandardMin.Text);
+                double stdMin, stdMax;
+                if (!double.TryParse(tbxStandardMin.Text, out stdMin) || !double.TryParse(tbxStandardMax.Text, out stdMax)) return false;
+                return asLeft <= stdMax && asLeft >= stdMin;
             }
         }
 
@@ -109,8 +112,14 @@ namespace GARMEVIO.Enterprise.Views.Service.Task_Dialogs
 
         public void LoadTask(GARMEVIO.Enterprise.Models.DataSets.Views.dsWorkOrdersTasksView.WorkOrdersTasksViewRow task)
         {
-            // We don't actually want to load the values defined per WO.
-            // Instead we want the user to select the values from the drop down.
+            // The task's spec is selected so the range matches it; if the list is not bound yet,
+            // BindMe selects it.
+            _taskSpecId = task.IscalibrationSpecIdNull() ? (Guid?)null : task.calibrationSpecId;
+            if (_calibrationSpecs != null && _taskSpecId.HasValue)
+            {
+                cbxCalibrationSpec.SelectedValue = _taskSpecId.Value;
+                UpdateDisplay();
+            }
         }
 
         /// <summary>
@@ -188,6 +197,7 @@ namespace GARMEVIO.Enterprise.Views.Service.Task_Dialogs
             cbxCalibrationSpec.DataSource = _calibrationSpecs.DataTable;
             cbxCalibrationSpec.DisplayMember = _calibrationSpecs.DataTable.descriptionColumn.ToString();
             cbxCalibrationSpec.ValueMember = _calibrationSpecs.DataTable.calibrationSpecIdColumn.ToString();
+            if (_taskSpecId.HasValue) cbxCalibrationSpec.SelectedValue = _taskSpecId.Value;
             // Binding can select the first spec without raising SelectionChangeCommitted, so the
             // range, unit and selection are brought into step here.
             UpdateDisplay();
