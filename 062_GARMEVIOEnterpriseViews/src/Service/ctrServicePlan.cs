@@ -104,7 +104,7 @@ namespace GARMEVIO.Enterprise.Views.Service
             var noneSelected = SelectedServiceEventId == null;
 
             addTsmi.Enabled = noneSelected;
-            addFromModelTsmi.Enabled = noneSelected;
+            addFromModelTsmi.Enabled = noneSelected && ItemId != null;
 
             var oneSelected = SelectedServiceEventId != null;
 
@@ -179,7 +179,11 @@ namespace GARMEVIO.Enterprise.Views.Service
 
             dialog.ShowDialog();
 
-            if (dialog.DialogResult != DialogResult.OK) return;
+            if (dialog.DialogResult != DialogResult.OK)
+            {
+                dialog.Dispose();
+                return;
+            }
 
             var serviceEvents = new ServiceEvents();
             // Each chosen model event is copied to this item, the item's inventory key is written
@@ -197,6 +201,8 @@ namespace GARMEVIO.Enterprise.Views.Service
 
                 _CopyAttachments(r.workOrderId, se.workOrderId);
             }
+
+            dialog.Dispose();
 
             LoadDisplay();
         }
@@ -336,10 +342,10 @@ namespace GARMEVIO.Enterprise.Views.Service
             triggers.GetByRecordId(triggerRecordId);
 
             // An existing trigger is deleted when there is no recurrence or the recurrence type is
-            // 5. If no trigger exists in that case, a new one is still built in the else branch.
-            if ((recurrence == null || recurrence.recurrenceTypeId == 5) &&
-                triggers.DataTable.Count > 0)
+            // 5. If no trigger exists in that case, nothing is done.
+            if (recurrence == null || recurrence.recurrenceTypeId == 5)
             {
+                if (triggers.DataTable.Count == 0) return;
                 triggers.DataTable[0].Delete();
                 triggers.Update();
             }
