@@ -305,7 +305,7 @@ namespace GARMEVIO.Enterprise.Views.Service
             if (ultraGridRequiredParts.Selected.Rows.Count == 0)
                 return;
 
-            foreach (UltraGridRow row in ultraGridRequiredParts.Selected.Rows)
+            foreach (UltraGridRow row in ultraGridRequiredParts.Selected.Rows.Cast<UltraGridRow>().ToList())
             {
                 DeleteMatchingRowFromCharges(row.Cells["workOrderRequiredPartId"].Value.ToString());
                 // The charge is removed before the part row is deleted, because the part id is
@@ -555,6 +555,10 @@ namespace GARMEVIO.Enterprise.Views.Service
                     if (markRes == DialogResult.Yes)
                     {
                         SelectedTask.isDone = false;
+                    }
+                    else
+                    {
+                        return;
                     }
                 }
 
