@@ -85,7 +85,7 @@ namespace GARMEVIO.Enterprise.Views.Service
             if (ultraGridCharges.Selected.Rows.Count == 0)
                 return;
 
-            foreach (UltraGridRow SelectedRow in ultraGridCharges.Selected.Rows)
+            foreach (UltraGridRow SelectedRow in ultraGridCharges.Selected.Rows.Cast<UltraGridRow>().ToList())
             {
                 DialogResult dr = UIUtility.ShowDeleteRowYesNoMsg(DeleteChargesTitle);
                 if (dr == DialogResult.Yes)
@@ -142,6 +142,8 @@ namespace GARMEVIO.Enterprise.Views.Service
 
             // The screen is written to the model first so the task dialog works on the current
             // values.
+            if (!IsValid())
+                return;
             PersistInputs();
             int taskNumber = SelectedTaskNumber.Value;
             TaskDialog taskDialog = new TaskDialog(TaskDialog.DisplayMode.EditExisting, Model, taskNumber);
