@@ -251,9 +251,10 @@ namespace GARMEVIO.Enterprise.Views.Share
             System.Collections.Generic.List<Guid> GUIDList = new System.Collections.Generic.List<Guid>();
             foreach (DataRow row in exportTable.Rows)
             {
-                if (GUIDList.Contains(new Guid(row["masterId"].ToString()))) { continue; }
+                Guid parsedId;
+                if (!Guid.TryParse(row["masterId"].ToString(), out parsedId) || GUIDList.Contains(parsedId)) { continue; }
                 else
-                    GUIDList.Add(new Guid(row["masterId"].ToString()));
+                    GUIDList.Add(parsedId);
             }
             var dictReplacementCosts = MasterApi.GetReplacementCost(GUIDList);
             foreach (DataRow row in exportTable.Rows)
