@@ -64,7 +64,7 @@ namespace GARMEVIO.Enterprise.Views.Share
                     // back through the save dialog, so the user picks the path again.
                     if (MessageBox.Show(msg, "Cannot Export", MessageBoxButtons.RetryCancel) == DialogResult.Retry)
                     {
-                        ExportToCsv(dt, false);
+                        ExportToCsv(dt, useCaptionsForColumnNames);
                     }
                 }
                 else
@@ -191,9 +191,10 @@ namespace GARMEVIO.Enterprise.Views.Share
                     }
                     else
                     {
-                        // Other types are written unquoted with ToString(), using the current
-                        // culture. DBNull gives an empty field.
-                        builder.Append(dr[dataColumn].ToString() + fieldDelimeter);
+                        // Other types are written with ToString(), using the current culture, and
+                        // quoted only when they contain the delimiter. DBNull gives an empty field.
+                        string value = dr[dataColumn].ToString();
+                        builder.Append((value.IndexOf(fieldDelimeter) >= 0 ? "\"" + value + "\"" : value) + fieldDelimeter);
                     }
                 }
 
@@ -311,11 +312,9 @@ namespace GARMEVIO.Enterprise.Views.Share
             // the column type returned as int? needs to be fixed for proper export to CSV (no quotes)
             if (type.IsGenericType && type.GetGenericTypeDefinition() == typeof(Nullable<>))
             {
-                // get the correct type name from the index of the property object array
-                var properties = type.GetProperties();
-                // Rebuilds the underlying type from its simple name under the System namespace. An
-                // int? column becomes Int32, so it is written unquoted.
-                return Type.GetType("System." + properties[1].PropertyType.Name);
+                // Returns the underlying type. An int? column becomes Int32, so it is written
+                // unquoted.
+                return System.Nullable.GetUnderlyingType(type);
             }
             else
             {
