@@ -44,10 +44,10 @@ namespace GARMEVIO.Enterprise.Views.Share.PresentationHelpers.Entities
                 }
                 else
                 {
-                    // The value is passed as a string while the bound column holds Guids, and the
+                    // The value is passed as a Guid to match the bound column, and the
                     // getter casts base.SelectedValue back with "as Guid?", giving null when it is
                     // not a Guid.
-                    base.SelectedValue = value.Value.ToString();
+                    base.SelectedValue = value.Value;
                 }
             }
             get
