@@ -42,9 +42,8 @@ namespace GARMEVIO.Enterprise.Views.Share.PresentationHelpers.Entities
                 {
                     foreach (ValueListItem item in this.Items)
                     {
-                        // Every item's DataValue is cast to Guid, so the list must contain no
-                        // items with a null or non-Guid value.
-                        if (((Guid)item.DataValue) == value)
+                        // Items whose DataValue is null or not a Guid never match.
+                        if ((item.DataValue as Guid?) == value)
                         {
                             this.SelectedItem = item;
                             break;
