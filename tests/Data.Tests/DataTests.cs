@@ -206,6 +206,27 @@ namespace Data.Tests
         }
 
         [Fact]
+        public void CostCenterBillingRulesAreSavedBackWithTheirLaborRateSheet()
+        {
+            var costCenterId = Guid.NewGuid();
+            var labor = Guid.NewGuid();
+            _api.Answer("CostCenterBillingRulesService/Get", call => new GARMEVIO.Billing.Contracts.CostCenterBillingRulesDto
+            {
+                Id = Guid.NewGuid(), OrgId = "org-1", CostCenterId = costCenterId, RateSheetTools = Guid.NewGuid(), RateSheetLabor = labor
+            });
+            var adapter = _kernel.Get<IDaCostCenterBillingRules>();
+            var data = new dsCostCenterBillingRules();
+
+            adapter.FillByCostCenterId(data.CostCenterBillingRules, costCenterId);
+            data.CostCenterBillingRules[0].lofi_fofi = true;
+            adapter.Update(data);
+
+            var saved = _api.Sent("CostCenterBillingRulesService/Save").Single().Arg<GARMEVIO.Billing.Contracts.CostCenterBillingRulesDto>("costCenterBillingRules");
+            Assert.True(saved.LofiFofi);
+            Assert.Equal(labor, saved.RateSheetLabor);
+        }
+
+        [Fact]
         public void ServiceRequestStatusesComeBackAsUnchangedRows()
         {
             _api.Answer("WorkOrdersService/GetServiceRequestStatusesView", call =>
