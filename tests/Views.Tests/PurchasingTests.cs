@@ -140,10 +140,10 @@ namespace Views.Tests
                     CloudSession.Click(ticket, "sec_02_20_04_SaveReceipt");
                 }
                 Assert.DoesNotContain("Want to save now?", session.Messages);
-                // Each ticket and the later order are stored with the dates their new rows were given (an order's to the second).
+                // Each ticket and the later order are stored with the dates their new rows were given.
                 var stored = session.Cloud.Store.All(CloudApi.Store.BucketOf(typeof(GARMEVIO.Purchasing.Contracts.ReceiptHeaderDto))).Select(r => r["ReceivedOn"].ToObject<DateTime>());
                 Assert.Equal(receivedOn, stored.Where(receivedOn.Contains).OrderBy(d => d));
-                Assert.Contains(orderedOn.AddTicks(-orderedOn.Ticks % TimeSpan.TicksPerSecond), session.Cloud.Store.All(CloudApi.Store.BucketOf(typeof(GARMEVIO.Purchasing.Contracts.PurchaseOrderHeader))).Select(h => h["OrderDate"].ToObject<DateTime>()));
+                Assert.Contains(orderedOn, session.Cloud.Store.All(CloudApi.Store.BucketOf(typeof(GARMEVIO.Purchasing.Contracts.PurchaseOrderHeader))).Select(h => h["OrderDate"].ToObject<DateTime>()));
                 Assert.Equal(7, GARMEVIO.Enterprise.Business.Tools.ToolBrowserView.GetQuantityIn(rags, session.Yard.Id));
                 Assert.Equal(5, GARMEVIO.Enterprise.Business.Tools.ToolBrowserView.GetQuantityIn(gloves, session.Yard.Id));
             }
