@@ -95,11 +95,16 @@ namespace GARMEVIO.Enterprise.Views.AdjustInventory
             this.btnCancel.Enabled = false;
             Cursor.Current = Cursors.WaitCursor;
 
-            this._wi.SaveAdjustments();
-
-            Cursor.Current = Cursors.Default;
-            this.btnSave.Enabled = true;
-            this.btnCancel.Enabled = true;
+            try
+            {
+                this._wi.SaveAdjustments();
+            }
+            finally
+            {
+                Cursor.Current = Cursors.Default;
+                this.btnSave.Enabled = true;
+                this.btnCancel.Enabled = true;
+            }
         }
     }
 }
