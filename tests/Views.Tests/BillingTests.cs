@@ -269,25 +269,8 @@ namespace Views.Tests
         {
             using (var session = new CloudSession("04_20", "08_15", "08_20", "08_25", "08_30", "08_35", "08_45"))
             {
-                // A cost center made in the Lists tab.
-                session.WillAct("Cost Centers", editor =>
-                {
-                    CloudSession.Press(editor, "New");
-                    var added = ((UltraGrid)editor.Controls.Find("grdList", true).Single()).Rows.Last();
-                    added.Cells["costCenterNumber"].Value = "CC-1";
-                    added.Cells["description"].Value = "Bridge job";
-                    added.Cells["useBilling"].Value = true;
-                    CloudSession.Press(editor, "Save");
-                    CloudSession.Press(editor, "Close");
-                });
-                new ctrCostCenters().ShowDialog("Cost Centers", false);
-
-                // The billing browser: the cost center calculated, a misc charge typed in.
-                var browser = CalculatedWithACraneDeliveryToAdd(session);
-                // Added on the Billing tab, the charge is billed.
+                var browser = CraneDeliveryBilled(session);
                 var tabs = (Infragistics.Win.UltraWinTabControl.UltraTabControl)browser.Controls.Find("ultraTabControl1", true).Single();
-                tabs.SelectedTab = tabs.Tabs[1];
-                CloudSession.Click(browser, "sec_08_35_01_AddMiscChargeCredit");
                 // The browser lists the entries of the cost centers checked in it (here its All tab).
                 var centers = (CheckedListBox)browser.Controls.Find("cblCostCenters", true).Single();
                 centers.SetItemChecked(0, true);
@@ -336,6 +319,25 @@ namespace Views.Tests
                 // What was posted leaves the billing browser.
                 CloudSession.Click(browser, "sec_08_20_00_RefreshBillingBrowser");
                 Assert.Empty(listed.Rows);
+            }
+        }
+
+        [Fact]
+        public void InvoiceSelectedAndPrintedWithRatesIsToldToHaveNoRateData()
+        {
+            using (var session = new CloudSession("04_20", "08_20", "08_25", "08_30", "08_35", "08_45"))
+            {
+                // As the stand-in's operator sets it (README), with the cloud's own command: Print Invoices with Rates shown.
+                var url = new GARMEVIO.CoreApi.Client.ApiUrl();
+                url.UpdateUrl(session.Cloud.Url);
+                new GARMEVIO.CoreApi.Client.FlagsServiceRemote(url, new GARMEVIO.CoreApi.Client.ApiAuthToken()).SetFlag(session.User.OrgId, GARMEVIO.Users.Contracts.Enums.LicenseSources.Desktop, "InvoiceAddHistory", "Invoice history", false, true);
+                var invoiceBrowser = PostedAndInvoiced(session, CraneDeliveryBilled(session));
+
+                // The invoice, generated without rates, selected and printed with rates: the user is asked first.
+                ((UltraGrid)invoiceBrowser.Controls.Find("ugInvoices", true).Single()).Rows.Single().Selected = true;
+                session.WillAnswer("Cancel");
+                CloudSession.Click(invoiceBrowser, "sec_08_25_04_PrintInvoicesWithRates");
+                Assert.StartsWith("1 of your selected invoices do not have rate data.", session.Messages.Last());
             }
         }
 
@@ -651,6 +653,31 @@ namespace Views.Tests
                 CloudSession.Press(calc, "Calculate");
             });
             CloudSession.Click(browser, "sec_08_25_04_CalculateBilling");
+            return browser;
+        }
+
+        /// <summary>
+        /// A cost center made in the Lists tab; the billing browser: the cost center calculated, a misc charge typed in
+        /// and added on the Billing tab, where it is billed.
+        /// </summary>
+        private static ctrBillingBrowser CraneDeliveryBilled(CloudSession session)
+        {
+            session.WillAct("Cost Centers", editor =>
+            {
+                CloudSession.Press(editor, "New");
+                var added = ((UltraGrid)editor.Controls.Find("grdList", true).Single()).Rows.Last();
+                added.Cells["costCenterNumber"].Value = "CC-1";
+                added.Cells["description"].Value = "Bridge job";
+                added.Cells["useBilling"].Value = true;
+                CloudSession.Press(editor, "Save");
+                CloudSession.Press(editor, "Close");
+            });
+            new ctrCostCenters().ShowDialog("Cost Centers", false);
+
+            var browser = CalculatedWithACraneDeliveryToAdd(session);
+            var tabs = (Infragistics.Win.UltraWinTabControl.UltraTabControl)browser.Controls.Find("ultraTabControl1", true).Single();
+            tabs.SelectedTab = tabs.Tabs[1];
+            CloudSession.Click(browser, "sec_08_35_01_AddMiscChargeCredit");
             return browser;
         }
 
