@@ -118,6 +118,8 @@ namespace Views.Tests
                 var titles = jobCost.GetRow(0).Cells.ToDictionary(c => c.StringCellValue, c => c.ColumnIndex);
                 Assert.Equal("Rags", jobCost.GetRow(1).GetCell(titles["Item Description"]).StringCellValue);
                 jobCost.GetRow(1).GetCell(titles["Base Value"]).SetCellValue(12.5);
+                // and a cost code typed there that the org does not have.
+                jobCost.GetRow(1).GetCell(titles["Cost Code"]).SetCellValue("Crane hire");
                 using (var stream = System.IO.File.Create(file + ".xlsm"))
                     workbook.Write(stream);
                 session.WillAct("Open", dialog =>
@@ -136,6 +138,9 @@ namespace Views.Tests
                 // The sheet keeps one line of the model, with the value imported.
                 Assert.Equal(new[] { 12.5m }, session.Cloud.Store.All(CloudApi.Store.BucketOf(typeof(GARMEVIO.Billing.Contracts.Dtos.RateSheetLineDto)))
                     .Where(l => (int)l["EntryType"] == (int)GARMEVIO.Billing.Contracts.Enums.RateSheetEntryType.JobCost).Select(l => (decimal)l["BaseCost"]));
+                // The cost code that matched none is not stored as one.
+                Assert.Equal(new Guid?[] { null }, session.Cloud.Store.All(CloudApi.Store.BucketOf(typeof(GARMEVIO.Billing.Contracts.Dtos.RateSheetLineDto)))
+                    .Where(l => (int)l["EntryType"] == (int)GARMEVIO.Billing.Contracts.Enums.RateSheetEntryType.JobCost).Select(l => (Guid?)l["CostCodeId"]));
                 var grid = (UltraGrid)browserView.Controls.Find("ultraGrid", true).Single();
                 var tree = (Infragistics.Win.UltraWinTree.UltraTree)browserView.Controls.Find("ultraTree1", true).Single();
                 tree.Nodes[0].Nodes.Cast<Infragistics.Win.UltraWinTree.UltraTreeNode>().Single(n => Equals(n.Tag, (byte)RateSheetType.MaterialsConsumables)).Selected = true;
