@@ -120,18 +120,27 @@ namespace Views.Tests
                 jobCost.GetRow(1).GetCell(titles["Base Value"]).SetCellValue(12.5);
                 // and a cost code typed there that the org does not have.
                 jobCost.GetRow(1).GetCell(titles["Cost Code"]).SetCellValue("Crane hire");
-                using (var stream = System.IO.File.Create(file + ".xlsm"))
-                    workbook.Write(stream);
-                session.WillAct("Open", dialog =>
+                void Import(NPOI.SS.UserModel.IWorkbook book, string path)
                 {
-                    Nested(dialog).OfType<ComboBox>().Single(c => c.Text == "MC_RS-4.xlsm").Text = file + ".xlsm";
-                    CloudSession.Press(dialog, "Open");
-                });
-                CloudSession.Click(sheet, "sec_08_05_02_ImportFromExcel");
+                    using (var stream = System.IO.File.Create(path))
+                        book.Write(stream);
+                    session.WillAct("Open", dialog =>
+                    {
+                        Nested(dialog).OfType<ComboBox>().Single(c => c.Text == "MC_RS-4.xlsm").Text = path;
+                        CloudSession.Press(dialog, "Open");
+                    });
+                    CloudSession.Click(sheet, "sec_08_05_02_ImportFromExcel");
+                }
+                Import(workbook, file + ".xlsm");
                 Assert.Contains("Import rate sheet from Excel complete.", session.Messages);
                 var line = ((UltraGrid)sheet.Controls.Find("ultraGridJobCost", true).Single()).Rows.Single();
                 Assert.Equal("Rags", line.Cells["description"].Value);
                 Assert.Equal(12.5m, Convert.ToDecimal(line.Cells["baseCost"].Value));
+                // A workbook that is no published rate sheet (no reference sheet) is refused with the program's warning.
+                var other = new NPOI.XSSF.UserModel.XSSFWorkbook();
+                other.CreateSheet("Sheet1").CreateRow(0).CreateCell(0).SetCellValue("Rags");
+                Import(other, file + ".other.xlsm");
+                Assert.StartsWith("The requested import file cannot be loaded", session.Messages.Last());
 
                 // Deleted from the browser: gone from it and from the sheets a cost center is offered.
                 CloudSession.Click(sheet, "sec_08_05_02_EditRateSheet");
@@ -151,6 +160,7 @@ namespace Views.Tests
                 Assert.Equal(new object[] { Guid.Empty }, new GARMEVIO.Enterprise.Business.Billing.RateSheet().GetRateSheetsDDL(RateSheetType.MaterialsConsumables).Tables[0].Rows.Cast<DataRow>().Select(r => r["TWValue"]));
                 System.IO.File.Delete(file);
                 System.IO.File.Delete(file + ".xlsm");
+                System.IO.File.Delete(file + ".other.xlsm");
             }
         }
 
