@@ -139,8 +139,9 @@ namespace GARMEVIO.Enterprise.Views.Dashboards.Sections.Content.Favorites {
 			lbxSelected.Items.Clear();
 			foreach (dsFavorites.FavoritesRow row in _favorites.DataTable) {
 				// A deleted row stays in the table until changes are accepted, and its fields can
-				// no longer be read, so it is skipped rather than listed.
-				if ((row.RowState & DataRowState.Deleted) != 0) {
+				// no longer be read, so it is skipped rather than listed, as is a row whose entry
+				// is no longer in the catalogue.
+				if ((row.RowState & DataRowState.Deleted) != 0 || FavoritesCollection.Instance[row.navKey] == null) {
 					continue;
 				}
 				lbxSelected.Items.Add(new FavoriteListItem(row));
