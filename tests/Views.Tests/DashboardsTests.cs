@@ -50,6 +50,32 @@ namespace Views.Tests
                 again.RefreshContent();
 
                 Assert.Equal(chosen, again.Controls.Find("pnlFlowLayout", true).Single().Controls.Cast<Control>().Select(c => c.Text));
+
+                // Browse Tools picked again: still shown once.
+                session.WillAct("Favorites Manager", dialog =>
+                {
+                    var offered = (ListBox)dialog.Controls.Find("lbxMain", true).Single();
+                    offered.SelectedItem = offered.Items.Cast<FavoriteListItem>().First(i => i.Name == "Browse Tools");
+                    CloudSession.Press(dialog, "\u00ae");
+                    CloudSession.Press(dialog, "OK");
+                });
+                again.ShowConfigureDialog();
+                again.RefreshContent();
+                Assert.Equal(chosen, again.Controls.Find("pnlFlowLayout", true).Single().Controls.Cast<Control>().Select(c => c.Text));
+
+                // Browse Tool Models saved under a key the catalogue no longer holds: left out of the dashboard and the manager.
+                foreach (System.Data.DataRow row in session.Cloud.Store.DataSet("FavoritesService.Favorite").Tables[0].Rows.Cast<System.Data.DataRow>().Where(r => Equals(r["navKey"], 1)))
+                    row["navKey"] = 9999;
+                again.RefreshContent();
+                Assert.Equal(new[] { "Browse Tools" }, again.Controls.Find("pnlFlowLayout", true).Single().Controls.Cast<Control>().Select(c => c.Text));
+                string[] listed = null;
+                session.WillAct("Favorites Manager", dialog =>
+                {
+                    listed = ((ListBox)dialog.Controls.Find("lbxSelected", true).Single()).Items.Cast<FavoriteListItem>().Select(i => i.Name).ToArray();
+                    CloudSession.Press(dialog, "Cancel");
+                });
+                again.ShowConfigureDialog();
+                Assert.Equal(new[] { "Browse Tools" }, listed);
             }
         }
 
