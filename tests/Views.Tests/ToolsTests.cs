@@ -169,6 +169,33 @@ namespace Views.Tests
         }
 
         [Fact]
+        public void RefreshOnANewKitNotYetSavedKeepsItsLines()
+        {
+            using (var session = new CloudSession("00_65", "00_15"))
+            {
+                var kit = NewKitOf(session, "T-1");
+                CloudSession.Click(kit, "Refresh");
+                Assert.Equal(new[] { "T-1" }, Grid(kit).Rows.Select(r => (string)r.Cells["itemNumber"].Value));
+            }
+        }
+
+        /// <summary>A new kit from the kit browser's Add Kit, those stocked tools scanned into it, not saved.</summary>
+        private static ctrKitDetail NewKitOf(CloudSession session, params string[] numbers)
+        {
+            foreach (var number in numbers)
+                Stocked(session, number, "Chop saw");
+            Shell(session).Navigate("sec_00_15_00_BrowseKits");
+            CloudSession.Click(View<ctrToolBrowser>(session), "sec_00_65_01_AddKit");
+            var kit = View<ctrKitDetail>(session);
+            foreach (var number in numbers)
+            {
+                kit.Controls.Find("tbxInput", true).Single().Text = number;
+                ((Button)kit.Controls.Find("btnGo", true).Single()).PerformClick();
+            }
+            return kit;
+        }
+
+        [Fact]
         public void DeletedToolAndToolCategoryAreFoundInTheRecycleBinAndRestored()
         {
             using (var session = new CloudSession("00_15", "00_46", "04_05"))
