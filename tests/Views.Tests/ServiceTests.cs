@@ -351,25 +351,52 @@ namespace Views.Tests
             typeof(Control).GetMethod("ProcessCmdKey", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(view, new object[] { new Message(), Keys.Tab });
         }
 
+        /// <summary>Tool T-4 of model MT-4, whose Calibration Specs are "Torque at 50 Nm" and "Torque at 90 Nm" (each ±0.5 Nm), saved with the model.</summary>
+        private static void TwoSpecs(CloudSession session)
+        {
+            Inventory.Tool(session, "T-4", "Torque wrench");
+            session.Root.Items.AddNew<ShellModuleInit>().Load();
+            var model = ModelService(session, "MT-4", "CalibrationSpecs");
+            foreach (var torque in new[] { 50, 90 })
+            {
+                Inventory.Press(Inventory.All(model).OfType<GARMEVIO.Enterprise.Views.Item.SubControls.ctrCalibrations>().Single(), "Add");
+                var spec = Grid(model, "grdSpecs").Rows.Last();
+                foreach (var (column, value) in new (string, object)[] { ("description", $"Torque at {torque} Nm"), ("unit", "Nm"), ("stdMin", torque - 0.5), ("stdMax", torque + 0.5) })
+                    spec.Cells[column].Value = value;
+            }
+            CloudSession.Click(model, "sec_00_10_02_EditToolMaster");
+        }
+
+        /// <summary>A new work order of T-4 with a Calibration task (its spec box handed to <paramref name="spec"/>), saved open, the task selected.</summary>
+        private static ctrWorkOrder CalibrationTask(CloudSession session, Action<ComboBox> spec)
+        {
+            var order = NewOrder(session, "T-4");
+            session.WillAct("Add Task", task =>
+            {
+                ((ComboBox)task.Controls.Find("cbxTaskType", true).Single()).SelectedIndex = 2;
+                task.Controls.Find("tbxDescription", true).Single().Text = "Calibrate";
+                spec((ComboBox)task.Controls.Find("cbxCalibrationSpec", true).Single());
+                CloudSession.Press(task, "OK");
+            });
+            Command(order, "AddTask").PerformClick();
+            order.Controls.Find("cbxSRequestDescription", true).Single().Text = "Calibration";
+            ((ComboBox)order.Controls.Find("cbxUrgency", true).Single()).SelectedIndex = 0;
+            session.WillAct("Save Work Order", save => CloudSession.Press(save, "No"));
+            session.WillAnswer("No");
+            CloudSession.Click(order, "sec_01_10_04_WSaveWorkOrder");
+            ClickTab((UltraTabControl)order.Controls.Find("utwTasks", true).Single(), "Tasks");
+            StandInGridToolbarTests.ClickCell(Grid(order, "ultraGridTasks"), 0, "description");
+            return order;
+        }
+
         [Fact]
         public void ACalibrationSpecSavedOnAToolModelIsKeptAndAWorkOrdersCalibrationTaskOfItIsPerformedAndClosed()
         {
             using (var session = new CloudSession("00_10", "01_10"))
             {
-                Inventory.Tool(session, "T-4", "Torque wrench");
-                session.Root.Items.AddNew<ShellModuleInit>().Load();
-
                 // The model's Service > Calibration Specs: two specs added in its grid, saved with the model; there on reopen, where one is deleted.
+                TwoSpecs(session);
                 var model = ModelService(session, "MT-4", "CalibrationSpecs");
-                foreach (var torque in new[] { 50, 90 })
-                {
-                    Inventory.Press(Inventory.All(model).OfType<GARMEVIO.Enterprise.Views.Item.SubControls.ctrCalibrations>().Single(), "Add");
-                    var spec = Grid(model, "grdSpecs").Rows.Last();
-                    foreach (var (column, value) in new (string, object)[] { ("description", $"Torque at {torque} Nm"), ("unit", "Nm"), ("stdMin", torque - 0.5), ("stdMax", torque + 0.5) })
-                        spec.Cells[column].Value = value;
-                }
-                CloudSession.Click(model, "sec_00_10_02_EditToolMaster");
-                model = ModelService(session, "MT-4", "CalibrationSpecs");
                 var specs = Grid(model, "grdSpecs");
                 Assert.Equal(new object[] { "Torque at 50 Nm", "Torque at 90 Nm" }, specs.Rows.Select(r => r.Cells["description"].Value).OrderBy(d => d));
                 specs.ActiveRow = specs.Rows.Single(r => Equals(r.Cells["description"].Value, "Torque at 90 Nm"));
@@ -378,25 +405,10 @@ namespace Views.Tests
                 Assert.Equal("Torque at 50 Nm", Grid(model, "grdSpecs").Rows.Single().Cells["description"].Value);
 
                 // A work order of its tool: Add Task > Calibration offers the spec; saved open, the task performed, the order closed.
-                var order = NewOrder(session, "T-4");
                 string offered = null;
-                session.WillAct("Add Task", task =>
-                {
-                    ((ComboBox)task.Controls.Find("cbxTaskType", true).Single()).SelectedIndex = 2;
-                    task.Controls.Find("tbxDescription", true).Single().Text = "Calibrate";
-                    offered = ((ComboBox)task.Controls.Find("cbxCalibrationSpec", true).Single()).Items.Count + " " + string.Join(" ", new[] { "cbxCalibrationSpec", "tbxStandardMin", "tbxStandardMax", "tbxUnit" }.Select(n => task.Controls.Find(n, true).Single().Text));
-                    CloudSession.Press(task, "OK");
-                });
-                Command(order, "AddTask").PerformClick();
+                var order = CalibrationTask(session, specs => offered = specs.Items.Count + " " + string.Join(" ", new[] { "cbxCalibrationSpec", "tbxStandardMin", "tbxStandardMax", "tbxUnit" }.Select(n => specs.FindForm().Controls.Find(n, true).Single().Text)));
                 // The one spec left, as the cloud keeps it.
                 Assert.Equal("1 Torque at 50 Nm 49.5 50.5 Nm", offered);
-                order.Controls.Find("cbxSRequestDescription", true).Single().Text = "Calibration";
-                ((ComboBox)order.Controls.Find("cbxUrgency", true).Single()).SelectedIndex = 0;
-                session.WillAct("Save Work Order", save => CloudSession.Press(save, "No"));
-                session.WillAnswer("No");
-                CloudSession.Click(order, "sec_01_10_04_WSaveWorkOrder");
-                ClickTab((UltraTabControl)order.Controls.Find("utwTasks", true).Single(), "Tasks");
-                StandInGridToolbarTests.ClickCell(Grid(order, "ultraGridTasks"), 0, "description");
                 session.WillAct("Perform Task", task =>
                 {
                     task.Controls.Find("tbxActualHours", true).Single().Text = "1";
@@ -415,6 +427,37 @@ namespace Views.Tests
                 ((RadioButton)orders.Controls.Find("rbnAll", true).Single()).Checked = true;
                 Inventory.Press(orders, "Search");
                 Assert.Equal("Complete", Inventory.All(orders).OfType<UltraGrid>().First().Rows.Single().Cells["status"].Value);
+            }
+        }
+
+        [Fact]
+        public void ACalibrationTaskOfAModelsSecondSpecIsPerformedAgainstThatSpecsRange()
+        {
+            using (var session = new CloudSession("00_10", "01_10"))
+            {
+                TwoSpecs(session);
+
+                // A work order's calibration task of the spec listed second, performed at that spec's torque.
+                string chosen = null;
+                var order = CalibrationTask(session, specs =>
+                {
+                    specs.SelectedIndex = 1;
+                    chosen = specs.Text;
+                });
+                var torqueLeft = chosen == "Torque at 90 Nm" ? "90" : "50";
+                string range = null;
+                session.WillAct("Perform Task", task =>
+                {
+                    range = task.Controls.Find("tbxStandardMin", true).Single().Text + " " + task.Controls.Find("tbxStandardMax", true).Single().Text;
+                    task.Controls.Find("tbxActualHours", true).Single().Text = "1";
+                    task.Controls.Find("tbxAsFound", true).Single().Text = torqueLeft;
+                    task.Controls.Find("tbxAsLeft", true).Single().Text = torqueLeft;
+                    CloudSession.Press(task, "OK");
+                });
+                Command(order, "PerformTask").PerformClick();
+                Assert.Equal(torqueLeft == "90" ? "89.5 90.5" : "49.5 50.5", range);
+                var performed = Grid(order, "ultraGridTasksPerformed").Rows.Single();
+                Assert.Equal(new object[] { chosen, true }, new[] { "description", "calibrationIsPassedCalibration" }.Select(c => performed.Cells[c].Value));
             }
         }
 
