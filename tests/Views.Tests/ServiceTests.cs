@@ -675,6 +675,21 @@ namespace Views.Tests
         }
 
         [Fact]
+        public void AddFromModelIsNotOfferedOnAModelsOwnServicePlan()
+        {
+            using (var session = new CloudSession("00_10", "01_10"))
+            {
+                Inventory.Tool(session, "T-1", "Drill");
+                session.Root.Items.AddNew<ShellModuleInit>().Load();
+                // The model's Service > Service Plan right-clicked with no event chosen: Add is offered, Add From Model is not, as no tool is open.
+                var menu = Grid(ModelService(session, "MT-1", "ServicePlan"), "ultraGridEvents").ContextMenuStrip;
+                typeof(ToolStripDropDown).GetMethod("OnOpening", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(menu, new object[] { new System.ComponentModel.CancelEventArgs() });
+                Assert.True(menu.Items["addTsmi"].Enabled);
+                Assert.False(menu.Items["addFromModelTsmi"].Enabled);
+            }
+        }
+
+        [Fact]
         public void AddFromModelCopiesTheModelsPlanEventsToAToolWithTheirTasksAndRecurrenceAndTheScheduleListsThemForIt()
         {
             using (var session = new CloudSession("00_10", "00_15", "01_10"))
