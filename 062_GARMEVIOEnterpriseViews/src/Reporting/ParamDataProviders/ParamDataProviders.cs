@@ -1512,9 +1512,12 @@ namespace GARMEVIO.Enterprise.Views.Reporting.ParamDataProviders
         if (_itemType != null)
         {
           // Single quotes in the item type are doubled so the value stays one string literal
-          // inside the RowFilter expression; "O'Brien" becomes type = 'O''Brien'. A null item type
-          // leaves any filter already on the shared default view in place.
+          // inside the RowFilter expression; "O'Brien" becomes type = 'O''Brien'.
           dv.RowFilter = "type = '" + _itemType.Replace("'", "''") + "' OR masterCategoryId = '" + Guid.Empty.ToString() + "'";
+        }
+        else
+        {
+          dv.RowFilter = string.Empty;
         }
         return dv;
       }
