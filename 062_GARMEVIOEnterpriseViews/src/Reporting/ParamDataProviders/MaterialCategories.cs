@@ -85,12 +85,11 @@ namespace GARMEVIO.Enterprise.Views.Reporting.ParamDataProviders
                 // changed DisplayMember or ItemType takes effect without Clear.
                 var dv = _dt.DefaultView;
                 dv.Sort = DisplayMember;
-                // The "All" row has an empty type, so any non-null ItemType filter also hides it.
                 if (_itemType != null)
                 {
                     // Quotes are doubled for the DataView filter syntax, so a type of O'Brien
                     // becomes 'O''Brien'.
-                    dv.RowFilter = "type = '" + _itemType.Replace("'", "''") + "'";
+                    dv.RowFilter = "type = '" + _itemType.Replace("'", "''") + "' OR masterCategoryId = '" + Guid.Empty.ToString() + "'";
                 }
                 else
                 {
