@@ -85,11 +85,10 @@ namespace GARMEVIO.Enterprise.Views.Reporting.ParamDataProviders
                 // Clear.
                 var dv = _dt.DefaultView;
                 dv.Sort = DisplayMember;
-                // The "All" row's type is empty, so setting ItemType excludes it from the view.
                 if (_itemType != null)
                 {
                     // Single quotes are doubled to keep the filter expression valid.
-                    dv.RowFilter = "type = '" + _itemType.Replace("'", "''") + "'";
+                    dv.RowFilter = "type = '" + _itemType.Replace("'", "''") + "' OR masterCategoryId = '" + Guid.Empty.ToString() + "'";
                 }
                 else
                 {
