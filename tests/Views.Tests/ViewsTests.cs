@@ -78,6 +78,31 @@ namespace Views.Tests
         }
 
         [Fact]
+        public void CsvExportInACultureWithADecimalCommaKeepsEachNumberInOneField()
+        {
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            try
+            {
+                var table = new DataTable("Tools");
+                table.Columns.Add("number", typeof(string)).Caption = "Tool Number";
+                table.Columns.Add("cost", typeof(decimal)).Caption = "Cost";
+                table.Columns.Add("qty", typeof(int)).Caption = "Quantity";
+                table.Rows.Add("T-1", 12.5m, 3);
+                var path = Path.GetTempFileName();
+
+                DataExport.ExportToCsv(table, path, true);
+
+                Assert.Equal("Tool Number,Cost,Quantity\n\"T-1\",\"12,5\",3\n", File.ReadAllText(path));
+                File.Delete(path);
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
+
+        [Fact]
         public void ItemClassChangeCountsOnlyUniquelyTrackedTools()
         {
             var selection = new dsScanBoxView();
