@@ -47,7 +47,7 @@ namespace GARMEVIO.Stock.Contracts
         /// <summary>
         /// Hashes the item id alone, since both equality rules require matching item ids.
         /// </summary>
-        public override int GetHashCode() => (Key.ItemId as object)?.GetHashCode() ?? 0;
+        public override int GetHashCode() => Key.ItemId.GetHashCode();
 
         public static bool operator ==(Asset left, Asset right) => Equals(left, right);
 

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using System.Windows.Forms;
 
 using Microsoft.Practices.CompositeUI;
@@ -87,15 +88,7 @@ namespace GARMEVIO.Enterprise.Views.ListMaintenance
 			var settings = (ListDisplaySettings)lvReplaceThis.Tag;
 			foreach (ListViewItem item in lvReplaceThis.SelectedItems)
 			{
-				var alreadyAdded = false;
-				foreach (ListViewItem w in lvReplaceWith.Items)
-				{
-					if (((DataRow)w.Tag)[settings.IDColumn].Equals(((DataRow)item.Tag)[settings.IDColumn]))
-					{
-						alreadyAdded = true;
-					}
-				}
-				if (alreadyAdded)
+				if (lvReplaceWith.Items.Cast<ListViewItem>().Any(w => ((DataRow)w.Tag)[settings.IDColumn].Equals(((DataRow)item.Tag)[settings.IDColumn])))
 				{
 					continue;
 				}

@@ -3,6 +3,7 @@ using GARMEVIO.Enterprise.Models.Common;
 using GARMEVIO.Enterprise.Models.Reporting;
 using System.Diagnostics;
 using System.Collections.Generic;
+using System.Linq;
 
 using C1.C1Report;
 using E = GARMEVIO.Enterprise.Models.Common.E;
@@ -55,13 +56,7 @@ namespace GARMEVIO.Enterprise.Views.Reporting
         /// </summary>
         static void SetReportItemVisibility(GroupCollection groups, string name, bool visible)
         {
-            List<Group> snapshot = new List<Group>();
-            foreach (Group item in groups)
-            {
-                snapshot.Add(item);
-            }
-
-            foreach (Group group in snapshot)
+            foreach (Group group in groups.Cast<Group>().ToList())
             {
                 if (group.Name.StartsWith(name))
                 {

@@ -498,7 +498,7 @@ namespace GARMEVIO.Enterprise.Views.Billing.Browser
             if (ctr.Grid.Selected.Rows.Count > 0)
             {
                 // This pass checks every selected row before anything is changed, so a single misc
-                // row rejects the whole selection.
+                // or non-tool row rejects the whole selection.
                 for (int i = 0; i < ctr.Grid.Selected.Rows.Count; i++)
                 {
                     dsBillingBrowserView.BillingBrowserViewRow item = ((dsBillingBrowserView.BillingBrowserViewRow)((DataRowView)ctr.Grid.Selected.Rows[i].ListObject).Row);
@@ -519,13 +519,6 @@ namespace GARMEVIO.Enterprise.Views.Billing.Browser
                 for (int i = 0; i < ctr.Grid.Selected.Rows.Count; i++)
                 {
                     dsBillingBrowserView.BillingBrowserViewRow item = ((dsBillingBrowserView.BillingBrowserViewRow)((DataRowView)ctr.Grid.Selected.Rows[i].ListObject).Row);
-                    // Only rows whose itemType is "T" are accepted in this pass.
-                    if (item.itemType != 'T'.ToString())
-                    {
-                        MessageBox.Show(this, "Only unique tools can be put on hold.", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                        ctr.Grid.EndUpdate();
-                        return;
-                    }
                     // Several selected rows can share a transaction. The dictionary keeps each
                     // transactionId once, together with the cost center of the first such row.
                     if (!holdIds.ContainsKey(item.transactionId))
