@@ -67,11 +67,11 @@ namespace GARMEVIO.Enterprise.Views.Share.PresentationHelpers
             {
                 // Observers collected by the GC are skipped, as is the sender, so a control does
                 // not reload itself from its own change.
-                if (!item.IsAlive || item.Target == sender)
+                IListItemAddedObserver observer = (IListItemAddedObserver)item.Target;
+                if (observer == null || (object)observer == sender)
                 {
                     continue;
                 }
-                IListItemAddedObserver observer = (IListItemAddedObserver)item.Target;
                 observer.ListChangedNotification(sender, e);
             }
 		}
