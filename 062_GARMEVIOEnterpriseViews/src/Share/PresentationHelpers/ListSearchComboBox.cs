@@ -582,7 +582,9 @@ namespace GARMEVIO.Enterprise.Views.Share.PresentationHelpers
                 {
                     // ClearItemsAndSelection blanks Text, so the typed text is put back afterwards
                     // with the caret at its end.
-                    ClearItemsAndSelection();
+                    TWKeyValuePair lastSelected = _lastSelected;
+                    ClearItemsAndSelection(searchInfo.OriginalInput.Length == 0);
+                    _lastSelected = lastSelected;
                     DroppedDown = false;
                     Text = searchInfo.OriginalInput;
                     if (searchInfo.OriginalInput.Length > 0)
