@@ -53,17 +53,18 @@ namespace GARMEVIO.Enterprise.Views.Share.PresentationHelpers
             AppearanceData appearance = new AppearanceData(); ;
             _gridCell.ResolveAppearance(ref appearance, AppearancePropFlags.AllRender);
 
-            // BackColor fades into BackColor2; equal colors give a solid fill.
-            using (LinearGradientBrush backBrush = new LinearGradientBrush(e.ClipRectangle, appearance.BackColor, appearance.BackColor2, GetGradientMode(appearance)))
+            // BackColor fades into BackColor2 across the control; equal colors, or no BackColor2,
+            // give a solid fill.
+            using (LinearGradientBrush backBrush = new LinearGradientBrush(ClientRectangle, appearance.BackColor, appearance.BackColor2.IsEmpty ? appearance.BackColor : appearance.BackColor2, GetGradientMode(appearance)))
             {
                 e.Graphics.FillRectangle(backBrush, e.ClipRectangle);
             }
 
             if (_showButton)
             {
-                // The arrow sits in the rightmost 16 pixels; a clip of X 0 and width 100 puts it
+                // The arrow sits in the rightmost 16 pixels; a control 100 pixels wide puts it
                 // at X 84.
-                _buttonArea = new Rectangle(e.ClipRectangle.X + e.ClipRectangle.Width - _buttonWidth, 0, _buttonWidth, e.ClipRectangle.Height);
+                _buttonArea = new Rectangle(ClientRectangle.X + ClientRectangle.Width - _buttonWidth, 0, _buttonWidth, ClientRectangle.Height);
                 var visualStyleRenderer = new VisualStyleRenderer("EDIT", 1, 1);
                 visualStyleRenderer.SetParameters("COMBOBOX", 6, 1);
                 visualStyleRenderer.DrawBackground(e.Graphics, _buttonArea);
@@ -87,7 +88,7 @@ namespace GARMEVIO.Enterprise.Views.Share.PresentationHelpers
 
             using (SolidBrush foreBrush = new SolidBrush(appearance.ForeColor))
             {
-                e.Graphics.DrawString(Text, font, foreBrush, e.ClipRectangle, stringFormat);
+                e.Graphics.DrawString(Text, font, foreBrush, ClientRectangle, stringFormat);
             }
 
             if (font != Font)
