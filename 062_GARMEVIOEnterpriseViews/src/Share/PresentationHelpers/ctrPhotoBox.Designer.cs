@@ -63,6 +63,7 @@ namespace GARMEVIO.Enterprise.Views.Share.PresentationHelpers
             this.pbxPhoto.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
             this.pbxPhoto.TabIndex = 79;
             this.pbxPhoto.TabStop = false;
+            this.pbxPhoto.ContextMenuStrip = this.contextMenuStrip;
             // 
             // btnPasteImage
             // 
