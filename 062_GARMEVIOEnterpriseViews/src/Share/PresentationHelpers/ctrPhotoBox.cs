@@ -98,8 +98,8 @@ namespace GARMEVIO.Enterprise.Views.Share.PresentationHelpers {
                 pbxPhoto.Image = ImageCache.Instance.DefaultImage;
                 // Cutting the default placeholder is not a change, and no cut event is raised for
                 // it.
-                Modified = !ImageCache.Instance.IsDefault(image);
-                if (Modified) {
+                if (!ImageCache.Instance.IsDefault(image)) {
+                    Modified = true;
                     ImageCut?.Invoke(this, new PhotoBoxEventArgs(image));
                 }
             }
