@@ -67,8 +67,8 @@ namespace GARMEVIO.Enterprise.Views.Share.PresentationHelpers
             Shown += OnShown;
 
             // OK is enabled only while something is selected. The handler is attached to the
-            // static Idle event and is never detached.
-            Application.Idle += (s, e) => btnOk.Enabled = lstValues.SelectedItems.Count > 0;
+            // static Idle event while the form is visible and detached when it is hidden.
+            VisibleChanged += (s, e) => { if (Visible) Application.Idle += OnApplicationIdle; else Application.Idle -= OnApplicationIdle; };
         }
 
         public List<TWKeyValuePair> SelectedItems { get { return lstValues.SelectedItems.Cast<TWKeyValuePair>().ToList(); } }
@@ -244,6 +244,11 @@ namespace GARMEVIO.Enterprise.Views.Share.PresentationHelpers
             tbxSearch.Focus();
         }
 
+        private void OnApplicationIdle(object sender, EventArgs e)
+        {
+            btnOk.Enabled = lstValues.SelectedItems.Count > 0;
+        }
+
         private void EntityTypeChanged(object sender, EventArgs e)
         {
             var oldSearchProvider = _currentSearchProvider;
@@ -411,6 +416,7 @@ namespace GARMEVIO.Enterprise.Views.Share.PresentationHelpers
             {
                 components.Dispose();
             }
+            Application.Idle -= OnApplicationIdle;
             base.Dispose(disposing);
         }
 
