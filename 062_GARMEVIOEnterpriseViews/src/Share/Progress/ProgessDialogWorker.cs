@@ -28,14 +28,28 @@ namespace GARMEVIO.Enterprise.Views.Share.Progress
             // If Abort ran before Run, the disposed dialog is not shown.
             if (!_aborted)
             {
-                _progressDialog.ShowDialog();
+                try
+                {
+                    _progressDialog.ShowDialog();
+                }
+                catch (ObjectDisposedException)
+                {
+                    if (!_aborted)
+                    {
+                        throw;
+                    }
+                }
+                finally
+                {
+                    _progressDialog.Dispose();
+                }
             }
         }
 
         public override void Abort()
         {
-            _progressDialog.Dispose();
             _aborted = true;
+            _progressDialog.Dispose();
         }
         #endregion
 
@@ -48,7 +62,7 @@ namespace GARMEVIO.Enterprise.Views.Share.Progress
         private ProgressDialog _progressDialog;
         #endregion
         #region Private Variables
-        private bool _aborted;
+        private volatile bool _aborted;
         #endregion
 
     }
