@@ -21,9 +21,9 @@ namespace GARMEVIO.Enterprise.Views.Share
             //Math logic that scales ration appropriatly
             float imageDivisor = (float)max / Math.Max(image.Width, image.Height);
             //scale the width to the appropriate ratio or max
-            int imageWidth = image.Width <= max ? image.Width : (int)(imageDivisor * image.Width);
+            int imageWidth = imageDivisor >= 1 ? image.Width : (int)(imageDivisor * image.Width);
             //scale height appropriatly
-            int imageHeight = image.Height <= max ? image.Height : (int)(imageDivisor * image.Height);
+            int imageHeight = imageDivisor >= 1 ? image.Height : (int)(imageDivisor * image.Height);
 
             // GetThumbnailImage requires an abort delegate; this one never asks to abort.
             Image.GetThumbnailImageAbort callback = new Image.GetThumbnailImageAbort(ThumbNailCallBack);
