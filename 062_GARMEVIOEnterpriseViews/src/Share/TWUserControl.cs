@@ -174,7 +174,7 @@ namespace GARMEVIO.Enterprise.Views.Share
 		/// <summary>
 		/// Copies current control values into the rows behind their BindingSources, recursing
 		/// through child controls. List change events are paused on the given sources during the
-		/// walk and turned back on afterwards; an exception along the way leaves them paused. The
+		/// walk and turned back on afterwards, even when an exception occurs along the way. The
 		/// recursive calls pass no sources, so only the outermost call toggles them.
 		/// </summary>
 		protected static void UpdateBindings(ControlCollection controls, params BindingSource[] sources)
@@ -187,6 +187,8 @@ namespace GARMEVIO.Enterprise.Views.Share
 
 			}
 
+			try
+			{
 			foreach (Control ctrl in controls)
 			{
 				bool pass = ctrl is TextBox || ctrl is ComboBox
@@ -199,11 +201,14 @@ namespace GARMEVIO.Enterprise.Views.Share
 					BindControl(ctrl);
 				UpdateBindings(ctrl.Controls);
 			}
-
+			}
+			finally
+			{
 			if (sources != null)
 			{
 				foreach (BindingSource src in sources)
 					src.RaiseListChangedEvents = true;
+			}
 			}
 		}
 
@@ -557,7 +562,10 @@ namespace GARMEVIO.Enterprise.Views.Share
 
 			_dialogForm.Shown += (s, e) => OnDialogShown();
 
-			return _dialogForm.ShowDialog();
+			var result = _dialogForm.ShowDialog();
+			_dialogForm.Controls.Remove(this);
+			_dialogForm.Dispose();
+			return result;
 		}
 
 		protected virtual void OnDialogShown()
