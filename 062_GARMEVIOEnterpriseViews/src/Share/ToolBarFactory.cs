@@ -790,7 +790,7 @@ namespace GARMEVIO.Enterprise.Views.Share
         }
 
         /// <summary>
-        /// Returns "Main" and "Detail" toolbars. SecureForm is called on the "Detail" toolbar here.
+        /// Returns "Main" and "Detail" toolbars. SecureForm is called on each toolbar here.
         /// </summary>
         public UltraToolbar[] GetReceiptDetail()
         {
@@ -806,6 +806,7 @@ namespace GARMEVIO.Enterprise.Views.Share
 
             AddButtonsToToolbar();
             toolbars.Add(_toolbar);
+            TWUser.Instance.SecureForm(_toolbar);
 
             _toolbar = new UltraToolbar(PODetailToolbarName);
             _buttons = new ArrayList();
