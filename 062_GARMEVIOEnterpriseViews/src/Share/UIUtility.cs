@@ -50,9 +50,9 @@ namespace GARMEVIO.Enterprise.Views.Share
                     _gkamDefaultList.Add(new GridKeyActionMapping(Keys.Left, UltraGridAction.Prev,
                                                                   0, 0,
                                                                   0, 0));
-                    // Right arrow commits the row rather than moving to the next cell, while Left
+                    // Right arrow moves to the next cell, while Left
                     // moves to the previous cell.
-                    _gkamDefaultList.Add(new GridKeyActionMapping(Keys.Right, UltraGridAction.CommitRow,
+                    _gkamDefaultList.Add(new GridKeyActionMapping(Keys.Right, UltraGridAction.Next,
                                                                   0, 0,
                                                                   0, 0));
                 }

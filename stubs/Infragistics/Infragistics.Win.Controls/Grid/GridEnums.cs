@@ -74,5 +74,5 @@ namespace Infragistics.Win.UltraWinGrid
     public enum FilterOperandStyle { Default, DropDownList }
 
     /// <summary>The actions PerformAction and the key mappings run.</summary>
-    public enum UltraGridAction { EnterEditMode, CommitRow, AboveCell, BelowCell, Prev, PrevRow, LastRowInBand }
+    public enum UltraGridAction { EnterEditMode, CommitRow, AboveCell, BelowCell, Prev, Next, PrevRow, LastRowInBand }
 }

@@ -324,6 +324,8 @@ namespace Infragistics.Win.UltraWinGrid
                     return MoveCurrent(1, 0);
                 case UltraGridAction.Prev:
                     return MoveCurrent(0, -1);
+                case UltraGridAction.Next:
+                    return MoveCurrent(0, 1);
                 case UltraGridAction.LastRowInBand:
                     for (var i = _view.Rows.Count - 1; i >= 0; i--)
                         if (_view.Rows[i].Visible)
