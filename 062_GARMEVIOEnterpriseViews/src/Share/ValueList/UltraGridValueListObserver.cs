@@ -65,6 +65,10 @@ namespace GARMEVIO.Enterprise.Views.Share.ValueList
                 // The target may be collected after the IsAlive check and before this read, which
                 // would leave a null here.
                 UltraGridValueList ultraGridValueList = (UltraGridValueList)weakReference.Target;
+                if (ultraGridValueList == null)
+                {
+                    continue;
+                }
                 #region Reload
                 // The order matters: lists are rebuilt before re-adding row values, and the
                 // callback runs last so it sees the final lists.
