@@ -71,12 +71,11 @@ namespace GARMEVIO.Enterprise.Views.Share
             int last = name.Length;
             int tag = 1;
             
-            // The first kit is tagged with the link count, and later kits with count plus one. The
-            // root normally gets 1, because a LinkLabel whose text is still empty holds one
-            // default link covering the whole text.
+            // The first kit is always tagged 1, and later kits with count plus one. The root gets
+            // 1 whether or not the empty LinkLabel still holds its default link.
             if (kitPathLinks.Text == "")
             {
-                tag = kitPathLinks.Links.Count;
+                tag = 1;
             }
             else
             {
@@ -109,18 +108,18 @@ namespace GARMEVIO.Enterprise.Views.Share
             {
                 int lastLen = kitPathLinks.Links[start].Length;
 
-                // The total length cut so far is the link length plus the three characters of " >
+                // The length cut for this kit is the link length plus the three characters of " >
                 // ". The cap keeps the first kit, which has no separator, from cutting past the
                 // start of the text.
-                len += kitPathLinks.Links[start].Length + 3;
+                len = kitPathLinks.Links[start].Length + 3;
 
                 if (len > kitPathLinks.Text.Length)
                 {
                     len = kitPathLinks.Text.Length;
                 }
                 
-                // This is the text that survives after every kit removed so far. Since len
-                // accumulates, each pass cuts the cumulative length from the full remaining text.
+                // This is the text that survives after this kit is removed. Each pass cuts only
+                // this kit's length from the text left by earlier passes.
                 int remLen = kitPathLinks.Text.Length - len;
 
                 kitPathLinks.Links.RemoveAt(start);
@@ -161,7 +160,7 @@ namespace GARMEVIO.Enterprise.Views.Share
                 // are has no effect.
                 kitPathLinks.Links[index].Enabled = false;
 
-                activeKit = kitPathLinks.Links[index].LinkData.ToString();
+                activeKit = kitPathLinks.Text.Substring(kitPathLinks.Links[index].Start, kitPathLinks.Links[index].Length);
             }
         }
 
