@@ -21,7 +21,12 @@ namespace GARMEVIO.Enterprise.Views.Share {
             cbxSearch.SelectedIdChanged += OnSearchSelection;
             cbxSearch.BrowserSelection += OnSearchBrowserSelection;
 
-            Application.Idle += (s, e) => btnRemove.Enabled = lbxItems.SelectedItems.Count > 0;
+            Application.Idle += UpdateRemoveButton;
+            Disposed += (s, e) => Application.Idle -= UpdateRemoveButton;
+        }
+
+        void UpdateRemoveButton(object sender, EventArgs e) {
+            btnRemove.Enabled = lbxItems.SelectedItems.Count > 0;
         }
 
         public ListType ListType {
@@ -51,7 +56,7 @@ namespace GARMEVIO.Enterprise.Views.Share {
             // Width
             if (Width > size.Width) {
                 var btnRightMargin = btnRemove.Left - lbxItems.Right + btnRemove.Width;
-                var widthDelta = Width - btnRightMargin - size.Width;
+                var widthDelta = Math.Max(0, Width - btnRightMargin - size.Width);
 
                 cbxSearch.Width -= widthDelta;
                 lbxItems.Width -= widthDelta;
