@@ -32,6 +32,13 @@ namespace GARMEVIO.Enterprise.Views.Share
             _parent.SizeChanged += _parent_SizeChanged;
         }
 
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            _parent.LocationChanged -= _parent_LocationChanged;
+            _parent.SizeChanged -= _parent_SizeChanged;
+            base.OnFormClosed(e);
+        }
+
         private void _parent_SizeChanged(object sender, EventArgs e)
         {
             Size = ((Form)_parent.Parent).Size;
