@@ -37,9 +37,14 @@ namespace GARMEVIO.Enterprise.Views.Templates
 
         Type[] IC1ReportRecordset.GetFieldTypes()
         {
-            // Always returns two types whatever the number of fields, so it does not match
-            // GetFieldNames when T has any other count of properties.
-            return new Type[] { typeof(string), typeof(T) };
+            // Returns one type per field, in the same reflection order as GetFieldNames.
+            PropertyInfo[] properties = typeof(T).GetProperties();
+            Type[] types = new Type[properties.Length];
+            for (int i = 0; i < properties.Length; i++)
+            {
+                types[i] = properties[i].PropertyType;
+            }
+            return types;
         }
 
         object IC1ReportRecordset.GetFieldValue(int fieldIndex)
