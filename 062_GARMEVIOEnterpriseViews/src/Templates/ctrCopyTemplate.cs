@@ -50,6 +50,8 @@ namespace GARMEVIO.Enterprise.Views.Templates
             this.Dock = DockStyle.Fill;
             frmDetails.Icon = Properties.Resources.ValvoTo;
             frmDetails.ShowDialog();
+            frmDetails.Controls.Remove(this);
+            frmDetails.Dispose();
         }      
 
         private void btnCancel_Click(object sender, EventArgs e)
