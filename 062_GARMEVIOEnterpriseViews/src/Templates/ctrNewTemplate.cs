@@ -10,9 +10,9 @@ namespace GARMEVIO.Enterprise.Views.Templates
     public partial class ctrNewTemplate : UserControl
     {
         /// <summary>
-        /// Starts false, so closing the form with its close box reads as not cancelled.
+        /// Starts true, so closing the form with its close box reads as cancelled.
         /// </summary>
-        bool _cancelled = false;
+        bool _cancelled = true;
 
         public dsTemplateTypes.TemplateTypesRow SelectedType
         {
@@ -54,6 +54,8 @@ namespace GARMEVIO.Enterprise.Views.Templates
             this.Dock = DockStyle.Fill;
             frmDetails.Icon = Properties.Resources.ValvoTo;
             frmDetails.ShowDialog();
+            frmDetails.Controls.Remove(this);
+            frmDetails.Dispose();
         }
 
 
