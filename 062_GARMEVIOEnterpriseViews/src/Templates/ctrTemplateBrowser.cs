@@ -424,6 +424,8 @@ namespace GARMEVIO.Enterprise.Views.Templates
             {
                 this.myWorkItem.CreateNewTemplate(important.SelectedType);
             }
+
+            important.Dispose();
         }
 
         /// <summary>
