@@ -104,9 +104,10 @@ namespace GARMEVIO.Enterprise.Views.Templates
         {
             // CleanForm runs before the fields are cleared, with the edit permission passed in.
             _stateMgr.CleanForm(hasPermissionToEdit);
-            // The lines are first restamped with the current header values, and may create a typed
-            // description, before the form is reset below.
-            PrepareDataForSave();  //needed here too to make sure that combo values are cleaned
+            // When a listed description is selected, the lines are first restamped with the
+            // current header values before the form is reset below.
+            if (cboDescription.SelectedValue != null && (Guid)cboDescription.SelectedValue != Guid.Empty)
+                PrepareDataForSave();  //needed here too to make sure that combo values are cleaned
             cboDescription.SelectedValue = Guid.Empty;
             cbxCategory.SelectedValue = null;
             txtType.Text = String.Empty;
@@ -391,6 +392,7 @@ namespace GARMEVIO.Enterprise.Views.Templates
                     // opened.
                     attachments.Init(_headerId, false);
                     attachments.ShowDialog();
+                    attachments.Dispose();
                     break;
                 case "sec_00_25_00_AddToolToTemplate":
                     if (CanAddItem())
@@ -456,13 +458,10 @@ namespace GARMEVIO.Enterprise.Views.Templates
             // existing description.
             Guid descriptionId = cboDescription.SelectedValue == null ? Guid.Empty : (Guid)cboDescription.SelectedValue;
 
-            if (descriptionId == Guid.Empty)
+            // Blank text means there is nothing to create. The lines are still left with their
+            // current description id, while the other header fields are restamped.
+            if (descriptionId == Guid.Empty && cboDescription.Text.Trim().Length > 0)
             {
-                // Blank text means there is nothing to create. The lines are still left with their
-                // current description id, and the method returns before touching them.
-                if (cboDescription.Text.Trim().Length == 0)
-                    return;
-
                 Description bolDesc = new Description();
                 dsDescription.DescriptionsRow drDesc = bolDesc.Data.Descriptions.NewDescriptionsRow();
                 drDesc.descriptionId = Guid.NewGuid();
@@ -487,7 +486,8 @@ namespace GARMEVIO.Enterprise.Views.Templates
                 dr.templateCategoryId = (Guid)cbxCategory.SelectedValue;
                 dr.TemplateNumber = txtTemplateNumber.Text;
                 dr.Notes = txtNotes.Text;
-                dr.TemplateDescriptionId = descriptionId;
+                if (descriptionId != Guid.Empty)
+                    dr.TemplateDescriptionId = descriptionId;
                 dr.EndEdit();
             }
         }
@@ -589,7 +589,7 @@ namespace GARMEVIO.Enterprise.Views.Templates
         private Boolean IsItemInList(Guid masterId)
         {
             foreach (dsTemplateDetail.TemplateDetailRow dr in _myTemplate.TemplateDetail.Rows)
-                if (dr.masterId == masterId) return true;
+                if (dr.RowState != DataRowState.Deleted && dr.masterId == masterId) return true;
             return false;
         }
         #endregion
