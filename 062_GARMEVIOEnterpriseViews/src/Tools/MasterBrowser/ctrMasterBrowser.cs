@@ -140,8 +140,8 @@ namespace GARMEVIO.Enterprise.Views.Tools.MasterBrowser
         {
             Cursor.Current = Cursors.WaitCursor;
 
-            // UnBindBrowser only hides the result count label. The grid keeps its rows until
-            // another node is selected.
+            // UnBindBrowser empties the grid and hides the result count label until another
+            // node is selected.
             UnBindBrowser();
             BuildInitialTree();
             Cursor.Current = Cursors.Default;
@@ -555,6 +555,7 @@ namespace GARMEVIO.Enterprise.Views.Tools.MasterBrowser
             browserArea.Selected.Rows.Clear();
             browserArea.ActiveRow = null;
             lbSearchResults.Count = _myFill.Data.MasterBrowserView.Rows.Count;
+            lbSearchResults.Visible = true;
         }
 
         /// <summary>
@@ -572,6 +573,8 @@ namespace GARMEVIO.Enterprise.Views.Tools.MasterBrowser
 
         private void UnBindBrowser()
         {
+            browserArea.DataSource = _blankView;
+            lbSearchResults.Count = 0;
             lbSearchResults.Visible = false;
         }
 
