@@ -50,6 +50,7 @@ namespace GARMEVIO.Enterprise.Views.Tools.ToolBrowser
                 _cancellationTokenSource.Dispose();
             }
             _cancellationTokenSource = new CancellationTokenSource();
+            var cancellationToken = _cancellationTokenSource.Token;
 
             Task.Run(() =>
                 {
@@ -61,14 +62,14 @@ namespace GARMEVIO.Enterprise.Views.Tools.ToolBrowser
                         {
                             Grid = grid,
                             ChangedAssets = DeDupe(assets)
-                        }, _cancellationTokenSource.Token);
+                        }, cancellationToken);
                     }
                     catch (Exception ex)
                     {
                         Ioc.Resolve<ILog>().Error(ex);
                         throw;
                     }
-                }, _cancellationTokenSource.Token);
+                }, cancellationToken);
         }
 
         /// <summary>
@@ -99,7 +100,8 @@ namespace GARMEVIO.Enterprise.Views.Tools.ToolBrowser
             try
             {
                 cancellationToken.ThrowIfCancellationRequested();
-                DoRun(parms as RunParams);
+                var runParams = parms as RunParams;
+                runParams.Grid.Invoke((Action)(() => DoRun(runParams)));
             }
             catch (Exception e)
             {
