@@ -97,11 +97,17 @@ namespace GARMEVIO.Enterprise.Views.Tools.ToolBrowser
         }
 
         /// <summary>
-        /// Runs on the UI thread once the loop ends and closes the host form with OK.
+        /// Runs on the UI thread once the loop ends and closes the host form with OK, or shows
+        /// the error and leaves the form open if the work failed.
         /// </summary>
         private void bw_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             _waitDialog.Dismiss();
+            if (e.Error != null)
+            {
+                MessageBox.Show(e.Error.Message, "Change Return Date", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             ((Form)Parent).DialogResult = DialogResult.OK;
             ((Form)Parent).Close();
         }
