@@ -113,6 +113,11 @@ namespace GARMEVIO.Enterprise.Views.Tools.ToolBrowser
         private void bw_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             _waitDialog.Dismiss();
+            if (e.Error != null)
+            {
+                MessageBox.Show(e.Error.Message, "Change Status", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             ((Form)Parent).DialogResult = DialogResult.OK;
             ((Form)Parent).Close();
         }
