@@ -129,7 +129,13 @@ namespace GARMEVIO.Enterprise.Views.Tools.ToolBrowser
             {
                 // Closes the gap left by the hidden type and serial row. With the designer layout
                 // this is 97 - 67 = 30 pixels off the height.
-                this.Height = this.Height - (this.tbSerial.Location.Y - this.cboItemType.Location.Y);
+                int shift = this.tbSerial.Location.Y - this.cboItemType.Location.Y;
+                this.Height = this.Height - shift;
+                // The kit number, responsible party and BLE fields move up by the same amount.
+                foreach (Control c in new Control[] { lblKitNo, tbxInKitNo, lblResponsibleParty, clbResponsibleParty, cbBleTagged })
+                {
+                    c.Top -= shift;
+                }
             }
 
             ddlDepartments.Visible = !this.IsKitSearch;
