@@ -308,9 +308,9 @@ namespace GARMEVIO.Enterprise.Views.Tools.ToolBrowser
             {
                 SortIndicator sortIndicator = SortIndicator.Ascending;
                 // _bleSortDescending was already flipped in BeforeSorted, so true here means the
-                // sort just applied was ascending. The arrow direction follows the flag as it
-                // stands now.
-                if (_bleSortDescending)
+                // sort just applied was ascending. The arrow direction is the opposite of the flag
+                // as it stands now.
+                if (!_bleSortDescending)
                     sortIndicator = SortIndicator.Descending;
 
                 if (browserArea.DisplayLayout.Bands[0].Columns["ble"].SortIndicator == SortIndicator.None)
