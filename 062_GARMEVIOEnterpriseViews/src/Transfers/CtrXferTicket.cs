@@ -480,7 +480,7 @@ namespace GARMEVIO.Enterprise.Views.Transfers
                 transferLinesGrid.UpdateData();
             }
             
-            if ((key == "quantity" && IsKeyForUpdatingNegativeStock(key)) || key == "twEntityCreditId")
+            if (IsKeyForUpdatingNegativeStock(key) || key == "twEntityCreditId")
             {
                 UpdateTransferLinesRowNegativeStock(transferLinesGrid.ActiveRow);
             }
@@ -1438,7 +1438,7 @@ namespace GARMEVIO.Enterprise.Views.Transfers
         /// </summary>
         private void ProcessDialogChoice(dsScanBoxView.ScanBoxViewRow row)     // User has to decide on explosion of kit (1x)
         {
-            var dlg = new QuestionXferKit(row, TOOL_IN_KIT_MSG);
+            var dlg = new QuestionXferKit(row, Transfer.IsRowAKit(row) ? KIT_IN_KIT_MSG : TOOL_IN_KIT_MSG);
             dlg.ShowDialog();
             QuestionXferKit.Answers result = dlg.Answer;
             if (dlg.Answer == QuestionXferKit.Answers.None)
@@ -1491,7 +1491,7 @@ namespace GARMEVIO.Enterprise.Views.Transfers
                         line["in"] = Convert.ToInt32(line["in"]) + 1;
                         if (Convert.ToInt32(line["out"]) >= 1)
                         {
-                            line["out"] = Convert.ToInt32(line["out"]);
+                            line["out"] = Convert.ToInt32(line["out"]) - 1;
                         }
                     }
                     else
@@ -1522,6 +1522,7 @@ namespace GARMEVIO.Enterprise.Views.Transfers
             statusCodes.Fill(null, true, ListOptions.All, true);
 
             var retireItems = new dsScanBoxView();
+            _itemsToRetire = null;
             foreach (var row in _transfer.Data.TransferLines)
             {
                 if (row.RowState == DataRowState.Deleted)
