@@ -501,7 +501,7 @@ namespace GARMEVIO.Enterprise.Views.UI
     {
         // Since the value of the Enabled property is sometimes returned without regard to the state of the control (not our code)
         // this private member is used to make sure we always know the real state.
-        private bool _enabled;
+        private bool _enabled = true;
 
         protected override void OnCreateControl()
         {
@@ -517,22 +517,29 @@ namespace GARMEVIO.Enterprise.Views.UI
             get { return _enabled; }
             set
             {
+                bool wasEnabled = _enabled;
                 _enabled = value;
                 if (value)
                 {
                     // Enabling reads back what the last disable stored; the initial cache holds
-                    // nothing, so enabling before any disable finds no entry for this grid.
-                    ControlStateCache.ControlState control = _cache[this];
+                    // nothing, so enabling before any disable leaves the grid's settings as they are.
+                    if (_cache.Contains(this))
+                    {
+                        ControlStateCache.ControlState control = _cache[this];
 
-                    DisplayLayout.Override.AllowAddNew = control.AllowAddNew;
-                    DisplayLayout.Override.AllowUpdate = control.AllowUpdate;
-                    DisplayLayout.Override.AllowDelete = control.AllowDelete;
+                        DisplayLayout.Override.AllowAddNew = control.AllowAddNew;
+                        DisplayLayout.Override.AllowUpdate = control.AllowUpdate;
+                        DisplayLayout.Override.AllowDelete = control.AllowDelete;
+                    }
                 }
                 else
                 {
-                    // A fresh cache is needed because Remember skips a control it already holds;
-                    // reusing the old one would keep the settings from the first disable.
-                    _cache = new ControlStateCache();
+                    // A fresh cache is taken only when the grid was enabled; Remember skips a control
+                    // it already holds, so a second disable keeps the settings from before the first.
+                    if (wasEnabled)
+                    {
+                        _cache = new ControlStateCache();
+                    }
                     _cache.Remember(this);
 
                     DisplayLayout.Override.AllowAddNew = AllowAddNew.No;
