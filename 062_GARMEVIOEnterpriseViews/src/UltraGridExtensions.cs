@@ -67,7 +67,7 @@ namespace GARMEVIO.Enterprise.Views
       // hidden, so Contains is the only operator offered.
       overRide.FilterOperatorDefaultValue = FilterOperatorDefaultValue.Contains;
       overRide.FilterOperatorDropDownItems = FilterOperatorDropDownItems.None;
-      overRide.FilterOperandStyle = FilterOperandStyle.DropDownList;
+      overRide.FilterOperandStyle = FilterOperandStyle.Edit;
     }
   }
 }

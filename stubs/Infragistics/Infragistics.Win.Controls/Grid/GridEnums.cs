@@ -71,7 +71,7 @@ namespace Infragistics.Win.UltraWinGrid
 
     public enum FilterOperatorDropDownItems { Default, None }
 
-    public enum FilterOperandStyle { Default, DropDownList }
+    public enum FilterOperandStyle { Default, DropDownList, Edit }
 
     /// <summary>The actions PerformAction and the key mappings run.</summary>
     public enum UltraGridAction { EnterEditMode, CommitRow, AboveCell, BelowCell, Prev, Next, PrevRow, LastRowInBand }
