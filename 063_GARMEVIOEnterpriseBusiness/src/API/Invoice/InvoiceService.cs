@@ -341,8 +341,8 @@ namespace GARMEVIO.Enterprise.Business.API.Invoice
                 }
                 else
                 {
-                    // "NoContent" is only honoured when JsonObject is empty; other messages fall
-                    // through to deserialization.
+                    // "NoContent" is only honoured when JsonObject is empty; an empty JsonObject
+                    // with any other message, or none, is reported as failed.
                     if (string.IsNullOrEmpty(dataResponse.JsonObject)
                     && !string.IsNullOrEmpty(dataResponse.Message))
                     {
@@ -355,7 +355,15 @@ namespace GARMEVIO.Enterprise.Business.API.Invoice
                             };
                         }
                     }
-                    // A null JsonObject with no Message gives null Data while still reporting Ok.
+                    if (string.IsNullOrEmpty(dataResponse.JsonObject))
+                    {
+                        return new TaskResult
+                        {
+                            StatusCode = TaskStatusCode.Failed,
+                            Data = string.Empty,
+                            Response = dataResponse.Message
+                        };
+                    }
                     var responsedata = JsonConvert.DeserializeObject<List<CostCenterCustomerView>>(dataResponse.JsonObject);
                     logger.Trace("Ok");
                     return new TaskResult
@@ -367,7 +375,7 @@ namespace GARMEVIO.Enterprise.Business.API.Invoice
             }
             return new TaskResult
             {
-                StatusCode = TaskStatusCode.NotFound,
+                StatusCode = TaskStatusCode.Failed,
                 Data = string.Empty,
                 Response = errorMsg
             };
