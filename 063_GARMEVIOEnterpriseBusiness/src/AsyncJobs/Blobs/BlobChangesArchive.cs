@@ -95,8 +95,8 @@ namespace GARMEVIO.Enterprise.Business.AsyncJobs.Blobs
                     try
                     {
                         logger.Trace(file.FullName);
-                        // A file that fails to add is logged and skipped, so the tar may be
-                        // missing entries.
+                        // A file that fails to add is logged and aborts the whole archive, so no
+                        // tar is written with missing entries.
                         tarHelper.AddFile(file);
                         if (file.Name.Equals("changes.json"))
                             fiChanges = file;
@@ -104,6 +104,7 @@ namespace GARMEVIO.Enterprise.Business.AsyncJobs.Blobs
                     catch (Exception e)
                     {
                         logger.Error("Failed to add " + file.FullName + " to archive\r\n" + e.StackTrace);
+                        throw;
                     }
                 }
                 logger.Trace("FI FullName : " + fiTarout.FullName);
@@ -134,9 +135,18 @@ namespace GARMEVIO.Enterprise.Business.AsyncJobs.Blobs
             }
             catch (Exception e)
             {
-                // Any failure is only logged and the FileInfo is still returned, so callers must
-                // check the file exists.
+                // Any failure is logged, a partly written tar is removed, and the FileInfo is still
+                // returned, so callers must check the file exists.
                 logger.Error(e.Message + "\r\n" + e.StackTrace);
+                try
+                {
+                    File.Delete(tarPath);
+                    fiTarout.Refresh();
+                }
+                catch (Exception ex)
+                {
+                    logger.Error(ex);
+                }
             }
 
             // Returned even when writing failed.
