@@ -46,9 +46,11 @@ namespace GARMEVIO.Enterprise.Business.AsyncJobs.Service.Poll
                 }
                 catch (Exception e)
                 {
-                    // Polling errors are swallowed (Debug.Fail only shows in debug builds) and the
-                    // next poll still runs.
+                    // Polling errors are logged and rethrown to the caller (Debug.Fail only shows in
+                    // debug builds).
                     Debug.Fail("Error occurred in polling for job status - " + e);
+                    Ioc.Resolve<ILog>().Error(e);
+                    throw;
                 }
 
                 // With PollIntervalSeconds = 1 this sleeps 1000 ms between reads.
