@@ -32,7 +32,7 @@ namespace GARMEVIO.Enterprise.Business.AsyncJobs.Service.Poll
         public override void Abort()
         {
             // Server abort is sent before the worker itself stops.
-            _jobPollService.Abort();
+            _jobPollService?.Abort();
             base.Abort();
         }
     }
