@@ -195,10 +195,10 @@ namespace GARMEVIO.Enterprise.Business.Billing
 						ccRow.busy = true;
 					}
 
-					ccRow.calculatedOn = cc.createdOn;
+					if (!cc.IscreatedOnNull()) ccRow.calculatedOn = cc.createdOn;
 					
 					ccRow.cutOffDate = cc.cutOffDate;
-					ccRow.calculatedOn = cc.createdOn;
+					if (!cc.IscreatedOnNull()) ccRow.calculatedOn = cc.createdOn;
 					if (!(cc.IslockedNull()) && cc.locked)
 					{
 						ccRow._lock = (!cc.IslockedNull() && cc.locked);
