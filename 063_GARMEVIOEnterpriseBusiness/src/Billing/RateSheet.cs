@@ -77,7 +77,7 @@ namespace GARMEVIO.Enterprise.Business.Billing
             }
             catch
             {
-                return new dsRateSheets();
+                throw;
             }
         }
 
