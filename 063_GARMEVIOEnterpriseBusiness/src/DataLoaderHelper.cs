@@ -171,16 +171,25 @@ namespace GARMEVIO.Enterprise.Business
         /// </summary>
         private async void DownloadRemoteFile(string remotePath, string localPath)
         {
-            var fileUri = _importExport.GetCsvFileLink(MakePrincipal(), remotePath);
-
-            using (var request = new HttpRequestMessage(HttpMethod.Get, fileUri))
-            using (var response = await _httpClient.SendAsync(request))
+            Principal principal = MakePrincipal();
+            try
             {
-                response.EnsureSuccessStatusCode();
-                string csv = await response.Content.ReadAsStringAsync();
-                File.WriteAllText(localPath, csv);
-                FileInfo savePath = new FileInfo(localPath);
-                MessageBox.Show("File: " + savePath.Name + " was saved successfully");
+                var fileUri = _importExport.GetCsvFileLink(principal, remotePath);
+
+                using (var request = new HttpRequestMessage(HttpMethod.Get, fileUri))
+                using (var response = await _httpClient.SendAsync(request))
+                {
+                    response.EnsureSuccessStatusCode();
+                    string csv = await response.Content.ReadAsStringAsync();
+                    File.WriteAllText(localPath, csv);
+                    FileInfo savePath = new FileInfo(localPath);
+                    MessageBox.Show("File: " + savePath.Name + " was saved successfully");
+                }
+            }
+            catch (Exception e) when (e is HttpRequestException || e is IOException || e is UnauthorizedAccessException)
+            {
+                Ioc.Resolve<ILog>().Exception(e, principal.ActingAs.OrgId);
+                MessageBox.Show("The file could not be saved: " + e.Message);
             }
         }
 
