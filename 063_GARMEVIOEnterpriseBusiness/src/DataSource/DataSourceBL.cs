@@ -42,6 +42,7 @@ namespace GARMEVIO.Enterprise.Business.DataSource
 			catch(Exception exc)
 			{
 				Debug.WriteLine(exc.Message);
+				throw;
 			}
 		}
 
