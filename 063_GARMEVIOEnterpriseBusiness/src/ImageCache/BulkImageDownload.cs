@@ -87,29 +87,35 @@ namespace GARMEVIO.Enterprise.Business.ImageCache
             }
 
             var tmpTar = Path.GetTempFileName();
-            // The last argument to UnGZip and UnTar is true in both calls. These helpers are not
-            // shown, so what it controls is not visible here.
-            StreamUtility.UnGZip(tmpGZip, tmpTar, true);
             var untarFolder = PathUtil.GetRandomTempPath();
-            StreamUtility.UnTar(tmpTar, untarFolder, true);
-
-            //Now move files to cache
-            var cache = ImageCache.Instance;
-            var filenames = Directory.GetFiles(untarFolder);
-            foreach (var fileName in filenames)
+            try
             {
-                Guid guid;
-                // Only files whose names without the extension parse as a Guid are moved. Any
-                // other file stays behind until CleanupFiles deletes it.
-                if (Guid.TryParse(Path.GetFileNameWithoutExtension(fileName), out guid))
+                // The last argument to UnGZip and UnTar is true in both calls. These helpers are not
+                // shown, so what it controls is not visible here.
+                StreamUtility.UnGZip(tmpGZip, tmpTar, true);
+                StreamUtility.UnTar(tmpTar, untarFolder, true);
+
+                //Now move files to cache
+                var cache = ImageCache.Instance;
+                var filenames = Directory.GetFiles(untarFolder);
+                foreach (var fileName in filenames)
                 {
-                    cache.MoveToCache(fileName, orgId, guid);
+                    Guid guid;
+                    // Only files whose names without the extension parse as a Guid are moved. Any
+                    // other file stays behind until CleanupFiles deletes it.
+                    if (Guid.TryParse(Path.GetFileNameWithoutExtension(fileName), out guid))
+                    {
+                        cache.MoveToCache(fileName, orgId, guid);
+                    }
                 }
             }
-
-            // Removes the tar file and the unpack folder. The downloaded gzip temp file is not
-            // passed here.
-            CleanupFiles(tmpTar, untarFolder);
+            finally
+            {
+                // UnGZip and UnTar delete their source once it is unpacked; after a failure the
+                // gzip and tar temp files and the unpack folder are removed here.
+                File.Delete(tmpGZip);
+                CleanupFiles(tmpTar, untarFolder);
+            }
         }
 
         /// <summary>
