@@ -92,6 +92,13 @@ namespace GARMEVIO.Enterprise.Business.Lists
             // Deletion goes through the full CostCenters list, which this lite list does not
             // replicate.
             new CostCenters().Delete(id);
+            for (int i = _baseTable.Rows.Count - 1; i >= 0; i--)
+            {
+                if (id.Equals(_baseTable.Rows[i][CostCenterIdColumnName]))
+                {
+                    _baseTable.Rows.RemoveAt(i);
+                }
+            }
         }
 
         /// <summary>
