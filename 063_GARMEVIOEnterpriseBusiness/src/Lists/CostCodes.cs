@@ -84,6 +84,8 @@ namespace GARMEVIO.Enterprise.Business.Lists
         {
             var user = TWUser.Instance;
             _data = new dsCostCode();
+            _baseTable = _data.CostCodes;
+            newRow = null;
             _adapter.FillByCostCenterIdAndStockpointId(_data.CostCodes, costCenterId, user.CurrentStockpointId);
         }
 
