@@ -34,11 +34,12 @@ namespace GARMEVIO.Enterprise.Business.Lists
             : base(ListType.Entities)
         {
             // The schema is built first, and then the supplied DataSet replaces _data. _baseTable
-            // still points at the table created by SetUpData, not at the supplied one.
+            // is then pointed at the supplied entities table.
             if (myDS != null)
             {
                 this.SetUpData();
                 _data = myDS;
+                _baseTable = myDS.Tables.Contains("twEntities") ? myDS.Tables["twEntities"] : (myDS.Tables.Count > 0 ? myDS.Tables[0] : _baseTable);
             }
             else
             {
