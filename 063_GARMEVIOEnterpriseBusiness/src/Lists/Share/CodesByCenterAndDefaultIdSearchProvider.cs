@@ -24,8 +24,8 @@ namespace GARMEVIO.Enterprise.Business.Lists.Share
         protected override IEnumerable<GARMEVIO.Enterprise.Models.Lists.CostCode> GetCostCodes()
         {
             var codeList = new CostCodesList();
-            // CostCenterId.Value throws when no cost center was given.
-            var costCodesCount = codeList.GetCountOfCostCodesPerCostCenter(CostCenterId.Value);
+            // With no cost center given, the count is taken as zero.
+            var costCodesCount = CostCenterId.HasValue ? codeList.GetCountOfCostCodesPerCostCenter(CostCenterId.Value) : 0;
             IEnumerable<GARMEVIO.Enterprise.Models.Lists.CostCode> list;
             // With no codes for the center, codes come from the stock location alone, so the
             // result is never limited to an empty center.
