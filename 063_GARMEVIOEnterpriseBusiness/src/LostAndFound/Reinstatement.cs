@@ -39,9 +39,9 @@ namespace GARMEVIO.Enterprise.Business.LostAndFound
                 ReinstateToolViewEntity.AssignedToId = dr.entityId;
                 ReinstateToolViewEntity.Description = dr.description;
 
-                // ItemId is set only when itemNumber is present, so rows without an item number
+                // ItemId is set only when itemId is present, so rows without an item id
                 // keep the default ItemId.
-                if ( !dr.IsitemNumberNull() )
+                if ( !dr.IsitemIdNull() )
                 {
                     ReinstateToolViewEntity.ItemId = dr.itemId;
                 }
