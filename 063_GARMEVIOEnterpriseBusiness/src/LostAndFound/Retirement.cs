@@ -86,12 +86,13 @@ namespace GARMEVIO.Enterprise.Business.LostAndFound
                         var r = new RetiringToolViewEntity();
                         r.Description = k.description;
 
+                        if( !k.IsitemIdNull() )
+                        {
+                            r.ItemId = k.itemId;
+                        }
+
                         if( !k.IsitemNumberNull() )
                         {
-                            // ItemId is copied only with an item number, so kit contents without
-                            // one cannot be matched later by ItemId.
-                            r.ItemId = k.itemId;
-
                             r.ItemNumber = k.itemNumber;
                         }
 
