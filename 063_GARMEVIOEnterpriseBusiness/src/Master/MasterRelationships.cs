@@ -42,8 +42,9 @@ namespace GARMEVIO.Enterprise.Business.Master
 
                     if( this.myDSView.Tables[ 0 ].Rows[ i ].RowState == DataRowState.Added )
                     {
-                        // Added rows get a new key here; the view row itself keeps no recordId.
+                        // Added rows get a new key here, which is copied back to the view row.
                         dr.recordId = Guid.NewGuid();
+                        this.myDSView.Tables[ 0 ].Rows[ i ][ "recordId" ] = dr.recordId;
                     }
                     else
                     {
@@ -76,6 +77,7 @@ namespace GARMEVIO.Enterprise.Business.Master
                 }
             }
             Ioc.Resolve<IDaMasterRelationships>().Update( ds );
+            this.myDSView.Tables[ 0 ].AcceptChanges();
         }
 
 
