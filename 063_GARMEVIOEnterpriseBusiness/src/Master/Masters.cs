@@ -92,11 +92,33 @@ namespace GARMEVIO.Enterprise.Business.Master
 
             //strip the image column before updating the database
             var imageCol = _data.Masters.imageUrlColumn;
-            // Removing the column changes the dataset schema for good; after Update this instance
-            // no longer has imageUrl, so reload into a new Masters before reading images again.
+            // The column is removed only for the database update and put back afterwards with its
+            // values, so imageUrl stays readable on this instance.
+            var images = new Dictionary<dsMasters.MastersRow, object>();
+            foreach( dsMasters.MastersRow dr in DataTable )
+            {
+                if( dr.RowState != DataRowState.Deleted )
+                    images[ dr ] = dr[ imageCol ];
+            }
             _data.Masters.Columns.Remove( imageCol );
 
-            Ioc.Resolve<IMastersAdapter>().Update( _data );
+            try
+            {
+                Ioc.Resolve<IMastersAdapter>().Update( _data );
+            }
+            finally
+            {
+                _data.Masters.Columns.Add( imageCol );
+                foreach( var pair in images )
+                {
+                    var state = pair.Key.RowState;
+                    if( state == DataRowState.Detached || state == DataRowState.Deleted )
+                        continue;
+                    pair.Key[ imageCol ] = pair.Value;
+                    if( state == DataRowState.Unchanged )
+                        pair.Key.AcceptChanges();
+                }
+            }
         }
 
         public void ChangeCategory( Guid[] masterIds, Guid categoryId )
