@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using GARMEVIO.Enterprise.Data.Interfaces.TableAdapters;
 using GARMEVIO.Enterprise.Models.Common.E;
 using GARMEVIO.Enterprise.Models.GenDataSets.Client;
@@ -143,8 +144,8 @@ namespace GARMEVIO.Enterprise.Business
 
         /// <summary>
         /// Replaces a role's cross-references. Every stored row for roleId is deleted and that
-        /// delete is committed before ds is saved, so afterwards the role holds only what ds
-        /// carries.
+        /// delete is committed before every current row of ds is inserted, so afterwards the role
+        /// holds only what ds carries.
         /// </summary>
         public void UpdateRolesXref(dsRolePermissionXref ds, Guid roleId)
         {
@@ -154,6 +155,11 @@ namespace GARMEVIO.Enterprise.Business
             for (int i = 0; i < dsX.RolePermissionXref.Rows.Count; i++)
             {
                 dsX.RolePermissionXref[i].Delete();
+            }
+            ds.RolePermissionXref.AcceptChanges();
+            foreach (DataRow row in ds.RolePermissionXref.Rows)
+            {
+                row.SetAdded();
             }
             IDaRolePermissionXRef daX = Ioc.Resolve<IDaRolePermissionXRef>();
             daX.Update(dsX);
