@@ -81,7 +81,7 @@ namespace GARMEVIO.Enterprise.Business.Service
             dv.RowFilter = "state <> '(none)'";
             // Only rows passing the state filter are put back.
             _data.Clear();
-            _data.Merge(dv.Table);
+            _data.Merge(dv.ToTable());
         }
 
         /// <summary>
