@@ -333,12 +333,12 @@ namespace GARMEVIO.Enterprise.Business.Service
             }
             else if ((this.Type == RecurrenceType.ByDate || this.Type == RecurrenceType.ByWhicheverComesFirst))
             {
-                var oldSchedule = AppointmentRecurrence.FromBytes(recurrence.appointmentRecurrence);
+                var oldSchedule = originalRecurrence.IsappointmentRecurrenceNull() ? null : AppointmentRecurrence.FromBytes(originalRecurrence.appointmentRecurrence);
                 var newSchedule = this.Schedule;
 
                 // The old schedule start is passed as the previous date only when it is already
                 // past, so a future start looks for the first occurrence.
-                var nextOnDate = NextScheduledDate(newSchedule, oldSchedule.RangeStartDate.Date < DateTime.Today ? (DateTime?)oldSchedule.RangeStartDate.Date : null);
+                var nextOnDate = newSchedule == null ? null : NextScheduledDate(newSchedule, oldSchedule != null && oldSchedule.RangeStartDate.Date < DateTime.Today ? (DateTime?)oldSchedule.RangeStartDate.Date : null);
                 if (nextOnDate.HasValue && (trigger.IsonDateNull() || trigger.onDate.Date != nextOnDate))
                 {
                     trigger.onDate = nextOnDate.Value;
