@@ -43,7 +43,7 @@ namespace GARMEVIO.Enterprise.Business
 
 			// The first item of the master is the one that gets stocked.
 			InventoryKey ik = new InventoryKey();
-			ik.EntityId = TWUser.Instance.CurrentStockpointId;
+			ik.EntityId = stockPointId;
 			ik.ItemId = items.DataTable[0].ItemId;
 			ik.PersonalIssue = false;			
 
