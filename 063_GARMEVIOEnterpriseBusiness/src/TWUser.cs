@@ -406,7 +406,7 @@ namespace GARMEVIO.Enterprise.Business
         {
             foreach (ToolBase toolBase in item.Tools)
             {
-                item.Enabled = DetermineControlState(toolBase.Tag, enabled);
+                toolBase.SharedProps.Enabled = DetermineControlState(toolBase.Tag, enabled);
             }
         }
 
