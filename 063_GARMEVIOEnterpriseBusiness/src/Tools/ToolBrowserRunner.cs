@@ -48,19 +48,21 @@ namespace GARMEVIO.Enterprise.Business.Tools
 
         public void BeginRun()
         {
-            // Each run gets a new token source and the old one is disposed, so a run still going
-            // ends with an ObjectDisposedException rather than being cancelled.
+            // Each run gets a new token source and the old one is cancelled and disposed, so a run
+            // still going stops at its next cancellation check.
             if (_cancellationTokenSource != null)
             {
+                _cancellationTokenSource.Cancel();
                 _cancellationTokenSource.Dispose();
             }
 
             _cancellationTokenSource = new CancellationTokenSource();
+            var cancellationToken = _cancellationTokenSource.Token;
             Task.Run(() =>
             {
                 try
                 {
-                    Run(_cancellationTokenSource.Token);
+                    Run(cancellationToken);
                 }
                 catch (OperationCanceledException)
                 {
@@ -70,7 +72,7 @@ namespace GARMEVIO.Enterprise.Business.Tools
                     Ioc.Resolve<ILog>().Error(exception);
                     throw;
                 }
-            }, _cancellationTokenSource.Token);
+            }, cancellationToken);
 
         }
 
@@ -80,10 +82,11 @@ namespace GARMEVIO.Enterprise.Business.Tools
         {
             // Cancellation is checked between steps, but the query itself is not interrupted.
             cancellationToken.ThrowIfCancellationRequested();
-            Result = new ToolBrowserView();
+            var result = new ToolBrowserView();
             cancellationToken.ThrowIfCancellationRequested();
-            Result.Get(_criteria);
+            result.Get(_criteria);
             cancellationToken.ThrowIfCancellationRequested();
+            Result = result;
             OnCompleted(EventArgs.Empty);
         }
 
