@@ -95,10 +95,9 @@ namespace GARMEVIO.Enterprise.Business.Tools
             {
                 return 0;
             }
-            // SUM over rows whose quantities are all null gives DBNull, not null, and int.Parse
-            // then throws.
+            // SUM over rows whose quantities are all null gives DBNull, not null.
             var qty = (object)view.DataTable.Compute(" SUM (quantity) ", "");
-            if (qty == null)
+            if (qty == null || qty == DBNull.Value)
             {
                 return 0;
             }
@@ -135,7 +134,11 @@ namespace GARMEVIO.Enterprise.Business.Tools
             }
 
             var qty = (object)view.DataTable.Compute(" SUM(quantity) ", "");
-            // Same DBNull risk as in GetQuantityIn.
+            // Same DBNull case as in GetQuantityIn.
+            if (qty == null || qty == DBNull.Value)
+            {
+                return 0;
+            }
             return int.Parse(qty.ToString());
         }
 
