@@ -51,7 +51,7 @@ namespace GARMEVIO.Enterprise.Business
         {
 	        get
 	        {
-                return GuidValidator.IsGuid(Header.twEntityFrom);
+                return !Header.IsNull(HeaderTable.twEntityIdFromColumn) && Header.twEntityIdFrom != Guid.Empty;
 	        }
         }
         
