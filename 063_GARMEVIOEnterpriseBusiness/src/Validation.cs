@@ -8,7 +8,7 @@ namespace GARMEVIO.Enterprise.Business
         /// Needs a top-level domain of 2 to 9 letters, and each local or domain label must start
         /// and end with a letter or digit.
         /// </summary>
-        private const string RegExEmail = @"^([0-9a-zA-Z]([-.\w]*[0-9a-zA-Z])*@([0-9a-zA-Z][-\w]*[0-9a-zA-Z]\.)+[a-zA-Z]{2,9})$";
+        private const string RegExEmail = @"^([0-9a-zA-Z]([-.\w]*[0-9a-zA-Z])?@([0-9a-zA-Z][-\w]*[0-9a-zA-Z]\.)+[a-zA-Z]{2,9})$";
 
         public static bool ValidateEmailAddress(string emailAddress, out string errorMessage)
         {
