@@ -37,13 +37,14 @@ namespace GARMEVIO.Users.Contracts {
         /// </summary>
         private string GetStatementText() {
             var endOffSet = StatementEndOffset == -1
-                                ? FullStatementText.Length
+                                ? FullStatementText.Length * 2
                                 : StatementEndOffset;
             // Example: start 0, end 20 gives (20 - 0) / 2 + 1 = 11 characters.
             var len = (endOffSet - StatementStartOffset) / 2 + 1;
-            // Throws if FullStatementText is null or the computed range falls outside it, which
+            // Throws if FullStatementText is null or the start offset falls outside it, which
             // StatementText surfaces on every read.
-            return FullStatementText.Substring(StatementStartOffset / 2 + 1, len);
+            return FullStatementText.Substring(StatementStartOffset / 2,
+                Math.Min(len, FullStatementText.Length - StatementStartOffset / 2));
         }
     }
 }
