@@ -168,8 +168,8 @@ namespace ValvoTo
 
                         if (updates.ReleasesToApply.Any())
                         {
-                            // Only the highest version is downloaded; ApplyReleases still receives
-                            // the whole UpdateInfo.
+                            // The highest version is offered; every release to apply is downloaded
+                            // and ApplyReleases receives the whole UpdateInfo.
                             var latestRelease = updates.ReleasesToApply.OrderBy(release => release.Version).Last();
 
                             if (ShouldUpdate(latestRelease))
@@ -201,7 +201,7 @@ namespace ValvoTo
 
         /// <summary>
         /// Download, apply, then UpdateApp must run in this order. If any step throws, _updating
-        /// stays true and UpdateComplete is never raised.
+        /// is reset and UpdateComplete is never raised.
         /// </summary>
         async Task Update(UpdateManager mgr, UpdateInfo updates, ReleaseEntry release, bool isMinVersionUpdate)
         {
@@ -217,9 +217,19 @@ namespace ValvoTo
             UpdateStarted?.Invoke(this, new SquirrelUpdateStartedEventArgs(isMinVersionUpdate));
 
             DownloadingVersion = ToMajorMinorBuildString(release);
-            await mgr.DownloadReleases(new[] { release }, progress);
-            await mgr.ApplyReleases(updates);
-            await mgr.UpdateApp();
+            try
+            {
+                await mgr.DownloadReleases(updates.ReleasesToApply, progress);
+                await mgr.ApplyReleases(updates);
+                await mgr.UpdateApp();
+            }
+            catch
+            {
+                DownloadingVersion = "";
+                PercentComplete = 0;
+                _updating = false;
+                throw;
+            }
 
             LatestVersion = DownloadingVersion;
             DownloadingVersion = "";
