@@ -30,7 +30,9 @@ namespace GARMEVIO.Integration.WinService {
             var connectorId = new Guid(cfg.ConnectorId);
             if (apiUrl == null)
                 apiUrl = cfg.ApiUrl;
-            var service = new IntegrationService(connectorId, apiUrl, selfUrl ?? $"http://localhost:{cfg.Port}/");
+            if (selfUrl == null)
+                selfUrl = $"http://localhost:{cfg.Port}/";
+            var service = new IntegrationService(connectorId, apiUrl, selfUrl);
             // A console session starts the service directly; otherwise the service control manager
             // drives it through the wrapper.
             if (Environment.UserInteractive) {
