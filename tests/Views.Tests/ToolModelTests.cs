@@ -113,6 +113,28 @@ namespace Views.Tests
         }
 
         [Fact]
+        public void APhotoCutFromAModelIsDeletedOnSaveAlsoWhenCutIsPressedAgain()
+        {
+            using (var session = new CloudSession("00_10"))
+            {
+                ToolsTests.Shell(session).Navigate("sec_00_10_01_CreateToolMaster");
+                var model = ToolsTests.View<ctrToolMaster>(session);
+                Inventory.Describe(session, model, "TM-1", "Hammer drill", "T");
+                session.WillAnswer("No");
+                CloudSession.Click(model, "sec_00_10_02_EditToolMaster");
+                // The model's photo, as the image cache hands it to the photo box; then Cut, and Cut again.
+                var photo = ToolsTests.Descendants(model).OfType<ctrPhotoBox>().Single();
+                photo.pbxPhoto.Image = new System.Drawing.Bitmap(100, 100);
+                photo.btnCut.PerformClick();
+                photo.btnCut.PerformClick();
+                session.WillAnswer("No");
+                CloudSession.Click(model, "sec_00_10_02_EditToolMaster");
+
+                Assert.Single(session.Cloud.Sent("ModelsService/DeleteImage"));
+            }
+        }
+
+        [Fact]
         public void CostsTypedOnAMaterialModelOpenedAfterAToolModelAreKeptAfterReopening()
         {
             using (var session = new CloudSession("00_10", "00_25"))
