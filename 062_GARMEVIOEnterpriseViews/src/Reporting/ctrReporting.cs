@@ -72,7 +72,9 @@ namespace GARMEVIO.Enterprise.Views.Reporting
         /// </summary>
         private void RenderSelection()
         {
+            var oldOptions = SelectedOptions;
             gbxOptions.Controls.Clear();
+            oldOptions?.Dispose();
             var report = lstReports.SelectedItem as Reportable;
             btnView.Enabled = btnExport.Enabled = report != null;
             if (report == null)
