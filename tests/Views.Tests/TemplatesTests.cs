@@ -72,6 +72,22 @@ namespace Views.Tests
             }
         }
 
+        [Fact]
+        public void NewTemplateTypeDialogClosedWithItsCloseBoxCreatesNoTemplate()
+        {
+            using (var session = new CloudSession("00_75", "00_25"))
+            {
+                session.Root.Items.AddNew<ShellModuleInit>().Load();
+                ShellWorkItem.Instance.Navigate("TemplateBrowser");
+                var templates = session.Workspace.SmartParts.OfType<ctrTemplateBrowser>().Single();
+                session.WillAct("New Template Type", type => type.Close());
+                CloudSession.Click(templates, "sec_00_25_00_CreateTemplate");
+
+                Assert.Contains("New Template Type", session.Messages);
+                Assert.Empty(session.Workspace.SmartParts.OfType<ctrTemplateDetail>());
+            }
+        }
+
         /// <summary>Add Tool: the models chosen in the Tool Model Browser.</summary>
         private static void AddModels(CloudSession session, Control template, params string[] modelNumbers)
         {
