@@ -1059,6 +1059,9 @@ namespace GARMEVIO.Enterprise.Views.Tools.ToolBrowser
                 return;
             }
 
+            // A completion from a run that has since been replaced is ignored.
+            if (!ReferenceEquals(sender, _runner))
+                return;
             ToolBrowserRunner_Completed(null);
         }
         /// <summary>
