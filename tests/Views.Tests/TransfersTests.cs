@@ -206,6 +206,44 @@ namespace Views.Tests
         }
 
         [Fact]
+        public void ToolScannedFromASiteOntoATransferFromTheStockpointTakesTheSitesCostCenterAsFrom()
+        {
+            using (var session = new CloudSession("00_35"))
+            {
+                var center = new GARMEVIO.Lists.Contracts.CostCenterDto { CostCenterId = Guid.NewGuid(), OrgId = session.User.OrgId, Number = "CC-1", Description = "Bridge job" };
+                session.Cloud.Store.Put(center);
+                // A job site of the user's stockpoint, on that cost center.
+                var site = session.AddStockpoint("Bridge site");
+                site.IsStockpoint = false;
+                site.StockpointId = session.Yard.StockpointId;
+                site.ParentId = session.Yard.Id;
+                site.CostCenterId = center.CostCenterId;
+                session.Cloud.Store.Put(site);
+                Inventory.Tool(session, "T-7", "Chop saw");
+                Inventory.Tool(session, "T-8", "Drill");
+                session.Root.Items.AddNew<ShellModuleInit>().Load();
+                // The drill transferred to the site.
+                ShellWorkItem.Instance.Navigate("sec_00_35_04_Transfer");
+                var transfer = session.Workspace.SmartParts.OfType<CtrXferTicket>().Single();
+                ((Button)transfer.Controls.Find("btnFromStock", true).Single()).PerformClick();
+                ((ListSearchComboBox)transfer.Controls.Find("clpTransferTo", true).Single()).SelectedValue = site.Id;
+                Scan(transfer, "T-8");
+                session.WillAnswer("Yes");
+                CloudSession.Click(transfer, "sec_00_35_04_Transfer");
+
+                // From the stockpoint to the user: the saw scanned there, then the drill from the site, whose line comes from the site's cost center.
+                ShellWorkItem.Instance.Navigate("sec_00_35_04_Transfer");
+                transfer = session.Workspace.SmartParts.OfType<CtrXferTicket>().Single();
+                ((Button)transfer.Controls.Find("btnFromStock", true).Single()).PerformClick();
+                ((ListSearchComboBox)transfer.Controls.Find("clpTransferTo", true).Single()).SelectedValue = session.User.Id;
+                Scan(transfer, "T-7");
+                Scan(transfer, "T-8");
+                var lines = ((UltraGrid)transfer.Controls.Find("transferLinesGrid", true).Single()).Rows;
+                Assert.Equal(new object[] { null, "Bridge job" }, new[] { "T-7", "T-8" }.Select(t => lines.Single(l => Equals(l.Cells["itemNumber"].Value, t)).Cells["costCenterFrom"].Value as string));
+            }
+        }
+
+        [Fact]
         public void NewTransfersAreNumberedOneAfterAnother()
         {
             using (var session = new CloudSession("00_35"))
