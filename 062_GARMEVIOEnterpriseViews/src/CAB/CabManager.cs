@@ -54,10 +54,8 @@ namespace GARMEVIO.Enterprise.Views.CAB
                 while (_inner.Count > 0)
                 {
                     var result = _inner.Pop();
-                    if (!result.IsAlive)
-                        continue;
                     var pane = (DockableControlPane)result.Target;
-                    if (pane.Closed)
+                    if (pane == null || pane.Closed)
                         continue;
                     return pane;
                 }
