@@ -93,18 +93,7 @@ namespace Views.Tests
                 session.Root.Items.AddNew<ShellModuleInit>().Load();
 
                 // Templates > Create Template of the Pick Ticket type: its category and description, a line of the tool model.
-                ShellWorkItem.Instance.Navigate("TemplateBrowser");
-                var templates = session.Workspace.SmartParts.OfType<ctrTemplateBrowser>().Single();
-                session.WillAct("New Template Type", type =>
-                {
-                    var types = (ComboBox)type.Controls.Find("cboTemplateType", true).Single();
-                    types.SelectedIndex = types.FindStringExact("Pick Ticket");
-                    CloudSession.Press(type, "Ok");
-                });
-                CloudSession.Click(templates, "sec_00_25_00_CreateTemplate");
-                var template = session.Workspace.SmartParts.OfType<ctrTemplateDetail>().Single();
-                ((ListSearchComboBox)template.Controls.Find("cbxCategory", true).Single()).SelectedValue = kits.Id;
-                template.Controls.Find("cboDescription", true).Single().Text = "Framing crew";
+                var template = TemplatesTests.CreatePickTicketTemplate(session, kits.Id, out var templates);
                 Choose(session, template, "sec_00_25_00_AddToolToTemplate", "Tool Model Browser", null, "MT-7");
                 CloudSession.Click(template, "sec_00_25_00_SaveTemplate");
 

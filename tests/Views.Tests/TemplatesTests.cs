@@ -45,18 +45,7 @@ namespace Views.Tests
                 session.Root.Items.AddNew<ShellModuleInit>().Load();
 
                 // A template of the chop saw and the drill, saved with Keep open.
-                ShellWorkItem.Instance.Navigate("TemplateBrowser");
-                var templates = session.Workspace.SmartParts.OfType<ctrTemplateBrowser>().Single();
-                session.WillAct("New Template Type", type =>
-                {
-                    var types = (ComboBox)type.Controls.Find("cboTemplateType", true).Single();
-                    types.SelectedIndex = types.FindStringExact("Pick Ticket");
-                    CloudSession.Press(type, "Ok");
-                });
-                CloudSession.Click(templates, "sec_00_25_00_CreateTemplate");
-                var template = session.Workspace.SmartParts.OfType<ctrTemplateDetail>().Single();
-                ((ListSearchComboBox)template.Controls.Find("cbxCategory", true).Single()).SelectedValue = kits.Id;
-                template.Controls.Find("cboDescription", true).Single().Text = "Framing crew";
+                var template = CreatePickTicketTemplate(session, kits.Id, out _);
                 ((CheckBox)template.Controls.Find("chkKeepOpen", true).Single()).Checked = true;
                 AddModels(session, template, "MT-7", "MT-8");
                 CloudSession.Click(template, "sec_00_25_00_SaveTemplate");
@@ -86,6 +75,24 @@ namespace Views.Tests
                 Assert.Contains("New Template Type", session.Messages);
                 Assert.Empty(session.Workspace.SmartParts.OfType<ctrTemplateDetail>());
             }
+        }
+
+        /// <summary>Templates > Create Template of the Pick Ticket type, in that category, described "Framing crew".</summary>
+        internal static ctrTemplateDetail CreatePickTicketTemplate(CloudSession session, Guid categoryId, out ctrTemplateBrowser templates)
+        {
+            ShellWorkItem.Instance.Navigate("TemplateBrowser");
+            templates = session.Workspace.SmartParts.OfType<ctrTemplateBrowser>().Single();
+            session.WillAct("New Template Type", type =>
+            {
+                var types = (ComboBox)type.Controls.Find("cboTemplateType", true).Single();
+                types.SelectedIndex = types.FindStringExact("Pick Ticket");
+                CloudSession.Press(type, "Ok");
+            });
+            CloudSession.Click(templates, "sec_00_25_00_CreateTemplate");
+            var template = session.Workspace.SmartParts.OfType<ctrTemplateDetail>().Single();
+            ((ListSearchComboBox)template.Controls.Find("cbxCategory", true).Single()).SelectedValue = categoryId;
+            template.Controls.Find("cboDescription", true).Single().Text = "Framing crew";
+            return template;
         }
 
         /// <summary>Add Tool: the models chosen in the Tool Model Browser.</summary>
