@@ -31,47 +31,47 @@ namespace GARMEVIO.CoreApi.Client
         /// </summary>
         public UserViewDto GetUserViewByEmail(string email, bool ignoreEntityDetails)
         {
-            System.Collections.Generic.Dictionary<string, string> d1 = base.GetContents();
-            base.AppendContent<string>(d1, "email", email);
-            base.AppendContent<bool>(d1, "ignoreEntityDetails", ignoreEntityDetails);
-            string text1 = "GetUserViewByEmail";
+            System.Collections.Generic.Dictionary<string, string> contents = base.GetContents();
+            base.AppendContent<string>(contents, "email", email);
+            base.AppendContent<bool>(contents, "ignoreEntityDetails", ignoreEntityDetails);
+            string commandName = "GetUserViewByEmail";
             // The text "GetUserViewByEmail" names the remote operation; the reply is deserialized
             // into UserViewDto, so the remote return type must stay compatible.
-            GARMEVIO.Users.Contracts.UserViewDto dto1 = base.SendRequest<GARMEVIO.Users.Contracts.UserViewDto>(text1, d1, true);
-            return dto1;
+            GARMEVIO.Users.Contracts.UserViewDto result = base.SendRequest<GARMEVIO.Users.Contracts.UserViewDto>(commandName, contents, true);
+            return result;
         }
 
         [Obsolete]
         public CredentialsResult Validate(string email, string password, string machineName)
         {
-            System.Collections.Generic.Dictionary<string, string> d1 = base.GetContents();
-            base.AppendContent<string>(d1, "email", email);
-            base.AppendContent<string>(d1, "password", password);
-            base.AppendContent<string>(d1, "machineName", machineName);
-            string text1 = "Validate";
+            System.Collections.Generic.Dictionary<string, string> contents = base.GetContents();
+            base.AppendContent<string>(contents, "email", email);
+            base.AppendContent<string>(contents, "password", password);
+            base.AppendContent<string>(contents, "machineName", machineName);
+            string commandName = "Validate";
             // The password travels in the request contents alongside the email and machine name,
             // so whatever logs or stores request contents will see it.
-            GARMEVIO.Users.Contracts.CredentialsResult result1 = base.SendRequest<GARMEVIO.Users.Contracts.CredentialsResult>(text1, d1, true);
-            return result1;
+            GARMEVIO.Users.Contracts.CredentialsResult result = base.SendRequest<GARMEVIO.Users.Contracts.CredentialsResult>(commandName, contents, true);
+            return result;
         }
 
         [Obsolete]
         public void CreateUser(string username, string password, string email, string question, string answer, bool isMachineUser, string orgId, GARMEVIO.Users.Client.Principal principal)
         {
-            System.Collections.Generic.Dictionary<string, string> d1 = base.GetContents();
-            base.AppendContent<string>(d1, "username", username);
-            base.AppendContent<string>(d1, "password", password);
-            base.AppendContent<string>(d1, "email", email);
-            base.AppendContent<string>(d1, "question", question);
-            base.AppendContent<string>(d1, "answer", answer);
-            base.AppendContent<bool>(d1, "isMachineUser", isMachineUser);
-            base.AppendContent<string>(d1, "orgId", orgId);
+            System.Collections.Generic.Dictionary<string, string> contents = base.GetContents();
+            base.AppendContent<string>(contents, "username", username);
+            base.AppendContent<string>(contents, "password", password);
+            base.AppendContent<string>(contents, "email", email);
+            base.AppendContent<string>(contents, "question", question);
+            base.AppendContent<string>(contents, "answer", answer);
+            base.AppendContent<bool>(contents, "isMachineUser", isMachineUser);
+            base.AppendContent<string>(contents, "orgId", orgId);
             // The principal is serialized like any other argument rather than used for
             // authentication here; the auth token passed to the constructor is held by the base
             // class.
-            base.AppendContent<GARMEVIO.Users.Client.Principal>(d1, "principal", principal);
-            string text1 = "CreateUser";
-            base.SendRequest(text1, d1, true);
+            base.AppendContent<GARMEVIO.Users.Client.Principal>(contents, "principal", principal);
+            string commandName = "CreateUser";
+            base.SendRequest(commandName, contents, true);
         }
 
         public void CreateUser(string orgId,
@@ -86,52 +86,52 @@ namespace GARMEVIO.CoreApi.Client
                         bool isMachineUser,
                         GARMEVIO.Users.Client.Principal principal)
         {
-            System.Collections.Generic.Dictionary<string, string> d1 = base.GetContents();
-            base.AppendContent<string>(d1, "orgId", orgId);
-            base.AppendContent<GARMEVIO.Entities.Contracts.EntityDto>(d1, "entity", entity);
-            base.AppendContent<Guid>(d1, "createdById", createdById);
-            base.AppendContent<string>(d1, "createdByDescription", createdByDescription);
-            base.AppendContent<string>(d1, "username", username);
-            base.AppendContent<string>(d1, "password", password);
-            base.AppendContent<string>(d1, "email", email);
-            base.AppendContent<string>(d1, "question", question);
-            base.AppendContent<string>(d1, "answer", answer);
-            base.AppendContent<bool>(d1, "isMachineUser", isMachineUser);
-            base.AppendContent<GARMEVIO.Users.Client.Principal>(d1, "principal", principal);
+            System.Collections.Generic.Dictionary<string, string> contents = base.GetContents();
+            base.AppendContent<string>(contents, "orgId", orgId);
+            base.AppendContent<GARMEVIO.Entities.Contracts.EntityDto>(contents, "entity", entity);
+            base.AppendContent<Guid>(contents, "createdById", createdById);
+            base.AppendContent<string>(contents, "createdByDescription", createdByDescription);
+            base.AppendContent<string>(contents, "username", username);
+            base.AppendContent<string>(contents, "password", password);
+            base.AppendContent<string>(contents, "email", email);
+            base.AppendContent<string>(contents, "question", question);
+            base.AppendContent<string>(contents, "answer", answer);
+            base.AppendContent<bool>(contents, "isMachineUser", isMachineUser);
+            base.AppendContent<GARMEVIO.Users.Client.Principal>(contents, "principal", principal);
             // This overload shares the C# name CreateUser with the one above but calls the remote
             // operation "CreateExtendedUser", so the two overloads never reach the same endpoint.
-            string text1 = "CreateExtendedUser";
-            base.SendRequest(text1, d1, true);
+            string commandName = "CreateExtendedUser";
+            base.SendRequest(commandName, contents, true);
         }
         public void DeactivateUser(string orgId, Guid entityId, string username, GARMEVIO.Users.Client.Principal principal)
         {
-            System.Collections.Generic.Dictionary<string, string> d1 = base.GetContents();
-            base.AppendContent<string>(d1, "orgId", orgId);
-            base.AppendContent<Guid>(d1, "entityId", entityId);
-            base.AppendContent<string>(d1, "username", username);
-            base.AppendContent<GARMEVIO.Users.Client.Principal>(d1, "principal", principal);
-            string text1 = "DeactivateUser";
-            base.SendRequest(text1, d1, true);
+            System.Collections.Generic.Dictionary<string, string> contents = base.GetContents();
+            base.AppendContent<string>(contents, "orgId", orgId);
+            base.AppendContent<Guid>(contents, "entityId", entityId);
+            base.AppendContent<string>(contents, "username", username);
+            base.AppendContent<GARMEVIO.Users.Client.Principal>(contents, "principal", principal);
+            string commandName = "DeactivateUser";
+            base.SendRequest(commandName, contents, true);
         }
         [Obsolete]
         public void DeprecateOrgUserCredentialsEmails(string orgId)
         {
-            System.Collections.Generic.Dictionary<string, string> d1 = base.GetContents();
-            base.AppendContent<string>(d1, "orgId", orgId);
-            string text1 = "DeprecateOrgUserCredentialsEmails";
-            base.SendRequest(text1, d1, true);
+            System.Collections.Generic.Dictionary<string, string> contents = base.GetContents();
+            base.AppendContent<string>(contents, "orgId", orgId);
+            string commandName = "DeprecateOrgUserCredentialsEmails";
+            base.SendRequest(commandName, contents, true);
         }
 
         public bool IsUserEmailAvailable(string email, Guid? entityId)
         {
-            System.Collections.Generic.Dictionary<string, string> d1 = base.GetContents();
-            base.AppendContent<string>(d1, "email", email);
+            System.Collections.Generic.Dictionary<string, string> contents = base.GetContents();
+            base.AppendContent<string>(contents, "email", email);
             // A null entityId is still appended under the "entityId" key, so the remote side
             // receives the key either way and must cope with a missing value.
-            base.AppendContent<Guid?>(d1, "entityId", entityId);
-            string text1 = "IsUserEmailAvailable";
-            bool flag1 = base.SendRequest<bool>(text1, d1, true);
-            return flag1;
+            base.AppendContent<Guid?>(contents, "entityId", entityId);
+            string commandName = "IsUserEmailAvailable";
+            bool result = base.SendRequest<bool>(commandName, contents, true);
+            return result;
         }
 
         /// <summary>
@@ -140,85 +140,85 @@ namespace GARMEVIO.CoreApi.Client
         /// </summary>
         public bool IsUserEmailAddressAvailable(string email, Guid? entityId)
         {
-            System.Collections.Generic.Dictionary<string, string> d1 = base.GetContents();
-            base.AppendContent<string>(d1, "email", email);
-            base.AppendContent<Guid?>(d1, "entityId", entityId);
-            string text1 = "IsUserEmailAddressAvailable";
-            bool flag1 = base.SendRequest<bool>(text1, d1, true);
-            return flag1;
+            System.Collections.Generic.Dictionary<string, string> contents = base.GetContents();
+            base.AppendContent<string>(contents, "email", email);
+            base.AppendContent<Guid?>(contents, "entityId", entityId);
+            string commandName = "IsUserEmailAddressAvailable";
+            bool result = base.SendRequest<bool>(commandName, contents, true);
+            return result;
         }
 
         public bool SetPasswordByUsername(string orgId, string username, string password, GARMEVIO.Users.Client.Principal principal)
         {
-            System.Collections.Generic.Dictionary<string, string> d1 = base.GetContents();
-            base.AppendContent<string>(d1, "orgId", orgId);
-            base.AppendContent<string>(d1, "username", username);
-            base.AppendContent<string>(d1, "password", password);
-            base.AppendContent<GARMEVIO.Users.Client.Principal>(d1, "principal", principal);
-            string text1 = "SetPasswordByUsername";
-            bool flag1 = base.SendRequest<bool>(text1, d1, true);
-            return flag1;
+            System.Collections.Generic.Dictionary<string, string> contents = base.GetContents();
+            base.AppendContent<string>(contents, "orgId", orgId);
+            base.AppendContent<string>(contents, "username", username);
+            base.AppendContent<string>(contents, "password", password);
+            base.AppendContent<GARMEVIO.Users.Client.Principal>(contents, "principal", principal);
+            string commandName = "SetPasswordByUsername";
+            bool result = base.SendRequest<bool>(commandName, contents, true);
+            return result;
         }
 
         public PasswordValidationDto ValidatePassword(GARMEVIO.Users.Client.Principal principal, string password)
         {
-            System.Collections.Generic.Dictionary<string, string> d1 = base.GetContents();
-            base.AppendContent<GARMEVIO.Users.Client.Principal>(d1, "principal", principal);
-            base.AppendContent<string>(d1, "password", password);
-            string text1 = "ValidatePassword";
-            GARMEVIO.Users.Contracts.PasswordValidationDto dto1 = base.SendRequest<GARMEVIO.Users.Contracts.PasswordValidationDto>(text1, d1, true);
-            return dto1;
+            System.Collections.Generic.Dictionary<string, string> contents = base.GetContents();
+            base.AppendContent<GARMEVIO.Users.Client.Principal>(contents, "principal", principal);
+            base.AppendContent<string>(contents, "password", password);
+            string commandName = "ValidatePassword";
+            GARMEVIO.Users.Contracts.PasswordValidationDto result = base.SendRequest<GARMEVIO.Users.Contracts.PasswordValidationDto>(commandName, contents, true);
+            return result;
         }
 
         public PasswordValidationDto ValidateAndSetPassword(GARMEVIO.Users.Client.Principal p, string username, string password)
         {
-            System.Collections.Generic.Dictionary<string, string> d1 = base.GetContents();
+            System.Collections.Generic.Dictionary<string, string> contents = base.GetContents();
             // The key is "p" here, not "principal" as in ValidatePassword, because it follows this
             // method's parameter name; the remote method must use the same name.
-            base.AppendContent<GARMEVIO.Users.Client.Principal>(d1, "p", p);
-            base.AppendContent<string>(d1, "username", username);
-            base.AppendContent<string>(d1, "password", password);
-            string text1 = "ValidateAndSetPassword";
-            GARMEVIO.Users.Contracts.PasswordValidationDto dto1 = base.SendRequest<GARMEVIO.Users.Contracts.PasswordValidationDto>(text1, d1, true);
-            return dto1;
+            base.AppendContent<GARMEVIO.Users.Client.Principal>(contents, "p", p);
+            base.AppendContent<string>(contents, "username", username);
+            base.AppendContent<string>(contents, "password", password);
+            string commandName = "ValidateAndSetPassword";
+            GARMEVIO.Users.Contracts.PasswordValidationDto result = base.SendRequest<GARMEVIO.Users.Contracts.PasswordValidationDto>(commandName, contents, true);
+            return result;
         }
 
         [Obsolete]
         public bool UpdateUserEmail(string orgId, Guid entityId, string newEmail, GARMEVIO.Users.Client.Principal principal)
         {
-            System.Collections.Generic.Dictionary<string, string> d1 = base.GetContents();
-            base.AppendContent<string>(d1, "orgId", orgId);
-            base.AppendContent<Guid>(d1, "entityId", entityId);
-            base.AppendContent<string>(d1, "newEmail", newEmail);
-            base.AppendContent<GARMEVIO.Users.Client.Principal>(d1, "principal", principal);
-            string text1 = "UpdateUserEmail";
-            bool flag1 = base.SendRequest<bool>(text1, d1, true);
-            return flag1;
+            System.Collections.Generic.Dictionary<string, string> contents = base.GetContents();
+            base.AppendContent<string>(contents, "orgId", orgId);
+            base.AppendContent<Guid>(contents, "entityId", entityId);
+            base.AppendContent<string>(contents, "newEmail", newEmail);
+            base.AppendContent<GARMEVIO.Users.Client.Principal>(contents, "principal", principal);
+            string commandName = "UpdateUserEmail";
+            bool result = base.SendRequest<bool>(commandName, contents, true);
+            return result;
         }
 
         [Obsolete]
         public void UpdateUsername(string orgId, string userAccountId, string newUsername)
         {
-            System.Collections.Generic.Dictionary<string, string> d1 = base.GetContents();
-            base.AppendContent<string>(d1, "orgId", orgId);
-            base.AppendContent<string>(d1, "userAccountId", userAccountId);
-            base.AppendContent<string>(d1, "newUsername", newUsername);
-            string text1 = "UpdateUsername";
-            base.SendRequest(text1, d1, true);
+            System.Collections.Generic.Dictionary<string, string> contents = base.GetContents();
+            base.AppendContent<string>(contents, "orgId", orgId);
+            base.AppendContent<string>(contents, "userAccountId", userAccountId);
+            base.AppendContent<string>(contents, "newUsername", newUsername);
+            string commandName = "UpdateUsername";
+            base.SendRequest(commandName, contents, true);
         }
 
         [Obsolete]
         public bool IsValidPassword(string psasword, string hash, string salt)
         {
-            System.Collections.Generic.Dictionary<string, string> d1 = base.GetContents();
+            System.Collections.Generic.Dictionary<string, string> contents = base.GetContents();
             // The key "psasword" is sent exactly as spelled, so the remote parameter must carry
             // the same spelling for the value to bind.
-            base.AppendContent<string>(d1, "psasword", psasword);
-            base.AppendContent<string>(d1, "hash", hash);
-            base.AppendContent<string>(d1, "salt", salt);
-            string text1 = "IsValidPassword";
-            bool flag1 = base.SendRequest<bool>(text1, d1, true);
-            return flag1;
+            base.AppendContent<string>(contents, "psasword", psasword);
+            base.AppendContent<string>(contents, "hash", hash);
+            base.AppendContent<string>(contents, "salt", salt);
+            string commandName = "IsValidPassword";
+            bool result = base.SendRequest<bool>(commandName, contents, true);
+            return result;
         }
     }
 }

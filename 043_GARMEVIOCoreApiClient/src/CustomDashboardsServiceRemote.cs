@@ -27,21 +27,21 @@ namespace GARMEVIO.CoreApi.Client
         }
         public void Save(GARMEVIO.Users.Client.Principal p, CustomDashboardDto dashboard)
         {
-            System.Collections.Generic.Dictionary<string, string> d1 = base.GetContents();
-            base.AppendContent<GARMEVIO.Users.Client.Principal>(d1, "p", p);
-            base.AppendContent<CustomDashboardDto>(d1, "dashboard", dashboard);
-            string text1 = "Save";
-            base.SendRequest(text1, d1, true);
+            System.Collections.Generic.Dictionary<string, string> contents = base.GetContents();
+            base.AppendContent<GARMEVIO.Users.Client.Principal>(contents, "p", p);
+            base.AppendContent<CustomDashboardDto>(contents, "dashboard", dashboard);
+            string commandName = "Save";
+            base.SendRequest(commandName, contents, true);
         }
 
         public CustomDashboardViewDto GetCustomDashboard(GARMEVIO.Users.Client.Principal p, Guid dashboardId)
         {
-            System.Collections.Generic.Dictionary<string, string> d1 = base.GetContents();
-            base.AppendContent<GARMEVIO.Users.Client.Principal>(d1, "p", p);
-            base.AppendContent<Guid>(d1, "dashboardId", dashboardId);
-            string text1 = "GetCustomDashboard";
-            CustomDashboards.Contracts.CustomDashboardViewDto dto1 = base.SendRequest<CustomDashboards.Contracts.CustomDashboardViewDto>(text1, d1, true);
-            return dto1;
+            System.Collections.Generic.Dictionary<string, string> contents = base.GetContents();
+            base.AppendContent<GARMEVIO.Users.Client.Principal>(contents, "p", p);
+            base.AppendContent<Guid>(contents, "dashboardId", dashboardId);
+            string commandName = "GetCustomDashboard";
+            CustomDashboards.Contracts.CustomDashboardViewDto result = base.SendRequest<CustomDashboards.Contracts.CustomDashboardViewDto>(commandName, contents, true);
+            return result;
         }
 
         /// <summary>
@@ -50,100 +50,100 @@ namespace GARMEVIO.CoreApi.Client
         /// </summary>
         public List<CustomDashboardViewDto> GetAllCustomDashboards(GARMEVIO.Users.Client.Principal p)
         {
-            System.Collections.Generic.Dictionary<string, string> d1 = base.GetContents();
-            base.AppendContent<GARMEVIO.Users.Client.Principal>(d1, "p", p);
-            string text1 = "GetAllCustomDashboards";
-            System.Collections.Generic.List<GARMEVIO.CustomDashboards.Contracts.CustomDashboardViewDto> list1 = base.SendRequest<System.Collections.Generic.List<GARMEVIO.CustomDashboards.Contracts.CustomDashboardViewDto>>(text1, d1, true);
-            return list1;
+            System.Collections.Generic.Dictionary<string, string> contents = base.GetContents();
+            base.AppendContent<GARMEVIO.Users.Client.Principal>(contents, "p", p);
+            string commandName = "GetAllCustomDashboards";
+            System.Collections.Generic.List<GARMEVIO.CustomDashboards.Contracts.CustomDashboardViewDto> result = base.SendRequest<System.Collections.Generic.List<GARMEVIO.CustomDashboards.Contracts.CustomDashboardViewDto>>(commandName, contents, true);
+            return result;
         }
 
         public void DeleteCustomDashboard(GARMEVIO.Users.Client.Principal p, Guid dashboardId)
         {
-            System.Collections.Generic.Dictionary<string, string> d1 = base.GetContents();
-            base.AppendContent<GARMEVIO.Users.Client.Principal>(d1, "p", p);
-            base.AppendContent<Guid>(d1, "dashboardId", dashboardId);
-            string text1 = "DeleteCustomDashboard";
-            base.SendRequest(text1, d1, true);
+            System.Collections.Generic.Dictionary<string, string> contents = base.GetContents();
+            base.AppendContent<GARMEVIO.Users.Client.Principal>(contents, "p", p);
+            base.AppendContent<Guid>(contents, "dashboardId", dashboardId);
+            string commandName = "DeleteCustomDashboard";
+            base.SendRequest(commandName, contents, true);
         }
 
         [Obsolete]
         public CustomDashboardDto GetCustomDashboardDto(string orgId, Guid dashboardId)
         {
-            System.Collections.Generic.Dictionary<string, string> d1 = base.GetContents();
-            base.AppendContent<string>(d1, "orgId", orgId);
-            base.AppendContent<Guid>(d1, "dashboardId", dashboardId);
-            string text1 = "GetCustomDashboardDto";
-            CustomDashboards.Contracts.CustomDashboardDto dto1 = base.SendRequest<CustomDashboards.Contracts.CustomDashboardDto>(text1, d1, true);
-            return dto1;
+            System.Collections.Generic.Dictionary<string, string> contents = base.GetContents();
+            base.AppendContent<string>(contents, "orgId", orgId);
+            base.AppendContent<Guid>(contents, "dashboardId", dashboardId);
+            string commandName = "GetCustomDashboardDto";
+            CustomDashboards.Contracts.CustomDashboardDto result = base.SendRequest<CustomDashboards.Contracts.CustomDashboardDto>(commandName, contents, true);
+            return result;
         }
 
         public List<CustomDashboardChartTypesDto> GetCustomDashboardChartTypes()
         {
             // GetContents is still called with no arguments appended, so the request carries
             // whatever base contents the base class supplies.
-            System.Collections.Generic.Dictionary<string, string> d1 = base.GetContents();
-            string text1 = "GetCustomDashboardChartTypes";
-            System.Collections.Generic.List<GARMEVIO.CustomDashboards.Contracts.CustomDashboardChartTypesDto> list1 = base.SendRequest<System.Collections.Generic.List<GARMEVIO.CustomDashboards.Contracts.CustomDashboardChartTypesDto>>(text1, d1, true);
-            return list1;
+            System.Collections.Generic.Dictionary<string, string> contents = base.GetContents();
+            string commandName = "GetCustomDashboardChartTypes";
+            System.Collections.Generic.List<GARMEVIO.CustomDashboards.Contracts.CustomDashboardChartTypesDto> result = base.SendRequest<System.Collections.Generic.List<GARMEVIO.CustomDashboards.Contracts.CustomDashboardChartTypesDto>>(commandName, contents, true);
+            return result;
         }
 
         public List<CustomDashboardPagesDto> GetCustomDashboardPages()
         {
-            System.Collections.Generic.Dictionary<string, string> d1 = base.GetContents();
-            string text1 = "GetCustomDashboardPages";
-            System.Collections.Generic.List<GARMEVIO.CustomDashboards.Contracts.CustomDashboardPagesDto> list1 = base.SendRequest<System.Collections.Generic.List<GARMEVIO.CustomDashboards.Contracts.CustomDashboardPagesDto>>(text1, d1, true);
-            return list1;
+            System.Collections.Generic.Dictionary<string, string> contents = base.GetContents();
+            string commandName = "GetCustomDashboardPages";
+            System.Collections.Generic.List<GARMEVIO.CustomDashboards.Contracts.CustomDashboardPagesDto> result = base.SendRequest<System.Collections.Generic.List<GARMEVIO.CustomDashboards.Contracts.CustomDashboardPagesDto>>(commandName, contents, true);
+            return result;
         }
 
         public void AssignCustomDashboardToPage(GARMEVIO.Users.Client.Principal p, List<CustomDashboardPageXrefDto> dashboard)
         {
-            System.Collections.Generic.Dictionary<string, string> d1 = base.GetContents();
-            base.AppendContent<GARMEVIO.Users.Client.Principal>(d1, "p", p);
+            System.Collections.Generic.Dictionary<string, string> contents = base.GetContents();
+            base.AppendContent<GARMEVIO.Users.Client.Principal>(contents, "p", p);
             // The whole list of page cross-references is sent under the single key "dashboard",
             // despite the plural contents.
-            base.AppendContent<System.Collections.Generic.List<GARMEVIO.CustomDashboards.Contracts.CustomDashboardPageXrefDto>>(d1, "dashboard", dashboard);
-            string text1 = "AssignCustomDashboardToPage";
-            base.SendRequest(text1, d1, true);
+            base.AppendContent<System.Collections.Generic.List<GARMEVIO.CustomDashboards.Contracts.CustomDashboardPageXrefDto>>(contents, "dashboard", dashboard);
+            string commandName = "AssignCustomDashboardToPage";
+            base.SendRequest(commandName, contents, true);
         }
 
         public List<CustomDashboardPageXrefDto> GetAssignedDashboardXref(GARMEVIO.Users.Client.Principal p)
         {
-            System.Collections.Generic.Dictionary<string, string> d1 = base.GetContents();
-            base.AppendContent<GARMEVIO.Users.Client.Principal>(d1, "p", p);
-            string text1 = "GetAssignedDashboardXref";
-            System.Collections.Generic.List<GARMEVIO.CustomDashboards.Contracts.CustomDashboardPageXrefDto> list1 = base.SendRequest<System.Collections.Generic.List<GARMEVIO.CustomDashboards.Contracts.CustomDashboardPageXrefDto>>(text1, d1, true);
-            return list1;
+            System.Collections.Generic.Dictionary<string, string> contents = base.GetContents();
+            base.AppendContent<GARMEVIO.Users.Client.Principal>(contents, "p", p);
+            string commandName = "GetAssignedDashboardXref";
+            System.Collections.Generic.List<GARMEVIO.CustomDashboards.Contracts.CustomDashboardPageXrefDto> result = base.SendRequest<System.Collections.Generic.List<GARMEVIO.CustomDashboards.Contracts.CustomDashboardPageXrefDto>>(commandName, contents, true);
+            return result;
         }
 
         public void CopyDashboard(GARMEVIO.Users.Client.Principal p, CustomDashboardDto customDashboardDto)
         {
-            System.Collections.Generic.Dictionary<string, string> d1 = base.GetContents();
-            base.AppendContent<GARMEVIO.Users.Client.Principal>(d1, "p", p);
-            base.AppendContent<CustomDashboards.Contracts.CustomDashboardDto>(d1, "customDashboardDto", customDashboardDto);
-            string text1 = "CopyDashboard";
-            base.SendRequest(text1, d1, true);
+            System.Collections.Generic.Dictionary<string, string> contents = base.GetContents();
+            base.AppendContent<GARMEVIO.Users.Client.Principal>(contents, "p", p);
+            base.AppendContent<CustomDashboards.Contracts.CustomDashboardDto>(contents, "customDashboardDto", customDashboardDto);
+            string commandName = "CopyDashboard";
+            base.SendRequest(commandName, contents, true);
         }
 
         public void SaveDashboardJobs(GARMEVIO.Users.Client.Principal p, DashboardJobsDto dashboardJobs)
         {
-            System.Collections.Generic.Dictionary<string, string> d1 = base.GetContents();
-            base.AppendContent<GARMEVIO.Users.Client.Principal>(d1, "p", p);
-            base.AppendContent<CustomDashboards.Contracts.DashboardJobsDto>(d1, "dashboardJobs", dashboardJobs);
-            string text1 = "SaveDashboardJobs";
-            base.SendRequest(text1, d1, true);
+            System.Collections.Generic.Dictionary<string, string> contents = base.GetContents();
+            base.AppendContent<GARMEVIO.Users.Client.Principal>(contents, "p", p);
+            base.AppendContent<CustomDashboards.Contracts.DashboardJobsDto>(contents, "dashboardJobs", dashboardJobs);
+            string commandName = "SaveDashboardJobs";
+            base.SendRequest(commandName, contents, true);
         }
 
         public List<DashboardJobsDto> GetDashboardJob(GARMEVIO.Users.Client.Principal p, Guid dashbordElementId, Guid entityId)
         {
-            System.Collections.Generic.Dictionary<string, string> d1 = base.GetContents();
-            base.AppendContent<GARMEVIO.Users.Client.Principal>(d1, "p", p);
+            System.Collections.Generic.Dictionary<string, string> contents = base.GetContents();
+            base.AppendContent<GARMEVIO.Users.Client.Principal>(contents, "p", p);
             // The key "dashbordElementId" keeps the parameter's spelling and must match the remote
             // parameter name exactly.
-            base.AppendContent<Guid>(d1, "dashbordElementId", dashbordElementId);
-            base.AppendContent<Guid>(d1, "entityId", entityId);
-            string text1 = "GetDashboardJob";
-            System.Collections.Generic.List<GARMEVIO.CustomDashboards.Contracts.DashboardJobsDto> list1 = base.SendRequest<System.Collections.Generic.List<GARMEVIO.CustomDashboards.Contracts.DashboardJobsDto>>(text1, d1, true);
-            return list1;
+            base.AppendContent<Guid>(contents, "dashbordElementId", dashbordElementId);
+            base.AppendContent<Guid>(contents, "entityId", entityId);
+            string commandName = "GetDashboardJob";
+            System.Collections.Generic.List<GARMEVIO.CustomDashboards.Contracts.DashboardJobsDto> result = base.SendRequest<System.Collections.Generic.List<GARMEVIO.CustomDashboards.Contracts.DashboardJobsDto>>(commandName, contents, true);
+            return result;
         }
     }
 }

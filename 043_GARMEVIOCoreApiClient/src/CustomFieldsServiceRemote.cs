@@ -27,20 +27,20 @@ namespace GARMEVIO.CoreApi.Client
         }
         public void SaveCustomField(GARMEVIO.Users.Client.Principal p, CustomFieldDto field)
         {
-            System.Collections.Generic.Dictionary<string, string> d1 = base.GetContents();
-            base.AppendContent<GARMEVIO.Users.Client.Principal>(d1, "p", p);
-            base.AppendContent<CustomFieldDto>(d1, "field", field);
-            string text1 = "SaveCustomField";
-            base.SendRequest(text1, d1, true);
+            System.Collections.Generic.Dictionary<string, string> contents = base.GetContents();
+            base.AppendContent<GARMEVIO.Users.Client.Principal>(contents, "p", p);
+            base.AppendContent<CustomFieldDto>(contents, "field", field);
+            string commandName = "SaveCustomField";
+            base.SendRequest(commandName, contents, true);
         }
 
         public void SaveCustomFieldList(GARMEVIO.Users.Client.Principal p, List<CustomFieldDto> fields)
         {
-            System.Collections.Generic.Dictionary<string, string> d1 = base.GetContents();
-            base.AppendContent<GARMEVIO.Users.Client.Principal>(d1, "p", p);
-            base.AppendContent<System.Collections.Generic.List<GARMEVIO.CustomFields.Contracts.CustomFieldDto>>(d1, "fields", fields);
-            string text1 = "SaveCustomFieldList";
-            base.SendRequest(text1, d1, true);
+            System.Collections.Generic.Dictionary<string, string> contents = base.GetContents();
+            base.AppendContent<GARMEVIO.Users.Client.Principal>(contents, "p", p);
+            base.AppendContent<System.Collections.Generic.List<GARMEVIO.CustomFields.Contracts.CustomFieldDto>>(contents, "fields", fields);
+            string commandName = "SaveCustomFieldList";
+            base.SendRequest(commandName, contents, true);
         }
 
         /// <summary>
@@ -49,12 +49,12 @@ namespace GARMEVIO.CoreApi.Client
         /// </summary>
         public List<CustomFieldDto> GetCustomFields(GARMEVIO.Users.Client.Principal p, Guid parentId)
         {
-            System.Collections.Generic.Dictionary<string, string> d1 = base.GetContents();
-            base.AppendContent<GARMEVIO.Users.Client.Principal>(d1, "p", p);
-            base.AppendContent<Guid>(d1, "parentId", parentId);
-            string text1 = "GetCustomFields";
-            System.Collections.Generic.List<GARMEVIO.CustomFields.Contracts.CustomFieldDto> list1 = base.SendRequest<System.Collections.Generic.List<GARMEVIO.CustomFields.Contracts.CustomFieldDto>>(text1, d1, true);
-            return list1;
+            System.Collections.Generic.Dictionary<string, string> contents = base.GetContents();
+            base.AppendContent<GARMEVIO.Users.Client.Principal>(contents, "p", p);
+            base.AppendContent<Guid>(contents, "parentId", parentId);
+            string commandName = "GetCustomFields";
+            System.Collections.Generic.List<GARMEVIO.CustomFields.Contracts.CustomFieldDto> result = base.SendRequest<System.Collections.Generic.List<GARMEVIO.CustomFields.Contracts.CustomFieldDto>>(commandName, contents, true);
+            return result;
         }
 
         /// <summary>
@@ -63,22 +63,22 @@ namespace GARMEVIO.CoreApi.Client
         /// </summary>
         public List<CustomFieldViewDto> GetCustomFieldViews(GARMEVIO.Users.Client.Principal p, string table, Guid parentId)
         {
-            System.Collections.Generic.Dictionary<string, string> d1 = base.GetContents();
-            base.AppendContent<GARMEVIO.Users.Client.Principal>(d1, "p", p);
-            base.AppendContent<string>(d1, "table", table);
-            base.AppendContent<Guid>(d1, "parentId", parentId);
-            string text1 = "GetCustomFieldViews";
-            System.Collections.Generic.List<GARMEVIO.CustomFields.Contracts.CustomFieldViewDto> list1 = base.SendRequest<System.Collections.Generic.List<GARMEVIO.CustomFields.Contracts.CustomFieldViewDto>>(text1, d1, true);
-            return list1;
+            System.Collections.Generic.Dictionary<string, string> contents = base.GetContents();
+            base.AppendContent<GARMEVIO.Users.Client.Principal>(contents, "p", p);
+            base.AppendContent<string>(contents, "table", table);
+            base.AppendContent<Guid>(contents, "parentId", parentId);
+            string commandName = "GetCustomFieldViews";
+            System.Collections.Generic.List<GARMEVIO.CustomFields.Contracts.CustomFieldViewDto> result = base.SendRequest<System.Collections.Generic.List<GARMEVIO.CustomFields.Contracts.CustomFieldViewDto>>(commandName, contents, true);
+            return result;
         }
 
         public void SaveCustomFieldViews(GARMEVIO.Users.Client.Principal p, List<CustomFieldViewDto> fields)
         {
-            System.Collections.Generic.Dictionary<string, string> d1 = base.GetContents();
-            base.AppendContent<GARMEVIO.Users.Client.Principal>(d1, "p", p);
-            base.AppendContent<System.Collections.Generic.List<GARMEVIO.CustomFields.Contracts.CustomFieldViewDto>>(d1, "fields", fields);
-            string text1 = "SaveCustomFieldViews";
-            base.SendRequest(text1, d1, true);
+            System.Collections.Generic.Dictionary<string, string> contents = base.GetContents();
+            base.AppendContent<GARMEVIO.Users.Client.Principal>(contents, "p", p);
+            base.AppendContent<System.Collections.Generic.List<GARMEVIO.CustomFields.Contracts.CustomFieldViewDto>>(contents, "fields", fields);
+            string commandName = "SaveCustomFieldViews";
+            base.SendRequest(commandName, contents, true);
         }
 
         /// <summary>
@@ -87,109 +87,109 @@ namespace GARMEVIO.CoreApi.Client
         /// </summary>
         public List<CustomFieldDefinitionDto> GetCustomFieldDefinitions(GARMEVIO.Users.Client.Principal p, string tableName)
         {
-            System.Collections.Generic.Dictionary<string, string> d1 = base.GetContents();
-            base.AppendContent<GARMEVIO.Users.Client.Principal>(d1, "p", p);
-            base.AppendContent<string>(d1, "tableName", tableName);
-            string text1 = "GetCustomFieldDefinitions";
-            System.Collections.Generic.List<GARMEVIO.CustomFields.Contracts.CustomFieldDefinitionDto> list1 = base.SendRequest<System.Collections.Generic.List<GARMEVIO.CustomFields.Contracts.CustomFieldDefinitionDto>>(text1, d1, true);
-            return list1;
+            System.Collections.Generic.Dictionary<string, string> contents = base.GetContents();
+            base.AppendContent<GARMEVIO.Users.Client.Principal>(contents, "p", p);
+            base.AppendContent<string>(contents, "tableName", tableName);
+            string commandName = "GetCustomFieldDefinitions";
+            System.Collections.Generic.List<GARMEVIO.CustomFields.Contracts.CustomFieldDefinitionDto> result = base.SendRequest<System.Collections.Generic.List<GARMEVIO.CustomFields.Contracts.CustomFieldDefinitionDto>>(commandName, contents, true);
+            return result;
         }
 
         public void SaveCustomFieldDefinition(GARMEVIO.Users.Client.Principal p, CustomFieldDefinitionDto definition)
         {
-            System.Collections.Generic.Dictionary<string, string> d1 = base.GetContents();
-            base.AppendContent<GARMEVIO.Users.Client.Principal>(d1, "p", p);
-            base.AppendContent<CustomFieldDefinitionDto>(d1, "definition", definition);
-            string text1 = "SaveCustomFieldDefinition";
-            base.SendRequest(text1, d1, true);
+            System.Collections.Generic.Dictionary<string, string> contents = base.GetContents();
+            base.AppendContent<GARMEVIO.Users.Client.Principal>(contents, "p", p);
+            base.AppendContent<CustomFieldDefinitionDto>(contents, "definition", definition);
+            string commandName = "SaveCustomFieldDefinition";
+            base.SendRequest(commandName, contents, true);
         }
 
         public List<CustomFieldDefinitionDto> GetAllCustomFieldDefinitions(GARMEVIO.Users.Client.Principal p)
         {
-            System.Collections.Generic.Dictionary<string, string> d1 = base.GetContents();
-            base.AppendContent<GARMEVIO.Users.Client.Principal>(d1, "p", p);
-            string text1 = "GetAllCustomFieldDefinitions";
-            System.Collections.Generic.List<GARMEVIO.CustomFields.Contracts.CustomFieldDefinitionDto> list1 = base.SendRequest<System.Collections.Generic.List<GARMEVIO.CustomFields.Contracts.CustomFieldDefinitionDto>>(text1, d1, true);
-            return list1;
+            System.Collections.Generic.Dictionary<string, string> contents = base.GetContents();
+            base.AppendContent<GARMEVIO.Users.Client.Principal>(contents, "p", p);
+            string commandName = "GetAllCustomFieldDefinitions";
+            System.Collections.Generic.List<GARMEVIO.CustomFields.Contracts.CustomFieldDefinitionDto> result = base.SendRequest<System.Collections.Generic.List<GARMEVIO.CustomFields.Contracts.CustomFieldDefinitionDto>>(commandName, contents, true);
+            return result;
         }
 
         public List<CustomFieldDataTypeDto> GetCustomFieldDataTypes(GARMEVIO.Users.Client.Principal p)
         {
-            System.Collections.Generic.Dictionary<string, string> d1 = base.GetContents();
-            base.AppendContent<GARMEVIO.Users.Client.Principal>(d1, "p", p);
-            string text1 = "GetCustomFieldDataTypes";
-            System.Collections.Generic.List<GARMEVIO.CustomFields.Contracts.CustomFieldDataTypeDto> list1 = base.SendRequest<System.Collections.Generic.List<GARMEVIO.CustomFields.Contracts.CustomFieldDataTypeDto>>(text1, d1, true);
-            return list1;
+            System.Collections.Generic.Dictionary<string, string> contents = base.GetContents();
+            base.AppendContent<GARMEVIO.Users.Client.Principal>(contents, "p", p);
+            string commandName = "GetCustomFieldDataTypes";
+            System.Collections.Generic.List<GARMEVIO.CustomFields.Contracts.CustomFieldDataTypeDto> result = base.SendRequest<System.Collections.Generic.List<GARMEVIO.CustomFields.Contracts.CustomFieldDataTypeDto>>(commandName, contents, true);
+            return result;
         }
 
         public List<CustomFieldTableDto> GetCustomFieldTables(GARMEVIO.Users.Client.Principal p)
         {
-            System.Collections.Generic.Dictionary<string, string> d1 = base.GetContents();
-            base.AppendContent<GARMEVIO.Users.Client.Principal>(d1, "p", p);
-            string text1 = "GetCustomFieldTables";
-            System.Collections.Generic.List<GARMEVIO.CustomFields.Contracts.CustomFieldTableDto> list1 = base.SendRequest<System.Collections.Generic.List<GARMEVIO.CustomFields.Contracts.CustomFieldTableDto>>(text1, d1, true);
-            return list1;
+            System.Collections.Generic.Dictionary<string, string> contents = base.GetContents();
+            base.AppendContent<GARMEVIO.Users.Client.Principal>(contents, "p", p);
+            string commandName = "GetCustomFieldTables";
+            System.Collections.Generic.List<GARMEVIO.CustomFields.Contracts.CustomFieldTableDto> result = base.SendRequest<System.Collections.Generic.List<GARMEVIO.CustomFields.Contracts.CustomFieldTableDto>>(commandName, contents, true);
+            return result;
         }
 
         [Obsolete]
         public List<CustomFieldDto> GetCustomFields(GARMEVIO.Users.Client.Principal p, List<Guid> customFieldDefinitionIds)
         {
-            System.Collections.Generic.Dictionary<string, string> d1 = base.GetContents();
-            base.AppendContent<GARMEVIO.Users.Client.Principal>(d1, "p", p);
-            base.AppendContent<System.Collections.Generic.List<System.Guid>>(d1, "customFieldDefinitionIds", customFieldDefinitionIds);
-            string text1 = "GetCustomFields";
-            System.Collections.Generic.List<GARMEVIO.CustomFields.Contracts.CustomFieldDto> list1 = base.SendRequest<System.Collections.Generic.List<GARMEVIO.CustomFields.Contracts.CustomFieldDto>>(text1, d1, true);
-            return list1;
+            System.Collections.Generic.Dictionary<string, string> contents = base.GetContents();
+            base.AppendContent<GARMEVIO.Users.Client.Principal>(contents, "p", p);
+            base.AppendContent<System.Collections.Generic.List<System.Guid>>(contents, "customFieldDefinitionIds", customFieldDefinitionIds);
+            string commandName = "GetCustomFields";
+            System.Collections.Generic.List<GARMEVIO.CustomFields.Contracts.CustomFieldDto> result = base.SendRequest<System.Collections.Generic.List<GARMEVIO.CustomFields.Contracts.CustomFieldDto>>(commandName, contents, true);
+            return result;
         }
 
         [Obsolete]
         public void AddCustomFieldColumns(GARMEVIO.Users.Client.Principal p, Dictionary<string, string> currentColumns, Dictionary<int, string> linkedTableIdColumns)
         {
-            System.Collections.Generic.Dictionary<string, string> d1 = base.GetContents();
-            base.AppendContent<GARMEVIO.Users.Client.Principal>(d1, "p", p);
+            System.Collections.Generic.Dictionary<string, string> contents = base.GetContents();
+            base.AppendContent<GARMEVIO.Users.Client.Principal>(contents, "p", p);
             // Dictionaries are serialized whole under one key each; linkedTableIdColumns uses int
             // keys, so the remote side must accept integer dictionary keys.
-            base.AppendContent<Dictionary<string, string>>(d1, "currentColumns", currentColumns);
-            base.AppendContent<Dictionary<int, string>>(d1, "linkedTableIdColumns", linkedTableIdColumns);
-            string text1 = "AddCustomFieldColumns";
-            base.SendRequest(text1, d1, true);
+            base.AppendContent<Dictionary<string, string>>(contents, "currentColumns", currentColumns);
+            base.AppendContent<Dictionary<int, string>>(contents, "linkedTableIdColumns", linkedTableIdColumns);
+            string commandName = "AddCustomFieldColumns";
+            base.SendRequest(commandName, contents, true);
         }
 
         [Obsolete]
         public void AddCustomFieldValues(GARMEVIO.Users.Client.Principal p, DataTable table, Dictionary<int, string> linkedTableIdColumns)
         {
-            System.Collections.Generic.Dictionary<string, string> d1 = base.GetContents();
-            base.AppendContent<GARMEVIO.Users.Client.Principal>(d1, "p", p);
+            System.Collections.Generic.Dictionary<string, string> contents = base.GetContents();
+            base.AppendContent<GARMEVIO.Users.Client.Principal>(contents, "p", p);
             // A DataTable goes through AppendDataTable rather than AppendContent, so it gets its
             // own serialization in the base class.
-            base.AppendDataTable(d1, "table", table);
-            base.AppendContent<System.Collections.Generic.Dictionary<int, string>>(d1, "linkedTableIdColumns", linkedTableIdColumns);
-            string text1 = "AddCustomFieldValues";
-            base.SendRequest(text1, d1, true);
+            base.AppendDataTable(contents, "table", table);
+            base.AppendContent<System.Collections.Generic.Dictionary<int, string>>(contents, "linkedTableIdColumns", linkedTableIdColumns);
+            string commandName = "AddCustomFieldValues";
+            base.SendRequest(commandName, contents, true);
         }
 
         [Obsolete]
         public List<CustomFieldViewDto> GetCustomFieldViews(string orgId, string table)
         {
-            System.Collections.Generic.Dictionary<string, string> d1 = base.GetContents();
-            base.AppendContent<string>(d1, "orgId", orgId);
-            base.AppendContent<string>(d1, "table", table);
-            string text1 = "GetCustomFieldViews";
-            System.Collections.Generic.List<GARMEVIO.CustomFields.Contracts.CustomFieldViewDto> list1 = base.SendRequest<System.Collections.Generic.List<GARMEVIO.CustomFields.Contracts.CustomFieldViewDto>>(text1, d1, true);
-            return list1;
+            System.Collections.Generic.Dictionary<string, string> contents = base.GetContents();
+            base.AppendContent<string>(contents, "orgId", orgId);
+            base.AppendContent<string>(contents, "table", table);
+            string commandName = "GetCustomFieldViews";
+            System.Collections.Generic.List<GARMEVIO.CustomFields.Contracts.CustomFieldViewDto> result = base.SendRequest<System.Collections.Generic.List<GARMEVIO.CustomFields.Contracts.CustomFieldViewDto>>(commandName, contents, true);
+            return result;
         }
 
         [Obsolete]
         public List<CustomFieldDefinitionDto> GetCustomFieldDefinitions(string orgId, string tableName)
         {
-            System.Collections.Generic.Dictionary<string, string> d1 = base.GetContents();
-            base.AppendContent<string>(d1, "orgId", orgId);
-            base.AppendContent<string>(d1, "tableName", tableName);
-            string text1 = "GetCustomFieldDefinitions";
+            System.Collections.Generic.Dictionary<string, string> contents = base.GetContents();
+            base.AppendContent<string>(contents, "orgId", orgId);
+            base.AppendContent<string>(contents, "tableName", tableName);
+            string commandName = "GetCustomFieldDefinitions";
             // The reply is deserialized into a list of CustomFieldDefinitionDto, the same type the
             // Principal overload returns.
-            System.Collections.Generic.List<GARMEVIO.CustomFields.Contracts.CustomFieldDefinitionDto> list1 = base.SendRequest<System.Collections.Generic.List<GARMEVIO.CustomFields.Contracts.CustomFieldDefinitionDto>>(text1, d1, true);
-            return list1;
+            System.Collections.Generic.List<GARMEVIO.CustomFields.Contracts.CustomFieldDefinitionDto> result = base.SendRequest<System.Collections.Generic.List<GARMEVIO.CustomFields.Contracts.CustomFieldDefinitionDto>>(commandName, contents, true);
+            return result;
         }
     }
 }

@@ -44,116 +44,116 @@ namespace GARMEVIO.CoreApi.Client
                         string phone2,
                         string notes)
         {
-            System.Collections.Generic.Dictionary<string, string> d1 = base.GetContents();
-            base.AppendContent<Guid>(d1, "customerId", customerId);
-            base.AppendContent<string>(d1, "orgId", orgId);
-            base.AppendContent<string>(d1, "customerNumber", customerNumber);
-            base.AppendContent<string>(d1, "name", name);
-            base.AppendContent<Guid>(d1, "createdById", createdById);
-            base.AppendContent<string>(d1, "createdBy", createdBy);
+            System.Collections.Generic.Dictionary<string, string> contents = base.GetContents();
+            base.AppendContent<Guid>(contents, "customerId", customerId);
+            base.AppendContent<string>(contents, "orgId", orgId);
+            base.AppendContent<string>(contents, "customerNumber", customerNumber);
+            base.AppendContent<string>(contents, "name", name);
+            base.AppendContent<Guid>(contents, "createdById", createdById);
+            base.AppendContent<string>(contents, "createdBy", createdBy);
             // createdOn is sent as a DateTime without an offset, so the Kind of the value passed
             // in decides how it is read remotely; SaveReplicatedCustomer uses DateTimeOffset
             // instead.
-            base.AppendContent<DateTime>(d1, "createdOn", createdOn);
-            base.AppendContent<string>(d1, "customerContact", customerContact);
-            base.AppendContent<string>(d1, "address", address);
-            base.AppendContent<string>(d1, "address2", address2);
-            base.AppendContent<string>(d1, "city", city);
-            base.AppendContent<string>(d1, "state", state);
-            base.AppendContent<string>(d1, "zip", zip);
-            base.AppendContent<string>(d1, "country", country);
-            base.AppendContent<string>(d1, "phone", phone);
-            base.AppendContent<string>(d1, "phone2", phone2);
-            base.AppendContent<string>(d1, "notes", notes);
+            base.AppendContent<DateTime>(contents, "createdOn", createdOn);
+            base.AppendContent<string>(contents, "customerContact", customerContact);
+            base.AppendContent<string>(contents, "address", address);
+            base.AppendContent<string>(contents, "address2", address2);
+            base.AppendContent<string>(contents, "city", city);
+            base.AppendContent<string>(contents, "state", state);
+            base.AppendContent<string>(contents, "zip", zip);
+            base.AppendContent<string>(contents, "country", country);
+            base.AppendContent<string>(contents, "phone", phone);
+            base.AppendContent<string>(contents, "phone2", phone2);
+            base.AppendContent<string>(contents, "notes", notes);
             // Both InsertCustomer overloads name the same remote operation "InsertCustomer", so
             // the remote side tells them apart only by which keys arrive.
-            string text1 = "InsertCustomer";
-            base.SendRequest(text1, d1, true);
+            string commandName = "InsertCustomer";
+            base.SendRequest(commandName, contents, true);
         }
 
         [Obsolete]
         public void InsertCustomer(string orgId, CustomerDto customer)
         {
-            System.Collections.Generic.Dictionary<string, string> d1 = base.GetContents();
-            base.AppendContent<string>(d1, "orgId", orgId);
-            base.AppendContent<Lists.Contracts.CustomerDto>(d1, "customer", customer);
-            string text1 = "InsertCustomer";
-            base.SendRequest(text1, d1, true);
+            System.Collections.Generic.Dictionary<string, string> contents = base.GetContents();
+            base.AppendContent<string>(contents, "orgId", orgId);
+            base.AppendContent<Lists.Contracts.CustomerDto>(contents, "customer", customer);
+            string commandName = "InsertCustomer";
+            base.SendRequest(commandName, contents, true);
         }
 
         [Obsolete]
         public void UpdateCustomer(string orgId, CustomerDto customer)
         {
-            System.Collections.Generic.Dictionary<string, string> d1 = base.GetContents();
-            base.AppendContent<string>(d1, "orgId", orgId);
-            base.AppendContent<Lists.Contracts.CustomerDto>(d1, "customer", customer);
-            string text1 = "UpdateCustomer";
-            base.SendRequest(text1, d1, true);
+            System.Collections.Generic.Dictionary<string, string> contents = base.GetContents();
+            base.AppendContent<string>(contents, "orgId", orgId);
+            base.AppendContent<Lists.Contracts.CustomerDto>(contents, "customer", customer);
+            string commandName = "UpdateCustomer";
+            base.SendRequest(commandName, contents, true);
         }
 
         public void SaveCustomer(GARMEVIO.Users.Client.Principal principal, CustomerDto customer)
         {
-            System.Collections.Generic.Dictionary<string, string> d1 = base.GetContents();
-            base.AppendContent<GARMEVIO.Users.Client.Principal>(d1, "principal", principal);
-            base.AppendContent<Lists.Contracts.CustomerDto>(d1, "customer", customer);
-            string text1 = "SaveCustomer";
-            base.SendRequest(text1, d1, true);
+            System.Collections.Generic.Dictionary<string, string> contents = base.GetContents();
+            base.AppendContent<GARMEVIO.Users.Client.Principal>(contents, "principal", principal);
+            base.AppendContent<Lists.Contracts.CustomerDto>(contents, "customer", customer);
+            string commandName = "SaveCustomer";
+            base.SendRequest(commandName, contents, true);
         }
 
         public List<CustomerDto> GetCustomers(GARMEVIO.Users.Client.Principal p, Guid[] ids)
         {
-            System.Collections.Generic.Dictionary<string, string> d1 = base.GetContents();
-            base.AppendContent<GARMEVIO.Users.Client.Principal>(d1, "p", p);
-            base.AppendContent<Guid[]>(d1, "ids", ids);
+            System.Collections.Generic.Dictionary<string, string> contents = base.GetContents();
+            base.AppendContent<GARMEVIO.Users.Client.Principal>(contents, "p", p);
+            base.AppendContent<Guid[]>(contents, "ids", ids);
             // Both GetCustomers overloads name the same remote operation; this one identifies the
             // caller by principal under "p", the other by "orgId".
-            string text1 = "GetCustomers";
-            System.Collections.Generic.List<GARMEVIO.Lists.Contracts.CustomerDto> list1 = base.SendRequest<System.Collections.Generic.List<GARMEVIO.Lists.Contracts.CustomerDto>>(text1, d1, true);
-            return list1;
+            string commandName = "GetCustomers";
+            System.Collections.Generic.List<GARMEVIO.Lists.Contracts.CustomerDto> result = base.SendRequest<System.Collections.Generic.List<GARMEVIO.Lists.Contracts.CustomerDto>>(commandName, contents, true);
+            return result;
         }
 
         [Obsolete]
         public List<CustomerDto> GetCustomers(string orgId, Guid[] ids)
         {
-            System.Collections.Generic.Dictionary<string, string> d1 = base.GetContents();
-            base.AppendContent<string>(d1, "orgId", orgId);
-            base.AppendContent<Guid[]>(d1, "ids", ids);
-            string text1 = "GetCustomers";
-            System.Collections.Generic.List<GARMEVIO.Lists.Contracts.CustomerDto> list1 = base.SendRequest<System.Collections.Generic.List<GARMEVIO.Lists.Contracts.CustomerDto>>(text1, d1, true);
-            return list1;
+            System.Collections.Generic.Dictionary<string, string> contents = base.GetContents();
+            base.AppendContent<string>(contents, "orgId", orgId);
+            base.AppendContent<Guid[]>(contents, "ids", ids);
+            string commandName = "GetCustomers";
+            System.Collections.Generic.List<GARMEVIO.Lists.Contracts.CustomerDto> result = base.SendRequest<System.Collections.Generic.List<GARMEVIO.Lists.Contracts.CustomerDto>>(commandName, contents, true);
+            return result;
         }
 
         public void Update(GARMEVIO.Users.Client.Principal p, DataSet ds)
         {
-            System.Collections.Generic.Dictionary<string, string> d1 = base.GetContents();
-            base.AppendContent<GARMEVIO.Users.Client.Principal>(d1, "p", p);
+            System.Collections.Generic.Dictionary<string, string> contents = base.GetContents();
+            base.AppendContent<GARMEVIO.Users.Client.Principal>(contents, "p", p);
             // A DataSet goes through AppendDataSet rather than AppendContent, so it gets its own
             // serialization in the base class.
-            base.AppendDataSet(d1, "ds", ds);
-            string text1 = "Update";
-            base.SendRequest(text1, d1, true);
+            base.AppendDataSet(contents, "ds", ds);
+            string commandName = "Update";
+            base.SendRequest(commandName, contents, true);
         }
 
         [Obsolete]
         public void Update(DataSet ds)
         {
-            System.Collections.Generic.Dictionary<string, string> d1 = base.GetContents();
-            base.AppendDataSet(d1, "ds", ds);
+            System.Collections.Generic.Dictionary<string, string> contents = base.GetContents();
+            base.AppendDataSet(contents, "ds", ds);
             // This overload sends only the data set, with no principal or orgId, to the same
             // "Update" operation as the overload above.
-            string text1 = "Update";
-            base.SendRequest(text1, d1, true);
+            string commandName = "Update";
+            base.SendRequest(commandName, contents, true);
         }
         [Obsolete]
         public void SaveReplicatedCustomer(string orgId, CustomerDto dto, Guid replicationId, DateTimeOffset lastChangedOn)
         {
-            System.Collections.Generic.Dictionary<string, string> d1 = base.GetContents();
-            base.AppendContent<string>(d1, "orgId", orgId);
-            base.AppendContent<Lists.Contracts.CustomerDto>(d1, "dto", dto);
-            base.AppendContent<Guid>(d1, "replicationId", replicationId);
-            base.AppendContent<DateTimeOffset>(d1, "lastChangedOn", lastChangedOn);
-            string text1 = "SaveReplicatedCustomer";
-            base.SendRequest(text1, d1, true);
+            System.Collections.Generic.Dictionary<string, string> contents = base.GetContents();
+            base.AppendContent<string>(contents, "orgId", orgId);
+            base.AppendContent<Lists.Contracts.CustomerDto>(contents, "dto", dto);
+            base.AppendContent<Guid>(contents, "replicationId", replicationId);
+            base.AppendContent<DateTimeOffset>(contents, "lastChangedOn", lastChangedOn);
+            string commandName = "SaveReplicatedCustomer";
+            base.SendRequest(commandName, contents, true);
         }
     }
 }
