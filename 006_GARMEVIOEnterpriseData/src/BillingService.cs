@@ -250,21 +250,21 @@ namespace GARMEVIO.Enterprise.Data
         public void Post(Guid[] costCenterIds, AssetType type, Guid postedById)
         {
             var now = DateTime.Now;
-            // The same type grouping as Calculate applies. Materials submits code 2, the tool-like
-            // kinds submit code 1, and any other type submits both with the same timestamp.
+            // The same type grouping as Calculate applies. Materials posts the Materials item group, the
+            // tool-like kinds the Tools group, and any other type posts both with the same timestamp.
             switch (type)
             {
                 case AssetType.Materials:
-                    _billingCalc.SubmitPostRequest(null, costCenterIds, (byte)2, now);
+                    _billingCalc.SubmitPostRequest(null, costCenterIds, (int)ItemGroup.Materials, now);
                     break;
                 case AssetType.Tools:
                 case AssetType.UniqueTools:
                 case AssetType.QuantityTools:
-                    _billingCalc.SubmitPostRequest(null, costCenterIds, (byte)1, now);
+                    _billingCalc.SubmitPostRequest(null, costCenterIds, (int)ItemGroup.Tools, now);
                     break;
                 default:
-                    _billingCalc.SubmitPostRequest(null, costCenterIds, (byte)1, now);
-                    _billingCalc.SubmitPostRequest(null, costCenterIds, (byte)2, now);
+                    _billingCalc.SubmitPostRequest(null, costCenterIds, (int)ItemGroup.Tools, now);
+                    _billingCalc.SubmitPostRequest(null, costCenterIds, (int)ItemGroup.Materials, now);
                     break;
             }
         }
@@ -273,14 +273,14 @@ namespace GARMEVIO.Enterprise.Data
         {
             // The screen's calendar is merged into the backend's own dsCalendar contract class.
             // Tables and columns are matched by name during the merge.
-            DataSet billingCalendar = (DataSet)new GARMEVIO.Billing.Contracts.DataSets.dsCalendar();
+            DataSet billingCalendar = new GARMEVIO.Billing.Contracts.DataSets.dsCalendar();
             billingCalendar.Merge(ds);
             _calendar.Save(billingCalendar);
         }
 
         public void SaveHourlyUsage(dsBillingHourlyUsageView dsView, string orgId)
         {
-            DataSet source = (DataSet)new GARMEVIO.Billing.Contracts.DataSets.dsBillingHourlyUsageView();
+            DataSet source = new GARMEVIO.Billing.Contracts.DataSets.dsBillingHourlyUsageView();
             source.Merge(dsView);
             _billingHourly.Save(source, orgId);
         }
@@ -296,7 +296,7 @@ namespace GARMEVIO.Enterprise.Data
                     CreatedById = rateSheetsRow.createdById,
                     CreatedOn = rateSheetsRow.createdOn,
                     Deleted = !rateSheetsRow.IsdeletedNull() && rateSheetsRow.deleted,
-                    Description = rateSheetsRow.IsdescriptionNull() ? (string)null : rateSheetsRow.description,
+                    Description = rateSheetsRow.IsdescriptionNull() ? null : rateSheetsRow.description,
                     HoursInDay = rateSheetsRow.hoursInDay,
                     HoursInMonth = rateSheetsRow.hoursInMonth,
                     HoursInWeek = rateSheetsRow.hoursInWeek,
@@ -307,8 +307,8 @@ namespace GARMEVIO.Enterprise.Data
                     ModifiedOn = rateSheetsRow.modifiedOn,
                     OrgId = UserInfo.OrgId,
                     RateSheetId = rateSheetsRow.rateSheetId,
-                    RateSheetNumber = rateSheetsRow.IsrateSheetNumberNull() ? (string)null : rateSheetsRow.rateSheetNumber,
-                    RateSheetTypeId = (int)rateSheetsRow.rateSheetTypeId
+                    RateSheetNumber = rateSheetsRow.IsrateSheetNumberNull() ? null : rateSheetsRow.rateSheetNumber,
+                    RateSheetTypeId = rateSheetsRow.rateSheetTypeId
                 };
                 _rateSheets.SaveRateSheetHeader(rateSheetHeaderDto);
             }
@@ -328,12 +328,12 @@ namespace GARMEVIO.Enterprise.Data
                     rateSheetLineDto.BaseCost = rateSheetViewRow.IsbaseCostNull() ? Decimal.Zero : rateSheetViewRow.baseCost;
                     // A line with no calculation method defaults to Hourly.
                     rateSheetLineDto.BillingCalculationMethodsId = rateSheetViewRow.IsbillingCalculationMethodsIdNull() ? GARMEVIO.Billing.Contracts.Enums.BillingCalculationMethod.Hourly : (GARMEVIO.Billing.Contracts.Enums.BillingCalculationMethod)rateSheetViewRow.billingCalculationMethodsId;
-                    rateSheetLineDto.ChargeAccountNo = rateSheetViewRow.IschargeAccountNoNull() ? (string)null : rateSheetViewRow.chargeAccountNo;
-                    rateSheetLineDto.Description = rateSheetViewRow.IsdescriptionNull() ? (string)null : rateSheetViewRow.description;
+                    rateSheetLineDto.ChargeAccountNo = rateSheetViewRow.IschargeAccountNoNull() ? null : rateSheetViewRow.chargeAccountNo;
+                    rateSheetLineDto.Description = rateSheetViewRow.IsdescriptionNull() ? null : rateSheetViewRow.description;
                     rateSheetLineDto.Deleted = false;
                     rateSheetLineDto.DoNotBill = rateSheetViewRow.doNotBill;
                     rateSheetLineDto.CostCodeId = rateSheetViewRow.IscostCodeIdNull() ? (Guid?)null : rateSheetViewRow.costCodeId;
-                    rateSheetLineDto.CreditAccountNo = rateSheetViewRow.IscreditAccountNoNull() ? (string)null : rateSheetViewRow.creditAccountNo;
+                    rateSheetLineDto.CreditAccountNo = rateSheetViewRow.IscreditAccountNoNull() ? null : rateSheetViewRow.creditAccountNo;
                     rateSheetLineDto.DailyRate = rateSheetViewRow.IsdailyRateNull() ? new Decimal?() : new Decimal?(rateSheetViewRow.dailyRate);
                     rateSheetLineDto.EntryType = (GARMEVIO.Billing.Contracts.Enums.RateSheetEntryType)rateSheetViewRow.entryType;
                     rateSheetLineDto.HourlyRate = rateSheetViewRow.IshourlyRateNull() ? new Decimal?() : new Decimal?(rateSheetViewRow.hourlyRate);
@@ -374,7 +374,7 @@ namespace GARMEVIO.Enterprise.Data
             }
             // All collected lines go to the backend in one call. If no row was added or modified,
             // the list is empty.
-            _rateSheets.SaveRateSheetLines((Principal)null, (IEnumerable<RateSheetLineDto>)billingRateSheets);
+            _rateSheets.SaveRateSheetLines(null, billingRateSheets);
         }
 
         public void Unhold(string orgId, Guid[] transactionIds)

@@ -85,7 +85,7 @@ namespace GARMEVIO.Enterprise.Data
 				lines.Add(new LineViewDto
 				{
 					Id = Guid.NewGuid(),
-					Amount = tranferLinesRow.IsamountNull() ? (string)null : tranferLinesRow.amount,
+					Amount = tranferLinesRow.IsamountNull() ? null : tranferLinesRow.amount,
 					Charge = tranferLinesRow.IschargeNull() ? 0 : tranferLinesRow.charge,
 					Description = tranferLinesRow.description,
 					FromCenterId = tranferLinesRow.IscostCenterIdFromNull() ? (Guid?)null : tranferLinesRow.costCenterIdFrom,
@@ -94,7 +94,7 @@ namespace GARMEVIO.Enterprise.Data
 					ItemType = tranferLinesRow.type[0],
 					LostAndFound = tranferLinesRow.lostAndFound,
 					OrgId = tranferLinesRow.organizationId,
-					Meter = tranferLinesRow.IsmeterNull() ? (string) null : tranferLinesRow.meter,
+					Meter = tranferLinesRow.IsmeterNull() ? null : tranferLinesRow.meter,
 					Quantity = tranferLinesRow.quantity,
 					ReturnDate = tranferLinesRow.IsreturnDateNull() ? (DateTime?)null : tranferLinesRow.returnDate,
 					ReturnToId = tranferLinesRow.IsreturnToIdNull() ? (Guid?)null : tranferLinesRow.returnToId,

@@ -37,17 +37,17 @@ namespace GARMEVIO.Enterprise.Views
 
         public static void Map(DataRow row, DataColumn from, object to)
         {
-            Map((object)new RowAndColumn(row, from), to);
+            Map(new RowAndColumn(row, from), to);
         }
 
         public static void Map(object from, DataTable toTable, DataColumn toColumn)
         {
-            Map(from, (object)new RowAndColumn(toTable.Rows[0], toColumn));
+            Map(from, new RowAndColumn(toTable.Rows[0], toColumn));
         }
 
         public static void Map(object from, DataRow toRow, DataColumn toColumn)
         {
-            Map(from, (object)new RowAndColumn(toRow, toColumn));
+            Map(from, new RowAndColumn(toRow, toColumn));
         }
 
         /// <summary>

@@ -160,13 +160,13 @@ namespace ValvoTo
                 }
                 if (e.IsTerminating)
                 {
-                    ((Form)new ErrorDialogFactory().CreateSevereError(ex, "UnhandledException")).ShowDialog();
+                    new ErrorDialogFactory().CreateSevereError(ex, "UnhandledException").ShowDialog();
 
                     Errors.Submit(messageStr, GARMEVIO.Enterprise.Models.Common.E.ErrorCode.SevereErrorPresentedToUser);
                 }
                 else
                 {
-                    ((Form)new ErrorDialogFactory().CreateError(ex, "UnhandledException")).ShowDialog();
+                    new ErrorDialogFactory().CreateError(ex, "UnhandledException").ShowDialog();
 
                     Errors.Submit(messageStr, GARMEVIO.Enterprise.Models.Common.E.ErrorCode.Unexpected);
                 }
@@ -197,7 +197,7 @@ namespace ValvoTo
                 {
                     log.Error(ex);
                 }
-                ((Form)new ErrorDialogFactory().CreateError(e.Exception, "ThreadException")).ShowDialog();
+                new ErrorDialogFactory().CreateError(e.Exception, "ThreadException").ShowDialog();
             }
             catch (Exception ex)
             {
@@ -215,7 +215,7 @@ namespace ValvoTo
             if (ace != null)
             {
                 Errors.Submit(ace);
-                ((Form)new ErrorDialogFactory().CreateApiConnectionException(ace, "ApiConnectionException")).ShowDialog();
+                new ErrorDialogFactory().CreateApiConnectionException(ace, "ApiConnectionException").ShowDialog();
                 return true;
             }
 

@@ -40,7 +40,7 @@ namespace GARMEVIO.Enterprise.Share.Data
 
         public string AsString(string colName)
         {
-            return _row.IsNull(colName) ? (string)null : _row[colName].ToString();
+            return _row.IsNull(colName) ? null : _row[colName].ToString();
         }
     }
 }

@@ -30,7 +30,7 @@ namespace GARMEVIO.Enterprise.Data.TableAdapters
             var dt = dataTable;
             foreach (var dto in dtos)
             {
-                var row = (dsCycleCount.CycleCountRow)dt.NewCycleCountRow();
+                var row = dt.NewCycleCountRow();
                 row.cycleCountId = dto.CycleCountId;
                 row.organizationId = dto.OrganizationId;
                 row.cycleCountNumber = dto.CycleCountNumber;

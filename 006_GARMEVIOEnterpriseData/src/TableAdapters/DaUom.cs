@@ -46,7 +46,7 @@ namespace GARMEVIO.Enterprise.Data.TableAdapters
 
         public void Update(DataSet data)
         {
-            _uoms.Update((Principal)null, data);
+            _uoms.Update(null, data);
         }
 
         private dsUnitsOfMeasure.UomRow Convert(UomDto dto, dsUnitsOfMeasure.UomRow row)

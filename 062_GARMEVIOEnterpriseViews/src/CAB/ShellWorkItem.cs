@@ -329,7 +329,7 @@ namespace GARMEVIO.Enterprise.Views.CAB
 						fthBgWorker.DoWork += (o, args) =>
 						{
 							Business.Lists.Entities owners = (Business.Lists.Entities)ListItemFactory.GetListItem(ListType.Entities);
-							string owner = ((ListItemBase)owners).GetDescription(TWUser.Instance.CurrentStockpointId);
+							string owner = owners.GetDescription(TWUser.Instance.CurrentStockpointId);
 							addOnTitleString = string.Format("{0} - {1} {2}", owner, TWUser.Instance.FirstName, TWUser.Instance.LastName);
 						};
 						fthBgWorker.RunWorkerCompleted += (o, args) => FormTitleChangeEvent(this, new DataEventArgs<string>(addOnTitleString));

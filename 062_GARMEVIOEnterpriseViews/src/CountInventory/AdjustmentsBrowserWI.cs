@@ -65,7 +65,7 @@ namespace GARMEVIO.Enterprise.Views.CountInventory
             // A checked line blocks posting when its Type is not "T" and its summary's entity
             // differs from the line's location; only lines of type "T" may be posted away from
             // their assigned entity.
-            var unsafe_locations = lines.Any(x => x.Type != "T" && ((Summary)x).Key.EntityId != x.LocationId);
+            var unsafe_locations = lines.Any(x => x.Type != "T" && x.Key.EntityId != x.LocationId);
 
             if (unsafe_locations)
             {

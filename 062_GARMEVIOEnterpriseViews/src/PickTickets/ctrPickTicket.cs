@@ -1207,7 +1207,7 @@ namespace GARMEVIO.Enterprise.Views.PickTickets
         private void RemoveLine()
         {
             // Invoked from the ContextMenu for removing lines from both grids
-            if (((object)tabWorkspace.SelectedTab.Tag).ToString().Equals("to pick"))
+            if (tabWorkspace.SelectedTab.Tag.ToString().Equals("to pick"))
             {
                 // If the state of the PickTicket is not "Draft", then exit.
                 if (!State.CanEditPickTicket)
@@ -1217,7 +1217,7 @@ namespace GARMEVIO.Enterprise.Views.PickTickets
                 }
                 RemoveToPick();
             }
-            else if (((object)tabWorkspace.SelectedTab.Tag).ToString().Equals("picked"))
+            else if (tabWorkspace.SelectedTab.Tag.ToString().Equals("picked"))
             {
                 // If the state of the PickTicket is not "In Progress", then exit.
                 if (State.Name != "In Progress")

@@ -181,9 +181,9 @@ namespace GARMEVIO.Enterprise.Views.PickTickets
             PickTicketStatii pickTicketStatii = new PickTicketStatii();
             pickTicketStatii.GetPickTicketStatii();
             pickTicketStatii.AddBlankRowToCollection();
-            (pickTicketStatii.Data.PickTicketStatiiView as DataTable).DefaultView.RowFilter = rowFilter;
+            pickTicketStatii.Data.PickTicketStatiiView.DefaultView.RowFilter = rowFilter;
 
-            this.ddlStatus.DataSource = (pickTicketStatii.Data.PickTicketStatiiView as DataTable).DefaultView;
+            this.ddlStatus.DataSource = pickTicketStatii.Data.PickTicketStatiiView.DefaultView;
             this.ddlStatus.DisplayMember = pickTicketStatii.Data.PickTicketStatiiView.nameColumn.ToString();
             this.ddlStatus.ValueMember = pickTicketStatii.Data.PickTicketStatiiView.statusIdColumn.ToString();
 
@@ -351,7 +351,7 @@ namespace GARMEVIO.Enterprise.Views.PickTickets
         /// first check that exactly one row is selected. The id comes from the grid, so the row is
         /// expected to exist in _browser.DataTable.
         /// </summary>
-        private dsPickTicketBrowserView.PickTicketBrowserViewRow        SelectedPickTicket     { get {                            DataRow[] drs = ((DataTable)_browser.DataTable).Select("pickTicketId = '" + this.SelectedPickTicketId + "'");
+        private dsPickTicketBrowserView.PickTicketBrowserViewRow        SelectedPickTicket     { get {                            DataRow[] drs = _browser.DataTable.Select("pickTicketId = '" + this.SelectedPickTicketId + "'");
                                                                         return (dsPickTicketBrowserView.PickTicketBrowserViewRow) drs[0]; } }
 
         /// <summary>

@@ -178,7 +178,7 @@ namespace GARMEVIO.Enterprise.Views.Purchasing {
             // rows tied to the same line, and a quantity of zero yields none.
             for (int i = 0; i < pendingTool.QuantityReceived; i++) {
                 UltraGridRow row = this.browserArea.DisplayLayout.Bands[0].AddNew();
-                ((UltraGridRow)(row)).Tag = pendingTool;
+                row.Tag = pendingTool;
                 row.Cells["masterId"].Value = masterRow.masterId;
                 row.Cells["description"].Value = new Description().GetDescription(masterRow.descriptionId);
                 if (!masterRow.IsmanufacturerIdNull()) {
@@ -206,7 +206,7 @@ namespace GARMEVIO.Enterprise.Views.Purchasing {
         }
 
         private void browserArea_BeforeCellActivate(object sender, CancelableCellEventArgs e) {
-            string columnKey = ((string)e.Cell.Column.Key).Trim().ToLower();
+            string columnKey = e.Cell.Column.Key.Trim().ToLower();
             // Only the tool number, bar code and serial number cells may be activated. Keys are
             // trimmed and lowercased before the compare, so the literals must stay lowercase.
             e.Cancel = (columnKey != "toolnumber" && columnKey != "barcode" && columnKey != "serialnumber");

@@ -224,7 +224,7 @@ namespace GARMEVIO.Enterprise.Business.Billing
 		/// <param name="type"></param>
 		public void Post(List<Guid> ccIds, AssetType type)
 		{
-			Service.Post(ccIds.ToArray(), (AssetType) type, TWUser.Instance.EntityId);
+			Service.Post(ccIds.ToArray(), type, TWUser.Instance.EntityId);
 		}
 
 		public void Hold(string orgId, Dictionary<Guid, Guid> transactions, Guid placedById)

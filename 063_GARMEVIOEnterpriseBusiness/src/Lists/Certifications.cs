@@ -95,7 +95,7 @@ namespace GARMEVIO.Enterprise.Business.Lists
             // saved.
             this.AddNewRow();
 
-            bool hasChanges = (bool)this._data.HasChanges();
+            bool hasChanges = this._data.HasChanges();
             bool hasOptIn = this.OptInChanges;
 
             if (hasChanges)
@@ -215,7 +215,7 @@ namespace GARMEVIO.Enterprise.Business.Lists
             dsEmployeeCertifications ds)
         {
             Ioc.Resolve<ICertificationsAdapter>().Update(
-                (DataSet)ds);
+                ds);
         }
 
         /// <summary>

@@ -144,7 +144,7 @@ namespace GARMEVIO.Enterprise.Business.Lists
             // saved.
             this.AddNewRow();
 
-            bool hasChanges = (bool)this._data.HasChanges();
+            bool hasChanges = this._data.HasChanges();
             bool hasOptIn = this.OptInChanges;
 
             if (hasChanges)

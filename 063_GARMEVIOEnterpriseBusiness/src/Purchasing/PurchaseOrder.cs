@@ -79,7 +79,7 @@ namespace GARMEVIO.Enterprise.Business.Purchasing
         {
             // The status enum goes through Convert.ToByte, so a status value above 255 throws
             // OverflowException.
-            return _headers.UpdatePurchaseOrderStatus((int)Convert.ToByte(status), purchaseOrderId, modifiedById, modifiedBy);
+            return _headers.UpdatePurchaseOrderStatus(Convert.ToByte(status), purchaseOrderId, modifiedById, modifiedBy);
         }
 
         public string GetPrimaryReceivingEntity(Guid purchaseOrderId)

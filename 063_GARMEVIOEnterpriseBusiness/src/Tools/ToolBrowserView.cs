@@ -96,7 +96,7 @@ namespace GARMEVIO.Enterprise.Business.Tools
                 return 0;
             }
             // SUM over rows whose quantities are all null gives DBNull, not null.
-            var qty = (object)view.DataTable.Compute(" SUM (quantity) ", "");
+            var qty = view.DataTable.Compute(" SUM (quantity) ", "");
             if (qty == null || qty == DBNull.Value)
             {
                 return 0;
@@ -133,7 +133,7 @@ namespace GARMEVIO.Enterprise.Business.Tools
                 return 0;
             }
 
-            var qty = (object)view.DataTable.Compute(" SUM(quantity) ", "");
+            var qty = view.DataTable.Compute(" SUM(quantity) ", "");
             // Same DBNull case as in GetQuantityIn.
             if (qty == null || qty == DBNull.Value)
             {

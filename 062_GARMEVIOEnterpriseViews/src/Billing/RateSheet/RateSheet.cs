@@ -65,8 +65,8 @@ namespace GARMEVIO.Enterprise.Views.Billing.RateSheet
             // "billingCalculationMethodsId" and "costCodeId" columns.
             var costCodeValueList = this.CreateCostCodeValueList();
             var calcMethodValueList = this.CreateCalculationMethodValueList(rsType);
-            ((UltraGridBase)grid).DisplayLayout.Bands[0].Columns["billingCalculationMethodsId"].ValueList = calcMethodValueList;
-            ((UltraGridBase)grid).DisplayLayout.Bands[0].Columns["costCodeId"].ValueList = costCodeValueList;
+            grid.DisplayLayout.Bands[0].Columns["billingCalculationMethodsId"].ValueList = calcMethodValueList;
+            grid.DisplayLayout.Bands[0].Columns["costCodeId"].ValueList = costCodeValueList;
         }
 
         #endregion

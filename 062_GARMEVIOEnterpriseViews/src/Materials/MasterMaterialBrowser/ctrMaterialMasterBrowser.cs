@@ -806,7 +806,7 @@ namespace GARMEVIO.Enterprise.Views.Materials.MasterMaterialBrowser
                 // confirmation. Models confirmed before a later failure stay deleted.
                 masters.Delete(masterId);
 
-                deletedRows.Add((UltraGridRow)row);
+                deletedRows.Add(row);
             }
 
             foreach (UltraGridRow row in deletedRows)

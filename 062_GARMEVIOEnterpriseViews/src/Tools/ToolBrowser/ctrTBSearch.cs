@@ -69,7 +69,7 @@ namespace GARMEVIO.Enterprise.Views.Tools.ToolBrowser
         public ctrTBSearch(bool kitSearch)
         {
             this.InitializeComponent();
-            var tOManager = new TabOrderManager((Control)this);
+            var tOManager = new TabOrderManager(this);
             tOManager.SetTabOrder(TabOrderManager.TabScheme.DownFirst);
 
             this.IsKitSearch = kitSearch;

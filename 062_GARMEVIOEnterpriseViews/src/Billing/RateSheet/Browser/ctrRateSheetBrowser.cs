@@ -77,7 +77,7 @@ namespace GARMEVIO.Enterprise.Views.Billing.RateSheet.Browser
 			// A fresh DataView is made on each fill, so any earlier RowFilter is dropped until
 			// FilterView runs.
 			_dv = new DataView(entity.BrowserFill().RateSheetBrowserView);
-			this.ultraGrid.DataSource = (DataView)_dv;
+			this.ultraGrid.DataSource = _dv;
 			// The new view starts unfiltered; reapplying the tree filter keeps the grid on the
 			// selected kind after every refill.
 			this.FilterView();

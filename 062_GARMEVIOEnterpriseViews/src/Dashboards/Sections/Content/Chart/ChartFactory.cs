@@ -86,7 +86,7 @@ namespace GARMEVIO.Enterprise.Views.Dashboards.Sections.Content.Chart
 
             // Sorting a view leaves the caller's table order untouched. Descending dateId feeds
             // the points newest first.
-            System.Data.DataView dataView = new System.Data.DataView((System.Data.DataTable)dataPoints.dashboardDataPointsView);
+            System.Data.DataView dataView = new System.Data.DataView(dataPoints.dashboardDataPointsView);
 
             // The DataView will sort the data before binding:
             dataView.Sort = " dateId DESC";
@@ -111,7 +111,7 @@ namespace GARMEVIO.Enterprise.Views.Dashboards.Sections.Content.Chart
             chart.ChartAreas[0].AxisX.LabelStyle.Format = "MMM yy";
             chart.ChartAreas[0].AxisX.IntervalType = DateTimeIntervalType.Months;
 
-            System.Data.DataView dataView = new System.Data.DataView((System.Data.DataTable)dataPoints.dashboardDataPointsView);
+            System.Data.DataView dataView = new System.Data.DataView(dataPoints.dashboardDataPointsView);
 
             // The DataView will sort the data before binding:
             dataView.Sort = " dateId DESC";
