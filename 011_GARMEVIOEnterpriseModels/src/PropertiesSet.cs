@@ -69,12 +69,12 @@ namespace GARMEVIO.Enterprise.Models
 				{
 					foreach (XmlNode childNode in xmlNode.ChildNodes)
 					{
-						XmlNode xmlNode2 = childNode["k"];
-						XmlNode xmlNode3 = childNode["v"];
+						XmlNode keyNode = childNode["k"];
+						XmlNode valueNode = childNode["v"];
 						// Children without both a k and a v element are skipped.
-						if (xmlNode2 != null && xmlNode3 != null)
+						if (keyNode != null && valueNode != null)
 						{
-							Add(xmlNode2.InnerText, xmlNode3.InnerText);
+							Add(keyNode.InnerText, valueNode.InnerText);
 						}
 					}
 				}

@@ -79,7 +79,7 @@ namespace GARMEVIO.Enterprise.Data.TableAdapters.Views
             var ds = new dsMasterBrowserFill();
             // All needed units of measure are fetched in one call, using each distinct id once,
             // instead of one call per model.
-            var array = _uom.GetUoms(UserInfo.OrgId, (from m in models
+            var uoms = _uom.GetUoms(UserInfo.OrgId, (from m in models
                 where m.UnitOfMeasureId.HasValue
                 select m.UnitOfMeasureId.Value).Distinct().ToArray());
             foreach (var model in models)
@@ -88,7 +88,7 @@ namespace GARMEVIO.Enterprise.Data.TableAdapters.Views
                 // service does not return a unit for an id that a model references.
                 ds.MasterBrowserView.AddMasterBrowserViewRow(model.Id, model.Number, model.OrgId, model.ItemType.ToString(), model.Manufacturer, model.Category, model.Model,
                     model.ManufacturerDescription, model.Cost ?? 0m, model.CategoryId, model.ManufacturerId ?? Guid.Empty, model.Description, model.DescriptionId,
-                    model.VendorId ?? Guid.Empty, model.UnitOfMeasureId ?? Guid.Empty, model.UnitOfMeasureId.HasValue ? array.First(u => u.UomId == model.UnitOfMeasureId.Value).Description : string.Empty,
+                    model.VendorId ?? Guid.Empty, model.UnitOfMeasureId ?? Guid.Empty, model.UnitOfMeasureId.HasValue ? uoms.First(u => u.UomId == model.UnitOfMeasureId.Value).Description : string.Empty,
                     model.ImageUrl);
             }
 

@@ -27,8 +27,8 @@ namespace GARMEVIO.Enterprise.Data.TableAdapters.Views
         {
             var ds = new dsPickTicketStatiiView();
             // Statuses are not filtered by organisation here, unlike the other adapters.
-            var statiiView2 = _service.GetStatuses();
-            foreach (var view in statiiView2)
+            var statuses = _service.GetStatuses();
+            foreach (var view in statuses)
             {
                 // StatusId is narrowed to a byte for the typed column; Convert.ToByte throws
                 // OverflowException for values outside 0 to 255.

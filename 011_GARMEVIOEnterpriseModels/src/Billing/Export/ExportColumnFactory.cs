@@ -15,33 +15,32 @@ namespace GARMEVIO.Enterprise.Models.Billing.Export
 		/// </summary>
 		public static ExportColumn Create(string exportColumnKey)
 		{
-			string text = exportColumnKey;
-			switch (text)
+			switch (exportColumnKey)
 			{
 			case "Average Unit Cost":
 				return new ExportColumn(exportColumnKey, "Average Unit Cost", "Num 2dp", null);
 			case "Assignment":
-				return new ExportColumn(exportColumnKey, "Assignment", "Char", new int?(50));
+				return new ExportColumn(exportColumnKey, "Assignment", "Char", 50);
 			case "Assignment Number":
-				return new ExportColumn(exportColumnKey, "Assignment Number", "Char", new int?(10));
+				return new ExportColumn(exportColumnKey, "Assignment Number", "Char", 10);
 			case "Charge Amount":
 				return new ExportColumn(exportColumnKey, "Charge Amount", "Num 2dp", null);
 			case "Credit Amount":
 				return new ExportColumn(exportColumnKey, "Credit Amount", "Num 2dp", null);
 			case "End of Record Marker":
-				return new ExportColumn(exportColumnKey, "End of Record Marker", "Char", new int?(3), "Specified in the export field values window");
+				return new ExportColumn(exportColumnKey, "End of Record Marker", "Char", 3, "Specified in the export field values window");
 			case "Export Description":
-				return new ExportColumn(exportColumnKey, "Export Description", "Char", new int?(30), "Specified in the export field values window");
+				return new ExportColumn(exportColumnKey, "Export Description", "Char", 30, "Specified in the export field values window");
 			case "Reference 1":
-				return new ExportColumn(exportColumnKey, "Reference 1", "Char", new int?(10), "Specified in the export field values window");
+				return new ExportColumn(exportColumnKey, "Reference 1", "Char", 10, "Specified in the export field values window");
 			case "Reference 2":
-				return new ExportColumn(exportColumnKey, "Reference 2", "Char", new int?(10), "Specified in the export field values window");
+				return new ExportColumn(exportColumnKey, "Reference 2", "Char", 10, "Specified in the export field values window");
 			case "Transaction Type":
-				return new ExportColumn(exportColumnKey, "Transaction Type", "Char", new int?(1), "Transaction type of the record. See 'Custom Transcation Type' for specified export field");
+				return new ExportColumn(exportColumnKey, "Transaction Type", "Char", 1, "Transaction type of the record. See 'Custom Transcation Type' for specified export field");
 			case "Transaction Type Desc":
-				return new ExportColumn(exportColumnKey, "Transaction Type Desc", "Char", new int?(20), "Transaction type description of the record");
+				return new ExportColumn(exportColumnKey, "Transaction Type Desc", "Char", 20, "Transaction type description of the record");
 			case "Custom Transaction Type":
-				return new ExportColumn(exportColumnKey, "Custom Transaction Type", "Char", new int?(1), "Transaction type specified in the export field values window");
+				return new ExportColumn(exportColumnKey, "Custom Transaction Type", "Char", 1, "Transaction type specified in the export field values window");
 			// The key and the field name differ for these three keys. "Today's DateTime" shows as
 			// "Today's Date", and "Today's Date" shows as "Today's Date-Date". The key constants
 			// therefore cannot be used to look columns up by field name.
@@ -54,45 +53,45 @@ namespace GARMEVIO.Enterprise.Models.Billing.Export
 			case "Total Number of Units":
 				return new ExportColumn(exportColumnKey, "Total Number of Units", "Num 0dp", null);
 			case "Item Type":
-				return new ExportColumn(exportColumnKey, "Item Type", "Char", new int?(1), "T for unique tools, Q for quantity tools, C for consumables");
+				return new ExportColumn(exportColumnKey, "Item Type", "Char", 1, "T for unique tools, Q for quantity tools, C for consumables");
 			case "Item Number":
-				return new ExportColumn(exportColumnKey, "Item Number", "Char", new int?(15));
+				return new ExportColumn(exportColumnKey, "Item Number", "Char", 15);
 			case "Item Description":
-				return new ExportColumn(exportColumnKey, "Item Description", "Char", new int?(30));
+				return new ExportColumn(exportColumnKey, "Item Description", "Char", 30);
 			case "Transfer Number":
 				return new ExportColumn(exportColumnKey, "Transfer Number", "Num 0dp", null);
 			case "Transfer Date":
 				return new ExportColumn(exportColumnKey, "Transfer Date", "Date", null);
 			case "Transfer From":
-				return new ExportColumn(exportColumnKey, "Transfer From", "Char", new int?(50));
+				return new ExportColumn(exportColumnKey, "Transfer From", "Char", 50);
 			case "Transfer From Cost Center":
-				return new ExportColumn(exportColumnKey, "Transfer From Cost Center", "Char", new int?(50));
+				return new ExportColumn(exportColumnKey, "Transfer From Cost Center", "Char", 50);
 			case "Transfer From Cost Code":
-				return new ExportColumn(exportColumnKey, "Transfer From Cost Code", "Char", new int?(50));
+				return new ExportColumn(exportColumnKey, "Transfer From Cost Code", "Char", 50);
 			case "Transfer Time":
 				return new ExportColumn(exportColumnKey, "Transfer Time", "Time", null);
 			case "Cost Center Number":
-				return new ExportColumn(exportColumnKey, "Cost Center Number", "Char", new int?(20));
+				return new ExportColumn(exportColumnKey, "Cost Center Number", "Char", 20);
 			case "Cost Center Description":
-				return new ExportColumn(exportColumnKey, "Cost Center Description", "Char", new int?(50));
+				return new ExportColumn(exportColumnKey, "Cost Center Description", "Char", 50);
 			case "Cost Center Extra Number":
-				return new ExportColumn(exportColumnKey, "Cost Center Extra Number", "Char", new int?(10));
+				return new ExportColumn(exportColumnKey, "Cost Center Extra Number", "Char", 10);
 			case "Cost Code":
-				return new ExportColumn(exportColumnKey, "Cost Code", "Char", new int?(20));
+				return new ExportColumn(exportColumnKey, "Cost Code", "Char", 20);
 			case "Cost Code Description":
-				return new ExportColumn(exportColumnKey, "Cost Code Description", "Char", new int?(50));
+				return new ExportColumn(exportColumnKey, "Cost Code Description", "Char", 50);
 			case "Cost Type":
-				return new ExportColumn(exportColumnKey, "Cost Type", "Char", new int?(3), "Specified in the export field values window");
+				return new ExportColumn(exportColumnKey, "Cost Type", "Char", 3, "Specified in the export field values window");
 			case "Cost Type Description":
 				return new ExportColumn(exportColumnKey, "Cost Type Description", "Char", null, "Specified in the export field values window");
 			case "Category Description":
 				return new ExportColumn(exportColumnKey, "Category Description", "Char", null, "Specified in the export field values window");
 			case "Billing Entry Type":
-				return new ExportColumn(exportColumnKey, "Billing Entry Type", "Char", new int?(1));
+				return new ExportColumn(exportColumnKey, "Billing Entry Type", "Char", 1);
 			case "Charge Account Number":
-				return new ExportColumn(exportColumnKey, "Charge Account Number", "Char", new int?(25), "Custom account number set up in the Cost Center");
+				return new ExportColumn(exportColumnKey, "Charge Account Number", "Char", 25, "Custom account number set up in the Cost Center");
 			case "Credit Account Number":
-				return new ExportColumn(exportColumnKey, "Credit Account Number", "Char", new int?(25), "Custom account number set up in the Cost Center");
+				return new ExportColumn(exportColumnKey, "Credit Account Number", "Char", 25, "Custom account number set up in the Cost Center");
 			case "Item Quantity":
 				return new ExportColumn(exportColumnKey, "Item Quantity", "Num 0dp", null);
 			case "Entry Number":
@@ -114,17 +113,17 @@ namespace GARMEVIO.Enterprise.Models.Billing.Export
 			case "Time Posted":
 				return new ExportColumn(exportColumnKey, "Time Posted", "Time", null);
 			case "Posting Employee Number":
-				return new ExportColumn(exportColumnKey, "Posting Employee Number", "Char", new int?(9));
+				return new ExportColumn(exportColumnKey, "Posting Employee Number", "Char", 9);
 			case "Posting Employee Name":
-				return new ExportColumn(exportColumnKey, "Posting Employee Name", "Char", new int?(30));
+				return new ExportColumn(exportColumnKey, "Posting Employee Name", "Char", 30);
 			case "Posting Number":
 				return new ExportColumn(exportColumnKey, "Posting Number", "Num 0dp", null);
 			case "Billing Method":
-				return new ExportColumn(exportColumnKey, "Billing Method", "Char", new int?(1), "F - fixed, U - usage, R - return, L - loss, B - billing price, M - markup");
+				return new ExportColumn(exportColumnKey, "Billing Method", "Char", 1, "F - fixed, U - usage, R - return, L - loss, B - billing price, M - markup");
 			case "Amount Each":
 				return new ExportColumn(exportColumnKey, "Amount Each", "Num 2dp", null);
 			case "Item Unit of Measure":
-				return new ExportColumn(exportColumnKey, "Item Unit of Measure", "Char", new int?(3));
+				return new ExportColumn(exportColumnKey, "Item Unit of Measure", "Char", 3);
 			case "Item Purchase Cost":
 				return new ExportColumn(exportColumnKey, "Item Purchase Cost", "Num 2dp", null);
 			case "Item Billing Price":
@@ -152,20 +151,20 @@ namespace GARMEVIO.Enterprise.Models.Billing.Export
 			case "Monthly Rate per Hour":
 				return new ExportColumn(exportColumnKey, "Monthly Rate per Hour", "Num 2dp", null);
 			case "Record Header":
-				return new ExportColumn(exportColumnKey, "Record Header", "Char", new int?(2), "Specified in the export field values window");
+				return new ExportColumn(exportColumnKey, "Record Header", "Char", 2, "Specified in the export field values window");
 			// The "--" type marks a placeholder column that exports no data.
 			case "<< Empty >>":
 				return new ExportColumn(exportColumnKey, "<< Empty >>", "--", null, "Use this field to export an empty column of data");
 			case "Charge Type":
-				return new ExportColumn(exportColumnKey, "Charge Type", "Char", new int?(30), null);
+				return new ExportColumn(exportColumnKey, "Charge Type", "Char", 30, null);
 			case "Calculation Method":
-				return new ExportColumn(exportColumnKey, "Calculation Method", "Char", new int?(30), null);
+				return new ExportColumn(exportColumnKey, "Calculation Method", "Char", 30, null);
 			case "Billing Entry Description":
-				return new ExportColumn(exportColumnKey, "Billing Entry Description", "Char", new int?(100), null);
+				return new ExportColumn(exportColumnKey, "Billing Entry Description", "Char", 100, null);
 			case "Inventory Transaction Type":
-				return new ExportColumn(exportColumnKey, "Inventory Transaction Type", "Char", new int?(50), "e.g. \"Transfer\"");
+				return new ExportColumn(exportColumnKey, "Inventory Transaction Type", "Char", 50, "e.g. \"Transfer\"");
 			case "Rate Type":
-				return new ExportColumn(exportColumnKey, "Rate Type", "Char", new int?(50), "e.g. \"Job Costing\", \"Billing\"");
+				return new ExportColumn(exportColumnKey, "Rate Type", "Char", 50, "e.g. \"Job Costing\", \"Billing\"");
 			case "Date Calculated":
 				return new ExportColumn(exportColumnKey, "Date Calculated", "Date", null);
 			case "Time Calculated":
@@ -177,9 +176,9 @@ namespace GARMEVIO.Enterprise.Models.Billing.Export
 			case "Total Hours":
 				return new ExportColumn(exportColumnKey, "Total Hours", "Num 4dp", null);
 			case "Rate Sheet Type":
-				return new ExportColumn(exportColumnKey, "Rate Sheet Type", "Char", new int?(50), "e.g. \"Tools & Equipment\", \"Materials & Consumables\"");
+				return new ExportColumn(exportColumnKey, "Rate Sheet Type", "Char", 50, "e.g. \"Tools & Equipment\", \"Materials & Consumables\"");
 			case "Billing Rate":
-				return new ExportColumn(exportColumnKey, "Billing Rate", "Char", new int?(50), "e.g. \"Weekly\", \"Monthly\", \"Daily\"");
+				return new ExportColumn(exportColumnKey, "Billing Rate", "Char", 50, "e.g. \"Weekly\", \"Monthly\", \"Daily\"");
 			}
 			// Unknown keys end here rather than returning null, so callers never get a null
 			// column.

@@ -133,19 +133,19 @@ namespace GARMEVIO.Enterprise.Views.Billing.RateSheet.PublishExcel
 		{
 			// With no cost code list, or no costCodeId column, every row gets an empty cost code,
 			// but the column is still added so the mapping always finds it.
-			bool flag = costCodes != null && rateSheetDataTable.Columns.Contains("costCodeId");
+			bool hasCostCodes = costCodes != null && rateSheetDataTable.Columns.Contains("costCodeId");
 			rateSheetDataTable.Columns.Add("costCode", typeof(string));
 			foreach (DataRow dataRow in rateSheetDataTable.Rows)
 			{
-				if (flag && !dataRow.IsNull("costCodeId"))
+				if (hasCostCodes && !dataRow.IsNull("costCodeId"))
 				{
 					string filterExpression = "costCodeId = '" + dataRow.Field<Guid>("costCodeId").ToString() + "'";
-					DataRow[] array = costCodes.DataTable.Select(filterExpression);
+					DataRow[] matches = costCodes.DataTable.Select(filterExpression);
 					// Zero matches, duplicate matches and a blank description all give an empty
 					// string, never a guessed value.
-					if (array.Length == 1 && !string.IsNullOrWhiteSpace(array[0]["description"].ToString()))
+					if (matches.Length == 1 && !string.IsNullOrWhiteSpace(matches[0]["description"].ToString()))
 					{
-						dataRow["costCode"] = array[0]["description"].ToString();
+						dataRow["costCode"] = matches[0]["description"].ToString();
 					}
 					else
 					{
@@ -422,18 +422,17 @@ namespace GARMEVIO.Enterprise.Views.Billing.RateSheet.PublishExcel
 			_referenceWorksheet.AddRatesheetId(_rateSheetView.RateSheetHeader.RateSheetId.ToString());
 			// PopulateWorkbook returns null when a sheet name is empty. In that case the protect
 			// and save steps receive null.
-			IWorkbook workbook2 = PopulateWorkbook(ratesheets, workbook, _referenceWorksheet);
-			ProtectWorkBook(workbook2);
-			SaveWorkbookToDisk(workbook2, saveWorkbookPath);
+			IWorkbook populatedWorkbook = PopulateWorkbook(ratesheets, workbook, _referenceWorksheet);
+			ProtectWorkBook(populatedWorkbook);
+			SaveWorkbookToDisk(populatedWorkbook, saveWorkbookPath);
 		}
 
 		public string RemoveNonNumeric(string cellValue)
 		{
 			StringBuilder stringBuilder = new StringBuilder();
-			string text = cellValue;
-			for (int i = 0; i < text.Length; i++)
+			for (int i = 0; i < cellValue.Length; i++)
 			{
-				char c = text[i];
+				char c = cellValue[i];
 				// Only digits and dots are kept, so a sign, a thousands separator or a comma
 				// decimal is dropped. For example, "-1,5%" becomes "15".
 				if (char.IsDigit(c) | (c == '.'))
