@@ -341,9 +341,9 @@ namespace GARMEVIO.Enterprise.Views.Service
             var triggers = new EventTriggers();
             triggers.GetByRecordId(triggerRecordId);
 
-            // An existing trigger is deleted when there is no recurrence or the recurrence type is
-            // 5. If no trigger exists in that case, nothing is done.
-            if (recurrence == null || recurrence.recurrenceTypeId == 5)
+            // An existing trigger is deleted when there is no recurrence or the recurrence is
+            // disabled. If no trigger exists in that case, nothing is done.
+            if (recurrence == null || recurrence.recurrenceTypeId == (byte)RecurrenceType.Disabled)
             {
                 if (triggers.DataTable.Count == 0) return;
                 triggers.DataTable[0].Delete();

@@ -157,10 +157,10 @@ namespace GARMEVIO.Enterprise.Views.Billing.Browser
 
                 ctrBillingDetail detail;
                 dsBillingBrowserView.BillingBrowserViewRow item = ((dsBillingBrowserView.BillingBrowserViewRow)((DataRowView)grid.Selected.Rows[0].ListObject).Row);
-                // Entry types 7 and 8 are treated as misc charges/credits everywhere in this
+                // Misc charges and misc credits are treated alike everywhere in this
                 // class. They open the charge editor by recordId instead of the transaction
                 // detail.
-                if (item.billingEntryTypeId == 7 || item.billingEntryTypeId == 8)
+                if (item.billingEntryTypeId == (byte)BillingEntryType.MiscCharge || item.billingEntryTypeId == (byte)BillingEntryType.MiscCredit)
                 {
                     this.OpenMiscChargeCredit(item.recordId);
                 }
@@ -597,9 +597,9 @@ namespace GARMEVIO.Enterprise.Views.Billing.Browser
                 item = ((dsBillingBrowserView.BillingBrowserViewRow)((DataRowView)this._gridBoth.Grid.Selected.Rows[0].ListObject).Row);
             }
 
-            // Deletion applies only to misc types 7 and 8. Other rows, or no selection in the
+            // Deletion applies only to misc charges and credits. Other rows, or no selection in the
             // current tab, are silently ignored.
-            if (item != null && (item.billingEntryTypeId == 8 || item.billingEntryTypeId == 7))
+            if (item != null && (item.billingEntryTypeId == (byte)BillingEntryType.MiscCredit || item.billingEntryTypeId == (byte)BillingEntryType.MiscCharge))
             {
                 MiscCharge miscCharge = new MiscCharge();
                 miscCharge.DeleteMiscCharge(item.recordId);
@@ -630,7 +630,7 @@ namespace GARMEVIO.Enterprise.Views.Billing.Browser
         private void AddMiscChargeCredit(dsBillingBrowserView.BillingBrowserViewRow row)
         {
             // A related charge can only be created from a regular entry. Misc rows are ignored.
-            if (row.billingEntryTypeId != 8 && row.billingEntryTypeId != 7)
+            if (row.billingEntryTypeId != (byte)BillingEntryType.MiscCredit && row.billingEntryTypeId != (byte)BillingEntryType.MiscCharge)
             {
                 // The related charge inherits the source row's rateSheetEntryTypeId, so it lands
                 // in the same tab as that row.

@@ -668,7 +668,7 @@ namespace GARMEVIO.Enterprise.Views.Tools.ToolBrowser
             var items = GetSelectedRows();
             foreach (var item in items.ScanBoxView)
             {
-                if (item.itemTypeId == 2 && _flags.GetFlag("OwnerIsRootForQuantityTools", false))
+                if (item.itemTypeId == (byte)ItemType.QuantityTool && _flags.GetFlag("OwnerIsRootForQuantityTools", false))
                 {
                     MessageBox.Show("Cannot change owner for quantity tools. If multiple rows are selected, remove quantity tools from your selection.");
                     return;
