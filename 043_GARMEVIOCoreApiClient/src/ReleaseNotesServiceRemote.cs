@@ -25,8 +25,8 @@ namespace GARMEVIO.CoreApi.Client
             // from one call never carry over to the next.
             var contents = GetContents();
             AppendContent(contents, "releaseNotesRepo", releaseNotesRepo);
-            var minRelease = "SaveReleaseNote";
-            SendRequest(minRelease, contents);
+            var commandName = "SaveReleaseNote";
+            SendRequest(commandName, contents);
         }
 
         /// <summary>
@@ -40,8 +40,8 @@ namespace GARMEVIO.CoreApi.Client
             AppendContent(contents, "top", top);
             // This overload and the obsolete one without a principal call the same operation name
             // and differ only in the keys they send.
-            var minRelease = "GetAllReleaseNotes";
-            return SendRequest<List<ReleaseNotesDto>>(minRelease, contents);
+            var commandName = "GetAllReleaseNotes";
+            return SendRequest<List<ReleaseNotesDto>>(commandName, contents);
         }
 
         [Obsolete("This method is obsolete and will be removed in 2021, use GetAllReleaseNotes(Principal p, int? top) instead")]
@@ -49,8 +49,8 @@ namespace GARMEVIO.CoreApi.Client
         {
             var contents = GetContents();
             AppendContent(contents, "top", top);
-            var minRelease = "GetAllReleaseNotes";
-            return SendRequest<List<ReleaseNotesDto>>(minRelease, contents);
+            var commandName = "GetAllReleaseNotes";
+            return SendRequest<List<ReleaseNotesDto>>(commandName, contents);
         }
 
         public ReleaseNotesDto GetReleaseNote(Principal p, Guid id)
@@ -58,8 +58,8 @@ namespace GARMEVIO.CoreApi.Client
             var contents = GetContents();
             AppendContent(contents, "p", p);
             AppendContent(contents, "id", id);
-            var minRelease = "GetReleaseNote";
-            return SendRequest<ReleaseNotesDto>(minRelease, contents);
+            var commandName = "GetReleaseNote";
+            return SendRequest<ReleaseNotesDto>(commandName, contents);
         }
 
         /// <summary>
@@ -70,8 +70,8 @@ namespace GARMEVIO.CoreApi.Client
         {
             var contents = GetContents();
             AppendContent(contents, "id", id);
-            var minRelease = "GetReleaseNote";
-            return SendRequest<ReleaseNotesDto>(minRelease, contents);
+            var commandName = "GetReleaseNote";
+            return SendRequest<ReleaseNotesDto>(commandName, contents);
         }
     }
 }

@@ -24,8 +24,8 @@ namespace GARMEVIO.CoreApi.Client
         {
             var contents = GetContents();
             AppendContent(contents, "p", p);
-            var minRelease = "GetAll";
-            return SendRequest<IEnumerable<ReportFolderDto>>(minRelease, contents);
+            var commandName = "GetAll";
+            return SendRequest<IEnumerable<ReportFolderDto>>(commandName, contents);
         }
 
         /// <summary>
@@ -36,16 +36,16 @@ namespace GARMEVIO.CoreApi.Client
         {
             var contents = GetContents();
             AppendContent(contents, "p", p);
-            var minRelease = "GetAllFoldersByUser";
-            return SendRequest<IEnumerable<ReportFolderDto>>(minRelease, contents);
+            var commandName = "GetAllFoldersByUser";
+            return SendRequest<IEnumerable<ReportFolderDto>>(commandName, contents);
         }
 
         public IEnumerable<FolderViewDto> GetFoldersByUser(Principal p)
         {
             var contents = GetContents();
             AppendContent(contents, "p", p);
-            var minRelease = "GetFoldersByUser";
-            return SendRequest<IEnumerable<FolderViewDto>>(minRelease, contents);
+            var commandName = "GetFoldersByUser";
+            return SendRequest<IEnumerable<FolderViewDto>>(commandName, contents);
         }
 
         /// <summary>
@@ -60,8 +60,8 @@ namespace GARMEVIO.CoreApi.Client
             var contents = GetContents();
             AppendContent(contents, "p", p);
             AppendContent(contents, "reportFolderName", reportFolderName);
-            var minRelease = "Save";
-            SendRequest(minRelease, contents);
+            var commandName = "Save";
+            SendRequest(commandName, contents);
         }
 
         /// <summary>
@@ -76,8 +76,8 @@ namespace GARMEVIO.CoreApi.Client
             var contents = GetContents();
             AppendContent(contents, "p", p);
             AppendContent(contents, "reportFolderDto", reportFolderDto);
-            var minRelease = "Update";
-            SendRequest(minRelease, contents);
+            var commandName = "Update";
+            SendRequest(commandName, contents);
         }
     }
 }

@@ -31,10 +31,10 @@ namespace GARMEVIO.CoreApi.Client
             AppendContent(contents, "inClauses", inClauses);
             AppendContent(contents, "sortOption", sortOption);
             AppendContent(contents, "keyValueParameters", keyValueParameters);
-            var minRelease = "GetReportData";
+            var commandName = "GetReportData";
             // SendRequestReturnDataSet is used instead of the generic SendRequest, so the reply is
             // read as a DataSet.
-            return SendRequestReturnDataSet(minRelease, contents);
+            return SendRequestReturnDataSet(commandName, contents);
         }
 
         public Guid BeginGetReportData(Principal principal, ReportType view, List<ViewParameter> parameters, List<InClauseViewParameter> inClauses, List<ViewParameter> sortOption, Dictionary<string, object> keyValueParameters)
@@ -48,17 +48,17 @@ namespace GARMEVIO.CoreApi.Client
             AppendContent(contents, "keyValueParameters", keyValueParameters);
             // The operation name is "GetReportDataJob", not the method's own name, so renaming
             // this string would point the call at another server operation.
-            var minRelease = "GetReportDataJob";
+            var commandName = "GetReportDataJob";
             // The Guid returned identifies the started job, not the report data itself.
-            return SendRequest<Guid>(minRelease, contents);
+            return SendRequest<Guid>(commandName, contents);
         }
 
         public Guid BeginGetReportData(ReportingCriteria criteria)
         {
             var contents = GetContents();
             AppendContent(contents, "criteria", criteria);
-            var minRelease = "BeginGetReportData";
-            return SendRequest<Guid>(minRelease, contents);
+            var commandName = "BeginGetReportData";
+            return SendRequest<Guid>(commandName, contents);
         }
 
         /// <summary>
@@ -70,8 +70,8 @@ namespace GARMEVIO.CoreApi.Client
             var contents = GetContents();
             AppendContent(contents, "criteria", criteria);
             AppendContent(contents, "values", values);
-            var minRelease = "BeginGetReportDataWithValues";
-            return SendRequest<Guid>(minRelease, contents);
+            var commandName = "BeginGetReportDataWithValues";
+            return SendRequest<Guid>(commandName, contents);
         }
 
         /// <summary>
@@ -83,8 +83,8 @@ namespace GARMEVIO.CoreApi.Client
             var contents = GetContents();
             AppendContent(contents, "orgId", orgId);
             AppendContent(contents, "currentStockpoint", currentStockpoint);
-            var minRelease = "GetReportHeaderInfo";
-            return SendRequestReturnDataTable(minRelease, contents);
+            var commandName = "GetReportHeaderInfo";
+            return SendRequestReturnDataTable(commandName, contents);
         }
 
         public ReportHeaderDto GetReportHeaderInfoDto(Principal p, Guid currentStockpoint)
@@ -92,8 +92,8 @@ namespace GARMEVIO.CoreApi.Client
             var contents = GetContents();
             AppendContent(contents, "p", p);
             AppendContent(contents, "currentStockpoint", currentStockpoint);
-            var minRelease = "GetReportHeaderInfoDto";
-            return SendRequest<ReportHeaderDto>(minRelease, contents);
+            var commandName = "GetReportHeaderInfoDto";
+            return SendRequest<ReportHeaderDto>(commandName, contents);
         }
 
         /// <summary>
@@ -107,8 +107,8 @@ namespace GARMEVIO.CoreApi.Client
             AppendContent(contents, "useListParameters", useListParameters);
             AppendContent(contents, "useWorkSateParm", useWorkSateParm);
             AppendContent(contents, "useMultiSelectLists", useMultiSelectLists);
-            var minRelease = "GetReportDefinitionById";
-            return SendRequest<ReportDefinitionDto>(minRelease, contents);
+            var commandName = "GetReportDefinitionById";
+            return SendRequest<ReportDefinitionDto>(commandName, contents);
         }
 
         public List<ReportXRefDto> GetAvailableReports(string context, bool useListParameters, bool useWorkSateParm, bool useMultiSelectLists)
@@ -118,8 +118,8 @@ namespace GARMEVIO.CoreApi.Client
             AppendContent(contents, "useListParameters", useListParameters);
             AppendContent(contents, "useWorkSateParm", useWorkSateParm);
             AppendContent(contents, "useMultiSelectLists", useMultiSelectLists);
-            var minRelease = "GetAvailableReports";
-            return SendRequest<List<ReportXRefDto>>(minRelease, contents);
+            var commandName = "GetAvailableReports";
+            return SendRequest<List<ReportXRefDto>>(commandName, contents);
         }
 
         /// <summary>
@@ -131,8 +131,8 @@ namespace GARMEVIO.CoreApi.Client
             AppendContent(contents, "useListParameters", useListParameters);
             AppendContent(contents, "useWorkSateParm", useWorkSateParm);
             AppendContent(contents, "useMultiSelectLists", useMultiSelectLists);
-            var minRelease = "GetReportGroups";
-            return SendRequest<List<ReportGroupDto>>(minRelease, contents);
+            var commandName = "GetReportGroups";
+            return SendRequest<List<ReportGroupDto>>(commandName, contents);
         }
 
         /// <summary>
@@ -146,8 +146,8 @@ namespace GARMEVIO.CoreApi.Client
             AppendContent(contents, "useListParameters", useListParameters);
             AppendContent(contents, "useWorkSateParm", useWorkSateParm);
             AppendContent(contents, "useMultiSelectLists", useMultiSelectLists);
-            var minRelease = "GetReportsByGroup";
-            return SendRequest<List<ReportDefinitionDto>>(minRelease, contents);
+            var commandName = "GetReportsByGroup";
+            return SendRequest<List<ReportDefinitionDto>>(commandName, contents);
         }
 
         public List<ReportDefinitionDto> GetReportsByGroupId(Guid groupId, bool useListParameters, bool useWorkSateParm, bool useMultiSelectLists)
@@ -157,8 +157,8 @@ namespace GARMEVIO.CoreApi.Client
             AppendContent(contents, "useListParameters", useListParameters);
             AppendContent(contents, "useWorkSateParm", useWorkSateParm);
             AppendContent(contents, "useMultiSelectLists", useMultiSelectLists);
-            var minRelease = "GetReportsByGroupId";
-            return SendRequest<List<ReportDefinitionDto>>(minRelease, contents);
+            var commandName = "GetReportsByGroupId";
+            return SendRequest<List<ReportDefinitionDto>>(commandName, contents);
         }
 
         /// <summary>
@@ -169,8 +169,8 @@ namespace GARMEVIO.CoreApi.Client
             var contents = GetContents();
             AppendContent(contents, "principal", principal);
             AppendContent(contents, "remoteReportParameters", remoteReportParameters);
-            var minRelease = "BeginRunRemoteReport";
-            return SendRequest<Guid>(minRelease, contents);
+            var commandName = "BeginRunRemoteReport";
+            return SendRequest<Guid>(commandName, contents);
         }
     }
 }

@@ -27,8 +27,8 @@ namespace GARMEVIO.CoreApi.Client
             var contents = GetContents();
             AppendContent(contents, "orgId", orgId);
             AppendContent(contents, "userId", userId);
-            var minRelease = "GetCart";
-            return SendRequest<CartDto>(minRelease, contents);
+            var commandName = "GetCart";
+            return SendRequest<CartDto>(commandName, contents);
         }
 
         public RequisitionSearchResults Search(Principal p, RequisitionSearchDto requisitionSearchDto)
@@ -36,16 +36,16 @@ namespace GARMEVIO.CoreApi.Client
             var contents = GetContents();
             AppendContent(contents, "p", p);
             AppendContent(contents, "requisitionSearchDto", requisitionSearchDto);
-            var minRelease = "Search";
-            return SendRequest<RequisitionSearchResults>(minRelease, contents);
+            var commandName = "Search";
+            return SendRequest<RequisitionSearchResults>(commandName, contents);
         }
 
         public CartDto GetCart(Principal p)
         {
             var contents = GetContents();
             AppendContent(contents, "p", p);
-            var minRelease = "GetCart";
-            return SendRequest<CartDto>(minRelease, contents);
+            var commandName = "GetCart";
+            return SendRequest<CartDto>(commandName, contents);
         }
 
         /// <summary>
@@ -56,8 +56,8 @@ namespace GARMEVIO.CoreApi.Client
             var contents = GetContents();
             AppendContent(contents, "p", p);
             AppendContent(contents, "cart", cart);
-            var minRelease = "SaveCart";
-            SendRequest(minRelease, contents);
+            var commandName = "SaveCart";
+            SendRequest(commandName, contents);
         }
 
         /// <summary>
@@ -71,8 +71,8 @@ namespace GARMEVIO.CoreApi.Client
             AppendContent(contents, "orgId", orgId);
             AppendContent(contents, "userId", userId);
             AppendContent(contents, "cart", cart);
-            var minRelease = "SaveCart";
-            SendRequest(minRelease, contents);
+            var commandName = "SaveCart";
+            SendRequest(commandName, contents);
         }
 
         public void RequisitionsCheckOut(Principal p, CartDto cart)
@@ -80,8 +80,8 @@ namespace GARMEVIO.CoreApi.Client
             var contents = GetContents();
             AppendContent(contents, "p", p);
             AppendContent(contents, "cart", cart);
-            var minRelease = "RequisitionsCheckOut";
-            SendRequest(minRelease, contents);
+            var commandName = "RequisitionsCheckOut";
+            SendRequest(commandName, contents);
         }
 
         /// <summary>
@@ -94,8 +94,8 @@ namespace GARMEVIO.CoreApi.Client
             AppendContent(contents, "orgId", orgId);
             AppendContent(contents, "cart", cart);
             AppendContent(contents, "isRequisitionToPickTicket", isRequisitionToPickTicket);
-            var minRelease = "CheckOut";
-            SendRequest(minRelease, contents);
+            var commandName = "CheckOut";
+            SendRequest(commandName, contents);
         }
 
         /// <summary>
@@ -107,8 +107,8 @@ namespace GARMEVIO.CoreApi.Client
             var contents = GetContents();
             AppendContent(contents, "orgId", orgId);
             AppendContent(contents, "cartId", cartId);
-            var minRelease = "EmptyCart";
-            SendRequest(minRelease, contents);
+            var commandName = "EmptyCart";
+            SendRequest(commandName, contents);
         }
 
         [Obsolete("This method is obsolete and will be removed in 2023. Use Search(Principal p, RequisitionSearchDto requisitionSearchDto) instead.")]
@@ -121,8 +121,8 @@ namespace GARMEVIO.CoreApi.Client
             AppendContent(contents, "userId", userId);
             AppendContent(contents, "modelResults", modelResults);
             AppendContent(contents, "template", template);
-            var minRelease = "GetRequisitionSearchResults";
-            return SendRequest<RequisitionSearchResults>(minRelease, contents);
+            var commandName = "GetRequisitionSearchResults";
+            return SendRequest<RequisitionSearchResults>(commandName, contents);
         }
 
         /// <summary>
@@ -136,8 +136,8 @@ namespace GARMEVIO.CoreApi.Client
             AppendContent(contents, "modelId", modelId);
             AppendContent(contents, "userId", userId);
             AppendContent(contents, "quantity", quantity);
-            var minRelease = "AddItemToCart";
-            return SendRequest<CartItemDto>(minRelease, contents);
+            var commandName = "AddItemToCart";
+            return SendRequest<CartItemDto>(commandName, contents);
         }
 
         [Obsolete("This method is obsolete and will be removed in 2023. Use MapModelToCartItemDetails(Principal p, ModelDto model, CartDto cart) and Save method instead.")]
@@ -147,8 +147,8 @@ namespace GARMEVIO.CoreApi.Client
             AppendContent(contents, "orgId", orgId);
             AppendContent(contents, "cartId", cartId);
             AppendContent(contents, "modelId", modelId);
-            var minRelease = "RemoveItemFromCart";
-            SendRequest(minRelease, contents);
+            var commandName = "RemoveItemFromCart";
+            SendRequest(commandName, contents);
         }
 
         /// <summary>
@@ -160,8 +160,8 @@ namespace GARMEVIO.CoreApi.Client
             AppendContent(contents, "p", p);
             AppendContent(contents, "model", model);
             AppendContent(contents, "cart", cart);
-            var minRelease = "MapModelToCartItemDetails";
-            return SendRequest<CartItemDto>(minRelease, contents);
+            var commandName = "MapModelToCartItemDetails";
+            return SendRequest<CartItemDto>(commandName, contents);
         }
 
         /// <summary>
@@ -176,8 +176,8 @@ namespace GARMEVIO.CoreApi.Client
             AppendContent(contents, "model", model);
             AppendContent(contents, "stockpointId", stockpointId);
             AppendContent(contents, "costCenterId", costCenterId);
-            var minRelease = "MapModelToCartItem";
-            return SendRequest<CartItemDto>(minRelease, contents);
+            var commandName = "MapModelToCartItem";
+            return SendRequest<CartItemDto>(commandName, contents);
         }
 
         public RequisitionItemsResponseDto GetRequisitionsItems(Principal p, RequisitionItemsRequestDto requisitionItemsRequest)
@@ -185,8 +185,8 @@ namespace GARMEVIO.CoreApi.Client
             var contents = GetContents();
             AppendContent(contents, "p", p);
             AppendContent(contents, "requisitionItemsRequest", requisitionItemsRequest);
-            var minRelease = "GetRequisitionsItems";
-            return SendRequest<RequisitionItemsResponseDto>(minRelease, contents);
+            var commandName = "GetRequisitionsItems";
+            return SendRequest<RequisitionItemsResponseDto>(commandName, contents);
         }
 
         /// <summary>
@@ -197,8 +197,8 @@ namespace GARMEVIO.CoreApi.Client
         {
             var contents = GetContents();
             AppendContent(contents, "p", p);
-            var minRelease = "IsAutoConvertRequisitionToPick";
-            return SendRequest<bool>(minRelease, contents);
+            var commandName = "IsAutoConvertRequisitionToPick";
+            return SendRequest<bool>(commandName, contents);
         }
     }
 }

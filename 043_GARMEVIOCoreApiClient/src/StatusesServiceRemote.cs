@@ -41,11 +41,11 @@ namespace GARMEVIO.CoreApi.Client
             AppendContent(c, "createdById", createdById);
             AppendContent(c, "disallowTransferFlag", disallowTransferFlag);
 
-            const string serviceName = "Insert";
+            const string commandName = "Insert";
 
             // The third argument is true on every call in this class, so all requests are sent as
             // secured.
-            SendRequest(serviceName, c, true);
+            SendRequest(commandName, c, true);
         }
 
         [Obsolete]
@@ -56,9 +56,9 @@ namespace GARMEVIO.CoreApi.Client
             AppendContent(c, "principal", principal);
             AppendContent(c, "dto", dto);
 
-            const string serviceName = "Insert";
+            const string commandName = "Insert";
 
-            SendRequest(serviceName, c, true);
+            SendRequest(commandName, c, true);
         }
 
         [Obsolete]
@@ -69,12 +69,12 @@ namespace GARMEVIO.CoreApi.Client
             AppendContent(c, "orgId", orgId);
             AppendContent(c, "statusCodeId", statusCodeId);
 
-            const string serviceName = "Get";
+            const string commandName = "Get";
 
             // "Get" is shared by three overloads. Only the set of keys differs
             // ("orgId"+"statusCodeId", "statusCodeId" alone, "orgId"+"statusIds"), so keep those
             // keys distinct when adding another overload.
-            return SendRequest<StatusCode>(serviceName, c, true);
+            return SendRequest<StatusCode>(commandName, c, true);
         }
 
         [Obsolete]
@@ -84,9 +84,9 @@ namespace GARMEVIO.CoreApi.Client
 
             AppendContent(c, "statusCodeId", statusCodeId);
 
-            const string serviceName = "Get";
+            const string commandName = "Get";
 
-            return SendRequest<StatusCode>(serviceName, c, true);
+            return SendRequest<StatusCode>(commandName, c, true);
         }
 
         public List<StatusCodeDto> GetByIds(Principal p, Guid[] ids)
@@ -98,9 +98,9 @@ namespace GARMEVIO.CoreApi.Client
             AppendContent(c, "p", p);
             AppendContent(c, "ids", ids);
 
-            const string serviceName = "GetByIds";
+            const string commandName = "GetByIds";
 
-            return SendRequest<List<StatusCodeDto>>(serviceName, c, true);
+            return SendRequest<List<StatusCodeDto>>(commandName, c, true);
         }
 
         [Obsolete]
@@ -113,9 +113,9 @@ namespace GARMEVIO.CoreApi.Client
             AppendContent(c, "orgId", orgId);
             AppendContent(c, "ids", ids);
 
-            const string serviceName = "GetByIds";
+            const string commandName = "GetByIds";
 
-            return SendRequest<List<StatusCodeDto>>(serviceName, c, true);
+            return SendRequest<List<StatusCodeDto>>(commandName, c, true);
         }
 
         [Obsolete]
@@ -126,10 +126,10 @@ namespace GARMEVIO.CoreApi.Client
             AppendContent(c, "orgId", orgId);
             AppendContent(c, "statusIds", statusIds);
 
-            const string serviceName = "Get";
+            const string commandName = "Get";
 
             // The reply is decoded straight into a dictionary keyed by status code id.
-            return SendRequest<Dictionary<Guid, StatusCode>>(serviceName, c, true);
+            return SendRequest<Dictionary<Guid, StatusCode>>(commandName, c, true);
         }
 
         [Obsolete]
@@ -140,9 +140,9 @@ namespace GARMEVIO.CoreApi.Client
             AppendContent(c, "statusCodeId", statusCodeId);
             AppendContent(c, "orgId", orgId);
 
-            const string serviceName = "GetStatusContains";
+            const string commandName = "GetStatusContains";
 
-            return SendRequest<bool>(serviceName, c, true);
+            return SendRequest<bool>(commandName, c, true);
         }
 
         [Obsolete]
@@ -153,9 +153,9 @@ namespace GARMEVIO.CoreApi.Client
             AppendContent(c, "statusCodeId", statusCodeId);
             AppendContent(c, "orgId", orgId);
 
-            const string serviceName = "GetStatusDescription";
+            const string commandName = "GetStatusDescription";
 
-            return SendRequest<string>(serviceName, c, true);
+            return SendRequest<string>(commandName, c, true);
         }
 
         [Obsolete]
@@ -166,9 +166,9 @@ namespace GARMEVIO.CoreApi.Client
             AppendContent(c, "statusCodeId", statusCodeId);
             AppendContent(c, "orgId", orgId);
 
-            const string serviceName = "GetStatusDestroyed";
+            const string commandName = "GetStatusDestroyed";
 
-            return SendRequest<bool>(serviceName, c, true);
+            return SendRequest<bool>(commandName, c, true);
         }
 
         [Obsolete]
@@ -179,9 +179,9 @@ namespace GARMEVIO.CoreApi.Client
             AppendContent(c, "statusCodeId", statusCodeId);
             AppendContent(c, "orgId", orgId);
 
-            const string serviceName = "GetStatusIsDoNotTransfer";
+            const string commandName = "GetStatusIsDoNotTransfer";
 
-            return SendRequest<bool>(serviceName, c, true);
+            return SendRequest<bool>(commandName, c, true);
         }
 
         [Obsolete]
@@ -192,9 +192,9 @@ namespace GARMEVIO.CoreApi.Client
             AppendContent(c, "statusCodeId", statusCodeId);
             AppendContent(c, "orgId", orgId);
 
-            const string serviceName = "GetStatusSendToLostFound";
+            const string commandName = "GetStatusSendToLostFound";
 
-            return SendRequest<bool>(serviceName, c, true);
+            return SendRequest<bool>(commandName, c, true);
         }
 
 #pragma warning disable 1591
@@ -222,10 +222,10 @@ namespace GARMEVIO.CoreApi.Client
             AppendContent(c, "numberColumnName", numberColumnName);
             AppendContent(c, "statusCodeIdKey", statusCodeIdKey);
 
-            const string serviceName = "Extend";
+            const string commandName = "Extend";
 
             // Uses the DataTable-returning send rather than the generic SendRequest<T>.
-            return SendRequestReturnDataTable(serviceName, c, true);
+            return SendRequestReturnDataTable(commandName, c, true);
         }
 
         #endregion
@@ -239,9 +239,9 @@ namespace GARMEVIO.CoreApi.Client
             // AppendDataTable.
             AppendDataSet(c, "ds", ds);
 
-            const string serviceName = "Update";
+            const string commandName = "Update";
 
-            SendRequest(serviceName, c, true);
+            SendRequest(commandName, c, true);
         }
 
         [Obsolete]
@@ -253,9 +253,9 @@ namespace GARMEVIO.CoreApi.Client
             // at all.
             AppendDataSet(c, "ds", ds);
 
-            const string serviceName = "Update";
+            const string commandName = "Update";
 
-            SendRequest(serviceName, c, true);
+            SendRequest(commandName, c, true);
         }
 
         [Obsolete]
@@ -266,11 +266,11 @@ namespace GARMEVIO.CoreApi.Client
             AppendContent(c, "principal", principal);
             AppendContent(c, "dto", dto);
 
-            const string serviceName = "Update";
+            const string commandName = "Update";
 
             // Three overloads all post to "Update". The key sets differ: "p"+"ds", "ds" alone, and
             // "principal"+"dto".
-            SendRequest(serviceName, c, true);
+            SendRequest(commandName, c, true);
         }
 
         public void Save(Principal principal, StatusCodeDto statusCode)
@@ -280,9 +280,9 @@ namespace GARMEVIO.CoreApi.Client
             AppendContent(c, "principal", principal);
             AppendContent(c, "statusCode", statusCode);
 
-            const string serviceName = "Save";
+            const string commandName = "Save";
 
-            SendRequest(serviceName, c, true);
+            SendRequest(commandName, c, true);
         }
 
         public void SaveList(Principal principal, List<StatusCodeDto> statusCodes)
@@ -294,9 +294,9 @@ namespace GARMEVIO.CoreApi.Client
 
             // This is a var, not a const as in the other methods. The value sent is the same
             // either way.
-            var serviceName = "SaveList";
+            var commandName = "SaveList";
 
-            SendRequest(serviceName, c, true);
+            SendRequest(commandName, c, true);
         }
 
         public List<StatusCodeDto> GetStatusesSendToLostFound(Principal p)
@@ -306,9 +306,9 @@ namespace GARMEVIO.CoreApi.Client
 
             AppendContent(c, "p", p);
 
-            const string serviceName = "GetStatusesSendToLostFound";
+            const string commandName = "GetStatusesSendToLostFound";
 
-            return SendRequest<List<StatusCodeDto>>(serviceName, c, true);
+            return SendRequest<List<StatusCodeDto>>(commandName, c, true);
         }
     }
 }

@@ -41,9 +41,9 @@ namespace GARMEVIO.CoreApi.Client
 
             // This overload posts to "GetOne", not "Get". The list overload below already uses
             // "Get".
-            const string serviceName = "GetOne";
+            const string commandName = "GetOne";
 
-            return SendRequest<StockpointData>(serviceName, c, true);
+            return SendRequest<StockpointData>(commandName, c, true);
         }
 
         public Dictionary<Guid, StockpointData> Get(string orgId, List<Guid> masterIds, Guid stockpointId)
@@ -56,10 +56,10 @@ namespace GARMEVIO.CoreApi.Client
 
             // The dictionary overload has its own operation name, "GetDictionary", so it never
             // shares a name with the list-returning Get.
-            const string serviceName = "GetDictionary";
+            const string commandName = "GetDictionary";
 
             // includeAuthToken: true is the same flag that other calls pass positionally as true.
-            return SendRequest<Dictionary<Guid, StockpointData>>(serviceName, c, includeAuthToken: true);
+            return SendRequest<Dictionary<Guid, StockpointData>>(commandName, c, includeAuthToken: true);
         }
         [Obsolete]
         public List<StockpointData> Get(string orgId, List<Guid> stockpointIds)
@@ -71,9 +71,9 @@ namespace GARMEVIO.CoreApi.Client
 
             // This is the only "Get" in this class. Its key is "stockpointIds", not "masterIds",
             // even though the dictionary overload takes master ids.
-            const string serviceName = "Get";
+            const string commandName = "Get";
 
-            return SendRequest<List<StockpointData>>(serviceName, c, true);
+            return SendRequest<List<StockpointData>>(commandName, c, true);
         }
 
         [Obsolete]
@@ -86,9 +86,9 @@ namespace GARMEVIO.CoreApi.Client
 
             // Takes the same keys as Get but posts to "GetBins". The operation name alone picks
             // the result.
-            const string serviceName = "GetBins";
+            const string commandName = "GetBins";
 
-            return SendRequest<List<StockpointData>>(serviceName, c, true);
+            return SendRequest<List<StockpointData>>(commandName, c, true);
         }
 
         public void Save(string orgId, StockpointData data, Guid userId)
@@ -99,9 +99,9 @@ namespace GARMEVIO.CoreApi.Client
             AppendContent(c, "data", data);
             AppendContent(c, "userId", userId);
 
-            const string serviceName = "Save";
+            const string commandName = "Save";
 
-            SendRequest(serviceName, c, true);
+            SendRequest(commandName, c, true);
         }
 
         #endregion
@@ -145,10 +145,10 @@ namespace GARMEVIO.CoreApi.Client
             AppendContent(c, "stockpointIdKey", stockpointIdKey);
             AppendContent(c, "masterIdKey", masterIdKey);
 
-            const string serviceName = "ExtendStockpointData";
+            const string commandName = "ExtendStockpointData";
 
             // Uses the DataTable-returning send rather than SendRequest<T>.
-            return SendRequestReturnDataTable(serviceName, c, true);
+            return SendRequestReturnDataTable(commandName, c, true);
         }
 
         public bool Exists(string orgId, Guid stockpointId, Guid masterId)
@@ -159,9 +159,9 @@ namespace GARMEVIO.CoreApi.Client
             AppendContent(c, "stockpointId", stockpointId);
             AppendContent(c, "masterId", masterId);
 
-            const string serviceName = "Exists";
+            const string commandName = "Exists";
 
-            return SendRequest<bool>(serviceName, c, true);
+            return SendRequest<bool>(commandName, c, true);
         }
         
         [Obsolete]
@@ -173,11 +173,11 @@ namespace GARMEVIO.CoreApi.Client
             AppendContent(c, "stockpointId", stockpointId);
             AppendContent(c, "masterId", masterId);
 
-            const string serviceName = "Delete";
+            const string commandName = "Delete";
 
             // Returns the int decoded from the service reply. This method does not check its
             // value.
-            return SendRequest<int>(serviceName, c, true);
+            return SendRequest<int>(commandName, c, true);
         }
 
         [Obsolete]
@@ -191,9 +191,9 @@ namespace GARMEVIO.CoreApi.Client
             AppendContent(c, "batchCommands", batchCommands);
             
 
-            const string serviceName = "DeleteByMasterId";
+            const string commandName = "DeleteByMasterId";
 
-            SendRequest(serviceName, c, true);
+            SendRequest(commandName, c, true);
         }
 
         public List<StockpointData> GetByStockpoint(string orgId, Guid stockpointId)
@@ -203,10 +203,10 @@ namespace GARMEVIO.CoreApi.Client
             AppendContent(c, "orgId", orgId);
             AppendContent(c, "stockpointId", stockpointId);
 
-            const string serviceName = "GetByStockpoint";
+            const string commandName = "GetByStockpoint";
 
             // includeAuthToken: true is the same flag that other calls pass positionally as true.
-            return SendRequest<List<StockpointData>>(serviceName, c, includeAuthToken: true);
+            return SendRequest<List<StockpointData>>(commandName, c, includeAuthToken: true);
         }
 
         [Obsolete]
@@ -216,9 +216,9 @@ namespace GARMEVIO.CoreApi.Client
 
             AppendContent(c, "orgId", orgId);
 
-            const string serviceName = "GetAll";
+            const string commandName = "GetAll";
 
-            return SendRequest<List<StockpointData>>(serviceName, c, includeAuthToken: true);
+            return SendRequest<List<StockpointData>>(commandName, c, includeAuthToken: true);
         }
 
         /// <summary>
@@ -233,9 +233,9 @@ namespace GARMEVIO.CoreApi.Client
             AppendContent(c, "stockpointId", stockpointId);
             AppendContent(c, "orgId", orgId);
 
-            const string serviceName = "GetLow";
+            const string commandName = "GetLow";
 
-            return SendRequest<List<StockLevelsViewDto>>(serviceName, c, true);
+            return SendRequest<List<StockLevelsViewDto>>(commandName, c, true);
         }
 
         [Obsolete]
@@ -245,9 +245,9 @@ namespace GARMEVIO.CoreApi.Client
 
             AppendContent(c, "principal", principal);
 
-            const string serviceName = "GetAllLow";
+            const string commandName = "GetAllLow";
 
-            return SendRequest<Dictionary<Guid, List<StockLevelsViewDto>>>(serviceName, c, true);
+            return SendRequest<Dictionary<Guid, List<StockLevelsViewDto>>>(commandName, c, true);
         }
 
         [Obsolete]
@@ -260,9 +260,9 @@ namespace GARMEVIO.CoreApi.Client
 
             // Same operation and keys as the non-obsolete GetLow, but the reply is read as a
             // dictionary of lists rather than a single list.
-            const string serviceName = "GetLow";
+            const string commandName = "GetLow";
 
-            return SendRequest<Dictionary<Guid, List<StockLevelsViewDto>>>(serviceName, c, true);
+            return SendRequest<Dictionary<Guid, List<StockLevelsViewDto>>>(commandName, c, true);
         }
 
         public bool HasLowItems(Guid stockpointId, string orgId)
@@ -272,9 +272,9 @@ namespace GARMEVIO.CoreApi.Client
             AppendContent(c, "stockpointId", stockpointId);
             AppendContent(c, "orgId", orgId);
 
-            const string serviceName = "HasLowItems";
+            const string commandName = "HasLowItems";
 
-            return SendRequest<bool>(serviceName, c, true);
+            return SendRequest<bool>(commandName, c, true);
         }
 
         /// <summary>
@@ -287,9 +287,9 @@ namespace GARMEVIO.CoreApi.Client
             AppendContent(c, "p", p);
             AppendContent(c, "masterId", masterId);
 
-            const string serviceName = "GetQuantityToOrder";
+            const string commandName = "GetQuantityToOrder";
 
-            return SendRequest<int?>(serviceName, c, true);
+            return SendRequest<int?>(commandName, c, true);
         }
 
         public List<StockInfo> GetStockInfo(Principal principal, Guid locationId)
@@ -299,9 +299,9 @@ namespace GARMEVIO.CoreApi.Client
             AppendContent(c, "principal", principal);
             AppendContent(c, "locationId", locationId);
 
-            const string serviceName = "GetStockInfo";
+            const string commandName = "GetStockInfo";
 
-            return SendRequest<List<StockInfo>>(serviceName, c, true);
+            return SendRequest<List<StockInfo>>(commandName, c, true);
         }
 
         public void SaveStockPointData(Principal p, List<StockpointData> data, Guid userId)
@@ -312,9 +312,9 @@ namespace GARMEVIO.CoreApi.Client
             AppendContent(c, "data", data);
             AppendContent(c, "userId", userId);
 
-            const string serviceName = "SaveStockPointData";
+            const string commandName = "SaveStockPointData";
 
-            SendRequest(serviceName, c, true);
+            SendRequest(commandName, c, true);
         }
 
         /// <summary>
@@ -328,9 +328,9 @@ namespace GARMEVIO.CoreApi.Client
             AppendContent(c, "orgId", orgId);
             AppendContent(c, "data", data);
 
-            const string serviceName = "DeleteStockpoint";
+            const string commandName = "DeleteStockpoint";
 
-            SendRequest(serviceName, c, true);
+            SendRequest(commandName, c, true);
         }
     }
 }
