@@ -24,9 +24,9 @@ namespace GARMEVIO.CoreApi.Client
             var content = GetContents();
             AppendContent(content, "principal", principal);
             AppendContent(content, "phone", phone);
-            var __path = "SendVerificationCode";
-            var __result = SendRequest<Guid>(__path, content, true);
-            return __result;
+            var commandName = "SendVerificationCode";
+            var result = SendRequest<Guid>(commandName, content, true);
+            return result;
         }
 
         public SMSVerifyCodeResult VerifyCode(Principal principal, Guid SMSVerificationAttemptId, string verificationCode)
@@ -37,17 +37,17 @@ namespace GARMEVIO.CoreApi.Client
             // parameter is spelled; the server matches on it.
             AppendContent(content, "SMSVerificationAttemptId", SMSVerificationAttemptId);
             AppendContent(content, "verificationCode", verificationCode);
-            var __path = "VerifyCode";
-            var __result = SendRequest<SMSVerifyCodeResult>(__path, content, true);
-            return __result;
+            var commandName = "VerifyCode";
+            var result = SendRequest<SMSVerifyCodeResult>(commandName, content, true);
+            return result;
         }
 
         public void RemoveVerifiedSMSPhone(Principal principal)
         {
             var content = GetContents();
             AppendContent(content, "principal", principal);
-            var __path = "RemoveVerifiedSMSPhone";
-            SendRequest(__path, content, true);
+            var commandName = "RemoveVerifiedSMSPhone";
+            SendRequest(commandName, content, true);
         }
     }
 }

@@ -38,11 +38,11 @@ namespace GARMEVIO.CoreApi.Client
             // Each call starts from GetContents() and adds its own arguments; the dictionary's
             // keys are the parameter names the remote method binds to, so renaming a key breaks
             // the call even though it still compiles.
-            Dictionary<string, string> __content = this.GetContents();
-            AppendContent(__content, "credentials", credentials);
+            Dictionary<string, string> contents = this.GetContents();
+            AppendContent(contents, "credentials", credentials);
             string methodName = "CreateSession";
-            var __result = SendRequest<ISessionAuthResult>(methodName, __content);
-            return __result;
+            var result = SendRequest<ISessionAuthResult>(methodName, contents);
+            return result;
         }
 
         [Obsolete]
@@ -50,13 +50,13 @@ namespace GARMEVIO.CoreApi.Client
 
 
 
-            Dictionary<string, string> __content = this.GetContents();
-            AppendContent(__content, "jwt", jwt);
-            AppendContent(__content, "credentials", credentials);
-            AppendContent(__content, "checkSourceClaim", checkSourceClaim);
+            Dictionary<string, string> contents = this.GetContents();
+            AppendContent(contents, "jwt", jwt);
+            AppendContent(contents, "credentials", credentials);
+            AppendContent(contents, "checkSourceClaim", checkSourceClaim);
             string methodName = "CreateSessionFromJwt";
-            var __result = SendRequest<ISessionAuthResult>(methodName, __content);
-            return __result;
+            var result = SendRequest<ISessionAuthResult>(methodName, contents);
+            return result;
         }
 
         [Obsolete]
@@ -64,12 +64,12 @@ namespace GARMEVIO.CoreApi.Client
 
 
 
-            Dictionary<string, string> __content = this.GetContents();
-            AppendContent(__content, "employeeApiKeyId", employeeApiKeyId);
-            AppendContent(__content, "secretKey", secretKey);
+            Dictionary<string, string> contents = this.GetContents();
+            AppendContent(contents, "employeeApiKeyId", employeeApiKeyId);
+            AppendContent(contents, "secretKey", secretKey);
             string methodName = "CreateSessionFromEmployeeApiKey";
-            var __result = SendRequest<ISessionAuthResult>(methodName, __content);
-            return __result;
+            var result = SendRequest<ISessionAuthResult>(methodName, contents);
+            return result;
         }
 
         /// <summary>
@@ -80,83 +80,83 @@ namespace GARMEVIO.CoreApi.Client
 
 
 
-            Dictionary<string, string> __content = this.GetContents();
-            AppendContent(__content, "jwt", jwt);
-            AppendContent(__content, "credentials", credentials);
+            Dictionary<string, string> contents = this.GetContents();
+            AppendContent(contents, "jwt", jwt);
+            AppendContent(contents, "credentials", credentials);
             string methodName = "CreateSessionResultFromJwt";
-            var __result = SendRequest<SessionAuthDto>(methodName, __content);
-            return __result;
+            var result = SendRequest<SessionAuthDto>(methodName, contents);
+            return result;
         }
 
         public SessionAuthDto CreateSessionResult(SessionCredentialsDto credentials)        {
 
 
 
-            Dictionary<string, string> __content = this.GetContents();
-            AppendContent(__content, "credentials", credentials);
+            Dictionary<string, string> contents = this.GetContents();
+            AppendContent(contents, "credentials", credentials);
             string methodName = "CreateSessionResult";
             // Unlike most calls here, this one passes false as the third SendRequest argument;
             // sign-in from credentials goes out with that flag cleared, so keep it when editing or
             // copying this method.
-            var __result = SendRequest<SessionAuthDto>(methodName, __content,false);
-            return __result;
+            var result = SendRequest<SessionAuthDto>(methodName, contents,false);
+            return result;
         }
 
         public void SendReset(string email)        {
 
 
 
-            Dictionary<string, string> __content = this.GetContents();
-            AppendContent(__content, "email", email);
+            Dictionary<string, string> contents = this.GetContents();
+            AppendContent(contents, "email", email);
             string methodName = "SendReset";
             // Password reset is also sent with the flag set to false, matching
             // CreateSessionResult; the other calls use the default SendRequest overload.
-            SendRequest(methodName, __content,false);
+            SendRequest(methodName, contents,false);
         }
 
         public SelfDto Self(Principal p)        {
-            Dictionary<string, string> __content = this.GetContents();
-            AppendContent(__content, "p", p);
+            Dictionary<string, string> contents = this.GetContents();
+            AppendContent(contents, "p", p);
             string methodName = "Self";
-            var __result = SendRequest<SelfDto>(methodName, __content);
-            return __result;
+            var result = SendRequest<SelfDto>(methodName, contents);
+            return result;
         }
 
         public void Delete(Guid sessionId, Guid? deletedById)        {
 
 
 
-            Dictionary<string, string> __content = this.GetContents();
-            AppendContent(__content, "sessionId", sessionId);
+            Dictionary<string, string> contents = this.GetContents();
+            AppendContent(contents, "sessionId", sessionId);
             // deletedById is nullable; the null case is still appended under the same key, and the
             // remote side decides what an absent deleter means.
-            AppendContent(__content, "deletedById", deletedById);
+            AppendContent(contents, "deletedById", deletedById);
             string methodName = "Delete";
-            SendRequest(methodName, __content);
+            SendRequest(methodName, contents);
         }
 
         public void Delete(string sessionToken, Guid? deletedById)        {
 
 
 
-            Dictionary<string, string> __content = this.GetContents();
-            AppendContent(__content, "sessionToken", sessionToken);
-            AppendContent(__content, "deletedById", deletedById);
+            Dictionary<string, string> contents = this.GetContents();
+            AppendContent(contents, "sessionToken", sessionToken);
+            AppendContent(contents, "deletedById", deletedById);
             // The remote method name differs from the C# name here: both Delete overloads are
             // "Delete" locally, so the token variant is routed to "DeleteSessionByToken" to keep
             // the two calls distinct on the wire.
             string methodName = "DeleteSessionByToken";
-            SendRequest(methodName, __content);
+            SendRequest(methodName, contents);
         }
 
         public void BeginDelete(Guid sessionId)        {
 
 
 
-            Dictionary<string, string> __content = this.GetContents();
-            AppendContent(__content, "sessionId", sessionId);
+            Dictionary<string, string> contents = this.GetContents();
+            AppendContent(contents, "sessionId", sessionId);
             string methodName = "BeginDelete";
-            SendRequest(methodName, __content);
+            SendRequest(methodName, contents);
         }
 
         [Obsolete]
@@ -164,10 +164,10 @@ namespace GARMEVIO.CoreApi.Client
 
 
 
-            Dictionary<string, string> __content = this.GetContents();
-            AppendContent(__content, "orgId", orgId);
+            Dictionary<string, string> contents = this.GetContents();
+            AppendContent(contents, "orgId", orgId);
             string methodName = "DeleteAllSessions";
-            SendRequest(methodName, __content);
+            SendRequest(methodName, contents);
         }
 
         [Obsolete]
@@ -175,11 +175,11 @@ namespace GARMEVIO.CoreApi.Client
 
 
 
-            Dictionary<string, string> __content = this.GetContents();
-            AppendContent(__content, "sessionGuid", sessionGuid);
+            Dictionary<string, string> contents = this.GetContents();
+            AppendContent(contents, "sessionGuid", sessionGuid);
             string methodName = "ValidateSession";
-            var __result = SendRequest<SessionDto>(methodName, __content);
-            return __result;
+            var result = SendRequest<SessionDto>(methodName, contents);
+            return result;
         }
 
         [Obsolete]
@@ -187,11 +187,11 @@ namespace GARMEVIO.CoreApi.Client
 
 
 
-            Dictionary<string, string> __content = this.GetContents();
-            AppendContent(__content, "token", token);
+            Dictionary<string, string> contents = this.GetContents();
+            AppendContent(contents, "token", token);
             string methodName = "ValidateSessionByToken";
-            var __result = SendRequest<SessionDto>(methodName, __content);
-            return __result;
+            var result = SendRequest<SessionDto>(methodName, contents);
+            return result;
         }
 
         [Obsolete]
@@ -200,14 +200,14 @@ namespace GARMEVIO.CoreApi.Client
 
 
 
-            Dictionary<string, string> __content = this.GetContents();
-            AppendContent(__content, "orgId", orgId);
-            AppendContent(__content, "sessionId", sessionId);
+            Dictionary<string, string> contents = this.GetContents();
+            AppendContent(contents, "orgId", orgId);
+            AppendContent(contents, "sessionId", sessionId);
             // ttlSeconds is sent as given; this client applies no range check, so zero or negative
             // values reach the remote service unchanged.
-            AppendContent(__content, "ttlSeconds", ttlSeconds);
+            AppendContent(contents, "ttlSeconds", ttlSeconds);
             string methodName = "SetSessionTtl";
-            SendRequest(methodName, __content);
+            SendRequest(methodName, contents);
         }
 
         [Obsolete]
@@ -216,16 +216,16 @@ namespace GARMEVIO.CoreApi.Client
 
 
 
-            Dictionary<string, string> __content = this.GetContents();
-            AppendContent(__content, "p", p);
-            AppendContent(__content, "from", from);
-            AppendContent(__content, "to", to);
+            Dictionary<string, string> contents = this.GetContents();
+            AppendContent(contents, "p", p);
+            AppendContent(contents, "from", from);
+            AppendContent(contents, "to", to);
             // orgIds is appended as a whole list under one key; the result is a dictionary of
             // counts keyed by string, returned as the remote service built it.
-            AppendContent(__content, "orgIds", orgIds);
+            AppendContent(contents, "orgIds", orgIds);
             string methodName = "GetActiveDesktopCounts";
-            var __result = SendRequest<Dictionary<string, int>>(methodName, __content);
-            return __result;
+            var result = SendRequest<Dictionary<string, int>>(methodName, contents);
+            return result;
         }
 
         [Obsolete]
@@ -234,14 +234,14 @@ namespace GARMEVIO.CoreApi.Client
 
 
 
-            Dictionary<string, string> __content = this.GetContents();
-            AppendContent(__content, "from", from);
-            AppendContent(__content, "to", to);
-            AppendContent(__content, "source", source);
-            AppendContent(__content, "orgIds", orgIds);
+            Dictionary<string, string> contents = this.GetContents();
+            AppendContent(contents, "from", from);
+            AppendContent(contents, "to", to);
+            AppendContent(contents, "source", source);
+            AppendContent(contents, "orgIds", orgIds);
             string methodName = "GetActiveUsersCount";
-            var __result = SendRequest<Dictionary<string, int>>(methodName, __content);
-            return __result;
+            var result = SendRequest<Dictionary<string, int>>(methodName, contents);
+            return result;
         }
 
         [Obsolete]
@@ -250,13 +250,13 @@ namespace GARMEVIO.CoreApi.Client
 
 
 
-            Dictionary<string, string> __content = this.GetContents();
-            AppendContent(__content, "from", from);
-            AppendContent(__content, "to", to);
-            AppendContent(__content, "orgIds", orgIds);
+            Dictionary<string, string> contents = this.GetContents();
+            AppendContent(contents, "from", from);
+            AppendContent(contents, "to", to);
+            AppendContent(contents, "orgIds", orgIds);
             string methodName = "GetActiveMobileCounts";
-            var __result = SendRequest<Dictionary<string, int>>(methodName, __content);
-            return __result;
+            var result = SendRequest<Dictionary<string, int>>(methodName, contents);
+            return result;
         }
 
         public List<SessionViewDto> GetActiveSessions(string orgId, Source? source)        {
@@ -264,14 +264,14 @@ namespace GARMEVIO.CoreApi.Client
 
 
 
-            Dictionary<string, string> __content = this.GetContents();
-            AppendContent(__content, "orgId", orgId);
+            Dictionary<string, string> contents = this.GetContents();
+            AppendContent(contents, "orgId", orgId);
             // source is nullable here, while GetActiveUsersCount and GetAppVersion take a non-null
             // Source; a null value is still sent under the "source" key.
-            AppendContent(__content, "source", source);
+            AppendContent(contents, "source", source);
             string methodName = "GetActiveSessions";
-            var __result = SendRequest<List<SessionViewDto>>(methodName, __content);
-            return __result;
+            var result = SendRequest<List<SessionViewDto>>(methodName, contents);
+            return result;
         }
 
         [Obsolete]
@@ -279,10 +279,10 @@ namespace GARMEVIO.CoreApi.Client
 
 
 
-            Dictionary<string, string> __content = this.GetContents();
+            Dictionary<string, string> contents = this.GetContents();
             string methodName = "GetApiUserCount";
-            var __result = SendRequest<Dictionary<string, int>>(methodName, __content);
-            return __result;
+            var result = SendRequest<Dictionary<string, int>>(methodName, contents);
+            return result;
         }
 
         [Obsolete]
@@ -291,12 +291,12 @@ namespace GARMEVIO.CoreApi.Client
 
 
 
-            Dictionary<string, string> __content = this.GetContents();
-            AppendContent(__content, "startDate", startDate);
-            AppendContent(__content, "endDate", endDate);
+            Dictionary<string, string> contents = this.GetContents();
+            AppendContent(contents, "startDate", startDate);
+            AppendContent(contents, "endDate", endDate);
             string methodName = "GetApiSessionCount";
-            var __result = SendRequest<Dictionary<string, int>>(methodName, __content);
-            return __result;
+            var result = SendRequest<Dictionary<string, int>>(methodName, contents);
+            return result;
         }
 
         [Obsolete]
@@ -307,30 +307,30 @@ namespace GARMEVIO.CoreApi.Client
 
 
 
-            Dictionary<string, string> __content = this.GetContents();
-            AppendContent(__content, "currentToken", currentToken);
-            AppendContent(__content, "currentLicenseSource", currentLicenseSource);
-            AppendContent(__content, "userEmail", userEmail);
-            AppendContent(__content, "newLicenseSource", newLicenseSource);
+            Dictionary<string, string> contents = this.GetContents();
+            AppendContent(contents, "currentToken", currentToken);
+            AppendContent(contents, "currentLicenseSource", currentLicenseSource);
+            AppendContent(contents, "userEmail", userEmail);
+            AppendContent(contents, "newLicenseSource", newLicenseSource);
             string methodName = "SwapSession";
-            var __result = SendRequest<ISessionAuthResult>(methodName, __content);
-            return __result;
+            var result = SendRequest<ISessionAuthResult>(methodName, contents);
+            return result;
         }
 
         public void SetSessionPinnedLocationId(Principal P, Guid? pinnedLocationId)        {
 
 
 
-            Dictionary<string, string> __content = this.GetContents();
+            Dictionary<string, string> contents = this.GetContents();
             // The key is "P" in capitals, unlike the "p" used by Self, CreateOneTimeToken and
             // SetSessionTimeOffset; it follows this method's parameter name and must stay as is
             // for the remote binding.
-            AppendContent(__content, "P", P);
+            AppendContent(contents, "P", P);
             // A null pinnedLocationId is forwarded unchanged, so the same call that pins a
             // location is also the way to send an empty pin.
-            AppendContent(__content, "pinnedLocationId", pinnedLocationId);
+            AppendContent(contents, "pinnedLocationId", pinnedLocationId);
             string methodName = "SetSessionPinnedLocationId";
-            SendRequest(methodName, __content);
+            SendRequest(methodName, contents);
         }
 
         /// <summary>
@@ -341,22 +341,22 @@ namespace GARMEVIO.CoreApi.Client
 
 
 
-            Dictionary<string, string> __content = this.GetContents();
-            AppendContent(__content, "sessionToken", sessionToken);
-            AppendContent(__content, "pinnedLocationId", pinnedLocationId);
+            Dictionary<string, string> contents = this.GetContents();
+            AppendContent(contents, "sessionToken", sessionToken);
+            AppendContent(contents, "pinnedLocationId", pinnedLocationId);
             string methodName = "SetSessionPinnedLocation";
-            SendRequest(methodName, __content);
+            SendRequest(methodName, contents);
         }
 
         public void SetSessionPinnedLocationById(Guid sessionId, Guid? pinnedLocationId)        {
 
 
 
-            Dictionary<string, string> __content = this.GetContents();
-            AppendContent(__content, "sessionId", sessionId);
-            AppendContent(__content, "pinnedLocationId", pinnedLocationId);
+            Dictionary<string, string> contents = this.GetContents();
+            AppendContent(contents, "sessionId", sessionId);
+            AppendContent(contents, "pinnedLocationId", pinnedLocationId);
             string methodName = "SetSessionPinnedLocationById";
-            SendRequest(methodName, __content);
+            SendRequest(methodName, contents);
         }
 
         [Obsolete]
@@ -365,13 +365,13 @@ namespace GARMEVIO.CoreApi.Client
 
 
 
-            Dictionary<string, string> __content = this.GetContents();
-            AppendContent(__content, "orgId", orgId);
-            AppendContent(__content, "source", source);
-            AppendContent(__content, "lastSeenOn", lastSeenOn);
+            Dictionary<string, string> contents = this.GetContents();
+            AppendContent(contents, "orgId", orgId);
+            AppendContent(contents, "source", source);
+            AppendContent(contents, "lastSeenOn", lastSeenOn);
             string methodName = "GetAppVersion";
-            var __result = SendRequest<List<UserAppVersion>>(methodName, __content);
-            return __result;
+            var result = SendRequest<List<UserAppVersion>>(methodName, contents);
+            return result;
         }
 
         public string CreateOneTimeToken(Principal p, int expiryMinutes)        {
@@ -379,27 +379,27 @@ namespace GARMEVIO.CoreApi.Client
 
 
 
-            Dictionary<string, string> __content = this.GetContents();
-            AppendContent(__content, "p", p);
+            Dictionary<string, string> contents = this.GetContents();
+            AppendContent(contents, "p", p);
             // expiryMinutes is forwarded without validation; the token string that comes back is
             // whatever the remote service issues for principal p.
-            AppendContent(__content, "expiryMinutes", expiryMinutes);
+            AppendContent(contents, "expiryMinutes", expiryMinutes);
             string methodName = "CreateOneTimeToken";
-            var __result = SendRequest<string>(methodName, __content);
-            return __result;
+            var result = SendRequest<string>(methodName, contents);
+            return result;
         }
 
         public void SetSessionTimeOffset(Principal p, double? timeOffset)        {
 
 
 
-            Dictionary<string, string> __content = this.GetContents();
-            AppendContent(__content, "p", p);
+            Dictionary<string, string> contents = this.GetContents();
+            AppendContent(contents, "p", p);
             // timeOffset is a nullable double and is forwarded as is, so null travels to the
             // service rather than being replaced by zero here.
-            AppendContent(__content, "timeOffset", timeOffset);
+            AppendContent(contents, "timeOffset", timeOffset);
             string methodName = "SetSessionTimeOffset";
-            SendRequest(methodName, __content);
+            SendRequest(methodName, contents);
         }
 
         [Obsolete]
@@ -407,34 +407,34 @@ namespace GARMEVIO.CoreApi.Client
 
 
 
-            Dictionary<string, string> __content = this.GetContents();
-            AppendContent(__content, "credentials", credentials);
+            Dictionary<string, string> contents = this.GetContents();
+            AppendContent(contents, "credentials", credentials);
             string methodName = "CreateSessionFromOneTimeToken";
-            var __result = SendRequest<ISessionAuthResult>(methodName, __content);
-            return __result;
+            var result = SendRequest<ISessionAuthResult>(methodName, contents);
+            return result;
         }
 
         [Obsolete]
         public void MarkOldSessionsAsDeleted()        {
             // Methods without parameters still call GetContents(), so whatever base content it
             // supplies is sent with every request, including these maintenance calls.
-            Dictionary<string, string> __content = this.GetContents();
+            Dictionary<string, string> contents = this.GetContents();
             string methodName = "MarkOldSessionsAsDeleted";
-            SendRequest(methodName, __content);
+            SendRequest(methodName, contents);
         }
 
         [Obsolete]
         public void AddDeletedSessionsToSessionHistory()        {
-            Dictionary<string, string> __content = this.GetContents();
+            Dictionary<string, string> contents = this.GetContents();
             string methodName = "AddDeletedSessionsToSessionHistory";
-            SendRequest(methodName, __content);
+            SendRequest(methodName, contents);
         }
 
         [Obsolete]
         public void DeleteMovedSessions()        {
-            Dictionary<string, string> __content = this.GetContents();
+            Dictionary<string, string> contents = this.GetContents();
             string methodName = "DeleteMovedSessions";
-            SendRequest(methodName, __content);
+            SendRequest(methodName, contents);
         }
 
         [Obsolete]
@@ -443,15 +443,15 @@ namespace GARMEVIO.CoreApi.Client
 
 
 
-            Dictionary<string, string> __content = this.GetContents();
-            AppendContent(__content, "entityId", entityId);
-            AppendContent(__content, "orgId", orgId);
-            AppendContent(__content, "source", source);
+            Dictionary<string, string> contents = this.GetContents();
+            AppendContent(contents, "entityId", entityId);
+            AppendContent(contents, "orgId", orgId);
+            AppendContent(contents, "source", source);
             string methodName = "GetLastPinnedLocation";
             // The Guid result comes straight from the remote response; no empty-value check is
             // made on this side.
-            var __result = SendRequest<Guid>(methodName, __content);
-            return __result;
+            var result = SendRequest<Guid>(methodName, contents);
+            return result;
         }
 
     }

@@ -41,11 +41,11 @@ namespace GARMEVIO.CoreApi.Client
             // A fresh content object is built per call, so no argument from an earlier request can
             // leak into this one.
             var content = GetContents();
-            var __path = "ListSage300Settings";
+            var commandName = "ListSage300Settings";
             // The last argument to SendRequest is true in every method of this class, unlike the
             // login-time SSO calls that pass false; keep it consistent when adding methods here.
-            var __result = SendRequest<List<Sage300Settings>>(__path, content, true);
-            return __result;
+            var result = SendRequest<List<Sage300Settings>>(commandName, content, true);
+            return result;
         }
 
 
@@ -56,8 +56,8 @@ namespace GARMEVIO.CoreApi.Client
             // The key "s" must match the parameter name the server expects; renaming the C#
             // parameter alone does not change the wire name.
             AppendContent(content, "s", s);
-            var __path = "SaveSage300Settings";
-            SendRequest(__path, content, true);
+            var commandName = "SaveSage300Settings";
+            SendRequest(commandName, content, true);
         }
 
 
@@ -68,8 +68,8 @@ namespace GARMEVIO.CoreApi.Client
             // The settings id travels as a single named value, so deleting one integration's
             // settings never sends the whole settings object.
             AppendContent(content, "settingsId", settingsId);
-            var __path = "DeleteSage300Setting";
-            SendRequest(__path, content, true);
+            var commandName = "DeleteSage300Setting";
+            SendRequest(commandName, content, true);
         }
 
         
@@ -79,9 +79,9 @@ namespace GARMEVIO.CoreApi.Client
         public List<SpectrumSettings> ListSpectrumSettings()
         {
             var content = GetContents();
-            var __path = "ListSpectrumSettings";
-            var __result = SendRequest<List<SpectrumSettings>>(__path, content, true);
-            return __result;
+            var commandName = "ListSpectrumSettings";
+            var result = SendRequest<List<SpectrumSettings>>(commandName, content, true);
+            return result;
         }
 
 
@@ -90,8 +90,8 @@ namespace GARMEVIO.CoreApi.Client
         {
             var content = GetContents();
             AppendContent(content, "s", s);
-            var __path = "SaveSpectrumSettings";
-            SendRequest(__path, content, true);
+            var commandName = "SaveSpectrumSettings";
+            SendRequest(commandName, content, true);
         }
 
 
@@ -100,8 +100,8 @@ namespace GARMEVIO.CoreApi.Client
         {
             var content = GetContents();
             AppendContent(content, "settingsId", settingsId);
-            var __path = "DeleteSpectrumSetting";
-            SendRequest(__path, content, true);
+            var commandName = "DeleteSpectrumSetting";
+            SendRequest(commandName, content, true);
         }
 
         
@@ -110,9 +110,9 @@ namespace GARMEVIO.CoreApi.Client
         public List<VistaSettings> ListVistaSettings()
         {
             var content = GetContents();
-            var __path = "ListVistaSettings";
-            var __result = SendRequest<List<VistaSettings>>(__path, content, true);
-            return __result;
+            var commandName = "ListVistaSettings";
+            var result = SendRequest<List<VistaSettings>>(commandName, content, true);
+            return result;
         }
 
 
@@ -121,8 +121,8 @@ namespace GARMEVIO.CoreApi.Client
         {
             var content = GetContents();
             AppendContent(content, "s", s);
-            var __path = "SaveVistaSettings";
-            SendRequest(__path, content, true);
+            var commandName = "SaveVistaSettings";
+            SendRequest(commandName, content, true);
         }
 
 
@@ -131,8 +131,8 @@ namespace GARMEVIO.CoreApi.Client
         {
             var content = GetContents();
             AppendContent(content, "settingsId", settingsId);
-            var __path = "DeleteVistaSetting";
-            SendRequest(__path, content, true);
+            var commandName = "DeleteVistaSetting";
+            SendRequest(commandName, content, true);
         }
 
         
@@ -141,9 +141,9 @@ namespace GARMEVIO.CoreApi.Client
         public List<ProcoreSettings> ListProcoreSettings()
         {
             var content = GetContents();
-            var __path = "ListProcoreSettings";
-            var __result = SendRequest<List<ProcoreSettings>>(__path, content, true);
-            return __result;
+            var commandName = "ListProcoreSettings";
+            var result = SendRequest<List<ProcoreSettings>>(commandName, content, true);
+            return result;
         }
 
 
@@ -152,8 +152,8 @@ namespace GARMEVIO.CoreApi.Client
         {
             var content = GetContents();
             AppendContent(content, "s", s);
-            var __path = "SaveProcoreSettings";
-            SendRequest(__path, content, true);
+            var commandName = "SaveProcoreSettings";
+            SendRequest(commandName, content, true);
         }
 
 
@@ -162,8 +162,8 @@ namespace GARMEVIO.CoreApi.Client
         {
             var content = GetContents();
             AppendContent(content, "settingsId", settingsId);
-            var __path = "DeleteProcoreSetting";
-            SendRequest(__path, content, true);
+            var commandName = "DeleteProcoreSetting";
+            SendRequest(commandName, content, true);
         }
 
         
@@ -172,9 +172,9 @@ namespace GARMEVIO.CoreApi.Client
         public List<InventoryManagerSettings> ListInventoryManagerSettings()
         {
             var content = GetContents();
-            var __path = "ListInventoryManagerSettings";
-            var __result = SendRequest<List<InventoryManagerSettings>>(__path, content, true);
-            return __result;
+            var commandName = "ListInventoryManagerSettings";
+            var result = SendRequest<List<InventoryManagerSettings>>(commandName, content, true);
+            return result;
         }
 
 
@@ -183,8 +183,8 @@ namespace GARMEVIO.CoreApi.Client
         {
             var content = GetContents();
             AppendContent(content, "s", s);
-            var __path = "SaveInventoryManagerSettings";
-            SendRequest(__path, content, true);
+            var commandName = "SaveInventoryManagerSettings";
+            SendRequest(commandName, content, true);
         }
 
 
@@ -198,8 +198,8 @@ namespace GARMEVIO.CoreApi.Client
         {
             var content = GetContents();
             AppendContent(content, "settingsId", settingsId);
-            var __path = "DeleteInventoryManagerSettings";
-            SendRequest(__path, content, true);
+            var commandName = "DeleteInventoryManagerSettings";
+            SendRequest(commandName, content, true);
         }
 
         
@@ -208,9 +208,9 @@ namespace GARMEVIO.CoreApi.Client
         public List<CmicSettings> ListCmicSettings()
         {
             var content = GetContents();
-            var __path = "ListCmicSettings";
-            var __result = SendRequest<List<CmicSettings>>(__path, content, true);
-            return __result;
+            var commandName = "ListCmicSettings";
+            var result = SendRequest<List<CmicSettings>>(commandName, content, true);
+            return result;
         }
 
 
@@ -219,8 +219,8 @@ namespace GARMEVIO.CoreApi.Client
         {
             var content = GetContents();
             AppendContent(content, "s", s);
-            var __path = "SaveCmicSettings";
-            SendRequest(__path, content, true);
+            var commandName = "SaveCmicSettings";
+            SendRequest(commandName, content, true);
         }
 
 
@@ -229,8 +229,8 @@ namespace GARMEVIO.CoreApi.Client
         {
             var content = GetContents();
             AppendContent(content, "settingsId", settingsId);
-            var __path = "DeleteCmicSettings";
-            SendRequest(__path, content, true);
+            var commandName = "DeleteCmicSettings";
+            SendRequest(commandName, content, true);
         }
 
         
@@ -239,9 +239,9 @@ namespace GARMEVIO.CoreApi.Client
         public List<EcmsSettings> ListEcmsSettings()
         {
             var content = GetContents();
-            var __path = "ListEcmsSettings";
-            var __result = SendRequest<List<EcmsSettings>>(__path, content, true);
-            return __result;
+            var commandName = "ListEcmsSettings";
+            var result = SendRequest<List<EcmsSettings>>(commandName, content, true);
+            return result;
         }
 
 
@@ -250,8 +250,8 @@ namespace GARMEVIO.CoreApi.Client
         {
             var content = GetContents();
             AppendContent(content, "s", s);
-            var __path = "SaveEcmsSettings";
-            SendRequest(__path, content, true);
+            var commandName = "SaveEcmsSettings";
+            SendRequest(commandName, content, true);
         }
 
 
@@ -260,8 +260,8 @@ namespace GARMEVIO.CoreApi.Client
         {
             var content = GetContents();
             AppendContent(content, "settingsId", settingsId);
-            var __path = "DeleteEcmsSettings";
-            SendRequest(__path, content, true);
+            var commandName = "DeleteEcmsSettings";
+            SendRequest(commandName, content, true);
         }
 
         
@@ -270,9 +270,9 @@ namespace GARMEVIO.CoreApi.Client
         public List<Sage100Settings> ListSage100Settings()
         {
             var content = GetContents();
-            var __path = "ListSage100Settings";
-            var __result = SendRequest<List<Sage100Settings>>(__path, content, true);
-            return __result;
+            var commandName = "ListSage100Settings";
+            var result = SendRequest<List<Sage100Settings>>(commandName, content, true);
+            return result;
         }
 
 
@@ -281,8 +281,8 @@ namespace GARMEVIO.CoreApi.Client
         {
             var content = GetContents();
             AppendContent(content, "s", s);
-            var __path = "SaveSage100Settings";
-            SendRequest(__path, content, true);
+            var commandName = "SaveSage100Settings";
+            SendRequest(commandName, content, true);
         }
 
 
@@ -291,8 +291,8 @@ namespace GARMEVIO.CoreApi.Client
         {
             var content = GetContents();
             AppendContent(content, "settingsId", settingsId);
-            var __path = "DeleteSage100Settings";
-            SendRequest(__path, content, true);
+            var commandName = "DeleteSage100Settings";
+            SendRequest(commandName, content, true);
         }
 
         
@@ -301,9 +301,9 @@ namespace GARMEVIO.CoreApi.Client
         public List<GpsInsightSettings> ListGpsInsightSettings()
         {
             var content = GetContents();
-            var __path = "ListGpsInsightSettings";
-            var __result = SendRequest<List<GpsInsightSettings>>(__path, content, true);
-            return __result;
+            var commandName = "ListGpsInsightSettings";
+            var result = SendRequest<List<GpsInsightSettings>>(commandName, content, true);
+            return result;
         }
 
 
@@ -312,8 +312,8 @@ namespace GARMEVIO.CoreApi.Client
         {
             var content = GetContents();
             AppendContent(content, "s", s);
-            var __path = "SaveGpsInsightSettings";
-            SendRequest(__path, content, true);
+            var commandName = "SaveGpsInsightSettings";
+            SendRequest(commandName, content, true);
         }
 
 
@@ -322,8 +322,8 @@ namespace GARMEVIO.CoreApi.Client
         {
             var content = GetContents();
             AppendContent(content, "settingsId", settingsId);
-            var __path = "DeleteGpsInsightSettings";
-            SendRequest(__path, content, true);
+            var commandName = "DeleteGpsInsightSettings";
+            SendRequest(commandName, content, true);
         }
 
         
@@ -332,9 +332,9 @@ namespace GARMEVIO.CoreApi.Client
         public List<GeotabSettings> ListGeotabSettings()
         {
             var content = GetContents();
-            var __path = "ListGeotabSettings";
-            var __result = SendRequest<List<GeotabSettings>>(__path, content, true);
-            return __result;
+            var commandName = "ListGeotabSettings";
+            var result = SendRequest<List<GeotabSettings>>(commandName, content, true);
+            return result;
         }
 
 
@@ -343,8 +343,8 @@ namespace GARMEVIO.CoreApi.Client
         {
             var content = GetContents();
             AppendContent(content, "s", s);
-            var __path = "SaveGeotabSettings";
-            SendRequest(__path, content, true);
+            var commandName = "SaveGeotabSettings";
+            SendRequest(commandName, content, true);
         }
 
 
@@ -353,8 +353,8 @@ namespace GARMEVIO.CoreApi.Client
         {
             var content = GetContents();
             AppendContent(content, "settingsId", settingsId);
-            var __path = "DeleteGeotabSettings";
-            SendRequest(__path, content, true);
+            var commandName = "DeleteGeotabSettings";
+            SendRequest(commandName, content, true);
         }
 
         
@@ -363,9 +363,9 @@ namespace GARMEVIO.CoreApi.Client
         public List<IntacctSettings> ListIntacctSettings()
         {
             var content = GetContents();
-            var __path = "ListIntacctSettings";
-            var __result = SendRequest<List<IntacctSettings>>(__path, content, true);
-            return __result;
+            var commandName = "ListIntacctSettings";
+            var result = SendRequest<List<IntacctSettings>>(commandName, content, true);
+            return result;
         }
 
 
@@ -374,8 +374,8 @@ namespace GARMEVIO.CoreApi.Client
         {
             var content = GetContents();
             AppendContent(content, "s", s);
-            var __path = "SaveIntacctSettings";
-            SendRequest(__path, content, true);
+            var commandName = "SaveIntacctSettings";
+            SendRequest(commandName, content, true);
         }
 
 
@@ -384,8 +384,8 @@ namespace GARMEVIO.CoreApi.Client
         {
             var content = GetContents();
             AppendContent(content, "settingsId", settingsId);
-            var __path = "DeleteIntacctSettings";
-            SendRequest(__path, content, true);
+            var commandName = "DeleteIntacctSettings";
+            SendRequest(commandName, content, true);
         }
 
         
@@ -394,9 +394,9 @@ namespace GARMEVIO.CoreApi.Client
         public List<AempSettings> ListAempSettings()
         {
             var content = GetContents();
-            var __path = "ListAempSettings";
-            var __result = SendRequest<List<AempSettings>>(__path, content, true);
-            return __result;
+            var commandName = "ListAempSettings";
+            var result = SendRequest<List<AempSettings>>(commandName, content, true);
+            return result;
         }
 
 
@@ -405,8 +405,8 @@ namespace GARMEVIO.CoreApi.Client
         {
             var content = GetContents();
             AppendContent(content, "s", s);
-            var __path = "SaveAempSettings";
-            SendRequest(__path, content, true);
+            var commandName = "SaveAempSettings";
+            SendRequest(commandName, content, true);
         }
 
 
@@ -415,8 +415,8 @@ namespace GARMEVIO.CoreApi.Client
         {
             var content = GetContents();
             AppendContent(content, "settingsId", settingsId);
-            var __path = "DeleteAempSettings";
-            SendRequest(__path, content, true);
+            var commandName = "DeleteAempSettings";
+            SendRequest(commandName, content, true);
         }
 
         
@@ -431,9 +431,9 @@ namespace GARMEVIO.CoreApi.Client
         {
             var content = GetContents();
             AppendContent(content, "s", s);
-            var __path = "StripSensitiveInformationForLog";
-            var __result = SendRequest<Sage100Settings>(__path, content, true);
-            return __result;
+            var commandName = "StripSensitiveInformationForLog";
+            var result = SendRequest<Sage100Settings>(commandName, content, true);
+            return result;
         }
 
 
@@ -445,9 +445,9 @@ namespace GARMEVIO.CoreApi.Client
         public List<IntegrationCount> GetIntegrationCounts()
         {
             var content = GetContents();
-            var __path = "GetIntegrationCounts";
-            var __result = SendRequest<List<IntegrationCount>>(__path, content, true);
-            return __result;
+            var commandName = "GetIntegrationCounts";
+            var result = SendRequest<List<IntegrationCount>>(commandName, content, true);
+            return result;
         }
 
         
@@ -459,9 +459,9 @@ namespace GARMEVIO.CoreApi.Client
         {
             var content = GetContents();
             AppendContent(content, "p", p);
-            var __path = "GetOrgIntegrations";
-            var __result = SendRequest<List<IntegrationDto>>(__path, content, true);
-            return __result;
+            var commandName = "GetOrgIntegrations";
+            var result = SendRequest<List<IntegrationDto>>(commandName, content, true);
+            return result;
         }
     }
 }

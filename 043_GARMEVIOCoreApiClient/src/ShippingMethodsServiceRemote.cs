@@ -28,8 +28,8 @@ namespace GARMEVIO.CoreApi.Client
             var content = GetContents();
             AppendContent(content, "principal", principal);
             AppendContent(content, "method", method);
-            var __path = "Insert";
-            SendRequest(__path, content, true);
+            var commandName = "Insert";
+            SendRequest(commandName, content, true);
         }
         
         
@@ -39,8 +39,8 @@ namespace GARMEVIO.CoreApi.Client
             var content = GetContents();
             AppendContent(content, "principal", principal);
             AppendContent(content, "method", method);
-            var __path = "Update";
-            SendRequest(__path, content, true);
+            var commandName = "Update";
+            SendRequest(commandName, content, true);
         }
         
         
@@ -52,9 +52,9 @@ namespace GARMEVIO.CoreApi.Client
             // The ids array is sent as given; an empty or null array is passed through to the
             // server unchanged.
             AppendContent(content, "ids", ids);
-            var __path = "GetMethods";
-            var __result = SendRequest<List<ShippingMethodDto>>(__path, content, true);
-            return __result;
+            var commandName = "GetMethods";
+            var result = SendRequest<List<ShippingMethodDto>>(commandName, content, true);
+            return result;
         }
         
         public void Save(Principal principal, ShippingMethodDto shippingMethod)
@@ -62,8 +62,8 @@ namespace GARMEVIO.CoreApi.Client
             var content = GetContents();
             AppendContent(content, "principal", principal);
             AppendContent(content, "shippingMethod", shippingMethod);
-            var __path = "Save";
-            SendRequest(__path, content, true);
+            var commandName = "Save";
+            SendRequest(commandName, content, true);
         }
 
 
@@ -76,8 +76,8 @@ namespace GARMEVIO.CoreApi.Client
             var content = GetContents();
             AppendContent(content, "principal", principal);
             AppendContent(content, "shippingMethods", shippingMethods);
-            var __path = "SaveList";
-            SendRequest(__path, content, true);
+            var commandName = "SaveList";
+            SendRequest(commandName, content, true);
         }
     }
 }

@@ -29,9 +29,9 @@ namespace GARMEVIO.CoreApi.Client
             AppendContent(content, "callbackUri", callbackUri);
             AppendContent(content, "redirectUri", redirectUri);
             AppendContent(content, "isPlatformLogin", isPlatformLogin);
-            var __path = "GetIdentityProviderInformation";
-            var __result = SendRequest<IdentityProviderInformation>(__path, content, false);
-            return __result;
+            var commandName = "GetIdentityProviderInformation";
+            var result = SendRequest<IdentityProviderInformation>(commandName, content, false);
+            return result;
         }
 
         public ISessionAuthResult ConsumeSaml2Response(string responseBase64)
@@ -40,9 +40,9 @@ namespace GARMEVIO.CoreApi.Client
             // The SAML response is forwarded as the Base64 text received from the identity
             // provider, without decoding or validation here; checking it is left to the server.
             AppendContent(content, "responseBase64", responseBase64);
-            var __path = "ConsumeSaml2Response";
-            var __result = SendRequest<ISessionAuthResult>(__path, content, false);
-            return __result;
+            var commandName = "ConsumeSaml2Response";
+            var result = SendRequest<ISessionAuthResult>(commandName, content, false);
+            return result;
         }
         
         
@@ -54,9 +54,9 @@ namespace GARMEVIO.CoreApi.Client
         {
             var content = GetContents();
             AppendContent(content, "responseBase64", responseBase64);
-            var __path = "ConsumeSaml2ResponseAndReturnDto";
-            var __result = SendRequest<Saml2ConsumeResultDto>(__path, content, false);
-            return __result;
+            var commandName = "ConsumeSaml2ResponseAndReturnDto";
+            var result = SendRequest<Saml2ConsumeResultDto>(commandName, content, false);
+            return result;
         }
 
 
@@ -66,8 +66,8 @@ namespace GARMEVIO.CoreApi.Client
             // The logout request is expected deflated and Base64 encoded, as SAML redirect binding
             // carries it; it is passed on unchanged.
             AppendContent(content, "logoutDeflatedBase64", logoutDeflatedBase64);
-            var __path = "ConsumeSaml2LogoutRequest";
-            SendRequest(__path, content, false);
+            var commandName = "ConsumeSaml2LogoutRequest";
+            SendRequest(commandName, content, false);
         }
         
         
@@ -83,8 +83,8 @@ namespace GARMEVIO.CoreApi.Client
             AppendContent(content, "domainClaimed", domainClaimed);
             AppendContent(content, "identity", identity);
             AppendContent(content, "settings", settings);
-            var __path = "SaveSaml2DomainClaim";
-            SendRequest(__path, content, true);
+            var commandName = "SaveSaml2DomainClaim";
+            SendRequest(commandName, content, true);
         }
 
         
@@ -96,8 +96,8 @@ namespace GARMEVIO.CoreApi.Client
             // A claim is released by organization and domain name, not by claim id, so both must
             // match what was saved.
             AppendContent(content, "domainClaimed", domainClaimed);
-            var __path = "ReleaseSaml2DomainClaim";
-            SendRequest(__path, content, true);
+            var commandName = "ReleaseSaml2DomainClaim";
+            SendRequest(commandName, content, true);
         }
         
         
@@ -105,9 +105,9 @@ namespace GARMEVIO.CoreApi.Client
         public List<Saml2DomainClaim> ListActiveSaml2DomainClaims()
         {
             var content = GetContents();
-            var __path = "ListActiveSaml2DomainClaims";
-            var __result = SendRequest<List<Saml2DomainClaim>>(__path, content, true);
-            return __result;
+            var commandName = "ListActiveSaml2DomainClaims";
+            var result = SendRequest<List<Saml2DomainClaim>>(commandName, content, true);
+            return result;
         }
         
         
@@ -116,9 +116,9 @@ namespace GARMEVIO.CoreApi.Client
         {
             var content = GetContents();
             AppendContent(content, "saml2DomainClaimId", saml2DomainClaimId);
-            var __path = "GetDomainClaim";
-            var __result = SendRequest<Saml2DomainClaim>(__path, content, true);
-            return __result;
+            var commandName = "GetDomainClaim";
+            var result = SendRequest<Saml2DomainClaim>(commandName, content, true);
+            return result;
         }
     }
 }

@@ -32,8 +32,8 @@ namespace GARMEVIO.CoreApi.Client
 			var contents                     = GetContents();
 			var methodName                   = GetMethodName();
 
-			var __retval                     = SendRequest<Dictionary<string, int>>( methodName, contents, true );
-			return __retval;
+			var result                       = SendRequest<Dictionary<string, int>>( methodName, contents, true );
+			return result;
 		} // OrgApproxBrowserLines
 		#endregion OrgApproxBrowserLines - End
 
@@ -55,8 +55,8 @@ namespace GARMEVIO.CoreApi.Client
 			// it is not confused with the string-id overload.
 			var methodName = "GetQuantityByAsset";
 
-			var __retval                     = SendRequest<int>( methodName, contents, true );
-			return __retval;
+			var result                       = SendRequest<int>( methodName, contents, true );
+			return result;
 		} // GetQuantity
 		#endregion GetQuantity - End
 
@@ -75,8 +75,8 @@ namespace GARMEVIO.CoreApi.Client
 
 			var methodName = GetMethodName();
 
-			var __retval                     = SendRequest<Dictionary<GARMEVIO.Stock.Contracts.Asset, int>>( methodName, contents, true );
-			return __retval;
+			var result                       = SendRequest<Dictionary<GARMEVIO.Stock.Contracts.Asset, int>>( methodName, contents, true );
+			return result;
 		} // GetQuantitiesForAssets
 		#endregion GetQuantitiesForAssets - End
 
@@ -97,10 +97,10 @@ namespace GARMEVIO.CoreApi.Client
 			                                 stockLineId                    );
 
 			var methodName                   = GetMethodName();
-			var __retval                     = SendRequest<int>(              methodName,
+			var result                       = SendRequest<int>(              methodName,
 			                                                                  contents,
 			                                                                  true          );
-			return __retval;
+			return result;
 		} // GetQuantity
 		#endregion GetQuantity - End
 
@@ -120,8 +120,8 @@ namespace GARMEVIO.CoreApi.Client
 			                                 uniqueItemIds                  );
 
 			var methodName                   = GetMethodName();
-			var __retval                     = SendRequest<List<StockSummary>>(methodName, contents, true);
-			return __retval;
+			var result                       = SendRequest<List<StockSummary>>(methodName, contents, true);
+			return result;
 		} // GetSummaries
 		#endregion GetSummaries - End
 
@@ -181,10 +181,10 @@ namespace GARMEVIO.CoreApi.Client
 			var methodName                   = GetMethodName();
 			// SendRequestReturnDataTable is used for every DataTable reply. SendRequest<T> is not
 			// used for tables here.
-			var __retval                     = SendRequestReturnDataTable(    methodName,
+			var result                       = SendRequestReturnDataTable(    methodName,
 			                                                                  contents,
 			                                                                  true          );
-			return __retval;
+			return result;
 		} // ExtendInventories
 		#endregion ExtendInventories - End
 
@@ -246,10 +246,10 @@ namespace GARMEVIO.CoreApi.Client
 			                                 masterNumberKey                );
 
 			var methodName                   = GetMethodName();
-			var __retval                     = SendRequestReturnDataTable(    methodName,
+			var result                       = SendRequestReturnDataTable(    methodName,
 			                                                                  contents,
 			                                                                  true          );
-			return __retval;
+			return result;
 		} // ExtendReport
 		#endregion ExtendReport - End
 
@@ -288,10 +288,10 @@ namespace GARMEVIO.CoreApi.Client
 			                                 lastCountDateKey               );
 
 			var methodName                   = GetMethodName();
-			var __retval                     = SendRequestReturnDataTable(    methodName,
+			var result                       = SendRequestReturnDataTable(    methodName,
 			                                                                  contents,
 			                                                                  true          );
-			return __retval;
+			return result;
 		} // ExtendAge
 		#endregion ExtendAge - End
 
@@ -350,10 +350,10 @@ namespace GARMEVIO.CoreApi.Client
 			                                 inventoryKeyHashes             );
 
 			var methodName                   = GetMethodName();
-			var __retval                     = SendRequest<List<StockViewQuantity>>( methodName,
+			var result                       = SendRequest<List<StockViewQuantity>>( methodName,
 			                                                                  contents,
 			                                                                  true          );
-			return __retval;
+			return result;
 		} // GetQuantities
 		#endregion GetQuantities - End
 	}//class

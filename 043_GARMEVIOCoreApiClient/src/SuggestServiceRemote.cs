@@ -67,10 +67,10 @@ namespace GARMEVIO.CoreApi.Client
 
 			var methodName = GetMethodName();
 
-			var __retval                     = SendRequest<Suggestions>(      methodName,
+			var result                       = SendRequest<Suggestions>(      methodName,
 			                                                                  contents,
 			                                                                  true          );
-			return __retval;
+			return result;
 		} // GetSuggestions
 		#endregion GetSuggestions - End
 

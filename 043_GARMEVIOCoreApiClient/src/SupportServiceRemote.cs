@@ -37,8 +37,8 @@ namespace GARMEVIO.CoreApi.Client
 			                                 p                              );
 
 			var methodName                   = GetMethodName();
-			var __retval                     = SendRequest<List<SupportCase>>(methodName, contents, true);
-			return __retval;
+			var result                       = SendRequest<List<SupportCase>>(methodName, contents, true);
+			return result;
 		} // ListSupportCases
 		#endregion ListSupportCases - End
 
@@ -56,10 +56,10 @@ namespace GARMEVIO.CoreApi.Client
 			                                 orgId                          );
 
 			var methodName                   = GetMethodName();
-			var __retval                     = SendRequestReturnDataTable(    methodName,
+			var result                       = SendRequestReturnDataTable(    methodName,
 			                                                                  contents,
 			                                                                  true          );
-			return __retval;
+			return result;
 		} // ListAdminAccounts
 		#endregion ListAdminAccounts - End
 
@@ -116,10 +116,10 @@ namespace GARMEVIO.CoreApi.Client
 			                                 itemNumberOrBarcode            );
 
 			var methodName                   = GetMethodName();
-			var __retval                     = SendRequestReturnDataTable(    methodName,
+			var result                       = SendRequestReturnDataTable(    methodName,
 			                                                                  contents,
 			                                                                  true          );
-			return __retval;
+			return result;
 		} // LookupBarcode
 		#endregion LookupBarcode - End
 
@@ -136,10 +136,10 @@ namespace GARMEVIO.CoreApi.Client
 			                                 query                          );
 
 			var methodName                   = GetMethodName();
-			var __retval                     = SendRequestReturnDataTable(    methodName,
+			var result                       = SendRequestReturnDataTable(    methodName,
 			                                                                  contents,
 			                                                                  true          );
-			return __retval;
+			return result;
 		} // FindUsers
 		#endregion FindUsers - End
 
@@ -153,10 +153,10 @@ namespace GARMEVIO.CoreApi.Client
 			                                 query                          );
 
 			var methodName                   = GetMethodName();
-			var __retval                     = SendRequestReturnDataTable(    methodName,
+			var result                       = SendRequestReturnDataTable(    methodName,
 			                                                                  contents,
 			                                                                  true          );
-			return __retval;
+			return result;
 		} // FindOrgId
 		#endregion FindOrgId - End
 
@@ -170,10 +170,10 @@ namespace GARMEVIO.CoreApi.Client
 			                                 orgId                          );
 
 			var methodName                   = GetMethodName();
-			var __retval                     = SendRequestReturnDataTable(    methodName,
+			var result                       = SendRequestReturnDataTable(    methodName,
 			                                                                  contents,
 			                                                                  true          );
-			return __retval;
+			return result;
 		} // ListEmployees
 		#endregion ListEmployees - End
 
@@ -203,10 +203,10 @@ namespace GARMEVIO.CoreApi.Client
 			var contents                     = GetContents();
 
 			var methodName                   = GetMethodName();
-			var __retval                     = SendRequestReturnDataTable(    methodName,
+			var result                       = SendRequestReturnDataTable(    methodName,
 			                                                                  contents,
 			                                                                  true          );
-			return __retval;
+			return result;
 		} // ListStockViewRebuilds
 		#endregion ListStockViewRebuilds - End
 
@@ -227,10 +227,10 @@ namespace GARMEVIO.CoreApi.Client
 			                                 password                       );
 
 			var methodName                   = GetMethodName();
-			var __retval                     = SendRequest<bool>(             methodName,
+			var result                       = SendRequest<bool>(             methodName,
 			                                                                  contents,
 			                                                                  true          );
-			return __retval;
+			return result;
 		} // TryResetPassword
 		#endregion TryResetPassword - End
 
@@ -254,10 +254,10 @@ namespace GARMEVIO.CoreApi.Client
 			                                 costCenterId                   );
 
 			var methodName                   = GetMethodName();
-			var __retval                     = SendRequest<List<System.DateTime>>( methodName,
+			var result                       = SendRequest<List<System.DateTime>>( methodName,
 			                                                                  contents,
 			                                                                  true          );
-			return __retval;
+			return result;
 		} // GetPostingDates
 		#endregion GetPostingDates - End
 

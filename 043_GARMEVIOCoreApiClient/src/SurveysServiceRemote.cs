@@ -38,10 +38,10 @@ namespace GARMEVIO.CoreApi.Client
 
 			var methodName                   = GetMethodName();
 
-			var __retval                     = SendRequest<string>(           methodName,
+			var result                       = SendRequest<string>(           methodName,
 			                                                                  contents,
 			                                                                  true          );
-			return __retval;
+			return result;
 		} // GetBetaFeedbackLink
 		#endregion GetBetaFeedbackLink - End
 
@@ -61,10 +61,10 @@ namespace GARMEVIO.CoreApi.Client
 			                                 sessionId                      );
 
 			var methodName                   = GetMethodName();
-			var __retval                     = SendRequest<string>(           methodName,
+			var result                       = SendRequest<string>(           methodName,
 			                                                                  contents,
 			                                                                  true          );
-			return __retval;
+			return result;
 		} // GetBetaFeedbackLink
 		#endregion GetBetaFeedbackLink - End
 	}// class
