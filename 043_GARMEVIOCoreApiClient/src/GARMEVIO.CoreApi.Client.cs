@@ -62,20 +62,20 @@ namespace GARMEVIO.CoreApi.Client
         /// </summary>
         public void AppendContent<T>(Dictionary<string, string> contents, string name, T value)
         {
-            var value2 = value.Serialize();
-            contents.Add(name, value2);
+            var serializedValue = value.Serialize();
+            contents.Add(name, serializedValue);
         }
 
         public void AppendDataTable(Dictionary<string, string> contents, string name, DataTable value)
         {
-            var value2 = value.ToBase64String();
-            contents.Add(name, value2);
+            var serializedValue = value.ToBase64String();
+            contents.Add(name, serializedValue);
         }
 
         public void AppendDataSet(Dictionary<string, string> contents, string name, DataSet value)
         {
-            var value2 = value.ToBase64String();
-            contents.Add(name, value2);
+            var serializedValue = value.ToBase64String();
+            contents.Add(name, serializedValue);
         }
 
         public void AppendStream(Dictionary<string, string> contents, string name, Stream stream)
@@ -87,8 +87,8 @@ namespace GARMEVIO.CoreApi.Client
                     stream.CopyTo(memStream);
                     memStream.Position = 0;
 
-                    var value2 = Convert.ToBase64String(memStream.ToArray());
-                    contents.Add(name, value2);
+                    var serializedValue = Convert.ToBase64String(memStream.ToArray());
+                    contents.Add(name, serializedValue);
                 }
             }
             else
