@@ -169,12 +169,12 @@ namespace GARMEVIO.Enterprise.Business.Lists.Share
                     entities = new ListDisplaySettings(ListItemFactory.GetListItem(ListType.Entities), "TWEntities", "twEntityId", "description");
                     entities.DisplayColumns.Add("Number", "entityNumber");
                     entities.DisplayColumns.Add("Name", "description");
-                    // The title "Entities" is shared with AssetLocationsDisabled below.
+                    // The title "Entities" is shared with EntitiesLite below.
                     entities.DisplayName = "Entities";
                     return entities;
                 case ListType.EntitiesLite:
                     ListDisplaySettings entitiesLite;
-                    // Same as AssetLocations but without the number column.
+                    // Same as Entities but without the number column.
                     entitiesLite = new ListDisplaySettings(ListItemFactory.GetListItem(ListType.EntitiesLite), "TWEntities", "twEntityId", "description");
                     entitiesLite.DisplayColumns.Add("Name", "description");
                     entitiesLite.DisplayName = "Entities";
