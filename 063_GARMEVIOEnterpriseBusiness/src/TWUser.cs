@@ -313,14 +313,14 @@ namespace GARMEVIO.Enterprise.Business
 
         public static string GetPasswordQuestion(string email)
         {
-            var asp = Ioc.Resolve<ISyncService>();
-            return asp.GetPasswordQuestion(email);
+            var syncService = Ioc.Resolve<ISyncService>();
+            return syncService.GetPasswordQuestion(email);
         }
 
         public static bool ResetPassword(string orgId, string email, string passwordAnswer)
         {
-            var asp = Ioc.Resolve<ISyncService>();
-            return asp.SendPassword(orgId, email, passwordAnswer);
+            var syncService = Ioc.Resolve<ISyncService>();
+            return syncService.SendPassword(orgId, email, passwordAnswer);
         }
 
         /// <summary>
