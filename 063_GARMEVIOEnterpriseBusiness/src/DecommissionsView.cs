@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using GARMEVIO.Enterprise.Data.Interfaces;
 using GARMEVIO.Enterprise.Models.Common;
 using GARMEVIO.Enterprise.Models.Common.Dto;
+using GARMEVIO.Enterprise.Models.Common.E;
 
 namespace GARMEVIO.Enterprise.Business
 {
@@ -16,8 +17,8 @@ namespace GARMEVIO.Enterprise.Business
             IDecommissionService service = Ioc.Resolve<IDecommissionService>();
             TaskResult decommissions = service.GetDecommissions();
 
-            // Any status other than 200 gives an empty list, so HasDecommissions is then false.
-            Decommissions = ((int)decommissions.StatusCode == 200) ? (List<DecommissionDto>)decommissions.Data : new List<DecommissionDto>();
+            // Any status other than Ok gives an empty list, so HasDecommissions is then false.
+            Decommissions = (decommissions.StatusCode == TaskStatusCode.Ok) ? (List<DecommissionDto>)decommissions.Data : new List<DecommissionDto>();
         }
     }
 }
