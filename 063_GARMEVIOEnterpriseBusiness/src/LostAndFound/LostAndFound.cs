@@ -34,7 +34,7 @@ namespace GARMEVIO.Enterprise.Business.LostAndFound
                     {
                         // This overwrites the entity in the caller's list, so the caller sees the
                         // changed owner after the call returns.
-                        reinstateToolViewEntity.OwnerId =  new Guid?(TWUser.Instance.RootStockpointId);
+                        reinstateToolViewEntity.OwnerId =  TWUser.Instance.RootStockpointId;
                     }
                 }
             }
