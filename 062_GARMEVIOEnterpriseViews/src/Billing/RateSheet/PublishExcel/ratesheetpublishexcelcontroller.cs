@@ -38,7 +38,7 @@ namespace GARMEVIO.Enterprise.Views.Billing.RateSheet.PublishExcel
 		{
 			// These grid columns are passed to the grid-to-table conversion; the hidden ID columns
 			// in the mapping rely on them being present in the tables.
-			List<string> list = new List<string>
+			List<string> forceIncludeColumns = new List<string>
 			{
 				"rateSheetId",
 				"rateSheetLineId",
@@ -54,8 +54,8 @@ namespace GARMEVIO.Enterprise.Views.Billing.RateSheet.PublishExcel
 			_rateSheetView = rateSheetView;
 			// When any row is selected in a grid, only the selected rows are exported; otherwise
 			// every row is. The table name must match a worksheet name in the template.
-			_jobCostData = DataExport.ConvertUltraGridToDataTable(ultraGridJobCost, ultraGridJobCost.Selected != null && ultraGridJobCost.Selected.Rows.Count > 0, list, "jobcost", null, null);
-			_billingData = DataExport.ConvertUltraGridToDataTable(ultraGridBilling, ultraGridBilling.Selected != null && ultraGridBilling.Selected.Rows.Count > 0, list, "billing", null, null);
+			_jobCostData = DataExport.ConvertUltraGridToDataTable(ultraGridJobCost, ultraGridJobCost.Selected != null && ultraGridJobCost.Selected.Rows.Count > 0, forceIncludeColumns, "jobcost", null, null);
+			_billingData = DataExport.ConvertUltraGridToDataTable(ultraGridBilling, ultraGridBilling.Selected != null && ultraGridBilling.Selected.Rows.Count > 0, forceIncludeColumns, "billing", null, null);
 			// The template file name is set only when no mapping is passed in. A caller that
 			// supplies its own mapping must also set ExcelTemplateFileName.
 			if (dataTableToWorksheetMapping == null)
@@ -201,7 +201,7 @@ namespace GARMEVIO.Enterprise.Views.Billing.RateSheet.PublishExcel
 
 		public IWorkbook PopulateWorkbook(DataSet ratesheetDataSet, IWorkbook workbook, IReferenceWorksheet referenceWorksheet)
 		{
-			List<string> list = new List<string> { "Category", "Item Description", "Model", "Model ID" };
+			List<string> leftAlignedTitles = new List<string> { "Category", "Item Description", "Model", "Model ID" };
 			foreach (DataTable table in ratesheetDataSet.Tables)
 			{
 				// GetSheet returns null when the template has no sheet with the table's name, so
@@ -216,33 +216,33 @@ namespace GARMEVIO.Enterprise.Views.Billing.RateSheet.PublishExcel
 				// workbook.
 				IDataFormat dataFormat = workbook.CreateDataFormat();
 				IDataFormat dataFormat2 = workbook.CreateDataFormat();
-				ICellStyle cellStyle = workbook.CreateCellStyle();
-				cellStyle.IsLocked = false;
-				cellStyle.DataFormat = dataFormat.GetFormat("0.00");
-				cellStyle.Alignment = HorizontalAlignment.Right;
-				ICellStyle cellStyle2 = workbook.CreateCellStyle();
-				cellStyle2.IsLocked = false;
-				cellStyle2.DataFormat = dataFormat.GetFormat("0.0000%");
-				cellStyle2.Alignment = HorizontalAlignment.Right;
-				ICellStyle cellStyle3 = workbook.CreateCellStyle();
-				cellStyle3.IsLocked = false;
-				// cellStyle3 is the fallback style. Branches that need another alignment use a
+				ICellStyle numberStyle = workbook.CreateCellStyle();
+				numberStyle.IsLocked = false;
+				numberStyle.DataFormat = dataFormat.GetFormat("0.00");
+				numberStyle.Alignment = HorizontalAlignment.Right;
+				ICellStyle percentStyle = workbook.CreateCellStyle();
+				percentStyle.IsLocked = false;
+				percentStyle.DataFormat = dataFormat.GetFormat("0.0000%");
+				percentStyle.Alignment = HorizontalAlignment.Right;
+				ICellStyle defaultStyle = workbook.CreateCellStyle();
+				defaultStyle.IsLocked = false;
+				// defaultStyle is the fallback style. Branches that need another alignment use a
 				// copy of it, so the change does not reach other cells sharing it.
-				cellStyle3.DataFormat = dataFormat.GetFormat("####");
-				cellStyle3.Alignment = HorizontalAlignment.Right;
-				ICellStyle cellStyle4 = workbook.CreateCellStyle();
-				cellStyle4.IsLocked = false;
-				cellStyle4.DataFormat = workbook.CreateDataFormat().GetFormat("text");
-				ICellStyle cellStyle5 = workbook.CreateCellStyle();
-				cellStyle5.CloneStyleFrom(cellStyle3);
-				cellStyle5.Alignment = HorizontalAlignment.Center;
-				ICellStyle cellStyle6 = workbook.CreateCellStyle();
-				cellStyle6.CloneStyleFrom(cellStyle3);
-				cellStyle6.Alignment = HorizontalAlignment.Left;
-				IRow row = worksheet.GetRow(0);
-				foreach (ICell cell in row.Cells)
+				defaultStyle.DataFormat = dataFormat.GetFormat("####");
+				defaultStyle.Alignment = HorizontalAlignment.Right;
+				ICellStyle textStyle = workbook.CreateCellStyle();
+				textStyle.IsLocked = false;
+				textStyle.DataFormat = workbook.CreateDataFormat().GetFormat("text");
+				ICellStyle centeredStyle = workbook.CreateCellStyle();
+				centeredStyle.CloneStyleFrom(defaultStyle);
+				centeredStyle.Alignment = HorizontalAlignment.Center;
+				ICellStyle leftAlignedStyle = workbook.CreateCellStyle();
+				leftAlignedStyle.CloneStyleFrom(defaultStyle);
+				leftAlignedStyle.Alignment = HorizontalAlignment.Left;
+				IRow titleRow = worksheet.GetRow(0);
+				foreach (ICell cell in titleRow.Cells)
 				{
-					if (list.Contains(cell.StringCellValue))
+					if (leftAlignedTitles.Contains(cell.StringCellValue))
 					{
 						// Header cells usually share styles, so changing one cell's alignment can
 						// also change the other header cells that use the same style.
@@ -259,7 +259,7 @@ namespace GARMEVIO.Enterprise.Views.Billing.RateSheet.PublishExcel
 					DataRow dataRow = table.Rows[i];
 					// Row 0 holds the template titles, so data starts at row 1. Data row i becomes
 					// sheet row i + 1.
-					IRow row2 = worksheet.CreateRow(i + 1);
+					IRow sheetRow = worksheet.CreateRow(i + 1);
 					foreach (DataColumn column in table.Columns)
 					{
 						DataTableToWorksheetMappingDto mappingByDataColumnName = _dataTableToWorksheetMapping.GetMappingByDataColumnName(column.ColumnName);
@@ -276,14 +276,14 @@ namespace GARMEVIO.Enterprise.Views.Billing.RateSheet.PublishExcel
 						int cellColumnPositionFromTitleRowText = _excelRepository.GetCellColumnPositionFromTitleRowText(worksheet, mappingByDataColumnName.WorksheetColumnName);
 						if (cellColumnPositionFromTitleRowText > -1)
 						{
-							ICell cell2 = row2.CreateCell(cellColumnPositionFromTitleRowText, mappingByDataColumnName.WorksheetCellType);
-							cell2.CellStyle = cellStyle3;
+							ICell sheetCell = sheetRow.CreateCell(cellColumnPositionFromTitleRowText, mappingByDataColumnName.WorksheetCellType);
+							sheetCell.CellStyle = defaultStyle;
 							switch (Type.GetTypeCode(column.DataType))
 							{
 								case TypeCode.Boolean:
-									cell2.SetCellValue(dataRow[column] != DBNull.Value && Convert.ToBoolean(dataRow[column]));
-									cell2.CellStyle = cellStyle5;
-									cell2.CellStyle.Alignment = HorizontalAlignment.Center;
+									sheetCell.SetCellValue(dataRow[column] != DBNull.Value && Convert.ToBoolean(dataRow[column]));
+									sheetCell.CellStyle = centeredStyle;
+									sheetCell.CellStyle.Alignment = HorizontalAlignment.Center;
 									break;
 								case TypeCode.Byte:
 								case TypeCode.Int32:
@@ -291,33 +291,33 @@ namespace GARMEVIO.Enterprise.Views.Billing.RateSheet.PublishExcel
 								case TypeCode.Decimal:
 									if (dataRow[column] == DBNull.Value)
 									{
-										cell2.SetCellValue(string.Empty);
+										sheetCell.SetCellValue(string.Empty);
 									}
 									else
 									{
-										cell2.SetCellValue(Convert.ToDouble(dataRow[column]));
+										sheetCell.SetCellValue(Convert.ToDouble(dataRow[column]));
 									}
-									cell2.CellStyle = cellStyle;
+									sheetCell.CellStyle = numberStyle;
 									break;
 								case TypeCode.String:
 									// The GL account columns use the text format so account
 									// numbers keep leading zeros and are not turned into numbers.
 									if (mappingByDataColumnName.WorksheetColumnName.Equals("GL Charge Account") || mappingByDataColumnName.WorksheetColumnName.Equals("GL Credit Account"))
 									{
-										cell2.CellStyle = cellStyle4;
-										cell2.CellStyle.Alignment = HorizontalAlignment.Left;
-										cell2.SetCellValue((dataRow[column] == DBNull.Value) ? string.Empty : dataRow[column].ToString());
+										sheetCell.CellStyle = textStyle;
+										sheetCell.CellStyle.Alignment = HorizontalAlignment.Left;
+										sheetCell.SetCellValue((dataRow[column] == DBNull.Value) ? string.Empty : dataRow[column].ToString());
 									}
 									else if (dataRow[column] == DBNull.Value)
 									{
-										cell2.SetCellValue(string.Empty);
-										cell2.CellStyle = ((mappingByDataColumnName.WorksheetColumnName.Contains("%")) ? cellStyle2 : cellStyle3);
+										sheetCell.SetCellValue(string.Empty);
+										sheetCell.CellStyle = ((mappingByDataColumnName.WorksheetColumnName.Contains("%")) ? percentStyle : defaultStyle);
 									}
 									else if (mappingByDataColumnName.WorksheetCellType == CellType.String)
 									{
-										cell2.SetCellValue(dataRow[column].ToString());
-										cell2.CellStyle = cellStyle6;
-										cell2.CellStyle.Alignment = HorizontalAlignment.Left;
+										sheetCell.SetCellValue(dataRow[column].ToString());
+										sheetCell.CellStyle = leftAlignedStyle;
+										sheetCell.CellStyle.Alignment = HorizontalAlignment.Left;
 									}
 									else if (mappingByDataColumnName.WorksheetCellType == CellType.Numeric && mappingByDataColumnName.WorksheetColumnName.Contains("%"))
 									{
@@ -327,18 +327,18 @@ namespace GARMEVIO.Enterprise.Views.Billing.RateSheet.PublishExcel
 										string cellValue = RemoveNonNumeric(dataRow[column].ToString());
 										if (ConvertUtility.GetDecimalValue(cellValue, NumberStyles.AllowDecimalPoint, out var value))
 										{
-											cell2.SetCellValue(Convert.ToDouble(cellValue) / 100.0);
+											sheetCell.SetCellValue(Convert.ToDouble(cellValue) / 100.0);
 										}
-										cell2.CellStyle = cellStyle2;
+										sheetCell.CellStyle = percentStyle;
 									}
 									else
 									{
-										cell2.SetCellValue(dataRow[column].ToString());
+										sheetCell.SetCellValue(dataRow[column].ToString());
 									}
 									break;
 								case TypeCode.Object:
-									cell2.SetCellValue(dataRow[column].ToString());
-									cell2.CellStyle = cellStyle3;
+									sheetCell.SetCellValue(dataRow[column].ToString());
+									sheetCell.CellStyle = defaultStyle;
 									break;
 							}
 						}
@@ -447,25 +447,25 @@ namespace GARMEVIO.Enterprise.Views.Billing.RateSheet.PublishExcel
 		{
 			for (int i = 0; i < workbook.NumberOfSheets; i++)
 			{
-				ISheet sheetAt = workbook.GetSheetAt(i);
+				ISheet sheet = workbook.GetSheetAt(i);
 				// The loop stops at the reference sheet, so any sheet placed after it is neither
 				// hidden nor protected. It relies on the data sheets coming first.
-				if (sheetAt.SheetName == "reference")
+				if (sheet.SheetName == "reference")
 				{
 					break;
 				}
 				// Only columns found in the title row are hidden. Hidden columns absent from a
 				// sheet are skipped.
-				List<DataTableToWorksheetMappingDto> list = _dataTableToWorksheetMapping.DataTableWorksheetMappings.FindAll((DataTableToWorksheetMappingDto m) => m.Hidden);
-				foreach (DataTableToWorksheetMappingDto item in list)
+				List<DataTableToWorksheetMappingDto> hiddenMappings = _dataTableToWorksheetMapping.DataTableWorksheetMappings.FindAll((DataTableToWorksheetMappingDto m) => m.Hidden);
+				foreach (DataTableToWorksheetMappingDto item in hiddenMappings)
 				{
-					int cellColumnPositionFromTitleRowText = _excelRepository.GetCellColumnPositionFromTitleRowText(sheetAt, item.WorksheetColumnName);
+					int cellColumnPositionFromTitleRowText = _excelRepository.GetCellColumnPositionFromTitleRowText(sheet, item.WorksheetColumnName);
 					if (cellColumnPositionFromTitleRowText != -1)
 					{
-						_excelRepository.HideColumnByIndex(cellColumnPositionFromTitleRowText, sheetAt);
+						_excelRepository.HideColumnByIndex(cellColumnPositionFromTitleRowText, sheet);
 					}
 				}
-				_excelRepository.ProtectWorksheet(sheetAt);
+				_excelRepository.ProtectWorksheet(sheet);
 			}
 		}
 	}
