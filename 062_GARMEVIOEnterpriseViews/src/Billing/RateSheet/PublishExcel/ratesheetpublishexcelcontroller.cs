@@ -215,7 +215,6 @@ namespace GARMEVIO.Enterprise.Views.Billing.RateSheet.PublishExcel
 				// The styles are created again for every table. Each call adds a style to the
 				// workbook.
 				IDataFormat dataFormat = workbook.CreateDataFormat();
-				IDataFormat dataFormat2 = workbook.CreateDataFormat();
 				ICellStyle numberStyle = workbook.CreateCellStyle();
 				numberStyle.IsLocked = false;
 				numberStyle.DataFormat = dataFormat.GetFormat("0.00");

@@ -21,16 +21,12 @@ namespace GARMEVIO.Enterprise.Views.Billing.RateSheet.PublishExcel.Mappings
 		{
 			// Find returns the first match, or null if there is none. The caller skips columns
 			// with no mapping, so a duplicate column name means later entries are ignored.
-			DataTableToWorksheetMappingDto dataTableToWorksheetMappingDto = DataTableWorksheetMappings.Find((DataTableToWorksheetMappingDto x) => x.DataTableColumnName == dataTableColumnName);
-
-			return dataTableToWorksheetMappingDto;
+			return DataTableWorksheetMappings.Find((DataTableToWorksheetMappingDto x) => x.DataTableColumnName == dataTableColumnName);
 		}
 
 		public DataTableToWorksheetMappingDto GetMappingByWorksheetColumnName(string worksheetTitleColumnName)
 		{
-			DataTableToWorksheetMappingDto dataTableToWorksheetMappingDto = DataTableWorksheetMappings.Find((DataTableToWorksheetMappingDto m) => m.WorksheetColumnName == worksheetTitleColumnName);
-
-			return dataTableToWorksheetMappingDto;
+			return DataTableWorksheetMappings.Find((DataTableToWorksheetMappingDto m) => m.WorksheetColumnName == worksheetTitleColumnName);
 		}
 
 		private List<DataTableToWorksheetMappingDto> CreateDataTableWorksheetMappings()
