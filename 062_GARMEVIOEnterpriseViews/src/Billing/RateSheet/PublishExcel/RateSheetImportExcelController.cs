@@ -13,6 +13,7 @@ using GARMEVIO.Enterprise.Business.Lists.Share;
 using GARMEVIO.Enterprise.Business.Utilities;
 using GARMEVIO.Enterprise.Models.DataSets.Views;
 using GARMEVIO.Enterprise.Views.Billing.RateSheet.PublishExcel.Mappings;
+using BillingCalculationMethod = GARMEVIO.Enterprise.Models.Common.E.BillingCalculationMethod;
 using RateSheetType = GARMEVIO.Enterprise.Models.Common.E.RateSheetType;
 
 namespace GARMEVIO.Enterprise.Views.Billing.RateSheet.PublishExcel
@@ -437,19 +438,19 @@ namespace GARMEVIO.Enterprise.Views.Billing.RateSheet.PublishExcel
 			switch (dataRow["calculationMethod"].ToString())
 			{
 				case "Calendar (Minutes)":
-					dataRow["billingCalculationMethodsId"] = 0;
+					dataRow["billingCalculationMethodsId"] = (int)BillingCalculationMethod.Calendar_Minutes;
 					break;
 				case "Assignment":
-					dataRow["billingCalculationMethodsId"] = 1;
+					dataRow["billingCalculationMethodsId"] = (int)BillingCalculationMethod.Assignment;
 					break;
 				case "Hourly Usage":
-					dataRow["billingCalculationMethodsId"] = 2;
+					dataRow["billingCalculationMethodsId"] = (int)BillingCalculationMethod.Hourly;
 					break;
 				case "Calendar (Hours)":
-					dataRow["billingCalculationMethodsId"] = 3;
+					dataRow["billingCalculationMethodsId"] = (int)BillingCalculationMethod.Calendar_Hourly;
 					break;
 				case "Calendar (Days)":
-					dataRow["billingCalculationMethodsId"] = 4;
+					dataRow["billingCalculationMethodsId"] = (int)BillingCalculationMethod.Calendar_Date;
 					break;
 				default:
 					dataRow["billingCalculationMethodsId"] = DBNull.Value;

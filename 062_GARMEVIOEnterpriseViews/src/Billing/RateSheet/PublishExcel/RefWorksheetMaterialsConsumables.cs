@@ -1,4 +1,5 @@
 using NPOI.SS.UserModel;
+using BillingCalculationMethod = GARMEVIO.Enterprise.Models.Common.E.BillingCalculationMethod;
 
 namespace GARMEVIO.Enterprise.Views.Billing.RateSheet.PublishExcel
 {
@@ -51,7 +52,7 @@ namespace GARMEVIO.Enterprise.Views.Billing.RateSheet.PublishExcel
 			headerRow.CreateCell(1, CellType.String).SetCellValue("CalculationMethod");
 
 			var dataRow = refSheet.CreateRow(1);
-			dataRow.CreateCell(0, CellType.Numeric).SetCellValue(1);
+			dataRow.CreateCell(0, CellType.Numeric).SetCellValue((int)BillingCalculationMethod.Assignment);
 			dataRow.CreateCell(1, CellType.String).SetCellValue("Assignment");
 
 			var name = refSheet.Workbook.CreateName();

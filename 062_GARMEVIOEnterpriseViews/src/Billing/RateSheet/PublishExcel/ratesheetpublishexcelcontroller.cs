@@ -106,19 +106,19 @@ namespace GARMEVIO.Enterprise.Views.Billing.RateSheet.PublishExcel
 				// and an ID outside 0 to 4 gives DBNull.
 				switch ((int)dataRow["billingCalculationMethodsId"])
 				{
-					case 0:
+					case (int)BillingCalculationMethod.Calendar_Minutes:
 						dataRow["calculationMethod"] = "Calendar (Minutes)";
 						break;
-					case 1:
+					case (int)BillingCalculationMethod.Assignment:
 						dataRow["calculationMethod"] = "Assignment";
 						break;
-					case 2:
+					case (int)BillingCalculationMethod.Hourly:
 						dataRow["calculationMethod"] = "Hourly Usage";
 						break;
-					case 3:
+					case (int)BillingCalculationMethod.Calendar_Hourly:
 						dataRow["calculationMethod"] = "Calendar (Hours)";
 						break;
-					case 4:
+					case (int)BillingCalculationMethod.Calendar_Date:
 						dataRow["calculationMethod"] = "Calendar (Days)";
 						break;
 					default:

@@ -1,6 +1,7 @@
 using NPOI.SS.UserModel;
 using NPOI.SS.Util;
 using GARMEVIO.Enterprise.Views.Billing.RateSheet.PublishExcel.Mappings;
+using BillingCalculationMethod = GARMEVIO.Enterprise.Models.Common.E.BillingCalculationMethod;
 
 namespace GARMEVIO.Enterprise.Views.Billing.RateSheet.PublishExcel
 {
@@ -81,23 +82,23 @@ namespace GARMEVIO.Enterprise.Views.Billing.RateSheet.PublishExcel
 
 			// Add Rows for each calculation method
 			IRow secondRow = worksheet.GetRow(1) ?? worksheet.CreateRow(1);
-			secondRow.CreateCell(2, CellType.Numeric).SetCellValue(1);
+			secondRow.CreateCell(2, CellType.Numeric).SetCellValue((int)BillingCalculationMethod.Assignment);
 			secondRow.CreateCell(3, CellType.String).SetCellValue("Assignment");
 
 			IRow thirdRow = worksheet.GetRow(2) ?? worksheet.CreateRow(2);
-			thirdRow.CreateCell(2, CellType.Numeric).SetCellValue(4);
+			thirdRow.CreateCell(2, CellType.Numeric).SetCellValue((int)BillingCalculationMethod.Calendar_Date);
 			thirdRow.CreateCell(3, CellType.String).SetCellValue("Calendar (Days)");
 
 			IRow fourthRow = worksheet.GetRow(3) ?? worksheet.CreateRow(3);
-			fourthRow.CreateCell(2, CellType.Numeric).SetCellValue(3);
+			fourthRow.CreateCell(2, CellType.Numeric).SetCellValue((int)BillingCalculationMethod.Calendar_Hourly);
 			fourthRow.CreateCell(3, CellType.String).SetCellValue("Calendar (Hours)");
 
 			IRow fifthRow = worksheet.GetRow(4) ?? worksheet.CreateRow(4);
-			fifthRow.CreateCell(2, CellType.Numeric).SetCellValue(0);
+			fifthRow.CreateCell(2, CellType.Numeric).SetCellValue((int)BillingCalculationMethod.Calendar_Minutes);
 			fifthRow.CreateCell(3, CellType.String).SetCellValue("Calendar (Minutes)");
 
 			IRow sixthRow = worksheet.GetRow(5) ?? worksheet.CreateRow(5);
-			sixthRow.CreateCell(2, CellType.Numeric).SetCellValue(2);
+			sixthRow.CreateCell(2, CellType.Numeric).SetCellValue((int)BillingCalculationMethod.Hourly);
 			sixthRow.CreateCell(3, CellType.String).SetCellValue("Hourly Usage");
 
 			// Add Cell Name for the Calculation Method Id column
