@@ -308,12 +308,12 @@ namespace GARMEVIO.Enterprise.Views.Billing.RateSheet.PublishExcel
 							if (sourceRow == null || dataRow[columnName] == sourceRow[columnName]) continue;
 
 							var isMissingFromUpdate = string.IsNullOrEmpty(dataRow[columnName].ToString());
-							var updateHasNoMatch = sourceRow[columnName].ToString();
-							var updateIsMissing = string.IsNullOrEmpty(updateHasNoMatch);
-							var updateNotFlaggedAsUnmatched = (!updateIsMissing && updateHasNoMatch != unmatchedFlag);
+							var updateCostCodeId = sourceRow[columnName].ToString();
+							var updateIsMissing = string.IsNullOrEmpty(updateCostCodeId);
+							var updateNotFlaggedAsUnmatched = (!updateIsMissing && updateCostCodeId != unmatchedFlag);
 							// The existing cost code is kept whenever the update carries the
 							// unmatched flag.
-							var updateOverWrite = (isMissingFromUpdate && updateHasNoMatch != unmatchedFlag) || updateIsMissing || updateNotFlaggedAsUnmatched;
+							var updateOverWrite = (isMissingFromUpdate && updateCostCodeId != unmatchedFlag) || updateIsMissing || updateNotFlaggedAsUnmatched;
 
 							if (updateOverWrite)
 							{
