@@ -17,7 +17,7 @@ namespace GARMEVIO.Enterprise.Views.Reporting.ReportDisplayers
             C1Report rpt = _spec.ReportLayout;
             // The sub-report field name must match the report layout, or the indexer finds no
             // field.
-            C1Report rptSub = (C1Report)rpt.Fields["rptInventoryReconciliation_detail"].Subreport;
+            C1Report rptSub = rpt.Fields["rptInventoryReconciliation_detail"].Subreport;
 
             // The main report lists Stockpoints rows and the sub-report lists Entities rows; both
             // tables must be in _data before rendering.

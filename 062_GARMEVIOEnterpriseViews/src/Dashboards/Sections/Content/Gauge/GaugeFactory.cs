@@ -62,7 +62,7 @@ namespace GARMEVIO.Enterprise.Views.Dashboards.Sections.Content.Gauge
             // A DBNull in "measure" makes Convert.ToDecimal throw, and so does anything that is
             // not numeric.
             var value = dataPoints.Tables[0].Rows[0]["measure"];
-           ((CircularPointer)circularGaugeContainer.CircularGauges[0].Pointers[0]).Value
+           circularGaugeContainer.CircularGauges[0].Pointers[0].Value
                = (double)decimal.Round(Convert.ToDecimal(value));
 
            return circularGaugeContainer;
