@@ -216,8 +216,8 @@ namespace GARMEVIO.Enterprise.Views.Reporting
          // The options control type is built from the report row's UserControl name within the
          // ReportOptions namespace, so a row naming a missing type or one not derived from
          // ctrReportOptionsBase fails here.
-         ObjectHandle obj = Activator.CreateInstance(null, "GARMEVIO.Enterprise.Views.Reporting.ReportOptions." + currentRow.UserControl);
-         ctrReportOptionsBase newCtr = (ctrReportOptionsBase)obj.Unwrap();
+         ObjectHandle handle = Activator.CreateInstance(null, "GARMEVIO.Enterprise.Views.Reporting.ReportOptions." + currentRow.UserControl);
+         ctrReportOptionsBase newCtr = (ctrReportOptionsBase)handle.Unwrap();
          newCtr.Init(currentRow, false);
          newCtr.Dock = DockStyle.Fill;
          gbxOptions.Controls.Add(newCtr);

@@ -81,8 +81,8 @@ namespace GARMEVIO.Enterprise.Views.Reporting
             {
                 return;
             }
-            ObjectHandle obj = Activator.CreateInstance(null, "GARMEVIO.Enterprise.Views.Reporting.ReportOptions." + report.UserControl);
-            var options = (ctrReportOptionsBase)obj.Unwrap();
+            ObjectHandle handle = Activator.CreateInstance(null, "GARMEVIO.Enterprise.Views.Reporting.ReportOptions." + report.UserControl);
+            var options = (ctrReportOptionsBase)handle.Unwrap();
             options.Init(report, false);
             options.Dock = DockStyle.Fill;
             gbxOptions.Controls.Add(options);
