@@ -243,11 +243,11 @@ namespace GARMEVIO.Enterprise.Views.Billing.Export
                 rbnAccounting.Checked = true;
             }
             lvCharge.Items.Clear();
-            var items = Result.ChargeColumns.Select(ToListViewItem).ToArray();
-            lvCharge.Items.AddRange(items);
+            var chargeItems = Result.ChargeColumns.Select(ToListViewItem).ToArray();
+            lvCharge.Items.AddRange(chargeItems);
             lvCredit.Items.Clear();
-            var items2 = Result.CreditColumns.Select(ToListViewItem).ToArray();
-            lvCredit.Items.AddRange(items2);
+            var creditItems = Result.CreditColumns.Select(ToListViewItem).ToArray();
+            lvCredit.Items.AddRange(creditItems);
             cbLocked.Checked = Result.Locked;
         }
 
