@@ -58,9 +58,9 @@ namespace GARMEVIO.Enterprise.Views.Dashboards.Sections.Content.Messages
                 // clicks.
                 Guid id = (Guid) gridDecommissions.Rows[e.RowIndex].Cells[0].Value;
 
-                var ww = WorkItemRegistry.Instance;
+                var registry = WorkItemRegistry.Instance;
 
-                ww.ShellWorkItem.ShowListDialog(ListType.Locations, id);
+                registry.ShellWorkItem.ShowListDialog(ListType.Locations, id);
 
                 // With a single location there is nothing else to pick, so the dialog closes after
                 // opening it.
