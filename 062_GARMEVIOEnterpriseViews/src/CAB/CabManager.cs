@@ -141,9 +141,9 @@ namespace GARMEVIO.Enterprise.Views.CAB
         {
             // Checked before Show, because Show adds the item; BindMe runs only for a newly
             // created instance, never for a reused one.
-            bool isInRedBrick = wi.Items.Get<T>(id) == null;
+            bool isNewInstance = wi.Items.Get<T>(id) == null;
             T theInstance = Show<T>(wi, wSpace, id, title, location);
-            if ((isInRedBrick) && (theInstance is IBindable))
+            if ((isNewInstance) && (theInstance is IBindable))
             {
                 ((IBindable)(object)theInstance).BindMe();
             }
