@@ -91,7 +91,7 @@ namespace GARMEVIO.Enterprise.Views.Share.Progress
             }
             else
             {
-                if (percentComplete >= 0 && percentComplete <= 100)
+                if (percentComplete >= 0 && percentComplete <= HundredPercentComplete)
                 {
                     progressBar.Value = percentComplete;
                 }

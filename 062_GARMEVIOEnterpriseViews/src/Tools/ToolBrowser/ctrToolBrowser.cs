@@ -1745,8 +1745,8 @@ namespace GARMEVIO.Enterprise.Views.Tools.ToolBrowser
             };
             if (pastReturnDateOnly)
                 result.PastReturnDateOnly = true;
-            // Zero ItemType means no type filter.
-            if (ItemType != 0)
+            // ItemType None means no type filter.
+            if (ItemType != ItemType.None)
                 result.ItemTypeId = ItemType;
 
             _BuildCriteria_Base(result);
