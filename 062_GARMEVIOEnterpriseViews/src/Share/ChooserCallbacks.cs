@@ -11,7 +11,6 @@ using GARMEVIO.Enterprise.Models.Common.E;
 using GARMEVIO.Enterprise.Models.DataSets.Views;
 using GARMEVIO.Enterprise.Share;
 using GARMEVIO.Enterprise.Views.Share;
-using GARMEVIO.Enterprise.Views.Share;
 using GARMEVIO.Library.Logging;
 
 namespace GARMEVIO.Enterprise.Views.Share

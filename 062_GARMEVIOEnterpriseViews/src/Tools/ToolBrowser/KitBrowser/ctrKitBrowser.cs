@@ -19,7 +19,6 @@ using Infragistics.Win;
 using Infragistics.Win.UltraWinCalcManager;
 using Infragistics.Win.UltraWinCalcManager.Base.Classes;
 using Infragistics.Win.UltraWinToolbars;
-using GARMEVIO.Enterprise.Models.Common;
 using GARMEVIO.Enterprise.Views.Tools.ToolBrowser;
 using GARMEVIO.Enterprise.Views.Tools.ToolBrowser.KitBrowser;
 using GARMEVIO.Enterprise.Views.Share;
