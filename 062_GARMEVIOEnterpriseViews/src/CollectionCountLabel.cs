@@ -123,10 +123,10 @@ namespace GARMEVIO.Enterprise.Views
         }
 
         /// <summary>
-        /// Recursively walks every band and tallies row categories into the ref counters. D1Ineed
-        /// counts non-group rows that are not filtered out.
+        /// Recursively walks every band and tallies row categories into the ref counters.
+        /// unfilteredRows counts non-group rows that are not filtered out.
         /// </summary>
-        private void TraverseAllRowsHelper(RowsCollection rows, ref int rowsCount, ref int groupByRowsCount, ref int hiddenRows, ref int visibleRows, ref int D1Ineed)
+        private void TraverseAllRowsHelper(RowsCollection rows, ref int rowsCount, ref int groupByRowsCount, ref int hiddenRows, ref int visibleRows, ref int unfilteredRows)
         {
             foreach (UltraGridRow rowy in rows)
             {
@@ -138,7 +138,7 @@ namespace GARMEVIO.Enterprise.Views
                 else
                 {
                     if (!rowy.IsFilteredOut)
-                        D1Ineed++;
+                        unfilteredRows++;
 
                     rowsCount++;
                 }
@@ -152,7 +152,7 @@ namespace GARMEVIO.Enterprise.Views
                 {
                     foreach (UltraGridChildBand childBand in rowy.ChildBands)
                     {
-                        this.TraverseAllRowsHelper(childBand.Rows, ref rowsCount, ref groupByRowsCount, ref hiddenRows, ref visibleRows, ref D1Ineed);
+                        this.TraverseAllRowsHelper(childBand.Rows, ref rowsCount, ref groupByRowsCount, ref hiddenRows, ref visibleRows, ref unfilteredRows);
                     }
                 }
             }
