@@ -72,7 +72,7 @@ namespace GARMEVIO.Enterprise.Views.Transfers
 
             // The cast requires the workspace to be an UltraDockWorkspace; any other type throws
             // InvalidCastException.
-            UltraDockWorkspace udw = (UltraDockWorkspace)(object)workspace;
+            UltraDockWorkspace udw = (UltraDockWorkspace)workspace;
 
             try
             {
@@ -100,7 +100,7 @@ namespace GARMEVIO.Enterprise.Views.Transfers
         void udw_AfterPaneButtonClick(object sender, PaneButtonEventArgs e)
         {
             // make sure the pane holds only our view
-            DockableWindow dockableWindow = (DockableWindow)(object)e.Pane.Element.Control;
+            DockableWindow dockableWindow = (DockableWindow)e.Pane.Element.Control;
             if (dockableWindow.Controls.Count != 1 || dockableWindow.Controls[0] != _view)
                 return;
 
