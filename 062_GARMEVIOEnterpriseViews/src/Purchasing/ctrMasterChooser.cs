@@ -215,11 +215,11 @@ namespace GARMEVIO.Enterprise.Views.Purchasing
 
             var dv = new DataView(li.DataTable);
 
-            foreach (DataRowView dv1 in dv)
+            foreach (DataRowView categoryView in dv)
             {
                 // The category key is the masterCategoryId text. It must contain no '*', or the
                 // split in UpdateGridResults would go wrong.
-                UltraTreeNode master = new UltraTreeNode(dv1["masterCategoryId"].ToString(), dv1["description"].ToString());
+                UltraTreeNode master = new UltraTreeNode(categoryView["masterCategoryId"].ToString(), categoryView["description"].ToString());
                 treeNode.Nodes.Add(master);
                 AddAssignmentsNodes(ref master);
             }

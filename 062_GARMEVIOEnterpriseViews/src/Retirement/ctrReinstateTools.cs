@@ -84,11 +84,11 @@ namespace GARMEVIO.Enterprise.Views.Retirement
 			{
 				var uvlMyEntityList = e.Layout.ValueLists.Add("MyEntityList");
 
-				for (int column = 0; column < itemList.DataTable.Rows.Count; column++)
+				for (int rowIndex = 0; rowIndex < itemList.DataTable.Rows.Count; rowIndex++)
 				{
 					uvlMyEntityList.ValueListItems.Add(
-						itemList.DataTable.Rows[column][itemList.ValueMember],
-						itemList.DataTable.Rows[column][itemList.DisplayMember].ToString());
+						itemList.DataTable.Rows[rowIndex][itemList.ValueMember],
+						itemList.DataTable.Rows[rowIndex][itemList.DisplayMember].ToString());
 				}
 			}
 			// This runs outside the existence check, so the column is re-pointed at the list on
@@ -96,12 +96,12 @@ namespace GARMEVIO.Enterprise.Views.Retirement
 			e.Layout.Bands[0].Columns["assignedTo"].ValueList =
 				e.Layout.ValueLists["MyEntityList"];
 
-			IListItem itemList2 = ListItemFactory.GetListItem(ListType.StatusCodes);
-			itemList2.Fill(null, true, ListOptions.Active | ListOptions.NonDeleted, true);
+			IListItem statusCodeList = ListItemFactory.GetListItem(ListType.StatusCodes);
+			statusCodeList.Fill(null, true, ListOptions.Active | ListOptions.NonDeleted, true);
 			if (!e.Layout.ValueLists.Exists("MyStatusCodeList"))
 			{
 				var uvlMyStatusCodeList = e.Layout.ValueLists.Add("MyStatusCodeList");
-				foreach (dsStatusCodes.StatusCodesRow item in (dsStatusCodes.StatusCodesDataTable)itemList2.DataTable)
+				foreach (dsStatusCodes.StatusCodesRow item in (dsStatusCodes.StatusCodesDataTable)statusCodeList.DataTable)
 				{
 					uvlMyStatusCodeList.ValueListItems.Add(item.statusCodeId, item.description);
 				}

@@ -250,10 +250,10 @@ namespace GARMEVIO.Enterprise.Views.Retirement
     logger.Debug("Tools retired");
 
 
-    DialogResult result1 = MessageBox.Show($"You are about to retire {_retirementService.GetRowCount()} tool(s). Do you wish to continue?", "Retire Tools", MessageBoxButtons.OKCancel);
+    DialogResult answer = MessageBox.Show($"You are about to retire {_retirementService.GetRowCount()} tool(s). Do you wish to continue?", "Retire Tools", MessageBoxButtons.OKCancel);
     // Returning null when the user cancels makes TryRetireTools do nothing, so the form stays open
     // with no result.
-    if (result1 != DialogResult.OK) { return null; }
+    if (answer != DialogResult.OK) { return null; }
 
             DateTime localTime = this.dtpRetireTime.Value;
             DateTime localDate = this.dtpRetireDate.Value;

@@ -597,8 +597,8 @@ namespace GARMEVIO.Enterprise.Views.Transfers
         /// </summary>
         private void btnToStock_Click(object sender, EventArgs e)
         {
-            var obj = _entities.ListItem.GetById(TWUser.Instance.CurrentStockpointId)["noXfer"];
-            if ((bool)obj)
+            var noXfer = _entities.ListItem.GetById(TWUser.Instance.CurrentStockpointId)["noXfer"];
+            if ((bool)noXfer)
             {
                 string msg = "Your pinned location is set to do not transfer. Pick a new location or update the location to allow for transfers.";
                 var dlg = new showMsgDialog(msg);
@@ -1448,14 +1448,14 @@ namespace GARMEVIO.Enterprise.Views.Transfers
             }
             else
             {
-                dsScanBoxView.ScanBoxViewRow result2 = _kitRowStack.Pop();
+                dsScanBoxView.ScanBoxViewRow rowInKit = _kitRowStack.Pop();
 
                 if (dlg.Answer == QuestionXferKit.Answers.Deassociate)
                 {
-                    _transfer.BreakFromKit.Add(InventoryKeyFactory.Create(result2));
+                    _transfer.BreakFromKit.Add(InventoryKeyFactory.Create(rowInKit));
                 }
 
-                CheckIsRowAlreadyOnXfer(result2);
+                CheckIsRowAlreadyOnXfer(rowInKit);
             }
         }
 

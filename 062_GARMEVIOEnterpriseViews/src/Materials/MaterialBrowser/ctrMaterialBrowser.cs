@@ -386,8 +386,8 @@ namespace GARMEVIO.Enterprise.Views.Materials.MaterialBrowser
                     return;
                 }
                 UltraGrid grd = (UltraGrid)sender;
-                UIElement obj = grd.DisplayLayout.UIElement.ElementFromPoint(new Point(e.X, e.Y));
-                UltraGridCell cell = obj.GetContext(typeof(UltraGridCell)) as UltraGridCell;
+                UIElement element = grd.DisplayLayout.UIElement.ElementFromPoint(new Point(e.X, e.Y));
+                UltraGridCell cell = element.GetContext(typeof(UltraGridCell)) as UltraGridCell;
                 if (cell != null)
                 {
                     // Right-clicking an unselected row replaces the selection with that row.
