@@ -1440,7 +1440,6 @@ namespace GARMEVIO.Enterprise.Views.Transfers
         {
             var dlg = new QuestionXferKit(row, Transfer.IsRowAKit(row) ? KIT_IN_KIT_MSG : TOOL_IN_KIT_MSG);
             dlg.ShowDialog();
-            QuestionXferKit.Answers result = dlg.Answer;
             if (dlg.Answer == QuestionXferKit.Answers.None)
             {
                 _requiredMeterCheckItems.RemoveAll(r => r.ItemId == row.itemId);
