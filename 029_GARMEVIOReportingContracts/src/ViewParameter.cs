@@ -14,7 +14,7 @@ namespace GARMEVIO.Reporting.Contracts
 		/// report sql text
 		/// </summary>
 		private const string FieldValueInQuotesCriteriaFormat = " [{0}] {1} '{2}' ";
-		private const string FieldValueValueNotInQuotesCriteriaFormat = " [{0}] {1} {2} ";
+		private const string FieldValueNotInQuotesCriteriaFormat = " [{0}] {1} {2} ";
 		private const string TableFieldValueInQuotesCriteriaFormat = " [{0}].[{1}] {2} '{3}' ";
 		private const string TableFieldValueNotInQuotesCriteriaFormat = " [{0}].[{1}] {2} {3} ";
 
@@ -105,16 +105,16 @@ namespace GARMEVIO.Reporting.Contracts
 		public override string ToString()
 		{
 
-			bool isTable = String.IsNullOrEmpty(CriteriaTable);
+			bool noTable = String.IsNullOrEmpty(CriteriaTable);
 			string val = (Value is DateTime)?ToSqlString((DateTime)Value):ToSqlString(Value);
 			if (!ValueInQuotes)
 			{
 				val = ToUnquotedSqlValue(Value, val);
 			}
 
-			if (isTable)
+			if (noTable)
 			{
-				string format = ValueInQuotes? FieldValueInQuotesCriteriaFormat : FieldValueValueNotInQuotesCriteriaFormat;
+				string format = ValueInQuotes? FieldValueInQuotesCriteriaFormat : FieldValueNotInQuotesCriteriaFormat;
 				return String.Format(format, EscapeIdentifier(CriteriaField), Operator, val);
 			}
 			else

@@ -219,8 +219,8 @@ namespace ValvoTo
                 return true;
             }
 
-            var pnfe = ex as InvalidSessionException;
-            if (pnfe != null)
+            var ise = ex as InvalidSessionException;
+            if (ise != null)
             {
                 // Raised with a null sender; if nothing is subscribed the session error is
                 // swallowed without a dialog.
