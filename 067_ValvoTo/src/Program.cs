@@ -142,9 +142,9 @@ namespace ValvoTo
         public static event EventHandler<DataEventArgs<string>> InvalidSessionEvent;
 
         /// <summary>
-        /// Shows a severe error and submits a load failure code when the runtime is terminating,
-        /// otherwise a normal error with an unknown code; any failure here is only logged so the
-        /// handler itself never throws.
+        /// Shows a severe error and submits SevereErrorPresentedToUser when the runtime is
+        /// terminating, otherwise a normal error with Unexpected; any failure here is only logged so
+        /// the handler itself never throws.
         /// </summary>
         private static void AppDomain_UnhandledException(object sender, UnhandledExceptionEventArgs e)
         {

@@ -194,7 +194,7 @@ namespace ValvoTo
             if (upToDate)
                 UpToDate?.Invoke(this, EventArgs.Empty);
 
-            // Not reset if Errors.Submit or an UpToDate handler throws; that would block later
+            // Not reset if an UpToDate handler throws; that would block later
             // CheckForUpdates calls.
             _checking = false;
         }
