@@ -351,10 +351,10 @@ namespace CloudApi
 
     private static bool Matches(BrowserCriteria c, InventoryKey key, BrowserView v, AssetInfo info)
     {
-      var flag = info.ItemType == ItemType.Material ? AssetType.Materials : info.ItemType == ItemType.Kit ? AssetType.Kits
+      var assetType = info.ItemType == ItemType.Material ? AssetType.Materials : info.ItemType == ItemType.Kit ? AssetType.Kits
         : info.ItemType == ItemType.QuantityTool ? AssetType.QuantityTools : AssetType.UniqueTools;
       bool Has(string text, string part) => (text ?? "").IndexOf(part, StringComparison.OrdinalIgnoreCase) >= 0;
-      return (c.AssetTypes & flag) != 0
+      return (c.AssetTypes & assetType) != 0
         && (c.IncludeKitContents || c.KitId != null || key.KitId == null)
         && (c.KitId == null || key.KitId == c.KitId)
         && (c.IncludeDeleted || !v.deleted)
