@@ -64,8 +64,8 @@ namespace CloudApi.Tests
         {
             var dto = new CategoryDto { Id = Guid.NewGuid(), Number = "C-1", Description = "Drills" };
             var categories = new CategoriesServiceRemote(Start(), new ApiAuthToken());
-            categories.SaveCategory((Principal)null, dto);
-            categories.SaveCategory((Principal)null, new CategoryDto { Id = Guid.NewGuid(), Number = "C-2" });
+            categories.SaveCategory(null, dto);
+            categories.SaveCategory(null, new CategoryDto { Id = Guid.NewGuid(), Number = "C-2" });
 
             var read = new CategoriesServiceRemote(Start(), new ApiAuthToken()).GetCategories((Principal)null, new List<Guid> { dto.Id }, null, null, false);
 
@@ -290,7 +290,7 @@ namespace CloudApi.Tests
             var data = new StockpointDataServiceRemote(url, new ApiAuthToken()).Get("acme", material.ModelId, main, false);
 
             Assert.Equal(new[] { (12, 10, true, "Counted"), (0, 12, false, "Received") }, adjustments.Select(a => (a.CurrentQuantity, a.NewQuantity, a.FullCount, a.Reason)));
-            Assert.Equal(new[] { (-4, "Transfer", "T-7"), (-2, "InventoryAdjustment", (string)null), (12, "InventoryAdjustment", (string)null) },
+            Assert.Equal(new[] { (-4, "Transfer", "T-7"), (-2, "InventoryAdjustment", null), (12, "InventoryAdjustment", null) },
                 movements.Select(t => (t.Quantity, t.TransactionType, t.TransferNumber)));
             Assert.Equal(new DateTime(2026, 3, 3), movements[0].AssignmentDate);
             Assert.Equal(6, data.CurrentLevel);

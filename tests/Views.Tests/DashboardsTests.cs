@@ -104,7 +104,7 @@ namespace Views.Tests
                 Load(dashboard, "DashboardSectionTopRight", "DashboardSectionKpi", "DashboardSectionLeft");
 
                 var gauge = Nested(dashboard).OfType<Dundas.Gauges.WinControl.GaugeContainer>().Single();
-                Assert.Equal(25d, ((Dundas.Gauges.WinControl.CircularPointer)gauge.CircularGauges[0].Pointers[0]).Value);
+                Assert.Equal(25d, gauge.CircularGauges[0].Pointers[0].Value);
                 var kpis = Nested(dashboard).OfType<ListView>().Single().Items.Cast<Kpi>().ToDictionary(k => k.Indicator, k => k.Current);
                 Assert.Equal(20m, kpis["Total Material Value"]);
                 Assert.Equal(15m, kpis["Materials In Stock"]);
