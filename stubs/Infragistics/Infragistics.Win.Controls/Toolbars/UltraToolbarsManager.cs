@@ -44,8 +44,6 @@ namespace Infragistics.Win.UltraWinToolbars
         public ToolsCollection Tools { get; }
         public ToolbarSettings Settings { get; }
         public DockedPosition DockedPosition { get; set; }
-        public int DockedColumn { get; set; }
-        public int DockedRow { get; set; }
         public bool IsMainMenuBar { get; set; }
         public object Tag { get; set; }
 

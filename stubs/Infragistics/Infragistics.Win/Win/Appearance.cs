@@ -30,7 +30,6 @@ namespace Infragistics.Win
         public Color BackColor2 { get { return _backColor2; } set { _backColor2 = value; OnChanged(); } }
         public GradientStyle BackGradientStyle { get; set; }
         public GradientAlignment BackGradientAlignment { get; set; }
-        public BackHatchStyle BackHatchStyle { get; set; }
         public Color BackColorDisabled { get; set; }
         public Color BackColorDisabled2 { get; set; }
         public Color ForeColor { get { return _foreColor; } set { _foreColor = value; OnChanged(); } }

@@ -11,8 +11,6 @@ namespace Infragistics.Win
 
     public enum GradientAlignment { Default, Element, Form }
 
-    public enum BackHatchStyle { Default, None, Vertical }
-
     public enum UIElementBorderStyle { Default, None, Solid, Dotted, Dashed, Raised, RaisedSoft, InsetSoft, Etched, Rounded4, WindowsXPCommand }
 
     public enum HeaderStyle { Default, Standard, XPThemed, WindowsXPCommand, WindowsVista }
