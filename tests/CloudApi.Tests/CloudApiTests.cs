@@ -703,7 +703,7 @@ namespace CloudApi.Tests
             var charges = new dsWorkOrderCharges();
             charges.WorkOrderCharges.AddWorkOrderChargesRow(Guid.NewGuid(), order, "Battery", 1, 40, Guid.Empty, Guid.Empty, Guid.Empty, 0, part.workOrderRequiredPartId, DateTime.Now, Guid.Empty);
             workOrders.UpdateWorkOrderCharges(charges);
-            var recurrence = new GARMEVIO.Service.Contracts.RecurrenceDto { RecurrenceId = Guid.NewGuid(), OrgId = "acme", RecurrenceTypeId = 2, Meter = "50", TargetMeter = 100 };
+            var recurrence = new GARMEVIO.Service.Contracts.RecurrenceDto { RecurrenceId = Guid.NewGuid(), OrgId = "acme", RecurrenceTypeId = (byte)GARMEVIO.Service.Contracts.RecurrenceType.ByMeter, Meter = "50", TargetMeter = 100 };
             workOrders.SaveRecurrence("acme", recurrence);
             var (model, item) = (Guid.NewGuid(), Guid.NewGuid());
             var planned = new GARMEVIO.Service.Contracts.ServiceEventDto { ServiceEventId = Guid.NewGuid(), OrgId = "acme", MasterId = model, WorkOrderId = order, RecurrenceId = recurrence.RecurrenceId };
