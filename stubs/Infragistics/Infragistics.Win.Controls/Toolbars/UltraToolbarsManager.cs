@@ -168,7 +168,7 @@ namespace Infragistics.Win.UltraWinToolbars
         }
 
         /// <summary>Registers the area with a manager that made it, without rebuilding the toolbars.</summary>
-        internal void ToolbarsManagerSilently(UltraToolbarsManager manager)
+        internal void SetToolbarsManagerSilently(UltraToolbarsManager manager)
         {
             _manager = manager;
             manager.DockAreas.Add(this);
@@ -332,7 +332,7 @@ namespace Infragistics.Win.UltraWinToolbars
             if (area != null || _container == null) return area;
             area = new UltraToolbarsDockArea { DockedPosition = position, Name = "_" + position + "_Toolbars_Dock_Area" };
             _container.Controls.Add(area);
-            area.ToolbarsManagerSilently(this);
+            area.SetToolbarsManagerSilently(this);
             return area;
         }
 
