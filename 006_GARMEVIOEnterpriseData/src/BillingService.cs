@@ -50,7 +50,7 @@ namespace GARMEVIO.Enterprise.Data
             // The screen's export criteria are copied field by field into the backend's criteria
             // type of the same name, so both namespaces are spelled out. A field added to either
             // type must be mapped here or it is silently dropped.
-            var criteria1 = new GARMEVIO.Billing.Contracts.BillingExportCriteria
+            var exportCriteria = new GARMEVIO.Billing.Contracts.BillingExportCriteria
             {
                 OrgId = criteria.OrgId,
                 BillingExportTypeId = (int)criteria.BillingExportType,
@@ -64,7 +64,7 @@ namespace GARMEVIO.Enterprise.Data
                 ToDate = criteria.ToDate
             };
 
-            return _billingClient.BeginRunExportJob(criteria1);
+            return _billingClient.BeginRunExportJob(exportCriteria);
         }
 
         public void Calculate(string orgId, Guid createdBy, DateTime cutOffDate, Guid[] costCenterIds, AssetType type,
@@ -119,11 +119,11 @@ namespace GARMEVIO.Enterprise.Data
         {
             // When postableOnly is true the status query is narrowed with the value 2. Otherwise
             // null is passed, so no status filter is applied.
-            var first = postableOnly ? (byte?)2 : new byte?();
+            var status = postableOnly ? (byte?)2 : new byte?();
             
             var table = new dsBillingCalcStatus();
 
-            var data = _billingCalc.GetStatus(stockpointId, first);
+            var data = _billingCalc.GetStatus(stockpointId, status);
 
             table.Merge(data);
 
@@ -154,11 +154,11 @@ namespace GARMEVIO.Enterprise.Data
         {
             // The same merge-then-cast pattern as the other readers: a new typed dataset is filled
             // from the backend result and returned as its typed class.
-            var dataSet = (DataSet)new dsBillingEntryDetailView();
+            var source = (DataSet)new dsBillingEntryDetailView();
             
-            var dataset  = _billingEntries.GetDetailView(null, recordId);
-            dataSet.Merge(dataset);
-            return (dsBillingEntryDetailView)dataSet;
+            var data = _billingEntries.GetDetailView(null, recordId);
+            source.Merge(data);
+            return (dsBillingEntryDetailView)source;
         }
 
         public dsBillingMiscCharges GetMiscCharge(Guid miscChargeId)
@@ -368,8 +368,7 @@ namespace GARMEVIO.Enterprise.Data
                     rateSheetLineDto.RelatedRow = rateSheetViewRow.relatedRow;
                     rateSheetLineDto.ReturnCharge = rateSheetViewRow.IsreturnChargeNull() ? new Decimal?() : new Decimal?(rateSheetViewRow.returnCharge);
                     rateSheetLineDto.WeeklyRate = rateSheetViewRow.IsweeklyRateNull() ? new Decimal?() : new Decimal?(rateSheetViewRow.weeklyRate);
-                    var rateSheetLineDto1 = rateSheetLineDto;
-                    billingRateSheets.Add(rateSheetLineDto1);
+                    billingRateSheets.Add(rateSheetLineDto);
                 }
             }
             // All collected lines go to the backend in one call. If no row was added or modified,
