@@ -119,7 +119,7 @@ namespace GARMEVIO.Enterprise.Data
         {
             // When postableOnly is true the status query is narrowed with the value 2. Otherwise
             // null is passed, so no status filter is applied.
-            var status = postableOnly ? (byte?)2 : new byte?();
+            var status = postableOnly ? (byte?)2 : null;
             
             var table = new dsBillingCalcStatus();
 
@@ -154,7 +154,7 @@ namespace GARMEVIO.Enterprise.Data
         {
             // The same merge-then-cast pattern as the other readers: a new typed dataset is filled
             // from the backend result and returned as its typed class.
-            var source = (DataSet)new dsBillingEntryDetailView();
+            DataSet source = new dsBillingEntryDetailView();
             
             var data = _billingEntries.GetDetailView(null, recordId);
             source.Merge(data);
@@ -289,7 +289,7 @@ namespace GARMEVIO.Enterprise.Data
         {
             // Every header row is saved, whatever its row state. The org always comes from the
             // current user, not from the row.
-            foreach (dsRateSheets.RateSheetsRow rateSheetsRow in (TypedTableBase<dsRateSheets.RateSheetsRow>)dsRateSheet.RateSheets)
+            foreach (dsRateSheets.RateSheetsRow rateSheetsRow in dsRateSheet.RateSheets)
             {
                 var rateSheetHeaderDto = new RateSheetHeaderDto
                 {
@@ -317,7 +317,7 @@ namespace GARMEVIO.Enterprise.Data
         public void SaveRateSheetLines(dsRateSheets dsRateSheet, dsRateSheetView dsView, string orgId)
         {
             var billingRateSheets  = new List<RateSheetLineDto>();
-            foreach (dsRateSheetView.RateSheetViewRow rateSheetViewRow in (TypedTableBase<dsRateSheetView.RateSheetViewRow>)dsView.RateSheetView)
+            foreach (dsRateSheetView.RateSheetViewRow rateSheetViewRow in dsView.RateSheetView)
             {
                 // Only Added and Modified lines are sent. Unchanged lines are not resent, and
                 // Deleted lines are skipped here as well, so every line sent carries Deleted =
@@ -334,40 +334,40 @@ namespace GARMEVIO.Enterprise.Data
                     rateSheetLineDto.DoNotBill = rateSheetViewRow.doNotBill;
                     rateSheetLineDto.CostCodeId = rateSheetViewRow.IscostCodeIdNull() ? (Guid?)null : rateSheetViewRow.costCodeId;
                     rateSheetLineDto.CreditAccountNo = rateSheetViewRow.IscreditAccountNoNull() ? null : rateSheetViewRow.creditAccountNo;
-                    rateSheetLineDto.DailyRate = rateSheetViewRow.IsdailyRateNull() ? new Decimal?() : new Decimal?(rateSheetViewRow.dailyRate);
+                    rateSheetLineDto.DailyRate = rateSheetViewRow.IsdailyRateNull() ? (decimal?)null : rateSheetViewRow.dailyRate;
                     rateSheetLineDto.EntryType = (GARMEVIO.Billing.Contracts.Enums.RateSheetEntryType)rateSheetViewRow.entryType;
-                    rateSheetLineDto.HourlyRate = rateSheetViewRow.IshourlyRateNull() ? new Decimal?() : new Decimal?(rateSheetViewRow.hourlyRate);
+                    rateSheetLineDto.HourlyRate = rateSheetViewRow.IshourlyRateNull() ? (decimal?)null : rateSheetViewRow.hourlyRate;
                     // Every line is attached to the first header row's rate sheet. The header
                     // dataset must therefore contain at least one row, or this indexer throws.
                     rateSheetLineDto.RateSheetId = dsRateSheet.RateSheets[0].rateSheetId;
-                    rateSheetLineDto.IdleRate = rateSheetViewRow.IsidleRateNull() ? new Decimal?() : new Decimal?(rateSheetViewRow.idleRate);
+                    rateSheetLineDto.IdleRate = rateSheetViewRow.IsidleRateNull() ? (decimal?)null : rateSheetViewRow.idleRate;
                     rateSheetLineDto.IdleRateEnabled = rateSheetViewRow.idleRateEnabled;
-                    rateSheetLineDto.InitialCharge = rateSheetViewRow.IsinitialChargeNull() ? new Decimal?() : new Decimal?(rateSheetViewRow.initialCharge);
-                    rateSheetLineDto.LossCharge = rateSheetViewRow.IslossChargeNull() ? new Decimal?() : new Decimal?(rateSheetViewRow.lossCharge);
+                    rateSheetLineDto.InitialCharge = rateSheetViewRow.IsinitialChargeNull() ? (decimal?)null : rateSheetViewRow.initialCharge;
+                    rateSheetLineDto.LossCharge = rateSheetViewRow.IslossChargeNull() ? (decimal?)null : rateSheetViewRow.lossCharge;
                     // A null deduct-from-total flag is treated as false, as is a null max-period
                     // flag below.
                     rateSheetLineDto.LossChargeDeductFromTotal = !rateSheetViewRow.IslossChargeDeductFromTotalNull() && rateSheetViewRow.lossChargeDeductFromTotal;
                     rateSheetLineDto.LossChargeEnabled = rateSheetViewRow.lossChargeEnabled;
-                    rateSheetLineDto.MaintenanceRate = rateSheetViewRow.IsmaintenanceRateNull() ? new Decimal?() : new Decimal?(rateSheetViewRow.maintenanceRate);
+                    rateSheetLineDto.MaintenanceRate = rateSheetViewRow.IsmaintenanceRateNull() ? (decimal?)null : rateSheetViewRow.maintenanceRate;
                     rateSheetLineDto.MaintenanceRateEnabled = rateSheetViewRow.maintenanceRateEnabled;
                     rateSheetLineDto.MaintenanceRateEnabledAtJob = rateSheetViewRow.maintenanceRateEnabledAtJob;
-                    rateSheetLineDto.MaintenanceRatePromoteAt = rateSheetViewRow.IsmaintenanceRatePromoteAtNull() ? new Decimal?() : new Decimal?(rateSheetViewRow.maintenanceRatePromoteAt);
-                    rateSheetLineDto.MaxCharge = rateSheetViewRow.IsmaxChargeNull() ? new Decimal?() : new Decimal?(rateSheetViewRow.maxCharge);
+                    rateSheetLineDto.MaintenanceRatePromoteAt = rateSheetViewRow.IsmaintenanceRatePromoteAtNull() ? (decimal?)null : rateSheetViewRow.maintenanceRatePromoteAt;
+                    rateSheetLineDto.MaxCharge = rateSheetViewRow.IsmaxChargeNull() ? (decimal?)null : rateSheetViewRow.maxCharge;
                     rateSheetLineDto.MaxChargeEnabled = rateSheetViewRow.maxChargeEnabled;
                     rateSheetLineDto.MaxChargeEnabledAtJob = rateSheetViewRow.maxChargeEnabledAtJob;
                     rateSheetLineDto.MaxPeriodEnabled = !rateSheetViewRow.IsmaxPeriodEnabledNull() && rateSheetViewRow.maxPeriodEnabled;
-                    rateSheetLineDto.MinCharge = rateSheetViewRow.IsminChargeNull() ? new Decimal?() : new Decimal?(rateSheetViewRow.minCharge);
+                    rateSheetLineDto.MinCharge = rateSheetViewRow.IsminChargeNull() ? (decimal?)null : rateSheetViewRow.minCharge;
                     rateSheetLineDto.MinChargeEnabled = rateSheetViewRow.minChargeEnabled;
-                    rateSheetLineDto.MinimumChargeHours = rateSheetViewRow.IsminimumChargeHoursNull() ? new Decimal?() : new Decimal?(rateSheetViewRow.minimumChargeHours);
+                    rateSheetLineDto.MinimumChargeHours = rateSheetViewRow.IsminimumChargeHoursNull() ? (decimal?)null : rateSheetViewRow.minimumChargeHours;
                     // The row's masterId is sent as the line's ModelId.
                     rateSheetLineDto.ModelId = rateSheetViewRow.masterId;
-                    rateSheetLineDto.MonthlyRate = rateSheetViewRow.IsmonthlyRateNull() ? new Decimal?() : new Decimal?(rateSheetViewRow.monthlyRate);
+                    rateSheetLineDto.MonthlyRate = rateSheetViewRow.IsmonthlyRateNull() ? (decimal?)null : rateSheetViewRow.monthlyRate;
                     // A line without an id is given a new one here, so a newly added line reaches
                     // the backend with a fixed key.
                     rateSheetLineDto.RateSheetLineId = rateSheetViewRow.IsrateSheetLineIdNull() ? Guid.NewGuid() : rateSheetViewRow.rateSheetLineId;
                     rateSheetLineDto.RelatedRow = rateSheetViewRow.relatedRow;
-                    rateSheetLineDto.ReturnCharge = rateSheetViewRow.IsreturnChargeNull() ? new Decimal?() : new Decimal?(rateSheetViewRow.returnCharge);
-                    rateSheetLineDto.WeeklyRate = rateSheetViewRow.IsweeklyRateNull() ? new Decimal?() : new Decimal?(rateSheetViewRow.weeklyRate);
+                    rateSheetLineDto.ReturnCharge = rateSheetViewRow.IsreturnChargeNull() ? (decimal?)null : rateSheetViewRow.returnCharge;
+                    rateSheetLineDto.WeeklyRate = rateSheetViewRow.IsweeklyRateNull() ? (decimal?)null : rateSheetViewRow.weeklyRate;
                     billingRateSheets.Add(rateSheetLineDto);
                 }
             }
