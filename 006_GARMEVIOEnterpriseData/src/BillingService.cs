@@ -117,9 +117,9 @@ namespace GARMEVIO.Enterprise.Data
 
         public dsBillingCalcStatus GetCalcStatus(Guid stockpointId, bool postableOnly)
         {
-            // When postableOnly is true the status query is narrowed with the value 2. Otherwise
-            // null is passed, so no status filter is applied.
-            var status = postableOnly ? (byte?)2 : null;
+            // When postableOnly is true the status query is narrowed to finished calculations.
+            // Otherwise null is passed, so no status filter is applied.
+            var status = postableOnly ? (byte?)BillingQueStatus.Finished : null;
             
             var table = new dsBillingCalcStatus();
 
