@@ -194,7 +194,7 @@ namespace GARMEVIO.Enterprise.Models
 			Guid entityId = itemId;
 			bool personalItem = from.personalIssue;
 			Guid? twStatusId = !from.IsstatusIdNull() ? from.statusId : (Guid?) null;
-			Guid? twKitId = !from.IskitIdNull() ? new Guid?(from.kitId) : (Guid?) null;
+			Guid? twKitId = !from.IskitIdNull() ? from.kitId : (Guid?) null;
 			var result = new InventoryKey(twEntityCreditId, entityId, personalItem, twStatusId, twKitId, from.ownerId);
 			return result;
 		}
