@@ -39,9 +39,9 @@ namespace GARMEVIO.Enterprise.Data.TableAdapters
         /// </summary>
         public void Update(System.Data.DataSet data)
         {
-            var data2 = new System.Data.DataSet();
-            data2.Merge(data);
-            _workOrders.UpdateServiceRequests(data2);
+            var plainData = new System.Data.DataSet();
+            plainData.Merge(data);
+            _workOrders.UpdateServiceRequests(plainData);
         }
     }
 }
