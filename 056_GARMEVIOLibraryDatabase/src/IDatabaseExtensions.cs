@@ -90,10 +90,10 @@ namespace GARMEVIO.Library.Database
             if (db.IsPartitionedDatabase()) partitionId.AssertNotNullOrWhitespace();
             var batch = new List<DatabaseCommand> { command };
             var results = db.Execute(partitionId, batch, isolationLevel);
-            var results0 = results[0];
+            var firstResult = results[0];
             var list = new List<T>();
             var mapper = new DatabaseMapper(typeof(T));
-            foreach (DataRow row in results0.Table.Rows)
+            foreach (DataRow row in firstResult.Table.Rows)
             {
                 T result = (T)mapper.GetData(row);
                 list.Add(result);
