@@ -8,6 +8,6 @@ namespace GARMEVIO.Library.Messaging
     {
         void Pub(string topic, string data);
         void Sub(string topic, IMessageSubscriber subscriber);
-        void Unsub(string topicUrl, IMessageSubscriber inMemoryTopicReader);
+        void Unsub(string topic, IMessageSubscriber subscriber);
     }
 }
