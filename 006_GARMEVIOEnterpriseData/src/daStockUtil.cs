@@ -34,9 +34,9 @@ namespace GARMEVIO.Enterprise.Data
             if (!lastTransferLineId.HasValue) { return null; }
 
             // The ?. guards only a null list; an empty list still makes First() throw.
-            var dates = _transfers.GetTransferReturnDates(UserInfo.OrgId, new List<Guid> { lastTransferLineId.Value })?.First()?.ReturnDate;
+            var returnDate = _transfers.GetTransferReturnDates(UserInfo.OrgId, new List<Guid> { lastTransferLineId.Value })?.First()?.ReturnDate;
             
-            return dates;
+            return returnDate;
         }
 
         /// <summary>
@@ -45,8 +45,8 @@ namespace GARMEVIO.Enterprise.Data
         /// </summary>
         public Guid? GetLastTransferLineId(common.Asset asset)
         {
-            var assetDto = _browser.GetAssets(UserInfo.OrgId, new List<Asset> { this.ToCore(asset) })?.First()?.lastTransferLineId;
-            return assetDto;
+            var lastTransferLineId = _browser.GetAssets(UserInfo.OrgId, new List<Asset> { this.ToCore(asset) })?.First()?.lastTransferLineId;
+            return lastTransferLineId;
         }
 
         /// <summary>
