@@ -107,8 +107,7 @@ namespace GARMEVIO.Enterprise.Models.Reporting
 
         public override string ToString()
         {
-            // This flag is true when no table is set.
-            var hasTable = string.IsNullOrEmpty(CriteriaTable);
+            var noTable = string.IsNullOrEmpty(CriteriaTable);
 
             // DateTime values are formatted as text. Any other value has its single quotes
             // doubled.
@@ -122,7 +121,7 @@ namespace GARMEVIO.Enterprise.Models.Reporting
             }
 
             // Without a table, only the field name is bracketed.
-            if (hasTable)
+            if (noTable)
             {
                 var criteriaFormat = (ValueInQuotes)
                     ? FieldValueInQuotesCriteriaFormat
