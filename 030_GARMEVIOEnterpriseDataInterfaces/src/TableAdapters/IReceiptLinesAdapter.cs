@@ -5,7 +5,7 @@ using GARMEVIO.Enterprise.Models.GenDataSets.Client;
 namespace GARMEVIO.Enterprise.Data.Interfaces.TableAdapters
 {
     /// <summary>
-    /// Receipt line access; the file is named for receipts, but the type is line-level.
+    /// Receipt line access.
     /// </summary>
     public interface IReceiptLinesAdapter
     {
