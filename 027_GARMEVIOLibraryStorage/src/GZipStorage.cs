@@ -34,20 +34,20 @@ namespace GARMEVIO.Library.Storage
             return _baseStorage.GetFile(filepath).GUnZip();
         }
 
-        /// <summary>
-        /// Copy, delete, link, listing and modification time pass the path unchanged, without
-        /// ".gz", so they act on a different name than save, read and exists use.
-        /// </summary>
         public void CopyFile(string source, string destination)
         {
-            _baseStorage.CopyFile(source, destination);
+            _baseStorage.CopyFile(source + ".gz", destination + ".gz");
         }
 
         public void DeleteFile(string path)
         {
-            _baseStorage.DeleteFile(path);
+            var filepath = path + ".gz";
+            _baseStorage.DeleteFile(filepath);
         }
 
+        /// <summary>
+        /// Link and listing pass the path unchanged, without ".gz".
+        /// </summary>
         public Uri GetLink(string path, string contentType = null)
         {
             return _baseStorage.GetLink(path, contentType);
@@ -71,7 +71,8 @@ namespace GARMEVIO.Library.Storage
 
         public DateTime GetLastModified(string path)
         {
-            return _baseStorage.GetLastModified(path);
+            var filepath = path + ".gz";
+            return _baseStorage.GetLastModified(filepath);
         }
     }
 }

@@ -28,6 +28,20 @@ namespace Libraries.Tests
         }
 
         [Fact]
+        public void GZipStorageCopiesAndDeletesTheFileItSaved()
+        {
+            var disk = new LocalDiskStorage(_root);
+            var storage = new GZipStorage(disk);
+            storage.SaveText("a.txt", "kept");
+
+            storage.CopyFile("a.txt", "b.txt");
+            storage.DeleteFile("a.txt");
+
+            Assert.False(storage.FileExists("a.txt"));
+            Assert.Equal("kept", storage.ReadText("b.txt"));
+        }
+
+        [Fact]
         public void GZipStorageOnAStoreThatReadsFromThePositionKeepsTheData()
         {
             var storage = new GZipStorage(new InMemoryStorage());
