@@ -315,9 +315,28 @@ namespace GARMEVIO.CoreApi.Client
         private object FromBase64String(string base64)
         {
             BinaryFormatter bf = new BinaryFormatter();
+            bf.Binder = new DataSetBinder();
             using (MemoryStream ms = new MemoryStream(Convert.FromBase64String(base64)))
             {
                 return bf.Deserialize(ms);
+            }
+        }
+
+        /// <summary>
+        /// Lets through only what a DataSet or DataTable reply holds: the set or table (typed or
+        /// not), its remoting format, schema mode and version.
+        /// </summary>
+        private sealed class DataSetBinder : SerializationBinder
+        {
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                var type = Type.GetType(typeName + ", " + assemblyName);
+                if (type == typeof(Version) || type == typeof(SerializationFormat) || type == typeof(SchemaSerializationMode)
+                    || typeof(DataSet).IsAssignableFrom(type) || typeof(DataTable).IsAssignableFrom(type))
+                {
+                    return type;
+                }
+                throw new SerializationException("Unexpected type in a data reply: " + typeName);
             }
         }
 

@@ -1,8 +1,11 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.IO;
 using System.Linq;
 using System.Net;
+using System.Runtime.Serialization;
+using System.Runtime.Serialization.Formatters.Binary;
 using System.Text;
 using System.Threading.Tasks;
 using GARMEVIO.CoreApi.Client;
@@ -86,6 +89,46 @@ namespace ApiClient.Tests
                 Assert.Equal(new[] { "p", "id" }, args.Keys.ToArray());
                 Assert.Equal(id, args["id"].Deserialize<Guid>());
                 Assert.Equal(p.SessionId, args["p"].Deserialize<Principal>().SessionId);
+            }
+        }
+
+        /// <summary>A type that is no part of a data reply; notes when one is built by deserializing.</summary>
+        [Serializable]
+        private sealed class Note
+        {
+            public static bool Built;
+
+            [OnDeserialized]
+            private void Deserialized(StreamingContext context) => Built = true;
+        }
+
+        private static string BodyOf(object value)
+        {
+            using (var ms = new MemoryStream())
+            {
+                new BinaryFormatter().Serialize(ms, value);
+                return "{\"Body\":\"" + Convert.ToBase64String(ms.ToArray()) + "\"}";
+            }
+        }
+
+        [Fact]
+        public void TableReplyIsReadAndAReplyOfAnotherTypeIsNotBuilt()
+        {
+            var sent = new DataTable("categories");
+            sent.Columns.Add("masterCategoryId", typeof(Guid));
+            sent.Rows.Add(Guid.NewGuid());
+            using (var server = new OneRequestServer(200, BodyOf(sent)))
+            {
+                var table = Kernel(server.Url, "t").Get<ICategoriesService>().Extend("org", sent.Clone());
+
+                Assert.Equal(sent.Rows[0][0], table.Rows[0]["masterCategoryId"]);
+            }
+            using (var server = new OneRequestServer(200, BodyOf(new Note())))
+            {
+                var service = Kernel(server.Url, "t").Get<ICategoriesService>();
+
+                Assert.Throws<SerializationException>(() => service.Extend("org", sent.Clone()));
+                Assert.False(Note.Built);
             }
         }
 
