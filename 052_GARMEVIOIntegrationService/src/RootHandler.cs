@@ -45,7 +45,7 @@ namespace GARMEVIO.Integration.Service
                         API URL: {1} (<a href='/edit'>edit</a>)<br>
                         Version: {2}<br>
                         <a href='/checkconnection'>Check connection</a><br>
-                    </p>", _connectorId, _apiUrl, Version()));
+                    </p>", _connectorId, WebUtility.HtmlEncode(_apiUrl), Version()));
             }
 
             if (context.Request.Path.Value == "/edit")
@@ -58,7 +58,7 @@ namespace GARMEVIO.Integration.Service
                         <body>
                             <form action='/edit' method='post'>
                                 <div>
-                                    <input type='text' name='apiUrl' value='" + _apiUrl + @"' />
+                                    <input type='text' name='apiUrl' value='" + WebUtility.HtmlEncode(_apiUrl) + @"' />
                                 </div>
                                 <input type='submit' value='Save' />
                             </form>

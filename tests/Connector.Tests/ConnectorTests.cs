@@ -95,6 +95,14 @@ namespace Connector.Tests
     }
 
     [Fact]
+    public void HomeAndEdit_ShowAnApiUrlWithAQuoteEncoded()
+    {
+      StartConnector($"http://127.0.0.1:{_hubPort}/o'neill");
+      Assert.Contains($"API URL: http://127.0.0.1:{_hubPort}/o&#39;neill (", Body(Get("/")));
+      Assert.Contains($"value='http://127.0.0.1:{_hubPort}/o&#39;neill' />", Body(Get("/edit")));
+    }
+
+    [Fact]
     public void EditPost_GoodUrl_IsSaved()
     {
       var response = PostEdit("https://connectors.example.test:8443/");
