@@ -18,6 +18,8 @@ namespace GARMEVIO.Integration.Service
         private readonly Guid _connectorId;
         private readonly QueuedLog _log;
         private readonly string _apiUrl;
+        // Put in the edit form and required back with its POST, so that only a form this page served can change the API URL.
+        private readonly string _formToken = Guid.NewGuid().ToString("N");
 
         // constructor
         public RootHandler(Guid connectorId, QueuedLog log, string apiUrl)
@@ -59,6 +61,7 @@ namespace GARMEVIO.Integration.Service
                             <form action='/edit' method='post'>
                                 <div>
                                     <input type='text' name='apiUrl' value='" + WebUtility.HtmlEncode(_apiUrl) + @"' />
+                                    <input type='hidden' name='formToken' value='" + _formToken + @"' />
                                 </div>
                                 <input type='submit' value='Save' />
                             </form>
@@ -71,6 +74,18 @@ namespace GARMEVIO.Integration.Service
 
                     var formData = context.Request.ReadFormAsync().Result;
                     var apiUrlInput = formData["apiUrl"];
+
+                    if (formData["formToken"] != _formToken)
+                    {
+                        context.Response.StatusCode = 403;
+                        context.Response.ContentType = "text/html";
+                        return context.Response.WriteAsync(@"
+                            <html>
+                            <body>
+                                <p>This form has expired. Open <a href='/edit'>edit</a> again.</p>
+                            </body>
+                            </html>");
+                    }
 
                     if (!Uri.TryCreate(apiUrlInput, UriKind.Absolute, out Uri uriResult))
                     {

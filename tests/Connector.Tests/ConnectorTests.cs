@@ -5,6 +5,7 @@ using System.Linq;
 using System.Net;
 using System.Net.Http;
 using System.Reflection;
+using System.Text.RegularExpressions;
 using ConnectorsHub;
 using GARMEVIO.Connectors.Contracts;
 using GARMEVIO.Integration.Service;
@@ -58,9 +59,13 @@ namespace Connector.Tests
       return Http.GetAsync(_selfUrl.TrimEnd('/') + path).Result;
     }
 
-    private HttpResponseMessage PostEdit(string apiUrl)
+    // Posts the edit form as the page serves it, with its token unless told not to.
+    private HttpResponseMessage PostEdit(string apiUrl, bool withToken = true)
     {
-      var form = new FormUrlEncodedContent(new Dictionary<string, string> { { "apiUrl", apiUrl } });
+      var fields = new Dictionary<string, string> { { "apiUrl", apiUrl } };
+      if (withToken)
+        fields["formToken"] = Regex.Match(Body(Get("/edit")), "name='formToken' value='([^']*)'").Groups[1].Value;
+      var form = new FormUrlEncodedContent(fields);
       return Http.PostAsync(_selfUrl + "edit", form).Result;
     }
 
@@ -119,6 +124,15 @@ namespace Connector.Tests
       var response = PostEdit("not a url");
       Assert.Equal(HttpStatusCode.BadRequest, response.StatusCode);
       Assert.Contains("Invalid URL.", Body(response));
+      Assert.Equal("http://kept.example.test", new ConfigRepo().Get().ApiUrl);
+    }
+
+    [Fact]
+    public void EditPost_WithoutTheFormsToken_Is403AndNotSaved()
+    {
+      new ConfigRepo().Save(new ConnectorConfig { ApiUrl = "http://kept.example.test" });
+      var response = PostEdit("https://connectors.example.test/", withToken: false);
+      Assert.Equal(HttpStatusCode.Forbidden, response.StatusCode);
       Assert.Equal("http://kept.example.test", new ConfigRepo().Get().ApiUrl);
     }
 
