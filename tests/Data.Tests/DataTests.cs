@@ -227,6 +227,35 @@ namespace Data.Tests
         }
 
         [Fact]
+        public void CountSheetLinesShowWhoCountedThem()
+        {
+            var ticketId = Guid.NewGuid();
+            var key = new GARMEVIO.Stock.Contracts.InventoryKeyDto { EntityId = Guid.NewGuid(), ItemId = Guid.NewGuid(), OwnerId = Guid.NewGuid() };
+            _api.Answer("CountInvService/GetCountTicket", call => new GARMEVIO.Count.Contracts.CountTicketDto { Id = ticketId, OrgId = "org-1", Number = "C-1", StatusId = 1 });
+            _api.Answer("CountInvService/GetCountSummaryViewsForTicket", call => new GARMEVIO.Count.Contracts.CountTicketSummaryResultSet
+            {
+                TotalSummaries = 1,
+                Results = new List<GARMEVIO.Count.Contracts.CountTicketSummaryViewDto>
+                {
+                    new GARMEVIO.Count.Contracts.CountTicketSummaryViewDto
+                    {
+                        TicketId = ticketId, ItemNumber = "T-1", ItemDescription = "Drill", InStock = 1, Total = 1, Key = key,
+                        AssetInfo = new GARMEVIO.Stock.Contracts.AssetInfo("T"),
+                        CountLines = new List<GARMEVIO.Count.Contracts.CountLineViewDto>
+                        {
+                            new GARMEVIO.Count.Contracts.CountLineViewDto { CountTicketId = ticketId, Key = key, Count = 1, ItemType = "T", ItemDescription = "Drill", CountedBy = "Ann Lee" }
+                        }
+                    }
+                }
+            });
+            var report = _kernel.Get<GARMEVIO.Enterprise.Data.Interfaces.Count.IdaCountSheetReport>();
+
+            report.GenerateTicketData(ticketId, false, false, false);
+
+            Assert.Equal("Ann Lee", report.CountDetailData.Rows[0]["countedBy"]);
+        }
+
+        [Fact]
         public void ServiceRequestStatusesComeBackAsUnchangedRows()
         {
             _api.Answer("WorkOrdersService/GetServiceRequestStatusesView", call =>

@@ -179,7 +179,7 @@ namespace GARMEVIO.Enterprise.Data.Count
                     // This must build the key the same way as GetSummaryData, with the count
                     // line's ticket id in place of the ticket's id.
                     countLineRow["subreportKey"] = (cl.Asset.Info.IsUniquelyTracked ? cl.CountTicketId + cl.Key.ItemId.ToString() : cl.CountTicketId + cl.Key.ToString());
-                    countLineRow["countedBy"] = cl.ItemDescription;
+                    countLineRow["countedBy"] = cl.CountedBy;
                     countLineRow["countedOn"] = cl.CountedOn;
                     countLineRow["countedAt"] = summary.Location;
                     countLineRow["count"] = cl.Count;
