@@ -256,6 +256,21 @@ namespace Data.Tests
         }
 
         [Fact]
+        public void ToolBrowserRowAddedFromValuesKeepsEachInItsColumn()
+        {
+            var id = Guid.NewGuid();
+            var day = new DateTime(2024, 2, 3);
+            var table = new GARMEVIO.Enterprise.Models.DataSets.Views.dsToolBrowserFill().ToolBrowserView;
+
+            var row = table.AddToolBrowserViewRow("Drills", "DW-1", "T", 1, "B-1", "T-1", id, id, day, "Ann Lee", id, id, "Acme", id, "K-1", id, id,
+                "Drill", 0, "Dewalt", id, "org-1", id, "M-1", id, "10", id, false, "", false, "Available", "A", id, "Al Roe", false, 1, true,
+                "Sue", "Ann Lee", day, "X-1", "Shop", "each", id, id, "A-1", "S-1", id, "Power", "Ann Lee", id, "Bin 4", "Yard", "Gate");
+
+            Assert.Equal(new object[] { "Bin 4", DBNull.Value, "Power", "Ann Lee", "Gate" },
+                new object[] { row["binId"], row["lastCountDate"], row["className"], row["responsibleParty"], row["lastScanLocation"] });
+        }
+
+        [Fact]
         public void ServiceRequestStatusesComeBackAsUnchangedRows()
         {
             _api.Answer("WorkOrdersService/GetServiceRequestStatusesView", call =>

@@ -942,10 +942,16 @@ namespace GARMEVIO.Enterprise.Models.DataSets.Views {
                         assetId,
                         serialNumber,
                         lastTransferLineId,
+                        binId,
+                        null,
+                        null,
                         className,
                         responsibleParty,
                         responsiblePartyId,
-                        binId,
+                        null,
+                        null,
+                        null,
+                        null,
                         lastScanArea,
                         lastScanLocation };
                 rowToolBrowserViewRow.ItemArray = columnValuesArray;
