@@ -7,7 +7,7 @@ using GARMEVIO.Library.Logging;
 namespace GARMEVIO.Enterprise.Business
 {
     /// <summary>
-    /// Error reporting entry points. Every error is logged, but only the VeryLowPriority priority is also
+    /// Error reporting entry points. Every error is logged, and every priority but VeryLowPriority is also
     /// passed to the metrics adapter.
     /// </summary>
     public class Errors
@@ -39,9 +39,9 @@ namespace GARMEVIO.Enterprise.Business
             string notes = null)
         {
             log.Error(string.Format("Submiting Error:\n\nMessage: {0}\n\nStackTrace: {1}", message, stackTrace));
-            // Every priority except VeryLowPriority returns here after logging, so those errors are never
-            // recorded through the metrics adapter.
-            if (priority != ErrorCode.VeryLowPriority)
+            // VeryLowPriority returns here after logging, so only those errors are not recorded through
+            // the metrics adapter.
+            if (priority == ErrorCode.VeryLowPriority)
                 return;
             IMetricsAdapter ma = Ioc.Resolve<IMetricsAdapter>();
             ma.RecordError(priority, ToMaxVarChar(message), objectName, ToMaxVarChar(stackTrace), ToMaxVarChar(notes));

@@ -272,6 +272,31 @@ namespace Business.Tests
             Assert.Equal(GARMEVIO.Dashboards.Contracts.CostType.Avg, asked.Arg<GARMEVIO.Dashboards.Contracts.CostType>("costType"));
         }
 
+        /// <summary>The errors recorded for review, in place of the metrics adapter that sends them.</summary>
+        private class RecordedErrors : GARMEVIO.Enterprise.Data.Interfaces.IMetricsAdapter
+        {
+            public readonly List<GARMEVIO.Enterprise.Models.Common.E.ErrorCode> Priorities = new List<GARMEVIO.Enterprise.Models.Common.E.ErrorCode>();
+
+            public void RecordClickEvent(int clickEventType, Guid sessionId, Guid installId, string name, string module, Dictionary<string, string> props) { }
+
+            public void RecordSessionEvent(Guid sessionId, Guid installId, GARMEVIO.Enterprise.Models.Common.E.SessionEventType sessionEventType, string productName) { }
+
+            public void RecordError(GARMEVIO.Enterprise.Models.Common.E.ErrorCode priority, string message, string objectName, string stackTrace, string notes) => Priorities.Add(priority);
+        }
+
+        [Fact]
+        public void SubmittedErrorsAreRecordedForReviewSaveTheVeryLowPriorityOnes()
+        {
+            var recorded = new RecordedErrors();
+            _kernel.Rebind<GARMEVIO.Enterprise.Data.Interfaces.IMetricsAdapter>().ToConstant(recorded);
+
+            Errors.Submit("Saw not found");
+            Errors.Submit("Tooltip text missing", GARMEVIO.Enterprise.Models.Common.E.ErrorCode.VeryLowPriority);
+            Errors.Submit(new InvalidOperationException("Blade worn"), GARMEVIO.Enterprise.Models.Common.E.ErrorCode.PresentedToUser);
+
+            Assert.Equal(new[] { GARMEVIO.Enterprise.Models.Common.E.ErrorCode.Unexpected, GARMEVIO.Enterprise.Models.Common.E.ErrorCode.PresentedToUser }, recorded.Priorities.ToArray());
+        }
+
         [Fact]
         public void ServiceRequestsBrowserFiltersTheRequestsOnTheirState()
         {
