@@ -298,6 +298,15 @@ namespace Business.Tests
         }
 
         [Fact]
+        public void EveryCategoryListNamesTheCategoriesTableItIsKeptIn()
+        {
+            var tables = new[] { GARMEVIO.Enterprise.Models.Common.E.ListType.CategoriesTools, GARMEVIO.Enterprise.Models.Common.E.ListType.CategoriesMaterials, GARMEVIO.Enterprise.Models.Common.E.ListType.CategoriesTemplates, GARMEVIO.Enterprise.Models.Common.E.ListType.CategoriesMasters }
+                .Select(t => GARMEVIO.Enterprise.Business.Lists.Share.ListDisplaySettingsFactory.GetListDisplaySettings(t).TableName);
+
+            Assert.All(tables, table => Assert.Equal("MasterCategories", table));
+        }
+
+        [Fact]
         public void ServiceRequestsBrowserFiltersTheRequestsOnTheirState()
         {
             var browser = new GARMEVIO.Enterprise.Business.Service.ServiceRequestsView();

@@ -148,16 +148,16 @@ namespace GARMEVIO.Enterprise.Business.Lists.Share
                     costCodesLite.DisplayName = "Cost Codes";
                     return costCodesLite;
                 case ListType.CategoriesTemplates:
-                    // The table name here has a space in it, unlike the other cases. The key is
+                    // Template categories are kept in "MasterCategories" under the key
                     // "masterCategoryId", the same as the category lists above.
-                    var templateCategories = new ListDisplaySettings(ListItemFactory.GetListItem(ListType.CategoriesTemplates), "Template Categories", "masterCategoryId", "description");
+                    var templateCategories = new ListDisplaySettings(ListItemFactory.GetListItem(ListType.CategoriesTemplates), "MasterCategories", "masterCategoryId", "description");
                     templateCategories.DisplayColumns.Add("Number", "categoryNumber");
                     templateCategories.DisplayColumns.Add("Type", "type");
                     templateCategories.DisplayColumns.Add("Description", "description");
                     templateCategories.DisplayName = "Template Categories";
                     return templateCategories;
                 case ListType.CategoriesMasters:
-                    var masterCategories = new ListDisplaySettings(ListItemFactory.GetListItem(ListType.CategoriesMasters), "Master Categories", "masterCategoryId", "description");
+                    var masterCategories = new ListDisplaySettings(ListItemFactory.GetListItem(ListType.CategoriesMasters), "MasterCategories", "masterCategoryId", "description");
                     masterCategories.DisplayColumns.Add("Number", "categoryNumber");
                     masterCategories.DisplayColumns.Add("Type", "type");
                     masterCategories.DisplayColumns.Add("Description", "description");
