@@ -48,6 +48,8 @@ namespace Business.Tests
         {
             _kernel = new StandardKernel(new LibrariesModule(), new BusinessModule(), new Data2Module(), new ApiClientModule());
             _kernel.Get<IApiUrl>().UpdateUrl(_cloud.Url);
+            // The image cache's store, which the program binds beside the modules.
+            _kernel.Bind<GARMEVIO.Library.Storage.IStorageService>().ToConstant(new GARMEVIO.Library.Storage.LocalDiskStorage(System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString("N")))).Named("cacheStorage");
             GARMEVIO.Enterprise.Business.Ioc.SetServiceLocator(new KernelLocator(_kernel));
             UserInfo.OrgId = "org-1";
             UserInfo.EntityId = Guid.NewGuid();
@@ -304,6 +306,33 @@ namespace Business.Tests
                 .Select(t => GARMEVIO.Enterprise.Business.Lists.Share.ListDisplaySettingsFactory.GetListDisplaySettings(t).TableName);
 
             Assert.All(tables, table => Assert.Equal("MasterCategories", table));
+        }
+
+        [Fact]
+        public void ImageDownloadsGoOnAfterOneFails()
+        {
+            var png = new System.IO.MemoryStream();
+            new System.Drawing.Bitmap(2, 2).Save(png, System.Drawing.Imaging.ImageFormat.Png);
+            var port = FreePort.Next();
+            var shown = new System.Threading.ManualResetEventSlim();
+            using (var server = new System.Net.HttpListener())
+            {
+                server.Prefixes.Add($"http://127.0.0.1:{port}/");
+                server.Start();
+                System.Threading.Tasks.Task.Run(() =>
+                {
+                    var context = server.GetContext();
+                    context.Response.ContentLength64 = png.Length;
+                    context.Response.OutputStream.Write(png.ToArray(), 0, (int)png.Length);
+                    context.Response.Close();
+                });
+
+                // No server answers on the first address.
+                GARMEVIO.Enterprise.Business.ImageCache.ImageCache.Instance.SetImageProperty(image => { }, new Uri($"http://127.0.0.1:{FreePort.Next()}/saw.png"));
+                GARMEVIO.Enterprise.Business.ImageCache.ImageCache.Instance.SetImageProperty(image => shown.Set(), new Uri($"http://127.0.0.1:{port}/drill.png"));
+
+                Assert.True(shown.Wait(TimeSpan.FromSeconds(20)));
+            }
         }
 
         [Fact]

@@ -332,7 +332,9 @@ namespace GARMEVIO.Enterprise.Business.ImageCache
                         try
                         {
                             // Take throws once the token is cancelled or the queue is disposed.
-                            // Both exceptions are caught and the loop checks the token again.
+                            // Both exceptions are caught and the loop checks the token again. Any
+                            // other failure of one request (a network error, a failed save) is
+                            // logged and the worker goes on to the next request.
                             var request = _imageDownloadRequests.Take(token);
                             var image = await DownloadImageAsync(request.ImageUri);
 
@@ -351,6 +353,10 @@ namespace GARMEVIO.Enterprise.Business.ImageCache
                         catch (ObjectDisposedException)
                         {
                             // Best effort
+                        }
+                        catch (Exception ex)
+                        {
+                            Ioc.Resolve<ILog>().Exception(ex, null, LogLevel.Error);
                         }
                     }
                 },
