@@ -6,6 +6,7 @@ using GARMEVIO.Enterprise.Views.PickTickets;
 using GARMEVIO.Enterprise.Views.Share.PresentationHelpers;
 using GARMEVIO.Enterprise.Views.Templates;
 using GARMEVIO.Lists.Contracts;
+using GARMEVIO.Pick.Contracts;
 using Infragistics.Win.UltraWinGrid;
 using Xunit;
 
@@ -267,6 +268,30 @@ namespace Views.Tests
                     CloudSession.Click(popup, addKey);
             });
             CloudSession.Click(ticket, key);
+        }
+
+        [Fact]
+        public void IncompleteTicketSavedWithYesToTransferPickedItemsTransfersThem()
+        {
+            using (var session = new CloudSession("00_75", "00_35"))
+            {
+                Inventory.Tool(session, "T-7", "Chop saw");
+                session.Root.Items.AddNew<ShellModuleInit>().Load();
+                var ticket = Create(session, out var tickets);
+                ((ListSearchComboBox)ticket.Controls.Find("clpPickFor", true).Single()).SelectedValue = session.User.Id;
+                Choose(session, ticket, "sec_00_75_00_AddToolToPickTicket", "Tool Model Browser", null, "MT-7");
+                session.WillAnswer("No");
+                CloudSession.Click(ticket, "sec_00_75_01_SavePickTicket");
+
+                // Picking stopped short (Incomplete); saved, Yes to the transfer question.
+                var header = ToolsTests.Stored<HeaderDto>(session).Single();
+                header.StatusId = 8;
+                session.Cloud.Store.Put(header);
+                var incomplete = Reopen(session, tickets);
+                session.WillAnswer("Yes");
+                CloudSession.Click(incomplete, "sec_00_75_01_SavePickTicket");
+                Assert.Equal(new[] { "Transfer picked items?", "There are no lines to be transfered." }, session.Messages.Skip(session.Messages.Count - 2));
+            }
         }
     }
 }

@@ -25,9 +25,8 @@ namespace GARMEVIO.Enterprise.Views.PickTickets.States
         }
 
         /// <summary>
-        /// Only the wording of the prompt depends on permission. Yes always moves to Complete, No
-        /// keeps a fresh Incomplete and Cancel stops the save. This state never sets
-        /// TransferAfterSave.
+        /// Yes always moves to Complete, No keeps a fresh Incomplete and Cancel stops the save.
+        /// With permission the prompt asks to transfer, and Yes also sets TransferAfterSave.
         /// </summary>
         public DialogResult Save()
         {
@@ -45,6 +44,10 @@ namespace GARMEVIO.Enterprise.Views.PickTickets.States
                 case DialogResult.Cancel:
                     return result;
                 case DialogResult.Yes:
+                    if (CanTransfer)
+                    {
+                        PickTicket.TransferAfterSave = true;
+                    }
                     PickTicket.State = new Complete(PickTicket);
                     break;
                 case DialogResult.No:
