@@ -434,5 +434,24 @@ namespace Views.Tests
             model.Controls.Find("tbxModel", true).Single().Text = "DS-1";
             return (model, fasteners);
         }
+
+        [Fact]
+        public void NewMaterialSavedTwiceWithItsWindowKeptOpenIsFilledOnce()
+        {
+            using (var session = new CloudSession("00_25", "00_30"))
+            {
+                var (model, _) = DrywallScrewsModel(session);
+                session.WillAnswer("Yes");
+                CloudSession.Click(model, "sec_00_25_02_EditMaterial");
+                var material = View<ctrMaterial>(session);
+                ((CheckBox)material.Controls.Find("cbKeepWindowOpen", true).Single()).Checked = true;
+                CloudSession.Click(material, "sec_00_30_02_EditMaterial");
+                material.Controls.Find("tbxNotes", true).Single().Text = "Box of 100";
+                CloudSession.Click(material, "sec_00_30_02_EditMaterial");
+
+                Assert.Equal("Box of 100", Stored<ItemDto>(session).Single().Notes);
+                Assert.Single(Stored<InvTransaction>(session));
+            }
+        }
     }
 }

@@ -439,12 +439,13 @@ namespace GARMEVIO.Enterprise.Views.Item
 				//NOTE: This requires the item row to be saved, and currentstockpointid to be set, so stick it here.
 				_inventoryKey = new InventoryKey(TWUser.Instance.CurrentStockpointId, this.ItemRow.ItemId, false, null, null, TWUser.Instance.CurrentStockpointId);
 
-				// The form now has a key to reload from, so Refresh can be used even though State
-				// is still CreatingNew.
+				// The form now has a key to reload from, so Refresh can be used.
 				this.ultraToolbarsManager1.SetRefreshButtonEnabled(true);
 
 				var iT = new InventoryTransaction();
 				iT.CreateInitialFill(_inventoryKey, 0);
+				// The item is stored now, so a later save of this form fills it no second time.
+				State = DetailState.Editing;
 			}
 
 			UpdateProgress(60, "Saving Details...");
