@@ -75,9 +75,12 @@ namespace GARMEVIO.Enterprise.Views
             var lscb = sender as ListSearchComboBox;
             if (lscb != null)
             {
-                // A ListSearchComboBox reports its own dirty state, so this can also clear the
-                // flag, unlike other controls, which only ever set it.
-                isDirty = isWatching ? lscb.IsDirty : false;
+                // A ListSearchComboBox reports its own dirty state, so a change that leaves it
+                // clean does not mark the form. Like other controls, it never clears the flag.
+                if (isWatching && lscb.IsDirty)
+                {
+                    isDirty = true;
+                }
             }
         }
 

@@ -121,5 +121,23 @@ namespace Views.Tests
                 Assert.True(dialog.Controls.Find("btnSave", true).Single().Visible);
             }
         }
+
+        [Fact]
+        public void FormEditedInATextBoxStaysDirtyWhenAnUnchangedListBoxRaisesItsChange()
+        {
+            using (var panel = new Panel())
+            {
+                var text = new TextBox { Name = "tbxNotes" };
+                var list = new GARMEVIO.Enterprise.Views.Share.PresentationHelpers.ListSearchComboBox { Name = "clpCategory" };
+                panel.Controls.AddRange(new Control[] { text, list });
+                var laundry = new Laundry(panel);
+
+                text.Text = "Edited";
+                typeof(ComboBox).GetMethod("OnSelectedIndexChanged", BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { typeof(EventArgs) }, null)
+                    .Invoke(list, new object[] { EventArgs.Empty });
+
+                Assert.True(laundry.IsDirty());
+            }
+        }
     }
 }
