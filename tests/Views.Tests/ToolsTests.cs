@@ -453,5 +453,30 @@ namespace Views.Tests
                 Assert.Single(Stored<InvTransaction>(session));
             }
         }
+
+        [Fact]
+        public void NewToolSavedTwiceWithItsWindowKeptOpenIsFilledOnce()
+        {
+            using (var session = new CloudSession("00_10", "00_15"))
+            {
+                var lists = Lists(session);
+                Shell(session).Navigate("sec_00_15_00_BrowseTools");
+                CloudSession.Click(View<ctrToolBrowser>(session), "sec_00_15_01_CreateTool");
+                var model = View<ctrToolMaster>(session);
+                Pick(model, "cbxDescription", lists.Drill);
+                Pick(model, "clpCategory", lists.Drills);
+                session.WillAnswer("Yes");
+                CloudSession.Click(model, "sec_00_10_02_EditToolMaster");
+                var tool = View<ctrTool>(session);
+                ((CheckBox)tool.Controls.Find("cbKeepWindowOpen", true).Single()).Checked = true;
+                tool.Controls.Find("tbxToolNumber", true).Single().Text = "T-100";
+                CloudSession.Click(tool, "sec_00_15_02_EditTool");
+                tool.Controls.Find("tbxSerialNumber", true).Single().Text = "SN-1";
+                CloudSession.Click(tool, "sec_00_15_02_EditTool");
+
+                Assert.Equal("SN-1", Stored<ItemDto>(session).Single().SerialNumber);
+                Assert.Equal(1, Stored<InvTransaction>(session).Sum(t => t.Quantity));
+            }
+        }
     }
 }

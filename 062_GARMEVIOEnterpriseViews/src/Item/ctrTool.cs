@@ -947,6 +947,8 @@ namespace GARMEVIO.Enterprise.Views.Item {
             // Refresh reloads this key from now on, so a quantity tool refreshes to the record as
             // it was just saved.
             this._inventoryKey = this.Asset.Key;
+            // The record is stored now, so a later save of this form fills it no second time.
+            this.State = DetailState.Editing;
 
             this.ultraToolbarsManager1.SetRefreshButtonEnabled(true);
 
