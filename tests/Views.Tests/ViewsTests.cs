@@ -139,5 +139,16 @@ namespace Views.Tests
                 Assert.True(laundry.IsDirty());
             }
         }
+
+        [Fact]
+        public void ComboListPresenterOfAListTypeItDoesNotFillSelectsNothingForAnId()
+        {
+            using (var presenter = new GARMEVIO.Enterprise.Views.Share.PresentationHelpers.ComboListPresenter())
+            {
+                presenter.Load(GARMEVIO.Enterprise.Models.Common.E.ListType.Entities);
+                presenter.SelectedValue = Guid.NewGuid();
+                Assert.Null(presenter.SelectedValue);
+            }
+        }
     }
 }

@@ -95,9 +95,10 @@ namespace GARMEVIO.Enterprise.Views.Share.PresentationHelpers
                     this.Text = string.Empty;
                     this.SelectedIndex = -1;
                 }
-                else
+                else if (this.ItemsList != null)
                 {
-                    // An id not found in ItemsList leaves the current selection unchanged.
+                    // An id not found in ItemsList, or a list never filled, leaves the current
+                    // selection unchanged.
                     foreach (var item in this.ItemsList)
                     {
                         if (item.Value.Equals(value))
