@@ -150,5 +150,24 @@ namespace Views.Tests
                 Assert.Null(presenter.SelectedValue);
             }
         }
+
+        [Fact]
+        public void GridWithACostCodeColumnAndNoCostCenterColumnActivatesTheCodeCell()
+        {
+            var lines = new DataTable();
+            lines.Columns.Add("costCodeId", typeof(Guid));
+            lines.Columns.Add("costCode", typeof(string));
+            lines.Rows.Add(DBNull.Value, "");
+            using (var form = new Form())
+            {
+                var grid = new GARMEVIO.Enterprise.Views.Share.PresentationHelpers.ListSearchUltraGrid { Dock = DockStyle.Fill };
+                form.Controls.Add(grid);
+                grid.BindListSearchColumn("costCodeId", "costCode", GARMEVIO.Enterprise.Models.Common.E.ListType.CostCodes);
+                grid.DataSource = lines;
+                form.Show();
+                grid.ActiveCell = grid.Rows[0].Cells["costCode"];
+                Assert.Equal("costCode", grid.ActiveCell.Column.Key);
+            }
+        }
     }
 }

@@ -176,11 +176,11 @@ namespace GARMEVIO.Enterprise.Views.Share.PresentationHelpers {
         }
 
         /// <summary>
-        /// Only code columns are affected; a row whose center is DBNull keeps the current code
-        /// search provider.
+        /// Only code columns are affected, and only once a center column is bound as well; a row
+        /// whose center is DBNull keeps the current code search provider.
         /// </summary>
         private void SetCostCenterForCostCodeSearch(ListSearchGridCellsController controller, UltraGridCell cell) {
-            if (controller != null && controller.ListType == ListType.CostCodes) {
+            if (controller != null && controller.ListType == ListType.CostCodes && _comboBoxesController != null) {
                 var centerValue = cell.Row.Cells[_centersIdKey];
                 if (centerValue != null) {
                     if (centerValue.Value != DBNull.Value) {
