@@ -46,11 +46,12 @@ namespace GARMEVIO.Library.Storage
         }
 
         /// <summary>
-        /// Link and listing pass the path unchanged, without ".gz".
+        /// The link leads to the stored ".gz" file; listing passes the path unchanged.
         /// </summary>
         public Uri GetLink(string path, string contentType = null)
         {
-            return _baseStorage.GetLink(path, contentType);
+            var filepath = path + ".gz";
+            return _baseStorage.GetLink(filepath, contentType);
         }
 
         public bool FileExists(string path)

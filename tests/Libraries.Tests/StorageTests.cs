@@ -42,6 +42,18 @@ namespace Libraries.Tests
         }
 
         [Fact]
+        public void GZipStorageLinksTheFileItSaved()
+        {
+            var disk = new LocalDiskStorage(_root);
+            var storage = new GZipStorage(disk);
+            storage.SaveText("docs/note.txt", "hello tools");
+
+            var link = storage.GetLink("docs/note.txt");
+
+            Assert.Equal(disk.GetLink("docs/note.txt.gz"), link);
+        }
+
+        [Fact]
         public void GZipStorageOnAStoreThatReadsFromThePositionKeepsTheData()
         {
             var storage = new GZipStorage(new InMemoryStorage());
