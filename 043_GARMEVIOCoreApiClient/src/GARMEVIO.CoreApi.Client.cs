@@ -163,7 +163,7 @@ namespace GARMEVIO.CoreApi.Client
                                                    {
                                                        if (cStream.CanRead && cStream.Length > 0)
                                                        {
-                                                           var image = Image.FromStream(taskStream.Result);
+                                                           var image = ImageUtil.FromBytes(StreamUtility.ToBytes(cStream));
                                                            return image;
                                                        }
 
