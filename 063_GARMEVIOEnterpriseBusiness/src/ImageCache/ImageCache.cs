@@ -15,6 +15,7 @@ using GARMEVIO.Enterprise.Data.Interfaces.TableAdapters;
 using GARMEVIO.Enterprise.Models;
 using GARMEVIO.Enterprise.Models.Common.E;
 using GARMEVIO.Library.Logging;
+using GARMEVIO.Library.Share.Utility;
 using GARMEVIO.Library.Storage;
 using Resource1 = GARMEVIO.Enterprise.Business.Resource1;
 
@@ -378,9 +379,7 @@ namespace GARMEVIO.Enterprise.Business.ImageCache
                 {
                     using (var stream = _storageService.GetFile(path))
                     {
-                        // Image.FromStream expects the stream to stay open for the image's
-                        // lifetime, and this one is disposed on return.
-                        return Image.FromStream(stream);
+                        return ImageUtil.FromBytes(StreamUtility.ToBytes(stream));
                     }
                 }
             }
@@ -431,7 +430,7 @@ namespace GARMEVIO.Enterprise.Business.ImageCache
                             {
                                 if (stream != null)
                                 {
-                                    return Image.FromStream(stream);
+                                    return ImageUtil.FromBytes(StreamUtility.ToBytes(stream));
                                 }
                             }
                             catch (ArgumentException ex)
@@ -524,7 +523,7 @@ namespace GARMEVIO.Enterprise.Business.ImageCache
                 // Handle very specific images that are / should be returned as null.
                 using (var stream = _storageService.GetFile(path))
                 {
-                    image = Image.FromStream(stream);
+                    image = ImageUtil.FromBytes(StreamUtility.ToBytes(stream));
                 }
 
                 return image;
