@@ -336,6 +336,23 @@ namespace Business.Tests
         }
 
         [Fact]
+        public void ImageLookupsGoOnAfterANoImageMarkerFailsToSave()
+        {
+            var cache = GARMEVIO.Enterprise.Business.ImageCache.ImageCache.Instance;
+            var store = (GARMEVIO.Library.Storage.IStorageService)typeof(GARMEVIO.Enterprise.Business.ImageCache.ImageCache).GetField("_storageService", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(cache);
+            var blocked = Guid.NewGuid();
+            var missing = Guid.NewGuid();
+            // A folder stands where the first id's no-image marker goes, so saving that marker fails.
+            store.SaveFile($"org-1/images/{blocked}.noimage/x", new System.IO.MemoryStream());
+
+            cache.GetImage("org-1", blocked);
+            cache.GetImage("org-1", missing);
+
+            Assert.True(System.Threading.SpinWait.SpinUntil(() => store.FileExists($"org-1/images/{missing}.noimage"), TimeSpan.FromSeconds(20)));
+            Assert.Null(cache.GetImage("org-1", missing, true));
+        }
+
+        [Fact]
         public void ServiceRequestsBrowserFiltersTheRequestsOnTheirState()
         {
             var browser = new GARMEVIO.Enterprise.Business.Service.ServiceRequestsView();

@@ -693,15 +693,21 @@ namespace GARMEVIO.Enterprise.Business.ImageCache
                     {
                         //Null value indicates DEfault image.  Write a blank '.noimage' to the filesystem.
                         var path = GetPath(request.OrgId, request.ImageId) + ".noimage";
-                        using (var memstream = new MemoryStream())
-                        using (var writer = new StreamWriter(memstream))
+                        try
                         {
-                            writer.Write("No Image Found");
-                            writer.Flush();
-                            // The stream position is at the end after the write, and SaveFile is
-                            // not shown, so whether any text gets stored is not visible here.
-                            _storageService.SaveFile(path, memstream);
+                            using (var memstream = new MemoryStream())
+                            using (var writer = new StreamWriter(memstream))
+                            {
+                                writer.Write("No Image Found");
+                                writer.Flush();
+                                // The stream position is at the end after the write, and SaveFile is
+                                // not shown, so whether any text gets stored is not visible here.
+                                _storageService.SaveFile(path, memstream);
+                            }
                         }
+                        catch
+                        {
+                        } //Best effort to save to disk
                     }
                 }
             } while (_imageQueue.Count > 0);
