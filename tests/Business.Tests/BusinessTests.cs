@@ -156,6 +156,53 @@ namespace Business.Tests
             Assert.Equal((byte)3, request["statusId"]);
         }
 
+        /// <summary>A new work order, as the work order screen makes one, over the statuses and priorities a new org has.</summary>
+        private GARMEVIO.Enterprise.Business.Service.WorkOrder CreatedWorkOrder()
+        {
+            _cloud.Answer("NumbersService/GetNextNumber", r => 31);
+            _cloud.Store.Put(new PriorityLevelDto { PriorityLevelId = 1, Name = "High" });
+            _cloud.Store.Put(new PriorityLevelDto { PriorityLevelId = 2, Name = "Normal" });
+            var statuses = new GARMEVIO.Service.Contracts.DataSets.dsServiceRequestStatusesView();
+            statuses.ServiceRequestStatusesView.AddServiceRequestStatusesViewRow(3, "Pending", 1, "Open");
+            statuses.ServiceRequestStatusesView.AddServiceRequestStatusesViewRow(9, "Template", 1, "Open");
+            _cloud.Store.Merge(statuses.DataSetName, statuses);
+            var workOrder = new GARMEVIO.Enterprise.Business.Service.WorkOrder(_kernel.Get<INumbers>(), _kernel.Get<GARMEVIO.Enterprise.Data.Interfaces.TableAdapters.IItemsAdapter>());
+            workOrder.CreateNew(null);
+            workOrder.WorkOrderRow.serviceRequestDescriptionId = Guid.NewGuid();
+            workOrder.WorkOrderRow.instructions = "Replace the blade";
+            return workOrder;
+        }
+
+        [Fact]
+        public void UsedPartIsChargedAtItsModelsCostWhereTheDecimalSeparatorIsAComma()
+        {
+            var masterId = Guid.NewGuid();
+            _cloud.Store.Put(new ModelDto { Id = masterId, MasterId = masterId, OrgId = "org-1", Number = "M-7", ItemType = 'M', Cost = 2.5m });
+            var workOrder = CreatedWorkOrder();
+            var part = workOrder.RequiredPartsView.NewWorkOrderRequiredPartsViewRow();
+            part.workOrderRequiredPartId = Guid.NewGuid();
+            part.workOrderId = workOrder.WorkOrderRow.workOrderId;
+            part.masterId = masterId;
+            part.masterDescription = "Saw blade";
+            part.estimatedQty = 4;
+            part.actualQty = 4;
+            workOrder.RequiredPartsView.AddWorkOrderRequiredPartsViewRow(part);
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            try
+            {
+                workOrder.UpsertCharge(part);
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
+
+            var charge = workOrder.ChargesView.Single();
+            Assert.Equal(2.5, charge.cost);
+            Assert.Equal(10, charge.chargeParts);
+        }
+
         [Fact]
         public void SavedKitMovesAddedRemovedAndChangedQuantitiesIntoAndOutOfTheKit()
         {

@@ -997,9 +997,9 @@ namespace GARMEVIO.Enterprise.Business.Service
       // The master's decimal cost is converted to double by printing and parsing it in the
       // invariant culture. That keeps the decimal separator the same on both sides. Example: cost
       // 2.5 and actualQty 4 give chargeParts 10.
-      charge.chargeParts = part.actualQty * double.Parse ( _GetMaterialCostByMaster ( part.masterId ).ToString ( CultureInfo.InvariantCulture ) );
+      charge.chargeParts = part.actualQty * double.Parse ( _GetMaterialCostByMaster ( part.masterId ).ToString ( CultureInfo.InvariantCulture ), CultureInfo.InvariantCulture );
       charge.chargeType = "M";
-      charge.cost = double.Parse ( _GetMaterialCostByMaster ( part.masterId ).ToString ( CultureInfo.InvariantCulture ) );
+      charge.cost = double.Parse ( _GetMaterialCostByMaster ( part.masterId ).ToString ( CultureInfo.InvariantCulture ), CultureInfo.InvariantCulture );
       if ( !part.IscostCenterIdNull () )
       {
         charge.costCenterId = part.costCenterId;
