@@ -204,6 +204,37 @@ namespace Business.Tests
         }
 
         [Fact]
+        public void WorkOrderSavesOnceItsPerformedInspectionAndServiceTasksAreDeleted()
+        {
+            var workOrder = CreatedWorkOrder();
+            foreach (var taskType in new[] { "Inspection", "Service" })
+            {
+                var performed = workOrder.TasksPerformedView.NewWorkOrdersTasksPerformedViewRow();
+                performed.taskType = taskType;
+                performed.sequenceNumber = 1;
+                performed.description = "Check the guard";
+                performed.actualHours = 1.5;
+                performed.notes = "";
+                performed.completedOn = DateTime.Now;
+                performed.performedById = UserInfo.EntityId;
+                performed.createdBy = performed.modifiedBy = "Ann Lee";
+                performed.createdById = performed.modifiedById = UserInfo.EntityId;
+                performed.createdOn = performed.modifiedOn = DateTime.Now;
+                performed.inspectionIsPassedInspection = true;
+                performed.inspectionTaskId = performed.serviceTaskId = Guid.NewGuid();
+                performed.inspectionTaskPerformedId = performed.serviceTaskPerformedId = Guid.NewGuid();
+                workOrder.TasksPerformedView.AddWorkOrdersTasksPerformedViewRow(performed);
+            }
+            workOrder.Save(false, false);
+
+            foreach (var performed in workOrder.TasksPerformedView.ToList())
+                performed.Delete();
+            workOrder.Save(false, false);
+
+            Assert.Null(workOrder.TasksPerformedView.GetChanges());
+        }
+
+        [Fact]
         public void SavedKitMovesAddedRemovedAndChangedQuantitiesIntoAndOutOfTheKit()
         {
             var kitId = Guid.NewGuid();

@@ -788,8 +788,7 @@ namespace GARMEVIO.Enterprise.Business.Service
       calibrationTasksPerformed.GetByWorkOrderId ( WorkOrderRow.workOrderId );
       foreach ( var row in TasksPerformedView )
       {
-        // Only the calibration save skips rows deleted in the view. The inspection and service
-        // saves read every row.
+        // Rows deleted in the view are skipped, as in the inspection and service saves.
         if ( row.RowState == DataRowState.Deleted )
           continue;
         if ( row.taskType != "Calibration" )
@@ -850,6 +849,8 @@ namespace GARMEVIO.Enterprise.Business.Service
       inspectionTasksPerformed.GetByWorkOrderId ( WorkOrderRow.workOrderId );
       foreach ( var row in TasksPerformedView )
       {
+        if ( row.RowState == DataRowState.Deleted )
+          continue;
         if ( row.taskType != "Inspection" )
           continue;
 
@@ -906,6 +907,8 @@ namespace GARMEVIO.Enterprise.Business.Service
       serviceTasksPerformed.GetByWorkOrderId ( WorkOrderRow.workOrderId );
       foreach ( var row in TasksPerformedView )
       {
+        if ( row.RowState == DataRowState.Deleted )
+          continue;
         if ( row.taskType != "Service" )
           continue;
         var tasksPerformedRow = serviceTasksPerformed.DataTable.FindByserviceTaskPerformedId ( row.serviceTaskPerformedId );
