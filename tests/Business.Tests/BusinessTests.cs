@@ -235,6 +235,18 @@ namespace Business.Tests
         }
 
         [Fact]
+        public void InvoicePrintWithAnEmptyReplyFailsInsteadOfThrowing()
+        {
+            _cloud.Answer("InvoiceService/GetReportData", r => new GARMEVIO.Invoicing.Contracts.BasicInvoiceDataEnvelope { JsonObject = null });
+            _cloud.Answer("InvoiceService/GetReportDataWithRates", r => new GARMEVIO.Invoicing.Contracts.BasicInvoiceDataEnvelope { JsonObject = "" });
+            var reports = new GARMEVIO.Enterprise.Business.API.Invoice.InvoiceReportService();
+            var criteria = new GARMEVIO.Enterprise.Models.Common.Criteria.InvoiceBrowserCriteria { InvoiceNumbers = "'1001'" };
+
+            Assert.Equal(GARMEVIO.Enterprise.Models.Common.E.TaskStatusCode.Failed, reports.GetReportData(criteria).StatusCode);
+            Assert.Equal(GARMEVIO.Enterprise.Models.Common.E.TaskStatusCode.Failed, reports.GetReportDataWithRates(criteria).StatusCode);
+        }
+
+        [Fact]
         public void SavedKitMovesAddedRemovedAndChangedQuantitiesIntoAndOutOfTheKit()
         {
             var kitId = Guid.NewGuid();

@@ -66,12 +66,11 @@ namespace GARMEVIO.Enterprise.Business.API.Invoice
                             Response = "NoContent"
                         };
                     }
-                    // An empty list also yields Failed; a null JsonObject makes responsedata
-                    // null and Count throws.
-                    var responsedata = JsonConvert.DeserializeObject<List<InvoiceDetail>>(dataResponse.JsonObject);
+                    // An empty list, or an empty or null JsonObject, also yields Failed.
+                    var responsedata = JsonConvert.DeserializeObject<List<InvoiceDetail>>(dataResponse.JsonObject ?? string.Empty);
                     return new TaskResult
                     {
-                        StatusCode = responsedata.Count > 0 ? TaskStatusCode.Ok : TaskStatusCode.Failed,
+                        StatusCode = responsedata?.Count > 0 ? TaskStatusCode.Ok : TaskStatusCode.Failed,
                         Data = responsedata
                     };
                 }
@@ -117,11 +116,11 @@ namespace GARMEVIO.Enterprise.Business.API.Invoice
                             Response = "NoContent"
                         };
                     }
-                    var responsedata = JsonConvert.DeserializeObject<List<InvoiceDetail>>(dataResponse.JsonObject);
+                    var responsedata = JsonConvert.DeserializeObject<List<InvoiceDetail>>(dataResponse.JsonObject ?? string.Empty);
                     // An empty result is reported as Failed.
                     return new TaskResult
                     {
-                        StatusCode = responsedata.Count > 0 ? TaskStatusCode.Ok : TaskStatusCode.Failed,
+                        StatusCode = responsedata?.Count > 0 ? TaskStatusCode.Ok : TaskStatusCode.Failed,
                         Data = responsedata
                     };
                 }
