@@ -244,6 +244,44 @@ namespace Views.Tests
         }
 
         [Fact]
+        public void TransferProcessedWithPrintCheckedPreviewsItsTicketAfterTheReportJobsDialogOnTheProgramsThread()
+        {
+            using (var session = new CloudSession("00_35"))
+            {
+                var site = session.AddStockpoint("North site");
+                Inventory.Tool(session, "T-7", "Chop saw");
+                session.Root.Items.AddNew<ShellModuleInit>().Load();
+                ShellWorkItem.Instance.Navigate("sec_00_35_04_Transfer");
+                var transfer = session.Workspace.SmartParts.OfType<CtrXferTicket>().Single();
+                ((Button)transfer.Controls.Find("btnFromStock", true).Single()).PerformClick();
+                ((ListSearchComboBox)transfer.Controls.Find("clpTransferTo", true).Single()).SelectedValue = site.Id;
+                Scan(transfer, "T-7");
+                ((CheckBox)transfer.Controls.Find("cbxPrint", true).Single()).Checked = true;
+                // The report job's progress dialog closes by itself as the job ends: it is watched for from a thread of the test's own.
+                var dialogs = new System.Collections.Concurrent.ConcurrentDictionary<Form, bool>();
+                var watching = true;
+                var watcher = new System.Threading.Thread(() =>
+                {
+                    while (watching)
+                    {
+                        try { foreach (var dialog in Application.OpenForms.OfType<GARMEVIO.Enterprise.Views.AsyncJob.AsyncJobProgressDialog>()) dialogs[dialog] = true; }
+                        catch (InvalidOperationException) { }
+                        System.Threading.Thread.Sleep(1);
+                    }
+                }) { IsBackground = true };
+                watcher.Start();
+                session.WillAnswer("Yes");
+                CloudSession.Click(transfer, "sec_00_35_04_Transfer");
+
+                CloudSession.WaitUntil(() => Application.OpenForms.OfType<C1.Win.C1Preview.C1PrintPreviewDialog>().Any(f => f.Text == "Transfer Ticket"));
+                watching = false;
+                Application.OpenForms.OfType<C1.Win.C1Preview.C1PrintPreviewDialog>().Single(f => f.Text == "Transfer Ticket").Close();
+                // Shown modally on the program's (this) thread, not on a worker of its own.
+                Assert.False(dialogs.Keys.Single().InvokeRequired);
+            }
+        }
+
+        [Fact]
         public void NewTransfersAreNumberedOneAfterAnother()
         {
             using (var session = new CloudSession("00_35"))

@@ -130,13 +130,15 @@ namespace GARMEVIO.Enterprise.Views.Reporting
         }
 
         /// <summary>
-        /// The definition load and the data fetch run on a background thread. The preview is shown
+        /// The definition load runs on a background thread; the data fetch, whose progress dialog is
+        /// modal, is sent back to the calling thread while the worker waits. The preview is shown
         /// in RunWorkerCompleted, which BackgroundWorker raises on the thread that started it, so
         /// this method must be called from the UI thread.
         /// </summary>
         public static void DisplayTransferTicket(Guid transferId)
         {
             var c1Report = new C1Report();
+            var uiContext = System.Threading.SynchronizationContext.Current;
 
             // Disposing the worker at the end of the using block does not stop the queued work;
             // RunWorkerAsync has already started it.
@@ -167,9 +169,10 @@ namespace GARMEVIO.Enterprise.Views.Reporting
                         new List<string>(new[] { transferId.ToString() }),
                         "transferHeader",
                         "transferId");
-                    // GetReportData opens a modal progress dialog. Here that call runs on the
-                    // worker thread, not the UI thread.
-                    DataView transfers = GetReportData(View.TransferBrowserDetailReport, inClause);
+                    // GetReportData opens a modal progress dialog, so that call runs on the UI
+                    // thread, not the worker thread.
+                    DataView transfers = null;
+                    uiContext.Send(state => transfers = GetReportData(View.TransferBrowserDetailReport, inClause), null);
 
                     c1Report.DataSource.Recordset = transfers;
                     // If the view has a sort, it is turned into a report group and the view sort
