@@ -79,6 +79,25 @@ namespace Views.Tests
         }
 
         [Fact]
+        public void MaterialNumberedByHandAheadOfTheItemNumbersMovesTheNextToolsNumberPastIt()
+        {
+            using (var session = new CloudSession("00_10", "00_15", "00_25", "00_30"))
+            {
+                Inventory.Material(session, "7", "Rags");
+
+                var lists = Lists(session);
+                Shell(session).Navigate("sec_00_15_00_BrowseTools");
+                CloudSession.Click(View<ctrToolBrowser>(session), "sec_00_15_01_CreateTool");
+                var model = View<ctrToolMaster>(session);
+                Pick(model, "cbxDescription", lists.Drill);
+                Pick(model, "clpCategory", lists.Drills);
+                session.WillAnswer("Yes");
+                CloudSession.Click(model, "sec_00_10_02_EditToolMaster");
+                Assert.Equal("8", View<ctrTool>(session).Controls.Find("tbxToolNumber", true).Single().Text);
+            }
+        }
+
+        [Fact]
         public void MaterialMadeThroughAddItemHoldsItsQuantityAndIsListedUnderItsLowLevel()
         {
             using (var session = new CloudSession("00_25", "00_30", "00_55", "00_96"))

@@ -479,10 +479,10 @@ namespace GARMEVIO.Enterprise.Views.Item
 			items.DataTable.LoadDataRow(ItemRow.ItemArray, LoadOption.Upsert);
 			items.Update();
 
-            // The last used Material number is advanced only when the row carries an item number.
+            // The last used Item number is advanced only when the row carries an item number.
             if (!ItemRow.IsitemNumberNull())
             {
-                Ioc.Resolve<GARMEVIO.Enterprise.Business.INumbers>().UpdateLastNumberUsed<string>(GARMEVIO.Enterprise.Models.Common.E.NumberType.MaterialNumber, ItemRow.ItemNumber);
+                Ioc.Resolve<GARMEVIO.Enterprise.Business.INumbers>().UpdateLastNumberUsed<string>(GARMEVIO.Enterprise.Models.Common.E.NumberType.ItemNumber, ItemRow.ItemNumber);
             }
         }
 
