@@ -61,5 +61,40 @@ namespace Views.Tests
                 Assert.Equal("T-7", ToolsTests.Grid(tools).Rows.Single().Cells["itemNumber"].Value);
             }
         }
+
+        [Fact]
+        public void RetirementCancelledAtItsConfirmationOrFailingInTheCloudKeepsTheDialogOpenAndRetiresNothing()
+        {
+            using (var session = new CloudSession("00_15", "00_41"))
+            {
+                ToolsTests.Stocked(session, "T-7", "Chop saw");
+                var stolen = ToolsTests.Stored<RetirementType>(session).Single(t => t.Description == "Stolen");
+                var tools = ToolsTests.ToolsAt(session);
+                ToolsTests.Grid(tools).Rows.Single().Selected = true;
+                var open = new System.Collections.Generic.List<bool>();
+                session.WillAct("Retire Tools", dialog =>
+                {
+                    ((ListSearchComboBox)dialog.Controls.Find("cbxRetiredAtEntity", true).Single()).SelectedValue = session.Yard.Id;
+                    ((ListSearchComboBox)dialog.Controls.Find("cbxReason", true).Single()).SelectedValue = stolen.RetirementTypeId;
+                    dialog.BeginInvoke((Action)(() =>
+                    {
+                        // OK, then Cancel on the confirmation.
+                        CloudSession.Press(dialog, "OK");
+                        open.Add(dialog.DialogResult == DialogResult.None);
+                        // OK, confirmed, while the cloud's retirement service fails.
+                        session.Cloud.Answer("RetirementService/BeginRetireToolsJob", r => throw new InvalidOperationException("Retirement is unavailable."));
+                        CloudSession.Press(dialog, "OK");
+                        open.Add(dialog.DialogResult == DialogResult.None);
+                        CloudSession.Press(dialog, "Cancel");
+                    }));
+                });
+                session.WillAnswer("Cancel", "OK", "OK");
+                CloudSession.Click(tools, "sec_00_41_04_RetireTool");
+
+                Assert.Contains(session.Messages, m => m.Contains("Retirement is unavailable."));
+                Assert.Equal(new[] { true, true }, open);
+                ToolsTests.Refresh(tools, 1);
+            }
+        }
     }
 }

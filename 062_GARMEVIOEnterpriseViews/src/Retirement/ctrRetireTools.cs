@@ -234,11 +234,16 @@ namespace GARMEVIO.Enterprise.Views.Retirement
                 } else {
                     CompleteRetirement(result);
                 }
+            } else {
+                // The OK button carries DialogResult.OK, so it is reset to None to keep the
+                // dialog open when the user cancels the confirmation.
+                ParentForm.DialogResult = DialogResult.None;
             }
 
         } catch(Exception ex) {
-            // Any failure from retiring or collecting items is reported only as its message.
-            // _result keeps whatever value it had before.
+            // Any failure from retiring or collecting items is reported as its message, and the
+            // dialog stays open. _result keeps whatever value it had before.
+            ParentForm.DialogResult = DialogResult.None;
             MessageBox.Show(ex.Message.ToString());
         }
     }
@@ -251,8 +256,8 @@ namespace GARMEVIO.Enterprise.Views.Retirement
 
 
     DialogResult answer = MessageBox.Show($"You are about to retire {_retirementService.GetRowCount()} tool(s). Do you wish to continue?", "Retire Tools", MessageBoxButtons.OKCancel);
-    // Returning null when the user cancels makes TryRetireTools do nothing, so the form stays open
-    // with no result.
+    // Returning null when the user cancels makes TryRetireTools retire nothing and keep the form
+    // open with no result.
     if (answer != DialogResult.OK) { return null; }
 
             DateTime localTime = this.dtpRetireTime.Value;
