@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using System.Windows.Forms;
 using GARMEVIO.Enterprise.Views.CAB;
@@ -66,6 +67,42 @@ namespace Views.Tests
 
                 materials = Inventory.Search(browser);
                 Assert.Equal(new object[] { 10, 10 }, new[] { "M-1", "M-2" }.Select(n => Inventory.Row(materials, n).Cells["quantity"].Value));
+            }
+        }
+
+        [Fact]
+        public void BulkAdjustmentWhoseCurrentCountCannotBeReadStopsWithTheErrorAndLeavesTheCountsAsTheyWere()
+        {
+            using (var session = new CloudSession("00_30", "00_96"))
+            {
+                Inventory.Material(session, "M-1", "Rags");
+                Inventory.Material(session, "M-2", "Gloves");
+                session.Root.Items.AddNew<ShellModuleInit>().Load();
+                Inventory.Stock(session, "M-1", 12);
+                Inventory.Stock(session, "M-2", 4);
+
+                var browser = session.Workspace.SmartParts.OfType<ctrMaterialBrowser>().Single();
+                var materials = Inventory.Search(browser);
+                materials.Selected.Rows.Clear();
+                Inventory.Row(materials, "M-1").Selected = true;
+                Inventory.Row(materials, "M-2").Selected = true;
+                Exception error = null;
+                var open = false;
+                session.WillAct("Bulk Inventory Adjustment", dialog =>
+                {
+                    ((NumericUpDown)dialog.Controls.Find("nudNewQuantity", true).Single()).Value = 10;
+                    // The cloud cannot tell the current counts.
+                    session.Cloud.Answer("StockService/GetQuantityByAsset", r => throw new InvalidOperationException("Stock is unavailable."));
+                    error = Record.Exception(() => CloudSession.Press(dialog, "Save"));
+                    open = dialog.DialogResult == DialogResult.None;
+                    CloudSession.Press(dialog, "Cancel");
+                });
+                materials.ContextMenuStrip.Items["menuAdjustInventory"].PerformClick();
+
+                Assert.NotNull(error);
+                Assert.True(open);
+                materials = Inventory.Search(browser);
+                Assert.Equal(new object[] { 12, 4 }, new[] { "M-1", "M-2" }.Select(n => Inventory.Row(materials, n).Cells["quantity"].Value));
             }
         }
     }

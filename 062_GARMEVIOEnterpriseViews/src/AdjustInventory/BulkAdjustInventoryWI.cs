@@ -59,8 +59,8 @@ namespace GARMEVIO.Enterprise.Views.AdjustInventory
             return _view.ShowDialog();
         }
         /// <summary>
-        /// If the lookup fails, the error is reported and 0 is returned. The adjustment then
-        /// records 0 as the current quantity, and the difference equals the whole new quantity.
+        /// If the lookup fails, the error is reported and thrown again, so the save stops before
+        /// this item is adjusted from an unknown current quantity.
         /// </summary>
         private int GetCurrentQuantity(Asset asset)
         {
@@ -72,7 +72,7 @@ namespace GARMEVIO.Enterprise.Views.AdjustInventory
             catch (Exception fail)
             {
                 Errors.Submit(asset.Key.ToString() + fail.Message, Models.Common.E.ErrorCode.Unexpected, null, null, null);
-                return 0;
+                throw;
             }
         }
 
